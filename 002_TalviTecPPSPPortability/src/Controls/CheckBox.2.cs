@@ -1,0 +1,6 @@
+using System.Windows.Controls;
+using System.Windows;
+
+namespace TalviTec.PPSP.Portability.Controls
+{
+}

@@ -1,0 +1,6 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace TalviTec.PPSP.Portability.Controls
+{
+}

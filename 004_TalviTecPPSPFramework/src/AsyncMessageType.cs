@@ -1,0 +1,11 @@
+namespace TalviTec.PPSP.Framework
+{
+	public enum AsyncMessageType
+	{
+        Error,
+        Info,
+        Warn,
+        Question,
+        None,
+    }
+}

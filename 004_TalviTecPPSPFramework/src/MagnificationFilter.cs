@@ -1,0 +1,163 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Controls;
+using System.Windows.Input;
+
+namespace TalviTec.PPSP.Framework
+{
+    public class MagnificationFilter
+    {
+        #region ImeInput
+        private bool _isImeInput = false;
+        #endregion
+        #region TextChanged
+        private bool _isTextChanged = false;
+        #endregion
+
+        #region length
+        private Encoding _encoding = null;
+
+        public MagnificationFilter()
+            :this(null)
+        {
+        }
+
+        public MagnificationFilter(string charSet)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(charSet))
+                {
+                    _encoding = SystemConfiguration.Current.ServerEncoding;
+                }
+                else
+                {
+                    _encoding = Encoding.GetEncoding(charSet);
+                }
+            }
+            catch (Exception )
+            {
+                _encoding = Encoding.GetEncoding("utf-8");
+            }
+        }
+        #endregion
+
+        #region publicMethod
+
+        /// <summary>
+        /// textchanged event
+        /// </summary>
+        /// <param name="t"></param>
+        public void AddTextChangedEventHander(Controls.TextBox t)
+        {
+            if (t == null)
+            {
+                return;
+            }
+
+            t.AddHandler(TextCompositionManager.PreviewTextInputEvent, new TextCompositionEventHandler(OnPreviewTextInput));
+            t.AddHandler(TextCompositionManager.PreviewTextInputStartEvent, new TextCompositionEventHandler(OnPreviewTextInputStart));  
+            t.AddHandler(TextCompositionManager.PreviewTextInputUpdateEvent, new TextCompositionEventHandler(OnPreviewTextInputUpdate)); 
+            t.TextChanged += new TextChangedEventHandler(OnTextChanged);
+        }
+        #endregion
+
+        #region privateMethod
+
+        private void OnTextChanged(object sender, TextChangedEventArgs e)
+        {
+            if (_isImeInput)
+            {
+                return;
+            }
+            if (_isTextChanged)
+            {
+                _isTextChanged = false;
+                return;
+            }
+
+            var t = sender as Controls.TextBox;
+            try
+            {
+                var currentTxt = t.Text;
+                var c = e.Changes.ElementAt(0);
+                var l = c.AddedLength;
+                var idx = c.Offset;
+                //BackSpace, Delete
+                // AddedLength = 0 (Removed 1)
+                var oldTxt = currentTxt.Remove(idx, l);
+                //Space & JPN, ENG KeyBoard Shift & alphabet
+                // AddedLength = 1 (Removed 0)
+
+                if (HasProhibitedChar(currentTxt))
+                {
+                    currentTxt = oldTxt;
+                    Console.Beep();
+                }
+                else
+                {
+                    return;
+                }
+
+                t.Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    _isTextChanged = true;
+                    t.Text = currentTxt;
+                    t.CaretIndex = idx;
+                }));
+            }
+            catch (Exception ) { }
+        }
+
+        private bool HasProhibitedChar(string txt)
+        {
+            Regex r1 = new Regex(@"^\d+\.{0,1}\d*%$");// % 
+            bool result1 = r1.IsMatch(txt);
+            Regex r2 = new Regex(@"^\d+\.{0,1}\d*$"); // number
+            bool result2 = r2.IsMatch(txt);
+            Regex r3 = new Regex(@"^%");
+            bool result3 = r3.IsMatch(txt);            
+            bool isoutBorder = false;
+            if (txt.Length > 8)
+            {
+                isoutBorder = true;
+            }
+            if ((!result1 && !result2) || isoutBorder)
+            {
+                return true;
+            }
+            if (result3)
+            {
+                return true;
+            }
+            return false;
+        }
+
+        //JPN / ENG KeyBoard Done
+        private void OnPreviewTextInput(object sender, TextCompositionEventArgs e)
+        {
+            _isImeInput = false;
+        }
+
+        //Space Keyboard Done
+        private void OnPreviewTextInputStart(object sender, TextCompositionEventArgs e)
+        {
+            _isImeInput = true;
+        }
+
+        //ENG KeyBoard & KO, CH, .... (with IME)
+        private void OnPreviewTextInputUpdate(object sender, TextCompositionEventArgs e)
+        {
+            {
+                if (e.TextComposition.CompositionText.Length == 0)
+                {
+                    _isImeInput = false;
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+
+namespace TalviTec.PPSP.Framework.Views
+{
+    /// <summary>
+    /// ダイアログで表示するボタン種別の列挙
+    /// *.aml データファイルで利用するので Flags を指定すること
+    /// </summary>
+    [Flags]
+    public enum DialogViewButtons
+    {
+        /// <summary>
+        /// Each button takes its own bit so that sets can be combined. Apply uses bit 0x02 and
+        /// Reset uses 0x04, neither of which has a name of its own.
+        /// </summary>
+        OK          = 0x01,
+        Cancel      = 0x08,
+        Close       = 0x20,
+        OKCancel    = OK | Cancel,
+        /// <summary>
+        /// The value is 0x0B. OKCancelReset is 0x0D.
+        /// </summary>
+        OKCancelApply = OK | Cancel | 0x02,
+        OKCancelReset = OK | Cancel | 0x04,
+        /// <summary>
+        /// 0x1F covers bits 0x01 to 0x10. Close (0x20) is outside it.
+        /// </summary>
+        All         = 0x1F
+    }
+}

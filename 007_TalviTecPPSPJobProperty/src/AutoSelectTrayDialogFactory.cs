@@ -1,0 +1,56 @@
+/*
+ * Opens the dialog for automatic tray selection, built on the job's property model. The
+ * constructor takes the model from the view model and sets the dialog's title and OK/Cancel
+ * buttons. The callback overload of ShowDialog wraps that model, together with this factory, in an
+ * AutoSelectTrayModel, wraps that in the AutoSelectTray view model and passes it to
+ * CreateDialogView. The overload without parameters always throws NotSupportedException.
+ */
+using TalviTec.PPSP.JobProperty.Models;
+using TalviTec.PPSP.JobProperty.ViewModels;
+using TalviTec.PPSP.JobProperty.Views;
+using TalviTec.PPSP.Framework;
+
+namespace TalviTec.PPSP.JobProperty
+{
+    public class AutoSelectTrayDialogFactory : DialogFactory<JobPropsBaseModel, AutoSelectTray, AutoSelectTrayDialogView>
+    {
+        private JobPropsBaseModel _model;
+
+        /// <summary>
+        /// create instance
+        /// </summary>
+        /// <param name="vm"></param>
+        public AutoSelectTrayDialogFactory(JobPropsViewModel vm)
+        {
+            _model = vm.Model;
+            Title = TalviTec.PPSP.Foundation.Resources.Messages.JobProperty.JobPropertyStrings.AutoSelectTrayDialog_Title;
+            Buttons = DialogButtons.OK | DialogButtons.Cancel;
+        }
+
+        /// <summary>
+        /// This logic is not exist
+        /// </summary>
+        public override void ShowDialog()
+        {
+            throw new System.NotSupportedException();
+        }
+        /// <summary>
+        /// show dialog
+        /// </summary>
+        /// <param name="callerback"></param>
+        public override void ShowDialog(System.Action<string, object> callerback)
+        {
+            // When StartOpening returns true, the method returns before any model, view model or
+            // view is created.
+            if (StartOpening())
+            {
+                return;
+            }
+
+            AutoSelectTrayModel model = new AutoSelectTrayModel(_model, this);
+            AutoSelectTray viewModel = new AutoSelectTray(model);
+
+            CreateDialogView(viewModel, callerback, false);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Windows;
+using System.Windows.Controls;
+using TalviTec.PPSP.ResourceManager;
+using TalviTec.PPSP.ResourceManager.Brush;
+using TalviTec.PPSP.Framework.UIElements;
+using TalviTec.PPSP.Framework.ResourceManager;
+
+namespace TalviTec.PPSP.JobProperty.HelpContents.Views
+{
+    /// <summary>
+    /// Interaction logic for ColorPatch.xaml
+    /// </summary>
+    public partial class ColorPatch : Controls.UserControl
+    {
+
+        /// <summary>
+        /// Help panel for color patch. The XAML root is named colorPatchMemo for bindings.
+        /// </summary>
+        public ColorPatch()
+        {
+            InitializeComponent();
+        }
+
+    }
+}

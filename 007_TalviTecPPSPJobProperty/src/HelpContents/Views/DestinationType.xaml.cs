@@ -1,0 +1,19 @@
+/*
+ * Code-behind for the DestinationType help page; the constructor only loads its XAML-defined
+ * content via InitializeComponent.
+ */
+using System.Windows;
+using System.Windows.Automation.Peers;
+using TalviTec.PPSP.Controls;
+
+namespace TalviTec.PPSP.JobProperty.HelpContents.Views
+{
+    public partial class DestinationType : TalviTec.PPSP.Controls.UserControl
+    {
+        public DestinationType()
+        {
+            this.InitializeComponent();
+        }
+
+    }
+}

@@ -1,0 +1,18 @@
+/*
+ * Code-behind for the DetectQRCode help page; the constructor only loads its XAML-defined content
+ * via InitializeComponent.
+ */
+using System.Windows;
+using System.Windows.Automation.Peers;
+using TalviTec.PPSP.Controls;
+
+namespace TalviTec.PPSP.JobProperty.HelpContents.Views
+{
+    public partial class DetectQRCode : TalviTec.PPSP.Controls.UserControl
+    {
+        public DetectQRCode()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

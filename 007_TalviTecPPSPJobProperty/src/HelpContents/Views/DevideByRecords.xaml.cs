@@ -1,0 +1,16 @@
+/*
+ * DevideByRecords help panel; its constructor only loads the markup.
+ */
+using System.Windows;
+using TalviTec.PPSP.Controls;
+
+namespace TalviTec.PPSP.JobProperty.HelpContents.Views
+{
+    public partial class DevideByRecords : UserControl
+    {
+        public DevideByRecords()
+        {
+            InitializeComponent();
+        }
+    }
+}

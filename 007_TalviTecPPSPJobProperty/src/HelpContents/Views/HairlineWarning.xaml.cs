@@ -1,0 +1,20 @@
+/*
+ * Code-behind for the HairlineWarning help page; the constructor only loads its XAML-defined
+ * content via InitializeComponent.
+ */
+using System.Windows;
+using System.Windows.Automation.Peers;
+using TalviTec.PPSP.Controls;
+
+
+namespace TalviTec.PPSP.JobProperty.HelpContents.Views
+{
+    public partial class HairlineWarning : TalviTec.PPSP.Controls.UserControl
+    {
+        public HairlineWarning()
+        {
+            this.InitializeComponent();
+        }
+
+    }
+}

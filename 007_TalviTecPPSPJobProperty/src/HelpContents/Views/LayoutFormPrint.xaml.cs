@@ -1,0 +1,23 @@
+using System.Windows;
+using System.Windows.Controls;
+using TalviTec.PPSP.ResourceManager;
+using TalviTec.PPSP.ResourceManager.Brush;
+
+namespace TalviTec.PPSP.JobProperty.HelpContents.Views
+{
+    /// <summary>
+    /// Interaction logic for LayoutFormPrint.xaml
+    /// </summary>
+    public partial class LayoutFormPrint : Controls.UserControl
+    {
+
+        /// <summary>
+        /// Help panel for layout form printing. All content comes from the XAML.
+        /// </summary>
+        public LayoutFormPrint()
+        {
+            InitializeComponent();
+        }
+
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows.Controls;
+
+namespace TalviTec.PPSP.JobProperty.HelpContents.Views
+{
+    /// <summary>
+    /// PrintCoverPage.xaml の相互作用ロジック
+    /// </summary>
+    public partial class PrintCoverPage : Controls.UserControl
+    {
+        /// <summary>
+        /// The help page for cover page printing is static XAML content.
+        /// </summary>
+        public PrintCoverPage()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

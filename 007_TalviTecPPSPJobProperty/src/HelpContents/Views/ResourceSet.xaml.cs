@@ -1,0 +1,19 @@
+using System.Windows.Controls;
+using TalviTec.PPSP.Controls;
+
+namespace TalviTec.PPSP.JobProperty.HelpContents.Views
+{
+    /// <summary>
+    /// ResourceSet.xaml 的交互逻辑
+    /// </summary>
+    public partial class ResourceSet : TalviTec.PPSP.Controls.UserControl
+    {
+        /// <summary>
+        /// Only loads the help page XAML.
+        /// </summary>
+        public ResourceSet()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

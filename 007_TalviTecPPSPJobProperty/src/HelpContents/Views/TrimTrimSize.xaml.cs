@@ -1,0 +1,22 @@
+using System.Windows;
+using System.Windows.Controls;
+using TalviTec.PPSP.JobProperty.HelpContents.ViewModels;
+
+namespace TalviTec.PPSP.JobProperty.HelpContents.Views
+{
+    /// <summary>
+    /// TrimTrimSize Screen Form
+    /// </summary>
+    public partial class TrimTrimSize : Controls.UserControl
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TrimTrimSize"/> class.
+        /// </summary>
+        public TrimTrimSize()
+        {
+            // The view is markup only, with no code-behind logic; this call loads the XAML help
+            // content.
+            InitializeComponent();
+        }
+    }
+}

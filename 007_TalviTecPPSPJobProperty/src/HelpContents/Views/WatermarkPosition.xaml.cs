@@ -1,0 +1,24 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using TalviTec.PPSP.ResourceManager;
+using TalviTec.PPSP.ResourceManager.Brush;
+
+
+namespace TalviTec.PPSP.JobProperty.HelpContents.Views
+{
+    /// <summary>
+    /// Interaction logic for WatermarkPosition.xaml
+    /// </summary>
+    public partial class WatermarkPosition : Controls.UserControl
+    {
+
+        /// <summary>
+        /// Help panel for watermark position. All content comes from the XAML.
+        /// </summary>
+        public WatermarkPosition()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,30 @@
+/*
+ * Code-behind for the InsertsPosition view, declared as an IJobProperty; the constructor only
+ * builds the XAML-defined layout through InitializeComponent.
+ */
+using System.Windows;
+using System.Windows.Automation.Peers;
+using System.Windows.Controls;
+using TalviTec.PPSP.JobProperty.Controls;
+using TalviTec.PPSP.JobProperty.InsertsAndExceptions.ViewModels;
+using TalviTec.PPSP.JobProperty.Models;
+using TalviTec.PPSP.JobProperty.Panels.ViewModels;
+using TalviTec.PPSP.Services.Job.InsertException;
+using TalviTec.PPSP.Services.Job.PageDescription;
+using TalviTec.UI.Control;
+using Grid = TalviTec.PPSP.JobProperty.Controls.Grid;
+using JPSettings = TalviTec.PPSP.JobProperty.Properties.Settings;
+
+namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Views
+{
+    public partial class InsertsPosition : TalviTec.PPSP.Controls.UserControl, IJobProperty
+    {
+        /// <summary>
+        /// InitializeComponent must run before any named element from the XAML is used.
+        /// </summary>
+        public InsertsPosition()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows;
+using System.Windows.Controls;
+using TalviTec.PPSP.Framework.Views;
+
+namespace TalviTec.PPSP.JobProperty.Panels.Views
+{
+	public partial class ImagePrinter : TalviTec.PPSP.Controls.UserControl
+	{
+
+		/// <summary>
+		/// Grouping panel whose content is all in XAML.
+		/// </summary>
+		public ImagePrinter()
+		{
+			this.InitializeComponent();
+		}
+	}
+}

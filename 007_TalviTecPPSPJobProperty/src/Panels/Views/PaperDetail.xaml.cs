@@ -1,0 +1,25 @@
+using System.Windows.Controls;
+using System.Windows.Markup;
+
+using GP = TalviTec.PPSP.JobProperty.Models.GenericPropsModel;
+using LP = TalviTec.PPSP.JobProperty.Models.LayoutPropsModel;
+using SF = TalviTec.PPSP.JobProperty.Models.PropertyIdHelper.SupportedFeatures;
+
+namespace TalviTec.PPSP.JobProperty.Panels.Views
+{
+	/// <summary>
+	/// PaperDetail.xaml の相互作用ロジック
+	/// </summary>
+	public partial class PaperDetail : Controls.UserControl
+	{
+        	/// <summary>
+        	/// The paper detail layout and its bindings come entirely from the XAML.
+        	/// </summary>
+        	public PaperDetail()
+        	{
+            		// Markup elements are created here, so nothing may touch them before this
+            		// call.
+            		InitializeComponent();
+        	}
+	}
+}

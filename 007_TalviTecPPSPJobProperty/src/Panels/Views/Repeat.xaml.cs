@@ -1,0 +1,30 @@
+/*
+ * Code-behind for a panel with empty markup: the constructor just calls InitializeComponent, and
+ * the class adds nothing to the shared controls UserControl it derives from.
+ */
+using TalviTec.PPSP.Framework.ViewModels;
+using System.Windows;
+using System.Windows.Controls;
+using Telerik.Windows.Data;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Controls.Helper.Common;
+using TalviTec.PPSP.Services.Logs;
+using TalviTec.PPSP.Controls.Specialized;
+using TalviTec.PPSP.AppService.JobInfo;
+
+
+namespace TalviTec.PPSP.JobProperty.Panels.Views
+{
+    /// <summary>
+    /// Repeat.xaml の相互作用ロジック
+    /// </summary>
+    public partial class Repeat : TalviTec.PPSP.Controls.UserControl
+    {
+        public Repeat()
+        {
+            InitializeComponent();
+        }
+
+    }
+}

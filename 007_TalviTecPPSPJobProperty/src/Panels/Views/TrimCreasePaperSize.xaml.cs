@@ -1,0 +1,28 @@
+using System.Windows;
+using System.Windows.Controls;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.UserCustomSharedData.Models;
+using TalviTec.PPSP.Framework.ViewModels.InfoEdit;
+using TalviTec.PPSP.JobProperty.Panels.ViewModels;
+using TalviTec.PPSP.Framework.ViewModels.InfoEdit.TrimCreasePaperSize;
+using TalviTec.PPSP.Framework.PropReflection;
+
+namespace TalviTec.PPSP.JobProperty.Panels.Views
+{
+    /// <summary>
+    /// Interaction logic for TrimCreasePaperSize.xaml
+    /// </summary>
+    public partial class TrimCreasePaperSize : TalviTec.PPSP.Controls.UserControl
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Only initializes the XAML-defined content; layout and bindings live in the markup.
+        /// </summary>
+        public TrimCreasePaperSize()
+        {
+            InitializeComponent();
+        }
+        #endregion
+    }
+}

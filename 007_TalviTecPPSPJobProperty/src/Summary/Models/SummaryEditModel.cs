@@ -1,0 +1,13 @@
+/*
+ * An empty dialog model that adds nothing to DefaultDialogModel.
+ */
+namespace TalviTec.PPSP.JobProperty.Summary.Models
+{
+    using TalviTec.PPSP.Framework.Utility;
+
+    using TalviTec.PPSP.Framework.Models;
+
+    public class SummaryEditModel : DefaultDialogModel
+    {
+    }
+}

@@ -1,0 +1,21 @@
+/*
+ * A gloss-control panel that implements IJobProperty; its code only builds the XAML, which holds
+ * one empty layout grid.
+ */
+using System.Windows.Controls;
+using TalviTec.PPSP.Controls;
+using System.Windows;
+using System.Windows.Media.Animation;
+using ResourceUtil = TalviTec.PPSP.ResourceManager.Util;
+using ConfigInfo = TalviTec.PPSP.JobProperty.Model.ConfigurationInfo;
+
+namespace TalviTec.PPSP.JobProperty.Views
+{
+    public partial class AdvancedGlossControl : TalviTec.PPSP.Controls.UserControl, IJobProperty
+    {
+        public AdvancedGlossControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Portability;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Controls;
+using System.Windows.Controls;
+using System.Windows;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.JobProperty.Views.ChildWindow;
+using TalviTec.PPSP.Framework.Infrastructure;
+
+namespace TalviTec.PPSP.JobProperty.Views
+{
+    public partial class CmykBlackPointCompensation : IJobProperty
+    {
+        #region Construtor
+
+        /// <summary>
+        /// The panel's content and layout come only from its XAML; the constructor adds no settings
+        /// beyond InitializeComponent.
+        /// </summary>
+        public CmykBlackPointCompensation()
+        {
+            InitializeComponent();
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,15 @@
+using TalviTec.PPSP.Controls;
+
+namespace TalviTec.PPSP.JobProperty.Views
+{
+	public partial class ColorModeSelectWithBackSide : UserControl, IJobProperty
+	{
+        /// <summary>
+        /// View only; bindings and behaviour come from the XAML and its data context.
+        /// </summary>
+        public ColorModeSelectWithBackSide()
+		{
+            InitializeComponent();
+		}
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Effects;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.JobProperty.Services;
+
+namespace TalviTec.PPSP.JobProperty.Views
+{
+    public partial class ColorPhotoDensity : TalviTec.PPSP.Controls.UserControl, IJobProperty
+    {
+        public ColorPhotoDensity()
+        {
+            // Must run before any named element from the layout is used.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using TalviTec.PPSP.UI.Services.OperationResult;
+using TalviTec.PPSP.Controls;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
+namespace TalviTec.PPSP.JobProperty.Views
+{
+	public partial class CustomStockPaperSize : TalviTec.PPSP.Controls.UserControl, IJobProperty
+	{
+		/// <summary>
+		/// Implementing IJobProperty is what lets the preset overview find this control, wire its
+		/// expander and scroll to it.
+		/// </summary>
+		public CustomStockPaperSize()
+		{
+			this.InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using System.Windows.Controls;
+
+namespace TalviTec.PPSP.JobProperty.Views
+{
+	/// <summary>
+	/// FormPrintPosition.xaml の相互作用ロジック
+	/// </summary>
+	public partial class FormPrintPosition : Controls.UserControl, IJobProperty
+	{
+		/// <summary>
+		/// The form print position view is defined only in the XAML.
+		/// </summary>
+		public FormPrintPosition()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using System.Windows;
+using System.Windows.Controls;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Entity;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Services.QueuePollService;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Services.SharedJob;
+using TalviTec.PPSP.ResourceManager;
+
+namespace TalviTec.PPSP.JobProperty.Views
+{
+    using BindingData = Foundation.PrintingJob;
+    /// <summary>
+    /// Interaction logic for GradationCorrection.xaml
+    /// </summary>
+    public partial class GradationCorrection : TalviTec.PPSP.Controls.UserControl, IJobProperty
+    {
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        public GradationCorrection()
+        {
+            // Loads only the XAML layout. The class declares IJobProperty but this file adds no
+            // members, so any members it needs must come from elsewhere in the class.
+            InitializeComponent();
+        }
+    }
+}

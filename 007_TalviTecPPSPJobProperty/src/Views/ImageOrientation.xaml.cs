@@ -1,0 +1,21 @@
+using System.Windows;
+using System.Windows.Controls;
+using TalviTec.PPSP.Controls;
+
+namespace TalviTec.PPSP.JobProperty.Views
+{
+    /// <summary>
+    /// ImageOrientation.xaml の相互作用ロジック
+    /// </summary>
+    public partial class ImageOrientation : UserControl, IJobProperty
+    {
+        /// <summary>
+        /// Initializes a new instance of the ImageOrientation class.
+        /// </summary>
+        public ImageOrientation()
+        {
+            // Panel for this print option; all behaviour comes from its XAML.
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace TalviTec.PPSP.JobProperty.Views
+{
+    using TalviTec.PPSP.JobProperty.Tools;
+    using TalviTec.PPSP.Models.JobProperty.Attribute;
+    using TalviTec.PPSP.Foundation.Utility;
+    using TalviTec.PPSP.Controls;
+
+    /// <summary>
+    /// Interaction logic for JobPropsBaseView.xaml
+    /// </summary>
+    public partial class JobPropsBaseView : TalviTec.PPSP.Controls.UserControl
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="JobPropsBaseView"/> class.
+        /// </summary>
+        public JobPropsBaseView()
+        {
+            // Loads the shared base layout for job property views; named elements exist only after
+            // this call.
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace TalviTec.PPSP.JobProperty.Views
+{
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Media.Animation;
+    using TalviTec.PPSP.Controls;
+    using TalviTec.PPSP.JobProperty.ViewModels;
+    using TalviTec.PPSP.JobProperty.Controls;
+    using TalviTec.PPSP.Framework;
+    using TalviTec.PPSP.Framework.Common;
+    using TalviTec.PPSP.Models;
+    using UserControl = TalviTec.PPSP.Controls.UserControl;
+
+    /// <summary>
+    /// 仕上げ名プロパティ画面クラスです。
+    /// </summary>
+    public partial class JobSlug : UserControl, IJobProperty
+    {
+        /// <summary>
+        /// コンストラクタです。
+        /// </summary>
+        public JobSlug()
+        {
+            // Layout and bindings come from the XAML, so the constructor only loads them.
+            InitializeComponent();
+        }
+    }
+}

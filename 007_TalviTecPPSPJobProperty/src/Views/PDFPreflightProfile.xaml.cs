@@ -1,0 +1,20 @@
+/*
+ * A job-property panel that implements IJobProperty; its code only builds the XAML, which holds
+ * one empty layout grid.
+ */
+using System.Windows.Controls;
+using TalviTec.PPSP.Controls;
+using System.Windows;
+using System.Windows.Media.Animation;
+using ResourceUtil = TalviTec.PPSP.ResourceManager.Util;
+
+namespace TalviTec.PPSP.JobProperty.Views
+{
+    public partial class PDFPreflightProfile : TalviTec.PPSP.Controls.UserControl, IJobProperty
+    {
+        public PDFPreflightProfile()
+        {
+            InitializeComponent();
+        }
+    }
+}

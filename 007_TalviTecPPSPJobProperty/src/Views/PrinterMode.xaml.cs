@@ -1,0 +1,18 @@
+/*
+ * An IJobProperty user control whose constructor only loads its XAML markup, which declares no
+ * child elements.
+ */
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using TalviTec.PPSP.Controls;
+namespace TalviTec.PPSP.JobProperty.Views
+{
+    public partial class PrinterMode : TalviTec.PPSP.Controls.UserControl, IJobProperty
+    {
+        public PrinterMode()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,874 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media.Imaging;
+using System.Windows.Threading;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.ViewControllers;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
+using System.Windows;
+using System.Windows.Media;
+using TalviTec.PPSP.Controls.ViewControllers;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Services;
+
+namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
+{
+    /// <summary>
+    /// Color Preview画面のプロパティを管理するクラス
+    /// </summary>
+    public partial class RasterImageViewerVM : PropsDialogViewModel<RasterImageViewerModel>
+    {
+        private List<ColorAdjustmentItemModel> FindBuildJobListForTextChecked(Int32 key)
+        {
+            // Returns the unchecked text-attribute adjustment entries for the given point. With
+            // overwrite mode on, entries from every build member are included. Otherwise only the
+            // current member's entries are included. The result is empty when nothing matches.
+            List<ColorAdjustmentItemModel> rstList = new List<ColorAdjustmentItemModel>();
+            if (_model.IsTextUserAdjustOverwrite)
+            {
+                rstList = ColorAdjustmentData.Where(cad => cad.PointNum == key && cad.IsPageAdjustmentChecked != true
+                    && ApplicationStrings.RasterImageViewer_Color_PixlInformation_Text.Equals(cad.Attribute)).ToList();
+            }
+            else
+            {
+                rstList = ColorAdjustmentData.Where(cad => cad.PointNum == key && cad.IsPageAdjustmentChecked != true
+                    && cad.BuildMemberId == _model.BuildMemberId && ApplicationStrings.RasterImageViewer_Color_PixlInformation_Text.Equals(cad.Attribute)).ToList();
+            }
+            return rstList;
+        }
+
+        /// <summary>
+        /// Pageボタンを押す
+        /// </summary>
+        public void ChangPageInfo(Action<bool> completed)
+        {
+            // Resets the tone-curve info and gives both curve-name buffers 50 slots before this
+            // page's values are read into them.
+            _model._trcInfoStruct = new XYZ_PAGETRC_INFO_T();
+            _model._trcInfoStruct.imgUacRscName = new sbyte[50];
+            _model._trcInfoStruct.textUacRscName = new sbyte[50];
+            System.Text.StringBuilder sbDlpxmlFileName = new System.Text.StringBuilder();
+            sbDlpxmlFileName.Append(JobId);
+            sbDlpxmlFileName.Append("_");
+            sbDlpxmlFileName.Append(PageNo);
+            sbDlpxmlFileName.Append("_PAGE.dat");
+            // The collected page data file name is built as "<JobId>_<PageNo>_PAGE.dat", for
+            // example job 12 page 3 gives "12_3_PAGE.dat". If it exists, the page is assembled
+            // step by step from saved data; otherwise the whole page is reloaded.
+            if (_model.AdjudgementCollectPageDataExist(sbDlpxmlFileName.ToString()))
+            {
+                Int32 pageNum = PageNo;
+
+                #region
+                // Disables the progress dialog's button while the page move runs.
+                if (_model.rivProgressFactory != null)
+                {
+                    _model.rivProgressFactory.SetButtonEnable(false);
+                }
+                #endregion
+
+                // A status of 2 ends the page move here. Every later callback checks it again
+                // after each step, restores the cursor and page buttons, and reports false.
+                if (_model.PageMoveProgressStatus == 2)
+                {
+                    this.RIVPageCursor = Cursors.Arrow;
+                    this.SetPageButtonCommand();
+                    completed(false);
+                    return;
+                }
+
+
+                // Steps run in a strict chain: page info, then the mini finisher image, then the
+                // tone-curve info, then the curve file. Each step starts only from the previous
+                // step's callback.
+                base.Model.GetDlpInfoData(pageNum, new Action<bool>((retInfo) =>
+                {
+                    if (retInfo)
+                    {
+                        _model.CreateMiniFinisherImageAsync(pageNum, (sender, e) =>
+                        {
+                            // One progress step is counted for each finished stage. The cancel
+                            // check comes after counting so the progress bar stays consistent.
+                            _model.AddProgressStep();
+                            if (_model.PageMoveProgressStatus == 2)
+                            {
+                                this.RIVPageCursor = Cursors.Arrow;
+                                this.SetPageButtonCommand();
+                                completed(false);
+                                return;
+                            }
+
+                            // This call runs synchronously, so the status is checked again
+                            // afterwards in case the move ended while it ran.
+                            bool isSuccess = _model.PageMoveGetTrcInfoData(pageNum);
+
+                            if (_model.PageMoveProgressStatus == 2)
+                            {
+                                this.RIVPageCursor = Cursors.Arrow;
+                                this.SetPageButtonCommand();
+                                completed(false);
+                                return;
+                            }
+
+                            if (isSuccess)
+                            {
+                                GetTrcFile(completed);
+                            }
+                            else
+                            {
+                                this.RIVPageCursor = Cursors.Arrow;
+                                this.SetPageButtonCommand();
+                                completed(false);
+                            }
+                        }, true, true, false);
+                    }
+                    else
+                    {
+                        TalviTec.PPSP.Foundation.Logger.Error("GetDlpInfoData Result Error");
+                        if (_model.rivProgressFactory != null)
+                        {
+                            ((Window)_model.rivProgressFactory.DialogView).Close();
+                        }
+                        // When the device link file is missing, the page buttons are left
+                        // untouched and the operation is flagged as cancelled instead.
+                        if (IsDeviceLinkFileNotFound)
+                        {
+                            IsCancelExecuteFlg = true;
+                        }
+                        else
+                        {
+                            this.RIVPageCursor = Cursors.Arrow;
+                            this.SetPageButtonCommand();
+                        }
+                        completed(false);
+                    }
+                }));
+            }
+            else
+            {
+                PageReload(completed);
+            }
+        }
+
+        private void PageReload(Action<bool> completed)
+        {
+            bool ret = true;
+            // Reloads the whole page when no collected page data file exists. The reload's result
+            // decides whether the preview images are fetched at all; on failure the layout is
+            // still recalculated so the view matches the page number that was set.
+            _model.Reload(_model.ButtonName, _model.ButtonBeginTime, PageNo, 19, (result) =>
+            {
+                if (result)
+                {
+                    // Keep the curve names shown before SetTrcProperty overwrites them, so
+                    // UpdatePointListWithImage can compare old and new names for the new page.
+                    var orgPhotoCurveName = UserAdjustmentPhotoCurveName;  //読み込んだ時点の値を持っておく。
+                    var orgTextCurveName = UserAdjustmentTextCurveName;  //読み込んだ時点の値を持っておく。
+
+                    _model.SetTrcProperty();
+                    _model.ClearMiniFinisherCompletedTimeList();
+                    // Sets a fixed starting progress value before image retrieval adds its own
+                    // steps.
+                    this.ProgressStatus = 15;
+
+                    GetPreviewImageAsync((resultGetPreview) =>
+                    {
+                        _model.AddProgressStep();
+                        if (!resultGetPreview)
+                        {
+                            // A failed preview fetch does not stop the layout refresh below. It
+                            // only makes the caller receive false.
+                            ret = false;
+                        }
+
+                        _model.UpdatePointListWithImage(orgPhotoCurveName, orgTextCurveName);
+                        InitRasterImageViewerButtonStatus();
+                        _visiblePointDict = SetRegisterPointVisibility();
+                        SetRegisterPointProperty(_visiblePointDict);
+                        SetNavigatorRegisterMargin();
+                        ChangePagePreViewMagnification(this.PagePreViewImageWidth, this.PagePreViewImageHeight);
+                        SetNavigatorMagnification(this.PagePreViewImageWidth, this.PagePreViewImageHeight);
+                        SetNavigatorImageSize(this.PagePreViewImageWidth, this.PagePreViewImageHeight);
+                        SetNavigatorCanvasSize(this.NavigatorImageWidth, this.NavigatorImageHeight);
+                        SetNavigatorRectangleSize();
+                        SetPreViewImageRotationAngle(false);
+                        SetNavigatorRegisterMargin();
+                        this.RIVPageCursor = Cursors.Arrow;
+
+                        this.SetPageButtonCommand();
+
+                        if (_model.rivProgressFactory != null)
+                        {
+                            // The progress dialog is closed only after the asynchronous close
+                            // request finishes. AutoClose is raised around Close and lowered
+                            // again, so only this programmatic close runs with it set. The caller
+                            // is told the outcome only after the dialog is gone.
+                            _model.CloseProgressDialogAsync((sender, e) =>
+                            {
+                                _model.rivProgressFactory.AutoClose = true;
+                                ((Window)_model.rivProgressFactory.DialogView).Close();
+                                _model.rivProgressFactory.AutoClose = false;
+                                completed(ret);
+                            });
+                        }
+                        else
+                        {
+                            completed(ret);
+                        }
+                    });
+                }
+                else
+                {
+                    ret = false;
+                    InitRasterImageViewerButtonStatus();
+                    _visiblePointDict = SetRegisterPointVisibility();
+                    SetRegisterPointProperty(_visiblePointDict);
+                    SetNavigatorRegisterMargin();
+                    ChangePagePreViewMagnification(this.PagePreViewImageWidth, this.PagePreViewImageHeight);
+                    SetNavigatorMagnification(this.PagePreViewImageWidth, this.PagePreViewImageHeight);
+                    SetNavigatorImageSize(this.PagePreViewImageWidth, this.PagePreViewImageHeight);
+                    SetNavigatorCanvasSize(this.NavigatorImageWidth, this.NavigatorImageHeight);
+                    SetNavigatorRectangleSize();
+                    SetPreViewImageRotationAngle(false);
+                    SetNavigatorRegisterMargin();
+                    this.RIVPageCursor = Cursors.Arrow;
+
+                    this.SetPageButtonCommand();
+
+                    if (_model.rivProgressFactory != null)
+                    {
+                        // AutoClose is raised only for this programmatic close and then lowered
+                        // again.
+                        _model.rivProgressFactory.AutoClose = true;
+                        ((Window)_model.rivProgressFactory.DialogView).Close();
+                        _model.rivProgressFactory.AutoClose = false;
+                    }
+                    completed(ret);
+                }
+            });
+        }
+
+
+        private void GetTrcFile(Action<bool> completed)
+        {
+            // Request parameters for fetching the curve file. The temporary base directory is
+            // separated per client by ClientUniqueID.
+            var TRCInfoDict = new PrintService.PropDict();
+            TRCInfoDict.Set("JobId", _model.JobId);
+            TRCInfoDict.Set("PageNo", PageNo);
+            TRCInfoDict.Set("BaseDir", "UI/ServiceTemp/" + SystemConfiguration.Current.ClientUniqueID);
+            // Curve names are converted from the fixed sbyte buffers filled by
+            // PageMoveGetTrcInfoData. Apply flags are numeric fields turned into bools; any
+            // non-zero value means true.
+            TRCInfoDict.Set("UserAdjustmentPhotoCurveName", _model.ConvertSbyteToString(_model._trcInfoStruct.imgUacRscName));
+            TRCInfoDict.Set("UserAdjustmentTextCurveName", _model.ConvertSbyteToString(_model._trcInfoStruct.textUacRscName));
+            TRCInfoDict.Set("IsUserAdjustmentPhotoChecked", Convert.ToBoolean(_model._trcInfoStruct.imgUacApply));
+            TRCInfoDict.Set("IsUserAdjustmentPhotoAndTextChecked", Convert.ToBoolean(_model._trcInfoStruct.colorImgSettingToText));
+            TRCInfoDict.Set("IsUserAdjustmentTextChecked", Convert.ToBoolean(_model._trcInfoStruct.textUacApply));
+
+            // On the server, the curve file path is taken from the machine's own RIV path.
+            // Elsewhere it comes from the local temporary folder, and the profile must then be
+            // downloaded separately.
+            if (_model.SourceType == RIVSourceType.Server)
+            {
+                // TrcFile保存パスをPC直下から受け取っている
+                TRCInfoDict.Set("ServerPC_BaseDir", RasterImageViewerModel.SERVICE_RIV_PATH);
+                // 実行場所がサーバー機であることを示す
+                TRCInfoDict.Set("ServerType", true);
+            }
+            else
+            {
+                // TrcFile保存パスを一時フォルダから受け取っている
+                TRCInfoDict.Set("TempFolderName", RasterImageViewerModel.LOCAL_RIV_PATH);
+            }
+
+            // 保存先カールファイル名
+            ResourceProxy.GetTrcFile(TRCInfoDict, (getTrcFileResult, TrcFileInfo) =>
+              {
+                  // 進捗1ステップ進める
+                  _model.AddProgressStep();
+
+                  if (_model.PageMoveProgressStatus == 2)
+                  {
+                      this.RIVPageCursor = Cursors.Arrow;
+                      this.SetPageButtonCommand();
+                      completed(false);
+                      return;
+                  }
+
+                  // Three outcomes are possible. With Success, processing continues. With
+                  // ResourceNotFound, the user is asked whether to go on with default curves. Any
+                  // other result ends the move with false.
+                  if (getTrcFileResult == PrintService.ResourceResult.Success)
+                  {
+                      // カールが見つかった場合の処理
+                      if (_model.SourceType == RIVSourceType.Server)
+                      {
+                          // On the server the profile is already present locally, so the download
+                          // and unzip steps are skipped.
+                          SetNewPageProperty(completed);
+                      }
+                      else
+                      {
+                          GetProfileFromFileService(completed, TRCInfoDict);
+                      }
+                  }
+                  else if (getTrcFileResult == PrintService.ResourceResult.ResourceNotFound)
+                  {
+                      // TrcFile取得時、カールが存在しなかった場合の処理
+                      TalviTec.PPSP.Foundation.Logger.Error("ChangPageInfo ResourceProxy.GetTrcFile: Error");
+                      this.ShowMessageQuestion(completed, TrcFileInfo);
+                  }
+                  else
+                  {
+                      // カールが見つからない以外のエラーの場合のエラー処理
+                      TalviTec.PPSP.Foundation.Logger.Error("ChangPageInfo ResourceProxy.GetTrcFile: Error");
+                      this.RIVPageCursor = Cursors.Arrow;
+                      this.SetPageButtonCommand();
+                      completed(false);
+                  }
+              });
+        }
+
+        private void ShowMessageQuestion(Action<bool> completed, PrintService.PropDict TrcFileInfo)
+        {
+            // The missing curve name is read before the progress dialog is closed, so it can be
+            // shown in the question message.
+            var rstValue = base.Model.GetNotExistCurveName(TrcFileInfo);
+
+            if (_model.rivProgressFactory != null)
+            {
+                _model.rivProgressFactory.AutoClose = true;
+                ((Window)_model.rivProgressFactory.DialogView).Close();
+                _model.rivProgressFactory.AutoClose = false;
+            }
+            // With YES, defaults replace the missing curve and the page is rebuilt from freshly
+            // fetched mini finisher data. Any other answer marks the operation as cancelled. The
+            // colour adjust commands become selectable again in both cases.
+            AsyncMessage.ShowMessageQuestion((msg_sender, msg_e) =>
+            {
+                var msg_rst = msg_e.result;
+                if (msg_rst == AsyncMessageResult.YES)
+                {
+                    // Default tone-curve values must be set before the mini finisher data is
+                    // fetched, so the image reflects the defaults.
+                    _model.SetDefaultTrcProperty();
+                    _model.GetMiniFinisherData();
+                    TalviTec.PPSP.Foundation.Logger.Debug("RasterImageViewer When [{0}]Button Is Clicked, And PageNo Is {1} Spend Time: {2}"
+                                                           , _model.ButtonName
+                                                           , PageNo
+                                                           , (DateTime.Now - _model.ButtonBeginTime).TotalMilliseconds.ToString() + "ms");
+                    _model.GetMiniFinisherOrgData(); // 印刷済みデータ取得
+                    InitRasterImageViewerButtonStatus();
+                    _visiblePointDict = SetRegisterPointVisibility();
+                    SetRegisterPointProperty(_visiblePointDict);
+                    SetNavigatorRegisterMargin();
+                    ChangePagePreViewMagnification(this.PagePreViewImageWidth, this.PagePreViewImageHeight);
+                    SetNavigatorMagnification(this.PagePreViewImageWidth, this.PagePreViewImageHeight);
+                    SetNavigatorImageSize(this.PagePreViewImageWidth, this.PagePreViewImageHeight);
+                    SetNavigatorCanvasSize(this.NavigatorImageWidth, this.NavigatorImageHeight);
+                    SetNavigatorRectangleSize();
+                    SetPreViewImageRotationAngle(false);
+                    SetNavigatorRegisterMargin();
+                    this.RIVPageCursor = Cursors.Arrow;
+                    this.SetPageButtonCommand();
+                    this.SetColorAdjustCommandsSelectable();
+                    completed(true);
+                }
+                else
+                {
+                    IsCancelExecuteFlg = true;
+                    this.SetColorAdjustCommandsSelectable();
+                    completed(false);
+                }
+            }, "riv_user_adjust_not_found_question", rstValue);
+        }
+
+        private void GetProfileFromFileService(Action<bool> completed, PrintService.PropDict TRCInfoDict)
+        {
+            // Trcファイルを取得(TrcFile内にプロファイルは入っていない前提)
+            // Note: JobID、PageId、URLを取得後
+            if (!TRCInfoDict.Contains("TempFolderName"))
+            {
+                TRCInfoDict.Set("TempFolderName", RasterImageViewerModel.LOCAL_RIV_PATH);
+            }
+            ServiceLocator.File.GetProfile(TRCInfoDict, null, (downLoadProFileResult, proFileName) =>
+            {
+                // 進捗1ステップ進める
+                _model.AddProgressStep();
+                if (_model.PageMoveProgressStatus == 2)
+                {
+                    this.RIVPageCursor = Cursors.Arrow;
+                    this.SetPageButtonCommand();
+                    completed(false);
+                    return;
+                }
+
+                if (downLoadProFileResult == PrintService.ServiceResult.Success)
+                {
+                    // Profileファイルをダウンロード出来た場合、zipを解凍
+                    var isSuccessUnZipFile = _model.UnZipFile(proFileName);
+                    if (isSuccessUnZipFile)
+                    {
+                        // 進捗1ステップ進める
+                        _model.AddProgressStep();
+                        if (_model.PageMoveProgressStatus == 2)
+                        {
+                            this.RIVPageCursor = Cursors.Arrow;
+                            this.SetPageButtonCommand();
+                            completed(false);
+                            return;
+                        }
+                        SetNewPageProperty(completed);
+                    }
+                    else
+                    {
+                        TalviTec.PPSP.Foundation.Logger.Error("ChangPageInfo UnZipFile: Error");
+                        this.RIVPageCursor = Cursors.Arrow;
+                        this.SetPageButtonCommand();
+                        completed(false);
+                    }
+                }
+                else
+                {
+                    TalviTec.PPSP.Foundation.Logger.Error("ChangPageInfo ServiceLocator.File.GetProfile: Error");
+                    this.RIVPageCursor = Cursors.Arrow;
+                    this.SetPageButtonCommand();
+                    completed(false);
+                }
+            });
+        }
+
+        private void SetNewPageProperty(Action<bool> completed)
+        {
+            // Keep the curve names shown before SetTrcProperty overwrites them, so
+            // UpdatePointListWithImage can compare old and new names for the new page.
+            var orgPhotoCurveName = UserAdjustmentPhotoCurveName;  //読み込んだ時点の値を持っておく。
+            var orgTextCurveName = UserAdjustmentTextCurveName;  //読み込んだ時点の値を持っておく。
+
+            _model.SetTrcProperty();
+            TalviTec.PPSP.Foundation.Logger.Debug("RasterImageViewer When [{0}]Button Is Clicked, And PageNo Is {1} Spend Time: {2}"
+                                                   , _model.ButtonName
+                                                   , PageNo
+                                                   , (DateTime.Now - _model.ButtonBeginTime).TotalMilliseconds.ToString() + "ms");
+            _model.ClearMiniFinisherCompletedTimeList();
+            this.ProgressStatus = 15;
+
+            GetPreviewImageAsync((resultGetPreview) =>
+            {
+                _model.AddProgressStep();
+                // On a failed preview fetch, the point list and layout are not refreshed.
+                if (!resultGetPreview)
+                {
+                    this.RIVPageCursor = Cursors.Arrow;
+                    this.SetPageButtonCommand();
+                    completed(false);
+                }
+                else
+                {
+                    _model.UpdatePointListWithImage(orgPhotoCurveName, orgTextCurveName);
+
+                    InitRasterImageViewerButtonStatus();
+                    _visiblePointDict = SetRegisterPointVisibility();
+                    SetRegisterPointProperty(_visiblePointDict);
+                    SetNavigatorRegisterMargin();
+                    ChangePagePreViewMagnification(this.PagePreViewImageWidth, this.PagePreViewImageHeight);
+                    SetNavigatorMagnification(this.PagePreViewImageWidth, this.PagePreViewImageHeight);
+                    SetNavigatorImageSize(this.PagePreViewImageWidth, this.PagePreViewImageHeight);
+                    SetNavigatorCanvasSize(this.NavigatorImageWidth, this.NavigatorImageHeight);
+                    SetNavigatorRectangleSize();
+                    SetPreViewImageRotationAngle(false);
+                    SetNavigatorRegisterMargin();
+                    this.RIVPageCursor = Cursors.Arrow;
+
+                    this.SetPageButtonCommand();
+                }
+
+                if (_model.rivProgressFactory != null)
+                {
+                    _model.CloseProgressDialogAsync((sender, e) =>
+                   {
+                       _model.rivProgressFactory.AutoClose = true;
+                       ((Window)_model.rivProgressFactory.DialogView).Close();
+                       _model.rivProgressFactory.AutoClose = false;
+                       completed(true);
+                   });
+                }
+
+            });
+
+
+        }
+
+        /// <summary>
+        /// ColorAdjustmentDataのComboboxの値によってGetPreviewImage
+        /// </summary>
+        /// <returns></returns>
+        private bool GetPreviewImage()
+        {
+            // Synchronous counterpart of GetPreviewImageAsync. A ProgressStatus of 2 after any
+            // fetch returns false at once. Values 1 and 2 fetch both data sets. Value 3 fetches
+            // the pre-correction data only while the current preview shows the unapplied state. A
+            // non-numeric selection or any other value fetches nothing and returns true.
+            int i = 0;
+            // コンボボックスで変更したインデックスの取得
+            if (int.TryParse(this.SelectedColorSettingValue, out i))
+            {
+                switch (i)
+                {
+                    case 1:
+                        _model.PageMoveGetMiniFinisherData();//ミニフィニッシャーで画像を取得
+                        if (this.ProgressStatus == 2)
+                        {
+                            return false;
+                        }
+
+                        _model.PageMoveGetMiniFinisherOrgData(); // 印刷済みデータ取得
+                        if (this.ProgressStatus == 2)
+                        {
+                            return false;
+                        }
+                        break;
+                    case 2:
+                        _model.PageMoveGetMiniFinisherData();//ミニフィニッシャーで画像を取得
+                        if (this.ProgressStatus == 2)
+                        {
+                            return false;
+                        }
+                        _model.PageMoveGetMiniFinisherOrgData(); // 印刷済みデータ取得
+                        if (this.ProgressStatus == 2)
+                        {
+                            return false;
+                        }
+                        break;
+                    case 3:
+                        _model.PageMoveGetMiniFinisherData();//ジョブ補正後データを取得
+                        if (this.ProgressStatus == 2)
+                        {
+                            return false;
+                        }
+                        if (ApplicationStrings.RasterImageViewer_ShowCurrentPreView_Unapplied.Equals(CurrentPreView))
+                        {
+                            _model.PageMoveGetMiniFinisherOrgData();  // 印刷済みデータ取得
+                            if (this.ProgressStatus == 2)
+                            {
+                                return false;
+                            }
+                        }
+                        break;
+                    default:
+                        // 何もしない
+                        break;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// ColorAdjustmentDataのComboboxの値によってGetPreviewImageAsync
+        /// </summary>
+        /// <returns></returns>
+        private void GetPreviewImageAsync(Action<bool> completed)
+        {
+            // [Before/Current Preview]からImage.pckを取得するためのロジック（マイレイアウト直すまで本ロジック使用）
+            if (this.OpeningType == OPENING_DIALOG_TYPE.DEVICELINK_PROFILE_OPENING)
+            {
+                _model.CreateSourceImage((resultCreateSourceImage) =>
+                {
+                    completed(resultCreateSourceImage);
+                });
+                return;
+            }
+
+            // Same selection rules as GetPreviewImage, run as a callback chain. The original data
+            // request starts only after the adjusted data has arrived, and completed is always
+            // given true except in the device link branch.
+            int i = 0;
+            // コンボボックスで変更したインデックスの取得
+            if (int.TryParse(this.SelectedColorSettingValue, out i))
+            {
+                switch (i)
+                {
+                    case 1:
+                        _model.GetMiniFinisherDataAsync((sender, e) =>
+                        {
+                            _model.GetMiniFinisherOrgDataAsync((senderOrgData, eOrgData) =>
+                            {
+                                completed(true);
+                            }, true, false);
+                        }, true, false, false);
+                        break;
+                    case 2:
+                        _model.GetMiniFinisherDataAsync((sender, e) =>
+                        {
+                            _model.GetMiniFinisherOrgDataAsync((senderOrgData, eOrgData) =>
+                            {
+                                completed(true);
+                            }, true, false);
+                        }, true, false, false);
+                        break;
+                    case 3:
+                        _model.GetMiniFinisherDataAsync((sender, e) =>
+                        {
+                            if (ApplicationStrings.RasterImageViewer_ShowCurrentPreView_Unapplied.Equals(CurrentPreView))
+                            {
+                                _model.GetMiniFinisherOrgDataAsync((senderOrgData, eOrgData) =>
+                                {
+                                    completed(true);
+                                }, true, false);
+                            }
+                            else
+                            {
+                                completed(true);
+                            }
+                        }, true, false, false);
+                        break;
+                    default:
+                        // 何もしない
+                        completed(true);
+                        break;
+                }
+            }
+            else
+            {
+                completed(true);
+            }
+        }
+        #region Magnification（テキストボックスに倍率数値を表示し、倍率変更を可能とする）メソッド
+
+        /// <summary>
+        /// Magnificationコンボボックスのアイテム選択が変更されたら実行されるメソッド。
+        /// 選択項目（あるいは入力テキスト）に応じてプレビューイメージのビューの幅と高さを変更する。
+        /// </summary>
+        public void Magnification_SelChange()
+        {
+            int magnificationPartsIndex = 0;
+            // A new value from the dropdown is used only when the selection flag is set and the
+            // item parses as an index. Otherwise the last magnification is reused, for example
+            // after typed input.
+            if (_selectedMagnificationChanged && int.TryParse(this.SelectedMagnification, out magnificationPartsIndex))
+            {
+                // The dropdown value is an index into MagnificationEnum, which maps to the scale
+                // factor.
+                this._viewMagnificationValue = _magnificationDict[(MagnificationEnum)(Enum.ToObject(typeof(MagnificationEnum), magnificationPartsIndex))];
+            }
+
+            this.PagePreViewImageViewWidth = this.PagePreViewImageWidth * this._viewMagnificationValue;
+            this.PagePreViewImageViewHeight = this.PagePreViewImageHeight * this._viewMagnificationValue;
+
+            // At 1.0 or above, nearest-neighbour scaling keeps each pixel sharp when enlarged.
+            // Below 1.0, high-quality filtering smooths the reduced image.
+            if (this._viewMagnificationValue >= 1.0)
+            {
+                this.PreviewScalingMode = BitmapScalingMode.NearestNeighbor;
+            }
+            else
+            {
+                this.PreviewScalingMode = BitmapScalingMode.HighQuality;
+            }
+
+            // The canvas and register points must follow every size change, or the markers would
+            // drift from the image.
+            SetImageCanvasSize(this.PagePreViewImageViewWidth, this.PagePreViewImageViewHeight);
+            _visiblePointDict = SetRegisterPointVisibility();
+            SetRegisterPointProperty(_visiblePointDict);
+            SetNavigatorRegisterMargin();
+        }
+
+        /// <summary>
+        /// テキストボックスに表示される文字列（数値の後にです％）から％を取り去った文字列に対応する実数値にプレビュー表示を修正する。
+        /// 対象文字列が実数値に変換できない場合の例外。
+        /// </summary>
+        public void Magnification_InputChange()
+        {
+            // The last character is dropped as the percent sign, so "150%" gives 150 and then 1.5
+            // after the division below.
+            Double.TryParse(this._viewMagnification.Substring(0, this._viewMagnification.Length - 1), out this._viewMagnificationValue);
+
+            this._viewMagnificationValue /= 100;
+            this.PagePreViewImageViewWidth = this.PagePreViewImageWidth * this._viewMagnificationValue;
+            this.PagePreViewImageViewHeight = this.PagePreViewImageHeight * this._viewMagnificationValue;
+
+            if (this._viewMagnificationValue >= 1.0)
+            {
+                this.PreviewScalingMode = BitmapScalingMode.NearestNeighbor;
+            }
+            else
+            {
+                this.PreviewScalingMode = BitmapScalingMode.HighQuality;
+            }
+
+            SetImageCanvasSize(this.PagePreViewImageViewWidth, this.PagePreViewImageViewHeight);
+            _visiblePointDict = SetRegisterPointVisibility();
+            SetRegisterPointProperty(_visiblePointDict);
+            SetNavigatorRegisterMargin();
+
+            // Clearing the dropdown selection keeps a typed value from being replaced by a stale
+            // list item.
+            this.SelectedMagnification = string.Empty;
+        }
+
+        #endregion Magnification（テキストボックスに倍率数値を表示し、倍率変更を可能とする）メソッド
+
+        /// <summary>
+        ///  User Adjustment Photo/Textのチェック部分と連動するプロパティ
+        /// </summary>
+        private void SetUserAdjustmentChecked()
+        {
+            // User Adjustment Photoチェック操作
+            if ((this.IsUserAdjustmentPhotoChecked == true)
+                && String.IsNullOrEmpty(this.UserAdjustmentPhotoCurveName))
+            {
+                _model.IsUserAdjustmentPhotoChecked = false;
+                this.OnPropertyChanged("IsUserAdjustmentPhotoChecked");
+            }
+
+            // User Adjustment Text and Graphicsチェック操作
+            if (this.IsUserAdjustmentPhotoAndTextChecked == false
+                && this.IsUserAdjustmentTextChecked == true
+                && String.IsNullOrEmpty(this.UserAdjustmentTextCurveName))
+            {
+                _model.IsUserAdjustmentTextChecked = false;
+                this.OnPropertyChanged("IsUserAdjustmentTextChecked");
+            }
+        }
+
+
+        #region Properties
+
+        #region Command Settings
+
+        public FirstPageCommand FirstPageCmd
+        {
+            // Commands are created on first access and reused afterwards.
+            get { return _firstPageCmd ?? (_firstPageCmd = new FirstPageCommand()); }
+        }
+        public PreviousPageCommand PreviousPageCmd
+        {
+            get { return _previousPageCmd ?? (_previousPageCmd = new PreviousPageCommand()); }
+        }
+        public FollowingPageCommand FollowingPageCmd
+        {
+            get { return _followingPageCmd ?? (_followingPageCmd = new FollowingPageCommand()); }
+        }
+        public LastPageCommand LastPageCmd
+        {
+            get { return _lastPageCmd ?? (_lastPageCmd = new LastPageCommand()); }
+        }
+
+        #endregion Command Settings
+
+        /// <summary>
+        ///  BuildMemberId
+        /// </summary>
+        public UInt32 BuildMemberId
+        {
+            get { return _model.BuildMemberId; }
+            set { _model.BuildMemberId = value; }
+        }
+
+        /// <summary>
+        ///  PageNo
+        /// </summary>
+        public Int32 PageNo
+        {
+            // Setting the page also updates the build job member ID, so filtering by BuildMemberId
+            // follows the current page.
+            get { return _model.PageNo; }
+            set
+            {
+                _model.PageNo = value;
+                _model.SetCurrentBuildJobMemberId();
+            }
+        }
+        /// <summary>
+        /// PageNo処理可否
+        /// </summary>
+        public bool IsPageNoEnabled
+        {
+            get
+            {
+                return _isPageNoEnabled;
+            }
+            set
+            {
+                _isPageNoEnabled = value;
+                this.OnPropertyChanged("IsPageNoEnabled");
+            }
+        }
+        /// <summary>
+        /// PageArea処理可否
+        /// </summary>
+        public bool IsPageAreaEnabled
+        {
+            get
+            {
+                return _isPageAreaEnabled;
+            }
+            set
+            {
+                _isPageAreaEnabled = value;
+                this.OnPropertyChanged("IsPageAreaEnabled");
+            }
+        }
+        /// <summary>
+        /// PageCount
+        /// </summary>
+        public int PageCount
+        {
+            get { return _model.PageCount; }
+        }
+        /// <summary>
+        /// PageRangeMode
+        /// </summary>
+        public int PageRangeMode
+        {
+            get { return _model.PageRangeMode; }
+            set { _model.PageRangeMode = value; }
+        }
+
+        /// <summary>
+        /// ページの画像
+        /// </summary>
+        public BitmapSource PagePreviewOrginalImage
+        {
+            get { return _model.PagePreviewOrginalImage; }
+        }
+
+        #endregion Properties
+        #region Private Methods
+
+        /// <summary>
+        /// Changes the page number from the button name. Unknown names leave it unchanged. Next and
+        /// previous do not check the page range here, and each assignment also updates the build
+        /// member ID.
+        /// </summary>
+        private void SetPageNumber(string buttonName)
+        {
+            if (buttonName.Equals("FirstPage"))
+            {
+                this.PageNo = 1;
+            }
+            else if (buttonName.Equals("FollowingPage"))
+            {
+                this.PageNo++;
+            }
+            else if (buttonName.Equals("PreviousPage"))
+            {
+                this.PageNo--;
+            }
+            else if (buttonName.Equals("LastPage"))
+            {
+                this.PageNo = PageCount;
+            }
+        }
+
+        #endregion Private Methods
+    }
+}

@@ -1,0 +1,20 @@
+using System.Windows;
+using TalviTec.PPSP.Foundation.Resources.Messages.Cms;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+
+namespace TalviTec.PPSP.ResourceManager.Cms.Views
+{
+    /// <summary>
+    /// Interaction logic for CalibColorsView.xaml
+    /// </summary>
+    public partial class CalibColorsView
+    {
+        /// <summary>
+        /// All layout is in the XAML.
+        /// </summary>
+        public CalibColorsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using TalviTec.PPSP.Services.CEPAppSeqStructures;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.Common;
+using TalviTec.PPSP.ResourceManager.Cms.Utilities;
+using TalviTec.PPSP.Foundation.Locales;
+
+namespace TalviTec.PPSP.ResourceManager.Cms.Views
+{
+    /// <summary>
+    /// Interaction logic for CalibConfirmView.xaml
+    /// </summary>
+    public partial class CalibConfirmView : TalviTec.PPSP.Controls.UserControl
+    {
+        /// <summary>
+        /// Code-behind only loads the XAML; the layout root is empty here.
+        /// </summary>
+        public CalibConfirmView()
+        {
+            InitializeComponent();
+        }
+    }
+}

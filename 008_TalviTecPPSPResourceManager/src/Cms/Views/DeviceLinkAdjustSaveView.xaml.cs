@@ -1,0 +1,32 @@
+/*
+ * Code-behind for the adjust-save view. It inherits from ColorResourceManagerView and its
+ * constructor only loads the XAML, so its behaviour comes from the base view and from the view
+ * model that DeviceLinkAdjustSaveFactory binds to it.
+ */
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using System.Windows;
+using TalviTec.PPSP.ResourceManager.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.Utility;
+using TalviTec.PPSP.ResourceManager.Cms.Rsd.Models;
+using TalviTec.PPSP.Controls.Utility;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.NCSAccess.Tokuden;
+
+
+namespace TalviTec.PPSP.ResourceManager.Cms.Views
+{
+    /// <summary>
+    /// Interaction logic for DeviceLinkAdjustSaveView.xaml
+    /// </summary>
+    public partial class DeviceLinkAdjustSaveView : ColorResourceManagerView
+    {
+              public DeviceLinkAdjustSaveView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using TalviTec.PPSP.Controls;
+
+namespace TalviTec.PPSP.ResourceManager.Cms.Views
+{
+    public partial class DeviceLinkNewFileReferenceView : UserControl
+    {
+        /// <summary>
+        /// Shell view; its content and bindings come from the XAML.
+        /// </summary>
+        public DeviceLinkNewFileReferenceView()
+        {
+            InitializeComponent();
+        }
+    }
+}

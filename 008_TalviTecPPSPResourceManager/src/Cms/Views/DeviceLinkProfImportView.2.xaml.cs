@@ -1,0 +1,17 @@
+using global::TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Controls;
+
+namespace TalviTec.PPSP.ResourceManager.Cms.Views
+{
+    /// <summary>
+    /// DeviceLinkProfImportView.xaml の相互作用ロジック
+    /// </summary>
+    public partial class DeviceLinkProfImportView : UserControl
+    {
+        public DeviceLinkProfImportView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using TalviTec.PPSP.Controls;
+
+namespace TalviTec.PPSP.ResourceManager.Cms.Views
+{
+    using TalviTec.PPSP.Resources;
+    using TalviTec.PPSP.UI;
+    using Controls = TalviTec.PPSP.Controls;
+
+    /// <summary>
+    /// OutputPrintChartView
+    /// </summary>
+    public partial class OutputPrintChartView : Controls.UserControl
+    {
+        /// <summary>
+        /// constructor
+        /// </summary>
+        public OutputPrintChartView()
+        {
+            // Only components are built here; the view has no logic of its own.
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace TalviTec.PPSP.ResourceManager.Job
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    internal class DisplayConfigEnum
+    {
+    }
+}

@@ -1,0 +1,33 @@
+using System.Windows;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
+
+namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
+{
+    public partial class ImpositionEditPreviewView : UserControl
+    {
+        public ImpositionEditPreviewView()
+        {
+            this.InitializeComponent();
+            // The preview subscribes only once the editor view model becomes the data context.
+            this.DataContextChanged += (s, e) =>
+            {
+                var vm = this.DataContext as ImpositionEditorViewModel;
+                if (vm != null)
+                {
+                    // A change of physical page resizes the inner preview; nothing happens while
+                    // that preview has no preview view model.
+                    vm.Model.PhygicalPageChangedEventHandler += (sender, evnet) =>
+                    {
+                        var viewModel = imp.DataContext as ImpositionPreviewViewModel;
+                        if (viewModel != null)
+                        {
+                            viewModel.UpdatePreviewSize();
+                        }
+                    };
+                }
+            };
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Portability;
+using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
+
+namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
+{
+    public partial class MarkAddMarkView : TalviTec.PPSP.Controls.UserControl
+    {
+        public MarkAddMarkView()
+        {
+            this.InitializeComponent();
+            // The handler is attached before the assignment below, so that assignment also
+            // registers the property units.
+            this.DataContextChanged += new global::System.Windows.DependencyPropertyChangedEventHandler(this.LayoutLayoutView_DataContextChanged);
+
+            // Outside WPF, the view binds to the current editor view model itself instead of
+            // waiting for one to be assigned.
+            if (!Application.IsWpf && ImpositionEditorViewModel.Current != null)
+            {             
+                this.DataContext = ImpositionEditorViewModel.Current;
+            }
+        }
+
+        private void LayoutLayoutView_DataContextChanged(object sender, global::System.Windows.DependencyPropertyChangedEventArgs e)
+        {
+            var vm = this.DataContext as ImpositionEditorViewModel;
+            // Each time the data context changes to a view model, the four units are registered
+            // again and another handler is added. Earlier view models are never unsubscribed.
+            if(vm != null) {
+                vm.AddPropertyUnit(this.markaddJobInfomation);
+                vm.AddPropertyUnit(this.markaddJobInfomationFontSize);
+                vm.AddPropertyUnit(this.addmarkImpositionColorPatch);
+                vm.AddPropertyUnit(this.addmarkPrintPageNumberOutsideTrim);
+                vm.PropertyChanged += (s, _e) =>
+                        {
+                            // Only this property name refreshes the icon; it has no other binding
+                            // to the view model.
+                            if(_e.PropertyName == "BarcodeCutMarkIcon") {
+                                this.BarcodeCutMarkIcon.Source = vm.BarcodeCutMarkIcon;
+                            }
+                        };
+            }
+        }
+    }
+}

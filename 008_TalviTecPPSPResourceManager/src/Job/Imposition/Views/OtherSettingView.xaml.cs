@@ -1,0 +1,48 @@
+/*
+ * Registers the view's othersLayoutOrientation property unit with the imposition editor view model
+ * that becomes its data context.
+ */
+using System.Windows.Controls;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
+
+
+namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
+{
+    /// <summary>
+    /// Interaction logic for OtherSettingView.xaml
+    /// </summary>
+    public partial class OtherSettingView : TalviTec.PPSP.Controls.UserControl
+    {
+		
+        public OtherSettingView()
+        {
+            InitializeComponent();
+            // Subscribed before the context is assigned below, so that assignment also runs the
+            // handler.
+            DataContextChanged += OtherSettingView_DataContextChanged;
+			
+			// Outside WPF the context is taken from ImpositionEditorViewModel.Current when one
+			// exists.
+			if (!TalviTec.PPSP.Portability.Application.IsWpf && null != ImpositionEditorViewModel.Current)
+            {
+                this.DataContext = ImpositionEditorViewModel.Current; 
+                   
+            }
+            
+        }
+       
+        void OtherSettingView_DataContextChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
+        {
+            ImpositionEditorViewModel vm = this.DataContext as ImpositionEditorViewModel;
+            if (vm != null )
+            {
+                
+                // Runs on every change to an ImpositionEditorViewModel context, and nothing here
+                // removes the unit, so a second change adds it again.
+                vm.PropertyUnitList.Add(othersLayoutOrientation);
+            }
+        }
+
+	}
+}

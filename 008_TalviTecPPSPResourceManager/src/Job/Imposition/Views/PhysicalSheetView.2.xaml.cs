@@ -1,0 +1,13 @@
+using TalviTec.PPSP.Controls;
+
+
+namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
+{
+    public partial class PhysicalSheetView : UserControl
+    {
+        public PhysicalSheetView()
+        {
+            InitializeComponent();
+        }
+    }
+}

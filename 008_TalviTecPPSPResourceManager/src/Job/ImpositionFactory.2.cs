@@ -1,0 +1,195 @@
+using System.Windows;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.ResourceManager.Job.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Views;
+using TalviTec.PPSP.Services;
+
+namespace TalviTec.PPSP.ResourceManager.Job
+{
+    /// <summary>
+    /// Generates the dialog box for select imposition setings. 
+    /// </summary>
+    public class ImpositionFactory : DialogFactory<ImpositionManagerModel, ImpositionManagerVM, ImpositionManagerFactoryView>
+    {
+        /// <summary>
+        /// Resource set reported in the not-exist warning and handed to the model as
+        /// JobPropResourceSet, unless SetJobPropRecSetName replaces it.
+        /// </summary>
+        private string _strRecSetName = "SYSTEM_DEFAULT";   				// Default value
+        private bool _IsLocalDataMode;
+        public bool IsSpecialPageSettings
+        {
+            get;
+            set;
+        }
+        ImpositionManagerModel _mgrModel = null;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ImpositionFactory"/> class.
+        /// </summary>
+        public ImpositionFactory() : this(false, false) { }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ImpositionFactory"/> class.
+        /// </summary>
+        public ImpositionFactory(bool isProp, bool isSpecialPageSettings)
+        {
+            Title = ApplicationStrings.impositionManager_title;
+            IsSpecialPageSettings = isSpecialPageSettings;
+            // Property mode gets OK/Cancel so the choice can be accepted or dropped; otherwise the
+            // dialog has only Close.
+            if (isProp)
+            {
+                Buttons = DialogButtons.OK | DialogButtons.Cancel;
+            }
+            else
+            {
+                Buttons = DialogButtons.Close;
+            }
+            Width = 900.0;
+            Height = 600.0;
+        }
+
+        /// <summary>
+        /// Sets the setted param of JobProp can been easy confirmed, when it is JobProp mode.
+        /// </summary>
+        /// <param name="strRecSetName"></param>
+        public void SetJobPropRecSetName(string strRecSetName)
+        {
+            _strRecSetName = strRecSetName;
+        }
+
+        /// <summary>
+        /// If it is wrong for the situation to read the data of JobProp which has been referred to at first, it will be changed to the Local mode. 
+        /// </summary>
+        /// <param name="bMode"></param>
+        public void SetJobPropIsLocalDataMode(bool bMode)
+        {
+            _IsLocalDataMode = bMode;
+        }
+
+        /// <summary>
+        /// Shows the dialog.
+        /// </summary>
+        public override void ShowDialog()
+        {
+            // StartOpening returning true means this call must stop and open nothing.
+            if (StartOpening())
+            {
+                return;
+            }
+            _mgrModel = new ImpositionManagerModel();
+            // The view is created only after a successful load; on failure CancelOpening releases
+            // the opening state.
+            _mgrModel.Load((result) =>
+            {
+                if (result)
+                {
+                    ImpositionManagerVM vm = new ImpositionManagerVM(_mgrModel, null);
+                    CreateDialogView(vm, null);
+                }
+                else
+                {
+                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                    CancelOpening();
+                }
+            });
+        }
+
+        /// <summary>
+        /// Shows the dialog. When the dialog is closed, action is called.
+        /// </summary>
+        public override void ShowDialog(System.Action<string, object> action)
+        {
+            ShowDialog(action, null);
+        }
+
+        // When the dialog is closed, action is called.
+        public void ShowDialog(System.Action<string, object> action, string selectName = null, bool showNew = true, uint jobId = 0)
+        {
+            if (StartOpening())
+            {
+                return;
+            }
+            // Local data is used only when running standalone and local mode has been requested.
+            bool isLocal = ServiceLocator.Standalone && _IsLocalDataMode ? true : false;
+            ImpositionManagerModel model = new ImpositionManagerModel(this, isLocal);
+            model.IsSpecialPageSettings = IsSpecialPageSettings;
+            model.IsJobProp = true;
+            model.JobPropId = jobId;
+            model.JobPropResourceSet = _strRecSetName;
+            model.Load((result) =>
+            {
+                if (result)
+                {
+                    var vm = new ImpositionManagerVM(model, selectName);
+                    vm.IsNewVisibleMode = showNew ?
+                        Visibility.Visible : Visibility.Collapsed;
+                    var dlg = new ImpositionManagerFactoryView(vm);
+                    CreateDialogView(vm, dlg, action, false);
+                    DialogView.Closed += addDialog_Closed;
+                }
+                else
+                {
+                    CancelOpening();
+
+                    int type = model.nResultDetail;
+
+                    // There is not data
+                    if (type == (int)Services.CommonResponse.COMM_RES_JOB_RECSET_NOT_EXIST)
+                    {
+                        AsyncMessage.ShowWarningMessage(
+                            null,
+                            1,
+                            "jobRes_ResourceList_Recset_NotExist_Error",
+                            _strRecSetName
+                        );
+                        return;
+                    }
+                    else
+                    {
+                        if (model.IsLocalDataMode)
+                        {
+                            AsyncMessage.ShowWarningMessage(
+                                null,
+                                1,
+                                "printerDriverApplication_file_notFound_msg"
+                            );
+                        }
+                        else
+                        {
+                            AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                        }
+                        return;
+                    }
+                }
+            });
+        }
+
+        void addDialog_Closed(object sender, System.EventArgs e)
+        {
+            try
+            {
+
+                // The args are built but never passed on from here.
+                ServerEventArgs args = new ServerEventArgs(true);
+                args.ArgsAdd("result", DialogView.DialogResult == true ? true : false);
+                //argsの後方は機能していない
+                args.ArgsAdd("modified", true);
+                if (_mgrModel != null)
+                {
+                    _mgrModel.RemoveEventHandler();
+                }
+            }
+            catch (System.Exception ex)
+            {
+                Logger.Debug(ex.StackTrace);
+            }
+        }
+
+    }
+}

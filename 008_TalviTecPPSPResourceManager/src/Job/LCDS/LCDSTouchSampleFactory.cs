@@ -1,0 +1,66 @@
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Portability.Controls;
+using TalviTec.PPSP.Portability.Features;
+using TalviTec.PPSP.ResourceManager.Base;
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.ResourceManager.Job.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Views;
+using System.Windows.Controls.Primitives;
+
+namespace TalviTec.PPSP.ResourceManager.Job.LCDS
+{
+    /// <summary>
+    /// LCDSマネージャサンプルタッチ用ビューのファクトリ
+    /// </summary>
+    internal class LCDSTouchSampleFactory : DialogFactory<LCDSSampleModel, LCDSSampleVM, LCDSSampleTouchView>
+    {
+        /// <summary>
+        /// LCDSListItemModel
+        /// </summary>
+        private LCDSListItemModel item;
+        /// <summary>
+        /// LCDSManagerModel
+        /// </summary>
+        private LCDSManagerModel mgrModel;
+
+        /// <summary>
+        /// Constructor of LCDSSample
+        /// </summary>
+        /// <param name="_item"></param>
+        public LCDSTouchSampleFactory(LCDSListItemModel _item, LCDSManagerModel _model)
+        {
+            this.item = _item;
+            this.mgrModel = _model;
+
+            this.Width = 800;
+            this.Height = 600;
+        }
+        /// <summary>
+        /// Dialogを表示する
+        /// </summary>
+        public override void ShowDialog()
+        {
+            // StartOpening returning true means the dialog must not open again; CancelOpening
+            // below clears that state when the load fails.
+            if (this.StartOpening())
+                return;
+
+            // The item and manager model passed to the constructor are not given to the sample
+            // model or view model here.
+            var model = new LCDSSampleModel();
+            model.Load(result =>
+            {
+                if (result == true)
+                {
+                    var viewmodel = new LCDSSampleVM(model);
+                    this.CreateDialogView(viewmodel);
+                }
+                else
+                {
+                    this.CancelOpening();
+                }
+            });
+        }
+    }
+}

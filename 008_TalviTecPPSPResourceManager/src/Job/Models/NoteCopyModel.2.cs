@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.PrintService.Constants;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Text.Models;
+using TalviTec.PPSP.Framework.Queue.Models;
+using System.Runtime.CompilerServices;
+
+namespace TalviTec.PPSP.ResourceManager.Job.Models
+{
+    /// <summary>
+    /// Model behind the copy dialog for job recipes; it derives a destination name that does not
+    /// collide with any recipe already listed in the source model.
+    /// </summary>
+    public class NoteCopyModel : SettingCommonModel
+    {
+        #region File Members
+
+        /// <summary>
+        /// 選択したジョブレシピ
+        /// </summary>
+        private NoteItemModel _noteItem;
+
+        private NoteModel _noteModel;
+
+        private NoteListModel _noteList;
+
+        private string _CopyJobRecListName_Dist = "";
+
+        #endregion
+
+        /// <summary>
+        /// フォームモデルを初期化します。
+        /// </summary>
+        public NoteCopyModel(NoteItemModel item , NoteModel model)
+        {
+            this._noteItem = item;
+
+            this._noteModel = model;
+
+            // With no selected item a blank placeholder is used, so the copy name is built from an
+            // empty recipe name rather than failing on null.
+            if (this._noteItem == null)
+            {
+                this._noteItem = new NoteItemModel(new PropDict());
+
+                this._noteItem.JobRecListName = "";
+                this._noteItem.JobRecListComment = "";
+                this._noteItem.JobRecListDateTime = "";
+            }
+
+            // The initial destination name is the format string applied to the source name;
+            // CopyRscNameCheck then replaces it if that name is already taken.
+            this._CopyJobRecListName_Dist = string.Format(ApplicationStrings.jobRes_copyName, this._noteItem.JobRecListName);
+
+            // Must run after the default name is set, since the check compares against that value.
+            // It reads _noteModel.jobRecList, so the model passed in must not be null.
+            this.CopyRscNameCheck();
+
+        }
+        #region methods
+
+        public override void Load(Action<bool> completed)
+        {
+            completed( true );
+
+        }
+
+        public override void Apply(Action<bool> completed)
+        {
+            // The same recipe type value of 16 that NoteModel assigns to JobRecType.
+            int type = 16;
+
+            List<string> nameSet = new List<string>();
+
+            List<string> nameSet_Dist = new List<string>();
+
+            int i = 1;
+
+            foreach( NoteItemModel rscItem in this._noteModel.JobRscListSelectedItems )
+            {
+                nameSet.Add( rscItem.JobRecListName );
+            }
+
+            string newName = "";
+
+            // Zero or one selected item uses the name already prepared by the constructor, which
+            // the user may have edited through CopyJobRecListName_Dist.
+            if (nameSet.Count < 2)
+            {
+
+                nameSet_Dist.Add(this._CopyJobRecListName_Dist);
+
+                // The result is only relayed to the caller here; the multi-item branch below
+                // always reports true.
+                CopyJobResourceCall(type, this.CopyJobRecSetName_Src, nameSet, this.CopyJobRecSetName_Dist, nameSet_Dist, false
+                    ,(bool result) =>
+                    {
+                        if (result)
+                            completed( true );
+                        else
+                            completed( false );
+                    });
+
+                return;
+            }
+
+
+            // For several items a fresh list is loaded from the server so each generated name is
+            // checked against current data. The load result itself is not checked.
+            _noteList = new NoteListModel( new NoteModel() );
+
+            _noteList.LoadAsync((bool result) =>
+            {
+                foreach (string name in nameSet)
+                {
+                    newName = string.Format( ApplicationStrings.jobRes_copyName , name );
+
+                    // This is a single pass in list order. If a numbered name added later matches
+                    // an item that was already passed, that collision goes undetected, unlike
+                    // CopyRscNameCheck.
+                    foreach( NoteItemModel itemModel in this._noteList)
+                    {
+                        if( newName.Equals(itemModel.JobRecListName))
+                        {
+                            newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
+
+                            i++;
+                        }
+                    }
+
+                    nameSet_Dist.Add(newName);
+
+                    // The counter is reset so that every source name starts numbering at 1 again.
+                    i = 1;
+                }
+
+                CopyJobResource(type, this.CopyJobRecSetName_Src, nameSet, this.CopyJobRecSetName_Dist, nameSet_Dist, false);
+
+                completed( true );
+            });
+        }
+
+        /// <summary>
+        /// 新しいリソース名 
+        /// </summary>
+        private void CopyRscNameCheck()
+        {
+            // Candidate numbering starts at 1, giving the second format applied to source name and
+            // 1, then source name and 2, and so on.
+            int j = 1; 
+            int itemCount = this._noteModel.jobRecList.Count();
+
+            string itemName = string.Empty;
+            
+            for (int i = 0; i < itemCount; i++)
+            {
+                itemName = this._noteModel.jobRecList[i].JobRecListName;
+
+                if( this._CopyJobRecListName_Dist.Equals(itemName))
+                {
+                    this._CopyJobRecListName_Dist = string.Format( ApplicationStrings.jobRes_copyName2 , this.CopyJobRecListName_Src , j );
+
+                    j++;
+                    // After a hit the scan restarts from the top so the new candidate is compared
+                    // with every entry. For example, with "A copy" and "A copy 1" both taken, the
+                    // result is "A copy 2". The loop only ends once a name is free.
+                    i = -1;
+                }
+            }
+        }
+
+        #endregion
+
+        #region public method
+
+        /// <summary>
+        /// コピー元情報取得(セット名)
+        /// </summary>
+        public string CopyJobRecSetName_Src
+        {
+            // The setters on these source properties ignore their value; they are computed from
+            // the current selection only.
+            get { return ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet; }
+            set { }
+        }
+
+        /// <summary>
+        /// コピー元情報取得(リソース名)
+        /// </summary>
+        public string CopyJobRecListName_Src
+        {
+            // Throws if nothing is selected in the source model and a collision occurs.
+            get { return this._noteModel.JobRscListSelect.JobRecListName; }
+            set { }
+        }
+
+        /// <summary>
+        /// コピー先情報取得(新しいリソース名)
+        /// </summary>
+        public string CopyJobRecListName_Dist
+        {
+            get { return this._CopyJobRecListName_Dist; }
+            set { this._CopyJobRecListName_Dist = value; }
+        }
+
+        #endregion
+    }
+}

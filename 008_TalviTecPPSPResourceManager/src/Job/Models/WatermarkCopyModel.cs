@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using TalviTec.PPSP.ResourceManager.Job;
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.ResourceManager.Job.Services.MessageData;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Debug;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Foundation.ServiceCall;
+using TalviTec.PPSP.Foundation.SystemState;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.JobManagement;
+using TalviTec.PPSP.JobManagement.Services;
+using TalviTec.PPSP.Logs;
+using TalviTec.PPSP.Portability;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.PrintServiceCallback;
+using TalviTec.PPSP.Services;
+
+namespace TalviTec.PPSP.ResourceManager.Job.Models
+{
+    /// <summary>
+    /// This class operates Watermark copy.
+    /// </summary>
+    public class WatermarkCopyModel : SettingCommonModel
+    {
+		/// <summary>
+        /// Watermark Item Model
+        /// </summary>
+        private WatermarkItemModel _waterItem;
+
+        /// <summary>
+        /// Watermark Model
+        /// </summary>
+        private WatermarkModel _waterModel;
+
+        /// <summary>
+        /// Watermark List Model
+        /// </summary>
+        private WatermarkListModel _waterList; 
+
+        /// <summary>
+        /// Copy Name
+        /// </summary>
+        private string _CopyJobRecListName_Dist = "";
+
+        /// <summary>
+        /// Constructer
+        /// </summary>
+        public WatermarkCopyModel(WatermarkItemModel item, WatermarkModel model)
+        {
+            _waterItem = item;
+            _waterModel = model;
+
+            // With no source item, a blank item with empty name, comment and date is used.
+            if (_waterItem == null)
+            {
+                // Create 
+                _waterItem = new WatermarkItemModel(new PropDict());
+
+                _waterItem.JobRecListName = "";
+                _waterItem.JobRecListComment = "";
+                _waterItem.JobRecListDateTime = "";
+            }
+        }
+
+        /// <summary>
+        /// Load model(Async)
+        /// </summary>
+        /// <param name="completed">Event handler that occurs after the result is returned</param>
+        public override void Load(Action<bool> completed)
+        {
+            // Nothing to load; this reports success at once.
+            completed(true);
+        }
+
+                
+        /// <summary>
+        /// Apply Model(Async)
+        ///  - Inform the device of the contents of each setting item.
+        /// </summary>
+        /// <param name="completed">Event handler that occurs after the result is returned</param>
+        public override void Apply(Action<bool> completed)
+        {
+            //Update settings
+            int i = 1;
+            // 5 is the copy operation type passed to the copy call.
+            int type = 5;//copy
+            var nameSet = new List<string>();
+            var nameSet_Dist = new List<string>();
+            foreach (UserRegistmarkItemModel item in _waterModel.JobRscListSelectedItems)
+            {
+                nameSet.Add(item.JobRecListName); //src
+            } 
+            var newName = "";
+            // A single (or empty) selection is copied under the name the user typed in
+            // CopyJobRecListName_Dist; two or more get generated names.
+            if (nameSet.Count < 2)
+            {
+				nameSet_Dist.Add(CopyJobRecListName_Dist); //dist
+				CopyJobResourceCall(type, CopyJobRecSetName_Src, nameSet, CopyJobRecSetName_Dist, nameSet_Dist, false,
+                    result =>
+                    {
+                        if (result)
+                        {
+                            completed.Invoke(true);
+                        }
+                        else
+                        {
+                            completed.Invoke(false);
+                        }
+                        return;
+                    }
+                    );
+            }
+            else
+            {
+                // List Load
+                _waterList = new WatermarkListModel(new WatermarkModel());
+                // The existing list is loaded first so that generated names can be checked against
+                // it.
+                _waterList.LoadAsync(
+                    result =>
+                    { 
+                        //Check duplicate and rewrite name
+                        foreach (var item in nameSet)
+                        {
+                            // The first candidate is the plain copy name. If an existing entry
+                            // matches, the numbered form is used, starting at 1, and the count
+                            // goes up with each further match found in list order.
+                            newName = string.Format(ApplicationStrings.jobRes_copyName, item);
+                            foreach (var set in _waterList)
+                            {
+                                if (newName.Equals(set.JobRecListName))
+                                {
+                                    //add count
+                                    newName = string.Format(ApplicationStrings.jobRes_copyName2, item, i);
+                                    i = i + 1;
+                                }
+                            }
+                            nameSet_Dist.Add(newName);
+                            // The counter restarts for each source name.
+                            i = 1;
+                        }
+
+						CopyJobResource(type, CopyJobRecSetName_Src, nameSet, CopyJobRecSetName_Dist, nameSet_Dist, false);
+						// Success is reported without waiting for CopyJobResource to finish; the
+						// load result is not checked.
+						completed.Invoke(true);
+
+						return;
+						
+					}
+				);
+
+				return;
+			}
+
+			
+		}
+
+		///<summary>
+		/// コピー元リソースセット名
+		///</summary>
+		public string CopyJobRecSetName_Src
+        {
+            get
+            {
+                // Always the currently selected resource set; the setter ignores its value.
+                return ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+            }
+            set { }
+        }
+
+        ///<summary>
+        /// コピー元ジョブリスト名
+        ///</summary>
+        public string CopyJobRecListName_Src
+        {
+            get
+            {
+                // Reads the model's selected item, so JobRscListSelect must not be null when this
+                // getter is called.
+                return _waterModel.JobRscListSelect.JobRecListName;
+            }
+            set { }
+        }
+
+		///<summary>
+		/// コピー先ジョブリスト名
+		///</summary>
+		public string CopyJobRecListName_Dist
+        {
+            get
+            {
+                return _CopyJobRecListName_Dist;
+            }
+            set
+            {
+                _CopyJobRecListName_Dist = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using TalviTec.PPSP.Framework.Printer.Views;
+using TalviTec.PPSP.Framework.Configuration;
+
+
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    /// <summary>
+    /// Copy Color Adjust Job resource view.
+    /// </summary>
+    public class ColorPatchCopyView : JobResCopyCommonView
+    {
+        /// <summary>
+        /// All copy behaviour comes from JobResCopyCommonView; this type only gives the colour
+        /// adjust copy its own name.
+        /// </summary>
+        public ColorPatchCopyView()
+        {
+        }
+    }
+}

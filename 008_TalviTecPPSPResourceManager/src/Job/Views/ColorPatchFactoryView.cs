@@ -1,0 +1,14 @@
+/*
+ * Color patch factory view that adds nothing to the shared setting view.
+ */
+using TalviTec.PPSP.ResourceManager.Job.ViewModels;
+
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+	public class ColorPatchFactoryView : SettingCommonView
+	{
+		public ColorPatchFactoryView()
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+/*
+ * Declares ColorPatchRecSetAddView, which adds nothing to RecSetAddCommonView.
+ */
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    public class ColorPatchRecSetAddView : RecSetAddCommonView
+    {
+        public ColorPatchRecSetAddView(){}
+    }
+}

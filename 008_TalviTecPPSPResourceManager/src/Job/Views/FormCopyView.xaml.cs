@@ -1,0 +1,27 @@
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    using System.Windows;
+    using System.Windows.Controls;
+
+    using TalviTec.PPSP.Controls;
+    using TalviTec.PPSP.Framework.Printer;
+    using TalviTec.PPSP.Framework.Printer.Feature;
+    using TalviTec.PPSP.Framework.ResourceSet;
+    using TalviTec.PPSP.Framework.Views;
+    using TalviTec.PPSP.PrintService;
+    using SettingsManager = ResourceManager.Framework.SettingsManager;
+    using ResourceCommonPropUtility = ResourceManager.Framework.ResourceCommonPropUtility;
+
+    /// <summary>フォーム画像コピー画面クラス</summary>
+    public class FormCopyView : JobResCopyCommonView
+    {
+        #region constructor
+       /// <summary>コンストラクタ</summary>
+        public FormCopyView() : base()
+        {
+
+        }
+        #endregion
+
+     }
+}

@@ -1,0 +1,20 @@
+/*
+ * An imposition copy view that adds nothing to JobResCopyCommonView; its layout and behaviour come
+ * entirely from that base class.
+ */
+using System.Windows;
+using System.Windows.Controls;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework.Helpers;
+
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    public class ImpositionCopyView : JobResCopyCommonView
+    {
+        public ImpositionCopyView()
+            : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Windows;
+using System.Windows.Controls;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.ResourceManager.Common.Views;
+using TalviTec.PPSP.ResourceManager.LCDS;
+using TalviTec.PPSP.ResourceManager.LCDS.Models;
+using TalviTec.PPSP.ResourceManager.LCDS.ViewModels;
+
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    /// <summary>
+    /// Has no XAML of its own and no InitializeComponent call. Its content comes entirely from
+    /// JobResCopyCommonView.
+    /// </summary>
+    internal class LCDSCopyView : JobResCopyCommonView
+    {
+        public LCDSCopyView()
+        {
+        }
+    }
+}

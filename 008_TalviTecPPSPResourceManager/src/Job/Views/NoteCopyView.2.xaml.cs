@@ -1,0 +1,14 @@
+/*
+ * Declares an empty view class based on SettingCommonView.
+ */
+using System.Windows.Controls;
+
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    public class NoteFactoryView : SettingCommonView
+    {
+        public NoteFactoryView()
+        {
+        }
+    }
+}

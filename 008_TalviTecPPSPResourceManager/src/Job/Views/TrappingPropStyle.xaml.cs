@@ -1,0 +1,29 @@
+/*
+ * Code-behind for the trapping style option panel; its content and bindings all come from the
+ * paired XAML markup.
+ */
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using TalviTec.PPSP.ResourceManager.Templates.Views.Settings;
+using TalviTec.PPSP.ResourceManager.Job.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.Controls;
+using z = TalviTec.PPSP.ResourceManager.Templates.ViewModels.Settings;
+using pr = TalviTec.PPSP.ResourceManager.Properties;
+
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    /// <summary>
+    /// TrappingPropStyle.xaml の相互作用ロジック
+    /// </summary>
+    public partial class TrappingPropStyle : TalviTec.PPSP.Controls.UserControl
+    {
+        public TrappingPropStyle()
+        {
+            // Loads the paired XAML; without this call the control would show nothing.
+            InitializeComponent();
+        }
+    }
+}

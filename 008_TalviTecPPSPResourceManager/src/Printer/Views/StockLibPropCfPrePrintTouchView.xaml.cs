@@ -1,0 +1,17 @@
+using TalviTec.PPSP.Controls;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace TalviTec.PPSP.ResourceManager.Printer.Views
+{
+    public partial class StockLibPropCfPrePrintTouchView : TalviTec.PPSP.Controls.UserControl
+    {
+        /// <summary>
+        /// Has no logic beyond loading the XAML.
+        /// </summary>
+        public StockLibPropCfPrePrintTouchView()
+        {
+            InitializeComponent();
+        }
+    }
+}

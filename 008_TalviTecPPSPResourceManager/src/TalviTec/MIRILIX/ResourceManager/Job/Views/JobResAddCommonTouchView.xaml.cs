@@ -1,0 +1,30 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using TalviTec.MIRILIX.Controls;
+using TalviTec.MIRILIX.Foundation.Resources.Messages;
+using TalviTec.MIRILIX.Framework;
+using TalviTec.MIRILIX.Foundation.SystemState;
+using System.Windows.Controls.Primitives;
+using TalviTec.MIRILIX.ResourceManager.Job.Models;
+using TalviTec.MIRILIX.PrintService;
+using TalviTec.MIRILIX.ResourceManager.Job.ViewModels;
+
+namespace TalviTec.MIRILIX.ResourceManager.Job.Views
+{
+    public partial class JobResAddCommonTouchView : TalviTec.MIRILIX.Controls.UserControl
+    {
+        public JobResAddCommonTouchView()
+        {
+            InitializeComponent();
+            // Names are limited by byte length and filtered against characters Windows does not
+            // allow; comments are limited by letter count instead.
+            txtRecName.MaxByteLength = ByteInputFilter.RESOURCE_NAME_BYTE_LENGTH;
+            ByteInputFilter nameInputFilter = new ByteInputFilter();
+            nameInputFilter.ProhibitWinDefaultChars();
+            nameInputFilter.AddTextChangedEventHander(txtRecName);
+            txtRecComment.MaxLength = InputFilter.RESOURCE_COMMENT_LETTER_LENGTH;
+        }
+    }
+}

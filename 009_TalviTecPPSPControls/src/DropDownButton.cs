@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+using TalviTec.PPSP.Foundation.Common;
+
+
+
+namespace TalviTec.PPSP.Controls
+{
+    /// <summary>
+    /// Derives from the portability DropDownButton without adding members.
+    /// </summary>
+    public class DropDownButton : TalviTec.PPSP.Portability.Controls.DropDownButton
+    {
+        public DropDownButton()
+        {
+
+        }
+    }
+
+}
