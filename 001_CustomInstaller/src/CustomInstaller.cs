@@ -128,20 +128,32 @@ namespace CustomInstaller
             // 本体をデリートしようとしたけれど、CustomInstallerが残る為に、できないので、普通に残す。
             dropappsetup.PreCompile(targetdir, false);
 
-            // DefaultDesktopOnly makes the prompt show on the active desktop even though the
-            // installer has no owner window. Saved data is deleted only on an explicit Yes.
-            DialogResult result_msg = MessageBox.Show(
+            if (AskDeleteSaveData(
                 CustomInstallerRSC.STR_UNINST_SAVEDATA_QUESTION,
-                CustomInstallerRSC.STR_UNINST_SAVEDATA_TITLE, 
-                MessageBoxButtons.YesNo, 
-                MessageBoxIcon.None, 
-                MessageBoxDefaultButton.Button1, 
-                MessageBoxOptions.DefaultDesktopOnly);
-            if (result_msg == DialogResult.Yes)
+                CustomInstallerRSC.STR_UNINST_SAVEDATA_TITLE))
             {
                 dropappsetup.DeleteSaveData();
             }
          
+        }
+
+        /// <summary>
+        /// 保存データを削除するかをユーザに問う（画面の無いホストでは派生クラスが問う）
+        /// </summary>
+        /// <param name="text">text.</param>
+        /// <param name="caption">caption.</param>
+        protected virtual bool AskDeleteSaveData(string text, string caption)
+        {
+            // DefaultDesktopOnly makes the prompt show on the active desktop even though the
+            // installer has no owner window. Saved data is deleted only on an explicit Yes.
+            DialogResult result_msg = MessageBox.Show(
+                text,
+                caption, 
+                MessageBoxButtons.YesNo, 
+                MessageBoxIcon.None, 
+                MessageBoxDefaultButton.Button1, 
+                MessageBoxOptions.DefaultDesktopOnly);
+            return result_msg == DialogResult.Yes;
         }
 
         /// <summary>
@@ -193,10 +205,10 @@ namespace CustomInstaller
             finally
             {
                 // Each COM wrapper is released in finally, so the WSH objects are freed even if
-                // CreateShortcut or Save throws. Only objects that were actually created are
-                // released.
-                if (shortcut != null) Marshal.ReleaseComObject(shortcut);
-                if (shell != null) Marshal.ReleaseComObject(shell);
+                // CreateShortcut or Save throws. Only COM objects that were actually created are
+                // released (the IWshRuntimeLibrary stand-in's objects are managed).
+                if (shortcut != null && Marshal.IsComObject(shortcut)) Marshal.ReleaseComObject(shortcut);
+                if (shell != null && Marshal.IsComObject(shell)) Marshal.ReleaseComObject(shell);
             }
         }
 

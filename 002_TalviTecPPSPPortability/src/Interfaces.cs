@@ -89,23 +89,6 @@ namespace TalviTec.PPSP.Portability
             DependencyProperty.Register("Data", typeof(object), typeof(BindingProxy), new PropertyMetadata(null));
     }
 }
-namespace TalviTec.PPSP.Portability.Controls
-{
-    /// <summary>
-    /// Values start at 1, so 0 is not a defined member.
-    /// </summary>
-    public enum ScrollUnit
-    {
-        //
-        // Summary:
-        //     Scroll one unit.
-        Item = 1,
-        //
-        // Summary:
-        //     Scroll one  page.
-        Page = 2,
-    }
-}
 namespace TalviTec.PPSP.Portability
 {
     /// <summary>

@@ -26,7 +26,7 @@ namespace TalviTec.PPSP.Portability
         {
             // The hookup is skipped in the designer so that no dispatcher work or ancestor search
             // runs there.
-            if (!DesignerProperties.GetIsInDesignMode(this))
+            if (!System.ComponentModel.DesignerProperties.GetIsInDesignMode(this))
             {
                 // This is deferred to the dispatcher because the panel is not yet in a visual tree
                 // inside its constructor, so FindParent would find no ancestor.

@@ -35,11 +35,11 @@ namespace TalviTec.PPSP.Framework
         public static int ShowInformationMessage(AsyncMessageViewBase.NotifyEventHandler notifyEventh, String msgTag, params object[] msgargs)
         {
             String msg = MessageUtil.FormattedMessageString(msgTag, msgargs);
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Info, (int)AsyncMessageBtn.Ok, (int)AsyncMessageButtonIdx.Ok, null, msg, msgTag, false);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Info, (int)ASyncMessageButtons.OK, AsyncMessageButton.OK_BTN, null, msg, msgTag, false);
 
             // Always returns Ok because the dialog is shown without blocking; the button the user
             // actually presses only arrives later through the notify handler.
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -52,9 +52,9 @@ namespace TalviTec.PPSP.Framework
         {
             // The raw string is also passed as the log tag, so the operation log records the full
             // text where a tag would otherwise be.
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Info, (int)AsyncMessageBtn.Ok, (int)AsyncMessageButtonIdx.Ok, null, msg, msg, false);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Info, (int)ASyncMessageButtons.OK, AsyncMessageButton.OK_BTN, null, msg, msg, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
         #endregion
 
@@ -72,11 +72,10 @@ namespace TalviTec.PPSP.Framework
         public static int ShowWarningMessage(AsyncMessageViewBase.NotifyEventHandler notifyEventh, int buttonType, String msgTag, params object[] msgargs)
         {
             String msg = MessageUtil.FormattedMessageString(msgTag, msgargs);
-            // DefaultValue leaves the choice of default button to the view model, based on the
-            // button pattern.
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Warn, buttonType, (int)AsyncMessageButtonIdx.DefaultValue, null, msg, msgTag, false);
+            // NONE_BTN makes no button the default.
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Warn, buttonType, AsyncMessageButton.NONE_BTN, null, msg, msgTag, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -91,9 +90,9 @@ namespace TalviTec.PPSP.Framework
             // the tag written to the operation log.
             String msgTag = result.ToString();
             String msg = MessageUtil.FormattedServiceResultString(msgTag);
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Warn, (int)AsyncMessageBtn.Ok, (int)AsyncMessageButtonIdx.Ok, null, msg, msgTag, false);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Warn, (int)ASyncMessageButtons.OK, AsyncMessageButton.OK_BTN, null, msg, msgTag, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -110,7 +109,7 @@ namespace TalviTec.PPSP.Framework
             String msg = MessageUtil.FormattedMessageString(msgTag, msgargs);
             ShowMessageInternal(notifyEventh, AsyncMessageType.Warn, buttonType, defaultButton, null, msg, msgTag, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -124,9 +123,9 @@ namespace TalviTec.PPSP.Framework
         {
             // Delegates to the overload taking a default button, with OK/Cancel buttons and Cancel
             // as the default, so an accidental Enter does not confirm.
-            ShowWarningMessage(notifyEventh, (int)AsyncMessageBtn.OkCancel, (int)AsyncMessageButtonIdx.Cancel, msgTag, msgargs);
+            ShowWarningMessage(notifyEventh, (int)ASyncMessageButtons.OKCancel, AsyncMessageButton.CANCEL_BTN, msgTag, msgargs);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -141,7 +140,7 @@ namespace TalviTec.PPSP.Framework
         {
             ShowMessageInternal(notifyEventh, AsyncMessageType.Warn, buttonType, defaultButton, null, msg, msg, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         #endregion
@@ -170,9 +169,9 @@ namespace TalviTec.PPSP.Framework
 
             // Routes through ShowWarningMessage, which formats msgargs itself, so no formatting is
             // done here.
-            ShowWarningMessage(notifyEventh, (int)AsyncMessageBtn.YesNo, (int)AsyncMessageButtonIdx.No, msgTag, msgargs);
+            ShowWarningMessage(notifyEventh, (int)ASyncMessageButtons.YesNo, AsyncMessageButton.NO_BTN, msgTag, msgargs);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
         #endregion
 
@@ -190,9 +189,9 @@ namespace TalviTec.PPSP.Framework
             String msg = MessageUtil.FormattedMessageString(msgTag, msgargs);
             // The last argument true asks the view model for the "same option" check box, whose
             // state comes back in AsyncMessageNotifyEventArgs.sameway.
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Warn, (int)AsyncMessageBtn.AllYesYesNoCancel, (int)AsyncMessageButtonIdx.DefaultValue, null, msg, msgTag, true);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Warn, (int)ASyncMessageButtons.YesNoCancel, AsyncMessageButton.NONE_BTN, null, msg, msgTag, true);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -213,15 +212,15 @@ namespace TalviTec.PPSP.Framework
             ShowMessageInternal(
                 notifyEventh, 
                 AsyncMessageType.Warn, 
-                (int)AsyncMessageBtn.AllYesYesNoCancel, 
-                (int)AsyncMessageButtonIdx.DefaultValue, 
+                (int)ASyncMessageButtons.YesNoCancel, 
+                AsyncMessageButton.NONE_BTN, 
                 null, 
                 msg, 
                 msgTag, 
                 true,
                 optionMsgTag);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -239,15 +238,15 @@ namespace TalviTec.PPSP.Framework
             ShowMessageInternal(
                 notifyEventh,
                 AsyncMessageType.Warn,
-                (int)AsyncMessageBtn.YesNo,
-                (int)AsyncMessageButtonIdx.No,
+                (int)ASyncMessageButtons.YesNo,
+                AsyncMessageButton.NO_BTN,
                 null,
                 msg,
                 msgTag,
                 true,
                 optionMsgTag);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
         #endregion
 
@@ -262,9 +261,9 @@ namespace TalviTec.PPSP.Framework
         public static int ShowErrorMessage(AsyncMessageViewBase.NotifyEventHandler notifyEventh, String msgTag, params object[] msgargs)
         {
             String msg = MessageUtil.FormattedMessageString(msgTag, msgargs);
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Error, (int)AsyncMessageBtn.Ok, (int)AsyncMessageButtonIdx.Ok, null, msg, msgTag, false);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Error, (int)ASyncMessageButtons.OK, AsyncMessageButton.OK_BTN, null, msg, msgTag, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -279,9 +278,9 @@ namespace TalviTec.PPSP.Framework
           String msg = MessageUtil.FormattedMessageString(msgTag, msgargs);
           // Unlike ShowErrorMessage, this routes through the top-most variant so the error stays
           // above all windows.
-          ShowTopMostMessageInternal(notifyEventh, AsyncMessageType.Error, (int)AsyncMessageBtn.Ok, (int)AsyncMessageButtonIdx.Ok, null, msg, msgTag, false);
+          ShowTopMostMessageInternal(notifyEventh, AsyncMessageType.Error, (int)ASyncMessageButtons.OK, AsyncMessageButton.OK_BTN, null, msg, msgTag, false);
 
-          return (int)AsyncMessageResult.Ok;
+          return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -294,9 +293,9 @@ namespace TalviTec.PPSP.Framework
         {
             String msgTag = result.ToString();
             String msg = MessageUtil.FormattedServiceResultString(msgTag);
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Error, (int)AsyncMessageBtn.Ok, (int)AsyncMessageButtonIdx.Ok, null, msg, msgTag, false);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Error, (int)ASyncMessageButtons.OK, AsyncMessageButton.OK_BTN, null, msg, msgTag, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -309,9 +308,9 @@ namespace TalviTec.PPSP.Framework
         public static int ShowErrorMessageWithOption(AsyncMessageViewBase.NotifyEventHandler notifyEventh, string msgTag, params object[] msgargs)
         {
             String msg = MessageUtil.FormattedMessageString(msgTag, msgargs);
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Error, (int)AsyncMessageBtn.OkCancel, (int)AsyncMessageButtonIdx.DefaultValue, null, msg, msgTag, true);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Error, (int)ASyncMessageButtons.OKCancel, AsyncMessageButton.NONE_BTN, null, msg, msgTag, true);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -324,9 +323,9 @@ namespace TalviTec.PPSP.Framework
         {
             // A fixed tag is logged in place of the text because no message tag exists for a
             // direct string.
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Error, (int)AsyncMessageBtn.Ok, (int)AsyncMessageButtonIdx.Ok, null, msg, "Direct Message String", false);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Error, (int)ASyncMessageButtons.OK, AsyncMessageButton.OK_BTN, null, msg, "Direct Message String", false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
         #endregion
 
@@ -342,9 +341,9 @@ namespace TalviTec.PPSP.Framework
         public static int ShowMessageQuestion(AsyncMessageViewBase.NotifyEventHandler notifyEventh, String msgTag, params object[] msgargs)
         {
             String msg = MessageUtil.FormattedMessageString(msgTag, msgargs);
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Question, (int)AsyncMessageBtn.YesNo, (int)AsyncMessageButtonIdx.No, null, msg, msgTag, false);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Question, (int)ASyncMessageButtons.YesNo, AsyncMessageButton.NO_BTN, null, msg, msgTag, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -358,9 +357,9 @@ namespace TalviTec.PPSP.Framework
         public static int ShowMessageQuestion(AsyncMessageViewBase.NotifyEventHandler notifyEventh, int defaultButton, String msgTag, params object[] msgargs)
         {
             String msg = MessageUtil.FormattedMessageString(msgTag, msgargs);
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Question, (int)AsyncMessageBtn.YesNo, defaultButton, null, msg, msgTag, false);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Question, (int)ASyncMessageButtons.YesNo, defaultButton, null, msg, msgTag, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -372,9 +371,9 @@ namespace TalviTec.PPSP.Framework
         /// <returns>Return dialog results</returns>
         public static int ShowMessageQuestionString(AsyncMessageViewBase.NotifyEventHandler notifyEventh, int defaultButton, String msg)
         {
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Question, (int)AsyncMessageBtn.YesNo, defaultButton, null, msg, msg, false);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Question, (int)ASyncMessageButtons.YesNo, defaultButton, null, msg, msg, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         #endregion
@@ -399,9 +398,9 @@ namespace TalviTec.PPSP.Framework
             // Unlike the warning variant, this formats the message here and calls
             // ShowMessageInternal directly.
             String msg = MessageUtil.FormattedMessageString(msgTag, msgargs);
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Question, (int)AsyncMessageBtn.YesNo, (int)AsyncMessageButtonIdx.DefaultValue, null, msg, msgTag, false);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Question, (int)ASyncMessageButtons.YesNo, AsyncMessageButton.NONE_BTN, null, msg, msgTag, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
         #endregion
 
@@ -417,9 +416,9 @@ namespace TalviTec.PPSP.Framework
         public static int ShowQuestionMessageWithOption(AsyncMessageViewBase.NotifyEventHandler notifyEventh, string msgTag, params object[] msgargs)
         {
             String msg = MessageUtil.FormattedMessageString(msgTag, msgargs);
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Question, (int)AsyncMessageBtn.AllYesYesNoCancel, (int)AsyncMessageButtonIdx.DefaultValue, null, msg, msgTag, true);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Question, (int)ASyncMessageButtons.YesNoCancel, AsyncMessageButton.NONE_BTN, null, msg, msgTag, true);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
         #endregion
 
@@ -434,9 +433,9 @@ namespace TalviTec.PPSP.Framework
         public static int ShowAbortRetryIgnoreMessage(AsyncMessageViewBase.NotifyEventHandler notifyEventh, string msgTag, params object[] msgargs)
         {
             String msg = MessageUtil.FormattedMessageString(msgTag, msgargs);
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Question, (int)AsyncMessageBtn.AbortRetryIgnore, (int)AsyncMessageButtonIdx.DefaultValue, null, msg, msgTag, false);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Question, (int)ASyncMessageButtons.AbortRetryIgnore, AsyncMessageButton.NONE_BTN, null, msg, msgTag, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -450,9 +449,9 @@ namespace TalviTec.PPSP.Framework
         public static int ShowAbortRetryIgnoreMessage(AsyncMessageViewBase.NotifyEventHandler notifyEventh, int defaultButton, string msgTag, params object[] msgargs)
         {
             String msg = MessageUtil.FormattedMessageString(msgTag, msgargs);
-            ShowMessageInternal(notifyEventh, AsyncMessageType.Question, (int)AsyncMessageBtn.AbortRetryIgnore, defaultButton, null, msg, msgTag, false);
+            ShowMessageInternal(notifyEventh, AsyncMessageType.Question, (int)ASyncMessageButtons.AbortRetryIgnore, defaultButton, null, msg, msgTag, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         #endregion
@@ -474,9 +473,9 @@ namespace TalviTec.PPSP.Framework
 
             // The dialog is owned by the application's main window, not the active window, so it
             // stays attached to the main window.
-            ShowMessageInternal(notifyEventh, type, btn, (int)AsyncMessageButtonIdx.DefaultValue, titleTag, msg, msgTag, false, null, ((System.Windows.Application)Portability.Application.Current).MainWindow);
+            ShowMessageInternal(notifyEventh, type, btn, AsyncMessageButton.NONE_BTN, titleTag, msg, msgTag, false, null, ((System.Windows.Application)Portability.Application.Current).MainWindow);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
         #endregion
 
@@ -495,9 +494,9 @@ namespace TalviTec.PPSP.Framework
         {
             String msg = MessageUtil.FormattedMessageString(msgTag, msgargs);
 
-            ShowMessageInternal(notifyEventh, type, btn, (int)AsyncMessageButtonIdx.DefaultValue, titleTag, msg, msgTag, false);
+            ShowMessageInternal(notifyEventh, type, btn, AsyncMessageButton.NONE_BTN, titleTag, msg, msgTag, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -517,7 +516,7 @@ namespace TalviTec.PPSP.Framework
 
             ShowMessageInternal(notifyEventh, type, btn, defaultButton, titleTag, msg, msgTag, false);
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
         #endregion
 
@@ -531,7 +530,7 @@ namespace TalviTec.PPSP.Framework
             AsyncMessageViewBase view = null;
             // A touch pointing device gets the touch-sized view; any value other than Mouse falls
             // into that branch.
-            if (SystemConfiguration.Current.PointingDevice == PointingDevice.Mouse)
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
             {
                 view = new AsyncMessageView();
             }
@@ -583,7 +582,7 @@ namespace TalviTec.PPSP.Framework
                     break;
             }
 
-            return (int)AsyncMessageResult.Ok;
+            return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>
@@ -592,7 +591,7 @@ namespace TalviTec.PPSP.Framework
         private static int ShowTopMostMessageInternal(AsyncMessageViewBase.NotifyEventHandler notifyEventh, AsyncMessageType type, int btn, int defaultBtn, String titleTag, String msg, String msgTag, bool sameOption, String optionMsgTag = null)
         {
           AsyncMessageViewBase view = null;
-          if (SystemConfiguration.Current.PointingDevice == PointingDevice.Mouse)
+          if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
           {
             view = new AsyncMessageView();
           }
@@ -640,7 +639,7 @@ namespace TalviTec.PPSP.Framework
               break;
           }
 
-          return (int)AsyncMessageResult.Ok;
+          return (int)AsyncMessageResult.OK;
         }
 
         /// <summary>

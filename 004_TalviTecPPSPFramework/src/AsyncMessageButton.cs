@@ -12,5 +12,9 @@ namespace TalviTec.PPSP.Framework
         public const int RETRY_BTN = 0x0010;
         public const int STOP_BTN = 0x0020;
         public const int IGNORE_BTN = 0x0040;
+        /// <summary>
+        /// 既定ボタンを指定しない時の値
+        /// </summary>
+        public const int NONE_BTN = 0;
     }
 }

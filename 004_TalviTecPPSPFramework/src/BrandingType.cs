@@ -10,6 +10,7 @@ namespace TalviTec.PPSP.Framework
         /// </summary>
         FX = 0,
         XC = 1,
-        FF = 2
+        FF = 2,
+        Brilanix = 3
     }
 }

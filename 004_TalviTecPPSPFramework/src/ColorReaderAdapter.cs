@@ -8,7 +8,7 @@ using System.Diagnostics;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.Framework
@@ -812,7 +812,7 @@ namespace TalviTec.PPSP.Framework
                     (result) =>
                     {
                         inputStream.Dispose();
-                        if (result == ServiceResult.Success)
+                        if (result == ServiceResult.OK)
                         {
                             Logger.Debug("upload completed {0} into {1}", fi.FullName, dirPath);
                             StringBuilder filePathInfo = new StringBuilder();

@@ -6,8 +6,6 @@
  */
 using System;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Foundation.Logging;
-using TalviTec.PPSP.Foundation.PageManagement;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ViewModels;

@@ -58,7 +58,7 @@ namespace TalviTec.PPSP.Framework
             // The handler expects ButtonClickOperationEventArgs; any other argument type makes the
             // cast null.
             propArray.Add(TrimKeyboardMnemonic((e as OperationLogger.ButtonClickOperationEventArgs).ButtonName));
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.ButtonClicked, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_BUTTON_SELECT, propArray);
         }
 
         private void OperationLogger_MenuSelected(OperationLogger.OperationEventArgs e)
@@ -66,7 +66,15 @@ namespace TalviTec.PPSP.Framework
             var propArray = new PropArray();
             propArray.Add(e.Window);
             propArray.Add(TrimKeyboardMnemonic((e as OperationLogger.MenuSelectOperationEventArgs).MenuName));
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.MenuSelected, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_MENU_SELECT, propArray);
+        }
+
+        private void OperationLogger_ShortcutButtonClicked(OperationLogger.OperationEventArgs e)
+        {
+            var propArray = new PropArray();
+            propArray.Add(e.Window);
+            propArray.Add(TrimKeyboardMnemonic((e as OperationLogger.ShortcutButtonClickOperationEventArgs).ButtonName));
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_SHORTCUT_SELECT, propArray);
         }
 
         private void OperationLogger_ChildWindowOpened(OperationLogger.OperationEventArgs e)
@@ -74,7 +82,7 @@ namespace TalviTec.PPSP.Framework
             var propArray = new PropArray();
             propArray.Add(e.Window);
 
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.ChildWndOpended, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_WINDOW_OPEN, propArray);
         }
 
         private void OperationLogger_ChildWindowClosed(OperationLogger.OperationEventArgs e)
@@ -82,7 +90,7 @@ namespace TalviTec.PPSP.Framework
             var propArray = new PropArray();
             propArray.Add(e.Window);
 
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.ChildWndClosed, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_WINDOW_CLOSE, propArray);
         }
 
         private void OperationLogger_InfoMessageDisplayed(OperationLogger.OperationEventArgs e)
@@ -91,7 +99,7 @@ namespace TalviTec.PPSP.Framework
             // Message records carry only the message text, with no window name.
             propArray.Add((e as OperationLogger.MessageDisplayOperationEventArgs).Message);
 
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.Information, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_MESSAGE_INFO_DISPLAY, propArray);
         }
 
         private void OperationLogger_WarnMessageDisplayed(OperationLogger.OperationEventArgs e)
@@ -99,7 +107,7 @@ namespace TalviTec.PPSP.Framework
             var propArray = new PropArray();
             propArray.Add((e as OperationLogger.MessageDisplayOperationEventArgs).Message);
 
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.Warn, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_MESSAGE_WARN_DISPLAY, propArray);
         }
 
         private void OperationLogger_ErrorMessageDisplayed(OperationLogger.OperationEventArgs e)
@@ -107,10 +115,10 @@ namespace TalviTec.PPSP.Framework
             var propArray = new PropArray();
             propArray.Add((e as OperationLogger.MessageDisplayOperationEventArgs).Message);
 
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.Error, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_MESSAGE_ERROR_DISPLAY, propArray);
         }
 
-        public void AddLog(Models.ConsoleLogType msgNum, params string[] args)
+        public void AddLog(ConsoleLogType msgNum, params string[] args)
         {
             // With no arguments a null array is sent, not an empty one.
             PropArray propArray = null;

@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using TalviTec.PPSP.Controls.Helper.DependencyInjection;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources.Constants;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ViewModels;
@@ -30,7 +29,7 @@ namespace TalviTec.PPSP.Framework
     public abstract class DialogFactory<TDialogModel, TDialogViewModel, TView>
         where TDialogModel : DialogModel
         where TDialogViewModel : ViewModels.DialogViewModel
-        where TView : FrameworkElement, new()
+        where TView : System.Windows.FrameworkElement, new()
     {
         public string Title { get; set; }
         public double Width { get; set; }
@@ -215,7 +214,7 @@ namespace TalviTec.PPSP.Framework
                 }
 
                 // デバイス情報から入力デバイスを判定する
-                if (SystemConfiguration.Current.PointingDevice == Portability.PointingDeviceType.Touch)
+                if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
                 {
                     // The frame type follows the configured pointing device: touch gets
                     // DialogTouchView, and everything else gets DialogView.

@@ -6,7 +6,6 @@ namespace TalviTec.PPSP.Framework
     using System.Text;
     using System.Windows.Threading;
     using TalviTec.PPSP.Foundation;
-    using TalviTec.PPSP.Framework.Helper;
     using TalviTec.PPSP.PrintService;
     using TalviTec.PPSP.Services;
 

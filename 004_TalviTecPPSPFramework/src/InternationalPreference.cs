@@ -12,7 +12,7 @@ using System.Globalization;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Foundation.SystemState;
+using static TalviTec.PPSP.Foundation.SystemState;
 
 namespace TalviTec.PPSP.Framework
 {
@@ -548,7 +548,7 @@ namespace TalviTec.PPSP.Framework
             // receives null if the request fails.
             ServiceLocator.General.GetDfeSettingsInfo((ServiceResult result, PropDict dict) =>
             {
-                if (result != ServiceResult.Succeeded)
+                if (result != ServiceResult.OK)
                 {
                     Logger.Error("failed to get server report lang: {0}", result);
                     callback(null);

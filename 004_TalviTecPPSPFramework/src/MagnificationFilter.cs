@@ -50,7 +50,7 @@ namespace TalviTec.PPSP.Framework
         /// textchanged event
         /// </summary>
         /// <param name="t"></param>
-        public void AddTextChangedEventHander(Controls.TextBox t)
+        public void AddTextChangedEventHander(TalviTec.PPSP.Controls.TextBox t)
         {
             if (t == null)
             {
@@ -78,7 +78,7 @@ namespace TalviTec.PPSP.Framework
                 return;
             }
 
-            var t = sender as Controls.TextBox;
+            var t = sender as TalviTec.PPSP.Controls.TextBox;
             try
             {
                 var currentTxt = t.Text;

@@ -11,6 +11,24 @@ namespace TalviTec.ClientTool.DropUtilityCommon
     /// </summary>
     public class DropUtilityException : Exception
     {
+        /// <summary>
+        /// エラーコード（DropUtilityExceptionCodeTableのコード）
+        /// </summary>
+        public const int DUE_INVALID_SERVER_ADDRESS = 1002;
+        public const int DUE_PRINTER_INFO = 2001;
+        public const int DUE_RESPONSE_RESULT = 2100;
+        public const int DUE_NG_START = 2102;
+        public const int DUE_REQUEST_DATA_NULL = 2200;
+        public const int DUE_REQUEST_SEND = 2202;
+        public const int DUE_RESPONSE_DATA_NULL = 2300;
+        public const int DUE_RESPONSE_PARAM_FORMAT_ERROR = 2301;
+
+        public enum EXCEPTION_CODE
+        {
+            E_SENDING = 2203,
+            E_UNKOWN = 3000,
+        }
+
         private int NOT_SET_CODE = -9999999;
         private string logmessage;
         private int errorcode;

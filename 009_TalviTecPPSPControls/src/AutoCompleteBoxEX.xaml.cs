@@ -11,7 +11,7 @@ namespace TalviTec.PPSP.Controls
     /// <summary>
     /// RaAutoCompleteBoxEX
     /// </summary>
-    public partial class AutoCompleteBoxEX : UserControl
+    public partial class AutoCompleteBoxEX : System.Windows.Controls.UserControl
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="AutoCompleteBoxEX"/> class.

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls.Primitives;
-using TalviTec.PPSP.Portability.Controls.Themes;
 using System.ComponentModel;
 using Reflection = TalviTec.PPSP.Controls.Helper.Reflection;
 using TalviTec.PPSP.Controls.Helper;

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using TalviTec.PPSP.Portability.Controls.Themes;
 using TalviTec.PPSP.Controls.Helper;
-using TalviTec.PPSP.Controls.Helper.BindCommandUtil;
 
 namespace TalviTec.PPSP.Controls
 {

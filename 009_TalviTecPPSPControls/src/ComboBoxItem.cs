@@ -3,7 +3,6 @@ using System;
 using System.Windows;
 using TalviTec.PPSP.Controls.Helper;
 using System.Windows.Controls;
-using TalviTec.PPSP.Controls.Resources;
 
 
 namespace TalviTec.PPSP.Controls

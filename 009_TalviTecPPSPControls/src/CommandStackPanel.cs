@@ -4,7 +4,6 @@ using TalviTec.PPSP.Foundation;
 using System.ComponentModel;
 using System.Windows.Media;
 using TalviTec.PPSP.Portability;
-using TalviTec.PPSP.Portability.Input;
 using TalviTec.PPSP.Portability.Helper;
 
 

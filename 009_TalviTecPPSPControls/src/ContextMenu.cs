@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Controls.Helper;
-using TalviTec.PPSP.Portability.Lib;
 
 namespace TalviTec.PPSP.Controls
 {

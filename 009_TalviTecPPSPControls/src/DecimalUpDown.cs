@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Portability.Controls;
-using TalviTec.PPSP.Portability.Lib;
 
 namespace TalviTec.PPSP.Controls
 {

@@ -1,5 +1,4 @@
 using TalviTec.PPSP.Controls.Helper;
-using TalviTec.PPSP.Portability.Lib;
 using Telerik.Windows.Controls;
 
 namespace TalviTec.PPSP.Controls

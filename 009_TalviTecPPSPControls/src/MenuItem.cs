@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using Reflection = TalviTec.PPSP.Controls.Helper.Reflection;
 using TalviTec.PPSP.Controls.Helper;
-using TalviTec.PPSP.Controls.Helper.BindCommandUtil;
 using TalviTec.PPSP.Controls.Helper.Reflection;
 using System.Windows.Data;
 using TalviTec.PPSP.Foundation;

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Controls.Helper;
 using System.Windows;
 using TalviTec.PPSP.Controls.Helper.Reflection;
-using TalviTec.PPSP.Foundation.Common;
 
 namespace TalviTec.PPSP.Controls
 {

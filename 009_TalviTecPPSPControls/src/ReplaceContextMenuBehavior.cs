@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Interactivity;
-using TalviTec.PPSP.Controls.Extensions;
 using System.Windows.Media;
 using TalviTec.PPSP.Controls.Helper.Reflection;
 using Telerik.Windows.Controls;

@@ -2,13 +2,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System;
 using TalviTec.PPSP.Controls.Helper.Reflection;
-using TalviTec.PPSP.Portability.Input;
 using System.ComponentModel;
 using System.Windows.Markup;
 using TalviTec.PPSP.Controls.Helper;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.Portability.Helper;
-using Input = TalviTec.PPSP.Portability.Input;
 using System.Reflection;
 using TalviTec.PPSP.Controls.DragDrop;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Controls;
 using TalviTec.PPSP.Controls.Helper;
 using System.Windows;
-using TalviTec.PPSP.Foundation.Common;
 
 
 namespace TalviTec.PPSP.Controls

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Controls.Helper;
 using System.Windows;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Common;
 using System.Runtime.CompilerServices;
 using TalviTec.PPSP.Controls.Helper.Reflection;
 

@@ -7,7 +7,7 @@ using System.Windows.Input;
 
 namespace TalviTec.PPSP.Controls
 {
-    public partial class TagSelectSearchBox : UserControl
+    public partial class TagSelectSearchBox : System.Windows.Controls.UserControl
     {
         /// <summary>
         /// Define the Dependency Properties

@@ -5,7 +5,6 @@ using System.Windows;
 using TalviTec.PPSP.Controls.Helper.Reflection;
 using TalviTec.PPSP.Controls.Helper.DependencyInjection;
 using TalviTec.PPSP.Portability.Controls;
-using TalviTec.PPSP.Portability.Controls.Themes;
 
 namespace TalviTec.PPSP.Controls
 {

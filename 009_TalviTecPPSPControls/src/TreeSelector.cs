@@ -6,7 +6,6 @@ using TalviTec.PPSP.Controls.Helper;
 using TalviTec.PPSP.Controls.Helper.Reflection;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Portability.Controls;
-using TalviTec.PPSP.Portability.Data;
 
 using Image = TalviTec.PPSP.Portability.Media.Image;
 

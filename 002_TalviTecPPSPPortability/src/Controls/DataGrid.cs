@@ -73,7 +73,7 @@ namespace TalviTec.PPSP.Portability.Controls
             {
                 return;
             }
-            if (e.NewFocus is System.Windows.Controls.DataGrid || (e.NewFocus is DataGridCell && !(e.OldFocus is DataGridCell))) //DataGridが処理を殺していた時の暫定処理。Gridが処理をして、Tabではなく矢印キーで移動するように修正が必要
+            if (e.NewFocus is System.Windows.Controls.DataGrid || (e.NewFocus is System.Windows.Controls.DataGridCell && !(e.OldFocus is System.Windows.Controls.DataGridCell))) //DataGridが処理を殺していた時の暫定処理。Gridが処理をして、Tabではなく矢印キーで移動するように修正が必要
             {
                 if (this.SelectedCells.Count == 0)
                 {
@@ -92,7 +92,7 @@ namespace TalviTec.PPSP.Portability.Controls
                     var presenter = GetVisualChild<DataGridCellsPresenter>(row);
 
                     // テーブル上の先頭のセル
-                    var cell = (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(0);
+                    var cell = (System.Windows.Controls.DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(0);
                     if (cell != null)
                     {
                         // このセルにフォーカスを当てる
@@ -112,7 +112,7 @@ namespace TalviTec.PPSP.Portability.Controls
         {
             if (e.Key == Key.Tab)
             {
-                if (Keyboard.Modifiers == ModifierKeys.None)
+                if (Keyboard.Modifiers == System.Windows.Input.ModifierKeys.None)
                 {
                     //フォーカスを当てたTextBoxのtabを発火させる
                     //(※ Keyboard.FocusedElementでTextBoxの場合の処理が中でLongRunning.Startをしていて、
@@ -121,7 +121,7 @@ namespace TalviTec.PPSP.Portability.Controls
                     IInputElement oldFocus = Keyboard.FocusedElement;
                     MoveFocus(new TraversalRequest(FocusNavigationDirection.Last));
 
-                    var newFocus = Keyboard.FocusedElement as FrameworkElement; //次にフォーカスを当てる要素を保存
+                    var newFocus = Keyboard.FocusedElement as System.Windows.FrameworkElement; //次にフォーカスを当てる要素を保存
 
                     //元の要素にフォーカスを戻す
                     oldFocus.Focus();
@@ -134,7 +134,7 @@ namespace TalviTec.PPSP.Portability.Controls
                     //イベントをキャンセル
                     e.Handled = true;
                 }
-                else if (Keyboard.Modifiers == ModifierKeys.Shift)
+                else if (Keyboard.Modifiers == System.Windows.Input.ModifierKeys.Shift)
                 {
                     MoveFocus(new TraversalRequest(FocusNavigationDirection.Previous));
                     e.Handled = true;
@@ -161,7 +161,7 @@ namespace TalviTec.PPSP.Portability.Controls
                 e.Handled = true;
             }
 
-            var cell = Helper.VisualTreeHelper.HitTest<DataGridCell>(e, this);
+            var cell = Helper.VisualTreeHelper.HitTest<System.Windows.Controls.DataGridCell>(e, this);
             if (cell == null)
             {
                 e.Handled = true;

@@ -17,16 +17,16 @@ namespace TalviTec.PPSP.Portability.Controls
     /// <summary>
     /// Description for MegaMenuRadioButton
     /// </summary>
-    [TemplatePart(Name = "PART_RadioButton", Type = typeof(RadioButton))]
+    [TemplatePart(Name = "PART_RadioButton", Type = typeof(System.Windows.Controls.RadioButton))]
     public class MegaMenuRadioButton : MegaMenuItem
     {
-        private RadioButton _buttonElement;
+        private System.Windows.Controls.RadioButton _buttonElement;
 
         /// <summary>
         /// Unhooking the previous part first stops a button from an earlier template from raising
         /// events into this control after the template is re-applied.
         /// </summary>
-        private RadioButton ButtonElement
+        private System.Windows.Controls.RadioButton ButtonElement
         {
             get { return _buttonElement; }
             set
@@ -99,7 +99,7 @@ namespace TalviTec.PPSP.Portability.Controls
 
             // The as-cast gives null when the template has no RadioButton named PART_RadioButton;
             // the setter then only detaches the old part and leaves the control without a button.
-            ButtonElement = GetTemplateChild("PART_RadioButton") as RadioButton;
+            ButtonElement = GetTemplateChild("PART_RadioButton") as System.Windows.Controls.RadioButton;
         }
 
         /// <summary>

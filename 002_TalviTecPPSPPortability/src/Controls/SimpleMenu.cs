@@ -250,7 +250,7 @@ namespace TalviTec.PPSP.Portability.Controls
         /// </summary>
         private void CalcClickPoint(MouseButtonEventArgs e)
         {
-            var element = Owner as FrameworkElement;
+            var element = Owner as System.Windows.FrameworkElement;
             if (element == null) return;
 
             var point = element.PointToScreen(e.GetPosition(element));
@@ -459,7 +459,7 @@ namespace TalviTec.PPSP.Portability.Controls
             {
                 if (_owner != null)
                 {
-                    var oldElement = _owner as FrameworkElement;
+                    var oldElement = _owner as System.Windows.FrameworkElement;
                     if (oldElement != null)
                     {
                         oldElement.MouseLeftButtonUp -= new MouseButtonEventHandler(HandleOwnerMouseLeftButtonUp);
@@ -469,7 +469,7 @@ namespace TalviTec.PPSP.Portability.Controls
                 _owner = value;
                 if (_owner != null)
                 {
-                    var newElement = _owner as FrameworkElement;
+                    var newElement = _owner as System.Windows.FrameworkElement;
                     if (newElement != null)
                     {
                         newElement.MouseLeftButtonUp += new MouseButtonEventHandler(HandleOwnerMouseLeftButtonUp);

@@ -696,6 +696,9 @@ namespace TalviTec.PPSP.PrintService
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public string comment;
 
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=4)]
+        public PropArray groupList;
+        
         public addUserRequest()
         {
         }
@@ -749,6 +752,9 @@ namespace TalviTec.PPSP.PrintService
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public string comment;
 
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=4)]
+        public PropArray groupList;
+        
         public editUserRequest()
         {
         }

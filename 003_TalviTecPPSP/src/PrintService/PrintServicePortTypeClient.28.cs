@@ -1,6 +1,4 @@
 namespace TalviTec.PPSP.PrintService {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>, TalviTec.PPSP.PrintService.PrintServicePortType {
         
         public event System.EventHandler<TalviTec.PPSP.PrintService.SetResourceSetCompletedEventArgs> SetResourceSetCompleted;

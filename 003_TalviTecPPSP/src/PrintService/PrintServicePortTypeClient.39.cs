@@ -1,8 +1,6 @@
 namespace TalviTec.PPSP.PrintService {
 
     /// <remarks/>
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
 
         private void OnresetPrinterCompleted(object state) {

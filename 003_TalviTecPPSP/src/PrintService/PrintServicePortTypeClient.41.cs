@@ -39,9 +39,9 @@ namespace TalviTec.PPSP.PrintService {
         
         private void OnforcePrintCompleted(object state) {
             // With no handler attached, the result is dropped silently, including any error.
-            if ((this.onforcePrintCompleted != null)) {
+            if ((this.forcePrintCompleted != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.onforcePrintCompleted(this, new forcePrintCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.forcePrintCompleted(this, new forcePrintCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -112,11 +112,11 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OncreateRipDataCompleted(object state) {
-            if ((this.oncreateRipDataCompleted != null)) {
+            if ((this.createRipDataCompleted != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
                 // The event args take e.Results as built by OnEndcreateRipData, with the
                 // ServiceResult at index 0.
-                this.oncreateRipDataCompleted(this, new createRipDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createRipDataCompleted(this, new createRipDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -175,9 +175,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OncreateRivRipDataCompleted(object state) {
-            if ((this.oncreateRivRipDataCompleted != null)) {
+            if ((this.createRivRipDataCompleted != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.oncreateRivRipDataCompleted(this, new createRivRipDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.createRivRipDataCompleted(this, new createRivRipDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -235,9 +235,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OndeleteRipDataCompleted(object state) {
-            if ((this.ondeleteRipDataCompleted != null)) {
+            if ((this.deleteRipDataCompleted != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.ondeleteRipDataCompleted(this, new deleteRipDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.deleteRipDataCompleted(this, new deleteRipDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -294,9 +294,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnmakePSPreflightCompleted(object state) {
-            if ((this.onmakePSPreflightCompleted != null)) {
+            if ((this.makePSPreflightCompleted != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.onmakePSPreflightCompleted(this, new makePSPreflightCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.makePSPreflightCompleted(this, new makePSPreflightCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -362,9 +362,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OngetPSPreflightReportCompleted(object state) {
-            if ((this.ongetPSPreflightReportCompleted != null)) {
+            if ((this.getPSPreflightReportCompleted != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.ongetPSPreflightReportCompleted(this, new getPSPreflightReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getPSPreflightReportCompleted(this, new getPSPreflightReportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -421,9 +421,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnregistPreflightSpotColorCompleted(object state) {
-            if ((this.onregistPreflightSpotColorCompleted != null)) {
+            if ((this.registPreflightSpotColorCompleted != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.onregistPreflightSpotColorCompleted(this, new registPreflightSpotColorCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.registPreflightSpotColorCompleted(this, new registPreflightSpotColorCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -479,9 +479,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnprintPSPreflightCompleted(object state) {
-            if ((this.onprintPSPreflightCompleted != null)) {
+            if ((this.printPSPreflightCompleted != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.onprintPSPreflightCompleted(this, new printPSPreflightCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.printPSPreflightCompleted(this, new printPSPreflightCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -541,9 +541,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnsaveFilePreflightCompleted(object state) {
-            if ((this.onsaveFilePreflightCompleted != null)) {
+            if ((this.saveFilePreflightCompleted != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.onsaveFilePreflightCompleted(this, new saveFilePreflightCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.saveFilePreflightCompleted(this, new saveFilePreflightCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -606,9 +606,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnresetPageOrderCompleted(object state) {
-            if ((this.onresetPageOrderCompleted != null)) {
+            if ((this.resetPageOrderCompleted != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.onresetPageOrderCompleted(this, new resetPageOrderCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.resetPageOrderCompleted(this, new resetPageOrderCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -732,9 +732,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OncalibrationCheckPrintCompleted(object state) {
-            if ((this.oncalibrationCheckPrintCompleted != null)) {
+            if ((this.calibrationCheckPrintCompleted != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.oncalibrationCheckPrintCompleted(this, new calibrationCheckPrintCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.calibrationCheckPrintCompleted(this, new calibrationCheckPrintCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

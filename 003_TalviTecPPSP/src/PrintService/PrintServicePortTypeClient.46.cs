@@ -2,8 +2,6 @@
 
 namespace TalviTec.PPSP.PrintService {
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
         public void cancelSaveJobAnalysisDataAsync(object userState) {
             if ((this.onBegincancelSaveJobAnalysisDataDelegate == null)) {
@@ -23,7 +21,7 @@ namespace TalviTec.PPSP.PrintService {
             return base.Channel.transferJob(request);
         }
         
-        public TalviTec.PPSP.ServiceResult transferJob(PropArray jobs, string folder, transferJobProtocol protocol, string dest, bool sendMail, PropArray to, string subject, string mailContents, bool compress, bool del) {
+        public TalviTec.PPSP.PrintService.ServiceResult transferJob(PropArray jobs, string folder, transferJobProtocol protocol, string dest, bool sendMail, PropArray to, string subject, string mailContents, bool compress, bool del) {
             transferJobRequest inValue = new transferJobRequest();
             inValue.jobs = jobs;
             inValue.folder = folder;
@@ -66,7 +64,7 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.ServiceResult EndtransferJob(System.IAsyncResult result) {
+        public TalviTec.PPSP.PrintService.ServiceResult EndtransferJob(System.IAsyncResult result) {
             transferJobResponse retVal = ((PrintServicePortType)(this)).EndtransferJob(result);
             return retVal.result;
         }
@@ -86,7 +84,7 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private object[] OnEndtransferJob(System.IAsyncResult result) {
-            TalviTec.PPSP.ServiceResult retVal = this.EndtransferJob(result);
+            TalviTec.PPSP.PrintService.ServiceResult retVal = this.EndtransferJob(result);
             return new object[] {
                     retVal};
         }
@@ -130,7 +128,7 @@ namespace TalviTec.PPSP.PrintService {
             return base.Channel.sendMailJob(request);
         }
         
-        public TalviTec.PPSP.ServiceResult sendMailJob(PropArray jobs, PropArray to, string subject, string mailContents, bool timer, int hour, int minute, bool notify, bool del) {
+        public TalviTec.PPSP.PrintService.ServiceResult sendMailJob(PropArray jobs, PropArray to, string subject, string mailContents, bool timer, int hour, int minute, bool notify, bool del) {
             sendMailJobRequest inValue = new sendMailJobRequest();
             inValue.jobs = jobs;
             inValue.to = to;
@@ -171,7 +169,7 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.ServiceResult EndsendMailJob(System.IAsyncResult result) {
+        public TalviTec.PPSP.PrintService.ServiceResult EndsendMailJob(System.IAsyncResult result) {
             sendMailJobResponse retVal = ((PrintServicePortType)(this)).EndsendMailJob(result);
             return retVal.result;
         }
@@ -190,7 +188,7 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private object[] OnEndsendMailJob(System.IAsyncResult result) {
-            TalviTec.PPSP.ServiceResult retVal = this.EndsendMailJob(result);
+            TalviTec.PPSP.PrintService.ServiceResult retVal = this.EndsendMailJob(result);
             return new object[] {
                     retVal};
         }
@@ -233,7 +231,7 @@ namespace TalviTec.PPSP.PrintService {
             return base.Channel.printJobHistory(request);
         }
         
-        public TalviTec.PPSP.ServiceResult printJobHistory(int requestID, uint tray, int mode, int sort, System.DateTime startDate, System.DateTime endDate, int authMode, string user, string pass) {
+        public TalviTec.PPSP.PrintService.ServiceResult printJobHistory(int requestID, uint tray, int mode, int sort, System.DateTime startDate, System.DateTime endDate, int authMode, string user, string pass) {
             printJobHistoryRequest inValue = new printJobHistoryRequest();
             inValue.requestID = requestID;
             inValue.tray = tray;
@@ -274,7 +272,7 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.ServiceResult EndprintJobHistory(System.IAsyncResult result) {
+        public TalviTec.PPSP.PrintService.ServiceResult EndprintJobHistory(System.IAsyncResult result) {
             printJobHistoryResponse retVal = ((PrintServicePortType)(this)).EndprintJobHistory(result);
             return retVal.result;
         }
@@ -293,7 +291,7 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private object[] OnEndprintJobHistory(System.IAsyncResult result) {
-            TalviTec.PPSP.ServiceResult retVal = this.EndprintJobHistory(result);
+            TalviTec.PPSP.PrintService.ServiceResult retVal = this.EndprintJobHistory(result);
             return new object[] {
                     retVal};
         }
@@ -336,7 +334,7 @@ namespace TalviTec.PPSP.PrintService {
             return base.Channel.saveJobHistory(request);
         }
         
-        public TalviTec.PPSP.ServiceResult saveJobHistory(int requestID, string folderPath, string fileName, int mode, int sort, System.DateTime startDate, System.DateTime endDate, int authMode, string user, string pass) {
+        public TalviTec.PPSP.PrintService.ServiceResult saveJobHistory(int requestID, string folderPath, string fileName, int mode, int sort, System.DateTime startDate, System.DateTime endDate, int authMode, string user, string pass) {
             saveJobHistoryRequest inValue = new saveJobHistoryRequest();
             inValue.requestID = requestID;
             inValue.folderPath = folderPath;
@@ -379,7 +377,7 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.ServiceResult EndsaveJobHistory(System.IAsyncResult result) {
+        public TalviTec.PPSP.PrintService.ServiceResult EndsaveJobHistory(System.IAsyncResult result) {
             saveJobHistoryResponse retVal = ((PrintServicePortType)(this)).EndsaveJobHistory(result);
             return retVal.result;
         }
@@ -399,7 +397,7 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private object[] OnEndsaveJobHistory(System.IAsyncResult result) {
-            TalviTec.PPSP.ServiceResult retVal = this.EndsaveJobHistory(result);
+            TalviTec.PPSP.PrintService.ServiceResult retVal = this.EndsaveJobHistory(result);
             return new object[] {
                     retVal};
         }
@@ -438,27 +436,27 @@ namespace TalviTec.PPSP.PrintService {
                         pass}, this.onEndsaveJobHistoryDelegate, this.onsaveJobHistoryCompletedDelegate, userState);
         }
         
-        public TalviTec.PPSP.ServiceResult saveJobHistorySetting(TalviTec.PPSP.PropDict dict) {
+        public TalviTec.PPSP.PrintService.ServiceResult saveJobHistorySetting(TalviTec.PPSP.PrintService.PropDict dict) {
             return base.Channel.saveJobHistorySetting(dict);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginsaveJobHistorySetting(TalviTec.PPSP.PropDict dict, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginsaveJobHistorySetting(TalviTec.PPSP.PrintService.PropDict dict, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginsaveJobHistorySetting(dict, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.ServiceResult EndsaveJobHistorySetting(System.IAsyncResult result) {
+        public TalviTec.PPSP.PrintService.ServiceResult EndsaveJobHistorySetting(System.IAsyncResult result) {
             return base.Channel.EndsaveJobHistorySetting(result);
         }
         
         private System.IAsyncResult OnBeginsaveJobHistorySetting(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            TalviTec.PPSP.PropDict dict = ((TalviTec.PPSP.PropDict)(inValues[0]));
+            TalviTec.PPSP.PrintService.PropDict dict = ((TalviTec.PPSP.PrintService.PropDict)(inValues[0]));
             return this.BeginsaveJobHistorySetting(dict, callback, asyncState);
         }
         
         private object[] OnEndsaveJobHistorySetting(System.IAsyncResult result) {
-            TalviTec.PPSP.ServiceResult retVal = this.EndsaveJobHistorySetting(result);
+            TalviTec.PPSP.PrintService.ServiceResult retVal = this.EndsaveJobHistorySetting(result);
             return new object[] {
                     retVal};
         }
@@ -470,11 +468,11 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
 
-        public void saveJobHistorySettingAsync(TalviTec.PPSP.PropDict dict) {
+        public void saveJobHistorySettingAsync(TalviTec.PPSP.PrintService.PropDict dict) {
             this.saveJobHistorySettingAsync(dict, null);
         }
         
-        public void saveJobHistorySettingAsync(TalviTec.PPSP.PropDict dict, object userState) {
+        public void saveJobHistorySettingAsync(TalviTec.PPSP.PrintService.PropDict dict, object userState) {
             if ((this.onBeginsaveJobHistorySettingDelegate == null)) {
                 this.onBeginsaveJobHistorySettingDelegate = new System.ServiceModel.ClientBase<PrintServicePortType>.BeginOperationDelegate(this.OnBeginsaveJobHistorySetting);
             }
@@ -488,7 +486,7 @@ namespace TalviTec.PPSP.PrintService {
                         dict}, this.onEndsaveJobHistorySettingDelegate, this.onsaveJobHistorySettingCompletedDelegate, userState);
         }
         
-        public TalviTec.PPSP.PropDict loadJobHistorySetting(out TalviTec.PPSP.ServiceResult status) {
+        public TalviTec.PPSP.PrintService.PropDict loadJobHistorySetting(out TalviTec.PPSP.PrintService.ServiceResult status) {
             return base.Channel.loadJobHistorySetting(out status);
         }
         
@@ -498,7 +496,7 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.PropDict EndloadJobHistorySetting(out TalviTec.PPSP.ServiceResult status, System.IAsyncResult result) {
+        public TalviTec.PPSP.PrintService.PropDict EndloadJobHistorySetting(out TalviTec.PPSP.PrintService.ServiceResult status, System.IAsyncResult result) {
             return base.Channel.EndloadJobHistorySetting(out status, result);
         }
         
@@ -507,8 +505,8 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private object[] OnEndloadJobHistorySetting(System.IAsyncResult result) {
-            TalviTec.PPSP.ServiceResult status = this.GetDefaultValueForInitialization<TalviTec.PPSP.ServiceResult>();
-            TalviTec.PPSP.PropDict retVal = this.EndloadJobHistorySetting(out status, result);
+            TalviTec.PPSP.PrintService.ServiceResult status = this.GetDefaultValueForInitialization<TalviTec.PPSP.PrintService.ServiceResult>();
+            TalviTec.PPSP.PrintService.PropDict retVal = this.EndloadJobHistorySetting(out status, result);
             return new object[] {
                     status,
                     retVal};
@@ -538,7 +536,7 @@ namespace TalviTec.PPSP.PrintService {
             this.InvokeAsync(this.onBeginloadJobHistorySettingDelegate, null, this.onEndloadJobHistorySettingDelegate, this.onloadJobHistorySettingCompletedDelegate, userState);
         }
         
-        public TalviTec.PPSP.PropDict getJobBasicInfo(out TalviTec.PPSP.ServiceResult status, uint jobId) {
+        public TalviTec.PPSP.PrintService.PropDict getJobBasicInfo(out TalviTec.PPSP.PrintService.ServiceResult status, uint jobId) {
             return base.Channel.getJobBasicInfo(out status, jobId);
         }
         
@@ -548,7 +546,7 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.PropDict EndgetJobBasicInfo(out TalviTec.PPSP.ServiceResult status, System.IAsyncResult result) {
+        public TalviTec.PPSP.PrintService.PropDict EndgetJobBasicInfo(out TalviTec.PPSP.PrintService.ServiceResult status, System.IAsyncResult result) {
             return base.Channel.EndgetJobBasicInfo(out status, result);
         }
         
@@ -558,8 +556,8 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private object[] OnEndgetJobBasicInfo(System.IAsyncResult result) {
-            TalviTec.PPSP.ServiceResult status = this.GetDefaultValueForInitialization<TalviTec.PPSP.ServiceResult>();
-            TalviTec.PPSP.PropDict retVal = this.EndgetJobBasicInfo(out status, result);
+            TalviTec.PPSP.PrintService.ServiceResult status = this.GetDefaultValueForInitialization<TalviTec.PPSP.PrintService.ServiceResult>();
+            TalviTec.PPSP.PrintService.PropDict retVal = this.EndgetJobBasicInfo(out status, result);
             return new object[] {
                     status,
                     retVal};
@@ -590,7 +588,7 @@ namespace TalviTec.PPSP.PrintService {
                         jobId}, this.onEndgetJobBasicInfoDelegate, this.ongetJobBasicInfoCompletedDelegate, userState);
         }
         
-        public TalviTec.PPSP.PropDict getJobThumbImageCount(out TalviTec.PPSP.ServiceResult status, uint jobId, uint memberId) {
+        public TalviTec.PPSP.PrintService.PropDict getJobThumbImageCount(out TalviTec.PPSP.PrintService.ServiceResult status, uint jobId, uint memberId) {
             return base.Channel.getJobThumbImageCount(out status, jobId, memberId);
         }
         
@@ -600,7 +598,7 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.PropDict EndgetJobThumbImageCount(out TalviTec.PPSP.ServiceResult status, System.IAsyncResult result) {
+        public TalviTec.PPSP.PrintService.PropDict EndgetJobThumbImageCount(out TalviTec.PPSP.PrintService.ServiceResult status, System.IAsyncResult result) {
             return base.Channel.EndgetJobThumbImageCount(out status, result);
         }
         
@@ -611,8 +609,8 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private object[] OnEndgetJobThumbImageCount(System.IAsyncResult result) {
-            TalviTec.PPSP.ServiceResult status = this.GetDefaultValueForInitialization<TalviTec.PPSP.ServiceResult>();
-            TalviTec.PPSP.PropDict retVal = this.EndgetJobThumbImageCount(out status, result);
+            TalviTec.PPSP.PrintService.ServiceResult status = this.GetDefaultValueForInitialization<TalviTec.PPSP.PrintService.ServiceResult>();
+            TalviTec.PPSP.PrintService.PropDict retVal = this.EndgetJobThumbImageCount(out status, result);
             return new object[] {
                     status,
                     retVal};

@@ -12,11 +12,11 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnprintStartupPageCompleted(object state) {
-            if ((this.printStartupPageCompleted != null)) {
+            if ((this.printStartupPageCompletedHandler != null)) {
                 // state is the completion record ClientBase built from the end delegate's output.
                 // It holds Results, Error, Cancelled and the caller's UserState.
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.printStartupPageCompleted(this, new printStartupPageCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.printStartupPageCompletedHandler(this, new printStartupPageCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -129,11 +129,11 @@ namespace TalviTec.PPSP.PrintService {
         /// subscriber, both the result and any error are dropped.
         /// </summary>
         private void OnsaveErrorInfoCompleted(object state) {
-            if ((this.saveErrorInfoCompleted != null)) {
+            if ((this.saveErrorInfoCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
                 // An exception from EndsaveErrorInfo arrives in e.Error instead of being thrown.
                 // On success, e.Results is the array built by OnEndsaveErrorInfo.
-                this.saveErrorInfoCompleted(this, new saveErrorInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.saveErrorInfoCompletedHandler(this, new saveErrorInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -211,10 +211,10 @@ namespace TalviTec.PPSP.PrintService {
 
         private void OnsaveErrorInfoManualCompleted(object state)
         {
-            if ((this.saveErrorInfoManualCompleted != null))
+            if ((this.saveErrorInfoManualCompletedHandler != null))
             {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.saveErrorInfoManualCompleted(this, new saveErrorInfoManualCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.saveErrorInfoManualCompletedHandler(this, new saveErrorInfoManualCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -281,10 +281,10 @@ namespace TalviTec.PPSP.PrintService {
 
         private void OnsaveErrorInfoAutoCompleted(object state)
         {
-            if ((this.saveErrorInfoAutoCompleted != null))
+            if ((this.saveErrorInfoAutoCompletedHandler != null))
             {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.saveErrorInfoAutoCompleted(this, new saveErrorInfoAutoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.saveErrorInfoAutoCompletedHandler(this, new saveErrorInfoAutoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -348,10 +348,10 @@ namespace TalviTec.PPSP.PrintService {
 
         private void OncancelSaveErrorInfoCompleted(object state)
         {
-            if ((this.cancelSaveErrorInfoCompleted != null))
+            if ((this.cancelSaveErrorInfoCompletedHandler != null))
             {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.cancelSaveErrorInfoCompleted(this, new cancelSaveErrorInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.cancelSaveErrorInfoCompletedHandler(this, new cancelSaveErrorInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -420,10 +420,10 @@ namespace TalviTec.PPSP.PrintService {
 
         private void OngetComLogsSettingCompleted(object state)
         {
-            if ((this.getComLogsSettingCompleted != null))
+            if ((this.getComLogsSettingCompletedHandler != null))
             {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getComLogsSettingCompleted(this, new getComLogsSettingCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getComLogsSettingCompletedHandler(this, new getComLogsSettingCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -503,9 +503,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnsetComLogsSettingCompleted(object state) {
-            if ((this.setComLogsSettingCompleted != null)) {
+            if ((this.setComLogsSettingCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.setComLogsSettingCompleted(this, new setComLogsSettingCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setComLogsSettingCompletedHandler(this, new setComLogsSettingCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -568,10 +568,10 @@ namespace TalviTec.PPSP.PrintService {
 
         private void OngetSendLogsCompleted(object state)
         {
-            if ((this.getSendLogsCompleted != null))
+            if ((this.getSendLogsCompletedHandler != null))
             {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getSendLogsCompleted(this, new getSendLogsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getSendLogsCompletedHandler(this, new getSendLogsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -634,10 +634,10 @@ namespace TalviTec.PPSP.PrintService {
 
         private void OngetReceiveLogsCompleted(object state)
         {
-            if ((this.getReceiveLogsCompleted != null))
+            if ((this.getReceiveLogsCompletedHandler != null))
             {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getReceiveLogsCompleted(this, new getReceiveLogsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getReceiveLogsCompletedHandler(this, new getReceiveLogsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -701,10 +701,10 @@ namespace TalviTec.PPSP.PrintService {
 
         private void OngetTransferLogsCompleted(object state)
         {
-            if ((this.getTransferLogsCompleted != null))
+            if ((this.getTransferLogsCompletedHandler != null))
             {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getTransferLogsCompleted(this, new getTransferLogsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getTransferLogsCompletedHandler(this, new getTransferLogsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

@@ -1,8 +1,6 @@
 namespace TalviTec.PPSP.PrintService {
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
         
         /// <summary>
@@ -769,9 +767,9 @@ namespace TalviTec.PPSP.PrintService {
         /// attached, they are dropped.
         /// </summary>
         private void OnprintFontListCompleted(object state) {
-            if ((this.printFontListCompleted != null)) {
+            if ((this.printFontListCompletedField != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.printFontListCompleted(this, new printFontListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.printFontListCompletedField(this, new printFontListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -3,8 +3,6 @@ namespace TalviTec.PPSP.PrintService {
     using System.ServiceModel;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
         private void OngetSpotColorUserTintListDataCompleted(object state) {
             if ((this.getSpotColorUserTintListDataCompleted != null)) {

@@ -8,8 +8,6 @@ using TalviTec.PPSP.PrintService;
 namespace TalviTec.PPSP.PrintService
 {
 
-    [DebuggerStepThroughAttribute()]
-    [GeneratedCode("System.ServiceModel", "4.0.0.0")]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType
     {
         public PropDict rivGetProfilePathInfo(out ResourceResult status, PropDict jobInfoDict)

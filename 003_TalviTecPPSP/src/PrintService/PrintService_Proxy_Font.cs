@@ -87,6 +87,12 @@ namespace TalviTec.PPSP.PrintService
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public string path;
         
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
+        public bool isLocal;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=2)]
+        public string filename;
+        
         public installFromFileRequest()
         {
         }

@@ -155,6 +155,9 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=3)]
         public bool bForce;
         
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=4)]
+        public string select;
+        
         public EditStkCfResourceListRequest() {
         }
         
@@ -195,6 +198,9 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=2)]
         public bool bForce;
         
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=3)]
+        public string recSet;
+        
         public StkCfResourceListDeleteRequest() {
         }
         
@@ -219,35 +225,6 @@ namespace TalviTec.PPSP.PrintService {
             this.props = props;
         }
     }
-    [System.ServiceModel.MessageContractAttribute(WrapperName="StkCfResourceListCopy", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    public partial class StkCfResourceListCopyRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public uint type;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public string strSrcList;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=2)]
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public string strDistList;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=3)]
-        public bool bForce;
-        
-        public StkCfResourceListCopyRequest() {
-        }
-        
-        public StkCfResourceListCopyRequest(uint type, string strSrcList, string strDistList, bool bForce) {
-            this.type = type;
-            this.strSrcList = strSrcList;
-            this.strDistList = strDistList;
-            this.bForce = bForce;
-        }
-    }
     [System.ServiceModel.MessageContractAttribute(WrapperName="StkCfResourceListCopyResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
@@ -263,39 +240,6 @@ namespace TalviTec.PPSP.PrintService {
             this.props = props;
         }
     }
-    [System.ServiceModel.MessageContractAttribute(WrapperName="StkCfResourceListExport", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    public partial class StkCfResourceListExportRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public uint type;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public string select;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=2)]
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public string recExpPath;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=3)]
-        public int nMode;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=4)]
-        public bool bForce;
-        
-        public StkCfResourceListExportRequest() {
-        }
-        
-        public StkCfResourceListExportRequest(uint type, string select, string recExpPath, int nMode, bool bForce) {
-            this.type = type;
-            this.select = select;
-            this.recExpPath = recExpPath;
-            this.nMode = nMode;
-            this.bForce = bForce;
-        }
-    }
     [System.ServiceModel.MessageContractAttribute(WrapperName="StkCfResourceListExportResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
@@ -308,59 +252,6 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         public StkCfResourceListExportResponse(PropDict props) {
-            this.props = props;
-        }
-    }
-    [System.ServiceModel.MessageContractAttribute(WrapperName="StkCfResourceListImport", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    public partial class StkCfResourceListImportRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public uint type;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public string select;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=2)]
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public string comment;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=3)]
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public string recPath;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=4)]
-        public bool bForce;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=5)]
-        public int nMode;
-        
-        public StkCfResourceListImportRequest() {
-        }
-        
-        public StkCfResourceListImportRequest(uint type, string select, string comment, string recPath, bool bForce, int nMode) {
-            this.type = type;
-            this.select = select;
-            this.comment = comment;
-            this.recPath = recPath;
-            this.bForce = bForce;
-            this.nMode = nMode;
-        }
-    }
-    [System.ServiceModel.MessageContractAttribute(WrapperName="StkCfResourceListImportResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    public partial class StkCfResourceListImportResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public PropDict props;
-        
-        public StkCfResourceListImportResponse() {
-        }
-        
-        public StkCfResourceListImportResponse(PropDict props) {
             this.props = props;
         }
     }
@@ -637,100 +528,6 @@ namespace TalviTec.PPSP.PrintService {
         
         public getQueuePropsRequest(PropDict vpInfo) {
             this.vpInfo = vpInfo;
-        }
-    }
-    [System.ServiceModel.MessageContractAttribute(WrapperName="getQueuePropsResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    public partial class getQueuePropsResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public PropDict props;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        public ServiceResult status;
-        
-        public getQueuePropsResponse() {
-        }
-        
-        public getQueuePropsResponse(PropDict props, ServiceResult status) {
-            this.props = props;
-            this.status = status;
-        }
-    }
-    [System.ServiceModel.MessageContractAttribute(WrapperName="setQueuePropsOptions", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    public partial class setQueuePropsOptionsRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public PropDict props;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public PropDict options;
-        
-        public setQueuePropsOptionsRequest() {
-        }
-        
-        public setQueuePropsOptionsRequest(PropDict props, PropDict options) {
-            this.props = props;
-            this.options = options;
-        }
-    }
-    [System.ServiceModel.MessageContractAttribute(WrapperName="setQueuePropsOptionsResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    public partial class setQueuePropsOptionsResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public ResourceResult result;
-        
-        public setQueuePropsOptionsResponse() {
-        }
-        
-        public setQueuePropsOptionsResponse(ResourceResult result) {
-            this.result = result;
-        }
-    }
-    [System.ServiceModel.MessageContractAttribute(WrapperName="assignTemplateQueues", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    public partial class assignTemplateQueuesRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public string templateName;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        public PropArray queues;
-        
-        public assignTemplateQueuesRequest() {
-        }
-        
-        public assignTemplateQueuesRequest(string templateName, PropArray queues) {
-            this.templateName = templateName;
-            this.queues = queues;
-        }
-    }
-    [System.ServiceModel.MessageContractAttribute(WrapperName="assignTemplateQueuesResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    public partial class assignTemplateQueuesResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public PropArray ary;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        public ResourceResult status;
-        
-        public assignTemplateQueuesResponse() {
-        }
-        
-        public assignTemplateQueuesResponse(PropArray ary, ResourceResult status) {
-            this.ary = ary;
-            this.status = status;
         }
     }
 }

@@ -482,22 +482,6 @@ namespace TalviTec.PPSP.PrintService
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    [MessageContractAttribute(IsWrapped=true, WrapperName="exportUserTrcProfile", WrapperNamespace="talvitec:ppsp")]
-    public class exportUserTrcProfileRequest {
-        
-        [MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        [XmlElementAttribute(IsNullable=true)]
-        public PropDict props;
-        
-        public exportUserTrcProfileRequest() {
-        }
-        
-        public exportUserTrcProfileRequest(PropDict props) {
-            this.props = props;
-        }
-    }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
@@ -532,26 +516,6 @@ namespace TalviTec.PPSP.PrintService
         }
     }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    [MessageContractAttribute(IsWrapped=true, WrapperName="getUserTrcProfileResponse", WrapperNamespace="talvitec:ppsp")]
-    public class getUserTrcProfileResponse {
-        
-        [MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        [XmlElementAttribute(IsNullable=true)]
-        public PropDict resInfo;
-        
-        [MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        public ResourceResult status;
-        
-        public getUserTrcProfileResponse() {
-        }
-        
-        public getUserTrcProfileResponse(PropDict resInfo, ResourceResult status) {
-            this.resInfo = resInfo;
-            this.status = status;
-        }
-    }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
@@ -586,26 +550,6 @@ namespace TalviTec.PPSP.PrintService
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    [MessageContractAttribute(IsWrapped=true, WrapperName="getDensityAdjustProfileList", WrapperNamespace="talvitec:ppsp")]
-    public class getDensityAdjustProfileListRequest {
-        
-        [MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public uint iotId;
-        
-        [MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        [XmlElementAttribute(IsNullable=true)]
-        public string resourceSet;
-        
-        public getDensityAdjustProfileListRequest() {
-        }
-        
-        public getDensityAdjustProfileListRequest(uint iotId, string resourceSet) {
-            this.iotId = iotId;
-            this.resourceSet = resourceSet;
-        }
-    }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
@@ -627,22 +571,6 @@ namespace TalviTec.PPSP.PrintService
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    [MessageContractAttribute(IsWrapped=true, WrapperName="deleteDensityAdjustProfile", WrapperNamespace="talvitec:ppsp")]
-    public class deleteDensityAdjustProfileRequest {
-        
-        [MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        [XmlElementAttribute(IsNullable=true)]
-        public PropDict dict;
-        
-        public deleteDensityAdjustProfileRequest() {
-        }
-        
-        public deleteDensityAdjustProfileRequest(PropDict dict) {
-            this.dict = dict;
-        }
-    }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
@@ -693,22 +621,6 @@ namespace TalviTec.PPSP.PrintService
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    [MessageContractAttribute(IsWrapped=true, WrapperName="importDensityAdjustProfile", WrapperNamespace="talvitec:ppsp")]
-    public class importDensityAdjustProfileRequest {
-        
-        [MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        [XmlElementAttribute(IsNullable=true)]
-        public PropDict dict;
-        
-        public importDensityAdjustProfileRequest() {
-        }
-        
-        public importDensityAdjustProfileRequest(PropDict dict) {
-            this.dict = dict;
-        }
-    }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
@@ -726,36 +638,5 @@ namespace TalviTec.PPSP.PrintService
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    [MessageContractAttribute(IsWrapped=true, WrapperName="exportDensityAdjustProfile", WrapperNamespace="talvitec:ppsp")]
-    public class exportDensityAdjustProfileRequest {
-        
-        [MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        [XmlElementAttribute(IsNullable=true)]
-        public PropDict dict;
-        
-        public exportDensityAdjustProfileRequest() {
-        }
-        
-        public exportDensityAdjustProfileRequest(PropDict dict) {
-            this.dict = dict;
-        }
-    }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [DebuggerStepThroughAttribute()]
-    [MessageContractAttribute(IsWrapped=true, WrapperName="exportDensityAdjustProfileResponse", WrapperNamespace="talvitec:ppsp")]
-    public class exportDensityAdjustProfileResponse {
-        
-        [MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public ResourceResult result;
-        
-        public exportDensityAdjustProfileResponse() {
-        }
-        
-        public exportDensityAdjustProfileResponse(ResourceResult result) {
-            this.result = result;
-        }
-    }
 }

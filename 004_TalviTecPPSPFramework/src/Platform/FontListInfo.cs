@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Platform.ViewModels;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework.Platform.Models;

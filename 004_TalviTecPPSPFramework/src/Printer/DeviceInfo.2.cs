@@ -6,7 +6,6 @@ using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Controls.Helper.DependencyInjection;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework.Helpers;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 using System.Runtime.Remoting.Contexts;

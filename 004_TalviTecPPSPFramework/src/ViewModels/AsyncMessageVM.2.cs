@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Types;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Portability;
 using Application = TalviTec.PPSP.Portability.Application;
@@ -116,9 +115,9 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			get
 			{
-				// mBtns is a bit set of AsyncButtonGroup flags; each button shows only when its
+				// mBtns is a bit set of AsyncMessageButton flags; each button shows only when its
 				// own bit is present, so several buttons can be visible at once.
-				if ((mBtns & (int)AsyncMessageBox.AsyncButtonGroup.OK) <= 0)
+				if ((mBtns & AsyncMessageButton.OK_BTN) <= 0)
 				{
 					return Visibility.Collapsed;
 				}
@@ -130,7 +129,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			get
 			{
-				if ((mBtns & (int)AsyncMessageBox.AsyncButtonGroup.CANCEL) <= 0)
+				if ((mBtns & AsyncMessageButton.CANCEL_BTN) <= 0)
 				{
 					return Visibility.Collapsed;
 				}
@@ -142,7 +141,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			get
 			{
-				if ((mBtns & (int)AsyncMessageBox.AsyncButtonGroup.YES) <= 0)
+				if ((mBtns & AsyncMessageButton.YES_BTN) <= 0)
 				{
 					return Visibility.Collapsed;
 				}
@@ -154,7 +153,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			get
 			{
-				if ((mBtns & (int)AsyncMessageBox.AsyncButtonGroup.NO) <= 0)
+				if ((mBtns & AsyncMessageButton.NO_BTN) <= 0)
 				{
 					return Visibility.Collapsed;
 				}
@@ -166,7 +165,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			get
 			{
-				if ((mBtns & (int)AsyncMessageBox.AsyncButtonGroup.RETRY) <= 0)
+				if ((mBtns & AsyncMessageButton.RETRY_BTN) <= 0)
 				{
 					return Visibility.Collapsed;
 				}
@@ -178,7 +177,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			get
 			{
-				if ((mBtns & (int)AsyncMessageBox.AsyncButtonGroup.STOP) <= 0)
+				if ((mBtns & AsyncMessageButton.STOP_BTN) <= 0)
 				{
 					return Visibility.Collapsed;
 				}
@@ -190,7 +189,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			get
 			{
-				if ((mBtns & (int)AsyncMessageBox.AsyncButtonGroup.IGNORE) <= 0)
+				if ((mBtns & AsyncMessageButton.IGNORE_BTN) <= 0)
 				{
 					return Visibility.Collapsed;
 				}
@@ -202,9 +201,9 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			get
 			{
-				// The keyboard-style captions are used only when running under WPF with the HIR
+				// The keyboard-style captions are used only when running under WPF with the mouse
 				// pointing device; every other setup gets the common captions.
-				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDevice.HIR)
+				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
 				{
 					return ApplicationStrings.commonKey_ok_btn;
 				}
@@ -219,7 +218,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			get
 			{
-				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDevice.HIR)
+				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
 				{
 					return ApplicationStrings.commonKey_cancel_btn;
 				}
@@ -234,7 +233,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			get
 			{
-				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDevice.HIR)
+				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
 				{
 					return ApplicationStrings.commonKey_yes_btn;
 				}
@@ -249,7 +248,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			get
 			{
-				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDevice.HIR)
+				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
 				{
 					return ApplicationStrings.commonKey_no_btn;
 				}
@@ -264,7 +263,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			get
 			{
-				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDevice.HIR)
+				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
 				{
 					return ApplicationStrings.commonKey_stop_btn;
 				}
@@ -279,7 +278,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			get
 			{
-				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDevice.HIR)
+				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
 				{
 					return ApplicationStrings.commonKey_retry_btn;
 				}
@@ -294,7 +293,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			get
 			{
-				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDevice.HIR)
+				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
 				{
 					return ApplicationStrings.commonKey_ignore_btn;
 				}
@@ -311,37 +310,37 @@ namespace TalviTec.PPSP.Framework.ViewModels
 		{
 			// Unlike mBtns, mDefaultBtn is compared for equality, so it must carry exactly one
 			// flag; a combined value makes no button the default.
-			get { return (mDefaultBtn == (int)AsyncMessageBox.AsyncButtonGroup.OK); }
+			get { return (mDefaultBtn == AsyncMessageButton.OK_BTN); }
 		}
 
 		public bool CancelIsDefault
 		{
-			get { return (mDefaultBtn == (int)AsyncMessageBox.AsyncButtonGroup.CANCEL); }
+			get { return (mDefaultBtn == AsyncMessageButton.CANCEL_BTN); }
 		}
 
 		public bool YesIsDefault
 		{
-			get { return (mDefaultBtn == (int)AsyncMessageBox.AsyncButtonGroup.YES); }
+			get { return (mDefaultBtn == AsyncMessageButton.YES_BTN); }
 		}
 
 		public bool NoIsDefault
 		{
-			get { return (mDefaultBtn == (int)AsyncMessageBox.AsyncButtonGroup.NO); }
+			get { return (mDefaultBtn == AsyncMessageButton.NO_BTN); }
 		}
 
 		public bool RetryIsDefault
 		{
-			get { return (mDefaultBtn == (int)AsyncMessageBox.AsyncButtonGroup.RETRY); }
+			get { return (mDefaultBtn == AsyncMessageButton.RETRY_BTN); }
 		}
 
 		public bool StopIsDefault
 		{
-			get { return (mDefaultBtn == (int)AsyncMessageBox.AsyncButtonGroup.STOP); }
+			get { return (mDefaultBtn == AsyncMessageButton.STOP_BTN); }
 		}
 
 		public bool IgnoreIsDefault
 		{
-			get { return (mDefaultBtn == (int)AsyncMessageBox.AsyncButtonGroup.IGNORE); }
+			get { return (mDefaultBtn == AsyncMessageButton.IGNORE_BTN); }
 		}
 
 

@@ -18,6 +18,7 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.Framework.ViewModels
 {
+    using ValidationResult = System.ComponentModel.DataAnnotations.ValidationResult;
     /// <summary>
     /// Abstract ViewModel for Dialog
     /// </summary>
@@ -653,8 +654,8 @@ namespace TalviTec.PPSP.Framework.ViewModels
         {
             get
             {
-                // Finger input under WPF uses the keyed variants of the button labels.
-                if (TalviTec.PPSP.Portability.Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceMode.Finger)
+                // Mouse input under WPF uses the keyed variants of the button labels.
+                if (TalviTec.PPSP.Portability.Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
                 {
                     return ApplicationStrings.commonKey_ok_btn;
                 }
@@ -668,7 +669,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
         {
             get
             {
-                if (TalviTec.PPSP.Portability.Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceMode.Finger)
+                if (TalviTec.PPSP.Portability.Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
                 {
                     return ApplicationStrings.commonKey_apply_btn;
                 }
@@ -682,7 +683,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
         {
             get
             {
-                if (TalviTec.PPSP.Portability.Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceMode.Finger)
+                if (TalviTec.PPSP.Portability.Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
                 {
                     return ApplicationStrings.commonKey_reset_btn;
                 }
@@ -696,7 +697,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
         {
             get
             {
-                if (TalviTec.PPSP.Portability.Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceMode.Finger)
+                if (TalviTec.PPSP.Portability.Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
                 {
                     return ApplicationStrings.commonKey_cancel_btn;
                 }
@@ -710,7 +711,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
         {
             get
             {
-                if (TalviTec.PPSP.Portability.Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceMode.Finger)
+                if (TalviTec.PPSP.Portability.Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
                 {
                     return ApplicationStrings.commonKey_help_btn;
                 }
@@ -724,7 +725,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
         {
             get
             {
-                if (TalviTec.PPSP.Portability.Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceMode.Finger)
+                if (TalviTec.PPSP.Portability.Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
                 {
                     return ApplicationStrings.commonKey_close_btn;
                 }

@@ -6,6 +6,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Media.Imaging;
+using BitmapImage = System.Windows.Media.Imaging.BitmapImage;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Portability;
 using System.Windows.Input;

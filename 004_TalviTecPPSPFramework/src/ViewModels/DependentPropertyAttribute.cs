@@ -11,6 +11,7 @@ using System.Reflection.Emit;
 using System.Reflection;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Portability;
+using ICustomTypeProvider = System.Reflection.ICustomTypeProvider;
 
 
 namespace TalviTec.PPSP.Framework.ViewModels

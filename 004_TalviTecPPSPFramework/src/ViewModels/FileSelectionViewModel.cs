@@ -14,7 +14,6 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Foundation.Utils;
 using TalviTec.PPSP.Framework.Models;
 
 namespace TalviTec.PPSP.Framework.ViewModels

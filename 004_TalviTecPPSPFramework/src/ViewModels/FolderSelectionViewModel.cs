@@ -41,7 +41,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
                         return;
                     }
 
-                    if (result == ServiceResult.Success)
+                    if (result == ServiceResult.OK)
                     {
                         if (ary.item != null)
                         {

@@ -93,7 +93,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
                                 return;
                             }
 
-                            if (result == ServiceResult.Success)
+                            if (result == ServiceResult.OK)
                             {
                                 if (ary.item != null)
                                 {
@@ -116,7 +116,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
                                         return;
                                     }
 
-                                    if (result2 == ServiceResult.Success)
+                                    if (result2 == ServiceResult.OK)
                                     {
                                         if (ary2.item != null)
                                         {
@@ -173,7 +173,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
                             return;
                         }
 
-                        if (result == ServiceResult.Success)
+                        if (result == ServiceResult.OK)
                         {
                             if (ary.item != null)
                             {
@@ -195,7 +195,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
                                     return;
                                 }
 
-                                if (result2 == ServiceResult.Success)
+                                if (result2 == ServiceResult.OK)
                                 {
                                     if (ary2.item != null)
                                     {

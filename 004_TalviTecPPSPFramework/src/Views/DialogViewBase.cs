@@ -131,9 +131,8 @@ namespace TalviTec.PPSP.Framework.Views
             {
                 String resource = "ApplicationStrings.common_close_btn";
 
-                // The keyboard-style label is chosen only on WPF when no pointing device is
-                // configured.
-                if( TalviTec.PPSP.Portability.Application.IsWpf && ( SystemConfiguration.Current.PointingDevice == InputDeviceTypes.None ) )
+                // The keyboard-style label is chosen only on WPF with a mouse pointing device.
+                if( TalviTec.PPSP.Portability.Application.IsWpf && ( SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse ) )
                 {
                     resource = "ApplicationStrings.commonKey_close_btn";
                 }

@@ -10,18 +10,20 @@ namespace TalviTec.PPSP.Framework.Views
     public enum DialogViewButtons
     {
         /// <summary>
-        /// Each button takes its own bit so that sets can be combined. Apply uses bit 0x02 and
-        /// Reset uses 0x04, neither of which has a name of its own.
+        /// Each button takes its own bit so that sets can be combined.
         /// </summary>
         OK          = 0x01,
+        Apply       = 0x02,
+        Reset       = 0x04,
         Cancel      = 0x08,
+        Help        = 0x10,
         Close       = 0x20,
         OKCancel    = OK | Cancel,
         /// <summary>
         /// The value is 0x0B. OKCancelReset is 0x0D.
         /// </summary>
-        OKCancelApply = OK | Cancel | 0x02,
-        OKCancelReset = OK | Cancel | 0x04,
+        OKCancelApply = OK | Cancel | Apply,
+        OKCancelReset = OK | Cancel | Reset,
         /// <summary>
         /// 0x1F covers bits 0x01 to 0x10. Close (0x20) is outside it.
         /// </summary>

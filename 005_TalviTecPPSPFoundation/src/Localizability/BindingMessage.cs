@@ -6,6 +6,12 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Portability.Controls;
 using TalviTec.PPSP.Portability.Helper;
 using Telerik.Windows.Controls;
+using FrameworkElement = System.Windows.FrameworkElement;
+using CheckBox = System.Windows.Controls.CheckBox;
+using RadioButton = System.Windows.Controls.RadioButton;
+using ComboBoxItem = System.Windows.Controls.ComboBoxItem;
+using ContentControl = System.Windows.Controls.ContentControl;
+using TabItem = System.Windows.Controls.TabItem;
 
 namespace TalviTec.PPSP.Foundation.Localizability
 {

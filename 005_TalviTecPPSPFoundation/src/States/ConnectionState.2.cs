@@ -1,6 +1,6 @@
 using System;
 using TalviTec.PPSP.Portability;
-using TalviTec.PPSP.Portability.Browser;
+using static TalviTec.PPSP.Portability.Browser;
 
 namespace TalviTec.PPSP.Foundation.States
 {

@@ -9,5 +9,12 @@ namespace TalviTec.PPSP.Foundation.States
         Operator = 2,
         User = 3,
         Engineer = 4,
+        Customer,
+        MachineAdmin,
+        SystemAdmin,
+        CustomerAdmin,
+        Device,
+        None,
+        GUEST,
     }
 }

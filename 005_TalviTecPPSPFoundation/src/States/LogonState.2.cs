@@ -7,7 +7,7 @@ using System.Windows.Media.Imaging;
 
 namespace TalviTec.PPSP.Foundation.States
 {
-    public class LogonState:NotificationObject
+    public partial class LogonState:NotificationObject
     {
         #region フィールド
             /// <summary>
@@ -15,15 +15,8 @@ namespace TalviTec.PPSP.Foundation.States
             /// </summary>
             private Dictionary<string,List<string>> _currentGroupList = new Dictionary<String,List<string>>();
             private ObservableCollection<String> _addAuthorities = new ObservableCollection<String>();
-            private string _currentUserName = "";
             private Dictionary<string, List<string>> _preGroupList;
             private string _preUserName = "";
-            /// <summary>
-            /// Role to account name for automatic logon; Engineer has no entry here, so looking it
-            /// up throws.
-            /// </summary>
-            public readonly IDictionary<LogonLevel, string> AutoLoginUserName = new Dictionary<LogonLevel, string> { { LogonLevel.Administrator, "Administrator" }, { LogonLevel.Operator, "Operator" }, { LogonLevel.User, "User" } };
-            public readonly IDictionary<LogonLevel, string> IotLoginUserName = new Dictionary<LogonLevel, string> { { LogonLevel.Administrator, "Administrator" }, { LogonLevel.Engineer, "ceuser" }, { LogonLevel.Operator, "Operator" }, { LogonLevel.User, "User" } };
             public readonly IDictionary<LogonLevel, string> DefaultGroupName = new Dictionary<LogonLevel, string> { { LogonLevel.Administrator, "Administrators" }, {LogonLevel.Engineer,"ceusers"}, { LogonLevel.Operator, "Operators" }, { LogonLevel.User, "Users" } };
 
             public void CancelLogon()
@@ -51,43 +44,13 @@ namespace TalviTec.PPSP.Foundation.States
                 SystemState.LogonState.IsLogon = false;
                 SystemState.LogonState.CurrentUserName = "";
 
-                // Assigning an empty dictionary drops the level to User and raises
+                // Assigning an empty dictionary clears AddAuthorities and raises
                 // LogonLevelChanged.
                 CurrentGroupList = new Dictionary<string, List<string>>();
             }
-
-            internal LogonState()
-            {
-                _IsLogon = false;
-            }
         #endregion
 
-        #region イベント
-            public event EventHandler LogonLevelChanged;
-        #endregion
         #region プロパティ
-            public LogonLevel CurrentLevel
-            {
-                get {
-                    // Checked first so an account that is also in Administrators still reports
-                    // Engineer; the ceuser name alone is enough.
-                    if (CurrentGroupNameList.Contains(DefaultGroupName[LogonLevel.Engineer]) || _currentUserName == IotLoginUserName[LogonLevel.Engineer])
-                    {
-                        return LogonLevel.Engineer;
-                    }
-                    if (CurrentGroupNameList.Contains(DefaultGroupName[LogonLevel.Administrator]))
-                    {
-                        return LogonLevel.Administrator;
-                    }
-                    if (CurrentGroupNameList.Contains(DefaultGroupName[LogonLevel.Operator]))
-                    {
-                        return LogonLevel.Operator;
-                    }
-                    // Falls back to User when no known group matches, including when there are no
-                    // groups at all.
-                    return LogonLevel.User;
-                }
-            }
             public Dictionary<string,List<string>> CurrentGroupList
             {
                 get { return _currentGroupList; }
@@ -113,8 +76,7 @@ namespace TalviTec.PPSP.Foundation.States
                         }
                     }
 
-                    // Level, name and icon are derived from the groups, so bindings are told they
-                    // changed on every assignment.
+                    // Bindings to level, name and icon are told they changed on every assignment.
                     OnPropertyChanged("CurrentLevel");
                     OnPropertyChanged("CurrentLevelName");
                     OnPropertyChanged("CurrentLevelIcon");
@@ -140,114 +102,6 @@ namespace TalviTec.PPSP.Foundation.States
                 get { return _addAuthorities; }
             }
 
-            public string CurrentLevelName
-            {
-                get
-                {
-                    switch (CurrentLevel)
-                    {
-                        case LogonLevel.Administrator:
-                            return Resources.Messages.ComboStrings.logon_type_administrator;
-                        case LogonLevel.Operator:
-                            return Resources.Messages.ComboStrings.logon_type_operator;
-                        case LogonLevel.User:
-                            return Resources.Messages.ComboStrings.logon_type_user;
-                        case LogonLevel.Engineer:
-                            return Resources.Messages.ComboStrings.logon_type_engineer;
-                        default:
-                            throw new NotImplementedException("Unknown user level");
-                    }
-                }
-            }
-            public BitmapImage CurrentLevelIcon
-            {
-                get
-                {
-                    switch (CurrentLevel)
-                    {
-                        case LogonLevel.Administrator:
-                            // The as cast gives null when the resource is not a BitmapImage; a
-                            // missing key in the application resources throws.
-                            return Application.Current.Resources["LogonLevelAdministratorIcon"] as BitmapImage;
-
-                        case LogonLevel.Operator:
-                            return Application.Current.Resources["LogonLevelOperatorIcon"] as BitmapImage;
-
-                        case LogonLevel.User:
-                            return Application.Current.Resources["LogonLevelGeneralUserIcon"] as BitmapImage;
-
-                        case LogonLevel.Engineer:
-                            return Application.Current.Resources["LogonLevelEngineerIcon"] as BitmapImage;
-
-                        default:
-                            throw new NotImplementedException("Unknown user level");
-                    }
-                }
-            }
-
-            public event EventHandler CurrentUserNameChanged;
-            public string CurrentUserName
-            {
-                get
-                {
-                    return _currentUserName;
-                }
-                set
-                {
-                    // Assigning the same name does nothing, so _preUserName keeps the earlier
-                    // value.
-                    if (value != _currentUserName)
-                    {
-                        _preUserName = _currentUserName;
-
-                        _currentUserName = value;
-                        OnPropertyChanged("CurrentUserName");
-                        if (CurrentUserNameChanged != null)
-                        {
-                            CurrentUserNameChanged(this, EventArgs.Empty);
-                        }
-                    }
-                }
-            }
-            private bool _IsLogon;
-            public bool IsLogon
-            {
-                get
-                {
-                    return _IsLogon;
-                }
-                set
-                {
-                    if (_IsLogon != value)
-                    {
-                        _IsLogon = value;
-                        OnPropertyChanged("IsLogon");
-                        if (IsLogonChanged != null)
-                        {
-                            IsLogonChanged(this, EventArgs.Empty);
-                        }
-                    }
-                }
-            }
-            public override string ToString()
-            {
-                return "LogonState level=" + CurrentLevel;
-            }
-            public event EventHandler IsLogonChanged;
-            public bool HasAuthority(string KeyName)
-            {
-                if (KeyName == null)
-                {
-                    // A null key means the element needs no authority and is allowed.
-                    return true;
-                }
-                if (!SystemState.VisibilityController.VisibilityState.ContainsKey(KeyName))
-                {
-                    // Keys unknown to the visibility controller are allowed by default.
-                    return true;
-                }
-                return SystemState.VisibilityController.VisibilityState.GetVisible(KeyName);
-            }
         #endregion
     }
 }

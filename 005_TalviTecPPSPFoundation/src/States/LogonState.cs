@@ -15,7 +15,7 @@ using System.Windows.Media.Imaging;
 
 namespace TalviTec.PPSP.Foundation.States
 {
-    public class LogonState : NotificationObject
+    public partial class LogonState : NotificationObject
     {
         public const LogonLevel DEFAULT_LOGONLEVEL = LogonLevel.User;
 
@@ -182,6 +182,7 @@ namespace TalviTec.PPSP.Foundation.States
                 // and switching between them notifies.
                 if (value != _currentUserName)
                 {
+                    _preUserName = _currentUserName;
                     _currentUserName = value;
                     OnPropertyChanged("CurrentUserName");
 

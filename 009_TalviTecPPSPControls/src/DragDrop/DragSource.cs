@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using TalviTec.PPSP.Controls.Controllers;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.Portability.Helper;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using TalviTec.PPSP.Controls.Helper.BindCommandUtil;
 using System.Windows.Controls.Primitives;
 using TalviTec.PPSP.Controls.Helper.Reflection;
 using Telerik.Windows.Controls;

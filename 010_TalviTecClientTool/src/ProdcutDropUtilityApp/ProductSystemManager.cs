@@ -120,10 +120,8 @@ namespace TalviTec.ClientTool.ProdcutDropUtilityApp
             ThreadStart ts = new ThreadStart(StartWaitWindow);
             splashth = new Thread(ts);
             splashth.IsBackground = true;
-            // WPF windows need an STA thread, and the thread has no Dispatcher.Run, so the window
-            // shown from it gets no message pump. Any exception from this is swallowed by the
-            // catch in StartWaitWindow.
-            splashth.SetApartmentState(System.Threading.ApartmentState.MTA);
+            // WPFのウィンドウはSTAスレッドで作り、そのスレッドでメッセージを回す(StartWaitWindow)
+            splashth.SetApartmentState(System.Threading.ApartmentState.STA);
             splashth.Start();
         }
 
@@ -139,6 +137,7 @@ namespace TalviTec.ClientTool.ProdcutDropUtilityApp
                 sw.ResizeMode = ResizeMode.NoResize;
                 sw.ShowActivated = true;
                 sw.Show();
+                System.Windows.Threading.Dispatcher.Run();
             }
             catch (Exception ex)
             {
@@ -155,7 +154,8 @@ namespace TalviTec.ClientTool.ProdcutDropUtilityApp
             // splash thread has not yet assigned it, End is skipped and the window is left open.
             if(sw != null)
             {
-                sw.End();
+                // ウィンドウは待機画面のスレッドで閉じる
+                sw.Dispatcher.BeginInvoke(new Action(sw.End));
             }
             sw = null;
             splashth = null;

@@ -139,7 +139,7 @@ namespace TalviTec.ClientTool.ProdcutDropUtilityApp
                 System.Windows.Media.ImageBrush brush = new ImageBrush();
                 // Reaches the manager singleton. If this is the first call, the settings file is
                 // loaded here on the UI thread.
-                var source = BitmapToBitmapSource(ProductSystemManager.GetInstance().ProductInfo.BackgroundImage);
+                var source = BitmapToBitmapSource((System.Drawing.Bitmap)ProductSystemManager.GetInstance().ProductInfo.BackgroundImage);
                 brush.ImageSource = source;
                 brush.Stretch = Stretch.Fill;
                 brush.TileMode = TileMode.None;

@@ -55,7 +55,7 @@ namespace TalviTec.PPSP.Framework.Job.Models
         private Action<bool> _completed;
         private void _load(ServiceResult result, PropDict props)
         {
-            if (result == ServiceResult.Success)
+            if (result == ServiceResult.OK)
             {
                 InitializeTagList(props);
                 if (_completed != null)

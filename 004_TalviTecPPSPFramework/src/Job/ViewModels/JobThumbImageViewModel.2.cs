@@ -5,13 +5,9 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Windows.Media.Imaging;
 
-using TalviTec.PPSP.Controls.Events;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.UI;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Framework.Device.Models;
-using TalviTec.PPSP.Framework.Management.ViewModels;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation.States;

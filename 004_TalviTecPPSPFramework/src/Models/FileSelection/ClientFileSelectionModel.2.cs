@@ -36,7 +36,7 @@ namespace TalviTec.PPSP.Framework.Models.FileSelection
             {
                 // 現在のディレクトリが存在しない場合
             }
-            callback(ServiceResult.SUCCESSFUL, folders);
+            callback(ServiceResult.OK, folders);
         }
 
         public void GetFolders(string path, Action<ServiceResult, PropArray> callback, bool isURL)
@@ -68,7 +68,7 @@ namespace TalviTec.PPSP.Framework.Models.FileSelection
             {
                 // 現在のディレクトリが存在しない場合
             }
-            callback(ServiceResult.SUCCESSFUL, folders);
+            callback(ServiceResult.OK, folders);
         }
 
         public void GetFiles(string path, string patterns, Action<ServiceResult, PropArray> callback, bool isURL)
@@ -113,7 +113,7 @@ namespace TalviTec.PPSP.Framework.Models.FileSelection
                     // 現在のディレクトリが存在しない場合
                 }
             }
-            callback(ServiceResult.SUCCESSFUL, files);
+            callback(ServiceResult.OK, files);
         }
 
         #region IFileSelectionModel の実装

@@ -77,7 +77,7 @@ namespace TalviTec.PPSP.Framework.Models.FileSelection
                 FullName,
                 (result, folders) =>
                 {
-                    if (result == ServiceResult.SUCCESSFUL)
+                    if (result == ServiceResult.OK)
                     {
                         // A second successful callback is ignored so children are never duplicated
                         // or rebuilt once loaded.
@@ -164,7 +164,7 @@ namespace TalviTec.PPSP.Framework.Models.FileSelection
                     FullName,
                     (result, folders) =>
                     {
-                        if (result == ServiceResult.SUCCESSFUL)
+                        if (result == ServiceResult.OK)
                         {
                             if (folders.item != null)
                             {

@@ -46,14 +46,14 @@ namespace TalviTec.PPSP.Framework.Models.FileSelection {
             // A destination already in the shared list is reported as succeeded without calling
             // the service again.
             if (ConnetctedNetworkFolderList.Contains(dest)) {
-                callback(ServiceResult.Succeeded);
+                callback(ServiceResult.OK);
                 return;
             }
             ServiceLocator.File.ConnectNetworkFolder(SystemConfiguration.Current.ClientUniqueID, dest,
                 (ret) =>{
                     // Only successful connections are remembered, so a failed destination is
                     // retried on the next call.
-                    if(ret == ServiceResult.Succeeded) {
+                    if(ret == ServiceResult.OK) {
                         ConnetctedNetworkFolderList.Add(dest);
                     }
                     callback(ret);
@@ -74,7 +74,7 @@ namespace TalviTec.PPSP.Framework.Models.FileSelection {
             if (ConnetctedNetworkFolderList.Count > 0) {
                 var dest = ConnetctedNetworkFolderList[0];
                 DisconnectNetworkFolder(dest, (_ret) => {
-                    ret = _ret == ServiceResult.Succeeded;
+                    ret = _ret == ServiceResult.OK;
                     ConnetctedNetworkFolderList.Remove(dest);
                     DisconnectAllNetworkFolders(callback,ret);
                 });                

@@ -77,7 +77,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             {
                 // On failure the list keeps its old contents, and neither the callback nor
                 // FeederChanged fires.
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     UpdateList(completed, array);
                 }

@@ -4,9 +4,6 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using Constants = TalviTec.PPSP.Value;
-using TalviTec.PPSP.Value;
-using TalviTec.PPSP.Value.v100;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {

@@ -16,7 +16,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 
         private string Prefix = "";
 
-        private ServerEventLevel _Level = ServerEventLevel.OK;
+        private ServerEventLevel _Level = ServerEventLevel.Info;
 
         #endregion
 
@@ -26,14 +26,14 @@ namespace TalviTec.PPSP.Framework.Printer.Models
         {
             this.Prefix = prefix;
             this.Usage = usage;
-            // Any nonzero status becomes NG, which shows the warning icon. Only zero counts as OK.
+            // Any nonzero status becomes Warning, which shows the warning icon. Only zero counts as Info.
             if (status != 0)
             {
-                this._Level = ServerEventLevel.NG;
+                this._Level = ServerEventLevel.Warning;
             }
             else
             {
-                this._Level = ServerEventLevel.OK;
+                this._Level = ServerEventLevel.Info;
             }
         }
 
@@ -79,11 +79,11 @@ namespace TalviTec.PPSP.Framework.Printer.Models
         {
             get
             {
-                if (Level == ServerEventLevel.OK)
+                if (Level == ServerEventLevel.Info)
                 {
                     return (BitmapImage)Application.Current.Resources["Icon_Ready_16"];
                 }
-                else if (Level == ServerEventLevel.NG)
+                else if (Level == ServerEventLevel.Warning)
                 {
                     return (BitmapImage)Application.Current.Resources["Icon_Warning_16"];
                 }

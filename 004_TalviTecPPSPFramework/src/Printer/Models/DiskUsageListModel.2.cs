@@ -9,6 +9,7 @@ using TalviTec.PPSP.Services;
 using System;
 using System.Linq;
 using System.Windows.Media.Imaging;
+using BitmapImage = System.Windows.Media.Imaging.BitmapImage;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {

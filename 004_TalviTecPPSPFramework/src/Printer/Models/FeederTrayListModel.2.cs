@@ -5,6 +5,7 @@ using TalviTec.PPSP.Services;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework.Models;
 using System.Windows.Media.Imaging;
+using BitmapImage = System.Windows.Media.Imaging.BitmapImage;
 using TalviTec.PPSP.Portability;
 using System.Windows;
 

@@ -6,7 +6,7 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services.UPRTStructuresEnum;
+using static TalviTec.PPSP.Services.UPRTStructuresEnum;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;

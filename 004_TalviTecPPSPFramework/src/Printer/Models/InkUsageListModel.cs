@@ -68,7 +68,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             // and completed is not called.
             ServiceLocator.Printer.GetInkUsageInfoList(this.IotId, (array, result) =>
             {
-                if (result == PrintService.ServiceResult.Success)
+                if (result == PrintService.ServiceResult.OK)
                 {
                     UpdateList(completed, array);
                 }

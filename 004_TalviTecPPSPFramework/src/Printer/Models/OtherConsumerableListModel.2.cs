@@ -8,7 +8,7 @@ using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.Foundation;
 using System.Windows.Media.Imaging;
-using TalviTec.PPSP.Framework.Device;
+using BitmapImage = System.Windows.Media.Imaging.BitmapImage;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {

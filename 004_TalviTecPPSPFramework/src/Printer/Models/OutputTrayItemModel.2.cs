@@ -8,8 +8,8 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CommonInfoEnum;
-using TalviTec.PPSP.Services.UPRTStructuresEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.UPRTStructuresEnum;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {

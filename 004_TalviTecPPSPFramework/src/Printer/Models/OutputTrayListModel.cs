@@ -3,8 +3,8 @@
 using System;
 using System.Linq;
 using System.Windows.Media.Imaging;
+using BitmapImage = System.Windows.Media.Imaging.BitmapImage;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Logging;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.PrintService;

@@ -2,12 +2,12 @@
 
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Localizability;
-using TalviTec.PPSP.Foundation.Logging;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 using System.Windows.Media.Imaging;
+using BitmapImage = System.Windows.Media.Imaging.BitmapImage;
 using System;
 
 namespace TalviTec.PPSP.Framework.Printer.Models

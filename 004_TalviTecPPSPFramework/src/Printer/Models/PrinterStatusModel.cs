@@ -262,7 +262,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 			// event or Refresh.
 			ServiceLocator.Printer.PausePrinter(IotId, result =>
 			{
-				if (result != ServiceResult.Success)
+				if (result != ServiceResult.OK)
 					Logger.Error("PausePrinter error: {0}", result);
 			});
 		}
@@ -275,7 +275,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 			Logger.Debug("resume printer");
 			ServiceLocator.Printer.ResumePrinter(IotId, result =>
 			{
-				if (result != ServiceResult.Success)
+				if (result != ServiceResult.OK)
 					Logger.Error("ResumePrinter error: {0}", result);
 			});
 		}
@@ -288,7 +288,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 			Logger.Debug("wakeup printer");
 			ServiceLocator.Printer.WakeupPrinter(IotId, (result) =>
 			{
-				if (result != ServiceResult.Success)
+				if (result != ServiceResult.OK)
 					Logger.Error("WakeupPrinter error: {0}", result);
 			});
 		}
@@ -323,7 +323,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 						// get the Fuser Status.
 						ServiceLocator.Printer.GetFuserStatus(IotId, (dict, result) =>
 							{
-								if (result == ServiceResult.Success)
+								if (result == ServiceResult.OK)
 								{
 									IsFuserWarmup = dict.Get<bool>("IsFuserWarmup");
 									FuserWaitTime = dict.Get<uint>("FuserWaitTime");

@@ -39,7 +39,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             ServiceLocator.Printer.GetWasteBottleAndDrumInfoList(this.IotId, (array, result) =>
             {
                 // On any result other than Success, nothing changes and completed is not called.
-                if (result == PrintService.ServiceResult.Success)
+                if (result == PrintService.ServiceResult.OK)
                 {
                     UpdateList(completed, array);
                 }

@@ -7,10 +7,8 @@ using System.Text;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Foundation.Logging;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Foundation.Utility;
 using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.Framework.Queue.Models

@@ -47,7 +47,7 @@ namespace TalviTec.PPSP.Framework.Queue.Models
         {
             ServiceLocator.Queue.GetTemplateList((result, templateDicts) =>
             {
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     Clear();
 					// A successful reply with no items still clears the list, leaving it empty.

@@ -1795,5 +1795,23 @@ namespace TalviTec.PPSP.Foundation.Resources.Messages {
                 return ResourceManager.GetString("BookBind_AccordionFold_Title", resourceCulture);
             }
         }
+        
+        public static string PostScript_Model_Name {
+            get {
+                return ResourceManager.GetString("PostScript_Model_Name", resourceCulture);
+            }
+        }
+        
+        public static string iotStatus_diskUsage_InSpool {
+            get {
+                return ResourceManager.GetString("iotStatus_diskUsage_InSpool", resourceCulture);
+            }
+        }
+        
+        public static string iotStatus_diskUsage_OutSpool {
+            get {
+                return ResourceManager.GetString("iotStatus_diskUsage_OutSpool", resourceCulture);
+            }
+        }
     }
 }

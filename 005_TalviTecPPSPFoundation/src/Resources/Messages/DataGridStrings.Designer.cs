@@ -4966,5 +4966,29 @@ namespace TalviTec.PPSP.Foundation.Resources.Messages {
                 return ResourceManager.GetString("vpSetting_select", resourceCulture);
             }
         }
+        
+        public static string JobRes_Note_JobTemplateName {
+            get {
+                return ResourceManager.GetString("JobRes_Note_JobTemplateName", resourceCulture);
+            }
+        }
+        
+        public static string RasterImageViewer_VersionDecompositionDataGrid_CMYKBefore_Title {
+            get {
+                return ResourceManager.GetString("RasterImageViewer_VersionDecompositionDataGrid_CMYKBefore_Title", resourceCulture);
+            }
+        }
+        
+        public static string RasterImageViewer_VersionDecompositionDataGrid_CMYKAfter_Title {
+            get {
+                return ResourceManager.GetString("RasterImageViewer_VersionDecompositionDataGrid_CMYKAfter_Title", resourceCulture);
+            }
+        }
+        
+        public static string RasterImageViewer_VersionDecompositionDataGrid_ColorAfter_Title {
+            get {
+                return ResourceManager.GetString("RasterImageViewer_VersionDecompositionDataGrid_ColorAfter_Title", resourceCulture);
+            }
+        }
     }
 }

@@ -452,6 +452,33 @@ namespace TalviTec.PPSP.Foundation.Resources.Messages {
                 return ResourceManager.GetString("systemSettings_system_dfe_tree", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   ISO に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        public static string systemSettings_security_isoSetting_tree {
+            get {
+                return ResourceManager.GetString("systemSettings_security_isoSetting_tree", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   スキャン設定 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        public static string systemSettings_system_dfe_scanSettings {
+            get {
+                return ResourceManager.GetString("systemSettings_system_dfe_scanSettings", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   DFEフォルダー設定 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        public static string systemSettings_system_dfe_workingFolder_tree {
+            get {
+                return ResourceManager.GetString("systemSettings_system_dfe_workingFolder_tree", resourceCulture);
+            }
+        }
     }
 }
 #pragma warning restore 1591

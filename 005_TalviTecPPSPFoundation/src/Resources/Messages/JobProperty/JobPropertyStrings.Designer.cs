@@ -7117,5 +7117,107 @@ namespace TalviTec.PPSP.Foundation.Resources.Messages.JobProperty {
                 return ResourceManager.GetString("WithSpecifiedPlates_Y", resourceCulture);
             }
         }
+        
+        public static string BypassTrayDialog_Title {
+            get {
+                return ResourceManager.GetString("BypassTrayDialog_Title", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_Use1stRollSetting {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_Use1stRollSetting", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_Use1stRollSetting_Descriptoin {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_Use1stRollSetting_Descriptoin", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_Use2ndRollSetting {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_Use2ndRollSetting", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_Use2ndRollSetting_Descriptoin {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_Use2ndRollSetting_Descriptoin", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_Use3rdRollSetting {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_Use3rdRollSetting", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_Use3rdRollSetting_Descriptoin {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_Use3rdRollSetting_Descriptoin", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_Use4thRollSetting {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_Use4thRollSetting", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_Use4thRollSetting_Descriptoin {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_Use4thRollSetting_Descriptoin", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_UsePrint1Setting {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_UsePrint1Setting", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_UsePrint1Setting_Descriptoin {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_UsePrint1Setting_Descriptoin", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_LeftAlign {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_LeftAlign", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_LeftAlign_Descriptoin {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_LeftAlign_Descriptoin", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_RightAlign {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_RightAlign", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_RightAlign_Descriptoin {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_RightAlign_Descriptoin", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_PlusOneAlign {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_PlusOneAlign", resourceCulture);
+            }
+        }
+        
+        public static string Selection_PresetDfaSetting_PlusOneAlign_Descriptoin {
+            get {
+                return ResourceManager.GetString("Selection_PresetDfaSetting_PlusOneAlign_Descriptoin", resourceCulture);
+            }
+        }
     }
 }

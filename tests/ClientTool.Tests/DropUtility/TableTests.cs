@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using TalviTec.ClientTool.DropUtilityCommon;
 using Xunit;
 
-namespace ClientTool.Tests.DropUtilityCommon
+namespace ClientTool.Tests.DropUtility
 {
     public class TableTests
     {
