@@ -101,6 +101,11 @@ namespace TalviTec.PPSP.Framework
         }
 
 
+        public override void ShowDialog()
+        {
+            ShowDialog((Window)null);
+        }
+
         /// <summary>
         /// CanceledHandler must be set before this call, as it is hooked to the Closed event here;
         /// it then runs on any close, not only on cancel.

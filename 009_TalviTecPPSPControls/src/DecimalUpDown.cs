@@ -77,7 +77,7 @@ namespace TalviTec.PPSP.Controls
                 {
                     var tx = sender as System.Windows.Controls.TextBox;
                     tx.SetValue(SoftKeyboardHelper.ForbiddenCharsProperty, ".");
-                    SoftKeyboardManager.Instance.Show(tx, SoftKeyboardManager.KeyCategory.ALPHANUM_HANKAKU, () => base.UpdateValue());
+                    SoftKeyboardManager.Instance.Show(tx, SoftKeyboardManager.KeyCategory.AlphabetOrDigit, () => base.UpdateValue());
                 }
             }
             else

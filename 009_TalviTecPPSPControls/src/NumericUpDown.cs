@@ -41,7 +41,7 @@ namespace TalviTec.PPSP.Controls
                     (e.Source as DependencyObject).SetValue(SoftKeyboardHelper.ForbiddenCharsProperty, "");
                 }
                 // A non-negative Minimum offers the unsigned keypad, so no minus key is available.
-                SoftKeyboardManager.KeyCategory category = this.Minimum >= 0 ? SoftKeyboardManager.KeyCategory.UnsignedNumeric : SoftKeyboardManager.KeyCategory.Numeric;
+                SoftKeyboardManager.KeyCategory category = this.Minimum >= 0 ? SoftKeyboardManager.KeyCategory.PositiveNumber : SoftKeyboardManager.KeyCategory.Number;
                 SoftKeyboardManager.Instance.Show(this.ValueTextBox, category, () =>
                 {
                     // When the keyboard closes, the typed text is committed through UpdateValue

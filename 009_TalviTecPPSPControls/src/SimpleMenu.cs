@@ -7,6 +7,7 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Portability.Controls;
 
 using Image = TalviTec.PPSP.Portability.Media.Image;
+using FrameworkElement = System.Windows.FrameworkElement;
 
 namespace TalviTec.PPSP.Controls
 {

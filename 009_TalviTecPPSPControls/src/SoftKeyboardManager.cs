@@ -12,6 +12,8 @@ using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.Controls
 {
+    using TextBox = System.Windows.Controls.TextBox;
+
     /// <summary>
     /// アプリケーション内シンプルソフトウェアキーボード
     /// </summary>

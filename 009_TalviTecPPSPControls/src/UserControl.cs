@@ -6,7 +6,7 @@ namespace TalviTec.PPSP.Controls
 	/// <summary>
 	/// UserControl
 	/// </summary>
-	public class UserControl : TalviTec.PPSP.Portability.Controls.UserControl, IUserControl
+	public class UserControl : TalviTec.PPSP.Portability.Controls.UserControl, IUserControl, IControl
 	{
 		#region 依存関係プロパティ
 

@@ -11,11 +11,11 @@ using System;
 using System.Windows;
 
 using TalviTec.PPSP.Common;
-using TalviTec.PPSP.Common.Log;
+using TalviTec.ClientTool.Common;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 
 
 namespace TalviTec.ClientTool

@@ -9,7 +9,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Threading;
-using TalviTec.PPSP.CMT.Foundation;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
@@ -18,9 +17,7 @@ using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.JobProperty;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.ViewModels;
-using TalviTec.PPSP.Models;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Models.Print;
 
 namespace TalviTec.ClientTool
 {

@@ -17,7 +17,7 @@ using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation.Localizability;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 using System.Collections.Generic;
 using System.Reflection;
 using TalviTec.PPSP.Framework.Printer;

@@ -234,6 +234,12 @@ namespace TalviTec.PPSP.PrintService {
         
         [MessageBodyMember(Namespace="talvitec:ppsp", Order=1)]
         public TalviTec.PPSP.PrintService.ServiceResult status;
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=2)]
+        public bool bResult;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=3)]
+        public int nDetail;
+        
         public GetJobResourceListResponse() {
         }
         

@@ -4,7 +4,7 @@ namespace TalviTec.PPSP.PrintService {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="PrintServicePortType", Namespace="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService")]
-    public interface PrintServicePortType {
+    public partial interface PrintServicePortType {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/SetMultiPaperSizeLi" +
             "st", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/SetMultiPaperSizeLis" +
@@ -173,9 +173,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnSetMultiPaperSizeListCompleted(object state) {
-            if ((this.SetMultiPaperSizeListCompleted != null)) {
+            if ((this.setMultiPaperSizeListCompletedHandler != null)) {
                 ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.SetMultiPaperSizeListCompleted(this, new SetMultiPaperSizeListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setMultiPaperSizeListCompletedHandler(this, new SetMultiPaperSizeListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -255,9 +255,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnEditPaperSizeListCompleted(object state) {
-            if ((this.EditPaperSizeListCompleted != null)) {
+            if ((this.editPaperSizeListCompletedHandler != null)) {
                 ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.EditPaperSizeListCompleted(this, new EditPaperSizeListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.editPaperSizeListCompletedHandler(this, new EditPaperSizeListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -335,9 +335,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnPaperSizeListDeleteCompleted(object state) {
-            if ((this.PaperSizeListDeleteCompleted != null)) {
+            if ((this.paperSizeListDeleteCompletedHandler != null)) {
                 ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.PaperSizeListDeleteCompleted(this, new PaperSizeListDeleteCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.paperSizeListDeleteCompletedHandler(this, new PaperSizeListDeleteCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -389,9 +389,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnPaperSizeListMultiDeleteCompleted(object state) {
-            if ((this.PaperSizeListMultiDeleteCompleted != null)) {
+            if ((this.paperSizeListMultiDeleteCompletedHandler != null)) {
                 ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.PaperSizeListMultiDeleteCompleted(this, new PaperSizeListMultiDeleteCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.paperSizeListMultiDeleteCompletedHandler(this, new PaperSizeListMultiDeleteCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -3,8 +3,6 @@ using System.Xml.Serialization;
 
 namespace TalviTec.PPSP.PrintService
 {
-	[System.Diagnostics.DebuggerStepThroughAttribute()]
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 	public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
         public event System.EventHandler<createSpotColorUserTintCompletedEventArgs> createSpotColorUserTintCompleted;
 

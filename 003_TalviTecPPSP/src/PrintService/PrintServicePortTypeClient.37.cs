@@ -5,8 +5,6 @@ namespace TalviTec.PPSP.PrintService
     using System;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>, TalviTec.PPSP.PrintService.PrintServicePortType {
         public void setMailServerInfoAsync(PropDict props, object userState) {
             if ((this.onBeginsetMailServerInfoDelegate == null)) {

@@ -1,7 +1,5 @@
 namespace TalviTec.PPSP.PrintService {
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
         public void getFormThumbnailInfoAsync(PropDict props, object userState) {
             if ((this.onBegingetFormThumbnailInfoDelegate == null)) {
@@ -464,9 +462,9 @@ namespace TalviTec.PPSP.PrintService {
                     retVal};
         }
         private void OnGetDefaultPrinterResourceListCompleted(object state) {
-            if ((this.GetDefaultPrinterResourceListCompleted != null)) {
+            if ((this.getDefaultPrinterResourceListCompletedHandler != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.GetDefaultPrinterResourceListCompleted(this, new GetDefaultPrinterResourceListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getDefaultPrinterResourceListCompletedHandler(this, new GetDefaultPrinterResourceListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void GetDefaultPrinterResourceListAsync(uint iotid, int type) {

@@ -7,8 +7,6 @@ namespace TalviTec.PPSP.PrintService
     using System.Xml.Serialization;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
         
         private System.IAsyncResult OnBeginSetStkCfResourceList(object[] inValues, System.AsyncCallback callback, object asyncState) {
@@ -26,9 +24,9 @@ namespace TalviTec.PPSP.PrintService
         }
         
         private void OnSetStkCfResourceListCompleted(object state) {
-            if ((this.SetStkCfResourceListCompleted != null)) {
+            if ((this.setStkCfResourceListCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.SetStkCfResourceListCompleted(this, new SetStkCfResourceListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setStkCfResourceListCompletedHandler(this, new SetStkCfResourceListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -112,9 +110,9 @@ namespace TalviTec.PPSP.PrintService
         }
         
         private void OnEditStkCfResourceListCompleted(object state) {
-            if ((this.EditStkCfResourceListCompleted != null)) {
+            if ((this.editStkCfResourceListCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.EditStkCfResourceListCompleted(this, new EditStkCfResourceListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.editStkCfResourceListCompletedHandler(this, new EditStkCfResourceListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -196,9 +194,9 @@ namespace TalviTec.PPSP.PrintService
         }
         
         private void OnStkCfResourceListDeleteCompleted(object state) {
-            if ((this.StkCfResourceListDeleteCompleted != null)) {
+            if ((this.stkCfResourceListDeleteCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.StkCfResourceListDeleteCompleted(this, new StkCfResourceListDeleteCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.stkCfResourceListDeleteCompletedHandler(this, new StkCfResourceListDeleteCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -285,9 +283,9 @@ namespace TalviTec.PPSP.PrintService
         }
         
         private void OnStkCfResourceListCopyCompleted(object state) {
-            if ((this.StkCfResourceListCopyCompleted != null)) {
+            if ((this.stkCfResourceListCopyCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.StkCfResourceListCopyCompleted(this, new StkCfResourceListCopyCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.stkCfResourceListCopyCompletedHandler(this, new StkCfResourceListCopyCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -376,9 +374,9 @@ namespace TalviTec.PPSP.PrintService
         }
         
         private void OnStkCfResourceListExportCompleted(object state) {
-            if ((this.StkCfResourceListExportCompleted != null)) {
+            if ((this.stkCfResourceListExportCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.StkCfResourceListExportCompleted(this, new StkCfResourceListExportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.stkCfResourceListExportCompletedHandler(this, new StkCfResourceListExportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -470,9 +468,9 @@ namespace TalviTec.PPSP.PrintService
         }
         
         private void OnStkCfResourceListImportCompleted(object state) {
-            if ((this.StkCfResourceListImportCompleted != null)) {
+            if ((this.stkCfResourceListImportCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.StkCfResourceListImportCompleted(this, new StkCfResourceListImportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.stkCfResourceListImportCompletedHandler(this, new StkCfResourceListImportCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -528,9 +526,9 @@ namespace TalviTec.PPSP.PrintService
         }
 
         private void OnGetPaperSizeInfoListCompleted(object state) {
-            if ((this.GetPaperSizeInfoListCompleted != null)) {
+            if ((this.getPaperSizeInfoListCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetPaperSizeInfoListCompleted(this, new GetPaperSizeInfoListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getPaperSizeInfoListCompletedHandler(this, new GetPaperSizeInfoListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -580,9 +578,9 @@ namespace TalviTec.PPSP.PrintService
         }
 
         private void OnSetPaperSizeListCompleted(object state) {
-            if ((this.SetPaperSizeListCompleted != null)) {
+            if ((this.setPaperSizeListCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.SetPaperSizeListCompleted(this, new SetPaperSizeListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setPaperSizeListCompletedHandler(this, new SetPaperSizeListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

@@ -3,7 +3,6 @@ namespace TalviTec.PPSP.PrintService
     using System;
     using System.ServiceModel;
 
-    [System.Diagnostics.DebuggerStepThroughAttribute(), System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>, TalviTec.PPSP.PrintService.PrintServicePortType
     {
         public TalviTec.PPSP.PrintService.ResourceResult PaperSizeMoveFile(string strSrcList, string strDistList, bool bForce)

@@ -1,6 +1,4 @@
 namespace TalviTec.PPSP.PrintService {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
         
         /// <summary>cancelCreateThumbnailImage</summary>

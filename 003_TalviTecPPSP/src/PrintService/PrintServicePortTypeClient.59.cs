@@ -1,6 +1,4 @@
 namespace TalviTec.PPSP.PrintService {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
         
         public ResourceResult setTemplateOptions(bool isEdit, string templateName, PropDict props) {
@@ -128,9 +126,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OngetSpecialPagesPropsForTemplateCompleted(object state) {
-            if ((this.getSpecialPagesPropsForTemplateCompleted != null)) {
+            if ((this.getSpecialPagesPropsForTemplateCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getSpecialPagesPropsForTemplateCompleted(this, new getSpecialPagesPropsForTemplateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getSpecialPagesPropsForTemplateCompletedHandler(this, new getSpecialPagesPropsForTemplateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -202,9 +200,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnsetSpecialPagesPropsForTemplateCompleted(object state) {
-            if ((this.setSpecialPagesPropsForTemplateCompleted != null)) {
+            if ((this.setSpecialPagesPropsForTemplateCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.setSpecialPagesPropsForTemplateCompleted(this, new setSpecialPagesPropsForTemplateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setSpecialPagesPropsForTemplateCompletedHandler(this, new setSpecialPagesPropsForTemplateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -274,9 +272,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OncopyTemplateCompleted(object state) {
-            if ((this.copyTemplateCompleted != null)) {
+            if ((this.copyTemplateCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.copyTemplateCompleted(this, new copyTemplateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.copyTemplateCompletedHandler(this, new copyTemplateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -352,9 +350,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OndeleteTemplatesCompleted(object state) {
-            if ((this.deleteTemplatesCompleted != null)) {
+            if ((this.deleteTemplatesCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.deleteTemplatesCompleted(this, new deleteTemplatesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.deleteTemplatesCompletedHandler(this, new deleteTemplatesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -424,9 +422,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnimportTemplateCompleted(object state) {
-            if ((this.importTemplateCompleted != null)) {
+            if ((this.importTemplateCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.importTemplateCompleted(this, new importTemplateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.importTemplateCompletedHandler(this, new importTemplateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -495,9 +493,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnexportTemplateCompleted(object state) {
-            if ((this.exportTemplateCompleted != null)) {
+            if ((this.exportTemplateCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.exportTemplateCompleted(this, new exportTemplateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.exportTemplateCompletedHandler(this, new exportTemplateCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -546,9 +544,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OngetGatewayStatusCompleted(object state) {
-            if ((this.getGatewayStatusCompleted != null)) {
+            if ((this.getGatewayStatusCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getGatewayStatusCompleted(this, new getGatewayStatusCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getGatewayStatusCompletedHandler(this, new getGatewayStatusCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

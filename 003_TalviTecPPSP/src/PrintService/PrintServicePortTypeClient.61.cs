@@ -15,13 +15,13 @@ namespace TalviTec.PPSP.PrintService {
         private void OnsaveComLogsCompleted(object state) {
             // With no handler attached, the outcome is dropped without notice, including any
             // error.
-            if ((this.saveComLogsCompleted != null)) {
+            if ((this.saveComLogsCompletedHandler != null)) {
                 // ClientBase passes its own InvokeAsyncCompletedEventArgs as the state, which
                 // carries the array returned by the end delegate.
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
                 // Error, Cancelled and UserState pass through as they are, so UserState is exactly
                 // the object the caller gave to saveComLogsAsync.
-                this.saveComLogsCompleted(this, new TalviTec.PPSP.PrintService.saveComLogsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.saveComLogsCompletedHandler(this, new TalviTec.PPSP.PrintService.saveComLogsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -98,9 +98,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnprintComLogsCompleted(object state) {
-            if ((this.printComLogsCompleted != null)) {
+            if ((this.printComLogsCompletedHandler != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.printComLogsCompleted(this, new TalviTec.PPSP.PrintService.printComLogsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.printComLogsCompletedHandler(this, new TalviTec.PPSP.PrintService.printComLogsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -162,9 +162,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OngetFontDiskListCompleted(object state) {
-            if ((this.getFontDiskListCompleted != null)) {
+            if ((this.getFontDiskListCompletedHandler != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.getFontDiskListCompleted(this, new TalviTec.PPSP.PrintService.getFontDiskListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getFontDiskListCompletedHandler(this, new TalviTec.PPSP.PrintService.getFontDiskListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -220,9 +220,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OngetNoFontDiskDriveListCompleted(object state) {
-            if ((this.getNoFontDiskDriveListCompleted != null)) {
+            if ((this.getNoFontDiskDriveListCompletedHandler != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.getNoFontDiskDriveListCompleted(this, new TalviTec.PPSP.PrintService.getNoFontDiskDriveListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getNoFontDiskDriveListCompletedHandler(this, new TalviTec.PPSP.PrintService.getNoFontDiskDriveListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -303,9 +303,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnaddFontDiskCompleted(object state) {
-            if ((this.addFontDiskCompleted != null)) {
+            if ((this.addFontDiskCompletedHandler != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.addFontDiskCompleted(this, new TalviTec.PPSP.PrintService.addFontDiskCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.addFontDiskCompletedHandler(this, new TalviTec.PPSP.PrintService.addFontDiskCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -385,9 +385,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnchangeFontDiskCompleted(object state) {
-            if ((this.changeFontDiskCompleted != null)) {
+            if ((this.changeFontDiskCompletedHandler != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.changeFontDiskCompleted(this, new TalviTec.PPSP.PrintService.changeFontDiskCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.changeFontDiskCompletedHandler(this, new TalviTec.PPSP.PrintService.changeFontDiskCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

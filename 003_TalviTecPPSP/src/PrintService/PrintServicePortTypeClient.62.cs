@@ -1,8 +1,6 @@
 namespace TalviTec.PPSP.PrintService {
 
 
-    [System.Diagnostics.DebuggerStepThrough()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
         
         public PropArray getPackageList(out ServiceResult result) {

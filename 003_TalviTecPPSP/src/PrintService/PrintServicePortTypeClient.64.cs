@@ -77,12 +77,12 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OngetSelectedCategoryCompleted(object state) {
-            if ((this.getSelectedCategoryCompleted != null)) {
+            if ((this.getSelectedCategoryCompletedField != null)) {
                 // InvokeAsync always posts an InvokeAsyncCompletedEventArgs as state, so this cast
                 // holds. When no handler is attached, the results are dropped, including any
                 // error.
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.getSelectedCategoryCompleted(this, new getSelectedCategoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getSelectedCategoryCompletedField(this, new getSelectedCategoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -161,9 +161,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnsetSelectedCategoryCompleted(object state) {
-            if ((this.setSelectedCategoryCompleted != null)) {
+            if ((this.setSelectedCategoryCompletedField != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.setSelectedCategoryCompleted(this, new setSelectedCategoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setSelectedCategoryCompletedField(this, new setSelectedCategoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -248,9 +248,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OngetFeatureSelectionCompleted(object state) {
-            if ((this.getFeatureSelectionCompleted != null)) {
+            if ((this.getFeatureSelectionCompletedField != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.getFeatureSelectionCompleted(this, new getFeatureSelectionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getFeatureSelectionCompletedField(this, new getFeatureSelectionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -329,9 +329,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnsetFeatureSelectionCompleted(object state) {
-            if ((this.setFeatureSelectionCompleted != null)) {
+            if ((this.setFeatureSelectionCompletedField != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.setFeatureSelectionCompleted(this, new setFeatureSelectionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setFeatureSelectionCompletedField(this, new setFeatureSelectionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -386,9 +386,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OngetFeatureCategoryCompleted(object state) {
-            if ((this.getFeatureCategoryCompleted != null)) {
+            if ((this.getFeatureCategoryCompletedField != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.getFeatureCategoryCompleted(this, new getFeatureCategoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getFeatureCategoryCompletedField(this, new getFeatureCategoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -469,9 +469,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OncopyFeatureCategoryCompleted(object state) {
-            if ((this.copyFeatureCategoryCompleted != null)) {
+            if ((this.copyFeatureCategoryCompletedField != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.copyFeatureCategoryCompleted(this, new copyFeatureCategoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.copyFeatureCategoryCompletedField(this, new copyFeatureCategoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -551,9 +551,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OneditFeatureCategoryCompleted(object state) {
-            if ((this.editFeatureCategoryCompleted != null)) {
+            if ((this.editFeatureCategoryCompletedField != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.editFeatureCategoryCompleted(this, new editFeatureCategoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.editFeatureCategoryCompletedField(this, new editFeatureCategoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -628,9 +628,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OndeleteFeatureCategoryCompleted(object state) {
-            if ((this.deleteFeatureCategoryCompleted != null)) {
+            if ((this.deleteFeatureCategoryCompletedField != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.deleteFeatureCategoryCompleted(this, new deleteFeatureCategoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.deleteFeatureCategoryCompletedField(this, new deleteFeatureCategoryCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -687,9 +687,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OngetMessageSettingListCompleted(object state) {
-            if ((this.getMessageSettingListCompleted != null)) {
+            if ((this.getMessageSettingListCompletedField != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.getMessageSettingListCompleted(this, new getMessageSettingListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getMessageSettingListCompletedField(this, new getMessageSettingListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

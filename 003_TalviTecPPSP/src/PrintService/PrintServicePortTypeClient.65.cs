@@ -2,8 +2,6 @@ namespace TalviTec.PPSP.PrintService {
     using System;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
         public void getMessageSettingListAsync(object userState) {
 			if ((this.onBegingetMessageSettingListDelegate == null)) {
@@ -47,9 +45,9 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         private void OnsetMessageSettingListCompleted(object state) {
-            if ((this.setMessageSettingListCompleted != null)) {
+            if ((this.setMessageSettingListCompletedField != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.setMessageSettingListCompleted(this, new TalviTec.PPSP.PrintService.setMessageSettingListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setMessageSettingListCompletedField(this, new TalviTec.PPSP.PrintService.setMessageSettingListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -99,9 +97,9 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         private void OngetIotTrcModeCompleted(object state) {
-            if ((this.getIotTrcModeCompleted != null)) {
+            if ((this.getIotTrcModeCompletedField != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getIotTrcModeCompleted(this, new TalviTec.PPSP.PrintService.getIotTrcModeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getIotTrcModeCompletedField(this, new TalviTec.PPSP.PrintService.getIotTrcModeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -150,9 +148,9 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         private void OnsetIotTrcModeCompleted(object state) {
-            if ((this.setIotTrcModeCompleted != null)) {
+            if ((this.setIotTrcModeCompletedField != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.setIotTrcModeCompleted(this, new TalviTec.PPSP.PrintService.setIotTrcModeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setIotTrcModeCompletedField(this, new TalviTec.PPSP.PrintService.setIotTrcModeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -201,9 +199,9 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         private void OngetShipCheckModeCompleted(object state) {
-            if ((this.getShipCheckModeCompleted != null)) {
+            if ((this.getShipCheckModeCompletedField != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getShipCheckModeCompleted(this, new TalviTec.PPSP.PrintService.getShipCheckModeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getShipCheckModeCompletedField(this, new TalviTec.PPSP.PrintService.getShipCheckModeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -252,9 +250,9 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         private void OnsetShipCheckModeCompleted(object state) {
-            if ((this.setShipCheckModeCompleted != null)) {
+            if ((this.setShipCheckModeCompletedField != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.setShipCheckModeCompleted(this, new TalviTec.PPSP.PrintService.setShipCheckModeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setShipCheckModeCompletedField(this, new TalviTec.PPSP.PrintService.setShipCheckModeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -303,9 +301,9 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         private void OngetAdjustNumOfPrtCheckCompleted(object state) {
-            if ((this.getAdjustNumOfPrtCheckCompleted != null)) {
+            if ((this.getAdjustNumOfPrtCheckCompletedField != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getAdjustNumOfPrtCheckCompleted(this, new TalviTec.PPSP.PrintService.getAdjustNumOfPrtCheckCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getAdjustNumOfPrtCheckCompletedField(this, new TalviTec.PPSP.PrintService.getAdjustNumOfPrtCheckCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -354,9 +352,9 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         private void OnsetAdjustNumOfPrtCheckCompleted(object state) {
-            if ((this.setAdjustNumOfPrtCheckCompleted != null)) {
+            if ((this.setAdjustNumOfPrtCheckCompletedField != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.setAdjustNumOfPrtCheckCompleted(this, new TalviTec.PPSP.PrintService.setAdjustNumOfPrtCheckCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setAdjustNumOfPrtCheckCompletedField(this, new TalviTec.PPSP.PrintService.setAdjustNumOfPrtCheckCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -405,9 +403,9 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         private void OngetDetectingDischargeCompleted(object state) {
-            if ((this.getDetectingDischargeCompleted != null)) {
+            if ((this.getDetectingDischargeCompletedField != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getDetectingDischargeCompleted(this, new TalviTec.PPSP.PrintService.getDetectingDischargeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getDetectingDischargeCompletedField(this, new TalviTec.PPSP.PrintService.getDetectingDischargeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -456,9 +454,9 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         private void OnsetDetectingDischargeCompleted(object state) {
-            if ((this.setDetectingDischargeCompleted != null)) {
+            if ((this.setDetectingDischargeCompletedField != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.setDetectingDischargeCompleted(this, new TalviTec.PPSP.PrintService.setDetectingDischargeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setDetectingDischargeCompletedField(this, new TalviTec.PPSP.PrintService.setDetectingDischargeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -538,9 +536,9 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         private void OnCheckDBCSLeadByteExCompleted(object state) {
-            if ((this.CheckDBCSLeadByteExCompleted != null)) {
+            if ((this.CheckDBCSLeadByteExCompletedField != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.CheckDBCSLeadByteExCompleted(this, new TalviTec.PPSP.PrintService.CheckDBCSLeadByteExCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.CheckDBCSLeadByteExCompletedField(this, new TalviTec.PPSP.PrintService.CheckDBCSLeadByteExCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

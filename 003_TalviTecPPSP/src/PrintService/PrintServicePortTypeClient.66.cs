@@ -1,6 +1,4 @@
 namespace TalviTec.PPSP.PrintService {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
         private object[] OnEndgetAddressBookItemList(System.IAsyncResult result) {
             PropArray addressList = this.GetDefaultValueForInitialization<PropArray>();
@@ -13,9 +11,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OngetAddressBookItemListCompleted(object state) {
-            if ((this.getAddressBookItemListCompleted != null)) {
+            if ((this.getAddressBookItemListCompletedField != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getAddressBookItemListCompleted(this, new getAddressBookItemListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getAddressBookItemListCompletedField(this, new getAddressBookItemListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -89,9 +87,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OnaddMailAddressCompleted(object state) {
-            if ((this.addMailAddressCompleted != null)) {
+            if ((this.addMailAddressCompletedField != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.addMailAddressCompleted(this, new addMailAddressCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.addMailAddressCompletedField(this, new addMailAddressCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -168,9 +166,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OneditMailAddressCompleted(object state) {
-            if ((this.editMailAddressCompleted != null)) {
+            if ((this.editMailAddressCompletedField != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.editMailAddressCompleted(this, new editMailAddressCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.editMailAddressCompletedField(this, new editMailAddressCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -4,8 +4,6 @@ namespace TalviTec.PPSP.PrintService {
     using System.Diagnostics;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
         #region PrintServicePortType メンバー
 

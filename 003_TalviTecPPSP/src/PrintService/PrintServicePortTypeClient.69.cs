@@ -65,14 +65,14 @@ namespace TalviTec.PPSP.PrintService {
         private void OngetRGBInputProfileListCompleted(object state) {
             // With no subscriber, the results, any error and the cancelled flag are dropped.
             // Nothing is thrown to the code that started the call.
-            if ((this.getRGBInputProfileListCompleted != null)) {
+            if ((this.getRGBInputProfileListCompletedHandler != null)) {
                 // state is the InvokeAsyncCompletedEventArgs that ClientBase builds for this call.
                 // It carries the array from OnEndgetRGBInputProfileList, or the exception if Begin
                 // or End threw.
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
                 // e.Error is forwarded rather than thrown. Handlers should check Error and
                 // Cancelled before using the results.
-                this.getRGBInputProfileListCompleted(this, new getRGBInputProfileListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getRGBInputProfileListCompletedHandler(this, new getRGBInputProfileListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -151,9 +151,9 @@ namespace TalviTec.PPSP.PrintService {
         /// error, is discarded.
         /// </summary>
         private void OnimportRGBInputProfileCompleted(object state) {
-            if ((this.importRGBInputProfileCompleted != null)) {
+            if ((this.importRGBInputProfileCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.importRGBInputProfileCompleted(this, new importRGBInputProfileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.importRGBInputProfileCompletedHandler(this, new importRGBInputProfileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -222,9 +222,9 @@ namespace TalviTec.PPSP.PrintService {
         /// outcome is lost.
         /// </summary>
         private void OndeleteRGBInputProfileCompleted(object state) {
-            if ((this.deleteRGBInputProfileCompleted != null)) {
+            if ((this.deleteRGBInputProfileCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.deleteRGBInputProfileCompleted(this, new deleteRGBInputProfileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.deleteRGBInputProfileCompletedHandler(this, new deleteRGBInputProfileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -327,9 +327,9 @@ namespace TalviTec.PPSP.PrintService {
         /// raised without a subscriber.
         /// </summary>
         private void OngetRGBInputProfileAttributeCompleted(object state) {
-            if ((this.getRGBInputProfileAttributeCompleted != null)) {
+            if ((this.getRGBInputProfileAttributeCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getRGBInputProfileAttributeCompleted(this, new getRGBInputProfileAttributeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getRGBInputProfileAttributeCompletedHandler(this, new getRGBInputProfileAttributeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -433,9 +433,9 @@ namespace TalviTec.PPSP.PrintService {
         /// is reported.
         /// </summary>
         private void OnupdateRGBInputProfileCompleted(object state) {
-            if ((this.updateRGBInputProfileCompleted != null)) {
+            if ((this.updateRGBInputProfileCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.updateRGBInputProfileCompleted(this, new updateRGBInputProfileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.updateRGBInputProfileCompletedHandler(this, new updateRGBInputProfileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -536,9 +536,9 @@ namespace TalviTec.PPSP.PrintService {
         /// attached.
         /// </summary>
         private void OngetRGBInputPropertiesCompleted(object state) {
-            if ((this.getRGBInputPropertiesCompleted != null)) {
+            if ((this.getRGBInputPropertiesCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getRGBInputPropertiesCompleted(this, new getRGBInputPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getRGBInputPropertiesCompletedHandler(this, new getRGBInputPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -642,9 +642,9 @@ namespace TalviTec.PPSP.PrintService {
         /// attached.
         /// </summary>
         private void OngetOutputProfileListCompleted(object state) {
-            if ((this.getOutputProfileListCompleted != null)) {
+            if ((this.getOutputProfileListCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getOutputProfileListCompleted(this, new getOutputProfileListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getOutputProfileListCompletedHandler(this, new getOutputProfileListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -712,9 +712,9 @@ namespace TalviTec.PPSP.PrintService {
         /// Raises deleteOutputProfileCompleted. With no handler, the outcome is discarded.
         /// </summary>
         private void OndeleteOutputProfileCompleted(object state) {
-            if ((this.deleteOutputProfileCompleted != null)) {
+            if ((this.deleteOutputProfileCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.deleteOutputProfileCompleted(this, new deleteOutputProfileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.deleteOutputProfileCompletedHandler(this, new deleteOutputProfileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -1,17 +1,15 @@
 namespace TalviTec.PPSP.PrintService {
 
-    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
         private void OngetOutputProfileAttributeCompleted(object state) {
             // With no handler attached, the outcome of the event-based call is dropped, including
             // any error. A failure shows up only through this event.
-            if ((this.getOutputProfileAttributeCompleted != null)) {
+            if ((this.getOutputProfileAttributeCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
                 // Results, Error, Cancelled and UserState are passed through unchanged. UserState
                 // is the object given to getOutputProfileAttributeAsync, and it is how a handler
                 // tells apart several calls in flight at once.
-                this.getOutputProfileAttributeCompleted(this, new getOutputProfileAttributeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getOutputProfileAttributeCompletedHandler(this, new getOutputProfileAttributeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -135,11 +133,11 @@ namespace TalviTec.PPSP.PrintService {
         private void OnupdateOutputProfileCompleted(object state) {
             // With no handler attached, the result and any error of updateOutputProfileAsync are
             // dropped.
-            if ((this.updateOutputProfileCompleted != null)) {
+            if ((this.updateOutputProfileCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
                 // UserState comes back as the object given to updateOutputProfileAsync, so one
                 // handler can match each completion to its call.
-                this.updateOutputProfileCompleted(this, new updateOutputProfileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.updateOutputProfileCompletedHandler(this, new updateOutputProfileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -242,9 +240,9 @@ namespace TalviTec.PPSP.PrintService {
         /// handler, the result and any error are dropped.
         /// </summary>
         private void OngetOutputPropertiesCompleted(object state) {
-            if ((this.getOutputPropertiesCompleted != null)) {
+            if ((this.getOutputPropertiesCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getOutputPropertiesCompleted(this, new getOutputPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getOutputPropertiesCompletedHandler(this, new getOutputPropertiesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -325,9 +323,9 @@ namespace TalviTec.PPSP.PrintService {
         /// handler, the result and any error are dropped.
         /// </summary>
         private void OnimportOutputICCProfileCompleted(object state) {
-            if ((this.importOutputICCProfileCompleted != null)) {
+            if ((this.importOutputICCProfileCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.importOutputICCProfileCompleted(this, new importOutputICCProfileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.importOutputICCProfileCompletedHandler(this, new importOutputICCProfileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -405,9 +403,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OngetOutputProfCreationParamCompleted(object state) {
-            if ((this.getOutputProfCreationParamCompleted != null)) {
+            if ((this.getOutputProfCreationParamCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getOutputProfCreationParamCompleted(this, new getOutputProfCreationParamCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getOutputProfCreationParamCompletedHandler(this, new getOutputProfCreationParamCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -485,9 +483,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OngetCreationSettingInfoCompleted(object state) {
-            if ((this.getCreationSettingInfoCompleted != null)) {
+            if ((this.getCreationSettingInfoCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getCreationSettingInfoCompleted(this, new getCreationSettingInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getCreationSettingInfoCompletedHandler(this, new getCreationSettingInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -565,9 +563,9 @@ namespace TalviTec.PPSP.PrintService {
         }
         
         private void OngetOutputProfilePathCompleted(object state) {
-            if ((this.getOutputProfilePathCompleted != null)) {
+            if ((this.getOutputProfilePathCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.getOutputProfilePathCompleted(this, new getOutputProfilePathCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getOutputProfilePathCompletedHandler(this, new getOutputProfilePathCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -647,9 +645,9 @@ namespace TalviTec.PPSP.PrintService {
         /// handler, the result and any error are dropped.
         /// </summary>
         private void OnexportOutputProfileCompleted(object state) {
-            if ((this.exportOutputProfileCompleted != null)) {
+            if ((this.exportOutputProfileCompletedHandler != null)) {
                 System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-                this.exportOutputProfileCompleted(this, new exportOutputProfileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.exportOutputProfileCompletedHandler(this, new exportOutputProfileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 

@@ -2,8 +2,6 @@ namespace TalviTec.PPSP.PrintService {
 using System;
 
 
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
 
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -32,9 +30,9 @@ public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase
     }
     
     private void OnprintOutputProfileChartCompleted(object state) {
-        if ((this.printOutputProfileChartCompleted != null)) {
+        if ((this.printOutputProfileChartCompletedHandler != null)) {
             System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-            this.printOutputProfileChartCompleted(this, new printOutputProfileChartCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            this.printOutputProfileChartCompletedHandler(this, new printOutputProfileChartCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
         }
     }
     
@@ -107,9 +105,9 @@ public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase
     }
     
     private void OngetCalibFileListCompleted(object state) {
-        if ((this.getCalibFileListCompleted != null)) {
+        if ((this.getCalibFileListCompletedHandler != null)) {
             System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-            this.getCalibFileListCompleted(this, new getCalibFileListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            this.getCalibFileListCompletedHandler(this, new getCalibFileListCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
         }
     }
     
@@ -182,9 +180,9 @@ public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase
     }
     
     private void OngetUICalibLutInfoCompleted(object state) {
-        if ((this.getUICalibLutInfoCompleted != null)) {
+        if ((this.getUICalibLutInfoCompletedHandler != null)) {
             System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-            this.getUICalibLutInfoCompleted(this, new getUICalibLutInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            this.getUICalibLutInfoCompletedHandler(this, new getUICalibLutInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
         }
     }
     
@@ -257,9 +255,9 @@ public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase
     }
     
     private void OngetCalibInitDataCompleted(object state) {
-        if ((this.getCalibInitDataCompleted != null)) {
+        if ((this.getCalibInitDataCompletedHandler != null)) {
             System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-            this.getCalibInitDataCompleted(this, new getCalibInitDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            this.getCalibInitDataCompletedHandler(this, new getCalibInitDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
         }
     }
     
@@ -332,9 +330,9 @@ public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase
     }
     
     private void OncalcUICalibLutPreCheckCompleted(object state) {
-        if ((this.calcUICalibLutPreCheckCompleted != null)) {
+        if ((this.calcUICalibLutPreCheckCompletedHandler != null)) {
             System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-            this.calcUICalibLutPreCheckCompleted(this, new calcUICalibLutPreCheckCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            this.calcUICalibLutPreCheckCompletedHandler(this, new calcUICalibLutPreCheckCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
         }
     }
 
@@ -407,9 +405,9 @@ public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase
     }
     
     private void OncalibStartCalcCompleted(object state) {
-        if ((this.calibStartCalcCompleted != null)) {
+        if ((this.calibStartCalcCompletedHandler != null)) {
             System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-            this.calibStartCalcCompleted(this, new calibStartCalcCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            this.calibStartCalcCompletedHandler(this, new calibStartCalcCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
         }
     }
     
@@ -482,9 +480,9 @@ public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase
     }
     
     private void OncalibSaveLutFileCompleted(object state) {
-        if ((this.calibSaveLutFileCompleted != null)) {
+        if ((this.calibSaveLutFileCompletedHandler != null)) {
             System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<TalviTec.PPSP.PrintService.PrintServicePortType>.InvokeAsyncCompletedEventArgs)(state));
-            this.calibSaveLutFileCompleted(this, new calibSaveLutFileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            this.calibSaveLutFileCompletedHandler(this, new calibSaveLutFileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
         }
     }
     

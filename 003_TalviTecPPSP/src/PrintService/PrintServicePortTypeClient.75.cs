@@ -10,8 +10,6 @@ namespace TalviTec.PPSP.PrintService
     /// <summary>
     /// Print Service Client
     /// </summary>
-    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [DebuggerStepThroughAttribute()]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType
     {
         /// <summary>

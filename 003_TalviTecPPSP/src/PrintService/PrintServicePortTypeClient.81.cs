@@ -18,11 +18,11 @@ namespace TalviTec.PPSP.PrintService {
         /// Passing null as userState means the completed event cannot tell this call apart from
         /// other background calls made the same way.
         /// </summary>
-        public void deleteUserTrcProfileAsync(TalviTec.PPSP.Foundation.PropDict props) {
+        public void deleteUserTrcProfileAsync(TalviTec.PPSP.PrintService.PropDict props) {
             this.deleteUserTrcProfileAsync(props, null);
         }
 
-        public void deleteUserTrcProfileAsync(TalviTec.PPSP.Foundation.PropDict props, object userState) {
+        public void deleteUserTrcProfileAsync(TalviTec.PPSP.PrintService.PropDict props, object userState) {
             // The three delegates are created on first use and kept in fields. Later background
             // calls on this client reuse them instead of allocating new ones.
             if ((this.onBegindeleteUserTrcProfileDelegate == null)) {
@@ -51,7 +51,7 @@ namespace TalviTec.PPSP.PrintService {
             return base.Channel.copyUserTrcProfile(request);
         }
 
-        public TalviTec.PPSP.Foundation.ResourceResult copyUserTrcProfile(TalviTec.PPSP.Foundation.PropDict props) {
+        public TalviTec.PPSP.PrintService.ResourceResult copyUserTrcProfile(TalviTec.PPSP.PrintService.PropDict props) {
             copyUserTrcProfileRequest inValue = new copyUserTrcProfileRequest();
             inValue.props = props;
             // The cast to the interface is required. The request-message overload is an explicit
@@ -74,7 +74,7 @@ namespace TalviTec.PPSP.PrintService {
         /// blocking and event-based forms are the ones normally offered.
         /// </summary>
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BegincopyUserTrcProfile(TalviTec.PPSP.Foundation.PropDict props, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BegincopyUserTrcProfile(TalviTec.PPSP.PrintService.PropDict props, System.AsyncCallback callback, object asyncState) {
             copyUserTrcProfileRequest inValue = new copyUserTrcProfileRequest();
             inValue.props = props;
             // The same interface cast as the blocking form routes the wrapped request to the
@@ -90,7 +90,7 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.Foundation.ResourceResult EndcopyUserTrcProfile(System.IAsyncResult result) {
+        public TalviTec.PPSP.PrintService.ResourceResult EndcopyUserTrcProfile(System.IAsyncResult result) {
             // Only the result member is read from the response message. The wrapper object itself
             // is discarded.
             copyUserTrcProfileResponse retVal = ((PrintServicePortType)(this)).EndcopyUserTrcProfile(result);
@@ -102,7 +102,7 @@ namespace TalviTec.PPSP.PrintService {
         /// or I/O thread rather than the caller's thread.
         /// </summary>
         private System.IAsyncResult OnBegincopyUserTrcProfile(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            TalviTec.PPSP.Foundation.PropDict props = ((TalviTec.PPSP.Foundation.PropDict)(inValues[0]));
+            TalviTec.PPSP.PrintService.PropDict props = ((TalviTec.PPSP.PrintService.PropDict)(inValues[0]));
             return this.BegincopyUserTrcProfile(props, callback, asyncState);
         }
 
@@ -111,7 +111,7 @@ namespace TalviTec.PPSP.PrintService {
         /// Results, not from a return value.
         /// </summary>
         private object[] OnEndcopyUserTrcProfile(System.IAsyncResult result) {
-            TalviTec.PPSP.Foundation.ResourceResult retVal = this.EndcopyUserTrcProfile(result);
+            TalviTec.PPSP.PrintService.ResourceResult retVal = this.EndcopyUserTrcProfile(result);
             return new object[] {
                     retVal};
         }
@@ -129,11 +129,11 @@ namespace TalviTec.PPSP.PrintService {
         /// This overload uses a null userState. Use the two-argument form when several copies may
         /// run at once and their results must be matched.
         /// </summary>
-        public void copyUserTrcProfileAsync(TalviTec.PPSP.Foundation.PropDict props) {
+        public void copyUserTrcProfileAsync(TalviTec.PPSP.PrintService.PropDict props) {
             this.copyUserTrcProfileAsync(props, null);
         }
 
-        public void copyUserTrcProfileAsync(TalviTec.PPSP.Foundation.PropDict props, object userState) {
+        public void copyUserTrcProfileAsync(TalviTec.PPSP.PrintService.PropDict props, object userState) {
             if ((this.onBegincopyUserTrcProfileDelegate == null)) {
                 this.onBegincopyUserTrcProfileDelegate = new System.ServiceModel.ClientBase<PrintServicePortType>.BeginOperationDelegate(this.OnBegincopyUserTrcProfile);
             }
@@ -154,7 +154,7 @@ namespace TalviTec.PPSP.PrintService {
             return base.Channel.exportUserTrcProfile(request);
         }
 
-        public TalviTec.PPSP.Foundation.ResourceResult exportUserTrcProfile(TalviTec.PPSP.Foundation.PropDict props) {
+        public TalviTec.PPSP.PrintService.ResourceResult exportUserTrcProfile(TalviTec.PPSP.PrintService.PropDict props) {
             exportUserTrcProfileRequest inValue = new exportUserTrcProfileRequest();
             inValue.props = props;
             // The export outcome is returned only as a ResourceResult. Nothing else from the
@@ -169,7 +169,7 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginexportUserTrcProfile(TalviTec.PPSP.Foundation.PropDict props, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginexportUserTrcProfile(TalviTec.PPSP.PrintService.PropDict props, System.AsyncCallback callback, object asyncState) {
             exportUserTrcProfileRequest inValue = new exportUserTrcProfileRequest();
             inValue.props = props;
             return ((PrintServicePortType)(this)).BeginexportUserTrcProfile(inValue, callback, asyncState);
@@ -181,20 +181,20 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.Foundation.ResourceResult EndexportUserTrcProfile(System.IAsyncResult result) {
+        public TalviTec.PPSP.PrintService.ResourceResult EndexportUserTrcProfile(System.IAsyncResult result) {
             exportUserTrcProfileResponse retVal = ((PrintServicePortType)(this)).EndexportUserTrcProfile(result);
             return retVal.result;
         }
 
         private System.IAsyncResult OnBeginexportUserTrcProfile(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            TalviTec.PPSP.Foundation.PropDict props = ((TalviTec.PPSP.Foundation.PropDict)(inValues[0]));
+            TalviTec.PPSP.PrintService.PropDict props = ((TalviTec.PPSP.PrintService.PropDict)(inValues[0]));
             return this.BeginexportUserTrcProfile(props, callback, asyncState);
         }
 
         private object[] OnEndexportUserTrcProfile(System.IAsyncResult result) {
             // This runs inside ClientBase's completion handling, so an exception thrown by
             // EndexportUserTrcProfile becomes the Error of the completed event.
-            TalviTec.PPSP.Foundation.ResourceResult retVal = this.EndexportUserTrcProfile(result);
+            TalviTec.PPSP.PrintService.ResourceResult retVal = this.EndexportUserTrcProfile(result);
             return new object[] {
                     retVal};
         }
@@ -206,7 +206,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
 
-        public void exportUserTrcProfileAsync(TalviTec.PPSP.Foundation.PropDict props) {
+        public void exportUserTrcProfileAsync(TalviTec.PPSP.PrintService.PropDict props) {
             this.exportUserTrcProfileAsync(props, null);
         }
 
@@ -214,7 +214,7 @@ namespace TalviTec.PPSP.PrintService {
         /// This follows the same lazy setup as the other Async methods. Only the argument array and
         /// the completed event differ between operations.
         /// </summary>
-        public void exportUserTrcProfileAsync(TalviTec.PPSP.Foundation.PropDict props, object userState) {
+        public void exportUserTrcProfileAsync(TalviTec.PPSP.PrintService.PropDict props, object userState) {
             if ((this.onBeginexportUserTrcProfileDelegate == null)) {
                 this.onBeginexportUserTrcProfileDelegate = new System.ServiceModel.ClientBase<PrintServicePortType>.BeginOperationDelegate(this.OnBeginexportUserTrcProfile);
             }
@@ -238,7 +238,7 @@ namespace TalviTec.PPSP.PrintService {
         /// The method itself does not check status, so callers must inspect it to tell success from
         /// a server-side failure.
         /// </summary>
-        public TalviTec.PPSP.Foundation.PropDict getUserTrcProfile(TalviTec.PPSP.Foundation.PropDict props, out TalviTec.PPSP.Foundation.ResourceResult status) {
+        public TalviTec.PPSP.PrintService.PropDict getUserTrcProfile(TalviTec.PPSP.PrintService.PropDict props, out TalviTec.PPSP.PrintService.ResourceResult status) {
             getUserTrcProfileRequest inValue = new getUserTrcProfileRequest();
             inValue.props = props;
             getUserTrcProfileResponse retVal = ((PrintServicePortType)(this)).getUserTrcProfile(inValue);
@@ -254,7 +254,7 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BegingetUserTrcProfile(TalviTec.PPSP.Foundation.PropDict props, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BegingetUserTrcProfile(TalviTec.PPSP.PrintService.PropDict props, System.AsyncCallback callback, object asyncState) {
             getUserTrcProfileRequest inValue = new getUserTrcProfileRequest();
             inValue.props = props;
             return ((PrintServicePortType)(this)).BegingetUserTrcProfile(inValue, callback, asyncState);
@@ -266,14 +266,14 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.Foundation.PropDict EndgetUserTrcProfile(System.IAsyncResult result, out TalviTec.PPSP.Foundation.ResourceResult status) {
+        public TalviTec.PPSP.PrintService.PropDict EndgetUserTrcProfile(System.IAsyncResult result, out TalviTec.PPSP.PrintService.ResourceResult status) {
             getUserTrcProfileResponse retVal = ((PrintServicePortType)(this)).EndgetUserTrcProfile(result);
             status = retVal.status;
             return retVal.resInfo;
         }
 
         private System.IAsyncResult OnBegingetUserTrcProfile(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            TalviTec.PPSP.Foundation.PropDict props = ((TalviTec.PPSP.Foundation.PropDict)(inValues[0]));
+            TalviTec.PPSP.PrintService.PropDict props = ((TalviTec.PPSP.PrintService.PropDict)(inValues[0]));
             return this.BegingetUserTrcProfile(props, callback, asyncState);
         }
 
@@ -284,8 +284,8 @@ namespace TalviTec.PPSP.PrintService {
         /// </summary>
         private object[] OnEndgetUserTrcProfile(System.IAsyncResult result) {
             // The out argument below always overwrites this default before it is used.
-            TalviTec.PPSP.Foundation.ResourceResult status = this.GetDefaultValueForInitialization<TalviTec.PPSP.Foundation.ResourceResult>();
-            TalviTec.PPSP.Foundation.PropDict retVal = this.EndgetUserTrcProfile(result, out status);
+            TalviTec.PPSP.PrintService.ResourceResult status = this.GetDefaultValueForInitialization<TalviTec.PPSP.PrintService.ResourceResult>();
+            TalviTec.PPSP.PrintService.PropDict retVal = this.EndgetUserTrcProfile(result, out status);
             // Status goes first and the profile dictionary second. Keep the same order as
             // OnEndgetDensityAdjustProfileList so that positional reads of Results stay consistent
             // across the two-value operations.
@@ -301,7 +301,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
 
-        public void getUserTrcProfileAsync(TalviTec.PPSP.Foundation.PropDict props) {
+        public void getUserTrcProfileAsync(TalviTec.PPSP.PrintService.PropDict props) {
             this.getUserTrcProfileAsync(props, null);
         }
 
@@ -309,7 +309,7 @@ namespace TalviTec.PPSP.PrintService {
         /// Both values produced by OnEndgetUserTrcProfile reach the completed event through
         /// Results. No out parameter exists on this path.
         /// </summary>
-        public void getUserTrcProfileAsync(TalviTec.PPSP.Foundation.PropDict props, object userState) {
+        public void getUserTrcProfileAsync(TalviTec.PPSP.PrintService.PropDict props, object userState) {
             if ((this.onBegingetUserTrcProfileDelegate == null)) {
                 this.onBegingetUserTrcProfileDelegate = new System.ServiceModel.ClientBase<PrintServicePortType>.BeginOperationDelegate(this.OnBegingetUserTrcProfile);
             }
@@ -332,7 +332,7 @@ namespace TalviTec.PPSP.PrintService {
         /// An update sends the whole PropDict as given; no fields are checked or merged on the
         /// client side.
         /// </summary>
-        public TalviTec.PPSP.Foundation.ResourceResult updateUserTrcProfile(TalviTec.PPSP.Foundation.PropDict props) {
+        public TalviTec.PPSP.PrintService.ResourceResult updateUserTrcProfile(TalviTec.PPSP.PrintService.PropDict props) {
             updateUserTrcProfileRequest inValue = new updateUserTrcProfileRequest();
             inValue.props = props;
             updateUserTrcProfileResponse retVal = ((PrintServicePortType)(this)).updateUserTrcProfile(inValue);
@@ -345,7 +345,7 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginupdateUserTrcProfile(TalviTec.PPSP.Foundation.PropDict props, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginupdateUserTrcProfile(TalviTec.PPSP.PrintService.PropDict props, System.AsyncCallback callback, object asyncState) {
             updateUserTrcProfileRequest inValue = new updateUserTrcProfileRequest();
             inValue.props = props;
             return ((PrintServicePortType)(this)).BeginupdateUserTrcProfile(inValue, callback, asyncState);
@@ -357,13 +357,13 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.Foundation.ResourceResult EndupdateUserTrcProfile(System.IAsyncResult result) {
+        public TalviTec.PPSP.PrintService.ResourceResult EndupdateUserTrcProfile(System.IAsyncResult result) {
             updateUserTrcProfileResponse retVal = ((PrintServicePortType)(this)).EndupdateUserTrcProfile(result);
             return retVal.result;
         }
 
         private System.IAsyncResult OnBeginupdateUserTrcProfile(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            TalviTec.PPSP.Foundation.PropDict props = ((TalviTec.PPSP.Foundation.PropDict)(inValues[0]));
+            TalviTec.PPSP.PrintService.PropDict props = ((TalviTec.PPSP.PrintService.PropDict)(inValues[0]));
             return this.BeginupdateUserTrcProfile(props, callback, asyncState);
         }
 
@@ -371,7 +371,7 @@ namespace TalviTec.PPSP.PrintService {
         /// This builds a one-element Results array, in the same shape as copy and export.
         /// </summary>
         private object[] OnEndupdateUserTrcProfile(System.IAsyncResult result) {
-            TalviTec.PPSP.Foundation.ResourceResult retVal = this.EndupdateUserTrcProfile(result);
+            TalviTec.PPSP.PrintService.ResourceResult retVal = this.EndupdateUserTrcProfile(result);
             return new object[] {
                     retVal};
         }
@@ -383,7 +383,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
 
-        public void updateUserTrcProfileAsync(TalviTec.PPSP.Foundation.PropDict props) {
+        public void updateUserTrcProfileAsync(TalviTec.PPSP.PrintService.PropDict props) {
             this.updateUserTrcProfileAsync(props, null);
         }
 
@@ -391,7 +391,7 @@ namespace TalviTec.PPSP.PrintService {
         /// Each call starts an independent background operation. Several may be outstanding at
         /// once, and each raises updateUserTrcProfileCompleted separately.
         /// </summary>
-        public void updateUserTrcProfileAsync(TalviTec.PPSP.Foundation.PropDict props, object userState) {
+        public void updateUserTrcProfileAsync(TalviTec.PPSP.PrintService.PropDict props, object userState) {
             if ((this.onBeginupdateUserTrcProfileDelegate == null)) {
                 this.onBeginupdateUserTrcProfileDelegate = new System.ServiceModel.ClientBase<PrintServicePortType>.BeginOperationDelegate(this.OnBeginupdateUserTrcProfile);
             }
@@ -414,7 +414,7 @@ namespace TalviTec.PPSP.PrintService {
         /// iotId and resourceSet are copied into the request without checks. A zero id or a null or
         /// empty resourceSet is sent to the server as it is.
         /// </summary>
-        public TalviTec.PPSP.Foundation.PropArray getDensityAdjustProfileList(uint iotId, string resourceSet, out TalviTec.PPSP.Foundation.ResourceResult status) {
+        public TalviTec.PPSP.PrintService.PropArray getDensityAdjustProfileList(uint iotId, string resourceSet, out TalviTec.PPSP.PrintService.ResourceResult status) {
             getDensityAdjustProfileListRequest inValue = new getDensityAdjustProfileListRequest();
             inValue.iotId = iotId;
             inValue.resourceSet = resourceSet;
@@ -444,7 +444,7 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.Foundation.PropArray EndgetDensityAdjustProfileList(System.IAsyncResult result, out TalviTec.PPSP.Foundation.ResourceResult status) {
+        public TalviTec.PPSP.PrintService.PropArray EndgetDensityAdjustProfileList(System.IAsyncResult result, out TalviTec.PPSP.PrintService.ResourceResult status) {
             // Status is read from the response before the list is returned. Both come from the
             // same reply message.
             getDensityAdjustProfileListResponse retVal = ((PrintServicePortType)(this)).EndgetDensityAdjustProfileList(result);
@@ -469,8 +469,8 @@ namespace TalviTec.PPSP.PrintService {
         /// array.
         /// </summary>
         private object[] OnEndgetDensityAdjustProfileList(System.IAsyncResult result) {
-            TalviTec.PPSP.Foundation.ResourceResult status = this.GetDefaultValueForInitialization<TalviTec.PPSP.Foundation.ResourceResult>();
-            TalviTec.PPSP.Foundation.PropArray retVal = this.EndgetDensityAdjustProfileList(result, out status);
+            TalviTec.PPSP.PrintService.ResourceResult status = this.GetDefaultValueForInitialization<TalviTec.PPSP.PrintService.ResourceResult>();
+            TalviTec.PPSP.PrintService.PropArray retVal = this.EndgetDensityAdjustProfileList(result, out status);
             // The Results array for this operation has two slots: status at index 0, the list at
             // index 1. Anything that reads the completed event's Results by position depends on
             // this order, so swapping the two entries makes status and list trade places.
@@ -521,7 +521,7 @@ namespace TalviTec.PPSP.PrintService {
         /// where the user tone-curve operations use props. The request types differ even though the
         /// parameter type is the same.
         /// </summary>
-        public TalviTec.PPSP.Foundation.ResourceResult deleteDensityAdjustProfile(TalviTec.PPSP.Foundation.PropDict dict) {
+        public TalviTec.PPSP.PrintService.ResourceResult deleteDensityAdjustProfile(TalviTec.PPSP.PrintService.PropDict dict) {
             deleteDensityAdjustProfileRequest inValue = new deleteDensityAdjustProfileRequest();
             inValue.dict = dict;
             deleteDensityAdjustProfileResponse retVal = ((PrintServicePortType)(this)).deleteDensityAdjustProfile(inValue);
@@ -537,7 +537,7 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BegindeleteDensityAdjustProfile(TalviTec.PPSP.Foundation.PropDict dict, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BegindeleteDensityAdjustProfile(TalviTec.PPSP.PrintService.PropDict dict, System.AsyncCallback callback, object asyncState) {
             deleteDensityAdjustProfileRequest inValue = new deleteDensityAdjustProfileRequest();
             inValue.dict = dict;
             return ((PrintServicePortType)(this)).BegindeleteDensityAdjustProfile(inValue, callback, asyncState);
@@ -549,13 +549,13 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.Foundation.ResourceResult EnddeleteDensityAdjustProfile(System.IAsyncResult result) {
+        public TalviTec.PPSP.PrintService.ResourceResult EnddeleteDensityAdjustProfile(System.IAsyncResult result) {
             deleteDensityAdjustProfileResponse retVal = ((PrintServicePortType)(this)).EnddeleteDensityAdjustProfile(result);
             return retVal.result;
         }
 
         private System.IAsyncResult OnBegindeleteDensityAdjustProfile(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            TalviTec.PPSP.Foundation.PropDict dict = ((TalviTec.PPSP.Foundation.PropDict)(inValues[0]));
+            TalviTec.PPSP.PrintService.PropDict dict = ((TalviTec.PPSP.PrintService.PropDict)(inValues[0]));
             return this.BegindeleteDensityAdjustProfile(dict, callback, asyncState);
         }
 
@@ -563,7 +563,7 @@ namespace TalviTec.PPSP.PrintService {
         /// This is packed into a one-element array, like the other delete and copy operations.
         /// </summary>
         private object[] OnEnddeleteDensityAdjustProfile(System.IAsyncResult result) {
-            TalviTec.PPSP.Foundation.ResourceResult retVal = this.EnddeleteDensityAdjustProfile(result);
+            TalviTec.PPSP.PrintService.ResourceResult retVal = this.EnddeleteDensityAdjustProfile(result);
             return new object[] {
                     retVal};
         }
@@ -575,7 +575,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
 
-        public void deleteDensityAdjustProfileAsync(TalviTec.PPSP.Foundation.PropDict dict) {
+        public void deleteDensityAdjustProfileAsync(TalviTec.PPSP.PrintService.PropDict dict) {
             this.deleteDensityAdjustProfileAsync(dict, null);
         }
 
@@ -583,7 +583,7 @@ namespace TalviTec.PPSP.PrintService {
         /// The PropDict goes in as the only element of the argument array.
         /// OnBegindeleteDensityAdjustProfile reads it back from index 0.
         /// </summary>
-        public void deleteDensityAdjustProfileAsync(TalviTec.PPSP.Foundation.PropDict dict, object userState) {
+        public void deleteDensityAdjustProfileAsync(TalviTec.PPSP.PrintService.PropDict dict, object userState) {
             if ((this.onBegindeleteDensityAdjustProfileDelegate == null)) {
                 this.onBegindeleteDensityAdjustProfileDelegate = new System.ServiceModel.ClientBase<PrintServicePortType>.BeginOperationDelegate(this.OnBegindeleteDensityAdjustProfile);
             }
@@ -606,7 +606,7 @@ namespace TalviTec.PPSP.PrintService {
         /// Copy takes a single dictionary. Whatever identifies the source and the target must be
         /// carried inside it.
         /// </summary>
-        public TalviTec.PPSP.Foundation.ResourceResult copyDensityAdjustProfile(TalviTec.PPSP.Foundation.PropDict dict) {
+        public TalviTec.PPSP.PrintService.ResourceResult copyDensityAdjustProfile(TalviTec.PPSP.PrintService.PropDict dict) {
             copyDensityAdjustProfileRequest inValue = new copyDensityAdjustProfileRequest();
             inValue.dict = dict;
             copyDensityAdjustProfileResponse retVal = ((PrintServicePortType)(this)).copyDensityAdjustProfile(inValue);
@@ -619,7 +619,7 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BegincopyDensityAdjustProfile(TalviTec.PPSP.Foundation.PropDict dict, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BegincopyDensityAdjustProfile(TalviTec.PPSP.PrintService.PropDict dict, System.AsyncCallback callback, object asyncState) {
             copyDensityAdjustProfileRequest inValue = new copyDensityAdjustProfileRequest();
             inValue.dict = dict;
             return ((PrintServicePortType)(this)).BegincopyDensityAdjustProfile(inValue, callback, asyncState);
@@ -631,18 +631,18 @@ namespace TalviTec.PPSP.PrintService {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public TalviTec.PPSP.Foundation.ResourceResult EndcopyDensityAdjustProfile(System.IAsyncResult result) {
+        public TalviTec.PPSP.PrintService.ResourceResult EndcopyDensityAdjustProfile(System.IAsyncResult result) {
             copyDensityAdjustProfileResponse retVal = ((PrintServicePortType)(this)).EndcopyDensityAdjustProfile(result);
             return retVal.result;
         }
 
         private System.IAsyncResult OnBegincopyDensityAdjustProfile(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            TalviTec.PPSP.Foundation.PropDict dict = ((TalviTec.PPSP.Foundation.PropDict)(inValues[0]));
+            TalviTec.PPSP.PrintService.PropDict dict = ((TalviTec.PPSP.PrintService.PropDict)(inValues[0]));
             return this.BegincopyDensityAdjustProfile(dict, callback, asyncState);
         }
 
         private object[] OnEndcopyDensityAdjustProfile(System.IAsyncResult result) {
-            TalviTec.PPSP.Foundation.ResourceResult retVal = this.EndcopyDensityAdjustProfile(result);
+            TalviTec.PPSP.PrintService.ResourceResult retVal = this.EndcopyDensityAdjustProfile(result);
             return new object[] {
                     retVal};
         }
@@ -657,7 +657,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
 
-        public void copyDensityAdjustProfileAsync(TalviTec.PPSP.Foundation.PropDict dict) {
+        public void copyDensityAdjustProfileAsync(TalviTec.PPSP.PrintService.PropDict dict) {
             this.copyDensityAdjustProfileAsync(dict, null);
         }
 
@@ -665,7 +665,7 @@ namespace TalviTec.PPSP.PrintService {
         /// Delegates are cached as in the other Async methods. The completed event raised is
         /// copyDensityAdjustProfileCompleted.
         /// </summary>
-        public void copyDensityAdjustProfileAsync(TalviTec.PPSP.Foundation.PropDict dict, object userState) {
+        public void copyDensityAdjustProfileAsync(TalviTec.PPSP.PrintService.PropDict dict, object userState) {
             if ((this.onBegincopyDensityAdjustProfileDelegate == null)) {
                 this.onBegincopyDensityAdjustProfileDelegate = new System.ServiceModel.ClientBase<PrintServicePortType>.BeginOperationDelegate(this.OnBegincopyDensityAdjustProfile);
             }
@@ -688,7 +688,7 @@ namespace TalviTec.PPSP.PrintService {
         /// Import sends the dictionary as given and returns only the ResourceResult from the
         /// response.
         /// </summary>
-        public TalviTec.PPSP.Foundation.ResourceResult importDensityAdjustProfile(TalviTec.PPSP.Foundation.PropDict dict) {
+        public TalviTec.PPSP.PrintService.ResourceResult importDensityAdjustProfile(TalviTec.PPSP.PrintService.PropDict dict) {
             importDensityAdjustProfileRequest inValue = new importDensityAdjustProfileRequest();
             inValue.dict = dict;
             importDensityAdjustProfileResponse retVal = ((PrintServicePortType)(this)).importDensityAdjustProfile(inValue);

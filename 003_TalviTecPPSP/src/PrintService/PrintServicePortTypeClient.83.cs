@@ -2,8 +2,6 @@ namespace TalviTec.PPSP.PrintService {
     using System;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class PrintServicePortTypeClient : System.ServiceModel.ClientBase<PrintServicePortType>, PrintServicePortType {
         private System.IAsyncResult OnBegingetFileListV167(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string path = ((string)(inValues[0]));

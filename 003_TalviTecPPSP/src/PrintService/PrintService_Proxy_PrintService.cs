@@ -1,120 +1,11 @@
 namespace TalviTec.PPSP.PrintService
 {
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="getTemplateOptions", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class getTemplateOptionsRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public bool isEdit;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public string templateName;
-        
-        public getTemplateOptionsRequest() {
-        }
-        
-        public getTemplateOptionsRequest(bool isEdit, string templateName) {
-            this.isEdit = isEdit;
-            this.templateName = templateName;
-        }
-    }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="getTemplateOptionsResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class getTemplateOptionsResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public PropDict props;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        public ServiceResult status;
-        
-        public getTemplateOptionsResponse() {
-        }
-        
-        public getTemplateOptionsResponse(PropDict props, ServiceResult status) {
-            this.props = props;
-            this.status = status;
-        }
-    }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="getTemplateJobProps", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class getTemplateJobPropsRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public PropDict props;
-        
-        public getTemplateJobPropsRequest() {
-        }
-        
-        public getTemplateJobPropsRequest(PropDict props) {
-            this.props = props;
-        }
-    }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="getTemplateJobPropsResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class getTemplateJobPropsResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public PropDict props;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        public ServiceResult status;
-        
-        public getTemplateJobPropsResponse() {
-        }
-        
-        public getTemplateJobPropsResponse(PropDict props, ServiceResult status) {
-            this.props = props;
-            this.status = status;
-        }
-    }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="getAssignedQueueList", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class getAssignedQueueListRequest {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public string templateName;
-        
-        public getAssignedQueueListRequest() {
-        }
-        
-        public getAssignedQueueListRequest(string templateName) {
-            this.templateName = templateName;
-        }
-    }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="getAssignedQueueListResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class getAssignedQueueListResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public PropArray ar;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        public ResourceResult status;
-        
-        public getAssignedQueueListResponse() {
-        }
-        
-        public getAssignedQueueListResponse(PropArray ar, ResourceResult status) {
-            this.ar = ar;
-            this.status = status;
-        }
-    }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="setTemplateOptions", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
@@ -312,6 +203,15 @@ namespace TalviTec.PPSP.PrintService
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=2)]
         public bool isLocal;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=3)]
+        public System.DateTime startDate;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=4)]
+        public System.DateTime endDate;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=5)]
+        public uint jobHistoryId;
         
         public saveErrorInfoRequest() {
         }

@@ -9,36 +9,6 @@
  * classes.
  */
 namespace TalviTec.PPSP.PrintService {
-    /// <summary>
-    /// IsWrapped is true, so the single body member is not sent bare but inside an
-    /// updateDensityAdjustProfile element in talvitec:ppsp. Changing WrapperName or WrapperNamespace
-    /// changes the body element the service receives.
-    /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="updateDensityAdjustProfile", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    public class updateDensityAdjustProfileRequest {
-        
-        /// <summary>
-        /// IsNullable=true makes a null dict go out, under the XmlSerializer, as an element marked
-        /// xsi:nil instead of being left out. No element name is given, so the field name dict is
-        /// the wire name, and renaming the field renames the element.
-        /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public TalviTec.PPSP.PrintService.PropDict dict;
-        
-        /// <summary>
-        /// Leaves dict null; if nothing is assigned before sending, the body carries a nil dict
-        /// element.
-        /// </summary>
-        public updateDensityAdjustProfileRequest() {
-        }
-        
-        public updateDensityAdjustProfileRequest(TalviTec.PPSP.PrintService.PropDict dict) {
-            this.dict = dict;
-        }
-    }
     
     /// <summary>
     /// The reply wrapper name is the request's wrapper name with Response appended. Its one member
@@ -87,138 +57,10 @@ namespace TalviTec.PPSP.PrintService {
         }
     }
     
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="getDensityAdjustProfileResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    public class getDensityAdjustProfileResponse {
-        
-        /// <summary>
-        /// Order 0 puts resInfo first in the reply body, before status; only resInfo is marked
-        /// nullable.
-        /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public TalviTec.PPSP.PrintService.PropDict resInfo;
-        
-        /// <summary>
-        /// Order 1 means status is read after resInfo. Changing either Order value swaps the
-        /// element sequence the client expects.
-        /// </summary>
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        public TalviTec.PPSP.PrintService.ResourceResult status;
-        
-        /// <summary>
-        /// Both fields stay null or default until the reply body is read into them.
-        /// </summary>
-        public getDensityAdjustProfileResponse() {
-        }
-        
-        public getDensityAdjustProfileResponse(TalviTec.PPSP.PrintService.PropDict resInfo, TalviTec.PPSP.PrintService.ResourceResult status) {
-            this.resInfo = resInfo;
-            this.status = status;
-        }
-    }
     
-    /// <summary>
-    /// Sends a single string path inside a getFolderList wrapper.
-    /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="getFolderList", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    public class getFolderListRequest {
-        
-        /// <summary>
-        /// A null path is sent as a nil path element, and an empty string as an empty one, so the
-        /// two stay distinct on the wire.
-        /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public string path;
-        
-        public getFolderListRequest() {
-        }
-        
-        public getFolderListRequest(string path) {
-            this.path = path;
-        }
-    }
     
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="getFolderListResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    public class getFolderListResponse {
-        
-        /// <summary>
-        /// Folder and file listings return their entries as a PropArray named ary, followed by a
-        /// ServiceResult rather than the ResourceResult that profile calls use.
-        /// </summary>
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public TalviTec.PPSP.PrintService.PropArray ary;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        public TalviTec.PPSP.PrintService.ServiceResult status;
-        
-        public getFolderListResponse() {
-        }
-        
-        public getFolderListResponse(TalviTec.PPSP.PrintService.PropArray ary, TalviTec.PPSP.PrintService.ServiceResult status) {
-            this.ary = ary;
-            this.status = status;
-        }
-    }
     
-    /// <summary>
-    /// Sends a path and a patterns string in that order inside a getFileList wrapper.
-    /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="getFileList", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    public class getFileListRequest {
-        
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public string path;
-        
-        /// <summary>
-        /// Order 1 places patterns after path. Each string is nullable on its own, so either can
-        /// arrive as nil while the other carries a value.
-        /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        public string patterns;
-        
-        public getFileListRequest() {
-        }
-        
-        public getFileListRequest(string path, string patterns) {
-            this.path = path;
-            this.patterns = patterns;
-        }
-    }
     
-    /// <summary>
-    /// Has the same member shape as getFolderListResponse but is a separate class, because its
-    /// wrapper element name differs.
-    /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="getFileListResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    public class getFileListResponse {
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public TalviTec.PPSP.PrintService.PropArray ary;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=1)]
-        public TalviTec.PPSP.PrintService.ServiceResult status;
-        
-        public getFileListResponse() {
-        }
-        
-        public getFileListResponse(TalviTec.PPSP.PrintService.PropArray ary, TalviTec.PPSP.PrintService.ServiceResult status) {
-            this.ary = ary;
-            this.status = status;
-        }
-    }
     
     /// <summary>
     /// Sends one nullable path string inside a removeTempFolder wrapper.
@@ -240,46 +82,7 @@ namespace TalviTec.PPSP.PrintService {
         }
     }
     
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="removeTempFolderResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    public class removeTempFolderResponse {
-        
-        /// <summary>
-        /// The reply member here is named result, while the connect and disconnect replies name
-        /// theirs status. Element names follow the field names, so these differ on the wire even
-        /// though the type is the same.
-        /// </summary>
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public TalviTec.PPSP.PrintService.ServiceResult result;
-        
-        public removeTempFolderResponse() {
-        }
-        
-        public removeTempFolderResponse(TalviTec.PPSP.PrintService.ServiceResult result) {
-            this.result = result;
-        }
-    }
     
-    /// <summary>
-    /// Sends one nullable destname string inside a connectNetworkFolder wrapper.
-    /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="connectNetworkFolder", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    public class connectNetworkFolderRequest {
-        
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public string destname;
-        
-        public connectNetworkFolderRequest() {
-        }
-        
-        public connectNetworkFolderRequest(string destname) {
-            this.destname = destname;
-        }
-    }
     
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -300,26 +103,6 @@ namespace TalviTec.PPSP.PrintService {
         }
     }
     
-    /// <summary>
-    /// Has the same body shape as connectNetworkFolderRequest; only the wrapper name
-    /// disconnectNetworkFolder tells the two apart.
-    /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="disconnectNetworkFolder", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
-    public class disconnectNetworkFolderRequest {
-        
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
-        public string destname;
-        
-        public disconnectNetworkFolderRequest() {
-        }
-        
-        public disconnectNetworkFolderRequest(string destname) {
-            this.destname = destname;
-        }
-    }
     
     /// <summary>
     /// Returns only a ServiceResult named status, like the connect reply.

@@ -234,8 +234,8 @@ namespace TalviTec.PPSP.Framework.Printer
 			{
 				switch ( this.EngineType )
 				{
-					case UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_TYPE_EPCH_DI: return "HOUX";//DI時はHOUCと同様で良い
-					case UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_TYPE_EPCM_DI: return "HOUX";//DI時はHOUCと同様で良い
+					case UPRTStructuresEnum.UPD_ENGINE.HOUH: return "HOUX";//DI時はHOUCと同様で良い
+					case UPRTStructuresEnum.UPD_ENGINE.HOUC: return "HOUX";//DI時はHOUCと同様で良い
 					default: return this.EngineType.ToString();
 				}
 			}
@@ -258,12 +258,12 @@ namespace TalviTec.PPSP.Framework.Printer
 		/// </summary>
 		public bool IsCutSheet
 		{
-			get { return this.FeedType == UPRTStructuresEnum.UPD_FEED.UPD_FEED_TYPE_CUT; }
+			get { return this.FeedType == UPRTStructuresEnum.UPD_FEED.CUT; }
 		}
 
 		public bool IsContinuousSheet
 		{
-			get { return this.FeedType == UPRTStructuresEnum.UPD_FEED.UPD_FEED_TYPE_CF; }
+			get { return this.FeedType == UPRTStructuresEnum.UPD_FEED.CONT; }
 		}
 
 		public bool IsDuplex { get; private set; }
@@ -315,10 +315,10 @@ namespace TalviTec.PPSP.Framework.Printer
 		{
 			switch ( engineType )
 			{
-				case UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_TYPE_SABA:
+				case UPRTStructuresEnum.UPD_ENGINE.SABA:
 					return ProductNameStrings.productName_SABA;
 				
-				case UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_TYPE_CHMK_VI:
+				case UPRTStructuresEnum.UPD_ENGINE.CHMX:
 					if ( maxColorSpeed == 100)
 					{
 						return ProductNameStrings.productName_CHMX_1000;
@@ -331,7 +331,7 @@ namespace TalviTec.PPSP.Framework.Printer
 					{
 						return ProductNameStrings.productName_CHMX;
 					}
-				case UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_TYPE_EPCH:
+				case UPRTStructuresEnum.UPD_ENGINE.EPCH:
 					if ( variantType == 0 )
 					{
 						return ProductNameStrings.productName_EPCH;
@@ -341,7 +341,7 @@ namespace TalviTec.PPSP.Framework.Printer
 						return ProductNameStrings.productName_EPCH_3100;
 					}
 
-				case UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_TYPE_EPCM:
+				case UPRTStructuresEnum.UPD_ENGINE.EPCM:
 					if ( variantType == 0 )
 					{
 						return ProductNameStrings.productName_EPCM;
@@ -351,22 +351,22 @@ namespace TalviTec.PPSP.Framework.Printer
 						return ProductNameStrings.productName_EPCM_180;
 					}
 
-				case UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_TYPE_SKSM:
+				case UPRTStructuresEnum.UPD_ENGINE.SKSM:
 					return ProductNameStrings.productName_SKSM;
 				
-				case UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_TYPE_RISR_SE:
+				case UPRTStructuresEnum.UPD_ENGINE.RISR:
 					return ProductNameStrings.productName_RISR;
 
-				case UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_TYPE_DISN:
+				case UPRTStructuresEnum.UPD_ENGINE.DISN:
 					return ProductNameStrings.productName_DISN;
  
-				case UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_TYPE_SED:
+				case UPRTStructuresEnum.UPD_ENGINE.SED:
 					return ProductNameStrings.productName_SED;
 
-				case UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_TYPE_EPCH_DI:
+				case UPRTStructuresEnum.UPD_ENGINE.HOUH:
 					return ProductNameStrings.productName_HOUH;//bizhubで使用するエンジン名（HOUX）は変わらないので「HOUH」とする
 
-				case UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_TYPE_EPCM_DI:
+				case UPRTStructuresEnum.UPD_ENGINE.HOUC:
 					return ProductNameStrings.productName_HOUC;//bizhubで使用するエンジン名（HOUX）は変わらないので「HOUC」とする
 
 				default:

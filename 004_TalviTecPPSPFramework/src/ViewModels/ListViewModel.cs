@@ -45,7 +45,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
         /// </summary>
         public ListViewModel(TListModel model)
         {
-            if (DesignerProperties.IsInDesignTool) 
+            if (Portability.Helper.DesignerProperties.IsInDesignTool) 
                 return;
             _model = model;
 

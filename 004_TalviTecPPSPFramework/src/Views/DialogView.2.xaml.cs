@@ -4,13 +4,9 @@ using
 using
     TalviTec.PPSP.Framework.ViewModels;
 using
-    TalviTec.PPSP.Resources;
-using
     TalviTec.PPSP.Services;
 using
     TalviTec.PPSP.Foundation;
-using
-    TalviTec.PPSP.Foundation.ApplicationServices;
 
 
 namespace TalviTec.PPSP.Framework.Views

@@ -7,7 +7,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

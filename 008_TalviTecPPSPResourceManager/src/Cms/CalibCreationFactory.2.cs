@@ -3,30 +3,20 @@ using System.Windows;
 using System.Windows.Controls;
 
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Locales;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Common;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Framework.Resources;
-using TalviTec.PPSP.Framework.Serialization;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.Utilities;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Models;
-using TalviTec.PPSP.ResourceManager.ResourceSet.Utilities;
 using TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Views;
-using TalviTec.PPSP.ResourceManager.Resources;
 using TalviTec.PPSP.Portability;
-using TalviTec.PPSP.Portability.Presentation;
-using TalviTec.PPSP.Services.CEPAppSeqStructures;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
-using TalviTec.PPSP.ResourceManager.Resources.Messages.Cms;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using Telerik.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms

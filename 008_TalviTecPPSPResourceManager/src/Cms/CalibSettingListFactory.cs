@@ -155,5 +155,76 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             if (StartOpening())
                 return;
         }
+
+        /// <summary>
+        /// ダイアログの高さ
+        /// </summary>
+        private const int DIALOG_HEIGHT = 600;
+
+        /// <summary>
+        /// ダイアログの幅
+        /// </summary>
+        private const int DIALOG_WIDTH = 1160;
+
+
+        /// <summary>
+        /// ダイアログスターター種別
+        /// </summary>
+        public enum LIST_TYPE : uint { TARGET = 0, SCAN, SCANNER }
+
+        /// <summary>
+        /// 校正フラグ
+        /// </summary>
+        public enum STARTER_TYPE : uint { STARTER = 0, LEVELING }
+
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="CalibSettingListFactory"/> class.
+        /// </summary>
+        public CalibSettingListFactory()
+        {
+            // ダイアログの基本設定
+            Width = DIALOG_WIDTH;
+            Height = DIALOG_HEIGHT;
+        }
+
+
+        /// <summary>
+        /// Show this dialog with file information
+        /// </summary>
+        /// <param name="iotId">The device ID which used to import resource.</param>
+        /// <param name="listType">The list type, 0: targetImportDialog, 1: curveImportDialog, 2: enumImportDialog.</param>
+        /// <param name="callerback">A callback for response data from parent</param>
+        public void ShowDialog(uint iotId, uint listType, Action<string, object> callerback)
+        {
+            // Stored before the call because the overload below builds the model from these
+            // fields.
+            _listType = listType;
+
+            _iotId = iotId;
+
+            ShowDialog(callerback);
+        }
+
+
+        /// <summary>
+        /// Get dialog title.
+        /// </summary>
+        /// <returns>dialog title</returns>
+        private string GetTitle()
+        {
+            // An unknown list type gets the target title, matching the model's fallback.
+            switch (_listType)
+            {
+                case (int)LIST_TYPE.TARGET:
+                    return ApplicationStrings.calibSettingList_target_title;
+                case (int)LIST_TYPE.SCAN:
+                    return ApplicationStrings.calibSettingList_scan_title;
+                case (int)LIST_TYPE.SCANNER:
+                    return ApplicationStrings.calibSettingList_scanner_title;
+                default:
+                    return ApplicationStrings.calibSettingList_target_title;
+            }
+        }
     }
 }

@@ -78,5 +78,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 }
             });
         }
+
+        /// <summary>
+        /// メインのDevice画面表示
+        /// </summary>
+        public override void ShowDialog()
+        {
+            // This overload only runs StartOpening and never creates a model or view.
+            if (StartOpening())
+                return;
+        }
     }
 }

@@ -1,7 +1,6 @@
 using System.Windows;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Services.Controller.App;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

@@ -6,7 +6,6 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.Utilities;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Framework.Models;

@@ -2,10 +2,7 @@ using System;
 using Microsoft.Win32;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Assets;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.Resources.Messages.Cms;
-using TalviTec.PPSP.Foundation.Resources.Messages.Common;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
@@ -72,6 +69,39 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     this.CancelOpening();
                 }
             });
+        }
+
+        public override void ShowDialog(Action<string, object> callerback)
+        {
+            if (this.StartOpening())
+            {
+                return;
+            }
+            var model = new CmykInputPropertiesModel(this);
+            model.SelectedItem = this._selectedItem;
+            model.Load(result =>
+            {
+                if (result)
+                {
+                    var viewModel = new CmykInputPropertiesVM(model);
+
+                    this.CreateDialogView(viewModel, "CmykInputPropertiesSubView", callerback, false);
+                }
+                else
+                {
+                    // The result is always false here; it is only written into the log text.
+                    Logger.Error("Get Cmyk input properties failed by Other from {0}", result);
+                    this.CancelOpening();
+                }
+            });
+        }
+
+        public override void ShowDialog()
+        {
+            if (this.StartOpening())
+            {
+                return;
+            }
         }
     }
 }

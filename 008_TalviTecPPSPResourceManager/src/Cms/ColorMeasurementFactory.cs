@@ -1,10 +1,8 @@
 using System;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Devices;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.Resources.Messages.Common;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;

@@ -91,5 +91,40 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 }
             });
         }
+        private const int WIDTH = 860;
+        private const int HEIGHT = 360;
+        /// <summary>
+        /// selectedItem must be a ColorReplacementListItemModel or null; any other ItemModel throws
+        /// on the cast. Null leaves no source entry, as in add mode.
+        /// </summary>
+        public ColorReplacePropDefinitionFactory(bool IsEdit, ItemModel selectedItem)
+        {
+            _isEdit = IsEdit;
+            if (selectedItem != null)
+            {
+                _selectedItem = (ColorReplacementListItemModel)selectedItem;
+            }
+            if (!IsEdit)
+            {
+                Title = string.Format(Foundation.Resources.Messages.ApplicationStrings.colorReplacePropDefinition_title);
+            }
+            else
+            {
+                Title = string.Format(Foundation.Resources.Messages.ApplicationStrings.colorReplacePropDefinitionEdit_title);
+            }
+            Width = WIDTH;
+            Height = HEIGHT;
+        }
+
+        /// <summary>
+        /// Only calls StartOpening; no model or view is created on this path.
+        /// </summary>
+        public override void ShowDialog()
+        {
+            if (this.StartOpening())
+            {
+                return;
+            }
+        }
     }
 }

@@ -7,7 +7,6 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.UXC;
 
 
 namespace TalviTec.PPSP.ResourceManager.Cms

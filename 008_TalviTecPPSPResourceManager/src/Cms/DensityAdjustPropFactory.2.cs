@@ -4,7 +4,7 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.SystemState;
+using static TalviTec.PPSP.Foundation.SystemState;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models;
 using TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels;
@@ -191,6 +191,66 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     }
                 });
             }
+        }
+
+        public DensityAdjustPropFactory(DensityAdjustPropModel.ShowPageKind _showPageKind, string _name, Models.ColorResourceListItemModel _selectedItem)
+        {
+            name = _name;
+            _pageKind = _showPageKind;
+            // Editing without the DensityAdjustManagerView_Edit right opens the same dialog under
+            // the reference title.
+            if (_pageKind == DensityAdjustPropModel.ShowPageKind.EDIT)
+            {
+                if (!LogonState.HasAuthority("DensityAdjustManagerView_Edit"))
+                {
+                    this.Title = ApplicationStrings.densityAdjust_reference_tilte;
+                }
+                else
+                {
+                    this.Title = ApplicationStrings.densityAdjust_edit_tilte;
+                }
+            }
+            else
+            {
+                this.Title = ApplicationStrings.densityAdjust_new_tilte;
+            }
+            selectedItem = _selectedItem;
+
+            // Touch input gets a wider window, 910 against 755, at the same height of 768.
+            if (Framework.SystemConfiguration.Current.PointingDevice == Framework.PointingDeviceType.Touch)
+            {
+                this.Width = 910;
+                this.Height = 768;
+            }
+            else
+            {
+                this.Width = 755;
+                this.Height = 768;
+            }
+        }
+        public override void ShowDialog(Action<string, object> callerback)
+        {
+            // If StartOpening returns true, no new model or view is created. A failed load shows a
+            // service error and calls CancelOpening to pair with that start.
+            if (base.StartOpening())
+            {
+                return;
+            }
+
+            DensityAdjustPropModel model = new DensityAdjustPropModel(_pageKind, name, selectedItem, this);
+            model.Load(delegate(bool result)
+            {
+                if (result)
+                {
+                    DensityAdjustPropVM viewmodel = new DensityAdjustPropVM(model);
+                    this.CreateDialogView(viewmodel, "DensityAdjustPropView", callerback, false);
+                }
+                else
+                {
+                    Framework.AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                    base.CancelOpening();
+                }
+            });
         }
     }
 }

@@ -10,7 +10,6 @@ using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Framework.Resource;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

@@ -5,7 +5,6 @@
  * cancels opening instead.
  */
 using System;
-using TalviTec.PPSP.Framework.LogManager;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using System.Windows;

@@ -7,7 +7,6 @@
  * given at construction.
  */
 using System;
-using TalviTec.PPSP.Framework.LogManager;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using System.Windows;

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.OutputProfile.ViewModels;
 using Resources = TalviTec.PPSP.Foundation.Resources;
 
 namespace TalviTec.PPSP.ResourceManager.Cms

@@ -2,14 +2,9 @@ using System.Windows;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Resource;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Services.PrintJob;
-using TalviTec.PPSP.Services.SystemParameter;
-using TalviTec.PPSP.Services.Resource;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Framework.ViewManager;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

@@ -52,5 +52,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 			set { _model.PercentValue = value; }
 		}
 		#endregion
+
+        /// <summary>
+        /// the constructor
+        /// </summary>
+        /// <param name="model">RIVProgressModel</param>
+        public RIVProgressVM(Models.RIVProgressModel model)
+            : base(model)
+        {
+            this._model = model;
+        }
 	}
 }

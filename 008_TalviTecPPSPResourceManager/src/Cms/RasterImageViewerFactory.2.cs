@@ -4,16 +4,11 @@ using System.Linq;
 using System.Windows;
 
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.FileName;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.AppSetting;
-using TalviTec.PPSP.Framework.Device;
 using TalviTec.PPSP.Framework.Job;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Job;
-using TalviTec.PPSP.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;

@@ -159,5 +159,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         }
 
 
+        public override void ShowDialog()
+        {
+            if (StartOpening())
+            {
+                return;
+            }
+        }
     }
 }

@@ -1,10 +1,7 @@
-using TalviTec.PPSP.Foundation.Logs;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.SystemState;
-using TalviTec.PPSP.Foundation.Utility;
+using static TalviTec.PPSP.Foundation.SystemState;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Service;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;

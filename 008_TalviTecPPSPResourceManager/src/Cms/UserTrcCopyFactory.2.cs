@@ -112,5 +112,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this._strRecSetName = strRecSetName;
             this._isJobProp = true;
         }
+
+        /// <summary>
+        /// Show dialog
+        /// </summary>
+        public override void ShowDialog()
+        {
+
+            if (this.StartOpening())
+            {
+                return;
+            }
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.ResourceManager.Common.Models;
 using TalviTec.PPSP.ResourceManager.Common.ViewModels;
 using TalviTec.PPSP.ResourceManager.Common.Views;
 

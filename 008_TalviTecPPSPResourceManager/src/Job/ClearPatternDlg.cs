@@ -11,9 +11,7 @@ using System.Windows.Threading;
 
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Controls;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.NetworkClient.HttpServices;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Portability.Controls;
@@ -21,7 +19,6 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.Services.Configuration;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job

@@ -12,7 +12,6 @@ using System.Windows;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.ResourceManager.Job.Common;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Foundation;
@@ -20,7 +19,6 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.ResourceManager.Resource.ClearPattern.Models;
 using TalviTec.PPSP.Portability.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job

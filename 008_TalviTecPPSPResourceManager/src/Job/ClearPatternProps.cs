@@ -21,18 +21,10 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.ResourceManager.ViewModels;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.ResourceManager.Recipient.Models;
-using TalviTec.PPSP.Controls.Models;
 using System.Collections;
 using System.Collections.Generic;
-using TalviTec.PPSP.DataModels.PrintService;
-using TalviTec.PPSP.JobsControl;
-using TalviTec.PPSP.Printing.ServiceInfo;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Setting.Converters;
-using TalviTec.PPSP.Printing;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {

@@ -13,12 +13,10 @@ using System.Windows;
 using System.Windows.Controls;
 
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Network;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Service.DeviceInterface;
 
 using TalviTec.PPSP.Controls;
 

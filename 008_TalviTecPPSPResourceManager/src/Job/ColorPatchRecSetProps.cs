@@ -13,19 +13,16 @@ using System.Windows.Media;
 using System.Windows.Controls;
 
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Network;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Service.DeviceInterface;
 
 using TalviTec.PPSP.Controls;
 
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.ResourceManager.Job.Info;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {

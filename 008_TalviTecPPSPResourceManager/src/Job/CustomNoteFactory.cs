@@ -10,8 +10,6 @@ using TalviTec.PPSP.ResourceManager.Common.Views;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.ResourceManager.ViewModels;
-using TalviTec.PPSP.ResourceManager.Views;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 

@@ -54,9 +54,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
         PARTS_TYPE_MAIL_INFO = 12,
         PARTS_TYPE_IMAGE_TITLE = 13,
         PARTS_TYPE_IMPOSITION_COLOR_SAMPLE = 14,
+        PARTS_TYPE_BAR_CODE = 15,
         /// <summary>
         /// From here the values jump into separate hex blocks: 0x1001 to 0x1005, 0x2001 to 0x2003,
-        /// 0x3001 to 0x3009 and 0x4001, with PARTS_TYPE_BLANK at 0xFFFF. The values therefore
+        /// 0x3001 to 0x300A and 0x4001, with PARTS_TYPE_BLANK at 0xFFFF. The values therefore
         /// cannot serve as array indexes or be range-checked as one span.
         /// </summary>
         PARTS_TYPE_WATER_MARK = 0x1001,
@@ -76,6 +77,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
         PARTS_TYPE_INK_SEPARATOR = 0x3007,
         PARTS_TYPE_BACK_MARK = 0x3008,
         PARTS_TYPE_PAGE_FRAME = 0x3009,
+        PARTS_TYPE_CUT_MARK = 0x300A,
         PARTS_TYPE_USER_CUSTOM_MARK = 0x4001,
         PARTS_TYPE_BLANK = 0xFFFF
     }

@@ -278,5 +278,39 @@ namespace TalviTec.PPSP.ResourceManager.Job
         }
 
 
+        /// <summary>
+        /// listName and comment default to empty and are handed unchanged to the
+        /// ImpositionEditorModel created in ShowDialog; mgrModel is shared, and its JobRecOperate
+        /// is written by ShowNewDialog and ShowEditDialog.
+        /// </summary>
+        public ImpositionEditorFactory(ImpositionManagerModel mgrModel, string listName = "", string comment = "")
+        {
+            this._mgrModel = mgrModel;
+            this._listName = listName;
+            this._comment = comment;
+            this.Height = ImpositionEditorFactory.DIALOG_HEIGHT;
+            this.Width = ImpositionEditorFactory.DIALOG_WIDTH;
+            this.Buttons = DialogViewButtons.Ok | DialogViewButtons.Cancel;
+        }
+
+        public void ShowEditDialog()
+        {
+            // Users without ImpositionManagerView_Edit authority get the reference title; the
+            // view's read-only state is decided separately in ShowDialog from the
+            // ImpositionEditorView authority.
+            _mgrModel.JobRecOperate = 2;
+
+            //編集の場合、タイトル初期化
+            if (!SystemState.LogonState.HasAuthority("ImpositionManagerView_Edit"))
+            {
+                Title = ApplicationStrings.Imposition_Resource_Reference_title;
+            }
+            else
+            {
+                Title = ApplicationStrings.Imposition_Resource_Edit_title;
+            }
+
+            ShowDialog();
+        }
     }
 }

@@ -13,7 +13,7 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Services;
 using System.Windows;
-using TalviTec.PPSP.Foundation.SystemState;
+using static TalviTec.PPSP.Foundation.SystemState;
 namespace TalviTec.PPSP.ResourceManager.Job
 {
     /// <summary>
@@ -187,6 +187,21 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 Title = ApplicationStrings.Imposition_Resource_Reference_title;
             }
             ShowDialog();
+        }
+
+        /// <summary>
+        /// List name and comment default to empty and are passed unchanged to each editor model.
+        /// </summary>
+        public ImpositionEditorTouchFactory(ImpositionManagerModel mgrModel, string listName = "", string comment = "")            
+        {
+            _mgrModel = mgrModel;            
+            _listName = listName;
+            _comment = comment;
+
+            this.Height = DIALOG_HEIGHT;
+            this.Width = DIALOG_WIDTH;
+            this.Buttons = 13;
+
         }
     }
 }

@@ -13,7 +13,6 @@ using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Portability.Helper;
-using TalviTec.PPSP.Portability.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;

@@ -110,5 +110,17 @@ namespace TalviTec.PPSP.ResourceManager.Job
         }
 
         #endregion
+		
+		/// <summary>
+		/// コンストラクタ
+		/// </summary>
+		public JobResTouchExportFactory(int nType, string strRecSet, List<string> resNames)
+		{
+			this._nType = nType;
+			this._strRecSet = strRecSet;
+			this._resNames = resNames;
+			this.Width = 800;
+			this.Height = 600;
+		}
     }
 }

@@ -178,6 +178,15 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
 
 
+
+        public JobResTouchImportFactory(int nType, string strRecSet)
+        {
+            _nType = nType;
+            _strRecSet = strRecSet;
+
+            this.Width = 800;
+            this.Height = 750; 
+        }
 	}
 
 

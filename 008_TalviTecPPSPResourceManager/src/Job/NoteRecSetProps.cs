@@ -15,7 +15,6 @@ namespace TalviTec.PPSP.ResourceManager.Job
     using TalviTec.PPSP.Foundation;
     using TalviTec.PPSP.Foundation.Resources.Messages;
     using TalviTec.PPSP.PrintService;
-	using TalviTec.PPSP.ResourceManager.Job.Constants;
 	using TalviTec.PPSP.ResourceManager.Job.Models;
 	using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 	using TalviTec.PPSP.ResourceManager.Job.Views;

@@ -501,5 +501,37 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
         }
         #endregion
+
+
+
+        /// <summary>
+        /// 画面初期化
+        /// </summary>
+        private void Init()
+        {
+            // The dialog is built only once per instance, and dialogView is shared with the copy
+            // Init methods, so whichever dialog was built first is the one that later Show calls
+            // on the same instance retitle and show again.
+            if (this.dialogView == null)
+            {
+                //用紙属性Model
+                this.model = new PaginationPropModel(this._item, this._pageModel);
+                //用紙属性ViewModel
+                this.vm = new PaginationPropVM(this.model);
+                //用紙属性View
+                this.view = new PaginationPropView();
+                //用紙属性ダイアログ
+                this.dialogView = new WView.DialogView(WView.DialogViewButtons.OkCancel);
+                // The view is the dialog's content and the view model its DataContext, so bindings
+                // inside the property view resolve against the view model.
+                this.dialogView.DialogContent = this.view;
+                this.dialogView.DataContext = this.vm;
+                this.dialogView.Height = DIALOG_HEIGHT;
+                this.dialogView.Width = DIALOG_WIDTH;
+                // Subscribing inside the null check attaches the Closed handler once per dialog,
+                // so one close dispatches one refresh and one focus event.
+                this.dialogView.Closed += new EventHandler(this.addDialog_Closed);
+            }
+        }
     }
 }

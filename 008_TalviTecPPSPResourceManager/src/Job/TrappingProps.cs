@@ -13,19 +13,14 @@ using System.Windows;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Binding;
 using TalviTec.PPSP.Framework.Models.FileSelection;
-using TalviTec.PPSP.Framework.Models.ResourceManager;
-using TalviTec.PPSP.Framework.ViewModels.ResourceManager;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Framework.Views.ResourceManager;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.Portability.Controls;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.ResourceManager.Job.Views.ResourceManager;
 using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Job
@@ -470,6 +465,67 @@ namespace TalviTec.PPSP.ResourceManager.Job
             {
                 Logger.Debug(ex.StackTrace);
             }
+        }
+
+
+
+
+
+        /// <summary>
+
+        ///　プロパティの初期化。
+
+        /// </summary>
+        private void Init(Action<Boolean> completed)
+        {
+            // Only one dialog is built per instance; on a second call the existing dialog is
+            // reused and completed(true) is reported again.
+            if (dialogView == null)
+            {
+                //model
+                model = new TrappingPropModel(_item, _trapModel);
+
+                // モデルの初期化に成功したならダイアログ共通VMを設定し初期化する
+                model.Load(result =>
+                {
+                    // On a failed load no VM, view or dialog is created, so dialogView stays null
+                    // and a later call tries again.
+                    if (result)
+                    {
+                        vm = new TrappingPropVM(model);
+
+                        //view
+                        view = new TrappingPropView();
+
+                        //定義ダイアログを生成し、ボタン情報を登録
+                        dialogView = new DialogView(
+                            DialogViewButtons.OKButton
+                                        | DialogViewButtons.CancelButton);
+
+                        //iDialogViewのプロパティを設定
+                        dialogView.DialogContent = view;
+                        dialogView.DataContext = vm;
+                        dialogView.Height = DIALOG_HEIGHT;
+                        dialogView.Width = DIALOG_WIDTH;
+
+                        // AddChildが閉じたら終了する処理を
+                        // 登録する
+                        dialogView.Closed += new
+                            EventHandler(addDialog_Closed);
+
+                        // 定義ダイアログが初期化できた
+                        completed(true);
+                    }
+                    else
+                        // モデルの初期化に失敗したら定義ダイアログは作成しない
+                        completed(false);
+                });
+
+            }
+            // 開き済の場合はinitの呼び出し側の
+            // ShowEditで判定を行う
+            else
+                completed(true);
         }
     }
 }

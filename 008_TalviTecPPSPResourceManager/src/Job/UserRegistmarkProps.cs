@@ -10,22 +10,15 @@ using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Portability.Controls;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.EventBus;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Foundation.Resources;
-using TalviTec.PPSP.Foundation.Runtime;
-using TalviTec.PPSP.Services.ModuleManager;
-using TalviTec.PPSP.ResourceManager.Common.Local;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework.ResourceSet.Models;
-using TalviTec.PPSP.Framework.ResourceSet.Views;
 using TalviTec.PPSP.Framework.ResourceSet;
-using TalviTec.PPSP.Services.DataTransfer;
-using TalviTec.PPSP.Foundation.Storage;
-using TalviTec.PPSP.Foundation.SystemState;
+using static TalviTec.PPSP.Foundation.SystemState;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {

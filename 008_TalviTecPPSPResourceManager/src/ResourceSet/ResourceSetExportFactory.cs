@@ -9,7 +9,6 @@ using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.ResourceSet.Models;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Models;
-using TalviTec.PPSP.ResourceManager.ResourceSet.Utilities;
 using TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Views;
 

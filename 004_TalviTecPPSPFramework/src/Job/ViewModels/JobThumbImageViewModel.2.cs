@@ -519,7 +519,7 @@ namespace TalviTec.PPSP.Framework.Job.ViewModels
                 {
                     for (uint i = 0; i < _buildJobPagesArray.Length; i++)
                     {
-                        var record = _buildJobPagesArray[i] as PropDict;
+                        var record = _buildJobPagesArray.item[i] as PropDict;
                         var mId = record.Get<uint>("MemberId");
                         if (member == mId)
                         {
@@ -763,7 +763,7 @@ namespace TalviTec.PPSP.Framework.Job.ViewModels
                                 // pageNum = 6 - 3 = 3.
                                 for (i = 0; i < _buildJobPagesArray.Length; i++)
                                 {
-                                    prDict = _buildJobPagesArray[i] as PropDict;
+                                    prDict = _buildJobPagesArray.item[i] as PropDict;
                                     if (pageCount + prDict.Get<uint>("PageCount") > index)
                                     {
                                         mId = prDict.Get<uint>("MemberId");
@@ -913,7 +913,7 @@ namespace TalviTec.PPSP.Framework.Job.ViewModels
                                 // the second member's page 3 give index 3 + 3 - 1 = 5.
                                 for (j = 0; j < _buildJobPagesArray.Length; j++)
                                 {
-                                    p = _buildJobPagesArray[j] as PropDict;
+                                    p = _buildJobPagesArray.item[j] as PropDict;
                                     if (p.Get<uint>("MemberId") == memberId)
                                     {
                                         itemsIndex = (int)(k + pageNum) - 1;

@@ -19,7 +19,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
     {
         public uint IotId { get; private set; }
 
-        private CommonOutputInfoList(uint iotId)
+        private CommonOutputInfoList(uint iotId, bool noLoad = false)
         {
             Logger.Debug("creating CommonOutputInfoList: iotId={0}", iotId);
             IotId = iotId;
@@ -28,14 +28,17 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             if (!Portability.Helper.DesignerProperties.IsInDesignTool)
             {
                 ServiceLocator.Event.AddEventHandler("PrinterInfo", printerInfoEventReceived);
-                Load(null);
+                if (!noLoad)
+                {
+                    Load(null);
+                }
             }
         }
 
-        public static CommonOutputInfoList GetInstance(uint iotId)
+        public static CommonOutputInfoList GetInstance(uint iotId, bool noLoad = false)
         {
             // Built lazily on the first call, with one list per DeviceInfo.Items entry in that
-            // order; devices added afterwards get no list.
+            // order; devices added afterwards get no list. noLoad on later calls has no effect.
             if (_instances == null)
             {
                 _instances = new ObservableCollection<CommonOutputInfoList>();
@@ -43,7 +46,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
                 {
                     var items = DeviceInfo.Items;
                     uint id = items[i].Id;
-                    _instances.Add(new CommonOutputInfoList(id));
+                    _instances.Add(new CommonOutputInfoList(id, noLoad));
                 }
             }
 
@@ -78,7 +81,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
                 Clear();
                 if (array.item != null)
                 {
-                    foreach (var item in array.item)
+                    foreach (PropDict item in array.item)
                     {
                         Add(item);
                     }

@@ -40,7 +40,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             // have an entry here.
             LoadAsync(null);
 
-            if (!DesignerProperties.IsInDesignTool)
+            if (!Portability.Helper.DesignerProperties.IsInDesignTool)
             {
                 ServiceLocator.Event.AddEventHandler("DiskInfo", printerInfoEventReceived);
             }

@@ -42,8 +42,8 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 
 			switch ( device.EngineType )
 			{
-				case UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_TYPE_EPCM:
-				case UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_TYPE_EPCH:
+				case UPRTStructuresEnum.UPD_ENGINE.EPCM:
+				case UPRTStructuresEnum.UPD_ENGINE.EPCH:
 					{
 						ServiceLocator.Printer.GetDustboxInfoList( this.IotId, delegate( PropDict dict, ServiceResult result )
 						{

@@ -29,7 +29,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 		public override bool IsVisibleItem( FeederTrayItemModel trayItem )
 		{
 			if ( trayItem.SourceType == CommonInfoEnum.COMM_TRAY.COMM_TRAY_INSERTER				//C-Tray (Inserter)
-			  || trayItem.SourceType == CommonInfoEnum.COMM_TRAY.COMM_TRAY_AUTO )				//Auto Tray(自動用紙トレイ)
+			  || trayItem.SourceType == CommonInfoEnum.COMM_TRAY.TRAY_AUTO )				//Auto Tray(自動用紙トレイ)
 			{
 				return false;
 			}

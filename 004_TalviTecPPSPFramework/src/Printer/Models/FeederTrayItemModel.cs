@@ -223,7 +223,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 					CommonInfoEnum.COMM_CONV_MEDIA_TYPE convType;
 					MediaTypeInfoConverter.ConvertMediaTypeInfoToEnum(model, out convType, EngineType);
 
-					if (convType == CommonInfoEnum.COMM_CONV_MEDIA_TYPE.COMM_CV_TP_CUSTOM)
+					if (convType == CommonInfoEnum.COMM_CONV_MEDIA_TYPE.CUSTOM)
 					{
 						result = CustomType;
 					}
@@ -391,37 +391,37 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 					{
 						switch (Weight)
 						{
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G0:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G0:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G0_Matt;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G1:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G1:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G1_Matt;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G2:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G2:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G2_Matt;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G3:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G3:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G3_Matt;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G4:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G4:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G4_Matt;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G5:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G5:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G5_Matt;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G6:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G6:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G6_Matt;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G7:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G7:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G7_Matt;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G8:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G8:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G8_Matt;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G9:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G9:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G9_Matt;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G10:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G10:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G10_Matt;
 								break;
 							default:
@@ -433,37 +433,37 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 					{
 						switch (Weight)
 						{
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G0:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G0:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G0;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G1:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G1:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G1;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G2:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G2:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G2;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G3:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G3:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G3;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G4:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G4:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G4;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G5:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G5:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G5;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G6:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G6:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G6;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G7:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G7:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G7;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G8:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G8:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G8;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G9:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G9:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G9;
 								break;
-							case CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_G10:
+							case CommonInfoEnum.COMM_MEDIA_WEIGHT.G10:
 								text = EnumStrings.COMM_MEDIA_WEIGHT_G10;
 								break;
 							default:

@@ -32,7 +32,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 
             // The event service is not subscribed in the design tool, so a designer instance never
             // registers a handler.
-            if (!DesignerProperties.IsInDesignTool)
+            if (!Portability.Helper.DesignerProperties.IsInDesignTool)
             {
                 ServiceLocator.Event.AddEventHandler("PrinterInfo", printerInfoEventReceived);
             }

@@ -38,7 +38,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 				foreach ( WasteBottleAndDrumInfoItemModel wasteInfo in DeviceInfo.Items[ this.IotId - 1 ].WasteBottleAndDrumInfos )
 				{
 					if ( ( wasteInfo.Status != UPRTStructuresEnum.UPD_CONS_STS.UPD_CONS_NORMAL )
-						 && ( wasteInfo.Status != UPRTStructuresEnum.UPD_CONS_STS.UPD_CONS_UNKNOWN )
+						 && ( wasteInfo.Status != UPRTStructuresEnum.UPD_CONS_STS.UNKNOWN )
 						 && ( wasteInfo.Status != UPRTStructuresEnum.UPD_CONS_STS.UPD_CONS_NEAR_FULL )
 						 && ( wasteInfo.Status != UPRTStructuresEnum.UPD_CONS_STS.UPD_CONS_REMOVED ) ) //Error
 					{
@@ -47,7 +47,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 					}
 					else if ( ( wasteInfo.Status == UPRTStructuresEnum.UPD_CONS_STS.UPD_CONS_NEAR_FULL )
 						 || ( wasteInfo.Status == UPRTStructuresEnum.UPD_CONS_STS.UPD_CONS_REMOVED )
-						 || ( wasteInfo.Status == UPRTStructuresEnum.UPD_CONS_STS.UPD_CONS_UNKNOWN ) ) //Warning
+						 || ( wasteInfo.Status == UPRTStructuresEnum.UPD_CONS_STS.UNKNOWN ) ) //Warning
 					{
 						imgName = "Icon_Supply_WarningOverlay";
 					}
@@ -59,7 +59,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 					{
 						if ( ( dustInfo.Status != UPRTStructuresSABAEnum.UPD_DUST_STS.UPD_DUST_NORMAL ) ) //Error
 						{
-							if ( dustInfo.Status == UPRTStructuresSABAEnum.UPD_DUST_STS.UPD_DUST_FULL ) //Warning
+							if ( dustInfo.Status == UPRTStructuresSABAEnum.UPD_DUST_STS.FULL ) //Warning
 							{
 								imgName = "Icon_Supply_WarningOverlay";
 							}

@@ -96,7 +96,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
                     case UPD_DSTSTS.UPD_DSTSTS_INFO_MIN:
                     case UPD_DSTSTS.UPD_DSTSTS_INFO_MAX:
                         return (BitmapImage)Application.Current.Resources["Icon_OutputTray_Ready"];
-                    case UPD_DSTSTS.UPD_DSTSTS_FULL:
+                    case UPD_DSTSTS.FULL:
                         return (BitmapImage)Application.Current.Resources["Icon_OutputTray_Full"];
                     default:
                         Logger.Error("unknown status: {0}", Status);
@@ -121,7 +121,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             get {
                 switch (Status) {
                     case UPD_DSTSTS.UPD_DSTSTS_NORMAL:
-                    case UPD_DSTSTS.UPD_DSTSTS_FULL:
+                    case UPD_DSTSTS.FULL:
                         return null;
                     case UPD_DSTSTS.UPD_DSTSTS_INFO_MIN:
                     case UPD_DSTSTS.UPD_DSTSTS_INFO_MAX:
@@ -194,7 +194,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             {
                 switch (Status)
                 {
-                    case UPD_DSTSTS.UPD_DSTSTS_FULL:
+                    case UPD_DSTSTS.FULL:
                     case UPD_DSTSTS.UPD_DSTSTS_INFO_MAX:
                     case UPD_DSTSTS.UPD_DSTSTS_INFO_MIN:
                         return Application.Current.Resources["ConsumerableBackgroundUserBrush"] as Brush;
@@ -215,7 +215,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             {
                 switch (Status)
                 {
-                    case UPD_DSTSTS.UPD_DSTSTS_FULL:
+                    case UPD_DSTSTS.FULL:
                     case UPD_DSTSTS.UPD_DSTSTS_INFO_MAX:
                     case UPD_DSTSTS.UPD_DSTSTS_INFO_MIN:
                         return Visibility.Collapsed;
@@ -233,7 +233,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             {
                 switch (Status)
                 {
-                    case UPD_DSTSTS.UPD_DSTSTS_FULL:
+                    case UPD_DSTSTS.FULL:
                     case UPD_DSTSTS.UPD_DSTSTS_INFO_MAX:
                     case UPD_DSTSTS.UPD_DSTSTS_INFO_MIN:
                         return Visibility.Visible;

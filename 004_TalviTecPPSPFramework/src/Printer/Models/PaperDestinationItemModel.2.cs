@@ -113,7 +113,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
                 case UPRTStructuresEnum.UPD_DSTTYPE.UPD_DSTTYPE_HOLE: // 9/
                     cType = CommonInfoEnum.COMM_OUTPUTTYPE.OUTPUTTYPE_PUNCH;
                     break;
-                case UPRTStructuresEnum.UPD_DSTTYPE.UPD_DSTTYPE_BOOKLET: // 5/
+                case UPRTStructuresEnum.UPD_DSTTYPE.BOOKLET: // 5/
                     cType = CommonInfoEnum.COMM_OUTPUTTYPE.OUTPUTTYPE_BAG;
                     break;
                 case UPRTStructuresEnum.UPD_DSTTYPE.UPD_DSTTYPE_OTHERSTAPLE: // 10/

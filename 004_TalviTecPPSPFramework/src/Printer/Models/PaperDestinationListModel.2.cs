@@ -174,7 +174,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 			com.OutputTrayChanged += PaperDestinationListModel_OutputTrayChanged;
 
 			// Customize model for PostDevice changed.
-			if (!Helper.DesignerProperties.IsInDesignTool)
+			if (!Portability.Helper.DesignerProperties.IsInDesignTool)
 			{
 				// Events for every device arrive here; printerInfoEventReceived filters them by
 				// IotId.

@@ -118,27 +118,27 @@ namespace TalviTec.PPSP.Framework.Printer.Models
                 {
                     var finishedItem = new PropDict();
                     finishedItem.Add("PaperSizeName", EnumStrings.COMM_MEDIA_SIZE_SIZE_SHIROKUBAN);
-                    finishedItem.Add("nPaperSizeWidth", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_SHIROKUBAN).Width14400);
-                    finishedItem.Add("nPaperSizeHeight", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_SHIROKUBAN).Height14400);
-                    finishedItem.Add("PaperSizeValue", (uint)CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_SHIROKUBAN);
+                    finishedItem.Add("nPaperSizeWidth", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_SHIROKUBAN).Width14400);
+                    finishedItem.Add("nPaperSizeHeight", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_SHIROKUBAN).Height14400);
+                    finishedItem.Add("PaperSizeValue", (uint)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_SHIROKUBAN);
                     this.Add(new PaperSizeItemModel(finishedItem));
                     finishedItem = new PropDict();
                     finishedItem.Add("PaperSizeName", EnumStrings.COMM_MEDIA_SIZE_SIZE_KIKUBAN);
-                    finishedItem.Add("nPaperSizeWidth", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_KIKUBAN).Width14400);
-                    finishedItem.Add("nPaperSizeHeight", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_KIKUBAN).Height14400);
-                    finishedItem.Add("PaperSizeValue", (uint)CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_KIKUBAN);
+                    finishedItem.Add("nPaperSizeWidth", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_KIKUBAN).Width14400);
+                    finishedItem.Add("nPaperSizeHeight", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_KIKUBAN).Height14400);
+                    finishedItem.Add("PaperSizeValue", (uint)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_KIKUBAN);
                     this.Add(new PaperSizeItemModel(finishedItem));
                     finishedItem = new PropDict();
                     finishedItem.Add("PaperSizeName", EnumStrings.COMM_MEDIA_SIZE_SIZE_SINSHO);
-                    finishedItem.Add("nPaperSizeWidth", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_SINSHO).Width14400);
-                    finishedItem.Add("nPaperSizeHeight", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_SINSHO).Height14400);
-                    finishedItem.Add("PaperSizeValue", (uint)CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_SINSHO);
+                    finishedItem.Add("nPaperSizeWidth", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_SINSHO).Width14400);
+                    finishedItem.Add("nPaperSizeHeight", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_SINSHO).Height14400);
+                    finishedItem.Add("PaperSizeValue", (uint)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_SINSHO);
                     this.Add(new PaperSizeItemModel(finishedItem));
                     finishedItem = new PropDict();
                     finishedItem.Add("PaperSizeName", EnumStrings.COMM_MEDIA_SIZE_SIZE_NAMECARD);
-                    finishedItem.Add("nPaperSizeWidth", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_NAMECARD).Width14400);
-                    finishedItem.Add("nPaperSizeHeight", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_NAMECARD).Height14400);
-                    finishedItem.Add("PaperSizeValue", (uint)CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_NAMECARD);
+                    finishedItem.Add("nPaperSizeWidth", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_NAMECARD).Width14400);
+                    finishedItem.Add("nPaperSizeHeight", MediaSizeInfo.GetInfo(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_NAMECARD).Height14400);
+                    finishedItem.Add("PaperSizeValue", (uint)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_NAMECARD);
                     this.Add(new PaperSizeItemModel(finishedItem));
                 }
             }
@@ -166,7 +166,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 
                 var customItem = new PropDict();
                 customItem.Add("PaperSizeName", EnumStrings.COMM_MEDIA_SIZE_SIZE_CUSTOM);
-                customItem.Add("PaperSizeValue", (uint)CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_CUSTOM);
+                customItem.Add("PaperSizeValue", (uint)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM);
                 this.Add(new PaperSizeItemModel(customItem));
             }
         }

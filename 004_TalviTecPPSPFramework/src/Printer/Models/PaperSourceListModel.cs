@@ -139,7 +139,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
                 // Every other status, unknown values included, shows the error icon.
                 switch (Status)
                 {
-                    case UPD_CONS_STS.UPD_CONS_STS_READY:
+                    case UPD_CONS_STS.READY:
                         return Application.Current.Resources["Icon_Ready_32"] as BitmapImage;
                     case UPD_CONS_STS.UPD_CONS_STS_NEARLY:
                     case UPD_CONS_STS.UPD_CONS_STS_MAINTENANCE:

@@ -234,7 +234,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 			IotId = iotId;
 			// In the designer nothing is subscribed and no service is called, so the defaults
 			// (Idle, Normal, all flags false) are shown.
-			if (DesignerProperties.IsInDesignTool == false)
+			if (Portability.Helper.DesignerProperties.IsInDesignTool == false)
 			{
 				ServiceLocator.Event.AddEventHandler("PrinterStatus", printerStatusEventReceived);
 				ServiceLocator.Event.AddEventHandler("PrinterInfo", printerInfoEventReceived);

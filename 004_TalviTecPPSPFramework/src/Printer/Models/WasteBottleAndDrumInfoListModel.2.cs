@@ -27,7 +27,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 
             this.IotId = iotId;
 
-            if (!DesignerProperties.IsInDesignTool)
+            if (!Portability.Helper.DesignerProperties.IsInDesignTool)
             {
                 ServiceLocator.Event.AddEventHandler("PrinterInfo", printerInfoEventReceived);
             }

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Threading;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework.Factories;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;

@@ -9,14 +9,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
     using TalviTec.PPSP.Framework.Printer;
     using TalviTec.PPSP.Framework.Printer.Models;
     using TalviTec.PPSP.Framework.Queue.Models;
-    using TalviTec.PPSP.Framework.Services;
     using TalviTec.PPSP.Framework.Views;
     using TalviTec.PPSP.PrintService;
     using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
     using TalviTec.PPSP.Services;
-    using TalviTec.PPSP.Services.CEPCalibSeqStructures;
-    using TalviTec.PPSP.Services.CommonInfoEnum;
-    using TalviTec.PPSP.Services.UPRTStructuresEnum;
+    using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
+    using static TalviTec.PPSP.Services.CommonInfoEnum;
+    using static TalviTec.PPSP.Services.UPRTStructuresEnum;
     using TalviTec.ResourceManager.PPSP.Cms;
     using System;
     using System.Collections.Generic;

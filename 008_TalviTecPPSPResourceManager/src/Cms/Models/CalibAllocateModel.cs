@@ -3,8 +3,7 @@ using System;
 
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.ResourceManager.Cms.Utilities;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

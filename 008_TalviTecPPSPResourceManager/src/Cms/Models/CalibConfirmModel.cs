@@ -4,7 +4,6 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
-using TalviTec.PPSP.ResourceManager.Views;
 using TalviTec.PPSP.ResourceManager.ResourceSet;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Models;
 using TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels;

@@ -10,8 +10,8 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services.CommonInfoEnum;
-using TalviTec.PPSP.Services.UPRTStructuresEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.UPRTStructuresEnum;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

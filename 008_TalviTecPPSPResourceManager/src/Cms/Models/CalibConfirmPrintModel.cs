@@ -1,22 +1,19 @@
-using ResourceManager.Cms.Factories;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 using TalviTec.ResourceManager.PPSP.Cms;
 using System;
-using TalviTec.PPSP.Services.CommonStructures;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Framework.Printer;
 using System.Collections.ObjectModel;
 using System.Windows;
 using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using ResourceManager.Cms.Models;
 using System.Resources;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models

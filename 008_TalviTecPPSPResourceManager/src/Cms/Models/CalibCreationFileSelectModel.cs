@@ -2,7 +2,6 @@ using System;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.OpePanelToUIKernelProxy;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Services;
 

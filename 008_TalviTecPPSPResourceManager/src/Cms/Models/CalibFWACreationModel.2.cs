@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using TalviTec.PPSP.Controls.Views.Validation;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.Foundation.Resources.Messages;
@@ -16,12 +15,11 @@ using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
-using TalviTec.PPSP.Services.CommonInfoEnum;
-using TalviTec.PPSP.Services.UPRTStructuresEnum;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.UPRTStructuresEnum;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.ResourceManager.PPSP.Cms;
-using TalviTec.PPSP.Services.CommonInfoEnum.CapabilityModels;
 using System.Runtime.InteropServices;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models {

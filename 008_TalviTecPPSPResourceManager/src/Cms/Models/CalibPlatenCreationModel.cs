@@ -11,9 +11,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
     using TalviTec.PPSP.PrintService;
     using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
     using TalviTec.PPSP.Services;
-    using TalviTec.PPSP.Services.CEPCalibSeqStructures;
-    using TalviTec.PPSP.Services.CommonInfoEnum;
-    using TalviTec.PPSP.Services.UPRTStructuresEnum;
+    using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
+    using static TalviTec.PPSP.Services.CommonInfoEnum;
+    using static TalviTec.PPSP.Services.UPRTStructuresEnum;
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;

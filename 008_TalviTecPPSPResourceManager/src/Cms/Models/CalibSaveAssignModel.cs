@@ -4,7 +4,6 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Framework.Resources;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;

@@ -9,7 +9,6 @@ using TalviTec.PPSP.ResourceManager;
 using TalviTec.PPSP.ResourceManager.Printer.Models;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
-using Microsoft.Windows.Controls;
 using System.Windows;
 using TalviTec.ResourceManager.PPSP.Cms;
 using TalviTec.PPSP.Framework;

@@ -10,14 +10,12 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Services.Factory;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Foundation.Controls.DragAndDrop;
 
 using UPRTStructures = TalviTec.PPSP.Services.UPRTStructuresEnum;
 

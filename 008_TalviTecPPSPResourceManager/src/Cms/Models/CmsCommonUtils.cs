@@ -2,7 +2,6 @@ using System;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Imposition.Models;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework.Printer;

@@ -8,19 +8,15 @@ using System.Collections.ObjectModel;
 
 using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.ComponentModel;
-using TalviTec.PPSP.Framework.Drawing;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Octet;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using System.Runtime.InteropServices;
 using Octets = TalviTec.PPSP.Framework.Octet;
 using TalviTec.PPSP.PrintService;
 using System.IO.Compression;
-using TalviTec.PPSP.Framework.Password;
 using Telerik.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models

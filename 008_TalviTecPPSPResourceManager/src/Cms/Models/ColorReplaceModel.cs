@@ -6,7 +6,6 @@ using System.Text;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework.Util;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;

@@ -14,7 +14,6 @@ using TalviTec.PPSP.Services;
 using ApplicationStrings = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings;
 using CmsStrings = TalviTec.PPSP.Foundation.Resources.Messages.CmsStrings;
 using ServiceResult = TalviTec.PPSP.PrintService.ServiceResult;
-using TalviTec.PPSP.Foundation.Common;
 using MessageStrings = TalviTec.PPSP.Foundation.Resources.Messages.MessageStrings;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models

@@ -6,13 +6,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
     using System.Windows;
     using System.Windows.Media;
     using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.Framework.Constants;
     using TalviTec.PPSP.Framework.Models;
     using TalviTec.PPSP.Foundation.Resources.Messages;
-    using TalviTec.PPSP.Foundation.SystemState;
+    using static TalviTec.PPSP.Foundation.SystemState;
     using TalviTec.PPSP.PrintService;
-    using TalviTec.PPSP.PrintService.Types;
-    using TalviTec.PPSP.ResourceService;
 
     /// <summary>
     /// カラー置換追加プロパティダイアログのモデルクラスです。

@@ -440,5 +440,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             });
         }
 
+        // const value as Disable Text.
+        private const string DISABLETEXT = "\\/:*?\"<>|";
+
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        public ColorReplacePropModel(ColorReplacePropFactory factory)
+        {
+            // 获取Parent并赋予Factory
+            _colorReplacePropFactory = factory;
+            // After a successful save the factory receives the saved name. Rows start empty, so
+            // Apply refuses to save until at least one row is added.
+            _replacements = new ObservableCollection<ColorReplacementListItemModel>();
+        }
     }
 }

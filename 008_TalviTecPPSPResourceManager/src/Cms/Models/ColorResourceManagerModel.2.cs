@@ -7,7 +7,6 @@ using System.Windows;
 
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Commands;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Foundation.Resources.Messages;
@@ -174,5 +173,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 		/// <param name="resSet"></param>
 		/// <param name="callback"></param>
 		public delegate void GetListServiceMethod(string resSet, Action<ResourceResult, PropArray> callback);
+
+        /// <summary>
+        /// カラーリソースファイルを削除する
+        /// </summary>
+        /// <param name="names">選択したカラーリソースファイル名</param>
+        /// <param name="force">使用中・ロック中でも削除するフラグ</param>
+        /// <param name="unShowAskUsing">使用中確認を再度表示しないフラグ</param>
+        /// <param name="unShowAskLock">ロック中確認を再度表示しないフラグ</param>
+        /// <param name="unShowError">エラーを再度表示しないフラグ</param>
+        /// <param name="IsDelete">削除可能かどうか</param>
+        public virtual void DeleteColorResourceSelectedItems(List<string> names, bool force,
+            bool unShowAskUsing, bool unShowAskLock, bool unShowError, bool IsDelete = false)
+        {
+        }
     }
 }

@@ -6,7 +6,6 @@ using System.Windows;
 
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Commands;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Foundation.Resources.Messages;
@@ -425,5 +424,210 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 			}
 		}
 		#endregion
+
+        /// <summary>
+        /// DeleteColorResourceSelectedItems function.
+        /// </summary>
+        /// <param name="names">参数描述.</param>
+        /// <param name="force">参数描述.</param>
+        /// <param name="unShowAskUsing">参数描述.</param>
+        /// <param name="unShowAskLock">参数描述.</param>
+        /// <param name="unShowError">参数描述.</param>
+        /// <param name="IsDelete">参数描述.</param>
+        public override void DeleteColorResourceSelectedItems(List<string> names, bool force, bool unShowAskUsing, bool unShowAskLock, bool unShowError, bool IsDelete = false)
+        {
+            // Each call handles only names[0], so the caller's list shrinks as names are handled.
+            // An empty list, passed in or reached after the last name, ends the chain with a
+            // reload.
+            if (names.Count > 0)
+            {
+                PropDict paramDict = new PropDict();
+
+                // Default to add for single device.   
+                paramDict.Add<int>("IotId", (int)Framework.Printer.DeviceInfo.Items[0].Id);
+                // force applies only to this one request; every call that moves on to the next
+                // name passes false, so a forced retry does not carry over to other profiles.
+                paramDict.Add<bool>(BFORCE, force);
+                paramDict.Add<string>(NAME, names[0]);
+                ResourceProxy.DeleteDensityAdjustProfile(paramDict, (result) =>
+                {
+                    if (result == ResourceResult.Success)
+                    {
+                        // Success drops the head and continues. For example, [A, B, C] with A
+                        // deleted continues with [B, C].
+                        names.RemoveAt(0);
+                        DeleteColorResourceSelectedItems(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                        return;
+                    }
+                    // The dialog text is a newline followed by the failing name, read back from
+                    // paramDict, which holds this call's names[0].
+                    StringBuilder _names = new StringBuilder();
+                    _names.Append("\n");
+                    _names.Append(paramDict.Get<string>(NAME));
+                    // The in-use and locked branches apply only to unforced requests; a forced
+                    // retry that still fails goes on to the general error branch below.
+                    if (!force && result == ResourceResult.Using)
+                    {
+                        // unShowAskUsing means an earlier answer was remembered; IsDelete records
+                        // whether that answer was Yes, meaning force the delete, or No, meaning
+                        // skip.
+                        if (unShowAskUsing)
+                        {
+                            // 根据用户操作，当为Delete时则执行删除，当为Rename时则不删除.
+                            if (IsDelete)
+                            {
+                                // The head is retried with force and is not removed, so on the
+                                // next reply it is either deleted or handled as a general error.
+                                DeleteColorResourceSelectedItems(names, true, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                            }
+                            else
+                            {
+                                names.RemoveAt(0);
+                                DeleteColorResourceSelectedItems(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                            }
+                        }
+                        else
+                        {
+                            if (names.Count > 1)
+                            {
+                                // With more names still pending, the dialog offers the same-way
+                                // option, and its ticked state becomes unShowAskUsing for the rest
+                                // of the run.
+                                AsyncMessage.ShowWarningMessageWithOption(
+                                         (sender, e) =>
+                                         {
+                                             bool k = e.sameway;
+                                             if (e.result == AsyncMessageResult.Yes)
+                                             {
+                                                 // Yes passes IsDelete true, so a remembered Yes
+                                                 // later forces other in-use profiles. For example,
+                                                 // with [B, C] where B is in use, Yes with same-way
+                                                 // ticked forces B, and then C, also in use, is
+                                                 // forced without a dialog.
+                                                 DeleteColorResourceSelectedItems(names, true, k, unShowAskLock, unShowError, true);
+                                             }
+                                             else if (e.result == Framework.AsyncMessageResult.No)
+                                             {
+                                                 names.RemoveAt(0);
+                                                 // No leaves IsDelete at its default false, so a
+                                                 // remembered No skips later in-use profiles.
+                                                 DeleteColorResourceSelectedItems(names, false, k, unShowAskLock, unShowError);
+                                             }
+                                             else
+                                             {
+                                                 // Any other answer abandons the remaining names and
+                                                 // only reloads the list.
+                                                 Load((_result) => { });
+                                             }
+                                         },
+                                         "file_delete_using", _names.ToString());
+                            }
+                            else
+                            {
+                                AsyncMessage.ShowWarningMessage(
+                                      (sender, e) =>
+                                      {
+                                          bool k = e.sameway;
+                                          if (e.result == AsyncMessageResult.Yes)
+                                          {
+                                              DeleteColorResourceSelectedItems(names, true, k, unShowAskLock, unShowError, true);
+                                          }
+                                          else
+                                          {
+                                              Load((_result) => { });
+                                          }
+                                      },
+                                      PriorityType.Medium, "file_delete_using", _names.ToString());
+                            }
+                        }
+                    }
+                    else if (!force && result == ResourceResult.Locked)
+                    {
+                        // A remembered answer for locked files skips the head; this branch never
+                        // retries a locked profile with force.
+                        if (unShowAskLock)
+                        {
+                            names.RemoveAt(0);
+                            DeleteColorResourceSelectedItems(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                        }
+                        else
+                        {
+                            if (names.Count > 1)
+                            {
+                                AsyncMessage.ShowErrorMessageWithOption(
+                                      (sender, e) =>
+                                      {
+                                          bool k = e.sameway;
+                                          // OK skips the locked profile and carries the same-way
+                                          // choice on as unShowAskLock; any other answer stops and
+                                          // reloads.
+                                          if (e.result == AsyncMessageResult.OK)
+                                          {
+                                              names.RemoveAt(0);
+                                              DeleteColorResourceSelectedItems(names, false, unShowAskUsing, k, unShowError, IsDelete);
+                                          }
+                                          else
+                                          {
+                                              Load((_result) => { });
+                                          }
+                                      },
+                                      "file_delete_locked_more", _names.ToString());
+                            }
+                            else
+                            {
+                                // For the last name, Load is called right after the message call
+                                // rather than from its empty handler.
+                                AsyncMessage.ShowErrorMessage((sender, e) =>
+                                {
+                                }, "file_delete_locked", _names.ToString());
+                                Load((_result) => { });
+                            }
+                        }
+                    }
+                    else if (unShowError)
+                    {
+                        names.RemoveAt(0);
+                        DeleteColorResourceSelectedItems(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                    }
+                    else
+                    {
+                        if (names.Count > 1)
+                        {
+                            AsyncMessage.ShowErrorMessageWithOption(
+                                  (sender, e) =>
+                                  {
+                                      bool k = e.sameway;
+                                      if (e.result == AsyncMessageResult.OK)
+                                      {
+                                          names.RemoveAt(0);
+                                          // The same-way choice from this dialog is stored in
+                                          // unShowError.
+                                          DeleteColorResourceSelectedItems(names, false, unShowAskUsing, unShowAskLock, k, IsDelete);
+                                      }
+                                      else
+                                      {
+                                         Load((_result) => { });
+                                      }
+                                  },
+                                  "file_delete_error_more", _names.ToString());
+                        }
+                        else
+                        {
+                            AsyncMessage.ShowErrorMessage((sender, e) =>
+                            {
+                            }, "profile_delete_error", _names.ToString());
+                            Load((_result) => { });
+                        }
+                    }
+
+                });
+            }
+            else
+            {
+                // This branch is reached when the list is empty, including after the last name has
+                // been handled.
+                Load((_result) => { });
+            }
+        }
 	}
 }

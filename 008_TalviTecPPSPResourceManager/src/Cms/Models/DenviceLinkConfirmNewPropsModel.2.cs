@@ -2110,5 +2110,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         #endregion
+        private const string LONG_SPACE = "          ";
     }
 }

@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Logics;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Framework.Queue.Models;
-using TalviTec.PPSP.Framework.Storages;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.PrintService.Print;
 using TalviTec.ResourceManager.PPSP.Cms;
-using TalviTec.PPSP.UiControl;
 using Telerik.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
@@ -425,5 +421,138 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             this.SelectedTray = ret.SelectedTray;
         }
         #endregion
+
+        /// <summary>
+        /// Overridden. Load model data.
+        /// </summary>
+        /// <param name="completed">action to be invoked when completed.</param>
+        public override void Load(System.Action<bool> completed)
+        {
+            // An empty PropDict is sent as the request, and the file names come back in the
+            // callback's dictionary.
+            ResourceProxy.GetCMSChartFileName(new PropDict(), (ret, dict) =>
+            {
+                if (ret == ResourceResult.Success)
+                {
+                    // A successful call with a null dictionary still completes with true, leaving
+                    // the chart list unchanged and ChartTypeValue empty.
+                    if (null != dict)
+                    {
+                        CalibComboboxItemModel itemModel = new CalibComboboxItemModel(new PropDict());
+                        // dict.Length is taken as the number of indexed keys: a Length of 3 reads
+                        // ChartFile0, ChartFile1 and ChartFile2.
+                        for (int index = 0; index < dict.Length; index++)
+                        {
+                            itemModel = new CalibComboboxItemModel(new PropDict());
+                            itemModel.Name = dict.Get<string>("ChartFile" + index);
+                            // Name and Value are the same file name, so whichever item is
+                            // selected, ChartTypeValue holds the file name that Apply sends as
+                            // ChartFileName.
+                            itemModel.Value = itemModel.Name;
+                            // Items are appended to the existing collection without clearing it
+                            // first, so entries from any earlier Load remain.
+                            this.ChartTypeItems.Add(itemModel);
+                        }
+
+                        // Preselects the first chart so that Apply has a file name without the
+                        // user having to choose one; if the list is empty, ChartTypeValue stays an
+                        // empty string.
+                        if (this.ChartTypeItems.Count > 0)
+                        {
+                            this.ChartTypeValue = this.ChartTypeItems[0].Value;
+                        }
+                    }
+
+                    Logger.Debug("Get cms chart file name succeeded.");
+                    completed.Invoke(true);
+                }
+                else
+                {
+                    AsyncMessage.ShowErrorMessage(null, "printChart_getCMSChartFileName_error");
+                    Logger.Error("Failed to get cms chart file name {0}", ret);
+                    completed.Invoke(false);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Overridden. Apply model data.
+        /// </summary>
+        /// <param name="completed">action to be invoked when completed.</param>
+        public override void Apply(System.Action<bool> completed)
+        {
+            // Both checks run before anything is sent, so a missing name never reaches the print
+            // service. The calibration check comes first, so when both names are missing only its
+            // warning is shown.
+            if (this.CalibrationTypeValue.Equals(2u.ToString()) && string.IsNullOrEmpty(this.CalibName))
+            {
+                AsyncMessage.ShowWarningMessage(null, 1, "printChart_calib_notSelect");
+                completed.Invoke(false);
+                return;
+            }
+
+            // A device-link profile is required for every calibration type.
+            if (string.IsNullOrEmpty(this.DeviceLinkName))
+            {
+                AsyncMessage.ShowWarningMessage(null, 1, "printChart_deviceLink_notSelect");
+                completed.Invoke(false);
+                return;
+            }
+
+            PropDict dict = new PropDict();
+            // The keys written here are what the print service reads; CalName is sent even when it
+            // is empty, which the check above allows for calibration types other than "2".
+            dict.Add<uint>("IotId", this.IotId);
+            dict.Add<string>("ChartFileName", this.ChartTypeValue);
+            dict.Add<string>("CalName", this.CalibName);
+            dict.Add<uint>("TrayId", this.SelectedTray);
+            dict.Add<uint>("NumCopies", this.CopiesValue);
+            dict.Add<string>("CmykDeviceLinkProfile", this.DeviceLinkName);
+            // The variable value is reused for both parses. Each branch adds its key exactly once,
+            // so ScreenType and CalibrationType are always present in the request.
+            uint value = 0;
+            // Non-numeric or negative text falls back to 0: "5" becomes 5, while "abc" or "-1"
+            // becomes 0.
+            if (uint.TryParse(this.ImageScreenValue, out value))
+            {
+                dict.Add<uint>("ScreenType", value);
+            }
+            else
+            {
+                dict.Add<uint>("ScreenType", 0);
+            }
+
+            if (uint.TryParse(this.CalibrationTypeValue, out value))
+            {
+                dict.Add<uint>("CalibrationType", value);
+            }
+            else
+            {
+                dict.Add<uint>("CalibrationType", 0);
+            }
+
+            // The data returned by the service is only used for logging; success does not depend
+            // on whether it is present.
+            ResourceProxy.PrintDeviceLinkChart(dict, (ret, data) =>
+            {
+                if (ret == ResourceResult.Success)
+                {
+                    if (null != data)
+                    {
+                        // The JobId is written to the debug log only and is neither stored nor
+                        // returned to the caller.
+                        Logger.Debug("Print output profile chart succeeded, JobId is {0}", data.Get<uint>("JobId"));
+                    }
+
+                    completed.Invoke(true);
+                }
+                else
+                {
+                    AsyncMessage.ShowErrorMessage(null, "printChart_error");
+                    Logger.Error("Failed to print output profile chart {0}", ret);
+                    completed.Invoke(false);
+                }
+            });
+        }
     }
 }

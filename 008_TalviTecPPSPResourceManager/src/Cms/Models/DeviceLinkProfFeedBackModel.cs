@@ -12,7 +12,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
     using TalviTec.PPSP.Framework.Views;
     using TalviTec.PPSP.PrintService;
     using TalviTec.PPSP.Services;
-    using TalviTec.PPSP.ResourceManager.Commands;
 
     /// <summary>
     /// Dialog model for a feedback run: loads the colour data, has the server compare it with

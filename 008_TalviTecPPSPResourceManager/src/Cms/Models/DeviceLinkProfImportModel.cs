@@ -11,7 +11,6 @@ using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.References.PrintService;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;

@@ -18,7 +18,6 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.PrintDriver;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 

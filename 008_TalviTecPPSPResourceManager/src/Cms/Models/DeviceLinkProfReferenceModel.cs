@@ -13,10 +13,7 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources;
 using System.Collections.ObjectModel;
-using TalviTec.PPSP.Framework.Resource;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.ResourceManager.ResourceLocal;
-using TalviTec.PPSP.Framework.Utility.StringFormatter;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework.ResourceSet;
 

@@ -1,18 +1,13 @@
 using System;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Controllers;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Queue.Models;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.GridView;
-using TalviTec.PPSP.Framework.Queue.Controllers;
-using TalviTec.PPSP.Framework.Printer.Controllers;
 using TalviTec.PPSP.Framework.Printer;
 using System.Windows;
-using TalviTec.PPSP.Framework.Configurations;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

@@ -1267,5 +1267,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             EditDeviceLinkProfilePropertyInfo(propertyDict, (updateRet) => callback(updateRet));
         }
         #endregion
+        private const string DISABLETEXT = "\\/:*?\"<>|";
     }
 }

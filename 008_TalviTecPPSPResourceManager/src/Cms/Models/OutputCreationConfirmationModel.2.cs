@@ -5,7 +5,6 @@ using System.IO;
 
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.Resources.UserControlResources;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Models.FileSelection;

@@ -1,7 +1,6 @@
 using System;
 
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.Resources.UserControlResources;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Models.FileSelection;

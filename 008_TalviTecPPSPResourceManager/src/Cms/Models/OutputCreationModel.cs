@@ -6,7 +6,6 @@ using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.Framework.Queue.Models;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Configuration;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using System.Collections.ObjectModel;

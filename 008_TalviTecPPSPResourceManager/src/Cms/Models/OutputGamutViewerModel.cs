@@ -14,11 +14,8 @@ using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Portability.Helper;
-using TalviTec.PPSP.Services.Utility;
 using System.Windows;
-using TalviTec.PPSP.Framework.Localization;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.ResourceManager.Resource;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

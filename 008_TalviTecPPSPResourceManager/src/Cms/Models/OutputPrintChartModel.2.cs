@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Local;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
@@ -460,5 +459,127 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             SelectedTray = trayListInfo.SelectedTray;
         }
         #endregion
+        
+        public OutputPrintChartModel(OutputPrintChartFactory factory, UInt32 iotId)
+        {
+            _factory = factory;
+            this.IotId = iotId;
+        }
+
+        public override void Load(Action<Boolean> completed)
+        {
+            var dict = new PropDict();
+
+            ResourceProxy.GetCMSChartFileName(dict, (ret, retDict) =>
+            {
+                if (ret == ResourceResult.Success)
+                {
+                    // Output the result
+                    if (retDict != null)
+                    {
+                        // Get the chart files name for display on the combo box
+                        CalibComboboxItemModel item = new CalibComboboxItemModel(new PropDict());
+                        // retDict.Length is treated as the count of chart names, keyed
+                        // "ChartFile0" upward; a Length of 3 reads ChartFile0, ChartFile1 and
+                        // ChartFile2.
+                        for (var index = 0; index < retDict.Length; index++)
+                        {
+                            item = new CalibComboboxItemModel(new PropDict());
+                            item.Name = retDict.Get<string>("ChartFile" + index);
+                            item.Value = item.Name;
+
+                            // Items are appended without clearing the collection, so a second Load
+                            // would list each name again.
+                            ChartTypeItems.Add(item);
+                        }
+
+                        // Set the value to the first item
+                        if (ChartTypeItems.Count > 0)
+                        {
+                            // With no names returned, ChartTypeValue stays empty.
+                            ChartTypeValue = ChartTypeItems[0].Value;
+                        }
+                    }
+
+                    Logger.Debug("Get cms chart file name succeeded.");
+                    // Success is reported even when retDict is null, which leaves the list empty.
+                    completed(true);
+                }
+                else
+                {
+                    AsyncMessage.ShowErrorMessage("printChart_getCMSChartFileName_error");
+                    Logger.Error("Failed to get cms chart file name {0}", ret);
+
+                    completed(false);
+                }
+            });
+        }
+
+        public override void Apply(Action<Boolean> completed)
+        {
+            // Calibration type "2" needs a calibration name. Without one, the user is warned and
+            // no print request is sent.
+            if (CalibrationTypeValue.Equals(2.ToString()) && string.IsNullOrEmpty(CalibName))
+            {
+                AsyncMessage.ShowWarningMessage("printChart_calib_notSelect");
+                completed(false);
+                return;
+            }
+
+            var dict = new PropDict();
+            dict.Add("IotId", this.IotId);
+            dict.Add("ChartFileName", this.ChartTypeValue);
+            dict.Add("CalName", this.CalibName);
+            dict.Add("TrayId", this.SelectedTray);
+            dict.Add("NumCopies", this.CopiesValue);
+
+            UInt32 temp = 0;
+            // "5" parses to 5u. Empty or non-numeric text falls back to 0.
+            if (UInt32.TryParse(this.ImageScreenValue, out temp))
+            {
+                dict.Add("ScreenType", temp);
+            }
+            else
+            {
+                // The 0u literal keeps the stored value a UInt32, the same type as the parsed
+                // branch.
+                dict.Add("ScreenType", 0u);
+            }
+
+            // temp is reused here; TryParse overwrites it either way.
+            if (UInt32.TryParse(this.CalibrationTypeValue, out temp))
+            {
+                dict.Add("CalibrationType", temp);
+            }
+            else
+            {
+                dict.Add("CalibrationType", 0u);
+            }
+
+            ResourceProxy.PrintOutputProfileChart(dict, (ret, retDict) =>
+            {
+                if (ret == ResourceResult.Success)
+                {
+                    // Output the result
+                    if (retDict != null)
+                    {
+                        // The job id is only logged when the service returns a dictionary.
+                        Logger.Debug("Print output profile chart succeeded, JobId is {0}", retDict.Get<UInt32>("JobId"));
+                    }
+
+                    // Close the dialog
+                    completed(true);
+                }
+                else
+                {
+                    AsyncMessage.ShowErrorMessage("printChart_error");
+                    Logger.Error("Failed to print output profile chart {0}", ret);
+
+                    // On failure completed is passed false, after an error message has been shown
+                    // and the result logged.
+                    completed(false);
+                }
+            });
+        }
     }
 }

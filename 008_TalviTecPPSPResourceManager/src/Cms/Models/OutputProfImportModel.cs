@@ -18,7 +18,6 @@ using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework.Runtime;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.Views;
 

@@ -10,15 +10,10 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Controls;
-using TalviTec.PPSP.Framework.Controls.Navigation;
-using TalviTec.PPSP.Framework.Data;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.OperationButtonBase;
 using TalviTec.PPSP.Framework.ResourceSet;
-using TalviTec.PPSP.Framework.Svg;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Resources;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
@@ -846,5 +841,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
         #endregion
 
+        private Visibility _printChartVisibility;
+
+        /// <summary>
+        /// Gets or sets the visibility of PrintChart button.
+        /// </summary>
+        public Visibility PrintChartVisibility
+        {
+            get { return _printChartVisibility; }
+            set
+            {
+                _printChartVisibility = value;
+                OnPropertyChanged("PrintChartVisibility");
+            }
+        }
     }
 }

@@ -13,7 +13,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
     using TalviTec.PPSP.Framework.ResourceSet;
     using TalviTec.PPSP.Framework.Views;
     using TalviTec.PPSP.PrintService;
-    using TalviTec.PPSP.ResourceManager.Resource;
     using TalviTec.PPSP.Services;
     using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
     using NotifyEventHandler = TalviTec.PPSP.Framework.Views.AsyncMessageViewBase.NotifyEventHandler;
@@ -1417,5 +1416,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
         #endregion Print File Properties
+
+        /// <summary>
+        /// Invalid characters
+        /// </summary>
+        private const string DISABLETEXT = "\\/:*?\"<>|";
     }
 }

@@ -5,7 +5,6 @@
 using System;
 using TalviTec.PPSP.ResourceManager.Cms;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.SnmpService;
 using TalviTec.PPSP.Framework.Models;
 
 

@@ -516,5 +516,99 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 this.Factory.SetFactoryProps(string.Empty, true);
             }
         }
+
+        /// <summary>
+        /// Raster Image In Print Model Constructor
+        /// </summary>
+        public RasterImageInPrintModel(uint jobId,
+                                        CepJobInformationEnum.JOB_INFO_JOB_TYPE jobType,
+                                        IntPtr miniFinisherInstance,
+                                        RasterImageInPrintFactory factory,
+                                        ushort numOfCopies,
+                                        byte duplexMode,
+                                        byte physicalPageRangeMode,
+                                        string physicalPageRange,
+                                        int pageNo,
+                                        PropArray buildMemberArray,
+                                        string servicePath)
+        {
+            _jobId = jobId;
+            _jobType = jobType;
+            _miniFinisherInstance = miniFinisherInstance;
+            Factory = factory;
+            _numOfCopies = numOfCopies;
+            _duplexMode = duplexMode;
+            _physicalPageRangeMode = physicalPageRangeMode;
+            _physicalPageRange = physicalPageRange;
+            _pageNo = pageNo;
+            _buildMemberArray = buildMemberArray;
+            _servicePath = servicePath;
+            IsWindowClose = false;
+            IsAutoWindowClose = false;
+            // The handler stays subscribed until a completed or cancelled status for the output
+            // job, or a window close, removes it.
+            ServiceLocator.Event.AddEventHandler("JobStatus", JobStatusEventReceived);
+        }
+
+        /// <summary>
+        /// Search File
+        /// </summary>
+        private bool AdjudgementFileExist(string searchFileName)
+        {
+            bool isFileExsit = false;
+            // The RasterImageViewer folder under local application data has to exist. The file
+            // itself is then checked at searchFileName as given, not inside that folder.
+            string localLowDirectoryPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) 
+                                            + "\\RasterImageViewer";
+            DirectoryInfo directoryInfo = new DirectoryInfo(localLowDirectoryPath);
+            if(directoryInfo.Exists)
+            {
+                // Check File Exist
+                if (File.Exists(searchFileName))
+                {
+                    isFileExsit = true;
+                }
+                else
+                {
+                    isFileExsit = false;
+                }
+            }
+            else
+            {
+                isFileExsit = false;
+            }
+
+            return isFileExsit;
+        }
+
+        /// <summary>
+        /// XYZ_RIVMINIFINISHER_CHANGE_OPTION
+        /// </summary>
+        [StructLayoutAttribute(LayoutKind.Sequential)]
+        public struct XYZ_RIVMINIFINISHER_CHANGE_OPTION
+        {
+            /// Type: unsigned short
+            public ushort changeOption;
+
+            /// Type: unsigned char
+            public byte brightness;
+
+            /// Type: unsigned char
+            public byte imageUserAdjust;
+
+            /// Type: char[50]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50)]
+            public sbyte[] imageUserAdjustName;
+
+            /// Type: unsigned char
+            public byte textUserAdjust;
+
+            /// Type: char[50]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50)]
+            public sbyte[] textUserAdjustName;
+
+            /// Type: unsigned char
+            public byte colorImgSettingToText;
+        }
     }
 }

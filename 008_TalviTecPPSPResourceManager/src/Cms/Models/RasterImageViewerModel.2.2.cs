@@ -12,11 +12,6 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Portability.Controls;
-using TalviTec.PPSP.Portability.Controls.Primitives;
-using TalviTec.PPSP.ResourceManager.Cms.Models.RasterImageViewerHelpers;
-using TalviTec.PPSP.ResourceManager.Cms.Presenters;
-using TalviTec.PPSP.ResourceManager.Cms.Resources;
-using TalviTec.PPSP.ResourceManager.Cms.Resources.Properties;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Services;
@@ -29,10 +24,8 @@ using System.IO;
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
     using TalviTec.PPSP.Framework.Views;
-    using TalviTec.PPSP.Portability.Controls.Dialogs;
     using System.Windows.Controls;
     using System.Windows.Interop;
-    using MiniFinisherWriteAttributeData;
     using _ZIP = Telerik.Windows.Zip;
     public partial class RasterImageViewerModel
     {

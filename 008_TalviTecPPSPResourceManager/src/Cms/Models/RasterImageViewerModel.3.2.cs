@@ -6,19 +6,13 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using TalviTec.PPSP.Models.ManageRasterImage;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.SetterValidation;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Cms.ConstantValue;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Services;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.GridView;
-using TalviTec.PPSP.ResourceManager.Cms.Configurations;
-using TalviTec.PPSP.Services.Constants;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

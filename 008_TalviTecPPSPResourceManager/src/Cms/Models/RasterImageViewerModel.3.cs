@@ -22,12 +22,9 @@ using System.Text;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Dialogs;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Command;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.PrintService.PwgModel;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 namespace TalviTec.PPSP.ResourceManager.Cms.Models

@@ -1,26 +1,15 @@
 using System;
 using System.Collections.Generic;
-using TalviTec.PPSP.Controls.Generic;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Controls.SimplePropertyGrid;
-using TalviTec.PPSP.Framework.Generic;
-using TalviTec.PPSP.Framework.I18N;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 using Telerik.Windows.Controls;
-using TalviTec.PPSP.ResourceManager.Cms.Common;
-using TalviTec.PPSP.Framework.Controls.Core;
-using TalviTec.PPSP.Framework.Controls.Theme;
 using System.Windows;
-using TalviTec.PPSP.SystemManager;
-using TalviTec.PPSP.ResourceManager.Cms.Controls;
 using System.Threading;
-using TalviTec.PPSP.Framework.Controls.Customer;
 using ThreadState = System.Threading.ThreadState;
-using TalviTec.PPSP.Foundation.UIWorks;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

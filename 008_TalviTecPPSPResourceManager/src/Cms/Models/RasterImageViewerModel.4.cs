@@ -23,21 +23,13 @@ using System.Windows.Media;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Events;
-using TalviTec.PPSP.Framework.Extensions;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.Utilities;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.Foundation.Resources;
-using TalviTec.PPSP.Controls.Command;
-using TalviTec.PPSP.Framework.Commands;
-using TalviTec.PPSP.Foundation.Nodes;
-using TalviTec.PPSP.PrintService.DataTypes;
-using TalviTec.PPSP.Framework.Utilities;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

@@ -18,10 +18,8 @@ using TalviTec.PPSP.Services;
 using System.Windows.Media;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Resources;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
-using TalviTec.PPSP.UIComponent.Media;
 
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models

@@ -11,7 +11,6 @@ using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using System.Runtime.InteropServices;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Utility;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Services;

@@ -20,7 +20,6 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Services;
 using TalviTec.PPSP.Services;
 using Telerik.Windows.Controls;
 namespace TalviTec.PPSP.ResourceManager.Cms.Models

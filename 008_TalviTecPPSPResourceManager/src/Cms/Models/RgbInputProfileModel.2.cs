@@ -550,5 +550,86 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // Reload on a resource-set change. The result is ignored.
             Load(completed => { });
         }
+
+        /// <summary>
+        /// Only an OK result clears and refills IccFiles; on failure the previous list stays and
+        /// completed gets false. The work happens in the ResourceProxy callback, so callers must
+        /// wait for completed before reading IccFiles.
+        /// </summary>
+        public override void Load(Action<bool> completed)
+        {
+            var accesser = ServiceLocator.Standalone;
+            ResourceProxy.GetRgbInputProfileResourceList(delegate(ResourceResult result, PropArray array)
+            {
+                if (result == ResourceResult.OK)
+                {
+                    this.IccFiles.Clear();
+                    if (array.Length > 0)
+                    {
+                        // 候補の選択値を設定
+                        var items = from x in (object[])array.item
+                                    select new ProFileItemModel((PropDict)x);
+
+                        // The query is deferred, so each ProFileItemModel is built from its
+                        // PropDict entry only as this loop reaches it.
+                        foreach (var i in items)
+                        {
+                            //Updated Date&Time format
+                            i.Updated = InternationalPreference.Current.ConvertShortDateTimeString(System.TimeZoneInfo.ConvertTime(i.UpdatedDateTime, TimeZoneInfo.Local));
+                            // Updated has already been set on every item, kept or not; Type is
+                            // matched by its string form, so only an exact ICC match is added.
+                            switch (i.Type.ToString())
+                            {
+                                case ICC:
+                                    this.IccFiles.Add(i);
+                                    break;
+                                default:
+                                    break;
+                            }
+                        }
+
+                    }
+                    // Raised even when nothing was added, so bound views redraw after the Clear.
+                    OnPropertyChanged("IccFiles");
+                    completed(true);
+                }
+                else
+                {
+                    completed(false);
+                    Logger.Error("Failed to get rgb list {0}", result);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Outside job properties Apply always reports success and changes nothing; inside, a
+        /// missing selection shows a warning and reports false.
+        /// </summary>
+        public override void Apply(Action<bool> completed)
+        {
+            if (IsFromJobProps)
+            {
+                if (SelectedItemICC == null)
+                {
+                    AsyncMessage.ShowWarningMessage(null, 1, "cmykInputProfile_notSelect");
+                    completed(false);
+                    return;
+                }
+                else
+                {
+                    //Feedback to jobpropertiesview
+                    if (_factory != null)
+                    {
+                        // SelectedItemICC is typed as ItemModel, so it is cast back to
+                        // ProFileItemModel to read Name, which goes in as the second argument of
+                        // SetFactoryProps.
+                        ProFileItemModel pf = SelectedItemICC as ProFileItemModel;
+                        string _name = pf.Name;
+                        _factory.SetFactoryProps(null, _name);
+                    }
+                }
+            }
+            completed(true);
+        }
     }
 }

@@ -297,5 +297,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
             });
         }
+        /// <summary>
+        /// disable text value
+        /// </summary> 
+        private const string DISABLETEXT = "\\/:*?\"<>|";
     }
 }

@@ -2,7 +2,6 @@ using System;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Models.FileSelection;
-using TalviTec.PPSP.Framework.Localization;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation;

@@ -698,5 +698,49 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
         #endregion
 
+
+        /// <summary>
+        /// Refills SpotColorCurrentCollection in place from the manager list. Category type 4 keeps
+        /// every item; any other value keeps only items whose Category equals it. When selItem is
+        /// given, the item with the same Name in the refilled list becomes ManagerSelectedListItem.
+        /// With duplicate names the last match wins, and if none matches the previous selection is
+        /// left as it was.
+        /// </summary>
+        public void SetSpotColorCurrentCollection(uint iSpotColorCategoryType, SpotColorListItemModel selItem = null)
+        {
+            IEnumerable<SpotColorListItemModel> _spotColorCurrentCollection;
+            if (iSpotColorCategoryType == 4)
+            {
+                _spotColorCurrentCollection = SpotColorManagerAllCollection.Select(_spotColorCurrentCollectionItem =>
+                {
+                    return _spotColorCurrentCollectionItem;
+                });
+            }
+            else
+            {
+                _spotColorCurrentCollection = SpotColorManagerAllCollection.Where(
+                _spotColorCurrentCollectionItem =>
+                (_spotColorCurrentCollectionItem.Category == iSpotColorCategoryType)
+                );
+            }
+
+            // The query is lazy, so it is turned into a list here, which fixes the result before
+            // SpotColorCurrentCollection is cleared and refilled.
+            List<SpotColorListItemModel> _filterData = _spotColorCurrentCollection.ToList<SpotColorListItemModel>();
+
+            SpotColorCurrentCollection.Clear();
+
+            foreach (SpotColorListItemModel _item in _filterData)
+            {
+                SpotColorCurrentCollection.Add(_item);
+                if (selItem != null)
+                {
+                    if (_item.Name == selItem.Name)
+                    {
+                        ManagerSelectedListItem = _item;
+                    }
+                }
+            }
+        }
     }
 }

@@ -2074,5 +2074,235 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
             });
         }
+
+        /// <summary>禁止文字>変換用</summary>
+        private const string DISABLETEXT = "\\/:*?\"<>|";
+
+        /// <summary>
+        /// SPOT情報編集時のProps引数を作成する
+        /// </summary>
+        /// <remarks>
+        /// 固定値などもkeyにして渡す
+        /// </remarks>
+        private PropDict SetEditProperties(ref string strPreferences,char SPLIT_CHAR)
+        {
+            // Builds the request that fetches one spot color. It keys the request by the selected
+            // item's name plus the current printer, color mode, profile and rendering intent.
+            PropDict setDict = new PropDict();
+
+            setDict.Set<string>("SpotName", this.SelectedItem.SpotColorName);
+            setDict.Set<string>("Print", AppSettings.Current.PreferencesPrinter);
+            // int.Parse throws FormatException if the stored color mode is not an integer string.
+            setDict.Set<int>("ColorMode", int.Parse(AppSettings.Current.PreferencesColorMode));
+
+            strPreferences = AppSettings.Current.PreferencesProfileText;
+
+            // The profile text is expected in the form "Type - Name". With no dash, both profile
+            // keys are sent as empty strings.
+            if (string.IsNullOrEmpty(strPreferences) || strPreferences.Split(new char[] { SPLIT_CHAR }).Length < 2)
+            {
+                setDict.Set<string>("ProfileType", string.Empty);
+                setDict.Set<string>("ProfileName", string.Empty);
+            }
+            else
+            {
+                int idxSplit = strPreferences.IndexOf(SPLIT_CHAR);
+                setDict.Set<string>("ProfileType", strPreferences.Substring(0, idxSplit).Trim());
+                // The text after the name starts two characters past the dash, which skips the
+                // dash and the following space. For example, "Type - Name" has the dash at index
+                // 5, giving "Type" and "Name" after Trim.
+                setDict.Set<string>("ProfileName", strPreferences.Substring(idxSplit + 2).Trim());
+            }
+
+            setDict.Set<int>("Intent", AppSettings.Current.SpotColorPreferencesIntent);
+
+            return setDict;
+        }
+
+        /// <summary>
+        /// CmsSpot取得データを設定する
+        /// </summary>
+        private void GetCmsSpotSingleData(TalviTec.PPSP.PrintService.PropDict dict)
+        {
+            // 校正フレーム情報設定
+            GetTintTargetInfo(dict);
+
+            // The tint-target lists were rebuilt from the same response before this point. The Lab
+            // setters below therefore write into a fresh three-entry EditLAB.
+            this.SpotColorName = dict.Get<string>("SpotName");
+            // The loaded name is also kept as the origin name. Apply compares the two to tell
+            // whether the user renamed the color, and the update request sends both.
+            this.SpotColorOriginName = dict.Get<string>("SpotName");
+            // The stored order is passed back unchanged on update. It stays 0 in add mode.
+            _order = dict.Get<ushort>("Order");
+            this.SpotColorLab = string.Format(ApplicationStrings.spotColorManager_Lab_Value,
+                            InternationalPreference.Current.ConvertNumFormat(dict.Get<double>("SpotColorLabL"), DECIMAL_DIGITS),
+                            InternationalPreference.Current.ConvertNumFormat(dict.Get<double>("SpotColorLabA"), DECIMAL_DIGITS),
+                            InternationalPreference.Current.ConvertNumFormat(dict.Get<double>("SpotColorLabB"), DECIMAL_DIGITS));
+            this.SpotColorCMYK = string.Format(ApplicationStrings.spotColorManager_CMYK_Value,
+                            InternationalPreference.Current.ConvertNumFormat(dict.Get<double>("SpotColorC"), DECIMAL_DIGITS),
+                            InternationalPreference.Current.ConvertNumFormat(dict.Get<double>("SpotColorM"), DECIMAL_DIGITS),
+                            InternationalPreference.Current.ConvertNumFormat(dict.Get<double>("SpotColorY"), DECIMAL_DIGITS),
+                            InternationalPreference.Current.ConvertNumFormat(dict.Get<double>("SpotColorK"), DECIMAL_DIGITS));
+
+            // A curve name equal to the item's default curve (compared case-insensitively) is
+            // treated as having no halftone curve.
+            string halfTone = dict.Get<string>("TintCurveName");
+            if (halfTone.ToUpper().Equals(this.SelectedItem.DefaultTintCurveName.ToUpper()))
+            {
+                halfTone = string.Empty;
+            }
+
+            if (!string.IsNullOrEmpty(halfTone))
+            {
+                this.SpotColorHalfTone = halfTone;
+            }
+            else
+            {
+                // With no curve name, IsTintUsed decides the shown halftone: 0 means none, and any
+                // other value shows the localized halftone-data label.
+                if (dict.Get<int>("IsTintUsed") == NULL)
+                {
+                    this.SpotColorHalfTone = string.Empty;
+                }
+                else
+                {
+                    this.SpotColorHalfTone = ApplicationStrings.spotColor_Halftone_data;
+                }
+            }
+
+            // Values are rounded to two places before they reach the bound properties. For
+            // example, 53.456 becomes 53.46.
+            this.SpotColorLValue = Math.Round(dict.Get<double>("SpotColorLabL"), 2);
+            this.SpotColorAValue = Math.Round(dict.Get<double>("SpotColorLabA"), 2);
+            this.SpotColorBValue = Math.Round(dict.Get<double>("SpotColorLabB"), 2);
+
+            this.SpotColorCValue = Math.Round(dict.Get<double>("SpotColorC"), 2);
+            this.SpotColorMValue = Math.Round(dict.Get<double>("SpotColorM"), 2);
+            this.SpotColorYValue = Math.Round(dict.Get<double>("SpotColorY"), 2);
+            this.SpotColorKValue = Math.Round(dict.Get<double>("SpotColorK"), 2);
+
+            // The swatch color takes the formatted CMYK string just built.
+            this.RectChangedColor = this.SpotColorCMYK;
+
+            if (!string.IsNullOrEmpty(this.SpotColorHalfTone))
+            {
+                this.HalftoneQuotaValue = true;
+                // The halftone text is checked against the grid's target label to choose target
+                // mode; any other non-empty text selects dot gain mode.
+                if (this.SpotColorHalfTone == (DataGridStrings.spot_Color_Tar_Get_GridData))
+                {
+                    this.DotGainCurveOrTarget = SELECTED_TARGET;
+
+                    // The server's target text is used as a format pattern. Its placeholders {0},
+                    // {1} and {2} receive the localized percent/L, a and b labels.
+                    this.TargetTextValue = string.Format(dict.Get<string>("TargetText"),
+                                                                            ApplicationStrings.spotColorEdit_TargetText_PrecentAndL_value,
+                                                                            ApplicationStrings.common_a_lbl,
+                                                                            ApplicationStrings.common_b_lbl);
+                }
+                else if (!string.IsNullOrEmpty(this.SpotColorHalfTone))
+                {
+                    // "1" is the same value as SELECTED_DOTGAINCURVE. The curve name is read raw
+                    // from the response, not from the adjusted halftone text.
+                    this.DotGainCurveOrTarget = "1";
+                    this.DotGainCurveTextValue = dict.Get<string>("TintCurveName");
+                }
+            }
+            else
+            {
+                this.HalftoneQuotaValue = false;
+                this.DotGainCurveOrTarget = SELECTED_DOTGAINCURVE;
+            }
+
+            int baseDataType = dict.Get<int>("BaseDataType");
+            // BaseDataType 0 means the color was defined in Lab; any other value means CMYK.
+            if (baseDataType == NULL)
+            {
+                this.SelectedLabOrCMYKValue = SELECTED_LAB;
+            }
+            else
+            {
+                this.SelectedLabOrCMYKValue = SELECTED_CMYK;
+            }
+        }
+
+        /// <summary>
+        /// スポット登録時の同名重複チェック
+        /// </summary>
+        private bool SameSpotColorNameRegist()
+        {
+            // Matching upper-cases both sides, so "red" and "RED" count as the same name.
+            IEnumerable<SpotColorListItemModel> sameSpotName = null;
+
+            sameSpotName = ListCollection.Where((_listItem) => _listItem.SpotColorName.ToUpper().Equals(SpotColorName.ToUpper()));
+
+            List<SpotColorListItemModel> spotListList = sameSpotName.ToList();
+
+            // NULL is the integer 0, so this tests for no matching entries.
+            if (spotListList.Count() == NULL)
+            {
+                return true;
+            }
+            else
+            {
+                //新規登録時のリストから取得する場合、カテゴリはサーバーCMS情報もしくは、Default値を設定
+
+                _sameSpotNameCategory = spotListList[0].SpotColorCategory;
+
+                return false;
+            }
+
+        }
+
+        /// <summary>
+        /// 校正フレーム("FirstPrencentValue","SecondPrencentValue","ThirdPrencentValue","FirstLABValue","SecondLABValue","ThirdLABValue")の情報を設定する
+        /// </summary>
+        private void SetTintInfoEnabled(TalviTec.PPSP.PrintService.PropDict info)
+        {
+            // Writes the three tint frames into the request as Percent, L, a, b and an enabled
+            // flag each. It requires three entries in IsTintEnabled and PrencentValue and three in
+            // each LAB list; otherwise indexing throws.
+            int intTintEnabled = 0;
+
+            if (this.tintTargetInfo.IsTintEnabled[0])
+            {
+                intTintEnabled = (int)TintEnabled.ABLE;
+            }
+
+            info.Set<float>("FirstPrencentValue", (float)this.tintTargetInfo.PrencentValue[0]);
+            info.Set<float>("FirstLValue", (float)this.tintTargetInfo.FirstLABValue[0]);
+            info.Set<float>("FirstAValue", (float)this.tintTargetInfo.FirstLABValue[1]);
+            info.Set<float>("FirstBValue", (float)this.tintTargetInfo.FirstLABValue[2]);
+            info.Set<int>("IsFirstTintEnabled", intTintEnabled);
+
+            // The flag is reset to 0 so that an enabled first frame does not carry over to the
+            // second.
+            intTintEnabled = 0;
+
+            if (this.tintTargetInfo.IsTintEnabled[1])
+            {
+                intTintEnabled = (int)TintEnabled.ABLE;
+            }
+
+            info.Set<float>("SecondPrencentValue", (float)this.tintTargetInfo.PrencentValue[1]);
+            info.Set<float>("SecondLValue", (float)this.tintTargetInfo.SecondLABValue[0]);
+            info.Set<float>("SecondAValue", (float)this.tintTargetInfo.SecondLABValue[1]);
+            info.Set<float>("SecondBValue", (float)this.tintTargetInfo.SecondLABValue[2]);
+            info.Set<int>("IsSecondTintEnabled", intTintEnabled);
+
+            intTintEnabled = 0;
+
+            if (this.tintTargetInfo.IsTintEnabled[2])
+            {
+                intTintEnabled = (int)TintEnabled.ABLE;
+            }
+
+            info.Set<float>("ThirdPrencentValue", (float)this.tintTargetInfo.PrencentValue[2]);
+            info.Set<float>("ThirdLValue", (float)this.tintTargetInfo.ThirdLABValue[0]);
+            info.Set<float>("ThirdAValue", (float)this.tintTargetInfo.ThirdLABValue[1]);
+            info.Set<float>("ThirdBValue", (float)this.tintTargetInfo.ThirdLABValue[2]);
+            info.Set<int>("IsThirdTintEnabled", intTintEnabled);
+        }
     }
 }

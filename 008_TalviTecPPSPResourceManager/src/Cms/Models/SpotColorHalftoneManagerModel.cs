@@ -1,4 +1,3 @@
-using TalviTec.PPSP.Services.Resource;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Services;
 using System;
@@ -10,7 +9,6 @@ using System.Collections.Generic;
 using System.Collections;
 using TalviTec.PPSP.Framework.Views;
 using System.Linq;
-using TalviTec.PPSP.Framework.Resource;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

@@ -1,4 +1,3 @@
-using TalviTec.PPSP.ResourceManager.Cms.ProxyManagers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

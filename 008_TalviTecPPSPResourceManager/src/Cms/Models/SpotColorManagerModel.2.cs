@@ -410,5 +410,33 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     });
             }
         }
+
+        /// <summary>
+        /// Filters the loaded colours by category: the All value keeps every item, and any other
+        /// value keeps items whose Category equals it. Example: origin items with categories 1, 2,
+        /// 1 and a filter of 1 leave two items.
+        /// </summary>
+        public  void SetSpotColorCurrentCollection(uint iSpotColorCategoryType)
+        {
+                // The matches are copied to a list first; then the existing collection is cleared
+                // and refilled item by item, so observers see a reset followed by one add per
+                // item.
+                var spotColorCurrentCollectionList =
+                    SpotColorOriginCollection
+                    .Where<SpotColorListItemModel>((_spotColorCurrentCollectionItem) =>
+                    {
+                        if (iSpotColorCategoryType == (uint)SpotColorCategoryRules.SpotColorCategory.All)
+                        {
+                            return true;
+                        }
+                        return _spotColorCurrentCollectionItem.Category == iSpotColorCategoryType;
+                    }).ToList<SpotColorListItemModel>();
+                SpotColorCurrentCollection.Clear();
+                foreach (SpotColorListItemModel item in spotColorCurrentCollectionList)
+                {
+                    SpotColorCurrentCollection.Add(item);
+                }
+            
+        }
     }
 }

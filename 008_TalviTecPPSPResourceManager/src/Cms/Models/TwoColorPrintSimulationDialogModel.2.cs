@@ -6,14 +6,12 @@ using System.Text.RegularExpressions;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Foundation.Resources.Messages.Common;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
 using AsyncMessage = TalviTec.PPSP.Framework.AsyncMessage;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Framework.Devices;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
@@ -572,6 +570,88 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 this._factory.SetFactoryProps(string.Empty, outValue.ToString());
             }
             completed(true);
+        }
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="factory"></param>
+        /// <param name="value"></param>
+        public TwoColorPrintSimulationDialogModel(TwoColorPrintSimulationDialogFactory factory, string value)
+        {
+            this._factory = factory;
+            this._value = value;
+            // Seeds four "0" entries so indexes 0 to 3 of _colorCMYKList exist before Load
+            // replaces the list.
+            this._colorCMYKList.Add(ZERO);
+            this._colorCMYKList.Add(ZERO);
+            this._colorCMYKList.Add(ZERO);
+            this._colorCMYKList.Add(ZERO);
+        }
+
+        /// <summary>
+        /// 登録したスポットカラーリストを取得
+        /// </summary>
+        private void GetCmsSpotGetAllListData(Action<bool> callback)
+        {
+            // A fresh request dictionary per call, built from the current application settings.
+            PropDict dict = new PropDict();
+            this._spotColorOriginCollection = new ObservableCollection<SpotColorListItemModel>();
+
+            dict.Add<string>("Print", AppSettings.Current.PreferencesPrinter);
+            // 色モード
+            dict.Add<int>("ColorMode", int.Parse(AppSettings.Current.PreferencesColorMode));
+            string profileText = AppSettings.Current.PreferencesProfileText;
+            char profileSymbol = '-';
+            // The profile text is split only if it contains at least one '-'; otherwise empty
+            // ProfileType and ProfileName are sent.
+            if (string.IsNullOrEmpty(profileText) || profileText.Split(profileSymbol).Length < 2)
+            {
+                dict.Add<string>("ProfileType", string.Empty);
+                dict.Add<string>("ProfileName", string.Empty);
+            }
+            else
+            {
+                // Splits at the first '-': the type is the text before it, and the name starts two
+                // characters later, skipping the dash and the character after it. For example,
+                // "Type - Name" gives "Type" and "Name".
+                int profileIndex = profileText.IndexOf(profileSymbol);
+                dict.Add<string>("ProfileType", profileText.Substring(0, profileIndex).Trim());
+                dict.Add<string>("ProfileName", profileText.Substring(profileIndex + 2).Trim());
+            }
+            //Intent
+            dict.Add<int>("Intent", AppSettings.Current.SpotColorPreferencesIntent);
+            //削除ボタンによって削除したスポットカラーを除く
+            dict.Set<bool>("IsWithouDelete", true);
+
+            // The reply arrives asynchronously, and the callback below runs only when the service
+            // answers.
+            ResourceProxy.GetCmsSpotGetAllListData(dict, (result, aryOrigin) =>
+            {
+                if (result == ServiceResult.OK)
+                {
+                    //TintCurveName
+                    string tintCurveName = ((PropDict)((object[])aryOrigin.item)[0]).Get<string>("TintCurveName");
+                    this._spotColorOriginCollection.Clear();
+                    // Element 0 of the reply holds only the TintCurveName shared by every entry,
+                    // so the spot colours are read from index 1 onward, each built with that curve
+                    // name.
+                    for (int i = 1; i < aryOrigin.Length; i++)
+                    {
+                        var item = new SpotColorListItemModel((PropDict)((object[])aryOrigin.item)[i], tintCurveName);
+                        this._spotColorOriginCollection.Add(item);
+                    }
+
+                    // Reports true only for ServiceResult.OK; any other result leaves the
+                    // collection empty.
+                    callback(true);
+                }
+                else
+                {
+                    callback(false);
+                }
+            });
+
         }
     }
 }

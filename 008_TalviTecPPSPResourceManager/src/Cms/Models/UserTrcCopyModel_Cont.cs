@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using TalviTec.PPSP.ResourceManager.Common.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;

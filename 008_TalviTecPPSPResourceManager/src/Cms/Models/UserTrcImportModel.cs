@@ -14,10 +14,8 @@ using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Portability.Utilities;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.ResourceService;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

@@ -3,9 +3,7 @@ using TalviTec.PPSP.Services;
 using TalviTec.ResourceManager.PPSP.Cms;
 using System;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Services.JobImplement;
 using ProgressModel = TalviTec.PPSP.ResourceManager.Cms.Models.CMSProgressModel;
-using TalviTec.PPSP.Services.Log;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

@@ -5,12 +5,10 @@
 using System;
 using System.Windows;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.ResourceManager.Cms.Controllers;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Services.Factory;
 
 using UDTStructures = TalviTec.PPSP.Services.UDTStructures;
 

@@ -18,9 +18,9 @@ using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
-using TalviTec.PPSP.Services.CommonInfoEnum;
-using TalviTec.PPSP.Services.UPRTStructuresEnum;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.UPRTStructuresEnum;
 using TalviTec.ResourceManager.PPSP.Cms;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
@@ -2354,5 +2354,212 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             return CalibUIParams;
         }
         #endregion
+
+        /// <summary>
+        /// Shows the pap size too small error
+        /// </summary>
+        private void ShowPapSizeTooSmallError()
+        {
+            string strWidth = string.Empty;
+            string strHeight = string.Empty;
+			// Width and Height are converted into the user's current display unit. Any unit other
+			// than mm, inch or pt falls back to the mm conversion.
+			if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_mm)
+            {
+                strWidth = InternationalPreference.Current.ConvertCepToMm(this.Width, 2); 
+				strHeight = InternationalPreference.Current.ConvertCepToMm(this.Height, 2); 
+			}
+			else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_inch)
+            {
+                strWidth = InternationalPreference.Current.ConvertCepToInch(this.Width, 2);
+                strHeight = InternationalPreference.Current.ConvertCepToInch(this.Height, 2);
+			}
+			else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_pt)
+            {
+                strWidth = InternationalPreference.Current.ConvertCepToPt(this.Width, 2);
+                strHeight = InternationalPreference.Current.ConvertCepToPt(this.Height, 2);
+			}
+			else
+			{
+                strWidth = InternationalPreference.Current.ConvertCepToMm(this.Width, 2);
+                strHeight = InternationalPreference.Current.ConvertCepToMm(this.Height, 2);			
+			}
+            
+            // The message arguments are, in order: width, current unit name, height.
+            AsyncMessage.ShowErrorMessage(null, "calib_prtPapsizeTooSmall_error", strWidth, InternationalPreference.Current.CurrentUnit, strHeight);       
+		}
+
+        /// <summary>
+        /// Events the eye one reader_ exited.
+        /// </summary>
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The <see cref="EyeOneReaderEventArgs"/> instance containing the event data.</param>
+        private void EyeOneReader_Exited(object sender, EyeOneReaderEventArgs e)
+        {
+            EyeOneReaderAdapter eoa = (EyeOneReaderAdapter)sender;
+            // Every non-success outcome closes the progress window and clears the guard before its
+            // own message is shown.
+            if (e.EyeOneReaderReturnValue != EyeOneReaderReturnValue.Success)
+            {
+                ((Window)this.progressFactory.DialogView).Close();
+                this._isOpening = false;
+            }
+            switch (e.EyeOneReaderReturnValue)
+            {
+                case EyeOneReaderReturnValue.Success:
+                    EyeOneReaderAdapter ea = eoa;
+                    string clientUrl = eoa.ClientFilePath;
+                    // The reader's output file is uploaded. On success, the server path is taken
+                    // from eoa.FilePath, and assigning ColorimetryFilePath starts the calculation.
+                    ea.UploadFile(clientUrl, (path,result,FullName) =>
+                    {
+                        if (result == CEP_FSTREAM_EXCEPTION.SUCCESS)
+                        {
+                            this.ColorimetryFilePath = eoa.FilePath;
+                        }
+                        else if (result == CEP_FSTREAM_EXCEPTION.ACCESS_DENIED)
+                        {
+                            ((Window)this.progressFactory.DialogView).Close();
+                            AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", FullName);
+                        }
+                        else if (result == CEP_FSTREAM_EXCEPTION.GENERIC)
+                        {
+                            ((Window)this.progressFactory.DialogView).Close();
+                            AsyncMessage.ShowErrorMessage(null, "common_file_generalException", FullName);
+                        }
+                        else
+                        {
+                            ((Window)this.progressFactory.DialogView).Close();
+                            AsyncMessage.ShowErrorMessage(null, "calibEyeOne_File_UpLoadError");
+                        }
+                    });
+                    break;
+                // Cancellation only logs. The window was already closed and the guard cleared
+                // above.
+                case EyeOneReaderReturnValue.Cancelled:
+                    Logger.Error("Interrupted.");
+                    break;
+                case EyeOneReaderReturnValue.BadArguments:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
+                    Logger.Error("Parameter setting is incorrect.");
+                    break;
+                case EyeOneReaderReturnValue.OutputFileOpenFailure:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
+                    Logger.Error("Path of color measurement file specified is incorrect.");
+                    break;
+                case EyeOneReaderReturnValue.BadApplicationPath:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_badAppPath_error");
+                    Logger.Error("Please check i1Reader is whether the module has been installed correctly.");
+                    break;
+                case EyeOneReaderReturnValue.Unsupported:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unSupported_error");
+                    Logger.Error("Colorimetric i1Reader in SilverLight is not supported yet.");
+                    break;
+                case EyeOneReaderReturnValue.Unexpected:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
+                    Logger.Error("Unexpected problems occurred.");
+                    break;
+                default:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
+                    Logger.Error("Should not be reached.");
+                    break;
+            }
+        }
+
+        private void UpLoadLocalFile(string fullPath, Action<string, bool /** upload result */, CEP_FSTREAM_EXCEPTION /** upload result type */, string /** full path for error screen display */> uploadResult)
+        {
+
+            // A missing file is reported as FILE_NOT_FOUND with no name, and no upload is
+            // attempted.
+            if (!File.Exists(fullPath))
+            {
+                uploadResult(string.Empty,
+                false/**upload error*/,
+                CEP_FSTREAM_EXCEPTION.FILE_NOT_FOUND/**file is not exsits*/,
+                null /** full name dose not need when file not exsits*/);
+                return;
+            }
+
+            FileInfo fi = new FileInfo(fullPath);
+            try
+            {
+                // Opening the stream can throw UnauthorizedAccessException, which becomes
+                // ACCESS_DENIED. Any other exception is logged and becomes GENERIC; both pass the
+                // full name for the message.
+                FileStream inputStream =
+                              new FileStream(
+                                  fi.FullName,
+                                  FileMode.Open,
+                                  FileAccess.Read);
+
+                // Upload target is "/UI/" + client id + UPLOAD_DIR_PATH + file name. For example,
+                // id ABC and name m.txt give /UI/ABC/ColorProfileUploads/m.txt.
+                StringBuilder path = new StringBuilder();
+                path.Append("/UI/");
+                path.Append(SystemConfiguration.Current.ClientUniqueID);
+                path.Append(UPLOAD_DIR_PATH);
+                path.Append(this.colorimetryFileName);
+
+                // The progress callback ignores progress, and the two trailing zero arguments are
+                // passed to the upload as given.
+                ServiceLocator.File.Upload(path.ToString(),
+                    inputStream,
+                    (progress, curr, total) => 
+                    {
+                        return;                
+                    },
+                (result) =>
+                {
+                    // The upload is asynchronous and reads from the stream until it finishes, so
+                    // the stream is disposed only in the completion callback.
+                    inputStream.Dispose();
+                    if (result == ServiceResult.Success)
+                    {
+                        Logger.Debug("Upload completed {0} into {1}",
+                            new object[] { fi.FullName, path.ToString() });
+                        // The path handed back starts with UiTempDirOnServer instead of "/UI". For
+                        // example, temp dir T gives T/ABC/ColorProfileUploads/m.txt, which is the
+                        // path the calculation receives.
+                        StringBuilder uploadPath = new StringBuilder();
+                        uploadPath.Append(SystemConfiguration.Current.UiTempDirOnServer);
+                        uploadPath.Append("/");
+                        uploadPath.Append(SystemConfiguration.Current.ClientUniqueID);
+                        uploadPath.Append(UPLOAD_DIR_PATH);
+                        uploadPath.Append(this.colorimetryFileName);
+                        uploadResult(uploadPath.ToString(),//return server path
+                        true/**upload Success*/,
+                        CEP_FSTREAM_EXCEPTION.SUCCESS/**Success*/,
+                        null /** full name dose not need when Success*/);
+                    }
+                    else
+                    {
+                        // A failed upload is reported as FAILURE with the local full name.
+                        // StartExecute shows this through its last branch.
+                        Logger.Error("Upload failed {0} into {1}",
+                            new object[] { this.colorimetryFileName, UPLOAD_DIR_PATH });
+
+                        uploadResult(string.Empty,//return server path
+                        false/**upload fail*/,
+                        CEP_FSTREAM_EXCEPTION.FAILURE/**upload fail*/,
+                        fi.FullName/**Pass full name to error screen*/);
+                    }
+                }, 0, 0);
+            }
+            catch (UnauthorizedAccessException)//access deny
+            {
+                uploadResult(string.Empty,
+                false/**upload fail*/,
+                CEP_FSTREAM_EXCEPTION.ACCESS_DENIED/**access denied*/,
+                fi.FullName/**Pass full name to error screen*/);
+            }
+            catch (System.Exception ex)//sometimes appear in forbidden folder
+            {
+                Logger.Error(ex.StackTrace);
+                uploadResult(string.Empty,
+                false/**upload fail*/,
+                CEP_FSTREAM_EXCEPTION.GENERIC/**Generic error*/,
+                fi.FullName/**Pass full name to error screen*/);
+            }
+        }
     }
 }

@@ -6,23 +6,17 @@ using System.Windows;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Model;
 using TalviTec.PPSP.Framework.ResourceSet;
-using TalviTec.PPSP.Framework.Resources;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Foundation.Resources.Images;
-using TalviTec.PPSP.Foundation.Resources.ResourceItems;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using PortabilityHelper = TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using TalviTec.PPSP.Foundation;
 using System.Windows.Media;
-using TalviTec.PPSP.Portability.ViewModels;
-using TalviTec.PPSP.Portability.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

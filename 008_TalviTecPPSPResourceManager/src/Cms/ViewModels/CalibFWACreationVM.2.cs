@@ -12,7 +12,7 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using TalviTec.ResourceManager.PPSP.Cms;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
@@ -1242,6 +1242,39 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             base.Cancel(completed);
             // The factory's result is cleared so the caller sees the cancel as no result.
             _model.Factory.SetFactoryProps(null, null);
+        }
+
+        /// <summary>
+        /// Display Papsize Too Small Error
+        /// </summary>
+        private void ShowPapSizeTooSmallError()
+        {
+            string pageWidth = string.Empty;
+            string pageHeight = string.Empty;
+            // Conversion follows the current unit preference. An unknown unit falls back to
+            // millimetres, while the message still shows the preference's unit text.
+            if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_mm)
+            {
+                pageWidth = InternationalPreference.Current.ConvertCepToMm((int)Width, 2);
+                pageHeight = InternationalPreference.Current.ConvertCepToMm((int)Height, 2);
+            }
+            else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_inch)
+            {
+                pageWidth = InternationalPreference.Current.ConvertCepToInch((int)Width, 2);
+                pageHeight = InternationalPreference.Current.ConvertCepToInch((int)Height, 2);
+            }
+            else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_pt)
+            {
+                pageWidth = InternationalPreference.Current.ConvertCepToPt((int)Width, 2);
+                pageHeight = InternationalPreference.Current.ConvertCepToPt((int)Height, 2);
+            }
+            else
+            {
+                pageWidth = InternationalPreference.Current.ConvertCepToMm((int)Width, 2);
+                pageHeight = InternationalPreference.Current.ConvertCepToMm((int)Height, 2);
+            }
+
+            AsyncMessage.ShowErrorMessage(null, "calib_prtPapsizeTooSmall_error", pageWidth, InternationalPreference.Current.CurrentUnit, pageHeight);
         }
     }
 }

@@ -13,13 +13,11 @@ using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.PrintService.Services;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
-using TalviTec.PPSP.Services.CommonInfo;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 using TalviTec.ResourceManager.PPSP.Cms;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 
@@ -1439,5 +1437,40 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
         #endregion
         #endregion
+
+        /// <summary>
+        /// Show error message pape size too small.
+        /// </summary>
+        private void ShowPapSizeTooSmallError()
+        {
+            string wStr = string.Empty;
+            string hStr = string.Empty;
+            // Picks the conversion that matches the current unit string, passing 2u in each case.
+            // Any unit other than mm, inch or pt falls back to millimetres, while the message
+            // still shows the unit name as set.
+            if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_mm)
+            {
+                wStr = InternationalPreference.Current.ConvertCepToMm(Width, 2u);
+                hStr = InternationalPreference.Current.ConvertCepToMm(Height, 2u);
+            }
+            else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_inch)
+            {
+                wStr = InternationalPreference.Current.ConvertCepToInch(Width, 2u);
+                hStr = InternationalPreference.Current.ConvertCepToInch(Height, 2u);
+            }
+            else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_pt)
+            {
+                wStr = InternationalPreference.Current.ConvertCepToPt(Width, 2u);
+                hStr = InternationalPreference.Current.ConvertCepToPt(Height, 2u);
+            }
+            else
+            {
+                wStr = InternationalPreference.Current.ConvertCepToMm(Width, 2u);
+                hStr = InternationalPreference.Current.ConvertCepToMm(Height, 2u);
+            }
+
+            // The values are passed in the order width, unit name, height.
+            AsyncMessage.ShowErrorMessage("calib_prtPapsizeTooSmall_error", new object[] { wStr, InternationalPreference.Current.CurrentUnit, hStr });
+        }
     }
 }

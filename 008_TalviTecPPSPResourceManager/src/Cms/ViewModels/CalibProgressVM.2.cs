@@ -6,19 +6,15 @@ using System.Windows;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Model;
 using TalviTec.PPSP.Framework.ResourceSet;
-using TalviTec.PPSP.Framework.Resources;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Foundation.Resources.Images;
-using TalviTec.PPSP.Foundation.Resources.ResourceItems;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using PortabilityHelper = TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
@@ -125,5 +121,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
 
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="model">CalibProgressModel</param>
+        /// <param name="factory">CalibProgressFactory</param>
+        /// <param name="startSource">PROGRESS_TYPE</param>
+        public CalibProgressVM(CalibProgressModel model,CalibProgressFactory factory,PROGRESS_TYPE startSource = PROGRESS_TYPE.CREATION_PRINT)
+            : base(model)
+        {
+            this._model = model;
+            this._factory = factory;
+            this._startSource = startSource;
+        }
     }
 }

@@ -7,15 +7,10 @@ using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Services.UPRTStructures;
-using TalviTec.PPSP.Services.UPRTStructuresEnum;
-using TalviTec.PPSP.Services.IF;
-using TalviTec.PPSP.Services.CEPAppSeqStructures;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
-using TalviTec.PPSP.ResourceManager.Cms.Utilities;
+using static TalviTec.PPSP.Services.UPRTStructuresEnum;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using TalviTec.ResourceManager.PPSP.Cms;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Foundation.Utilities;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Framework.Models;
 

@@ -1,11 +1,8 @@
 using TalviTec.PPSP.Common;
-using TalviTec.PPSP.Common.Utilities;
-using TalviTec.PPSP.DataBase;
 using TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.PortabilityLayer.ServiceGateway.Common;
 using System.Collections.ObjectModel;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
@@ -61,5 +58,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+
+
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="model">キャリブ作成-作成条件-メッシュデバイス、スクリーン、階調変換アルゴリズム選択画面モデルクラス</param>
+        public CalibSettingListVM(CalibSettingListModel model)
+            : base(model)
+        {
+            // Keeps a typed reference to the same model the base class receives; both properties
+            // read and write through this field.
+            _model = model;
+        }
     }
 }

@@ -15,7 +15,6 @@ using System.Windows.Media;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.ViewModels;
 using System.Windows.Media.Imaging;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels

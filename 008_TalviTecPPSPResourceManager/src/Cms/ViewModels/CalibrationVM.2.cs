@@ -19,8 +19,8 @@ using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CommonInfoEnum;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using TalviTec.ResourceManager.PPSP.Cms;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
@@ -1146,6 +1146,530 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         });
       }
     }
+        /// <summary>
+        /// Re-raises each forwarded change under its own name, so bindings on this view model see
+        /// model changes.
+        /// </summary>
+        void CalibrationVM_PropertyChanged(object sender, PropertyChangedEventArgs e) {
+            OnPropertyChanged(e.PropertyName);
+        }
+        /// <summary>
+        /// Creates a new calibration. It stops the schedule, asks the service which colour device
+        /// is registered and opens the matching creation dialog. Every dialog path ends in
+        /// ReloadModal, which restarts the schedule.
+        /// </summary>
+        public void NewExecute(object parameter) {
+            PropDict pros = new PropDict();
+            pros.Add("IotId",_model.IotId);
+            // The schedule must be stopped before any creation dialog opens; if stopping fails,
+            // the error branch at the bottom runs and no dialog is shown.
+            ServiceLocator.Cms.StopCalibSchedule(pros, delegate (ServiceResult res) {
+                if (res == ServiceResult.OK) {
+                    // The same dictionary, holding only IotId, is passed on to every
+                    // StartCalibSchedule call below.
+                    ServiceLocator.Cms.GetNotifyCalibrationMaster(pros,delegate (CmsResResult result, PropDict dict) {
+                        if (result == CmsResResult.OK) {
+                            bool RegistColorDevice = false;
+                            uint ColorDeviceType = 0;
+
+                            // A missing key keeps the default, so a reply without
+                            // RegistColorDevice is treated as no registered device and goes to the
+                            // reader-selection dialog.
+                            if (dict.Contains("RegistColorDevice"))
+                            {
+                                RegistColorDevice = dict.Get<bool>("RegistColorDevice");
+                            }
+                            if (dict.Contains("ColorDeviceType"))
+                            {
+                                ColorDeviceType = dict.Get<uint>("ColorDeviceType");
+                            }
+                            // With no registered colour device, the user picks a reader instead of
+                            // running a device-based creation.
+                            if (RegistColorDevice == false)
+                            {
+                                CalibSelectReaderFactory selectReaderFactory = new CalibSelectReaderFactory(_model.IotId, _model.Printer);
+                                selectReaderFactory.ShowDialog(delegate (string result, object fileName) {
+                                    ReloadModal(fileName, pros);
+                                });
+                            }
+                            else
+                            {
+                                // Type 0 opens the general creation dialog regardless of engine;
+                                // types 1 and 2 also need the matching engine type, FWA or PLATEN.
+                                if (0 == ColorDeviceType)
+                                {
+                                    CalibCreationFactory factory = new CalibCreationFactory(false, CEP_CALIB_CALIBMODE.CREATE_CALIBFILE, _model.IotId, _model.Printer, "", RegistColorDevice);
+                                    factory.ShowDialog(delegate (string result, object fileName) {
+                                        ReloadModal(fileName, pros);
+                                    });
+                                }
+                                else if (EngineType == UPD_ENGINE.FWA && 1 == ColorDeviceType)
+                                {
+                                    // FWA creation is chosen only when the engine is FWA and the
+                                    // device type is 1; a type-1 device on another engine falls to
+                                    // the last branch.
+                                    CalibFWACreationFactory FWAfactory = new CalibFWACreationFactory(false, CEP_CALIB_CALIBMODE.CREATE_CALIBFILE, _model.IotId, _model.Printer, CALIB_TYPE.FWA, "", RegistColorDevice);
+                                    FWAfactory.ShowDialog(delegate (string FWACreationFactory, object fileName) {
+                                        ReloadModal(fileName, pros);
+                                    });
+                                }
+                                else if (EngineType == UPD_ENGINE.PLATEN && 2 == ColorDeviceType)
+                                {
+                                    // Platen creation needs the PLATEN engine together with device
+                                    // type 2.
+                                    CalibPlatenCreationFactory platenCreationFactory = new CalibPlatenCreationFactory(false, CEP_CALIB_CALIBMODE.CREATE_CALIBFILE, _model.IotId, _model.Printer, CALIB_TYPE.PLATEN, "", RegistColorDevice);
+                                    platenCreationFactory.ShowDialog(delegate (string result, object fileName) {
+                                        ReloadModal(fileName, pros);
+                                    });
+
+                                }
+                                else
+                                {
+                                    // No dialog fits this engine and device pair, so the schedule
+                                    // stopped above is restarted at once and nothing is created.
+                                    ServiceLocator.Cms.StartCalibSchedule(pros, delegate (ServiceResult ret) {
+                                        if (ret != ServiceResult.OK) {
+                                            AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
+                                        }
+                                    });
+                                }
+                            }
+                        } else {
+                            Logger.Error("Get notify calibration master failed by Other from {0}", result);
+                            // When the device query fails, the schedule is restarted only after
+                            // the user dismisses the error message, through this handler.
+                            AsyncMessageViewBase.NotifyEventHandler notifyEventHandler = (s, e) => {
+                                ServiceLocator.Cms.StartCalibSchedule(pros, delegate (ServiceResult ret) {
+                                    if (ret != ServiceResult.OK) {
+                                        AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
+                                    }
+                                });
+                            };
+                            AsyncMessage.ShowErrorMessage(notifyEventHandler, "calibNote_getValue_error");
+                        }
+                    });
+                } else {
+                    // Stop failure: the schedule was never stopped, so nothing is restarted; only
+                    // the matching error text is chosen.
+                    Logger.Error("I1＋Reader creat new calib file failed: result={0}", res);
+                    // pops up the stop scheduling error message.
+                    if (res == ServiceResult.ERR_SCREEN_FAILED_STOP_SCHEDULE) {
+                        // This result gets its own message; every other stop failure shares the
+                        // generic one.
+                        AsyncMessage.ShowErrorMessage(null, "calib_stopScheduling_jobs_exist_fail");
+                    } else
+                    AsyncMessage.ShowErrorMessage(null, "calib_stopScheduling_fail");
+                }
+            });
+        }
+        /// <summary>
+        /// Checks or updates the selected calibration. After stopping the schedule it reads the LUT
+        /// info of the selected file and uses its measuring-device id to choose the FWA, platen or
+        /// general dialog in check mode.
+        /// </summary>
+        public void UpdateExecute(object parameter) {
+            PropDict pros = new PropDict();
+            pros.Add("IotId", _model.IotId);
+            ServiceLocator.Cms.StopCalibSchedule(pros, delegate (ServiceResult res) {
+                if (res == ServiceResult.OK) {
+                    int MesDevice = 0;
+                    // pros is shared with StopCalibSchedule and the later StartCalibSchedule
+                    // calls, so the start request also carries lutName and StatMode.
+                    pros.Add("lutName", SelectedItem.FileName);
+                    pros.Set("StatMode", (uint)AppSettings.Current.CurrentStatMode);
+                    // SelectedItem is read here and again inside the callbacks, so the selection
+                    // must not become null while the request is pending.
+                    ResourceProxy.GetUICalibLutInfo(pros, delegate (ResourceResult resu, PropDict dict) {
+                        if (resu.Equals(ResourceResult.OK) && dict != null) {
+                        // The device id comes only from the service reply; an id outside the
+                        // listed values falls through to the general dialog.
+                        MesDevice = dict.Get<int>("mesDeviceId");
+                        // Ids 151 and 152 open the FWA dialog in check mode, for example
+                        // mesDeviceId 152 uses CALIB_TYPE.FWA with the selected file name.
+                        if (151 == MesDevice || 152 == MesDevice)
+                        {
+                            CalibFWACreationFactory FWAfactory = new CalibFWACreationFactory(false, CEP_CALIB_CALIBMODE.CHECK_CALIBFILE, _model.IotId, _model.Printer, CALIB_TYPE.FWA, SelectedItem.FileName);
+                            FWAfactory.ShowDialog(delegate (string result, object fileName) {
+                              Model.Load(delegate (bool completed)
+                               {
+                                if (fileName != null)
+                                {
+                                    PitchOnSelectedItem((string)fileName);
+                                }
+                                ServiceLocator.Cms.StartCalibSchedule(pros, delegate (ServiceResult ret)
+                                {
+                                    if (ret != ServiceResult.OK)
+                                    {
+                                        AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
+                                    }
+                                });
+                               });
+                            });
+                        }
+                        else if (102 == MesDevice || 101 == MesDevice || 103 == MesDevice || 104 == MesDevice)
+                        {
+                            // Ids 101 to 104 open the platen check dialog.
+                            CalibPlatenCreationFactory factory = new CalibPlatenCreationFactory(false, CEP_CALIB_CALIBMODE.CHECK_CALIBFILE, _model.IotId, _model.Printer, CALIB_TYPE.PLATEN, SelectedItem.FileName);
+                            factory.ShowDialog(delegate (string result, object fileName) {
+                               Model.Load(delegate (bool completed)
+                               {
+                                if (fileName != null)
+                                {
+                                    PitchOnSelectedItem((string)fileName);
+                                }
+                                ServiceLocator.Cms.StartCalibSchedule(pros, delegate (ServiceResult ret)
+                                {
+                                    if (ret != ServiceResult.OK)
+                                    {
+                                        AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
+                                    }
+                                });
+                               });
+                            });
+                        }
+                            else
+                        {
+                            // Any other id, including 0, uses the general creation factory in
+                            // check mode.
+                            CalibCreationFactory factory = new CalibCreationFactory(false, CEP_CALIB_CALIBMODE.CHECK_CALIBFILE, _model.IotId, _model.Printer, SelectedItem.FileName);
+                            factory.ShowDialog(delegate (string result, object fileName) {
+                                Model.Load(delegate (bool completed) {
+                                    if (fileName != null) {
+                                        PitchOnSelectedItem((string)fileName);
+                                    }
+                                    ServiceLocator.Cms.StartCalibSchedule(pros, delegate (ServiceResult ret) {
+                                        if (ret != ServiceResult.OK) {
+                                            AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
+                                        }
+                                    });
+                                });
+                            });
+                        }
+                            Logger.Info("Get ui calib lut info success.");
+                    } else {
+                            // A failed or empty LUT-info reply shows a creation error and opens no
+                            // dialog.
+                            AsyncMessage.ShowErrorMessage(null, "calib_creation_error");
+                        }
+
+                });
+                } else {
+                    // Same stop-failure handling as NewExecute, with its own log text.
+                    Logger.Error("Update calib file failed: result={0}", res);
+                    // pops up the stop scheduling error message.
+                    if (res == ServiceResult.ERR_SCREEN_FAILED_STOP_SCHEDULE) {
+                        AsyncMessage.ShowErrorMessage(null, "calib_stopScheduling_jobs_exist_fail");
+                    } else
+                    AsyncMessage.ShowErrorMessage(null, "calib_stopScheduling_fail");
+            }
+            });
+        }
+        /// <summary>
+        /// Enabled only with a command parameter and exactly one selected file; a null
+        /// SelectedItems counts as a single selection.
+        /// </summary>
+        public bool UpdateCanExecute(object parameter) {
+            if (parameter == null || SelectedItem == null) return false;
+            if (SelectedItems != null && SelectedItems.Count > 1) return false;
+            return true;
+        }
+        /// <summary>
+        /// Restores the selected calibration's previous LUT after the user confirms. The question
+        /// dialog is asynchronous: the schedule is stopped, the question shown and the restart
+        /// requested right away, and the restore itself runs only when the user answers OK.
+        /// </summary>
+        public void ReturnExecute(object parameter) {
+            PropDict pros = new PropDict();
+            pros.Add("IotId", _model.IotId);
+            ServiceLocator.Cms.StopCalibSchedule(pros, delegate (ServiceResult res) {
+                if (res == ServiceResult.OK) {
+                    // Runs when the question closes; any answer other than OK leaves the file
+                    // untouched.
+                    AsyncMessageViewBase.NotifyEventHandler notifyEventHandler = delegate (object send, AsyncMessageNotifyEventArgs f) {
+                        AsyncMessageResult Result = f.result;
+                        if (AsyncMessageResult.OK == Result) {
+                            PropDict props = new PropDict();
+                            props.Add("IotId", _model.IotId);
+                            props.Add("FileName", SelectedItem.FileName);
+                            // A separate dictionary carries the file name, read from SelectedItem
+                            // at answer time rather than when the command started.
+                            ResourceProxy.RestoreCalibLutFile(props, delegate (CmsResResult result, PropDict dict) {
+                                if (result == CmsResResult.OK) {
+                                    Logger.Debug("Restore calib lut file succeeded.");
+                                    // After a successful restore, the list is reloaded and the
+                                    // restored file is reselected by the name sent to the service.
+                                    _model.Load(delegate (bool completed) {
+                                        PitchOnSelectedItem(props.Get<string>("FileName"));
+                                    });
+                                } else if (result == CmsResResult.ERR_RESTOREFILE_NOTEXIST) {
+                                    // A missing restore file gets its own message, distinct from
+                                    // other failures.
+                                    Logger.Error("Restore calib lut file is not exist.");
+                                    AsyncMessage.ShowErrorMessage(null, "calibUpdateRestore_undo_notexist_error");
+                                } else {
+                                    Logger.Error("Restore calib lut file failed.");
+                                    AsyncMessage.ShowErrorMessage(null, "calibUpdateRestore_undo_other_error");
+                                }
+                            });
+                        }
+                    };
+                    // ShowMessageQuestion returns without waiting for the answer, so the next call
+                    // runs while the question is still open.
+                    AsyncMessage.ShowMessageQuestion(notifyEventHandler, "calibUpdateRestore_undo_confirm");
+                    ServiceLocator.Cms.StartCalibSchedule(pros, delegate (ServiceResult resu) {
+                        if (resu != ServiceResult.OK) {
+                            AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
+                        }
+                    });
+                } else {
+                    Logger.Error("Restore calib lut file failed: result={0}", res);
+                    // pops up the stop scheduling error message.
+                    if (res == ServiceResult.ERR_SCREEN_FAILED_STOP_SCHEDULE) {
+                        AsyncMessage.ShowErrorMessage(null, "calib_stopScheduling_jobs_exist_fail");
+                    } else
+                        AsyncMessage.ShowErrorMessage(null, "calib_stopScheduling_fail");
+                }
+            });
+        }
+        /// <summary>
+        /// Same single-selection rule as UpdateCanExecute.
+        /// </summary>
+        public bool ReturnCanExecute(object parameter) {
+            if (parameter == null || SelectedItem == null) return false;
+            if (SelectedItems != null && SelectedItems.Count > 1) return false;
+            return true;
+        }
+        /// <summary>
+        /// Assigns the selected calibration to every selected tray. It rejects the whole request if
+        /// any tray is of an MSI type, builds a one-line-per-tray summary for the confirmation
+        /// question and starts AssignCalib on OK.
+        /// </summary>
+        public void AllocateExecute(object parameter) {
+            // Throws if TraySelectedItems was never set; an empty selection does nothing.
+            if (TraySelectedItems.Count > 0)
+            {
+                List<FeederTrayItemModel> list = new List<FeederTrayItemModel>();
+                StringBuilder deviceLink_Progress = new StringBuilder();
+                string refDisplayName = string.Empty;
+                string stockname = string.Empty;
+                // Trays are checked in selection order; the first MSI or MSI3 tray aborts before
+                // anything is assigned, even if earlier trays were valid.
+                foreach (FeederTrayItemModel v in TraySelectedItems)
+                {
+                    if (COMM_TRAY.MSI_TRAY == v.SourceType || COMM_TRAY.MSI3_TRAY == v.SourceType)
+                    {
+                        AsyncMessage.ShowErrorMessage(null, "calibration_assign_tray_Error", v.ShortDisplayName);
+                        return;
+                    }
+                    list.Add(v);
+                    // A tray with no stock name is listed with the localized no-stock text.
+                    if (!string.IsNullOrEmpty(v.StockName))
+                    {
+                        stockname = v.StockName;
+                    }
+                    else
+                    {
+                        stockname = ApplicationStrings.calib_assign_no_stock;
+                    }
+                    refDisplayName = v.ShortDisplayName;
+                    deviceLink_Progress.AppendLine(string.Format(ApplicationStrings.deviceLink_Progress_StepView, refDisplayName, stockname));
+                }
+                // AppendLine ends every entry with a line break, and dropping the last two
+                // characters removes the final one. For two trays "T1 ..\r\nT2 ..\r\n" becomes "T1
+                // ..\r\nT2 ..".
+                string message = deviceLink_Progress.ToString(0, deviceLink_Progress.Length - 2);
+                // The question shows the calibration file name and the tray summary; any result
+                // other than OK or Cancel also assigns nothing.
+                AsyncMessage.ShowMessageQuestion(delegate (object Send, AsyncMessageNotifyEventArgs Result)
+                {
+                    AsyncMessageResult result = Result.result;
+                    if (AsyncMessageResult.Cancel == result)
+                    {
+                        return;
+                    }
+                    else if (AsyncMessageResult.OK == result)
+                    {
+                        // The list is consumed by AssignCalib as trays succeed, so it must not be
+                        // reused after this call.
+                        AssignCalib(SelectedItem, list);
+                    }
+                }, "calibration_allocate_Comfirm", SelectedItem.FileName, message);
+            }
+        }
+
+        /// <summary>
+        /// Needs a parameter, a selected file, a selected tray and no more than one selected file.
+        /// </summary>
+        public bool AllocateCanExecute(object parameter) {
+            if (parameter == null) return false;
+            if (SelectedItems != null && SelectedItems.Count > 1) return false;
+            if (SelectedItem != null && TraySelectedItem != null) return true;
+            return false;
+        }
+        /// <summary>
+        /// Deletes all selected calibration files after one multi-selection warning. The files are
+        /// deleted one at a time by DeletecalibrationSelectedItems.
+        /// </summary>
+        public void DeleteExecute(object parameter) {
+
+            // The command parameter is expected to be this view model; its SelectedItems supplies
+            // the files, so multi-selection deletes are allowed here.
+            var model = (CalibrationVM)parameter;
+            IList idsTemp = model.SelectedItems;
+            var count = idsTemp.Count;
+            if (count > 0) {
+                List<string> names = new List<string>();
+                foreach (var v in idsTemp) {
+                    names.Add(((CalibFileItemModel)v).FileName);
+                }
+                // File names are copied before the warning, so later selection changes do not
+                // alter what gets deleted.
+                AsyncMessage.ShowWarningMessageForMultiSelection((sender, e) => {
+                    if (e.result == AsyncMessageResult.OK) {
+                        DeletecalibrationSelectedItems(names, false, false, false, false);
+                    }
+                }, "colorResource_delete", "profileManager_colorResource_delete_more", names, count);
+            }
+        }
+
+        /// <summary>
+        /// Unlike the other file commands, this allows several selected files.
+        /// </summary>
+        public bool DeleteCanExecute(object parameter) {
+            if (parameter == null || SelectedItem == null) return false;
+            return true;
+        }
+        /// <summary>
+        /// Confirms the selected calibration in a dialog while the schedule is stopped, then
+        /// reloads, reselects and restarts the schedule the same way ReloadModal does.
+        /// </summary>
+        public void ConfirmExecute(object parameter) {
+            PropDict pros = new PropDict();
+            pros.Add("IotId", _model.IotId);
+            ServiceLocator.Cms.StopCalibSchedule(pros, delegate (ServiceResult res) {
+                if (res == ServiceResult.OK) {
+                    // The dialog receives the selected item as it is at this moment, after the
+                    // stop reply.
+                    var factory = new CalibConfirmFactory(this.SelectedItem, _model.Printer, _model.IotId);
+                    factory.ShowDialog(delegate (string result, object fileName) {
+                        Model.Load(delegate (bool completed) {
+                            if (fileName != null) {
+                                PitchOnSelectedItem((string)fileName);
+                            }
+                            ServiceLocator.Cms.StartCalibSchedule(pros, delegate (ServiceResult ret) {
+                                if (ret != ServiceResult.OK) {
+                                    AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
+                                }
+                            });
+                        });
+                    });
+                } else {
+                    Logger.Error("Confirm calib failed: result={0}", res);
+                    // pops up the stop scheduling error message.
+                    if (res == ServiceResult.ERR_SCREEN_FAILED_STOP_SCHEDULE) {
+                        AsyncMessage.ShowErrorMessage(null, "calib_stopScheduling_jobs_exist_fail");
+                    } else
+                        AsyncMessage.ShowErrorMessage(null, "calib_stopScheduling_fail");
+                }
+            });
+        }
+        /// <summary>
+        /// Same single-selection rule as UpdateCanExecute.
+        /// </summary>
+        public bool ConfirmCanExecute(object parameter) {
+            if (parameter == null || SelectedItem == null) return false;
+            if (SelectedItems != null && SelectedItems.Count > 1) return false;
+            return true;
+        }
+        /// <summary>
+        /// Opens the properties dialog without touching the schedule; afterwards the list is
+        /// reloaded and the returned file reselected.
+        /// </summary>
+        public void PropertiesExecute(object parameter) {
+            var factory = new CalibrationPropertiesFactory(this.SelectedItem, _model.Printer, _model.IotId);
+            factory.ShowDialog(delegate (string result, object fileName) {
+                Model.Load(delegate (bool completed) {
+                    if (fileName != null) {
+                        PitchOnSelectedItem((string)fileName);
+                    }
+                });
+            });
+        }
+        /// <summary>
+        /// Same single-selection rule as UpdateCanExecute.
+        /// </summary>
+        public bool PropertiesCanExecute(object parameter) {
+            if (parameter == null || SelectedItem == null) return false;
+            if (SelectedItems != null && SelectedItems.Count > 1) return false;
+            return true;
+        }
+        /// <summary>
+        /// Reloads the model; FileList follows because it reads from the model.
+        /// </summary>
+        public void RedisplayExecute(object parameter) {
+            Model.Load(delegate (bool completed) {
+            });
+        }
+        /// <summary>
+        /// Clears the calibration from the selected trays. It uses the same tray checks and summary
+        /// as AllocateExecute, but passes a null file so AssignCalib sends an empty calibration
+        /// name.
+        /// </summary>
+        public void DefaultExecute(object parameter) {
+            // Throws if TraySelectedItems was never set; an empty selection does nothing.
+            if (TraySelectedItems.Count > 0)
+            {
+                List<FeederTrayItemModel> list = new List<FeederTrayItemModel>();
+                StringBuilder deviceLink_Progress = new StringBuilder();
+                string refDisplayName = string.Empty;
+                string stockname = string.Empty;
+                // Same MSI rejection as AllocateExecute: one such tray cancels the whole request.
+                foreach (FeederTrayItemModel v in TraySelectedItems)
+                {
+                    if ((COMM_TRAY.MSI_TRAY == v.SourceType) || (COMM_TRAY.MSI3_TRAY == v.SourceType))
+                    {
+                        AsyncMessage.ShowErrorMessage(null, "calibration_assign_tray_Error", v.ShortDisplayName);
+                        return;
+                    }
+                    list.Add(v);
+                    if (!string.IsNullOrEmpty(v.StockName))
+                    {
+                        stockname = v.StockName;
+                    }
+                    else
+                    {
+                        stockname = ApplicationStrings.calib_assign_no_stock;
+                    }
+                    refDisplayName = v.ShortDisplayName;
+                    deviceLink_Progress.AppendLine(string.Format(ApplicationStrings.deviceLink_Progress_StepView, refDisplayName, stockname));
+                }
+                // Drops the final line break, as in AllocateExecute.
+                string message = deviceLink_Progress.ToString(0, deviceLink_Progress.Length - 2);
+                AsyncMessage.ShowMessageQuestion(delegate (object Send, AsyncMessageNotifyEventArgs Result)
+                {
+                    AsyncMessageResult result = Result.result;
+                    if (AsyncMessageResult.Cancel == result)
+                    {
+                        return;
+                    }
+                    else if (AsyncMessageResult.OK == result)
+                    {
+                        // A null file makes AssignCalib send an empty CalibName for every tray.
+                        AssignCalib(null, list);
+                    }
+                }, "calibration_deassign", message);
+
+            }
+        }
+        /// <summary>
+        /// Needs only a parameter and a selected tray; no file selection is required.
+        /// </summary>
+        public bool DefaultCanExecute(object parameter) {
+            if (parameter == null || TraySelectedItem == null) {
+                return false;
+            }
+            return true;
+        }
   }
 
 }

@@ -4,7 +4,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
     using TalviTec.PPSP.Framework.ViewModels;
     using TalviTec.PPSP.ResourceManager.Cms.Models;
     using TalviTec.PPSP.Foundation;
-    using TalviTec.PPSP.ResourceManager.Resources;
     using TalviTec.PPSP.Foundation.Resources.Messages;
     using TalviTec.PPSP.Services;
 

@@ -2,15 +2,10 @@ using System.Windows;
 using System.Windows.Controls;
  
 using TalviTec.PPSP.Common; 
-using TalviTec.PPSP.Common.Resources.Messages; 
-using TalviTec.PPSP.Common.Utilities; 
-using TalviTec.PPSP.Common.Utilities.Measurement; 
-using TalviTec.PPSP.DataBase; 
 using TalviTec.PPSP.Framework; 
 using TalviTec.PPSP.Framework.ViewModels; 
 using TalviTec.PPSP.Framework.Models; 
 using TalviTec.PPSP.Framework.Models.FileSelection; 
-using TalviTec.PPSP.PortabilityLayer.ServiceGateway.Common;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
  

@@ -1,6 +1,5 @@
 using System;
 
-using TalviTec.PPSP.Common.Utilities;
 using TalviTec.PPSP.Common;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;

@@ -1,6 +1,5 @@
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.ExceptionManager;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;

@@ -3,7 +3,6 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Job.Common;
 using TalviTec.PPSP.Foundation.Collections;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Printer;
@@ -16,11 +15,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using TalviTec.PPSP.Framework.Files;
 using TalviTec.PPSP.PrintService;
 using System.Text;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Foundation.Navigation.Parameters;
 
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
@@ -1118,6 +1115,167 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     }
                 });
             });
+        }
+
+        /// <summary>
+        /// Refresh is always created, but the other commands are built only for OTHER, so from any
+        /// other page their properties return null and SetAllCommands skips them.
+        /// </summary>
+        public ColorReplaceVM(ColorReplaceModel model, CmsShowFromPage fromPage)
+            : base(model)
+        {
+            this._fromPage = fromPage;
+
+            _refreshCommand = new RelayCommand<ColorReplaceVM>(
+               RefreshExecute,
+               RefreshCanExecute);
+
+            if (_fromPage == CmsShowFromPage.OTHER)
+            {
+                _newCommand = new RelayCommand<ColorReplaceVM>(
+                    NewExecute,
+                    NewCanExecute);
+
+                _editCommand = new RelayCommand<ColorReplaceVM>(
+                    EditExecute,
+                    EditCanExecute);
+
+                _deleteCommand = new RelayCommand<ColorReplaceVM>(
+                   DeleteExecute,
+                   DeleteCanExecute);
+
+                _copyCommand = new RelayCommand<ColorReplaceVM>(
+                    CopyExecute,
+                    CopyCanExecute);
+
+                _importCommand = new RelayCommand<ColorReplaceVM>(
+                    ImportExecute,
+                    ImportCanExecute);
+
+                _exportCommand = new RelayCommand<ColorReplaceVM>(
+                    ExportExecute,
+                    ExportCanExecute);
+            }
+
+            // Forwarding these notifications keeps bindings on this view model in step when the
+            // model reports a change.
+            DependentPropertyAttribute.Initialize(this, model).PropertyChanged +=
+                new System.ComponentModel.PropertyChangedEventHandler(ColorReplaceVM_PropertyChanged);
+        }
+
+        /// <summary>
+        /// The enumerator is shared by every callback in the chain, so each successful copy
+        /// advances the same position.
+        /// </summary>
+        private void CopyFiles(List<ProFileItemModel> copyList, System.Action<ServiceResult> completeCallback)
+        {
+            IEnumerator<ProFileItemModel> enumerator = copyList.GetEnumerator();
+            CopySingleFile(enumerator, completeCallback);
+        }
+
+        /// <summary>
+        /// Copies the next item under a fresh unique name and calls itself from the result callback
+        /// until the enumerator runs out. FileExist causes one retry with bForce set. Path,
+        /// disk-full and other errors all report PathError, and MaxEntries reports MaxEntries.
+        /// </summary>
+        private void CopySingleFile(IEnumerator<ProFileItemModel> enumerator, System.Action<ServiceResult> completeCallback)
+        {
+            if (enumerator.MoveNext())
+            {
+                ProFileItemModel item = enumerator.Current;
+                // CopyName must be set before props is built, since it feeds ToName and every
+                // message in the callbacks below.
+                CreateCopyName(item.Name);
+                PropDict props = new PropDict();
+                props.Add<string>("FrmName", item.Name);
+                props.Add<string>("ToName", CopyName);
+                props.Add<string>("Comment", item.Comment);
+                props.Add<bool>("bForce", false);
+                // Updated carries the current local time formatted by the user's short date-time
+                // preference.
+                props.Add<string>("Updated", InternationalPreference.Current.ConvertShortDateTimeString(TimeZoneInfo.ConvertTime(DateTime.Now, TimeZoneInfo.Local)));
+
+                ResourceProxy.CopyColorSubstData(props, result =>
+                {
+                    switch (result)
+                    {
+                        case ResourceResult.OK:
+                            // Recording the name here is what lets PitchOnSelectedItems find the
+                            // copy after the reload.
+                            this.NameList.Add(CopyName);
+                            CopySingleFile(enumerator, completeCallback);
+                            break;
+
+                        case ResourceResult.FileExist:
+                            // Reuses the same props with only bForce changed, so the retry targets
+                            // the same ToName.
+                            props.Set<bool>("bForce", true);
+                            ResourceProxy.CopyColorSubstData(props, result1 =>
+                            {
+                                switch (result1)
+                                {
+                                    case ResourceResult.OK:
+                                        TalviTec.PPSP.Foundation.Logger.Debug("ColorSubst copy succeeded from {0}", result1);
+                                        this.NameList.Add(CopyName);
+                                        CopySingleFile(enumerator, completeCallback);
+                                        break;
+
+                                    case ResourceResult.PathError:
+                                        TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by RscModifyNG from {0}", result);
+                                        AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
+                                        // DiskFull is also reported as PathError, so CopyExecute
+                                        // tells apart only OK, MaxEntries and everything else.
+                                        completeCallback(ServiceResult.PathError);
+                                        break;
+
+                                    case ResourceResult.DiskFull:
+                                        TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by DiskFull from {0}", result);
+                                        AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
+                                        completeCallback(ServiceResult.PathError);
+                                        break;
+
+                                    case ResourceResult.Error:
+                                        TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by Other from {0}", result1);
+                                        completeCallback(ServiceResult.PathError);
+                                        break;
+                                }
+                            });
+                            break;
+
+                        case ResourceResult.PathError:
+                            TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by RscModifyNG from {0}", result);
+                            AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
+                            completeCallback(ServiceResult.PathError);
+                            break;
+
+                        case ResourceResult.DiskFull:
+                            TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by DiskFull from {0}", result);
+                            AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
+                            completeCallback(ServiceResult.PathError);
+                            break;
+
+                        case ResourceResult.Error:
+                            Logger.Error("ColorSubst copy failed by Other from {0}", result);
+                            completeCallback(ServiceResult.PathError);
+                            break;
+
+                        case ResourceResult.MaxEntries:
+                            Logger.Error("ColorSubst copy failed by Other from {0}", result);
+                            completeCallback(ServiceResult.MaxEntries);
+                            break;
+
+                        default:
+                            break;
+                    }
+                });
+            }
+            else
+            {
+                // Reached after the last item succeeds, or at once for an empty list, which also
+                // reports OK.
+                Logger.Debug("all copy completed");
+                completeCallback(ServiceResult.OK);
+            }
         }
     }
 }

@@ -2,19 +2,11 @@ using System.Windows;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.ResourceManager.Commands;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.RM.Properties;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Foundation.Exceptions;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.ResourceManager.Navigation.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.DeviceManagement.TaskNavigation.Commands;
-using TalviTec.PPSP.ResourceManager.Cms.LinkProfile.Command;
-using TalviTec.PPSP.ResourceManager.CommonCustomDataModel;
-using TalviTec.PPSP.ResourceManager.CommonCustomServiceControl;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

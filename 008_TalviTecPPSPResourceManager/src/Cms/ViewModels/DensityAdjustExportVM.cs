@@ -2,7 +2,6 @@ using System;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.Framework.Models.FileSelection;
-using TalviTec.PPSP.Framework.Controls.Primitives;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

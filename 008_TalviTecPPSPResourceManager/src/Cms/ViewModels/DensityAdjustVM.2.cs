@@ -5,7 +5,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
     using System.Linq;
     using System.Collections.ObjectModel;
     using TalviTec.PPSP.ResourceManager.Cms.Models;
-    using TalviTec.PPSP.Models;
     using TalviTec.PPSP.Services;
     using TalviTec.PPSP.ResourceManager.Job.Imposition;
     using System.Windows.Controls;
@@ -829,6 +828,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             // The list is reloaded after every export, whatever the result.
             this.Load((completed) =>
+            {
+            });
+        }
+
+        /// <summary>
+        /// Ignores both dialog results and only reloads the list through the base class, so no
+        /// entry is reselected after an export.
+        /// </summary>
+        private void ResultCallback(string result, object nameList)
+        {
+            base.Load((completed) =>
             {
             });
         }

@@ -15,7 +15,6 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.Framework.Queue.Models;
 using TalviTec.PPSP.Framework.Models.FileSelection;
 using System.Windows;
-using TalviTec.PPSP.ResourceManager.Utils;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Views;
 

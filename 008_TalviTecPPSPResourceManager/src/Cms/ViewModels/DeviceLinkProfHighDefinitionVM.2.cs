@@ -12,7 +12,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
     using TalviTec.PPSP.Framework;
     using TalviTec.PPSP.Framework.Models;
     using TalviTec.PPSP.PrintService;
-    using TalviTec.PPSP.Framework.Services.DeviceFeatures;
 
     public class DeviceLinkProfHighDefinitionVM : PropsDialogViewModel<DeviceLinkProfHighDefinitionModel>
     {

@@ -9,8 +9,6 @@ using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Configuration;
-using TalviTec.PPSP.Framework.Models.FileSelection.Filters;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

@@ -2,7 +2,6 @@ using System;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Framework.Validation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Common;
 using TalviTec.PPSP.Framework.Models.FileSelection;

@@ -5,8 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Collections;
-using TalviTec.PPSP.Framework.Commands;
 using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.PrintService;

@@ -4,7 +4,6 @@ using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Services.Printer;
 using System.Windows.Controls;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 

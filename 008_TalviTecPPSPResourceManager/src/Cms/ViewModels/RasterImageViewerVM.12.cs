@@ -10,16 +10,12 @@ using System.Windows.Media;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Controls;
-using TalviTec.PPSP.Framework.Services;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.Properties;
-using TalviTec.PPSP.ResourceManager.Cms.Resources;
 using TalviTec.PPSP.Services;
 using Telerik.Windows.Controls;
 using System.Windows.Controls;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Portability.Utils;
 using ZipClass = TalviTec.PPSP.Foundation.ZipClass;
 
 // Add your own using directives above this point only.

@@ -15,23 +15,18 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
-using TalviTec.PPSP.Entity;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Framework.Views.Command;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using System.Windows.Media;
 using System.IO.IsolatedStorage;
-using TalviTec.PPSP.Image;
 using Telerik.Windows.Controls;
-using TalviTec.PPSP.ResourceManager.Cms.Views.Control;
-using TalviTec.PPSP.XDMSettingService;
 
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels

@@ -13,13 +13,8 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Services;
 using System.Collections;
 
-using TalviTec.PPSP.Services.FrameworkServices;
-using TalviTec.PPSP.Services.UniversalPrintConverter;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.Resources.Properties;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.Utilities;
-using TalviTec.PPSP.Foundation.Resources.Properties;             
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models;
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels

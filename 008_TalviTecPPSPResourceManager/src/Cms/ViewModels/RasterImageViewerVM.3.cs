@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using TalviTec.PPSP.Controls.XPS;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Foundation.Resources.Messages;
@@ -25,14 +24,11 @@ using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Services;
 using Messages = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Cms.Views._Commons;
 using System;
 using System.Text;
-using TalviTec.PPSP.ResourceManager.Cms.Common.Utility;
 using System.Windows.Media.Effects;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.ToDo.EntityModel;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

@@ -1,7 +1,6 @@
 using System.Windows.Media.Imaging;
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
-    using TalviTec.PPSP.Framework.Services;
     using System.Globalization;
     using TalviTec.PPSP.ResourceManager.Cms.Models;
     using TalviTec.PPSP.Framework.ViewModels;
@@ -15,10 +14,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
     using System.Runtime.CompilerServices;
     using System.Linq;
     using Telerik.Windows.Controls;
-    using Telerik.Windows.Controls.Navigation;
     using TalviTec.PPSP.Portability;
-    using TalviTec.PPSP.Framework.Utils;
-    using TalviTec.PPSP.Framework.Message;
     using TalviTec.PPSP.ResourceManager.Cms;
 
     /// <summary>

@@ -10,7 +10,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.Logger.Service;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.Views;

@@ -18,28 +18,17 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Timers;
-using TalviTec.PPSP.ResourceManager.CommonResource;
-using TalviTec.PPSP.ResourceManager.CommonResource.Constant;
-using TalviTec.PPSP.ResourceManager.Properties;
 using TalviTec.PPSP.Framework.ViewModels;
 using System.Windows.Threading;
 using TalviTec.PPSP.Foundation;
 using Telerik.Windows.Controls;
-using TalviTec.PPSP.ResourceManager.CommonResource.Constant.EwsItem;
-using TalviTec.PPSP.ResourceManager.Cms.Extended;
-using TalviTec.PPSP.ResourceManager.ApiPath;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using System.Windows.Media.Effects;
 using System.Resources;
-using TalviTec.PPSP.ResourceManager.CommonResource.Model;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.ResourceManager.Cms.Controls;
-using TalviTec.PPSP.ResourceManager.CommonResource.Param.Cms;
-using TalviTec.PPSP.ResourceManager.CommonResource.Responses.Cms;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.Event;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 
 

@@ -6,14 +6,12 @@
  * state properties read straight through to the model.
  */
 using System;
-using TalviTec.PPSP.Framework.Services;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models.FileSelection;
-using TalviTec.PPSP.ResourceManager.Cms.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

@@ -1819,5 +1819,359 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     });
             }
         }
+        /// <summary>
+        /// Server path of the uploaded measurement file. Assigning it through EyeOneRetPath starts
+        /// the colorimetry read.
+        /// </summary>
+        private string _eyeOneRetPath = string.Empty;
+        private ICommand _cancelEditCommand;
+        /// <summary>
+        /// Assigned after a successful upload. Setting it starts a server read of that file. The
+        /// reply closes the progress dialog and, on success, writes L, a and b rounded to two
+        /// decimals through their setters, so each also queues a preview conversion; for example
+        /// 52.3456 becomes 52.35. A failed read shows an error and leaves the values unchanged.
+        /// </summary>
+        public string EyeOneRetPath
+        {
+            get
+            {
+                return _eyeOneRetPath;
+            }
+            set
+            {
+                _eyeOneRetPath = value;
+                this.OnPropertyChanged("EyeOneRetPath");
+
+                PropDict dict = new PropDict();
+                dict.Add<string>("FullPath", value);
+
+                ResourceProxy.ReadColorimetryInfo(dict, delegate(ResourceResult readRet, PropDict dict1)
+                {
+                    Window dlg = (Window)progressFactory.DialogView;
+
+                    dlg.Close();
+
+
+                    if (readRet == ResourceResult.Success)
+                    {
+                        SpotColorLValue = Math.Round(dict1.Get<double>("LabData0"), 2);
+                        SpotColorAValue = Math.Round(dict1.Get<double>("LabData1"), 2);
+                        SpotColorBValue = Math.Round(dict1.Get<double>("LabData2"), 2);
+                        Logger.Debug("Read colorimetry info succeeded.");
+                    }
+                    else
+                    {
+                        AsyncMessage.ShowErrorMessage(null, "spotColorimetryInfo_read_error");
+                        Logger.Error("Failed to read colorimetry info.");
+                    }
+                });
+
+
+                
+            }
+        }
+
+        private void SpotColorEditVM_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            this.OnPropertyChanged(e.PropertyName);
+        }
+
+        /// <summary>
+        /// Appends a timestamped snapshot, then starts a request only if the queue holds exactly
+        /// that one entry. While a request is running, the snapshot just waits and the reply
+        /// handler decides whether it gets sent.
+        /// </summary>
+        private void LABValuetoRectColor()
+        {
+            SetLABValueList(DateTime.Now);
+            if (labValueList.Count != 1)
+            {
+                return;
+            }
+            SpotGetCMYKColorInfo();
+        }
+
+        /// <summary>
+        /// Sends the oldest queued Lab snapshot, not the live values, together with printer, colour
+        /// mode, profile, intent and client ID. IsLabChanging is set here and cleared in the
+        /// success branch. TargetEditCommandImpl waits while it is set.
+        /// </summary>
+        private void SpotGetCMYKColorInfo()
+        {
+            DateTime startTime = DateTime.Now;
+
+            this.model.IsLabChanging = true;
+
+            PropDict dict = new PropDict();
+            dict.Add<int>("Iotid", 1);
+
+            // The mode must hold a numeric code, because int.Parse throws otherwise; the
+            // colour-mode preference below has the same requirement.
+            dict.Add<int>("SelectedLabOrCMYKValue", int.Parse(SelectedLabOrCMYKValue));
+            dict.Add<float>("SpotColorLValue", labValueList[0].lValue);
+            dict.Add<float>("SpotColorAValue", labValueList[0].aValue);
+            dict.Add<float>("SpotColorBValue", labValueList[0].bValue);
+            dict.Add<string>("Print", AppSettings.Current.PreferencesPrinter);
+            dict.Add<int>("ColorMode", int.Parse(AppSettings.Current.PreferencesColorMode));
+
+
+            // The profile text is split at its first dash. The part before it is the type, and the
+            // text starting two characters after the dash is the name, each trimmed. For "ICC -
+            // Sheet" the dash is at index 4, giving type "ICC" and name "Sheet" from index 6.
+            // Without a dash, both are sent empty.
+            string profilesplitstring = AppSettings.Current.PreferencesProfileText;
+            char splitChar = '-';
+
+            if (string.IsNullOrEmpty(profilesplitstring) || profilesplitstring.Split(splitChar).Length < 2)
+            {
+                dict.Add<string>("ProfileType", string.Empty);
+                dict.Add<string>("ProfileName", string.Empty);
+            }
+            else
+            {
+                int index = profilesplitstring.IndexOf(splitChar);
+
+                dict.Add<string>("ProfileType", profilesplitstring.Substring(0, index).Trim());
+                dict.Add<string>("ProfileName", profilesplitstring.Substring(index + 2).Trim());
+            }
+
+            dict.Add<int>("Intent", AppSettings.Current.SpotColorPreferencesIntent);
+            dict.Add<int>("ClientUniqueID", SystemConfiguration.Current.ClientUniqueID);
+
+
+            ResourceProxy.SpotGetCMYKColorInfo(
+                dict,
+                delegate(ResourceResult result, PropDict resultDict)
+                {
+                    if (result == ResourceResult.Success)
+                    {
+                        var tempCValue = resultDict.Get<double>("SpotColorCValue");
+                        var tempMValue = resultDict.Get<double>("SpotColorMValue");
+                        var tempYValue = resultDict.Get<double>("SpotColorYValue");
+                        var tempKValue = resultDict.Get<double>("SpotColorKValue");
+
+                        string colorname = string.Format(ApplicationStrings.spotColorManager_CMYK_Value,
+                         InternationalPreference.Current.ConvertNumFormat(tempCValue, DECIMAL_DIGITS),
+                         InternationalPreference.Current.ConvertNumFormat(tempMValue, DECIMAL_DIGITS),
+                         InternationalPreference.Current.ConvertNumFormat(tempYValue, DECIMAL_DIGITS),
+                         InternationalPreference.Current.ConvertNumFormat(tempKValue, DECIMAL_DIGITS));
+
+                        // The reply is applied only if Lab is still selected and the string
+                        // differs. If a restore is pending, that first differing reply clears the
+                        // flag and is dropped, so the restored string stays in place.
+                        if (SelectedLabOrCMYKValue == SELECTED_LAB && RectChangedColor != colorname)
+                        {
+                            if (isRestoring)
+                            {
+                                isRestoring = false;
+                            }
+                            else
+                            {
+                                RectChangedColor = colorname;
+                            }
+                        }
+                        this.model.IsLabChanging = false;
+
+                        // Runs the target command that was requested while this conversion was
+                        // pending.
+                        if (isTargetEditing)
+                        {
+                            _targetEditCommand.Execute(this);
+                        }
+
+                        // When an apply is waiting on the conversion, it runs now and closes the
+                        // edit dialog if the apply reports success.
+                        if (model.IsApplyRun)
+                        {
+                            model.ApplyAddEditData((res) => { if (res) { ((Window)model._spotColorEditFactory.DialogView).Close(); } });
+                        }
+
+                    }
+                    else
+                    {
+                        Logger.Error("SpotGetCMYKColorInfo faile.");
+                    }
+
+
+                    // Trimming runs after success or failure. diffValue is how long this request
+                    // took. Leading snapshots are dropped while the gap to the next one is at most
+                    // that long, stopping at the first larger gap; with more than one entry, the
+                    // last is never dropped. Example: the request took 300 ms with snapshots at 0,
+                    // 100, 250 and 700 ms. Gaps of 100 and 150 pass, 450 stops the loop, three
+                    // entries are removed, and the 700 ms snapshot is sent next.
+                    DateTime endTime = DateTime.Now;
+                    var diffTime = endTime - startTime;
+                    double diffValue = diffTime.TotalMilliseconds;
+
+                    int deleteIndex = 0;
+                    int i;
+                    if (labValueList.Count > 1)
+                    {
+                        for (i = 0; i < (labValueList.Count) - 1; i++)
+                        {
+                            deleteIndex++;
+
+                            var dedtTime = (TimeSpan)((labValueList[i + 1].startTime) - (labValueList[i].startTime));
+
+                            if (dedtTime.TotalMilliseconds > diffValue)
+                                break;
+                        }
+                    }
+                    else if (labValueList.Count == 1)
+                    {
+                        // A lone entry is the one just sent, so it is removed and no new request
+                        // starts.
+                        deleteIndex++;
+                    }
+
+                    if (deleteIndex != 0)
+                    {
+                        labValueList.RemoveRange(0, deleteIndex);
+                    }
+                    // Anything left is sent at once, chaining requests until the queue is empty.
+                    if (labValueList.Count > 0)
+                    {
+                        SpotGetCMYKColorInfo();
+                    }
+                });
+        }
+
+        /// <summary>
+        /// Callback function later when EyeOne closed 
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void eyeOneReader_Exited(object sender, EyeOneReaderEventArgs e)
+        {
+            // Any result other than Ok closes the progress dialog at once. On Ok the dialog stays
+            // open through the upload and the read, and is closed either by an upload error branch
+            // or by the read callback in EyeOneRetPath.
+            if (e.EyeOneReaderReturnValue != EyeOneReaderReturnValue.Ok)
+            {
+                Window dlg = (Window)progressFactory.DialogView;
+                dlg.Close();
+            }
+
+            switch (e.EyeOneReaderReturnValue)
+            {
+                case EyeOneReaderReturnValue.Ok:
+                    // Uploads the measured file from the client. On success the server path is
+                    // handed to EyeOneRetPath, which starts the read.
+                    eoa.UploadFile(eoa.ClientFilePath,
+                        (path, result, FullName) =>
+                        {
+                            if (result == CEP_FSTREAM_EXCEPTION.CEP_SUFILE_NO_ERR)
+                            {
+                                EyeOneRetPath = eoa.FilePath;
+                            }
+                            else if (result == CEP_FSTREAM_EXCEPTION.CEP_FILE_FORBIDDEN_ACCESS_ERR)
+                            {
+                                Window dlg = (Window)progressFactory.DialogView;
+                                dlg.Close();
+
+                                AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", new object[] { FullName });
+                            }
+                            else if (result == CEP_FSTREAM_EXCEPTION.CEP_FUIFILE_OPEN_NG)
+                            {
+                                Window dlg = (Window)progressFactory.DialogView;
+                                dlg.Close();
+
+                                AsyncMessage.ShowErrorMessage(null, "common_file_generalException", new object[] { FullName });
+                            }
+                            else
+                            {
+                                Window dlg = (Window)progressFactory.DialogView;
+                                dlg.Close();
+                                AsyncMessage.ShowErrorMessage(null, "calibEyeOne_File_UpLoadError");
+                            }
+                        });
+                    break;
+
+                // Interrupt only logs; no message is shown to the user.
+                case EyeOneReaderReturnValue.Interrupt:
+                    Logger.Error("Interrupted.");
+                    break;
+
+                case EyeOneReaderReturnValue.BadOption:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
+                    Logger.Error("Parameter setting is incorrect.");
+                    break;
+
+                case EyeOneReaderReturnValue.BadPath:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
+                    Logger.Error("Path of color measurement file specified is incorrect.");
+                    break;
+
+                case EyeOneReaderReturnValue.BadAppPath:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_badAppPath_error");
+                    Logger.Error("Please check i1Reader is whether the module has been installed correctly.");
+                    break;
+
+                case EyeOneReaderReturnValue.UnSupported:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unSupported_error");
+                    Logger.Error("Colorimetric i1Reader in SilverLight is not supported yet.");
+                    break;
+
+                case EyeOneReaderReturnValue.NotThrough:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
+                    Logger.Error("Unexpected problems occurred.");
+                    break;
+
+                default:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
+                    Logger.Error("Unexpected problems occurred.");
+                    break;
+            }
+        }
+
+
+        /// <summary>
+        /// Gets the CancelEditCommand command.
+        /// </summary>
+        public ICommand CancelEditCommand
+        {
+            get { return this._cancelEditCommand; }
+        }
+
+        /// <summary>
+        /// CancelEditCommand execute function
+        /// </summary>
+        /// <param name="param"></param>
+        public void CancelEditExecute(object parameter)
+        {
+            // Set first so that the first differing reply from the conversions queued by the L, a
+            // and b assignments below is dropped. The mode is restored before the halftone
+            // settings because switching to CMYK forces halftone off and the curve option;
+            // restoring those settings afterwards puts the originals back. Finally the preview is
+            // set straight from the original CMYK string.
+            isRestoring = true;
+            SpotColorLValue = spotColorOriginLValue;
+            SpotColorAValue = spotColorOriginAValue;
+            SpotColorBValue = spotColorOriginBValue;
+            // The previous mode is still selected at this point, so these only rebuild the preview
+            // if that mode is CMYK.
+            SpotColorCValue = spotColorOriginCValue;
+            SpotColorMValue = spotColorOriginMValue;
+            SpotColorYValue = spotColorOriginYValue;
+            SpotColorKValue = spotColorOriginKValue;
+            SpotColorName = spotColorOriginName;
+            SelectedLabOrCMYKValue = spotColorOriginSelectedLabOrCmyk;
+            HalftoneQuotaValue = spotColorOriginHalftoneQuota;
+            DotGainCurveOrTarget = spotColorOriginDotGainCurveOrTarget;
+            DotGainCurveTextValue = spotColorOriginDotGainCurveTextValue;
+            TargetTextValue = spotColorOriginTargetTextValue;
+            SpotColorCMYK = spotColorOriginSpotColorCMYK;
+            RectChangedColor = spotColorOriginSpotColorCMYK;
+        }
+
+        /// <summary>
+        /// CancelEditCommand CanExecute function
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        public bool CancelEditCanExecute(object parameter)
+        {
+            return true;
+        }
     }
 }

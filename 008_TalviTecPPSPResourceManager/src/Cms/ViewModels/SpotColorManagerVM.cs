@@ -10,25 +10,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
     using TalviTec.PPSP.ResourceManager.Cms.Models;
     using TalviTec.PPSP.Framework;
     using TalviTec.PPSP.Framework.ViewModels;
-    using TalviTec.PPSP.Foundation.Itf;
-    using TalviTec.PPSP.Foundation.Env;
     using TalviTec.PPSP.Framework.Models;
     using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
-    using TalviTec.PPSP.ResourceManager.Base.Models;
-    using TalviTec.PPSP.Instrumentation;
     using TalviTec.PPSP.PrintService;
     using TalviTec.PPSP.Foundation.Resources.Messages;
     using TalviTec.PPSP.Framework.Views;
-    using TalviTec.PPSP.FileRepository;
-    using TalviTec.PPSP.FileRepository.FileModel;
-    using TalviTec.PPSP.FileRepository.Utils;
     using TalviTec.PPSP.ResourceManager.Cms.Views;
-    using TalviTec.PPSP.ResourceManager.Base.Views;
-    using TalviTec.PPSP.FileRepository.Models;
     using System.Windows.Threading;
     using TalviTec.PPSP.Foundation.States;
     using TalviTec.PPSP.Services;
-    using TalviTec.PPSP.Portability.Utils;
 
     /// <summary>
     /// SpotColormanager画面のViewModel

@@ -6,19 +6,13 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.Proxy;
-using TalviTec.PPSP.ResourceManager.Cms.Properties;
 using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
 using TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
-using TalviTec.PPSP.Framework.Tray;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Controls.Navigation;
-using TalviTec.PPSP.Framework.Log;
-using TalviTec.PPSP.Framework.Log.Models;
 using Telerik.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {

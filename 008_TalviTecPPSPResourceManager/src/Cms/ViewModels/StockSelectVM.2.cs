@@ -86,5 +86,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             return true;
         }
         #endregion
+
+		/// <summary>
+		/// DPプロパ変更
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void DependentPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+		{
+			this.OnPropertyChanged(e.PropertyName);
+		}
     }
 }

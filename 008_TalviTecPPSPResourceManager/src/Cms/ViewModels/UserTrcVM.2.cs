@@ -18,10 +18,8 @@ using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation.Collections;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Common;
-using TalviTec.PPSP.ResourceManager.Common.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework.Resources.Messages;
 using TalviTec.PPSP.Portability.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
@@ -763,5 +761,177 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 });
         }
 
+
+        /// <summary>
+        /// Names are matched exactly and case-sensitively, the first hit is selected and
+        /// SelectedItem is announced as changed; a name not found in Files leaves the selection
+        /// unchanged.
+        /// </summary>
+        public void PitchOnSelectedItem(string name)
+        {
+            foreach (ColorResourceListItemModel item in Files)
+            {
+                if (name.Equals(item.Name))
+                {
+                    SelectedItem = item;
+                    OnPropertyChanged(SELECTEDITEM);
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Hands an enumerator over the list to _CopySingleFile, which advances it by one item per
+        /// completed server call, so the copies run strictly one after another.
+        /// </summary>
+        void CopyFiles(List<ColorResourceListItemModel> _copyList, Action<PrintService.ServiceResult> completeCallback)
+        {
+            IEnumerable<ColorResourceListItemModel> arrayCopy = _copyList;
+            IEnumerator<ColorResourceListItemModel> enumerator = arrayCopy.GetEnumerator();
+            _CopySingleFile(enumerator, completeCallback);
+        }
+
+        /// <summary>
+        /// Each call copies the next item and, on success, recurses from inside the server
+        /// callback; when the enumerator is exhausted it reports Success. The first failing item
+        /// stops the chain, and the items after it are not copied.
+        /// </summary>
+        void _CopySingleFile(IEnumerator<ColorResourceListItemModel> enumerator, Action<PrintService.ServiceResult> completeCallback)
+        {
+            if (enumerator.MoveNext())
+            {
+                ColorResourceListItemModel fromItemModel = enumerator.Current;
+                // CopyName is set before the request is built, so TONAME and any error message use
+                // this item's new name.
+                CreateCopyName(fromItemModel.Name);
+                PrintService.PropDict props = new PrintService.PropDict();
+                props.Add(FROMNAME, fromItemModel.Name);
+                props.Add(TONAME, CopyName);
+                props.Add(COMMENT, fromItemModel.Comment);
+                // The timestamp is the local time in the current culture's default DateTime string
+                // format.
+                props.Add(UPDATED, DateTime.Now.ToString());
+                // The first attempt is unforced; only a SameName reply leads to the forced retry
+                // below.
+                props.Add(BFORCE, false);
+                ResourceProxy.CopyUserTrcProfile(props, result => 
+                {
+                    switch (result)
+                    {
+                        case PrintService.ResourceResult.Success:
+                            _CopySingleFile(enumerator, completeCallback);
+                            break;
+                        // The server reports the target name as taken even though FindName found
+                        // it free in Files, so the same request is sent again with bForce set to
+                        // true.
+                        case PrintService.ResourceResult.SameName:
+                            props.Set(BFORCE, true);
+                            ResourceProxy.CopyUserTrcProfile(props, result1 => 
+                            {
+                                switch (result1)
+                                {
+                                    case PrintService.ResourceResult.Success:
+                                        Logger.Debug("UserTrcProfile copy succeeded from {0}", result1);
+                                        _CopySingleFile(enumerator, completeCallback);
+                                        break;
+                                    case PrintService.ResourceResult.RscModifyNG:
+                                        Logger.Error("UserTrcProfile copy failed by RscModifyNG from {0}", result);
+                                        AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
+                                        completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                                        break;
+                                    case PrintService.ResourceResult.DiskFull:
+                                        Logger.Error("UserTrcProfile copy failed by DiskFull from {0}", result);
+                                        AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
+                                        completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                                        break;
+                                    case PrintService.ResourceResult.Failed:
+                                        Logger.Error("UserTrcProfile copy failed by Other from {0}", result1);
+                                        completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                                        break;
+                                }
+                            });
+                            break;
+                        case PrintService.ResourceResult.RscModifyNG:
+                            Logger.Error("UserTrcProfile copy failed by RscModifyNG from {0}", result);
+                            AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
+                            completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                            break;
+                        case PrintService.ResourceResult.DiskFull:
+                            Logger.Error("UserTrcProfile copy failed by DiskFull from {0}", result);
+                            AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
+                            completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                            break;
+                        case PrintService.ResourceResult.Failed:
+                            Logger.Error("UserTrcProfile copy failed by Other from {0}", result);
+                            completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                            break;
+                        // Passed through unchanged so that CopyExecute can show the max-entries
+                        // message naming CopyName.
+                        case PrintService.ResourceResult.ControllerMaxEntries:
+                            Logger.Error("UserTrcProfile copy failed by Other from {0}", result);
+                            completeCallback(PrintService.ServiceResult.ControllerMaxEntries);
+                            break;
+                    }
+                });
+            }
+            else
+            {
+                Logger.Debug("all copy completed");
+                completeCallback(PrintService.ServiceResult.Success);
+            }
+        }
+
+        /// <summary>
+        /// Builds the first candidate by formatting jobRes_copyName with the source name; FindName
+        /// then replaces the candidate until no item in Files has that name.
+        /// </summary>
+        void CreateCopyName(string selectedItemName)
+        {
+            string _nameKey = string.Format(ApplicationStrings.jobRes_copyName, selectedItemName);
+            FindName(Files, selectedItemName, _nameKey);
+        }
+        /// <summary>
+        /// Here _nameKey receives the source name and _copyName the first candidate. Each pass
+        /// scans the whole list with a case-sensitive compare. On a clash the candidate becomes
+        /// jobRes_copyName2, formatted with the source name and a counter starting at 1, and the
+        /// scan restarts. Example: if the first candidate and the counter-1 name both exist, the
+        /// result uses counter 2. The result is stored in CopyName.
+        /// </summary>
+        void FindName(ObservableCollection<ColorResourceListItemModel> list, string _nameKey, string _copyName)
+        {
+            bool bFind = false;
+            int add = 1;
+            do
+            {
+                bFind = false;
+                for (int i = 0; i < list.Count; i++)
+                {
+                    if (_copyName.Equals(list[i].Name))
+                    {
+                        _copyName = string.Format(ApplicationStrings.jobRes_copyName2, _nameKey, add);
+                        add ++;
+                        bFind = true;
+                        break;
+                    }
+                }
+            } while (bFind);
+            CopyName = _copyName;
+        }
+
+        /// <summary>
+        /// Unlike PitchOnSelectedItem, this compares names case-insensitively through ToUpper and
+        /// does not call OnPropertyChanged itself.
+        /// </summary>
+        public void SetSelectedItem(string name)
+        {
+            foreach (UserTrcListItemModel item in Files)
+            {
+                if (name.ToUpper().Equals(item.Name.ToUpper()))
+                {
+                    SelectedItem = item;
+                    break;
+                }
+            }
+        }
     }
 }

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-using TalviTec.PPSP.ResourceManager.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {

@@ -1,5 +1,4 @@
 using System.Windows;
-using TalviTec.PPSP.Foundation.Resources.Messages.Cms;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views

@@ -2,13 +2,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
-using TalviTec.PPSP.Services.CEPAppSeqStructures;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.Common;
-using TalviTec.PPSP.ResourceManager.Cms.Utilities;
-using TalviTec.PPSP.Foundation.Locales;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {

@@ -4,7 +4,6 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
 using TalviTec.PPSP.Common;
-using TalviTec.PPSP.Common.Utilities;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 

@@ -1,7 +1,7 @@
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using System.Windows;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;

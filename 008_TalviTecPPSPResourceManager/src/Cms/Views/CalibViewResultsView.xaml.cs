@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.I18N;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views

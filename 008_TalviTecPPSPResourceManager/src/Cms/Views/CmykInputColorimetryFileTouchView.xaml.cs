@@ -6,11 +6,9 @@ using System.Windows.Media.Animation;
 
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.ResourceManager.Job;
-using TalviTec.PPSP.ResourceManager.Job.Common;
 using TalviTec.PPSP.Common;
 using TalviTec.PPSP.ResourceManager.Cms;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
-using TalviTec.PPSP.PortabilityLayer.ServiceGateway.Common;
 using TalviTec.PPSP.Framework.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views

@@ -7,12 +7,9 @@ using System.Windows.Media.Animation;
 
 
 using TalviTec.PPSP.Common;
-using TalviTec.PPSP.Common.Utilities;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.ResourceManager.Job;
-using TalviTec.PPSP.ResourceManager.Job.Common;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
-using TalviTec.PPSP.PortabilityLayer.ServiceGateway.Common;
 using TalviTec.PPSP.ResourceManager.Cms;
 using TalviTec.PPSP.Framework.ViewModels;
 

@@ -9,7 +9,6 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using TalviTec.PPSP.ResourceManager.Cms;
-using TalviTec.PPSP.Framework.Controls.Behaviors;
 using TalviTec.PPSP.Framework;
 using System.Windows.Controls.Primitives;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;

@@ -4,7 +4,6 @@
  */
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.XpsDataModel.ViewModels.Inkset;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;

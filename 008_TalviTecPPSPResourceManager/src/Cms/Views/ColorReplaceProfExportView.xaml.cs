@@ -1,5 +1,4 @@
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.ResourceManager.Cms.Adjustments.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using System.Windows;
 using System.Windows.Controls;

@@ -12,17 +12,11 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.ResourceManager.Cms.Utility;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using System.Xml.XPath;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Cms.Extension;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.ResourceManager.Cms.Rsd.Interface;
 using System.Windows.Resources;
-using TalviTec.PPSP.ResourceManager.Cms.Rsd.Models;
-using TalviTec.PPSP.Controls.Utility;
-using TalviTec.PPSP.ResourceManager.Cms.Rsd.Misc;
 using System.Windows.Controls.Primitives;
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {

@@ -3,9 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Common;
-using TalviTec.PPSP.ResourceManager.Cms.Enums;
-using TalviTec.PPSP.ResourceManager.Cms.TelerikButton;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {

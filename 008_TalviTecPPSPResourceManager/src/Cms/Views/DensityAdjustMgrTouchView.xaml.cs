@@ -2,12 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using TalviTec.PPSP.Foundation.Common;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Common;
-using TalviTec.PPSP.ResourceManager.Cms.Enums;
-using TalviTec.PPSP.ResourceManager.Cms.TelerikButton;
 using TalviTec.PPSP.Services;
 
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;

@@ -11,7 +11,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
     using TalviTec.PPSP.Controls;
     using TalviTec.PPSP.Framework;
     using TalviTec.PPSP.Services;
-    using TalviTec.PPSP.Services.CommonInfoEnum;
+    using static TalviTec.PPSP.Services.CommonInfoEnum;
 
     /// <summary>
     /// DeviceLinkAdjustLutLineChart 

@@ -6,15 +6,10 @@
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using System.Windows;
-using TalviTec.PPSP.ResourceManager.ViewModels;
-using TalviTec.PPSP.ResourceManager.Cms.Utility;
-using TalviTec.PPSP.ResourceManager.Cms.Rsd.Models;
-using TalviTec.PPSP.Controls.Utility;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.NCSAccess.Tokuden;
 
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views

@@ -6,7 +6,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Models.Menu;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;

@@ -6,7 +6,6 @@ using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Framework.Consts;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {

@@ -1,5 +1,4 @@
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Services.ExternalInterfaces;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views {
     /// <summary>

@@ -2,7 +2,6 @@
  * Code-behind for the message area shown above the calibration results; the constructor only loads
  * the XAML, which holds an expander wrapping a grid with one toggle button.
  */
-using Microsoft.Windows.Controls;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
@@ -10,7 +9,6 @@ using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.ResourceManager.PPSP.Cms.Views;
 using TalviTec.PPSP.Portability.Controls;
 using TalviTec.PPSP.ResourceManager.Printer.ViewModels;
 using TalviTec.PPSP.Services;

@@ -8,8 +8,6 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CepsSender;
-using TalviTec.PPSP.UXC.Data;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 

@@ -1,7 +1,6 @@
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
     using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-    using TalviTec.PPSP.UI;
     using Controls = TalviTec.PPSP.Controls;
     using Msg = TalviTec.PPSP.Resources.ResourceStrings;
 

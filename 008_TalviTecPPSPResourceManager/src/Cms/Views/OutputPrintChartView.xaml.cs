@@ -2,8 +2,6 @@ using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    using TalviTec.PPSP.Resources;
-    using TalviTec.PPSP.UI;
     using Controls = TalviTec.PPSP.Controls;
 
     /// <summary>

@@ -1,6 +1,5 @@
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Framework.ViewManager;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using System.Windows;

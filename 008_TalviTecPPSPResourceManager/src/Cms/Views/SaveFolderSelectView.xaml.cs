@@ -1,4 +1,3 @@
-using TalviTec.PPSP.Services.ExternalInterfaces;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views {
     /// <summary>

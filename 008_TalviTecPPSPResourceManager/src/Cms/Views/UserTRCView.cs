@@ -2,7 +2,6 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Controls;
 using System.Windows.Controls;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-using TalviTec.PPSP.ResourceManager.Cms.Utils;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views {
     /// <summary>

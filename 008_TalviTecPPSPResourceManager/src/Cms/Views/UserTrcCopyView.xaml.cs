@@ -6,7 +6,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
     using TalviTec.PPSP.ResourceManager.Job;
     using TalviTec.PPSP.ResourceManager.Cms.Models;
     using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-    using TalviTec.PPSP.Resources;
     using System.Windows.Controls;    
     
     /// <summary>

@@ -6,8 +6,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Ipp.Job;
-using TalviTec.PPSP.Framework.Ipp.Printer;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.ResourceManager.Cms.Models;

@@ -2,7 +2,6 @@ namespace TalviTec.PPSP.ResourceManager.Common.ViewModels
 {
     using TalviTec.PPSP.Framework.ResourceSet.Models;
     using TalviTec.PPSP.Framework.ViewModels;
-    using TalviTec.PPSP.ResourceManager.Common.Models;
 
     /// <summary>
     /// リソースコピーのビューモデルを表すクラスです。

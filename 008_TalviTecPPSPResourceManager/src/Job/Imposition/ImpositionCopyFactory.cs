@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using TalviTec.PPSP.ResourceManager.Base;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;

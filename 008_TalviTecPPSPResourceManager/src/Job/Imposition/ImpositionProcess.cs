@@ -375,5 +375,136 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
             public Action<bool> GetCallback { get { System.Threading.Monitor.Enter(_mutex); Action<bool> result = _getCallback; System.Threading.Monitor.Exit(_mutex); return result; } set { System.Threading.Monitor.Enter(_mutex); _getCallback = value; System.Threading.Monitor.Exit(_mutex); } }
             #endregion Callback
         }
+
+
+        private static EventHandler _progressEventHandler = null;
+
+
+        /// <summary>
+        /// With doOpenImposer false, reports ready at once without calling the server. Otherwise it
+        /// refuses when this job already has a get or delete running.
+        /// </summary>
+        public static void IsReadyGetLayout(bool doOpenImposer, bool isSpecialPagesChanged, uint jobid, Action<bool> callback)
+        {
+            if (doOpenImposer)
+            {
+                if (Current.JobId == jobid && (Current.NowGettingLayout || Current.NowDeletingLayout))
+                {
+                    Logger.Error("IsNotReadyGetLayout(jobId={0}, ClientUniequeId={1}, NowGettingLayout={2}, NowDeletingLayout={3})", jobid, SystemConfiguration.Current.ClientUniqueID, Current.NowGettingLayout, Current.NowDeletingLayout);
+                    callback(false);
+                    return;
+                }
+
+                PropDict req = new PropDict();
+
+                req.Add<int>("ClientUniqueID", SystemConfiguration.Current.ClientUniqueID);
+                req.Add<uint>("JobID", jobid);
+                req.Add<bool>("IsSpecialPagesChanged", isSpecialPagesChanged);
+
+                Logger.Info("IsReadyGetLayout(jobId={0}, ClientUniequeId={1})", jobid, SystemConfiguration.Current.ClientUniqueID);
+
+                // The callback receives only whether the server call succeeded; the response body
+                // is ignored.
+                ResourceProxy.IsReadyGetLayout(req, (result, resp) => 
+                {
+                    callback(result == ServiceResult.Success);
+                });
+
+            }
+            else
+            {
+                callback(true);
+            }
+        }
+
+
+        public static void GetImpositionLayout(uint jobid, PropDict req, Action<ServiceResult, bool, PropDict> callback, Action progressCallback)
+        {
+            // Drops every current subscriber (the whole combined delegate) so only the latest
+            // progressCallback stays attached.
+            ProgressEvent -= _progressEventHandler;
+            ProgressEvent += (o, e) => { progressCallback(); };
+
+            // A request for the same job while a get is running, and no delete is running, is
+            // queued and merged instead of sent; it is replayed when the running get returns.
+            if (Current.NowGettingLayout
+                && Current.JobId == jobid && !Current.NowDeletingLayout)
+            {
+                Current.MergeRequestStack(req);
+                Logger.Info("Now GettingLayout MergeRequestStack (jobId={0}, ClientUniequeId={1})", jobid, SystemConfiguration.Current.ClientUniqueID);
+                return;
+            }
+
+            _getImpositionLayout(jobid, req, callback);
+        }
+
+        /// <summary>
+        /// Waits for any delete and get on this job, then sends the request. After the response it
+        /// either replays the queued requests or reports the result.
+        /// </summary>
+        private static void _getImpositionLayout(uint jobid, PropDict req, Action<ServiceResult, bool, PropDict> callback)
+        {
+            WaitGetImpositionLayoutReady(jobid, r =>
+            {
+                Current.PreRequest = req;
+
+                // Another request may have started while this one was waiting, so the wait is
+                // repeated until none is running.
+                if (Current.NowGettingLayout && Current.JobId == jobid)   // 再処理判定
+                {
+                    Logger.Info("NowGettingLayout. Retry Wait Process");
+                    _getImpositionLayout(jobid, req, callback);
+                    return;
+                }
+
+                StartGetLayout(jobid);
+
+                ResourceProxy.GetImpositionLayout(req, (result, isTimeout, resp) =>
+                {
+                    EndGetLayout(jobid);
+                    // On timeout the queued requests are not replayed and IsTimeOut stays set,
+                    // which also stops later get-waits from blocking.
+                    if (isTimeout)
+                    {
+                        Current.IsTimeOut = true;
+                        ServiceLocator.Event.RemoveEventHandler("GetImpositionLayoutProgress", GetImpositionLayoutProgress);
+                        callback(result, isTimeout, resp);
+                        return;
+                    }
+                    // RequestStack returns a copy, so the queue is cleared only after that copy
+                    // has been handed to the replay.
+                    if (Current.RequestStack != null)
+                    {
+                        _getImpositionLayout(jobid, Current.RequestStack, callback);
+                        Current.RequestStack = null;
+                    }
+                    else
+                    {
+                        callback(result, isTimeout, resp);
+                    }
+                });
+            });
+        }
+
+        private static void WaitGetImpositionLayoutReady(uint jobid, Action<bool> completed)
+        {
+            WaitDeleteLayout(jobid, r1 =>
+            {
+                WaitGetLayout(jobid, r2 =>
+                {
+                    completed(r1 && r2);
+                });
+            });
+        }
+
+        private static void EndGetLayout(uint jobId)
+        {
+            Logger.Info("GetImpositionLayout End(jobId={0}, ClientUniequeId={1})", jobId, SystemConfiguration.Current.ClientUniqueID);
+            Current.NowGettingLayout = false;
+            Current.NowCancelingLayout = false;
+            ServiceLocator.Event.RemoveEventHandler("GetImpositionLayoutProgress", GetImpositionLayoutProgress);
+            ProgressMax = 1;
+            Progress = 0;
+        }
     }
 }

@@ -61,5 +61,30 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
                 CreateDialogView(vm);
             });
         }
+        const int START_UP_SETTING_DIALOG_SHOWPAGE_ITEM_HEIGHT=35;
+
+
+        public void ShowDialog(ImpositionStartUpSettingModel model)
+        {
+            // If StartOpening returns true, this call returns without loading a model or creating
+            // a view.
+            if (StartOpening())
+                return;
+            // A null model is replaced with a fresh default one, so callers may pass null.
+            if (model == null)
+            {
+                model = new ImpositionStartUpSettingModel();
+            }
+
+            // The view model and view are created only in the Load callback, so the dialog appears
+            // after the model has finished loading.
+            model.Load(res => {
+                ImpositionStartUpSettingVM vm = new ImpositionStartUpSettingVM(model);
+                // The display mode row follows the flag given to the constructor, which also set
+                // the dialog height to match.
+                vm.DisplayModeVisiblity= _showDisplayMode?Visibility.Visible:Visibility.Collapsed;
+                CreateDialogView(vm);
+                });
+        }
     }
 }

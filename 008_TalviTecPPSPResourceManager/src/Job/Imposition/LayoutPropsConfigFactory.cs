@@ -6,9 +6,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
     using TalviTec.PPSP.Framework.Views;
     using TalviTec.PPSP.PrintService;
     using TalviTec.PPSP.Services;
-    using TalviTec.PPSP.Foundation.Logging;
     using TalviTec.PPSP.Foundation.Resources.Messages;
-    using TalviTec.PPSP.ResourceManager.Job.Imposition.Helpers;
     using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
     using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
     using TalviTec.PPSP.ResourceManager.Job.Imposition.Views;

@@ -52,5 +52,22 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
         public struct PaperSizeWidth { public const int Min = 55559; public const int Max = 187200; public const int Max_EX = 680315; public const int Default = 168378; }
         public struct RepeatMargin { public const int Min = 0; public const int Max = 276661; }
         public struct TomboMarkOffset { public const int Min = -276661; public const int Max = 276661; }
+
+        /// <summary>
+        /// Custom sizes define Min, Max and Default only, with no Max_EX.
+        /// </summary>
+        public struct CustomSizeWidth
+        {
+            public const int Min = 86400;               // 360mm
+            public const int Max = 309600;             // 1290mm
+            public const int Default = 259200;          // 1080mm
+        }
+
+        public struct CustomSizeHeight
+        {
+            public const int Min = 57600;              // 240mm
+            public const int Max = 504000;              // 2100mm
+            public const int Default = 172800;          // 720mm
+        }
     }
 }

@@ -1,8 +1,6 @@
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Portability.Controls;
-using TalviTec.PPSP.Portability.Features;
-using TalviTec.PPSP.ResourceManager.Base;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;

@@ -6,7 +6,6 @@
 using System;
 using System.Windows;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.SystemSettings;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 using TalviTec.PPSP.Framework;

@@ -18,7 +18,6 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Models.Settings;
 using TalviTec.PPSP.Services;
 using C = TalviTec.PPSP.ResourceManager.Job.Models.Constants;
 using AMessage = TalviTec.PPSP.Framework.AsyncMessage;

@@ -9,8 +9,6 @@
  * or lazily by Load when the factory constructor was used.
  */
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Job.Helper;
-using TalviTec.PPSP.ResourceManager.Job.Services;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;

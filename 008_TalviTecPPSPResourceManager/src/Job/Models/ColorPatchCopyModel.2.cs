@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using TalviTec.PPSP.ResourceManager.Properties;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ResourceSet;
@@ -197,5 +196,140 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
         #endregion
         #endregion
+
+        /// <summary>
+        /// Copy destination Resource Set
+        /// </summary>
+        private JobResourceSetItemModel _CopyJobRecSetSelect;
+
+        /// <summary>
+        /// Data input check if copy
+        /// </summary>
+        /// <returns></returns>
+        private int DataCheck()
+        {
+            // Returns 0 when the name is accepted; an empty destination name returns
+            // INPUT_JOB_RESOURCE_NAME at once, without querying the resource list.
+            int nRet = 0;       // OK:0, NG:Other
+
+            int type = (int)SETTING_TYPE.TRAPPING;
+            string recSetName = _colorModel.JobRecSetSelect.JobRecSetName;
+
+            // 名称のチェック
+            if (_CopyJobRecListName_Dist == "")
+            {
+                // 入力されていないには「面付保存名」です。
+                nRet = (int)ERROR.INPUT_JOB_RESOURCE_NAME;
+                return nRet;
+            }
+
+            // get jobreclist
+            ServiceLocator.Job.GetJobResourceList(
+                type,
+                recSetName,
+                (result, bRes) =>
+            {
+                if (bRes)
+                {
+                    // function succeeded
+                    int listCount = result.Length;
+                    // Entries are read as TrappingItemModel, matching the TRAPPING type requested
+                    // above, and only their names are compared; nRet becomes JOB_RESOURCE_ALREADY
+                    // on the first match.
+                    if (listCount > 0)
+                    {
+                        // already defined resource exist
+                        var currentitems = from x in (object[])result.item
+                                           select new TrappingItemModel((PropDict)x);
+
+                        foreach (TrappingItemModel item in currentitems)
+                        {
+                            // Compare the name of the Resource Set
+                            if (item.JobRecListName.Equals(_CopyJobRecListName_Dist))
+                            {
+                                nRet = (int)ERROR.JOB_RESOURCE_ALREADY;
+                                break;
+                            }
+                        }
+                    }
+                }
+                return;
+            }
+            );
+
+            return nRet;
+        }
+
+        /// <summary>
+        /// Pop up the confirmation message
+        /// </summary>
+        /// <param name="code">Error code/Confirmation message ID</param>
+        /// <returns>bool flag</returns>
+        private bool viewMessage(int code)
+        {
+            bool retFlg = false;
+            string message = "";
+            string caption = "";        // No Caption
+            MessageBoxResult result;
+
+            // Only the overwrite prompt can return true, and only when the user chooses OK; the
+            // missing-name case shows an error and returns false, as does any other code.
+            switch (code)
+            {
+                //The same resource already exists in same set.
+                case (int)ERROR.JOB_RESOURCE_ALREADY:
+                    message = "This resource name already exists.\nDo you Overwrite?";
+                    result = MessageBox.Show(message, caption, MessageBoxButton.OKCancel);
+                    if (result == MessageBoxResult.OK)
+                    {
+                        retFlg = true;
+                    }
+                    break;
+
+                // It does not succeed because the required information is lacking.
+                case (int)ERROR.INPUT_JOB_RESOURCE_NAME:
+                    message = "jobRes_trapping_name_error";
+                    AsyncMessage.ShowErrorMessage(null, message, 1);
+                    break;
+
+                default:
+                    break;
+            }
+            return retFlg;
+        }
+
+        /// <summary>
+        /// It is called when it is closed when pressing an OK button.
+        /// </summary>
+        /// <param name="sender">Source</param>
+        /// <param name="e">Argument</param>
+        private void WarnMessageHandler(object sender, AsyncMessageNotifyEventArgs e)
+        {
+            AsyncMessageResult result = e.result;
+        }
+
+        /// <summary>
+        /// Copy list of the destination resource set
+        /// </summary>
+        public ObservableCollection<JobResourceSetItemModel> CopyJobRecSetAll
+        {
+            get { return _colorModel.jobRecSet; }
+            set { }
+        }
+        /// <summary>
+        /// Destination of the selected resource set
+        /// </summary>
+        public JobResourceSetItemModel CopyJobRecSetSelect
+        {
+            get { return _colorModel.JobRecSetSelect; }
+            // The getter reports the model's selected set, while the setter stores the destination
+            // that Apply uses and clears _colorList.
+            set 
+            { 
+                _CopyJobRecSetSelect = value;
+
+                _colorList = null;
+            }
+        }
     }
 }

@@ -7,22 +7,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Ppsp.Core.PrintServiceCommons;
 
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.Windows;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.IO;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.PrintService.Log;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.QueueService.DataTypes;
 using PpspProperty = TalviTec.PPSP.PrintService;
-using UnifiedModel.JobTicket.COMMON;
 
-using UnifiedModel;
 
 
 using System.Windows;
@@ -142,6 +135,78 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 			}
 			return result;
 		}
+
+        /// <summary>
+        /// 外部プリンタからジョブリソースをロードします
+        /// </summary>
+        /// <param name="completed"></param>
+        public override void LoadAsync(System.Action<bool> completed)
+        {
+
+            // 呼び出し時の確認、PropArray
+            if (TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].IsCutSheet)
+            {
+                if (completed != null)
+                {
+                    string resName = "";
+                    if (this._model != null)
+                    {
+                        resName = Framework.ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+                        // A null resource set name passes this check and is sent to the service as
+                        // is.
+                        if (resName != "")
+                        {
+                            int nType = (int)TalviTec.PPSP.Framework.ResourceType.COLOR_PATCH; 
+                            ServiceLocator.Job.GetJobResourceList(nType, resName,
+                            (result, bRes, nDetail) =>
+                            {
+                                // Service failure shows an error and leaves the current rows in
+                                // place.
+                                if (!bRes)
+                                {
+                                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                                    completed(false);
+                                    return;
+                                }
+
+                                int nRecordCnt = result.Length;
+                                // This query is lazy, so the cast to PropDict runs only when the
+                                // foreach below walks it.
+                                var re = from PropDict x in (object[])result.item select new ColorPatchItemModel(x);
+                                if (nRecordCnt != 0)
+                                {
+                                    this.Clear();
+                                    // IDs are renumbered from 1 on every load, so they are not
+                                    // stable across reloads.
+                                    int nRecId = 1;
+                                    foreach (ColorPatchItemModel g in re)
+                                    {
+                                        g.JobRecListId = nRecId;
+                                        this.Add(g);
+                                        nRecId++;
+                                    }
+                                }
+                                else
+                                {
+                                    this.Clear();
+                                }
+
+                                // Listeners are told to refresh their counts after every
+                                // successful load, including an empty one.
+                                var ev = new ServerEvent { type = "JobResourceListCountRefresh" };
+                                ServiceLocator.Event.DispatchEvent(ev);
+
+
+                                if (completed != null)
+                                {
+                                    completed(true);
+                                }
+                            });
+                        }
+                    }
+                }
+            }
+        }
 	}
     #endregion
 

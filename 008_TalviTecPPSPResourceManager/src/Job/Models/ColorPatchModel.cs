@@ -14,17 +14,14 @@ using System.Windows.Controls;
 using System.Windows;
 using System.Linq;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.SystemSettings;
 using TalviTec.PPSP.ResourceManager.Job;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Common.ViewModels;
-using TalviTec.PPSP.ResourceManager.Common.TaskDecomposition;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Dialogs;
 using TalviTec.PPSP.Framework.Views;
 
 
@@ -565,5 +562,69 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
         }
         #endregion        
+
+        /// <summary>
+        /// カラーパッチリソース初期化
+        /// </summary>
+        /// <param name="colorPatchFactory">カラーパッチリソースファクトリ</param>
+        /// <param name="bMode">データ参照モード (デフォルト：false)</param>
+        public ColorPatchModel(ColorPatchFactory colorPatchFactory, bool bMode = false)
+        {
+            // The factory is used by Apply. An instance built with the parameterless constructor
+            // has no factory, and Apply then dereferences null.
+            JobRecType = 17;
+            _colorPatchFactory = colorPatchFactory;
+            IsLocalDataMode = bMode;
+            bEditMode = false;
+            IsVisibleMode = Visibility.Collapsed;
+            IsCopyVisibleMode = Visibility.Collapsed;
+            RecListSelectMode = DataGridSelectionMode.Single;
+            ServiceLocator.Event.AddEventHandler("JobResourceListRefresh", JobResourceListRefresh);
+            ServiceLocator.Event.AddEventHandler("JobResourceListCountRefresh", JobResourceListCountRefresh);
+        }
+
+        /// <summary>
+        /// 読込：サーバーからカラーパッチ一覧を取得
+        /// </summary>
+        /// <param name="completed">処理の成否</param>
+        /// <remarks>データ参照モードのデバイスのファイルよりカラーパッチ一覧を取得</remarks>
+        public void GetLocalResourceList(System.Action<bool> completed)
+        {
+            int index = 1;
+            PropArray propArray = new PropArray();
+            object o;
+            // A non-zero return counts as a load failure and the current list is left untouched.
+            int ret = FileAccessor.Load(ResourceType.ColorPatch, out o);
+            if (ret != 0)
+            {
+                completed(false);
+                return;
+            }
+            propArray = (PropArray)o;
+            // An empty saved array replaces the list with a new, empty one instead of clearing it
+            // in place.
+            if (propArray.Length == 0)
+            {
+                colorpatchModel = new ColorPatchListModel(this);
+                completed(true);
+                return;
+            }
+
+            // Every entry must be a PropDict, or the cast throws while the query is enumerated in
+            // the loop below.
+            IEnumerable<ColorPatchItemModel> colorlist =
+                from type in (object[])propArray.item
+                select new ColorPatchItemModel((PropDict)type);
+            colorpatchModel.Clear();
+            foreach (ColorPatchItemModel listLine in colorlist)
+            {
+                // Ids are numbered from 1 in file order, so they are positions in the list and not
+                // stored values.
+                listLine.JobRecListId = index;
+                colorpatchModel.Add(listLine);
+                index++;
+            }
+            completed(true);
+        }
     }
 }

@@ -1605,5 +1605,679 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             });
         }
+
+        /// <summary>
+        ///     Saves the print job resource.
+        /// </summary>
+        /// <param name="type">The set type.</param>
+        /// <param name="list">The list.</param>
+        /// <param name="filetype">The file source type.</param>
+        /// <param name="filename">The file name.</param>
+        /// <param name="callback">Callback when after completed the process.</param>
+        private void SaveResource(int type, PropDict list, FileSelectionSourceType filetype, string filename, Action<bool> callback)
+        {
+            // Shared by all callbacks below and overwritten by each server reply.
+            bool bRet = true;
+            int nRet = 0;
+            int nPos = 0;
+            // create progress object
+            JobResourceProgressFactory jobresProgressFactory = new JobResourceProgressFactory(type, _iotId, JobRecListNameProp, 1);
+            // The progress dialog is opened before the import request is sent, so its result
+            // callback is in place when the server starts reporting; this callback, not the import
+            // reply, finishes the save on success.
+            ProgressShow(jobresProgressFactory, result =>
+            {
+                // auto close
+                jobresProgressFactory.AutoClose = true;
+                jobresProgressFactory.CloseDialog(() => { });
+                if (!result.Get<bool>("bResult"))
+                {
+                    // Each progress failure reason gets its own message; callback(false) runs only
+                    // after the user presses button A.
+                    if (result.Get<int>("nReason") == (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_DISKFULL)
+                    {
+                        AsyncMessage.ShowErrorMessage((sender, e) =>
+                        {
+                            // Creation error of OK button
+                            if (e.result == AsyncMessageResult.ButtonA)
+                            {
+                                callback.Invoke(false);
+                            }
+                        }, "jobRes_ResourceList_DiskFull_Add_Error", list.Get<string>("JobRecListName"));
+                    }
+                    else if (result.Get<int>("nReason") == (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL)
+                    {
+                        AsyncMessage.ShowInformationMessage((sender, e) =>
+                        {
+                            // Cancel of OK button
+                            if (e.result == AsyncMessageResult.ButtonA)
+                            {
+                                callback.Invoke(false);
+                            }
+                        }, "jobRes_ResourceList_Cancel_Import", list.Get<string>("JobRecListName"));
+                    }
+                    else if (result.Get<int>("nReason") == (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL_FAIL)
+                    {
+                        AsyncMessage.ShowErrorMessage((sender, e) =>
+                        {
+                            // Cancel Error of OK button
+                            if (e.result == AsyncMessageResult.ButtonA)
+                            {
+                                callback.Invoke(false);
+                            }
+                        }, "jobRes_ResourceList_Cancel_Import_Error", list.Get<string>("JobRecListName"));
+                    }
+                    else
+                    {
+                        AsyncMessage.ShowErrorMessage((sender, e) =>
+                        {
+                            // Other Error of OK button
+                            if (e.result == AsyncMessageResult.ButtonA)
+                            {
+                                callback.Invoke(false);
+                            }
+                        }, "jobRes_Resource_Regist_Error");
+                    }
+                }
+                else
+                {
+                    // The progress dialog's own success flag decides the outcome, not the earlier
+                    // import reply.
+                    callback.Invoke(result.Get<bool>("bResult")); //sticlly return
+                }
+            });
+            
+            // A local file is imported from the upload folder; a server file is registered through
+            // SetJobResourceList with the whole list.
+            if (filetype == FileSelectionSourceType.Local)
+            {
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JOBRESOURCE_FILE_IMPORT_START, JobRecListNameProp);
+
+                // The two false flags are overwrite and one further option; the overwrite retry
+                // below passes true for the first.
+                ServiceLocator.Job.JobResourceListImport(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
+                                                        JobRecListNameProp, JobRecListCommentProp, filename,
+                                                        null, false, false, SystemConfiguration.Current.ClientUniqueID,
+                    result =>
+                    {
+                        bRet = result.Get<bool>("bResult");
+                        nRet = result.Get<int>("nDetail");
+                        // Any failure closes the progress dialog and shows a message; callback
+                        // gets false once the user presses button A.
+                        if (!bRet)
+                        {
+                            switch (nRet)
+                            {
+                                case -15: // the resourceset doesn't exist
+                                    AsyncMessage.ShowErrorMessage((sender, e) =>
+                                    {
+                                        // auto close
+                                        jobresProgressFactory.AutoClose = true;
+                                        // AutoClose is reset to false after closing, so a later
+                                        // ProgressShow on the same factory waits for a status
+                                        // again.
+                                        jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                        // Error sender of OK button
+                                        if (e.result == AsyncMessageResult.ButtonA)
+                                        {
+                                            callback.Invoke(bRet);
+                                        }
+                                    }, "jobRes_ResourceList_Recset_NotExist_Add_Error", ResourceSetInfo.Current.RscSetList.SelectedResourceSet, JobRecListNameProp);
+                                    break;
+
+                                // The dialog is closed before the overwrite question, because the
+                                // retry opens it again on the same factory.
+                                case -16: // the resource already exists
+                                    // auto close
+                                    jobresProgressFactory.AutoClose = true;
+                                    jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                    AsyncMessage.ShowWarningMessage((sender, e) =>
+                                    {
+                                        // Already sender of OK button
+                                        if (e.result == AsyncMessageResult.ButtonA)
+                                        {
+                                            // Progress dialog settings
+                                            ProgressShow(jobresProgressFactory, result_replace =>
+                                            {
+                                                // Auto close
+                                                jobresProgressFactory.AutoClose = true;
+                                                jobresProgressFactory.CloseDialog(() => { });
+                                                if (!result_replace.Get<bool>("bResult"))
+                                                {
+                                                    if (result_replace.Get<int>("nReason") == (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_DISKFULL)
+                                                    {
+                                                        AsyncMessage.ShowErrorMessage((sender_replace, e_replace) =>
+                                                        {
+                                                            // Creation error of OK button
+                                                            if (e_replace.result == AsyncMessageResult.ButtonA)
+                                                            {
+                                                                callback.Invoke(false);
+                                                            }
+                                                        }, "jobRes_ResourceList_DiskFull_Add_Error", list.Get<string>("JobRecListName"));
+                                                    }
+                                                    else
+                                                    {
+                                                        AsyncMessage.ShowErrorMessage((sender_replace, e_replace) =>
+                                                        {
+                                                            // Other Error of OK button
+                                                            if (e_replace.result == AsyncMessageResult.ButtonA)
+                                                            {
+                                                                callback.Invoke(false);
+                                                            }
+                                                        }, "jobRes_Resource_Regist_Error");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    callback.Invoke(result_replace.Get<bool>("bResult"));
+                                                }
+                                            });
+ 
+                                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JOBRESOURCE_FILE_IMPORT_START, JobRecListNameProp);
+
+                                            // Same request as before but with overwrite set to
+                                            // true.
+                                            ServiceLocator.Job.JobResourceListImport(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
+                                                                                    JobRecListNameProp, JobRecListCommentProp, filename,
+                                                                                    null, true, false, SystemConfiguration.Current.ClientUniqueID,
+                                                force_result =>
+                                                {
+                                                    bRet = force_result.Get<bool>("bResult");
+                                                    nRet = force_result.Get<int>("nDetail");
+                                                    if (!bRet)
+                                                    {
+                                                        switch (nRet)
+                                                        {
+                                                            case -15: // the resourceset doesn't exist
+                                                                // auto close
+                                                                jobresProgressFactory.AutoClose = true;
+                                                                jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
+                                                                {
+                                                                    // Error sender of OK button
+                                                                    if (e_force.result == AsyncMessageResult.ButtonA)
+                                                                    {
+                                                                        callback.Invoke(bRet);
+                                                                    }
+                                                                }, "jobRes_ResourceList_Recset_NotExist_Edit_Error", ResourceSetInfo.Current.RscSetList.SelectedResourceSet, list.Get<string>("JobRecListName"));
+                                                                break;
+
+                                                            // For the overwrite retry the messages use the Edit
+                                                            // texts, since an existing entry is being replaced.
+                                                            case -19: // modification is not allowed
+                                                                // auto close
+                                                                jobresProgressFactory.AutoClose = true;
+                                                                jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
+                                                                {
+                                                                    // Creation error of OK button
+                                                                    if (e_force.result == AsyncMessageResult.ButtonA)
+                                                                    {
+                                                                        callback.Invoke(bRet);
+                                                                    }
+                                                                }, "jobRes_ResourceList_Modify_NG_Edit_Error", list.Get<string>("JobRecListName"));
+                                                                break;
+
+                                                            case -29: // the job resource set specified is in use
+                                                                // auto close
+                                                                jobresProgressFactory.AutoClose = true;
+                                                                jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
+                                                                {
+                                                                    // Creation error of OK button
+                                                                    if (e_force.result == AsyncMessageResult.ButtonA)
+                                                                    {
+                                                                        callback.Invoke(bRet);
+                                                                    }
+                                                                }, "jobRes_ResourceList_RscUsing_Edit_Error", list.Get<string>("JobRecListName"));
+                                                                break;
+
+                                                            default:	// other errors
+                                                                // auto close
+                                                                jobresProgressFactory.AutoClose = true;
+                                                                jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
+                                                                {
+                                                                    // Creation error of OK button
+                                                                    if (e_force.result == AsyncMessageResult.ButtonA)
+                                                                    {
+                                                                        callback.Invoke(bRet);
+                                                                    }
+                                                                }, "jobRes_ResourceList_Edit_Error", list.Get<string>("JobRecListName"));
+                                                                break;
+                                                        }
+                                                    }
+                                                    else
+                                                    {
+                                                        // only one time call
+                                                        jobresProgressFactory.TicketId = (uint)nRet;
+                                                        // If the user pressed cancel before the ticket was
+                                                        // known, the cancel is sent now; its result is
+                                                        // pushed into the progress dialog as a CANCEL or
+                                                        // CANCEL_FAIL status.
+                                                        if (jobresProgressFactory.Canceled)
+                                                        {
+                                                            var dict = new PropDict();
+                                                            dict.Add<uint>("IotId", _iotId);
+                                                            dict.Add<uint>("TicketId", (uint)nRet);
+                                                            ServiceLocator.Job.CancelCreateJobResource(type, dict, cancelRes =>
+                                                            {
+                                                                if (cancelRes == ResourceResult.Success)
+                                                                {
+                                                                    // SetFactoryProps
+                                                                    jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
+                                                                }
+                                                                else
+                                                                {
+                                                                    // SetFactoryProps
+                                                                    jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL_FAIL);
+                                                                }
+                                                            });
+                                                        }
+                                                    }
+                                                });
+                                        }
+                                        else
+                                        {
+                                            // Declining the overwrite ends the save with false and
+                                            // no import.
+                                            callback.Invoke(false);
+                                        }
+                                    },
+                                    "jobRes_ResourceList_Import_Already", JobRecListNameProp);
+                                    break;
+                                // The list already holds the most entries the server allows.
+                                case -13: // maximum number of entries reached
+                                    // auto close
+                                    jobresProgressFactory.AutoClose = true;
+                                    jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                    AsyncMessage.ShowErrorMessage((sender, e) =>
+                                    {
+                                        // Error sender of OK button
+                                        if (e.result == AsyncMessageResult.ButtonA)
+                                        {
+                                            callback.Invoke(bRet);
+                                        }
+                                    }, "jobRes_ResourceList_MaxEntry_Add_Error", list.Get<string>("JobRecListName"));
+                                    break;
+
+                                default:	// other errors
+                                    // -36 is handled as disk full, matching the value of
+                                    // CEP_JOBRESOURCE_CREATE_DISKFULL.
+                                    if (nRet == -36)
+                                    {
+                                        // auto close
+                                        jobresProgressFactory.AutoClose = true;
+                                        jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                        AsyncMessage.ShowErrorMessage((sender, e) =>
+                                        {
+                                            // Creation error of OK button
+                                            if (e.result == AsyncMessageResult.ButtonA)
+                                            {
+                                                callback.Invoke(bRet);
+                                            }
+                                        }, "jobRes_ResourceList_DiskFull_Add_Error", list.Get<string>("JobRecListName"));
+                                    }
+                                    else
+                                    {
+                                        // auto close
+                                        jobresProgressFactory.AutoClose = true;
+                                        jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                        AsyncMessage.ShowErrorMessage((sender, e) =>
+                                        {
+                                            // Creation error of OK button
+                                            if (e.result == AsyncMessageResult.ButtonA)
+                                            {
+                                                callback.Invoke(bRet);
+                                            }
+                                        }, "jobRes_ResourceList_Add_Error", list.Get<string>("JobRecListName"));
+                                    }
+                                    break;
+                            }
+                        }
+                        else
+                        {
+                            // only one time call
+                            jobresProgressFactory.TicketId = (uint)nRet;
+                            if (jobresProgressFactory.Canceled)
+                            {
+                                var dict = new PropDict();
+                                dict.Add<uint>("IotId", _iotId);
+                                dict.Add<uint>("TicketId", (uint)nRet);
+                                ServiceLocator.Job.CancelCreateJobResource(type, dict, cancelRes =>
+                                {
+                                    if (cancelRes == ResourceResult.Success)
+                                    {
+                                        // SetFactoryProps
+                                        jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
+                                    }
+                                    else
+                                    {
+                                        // SetFactoryProps
+                                        jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL_FAIL);
+                                    }
+                                });
+                            }
+                            // The item is updated as soon as the server accepts the request,
+                            // before the progress dialog reports the end of the import.
+                            _colorpatchItem.JobRecListName = list.Get<string>("JobRecListName");
+                            _colorpatchItem.JobRecListComment = list.Get<string>("JobRecListComment");
+                            _colorpatchItem.DisplayName = list.Get<string>("DisplayName");
+                            _colorpatchItem.DisplayComment = list.Get<string>("DisplayComment");
+                            _colorpatchItem.ColorPatchFileName = list.Get<string>("ColorPatchFileName");
+                            _colorpatchModel.orgSelItem = _colorpatchItem;
+                        }
+                    });
+            }
+            else
+            {
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JOBRESOURCE_FILE_IMPORT_START, list.Get<string>("JobRecListName"));
+                
+                ServiceLocator.Job.SetJobResourceList(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
+                    list, false, SystemConfiguration.Current.ClientUniqueID,
+                    result =>
+                    {
+                        bRet = result.Get<bool>("bResult");
+                        nRet = result.Get<int>("nDetail");
+                        if (!bRet)
+                        {
+                            // Strips the extension for the messages below; e.g. "Patch.cpf"
+                            // becomes "Patch". Because list itself is changed, the overwrite retry
+                            // sends the name without the extension.
+                            nPos = list.Get<string>("JobRecListName").LastIndexOf(".");
+                            if (nPos > 0)
+                            {
+                                list.Set<string>("JobRecListName", list.Get<string>("JobRecListName").Substring(0, nPos));
+                            }
+                            switch (nRet)
+                            {
+                                case -15: // the resourceset doesn't exist
+                                    // auto close
+                                    jobresProgressFactory.AutoClose = true;
+                                    jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                    AsyncMessage.ShowErrorMessage((sender, e) =>
+                                    {
+                                        // Creation error of OK button
+                                        if (e.result == AsyncMessageResult.ButtonA)
+                                        {
+                                            callback.Invoke(bRet);
+                                        }
+                                    }, "jobRes_ResourceList_Recset_NotExist_Add_Error", ResourceSetInfo.Current.RscSetList.SelectedResourceSet, list.Get<string>("JobRecListName"));
+                                    break;
+
+                                case -16: // the resource already exists
+                                    // auto close
+                                    jobresProgressFactory.AutoClose = true;
+                                    jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                    AsyncMessage.ShowWarningMessage((sender, e) =>
+                                    {
+                                        // Already sender of OK button
+                                        if (e.result == AsyncMessageResult.ButtonA)
+                                        {
+                                            ProgressShow(jobresProgressFactory, result_replace =>
+                                            {
+                                                // Auto close
+                                                jobresProgressFactory.AutoClose = true;
+                                                jobresProgressFactory.CloseDialog(() => { });
+                                                if (!result_replace.Get<bool>("bResult"))
+                                                {
+                                                    if (result_replace.Get<int>("nReason") == (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_DISKFULL)
+                                                    {
+                                                        AsyncMessage.ShowErrorMessage((sender_replace, e_replace) =>
+                                                        {
+                                                            // Creation error of OK button
+                                                            if (e_replace.result == AsyncMessageResult.ButtonA)
+                                                            {
+                                                                callback.Invoke(false);
+                                                            }
+                                                        }, "jobRes_ResourceList_DiskFull_Add_Error", list.Get<string>("JobRecListName"));
+                                                    }
+                                                    else
+                                                    {
+                                                        AsyncMessage.ShowErrorMessage((sender_replace, e_replace) =>
+                                                        {
+                                                            // Other Error of OK button
+                                                            if (e_replace.result == AsyncMessageResult.ButtonA)
+                                                            {
+                                                                callback.Invoke(false);
+                                                            }
+                                                        }, "jobRes_Resource_Regist_Error");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    callback.Invoke(result_replace.Get<bool>("bResult"));
+                                                }
+                                            });
+
+                                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JOBRESOURCE_FILE_IMPORT_START, list.Get<string>("JobRecListName"));
+                                    
+                                            // The overwrite retry resends the whole list with the
+                                            // overwrite flag set to true.
+                                            ServiceLocator.Job.SetJobResourceList(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
+                                                list, true, SystemConfiguration.Current.ClientUniqueID,
+                                                force_result =>
+                                                {
+                                                    bRet = force_result.Get<bool>("bResult");
+                                                    nRet = force_result.Get<int>("nDetail");
+                                                    if (!bRet)
+                                                    {
+                                                        switch (nRet)
+                                                        {
+                                                            case -15: // the resourceset doesn't exist
+                                                                // auto close
+                                                                jobresProgressFactory.AutoClose = true;
+                                                                jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
+                                                                {
+                                                                    // Error sender of OK button
+                                                                    if (e_force.result == AsyncMessageResult.ButtonA)
+                                                                    {
+                                                                        callback.Invoke(bRet);
+                                                                    }
+                                                                }, "jobRes_ResourceList_Recset_NotExist_Edit_Error", ResourceSetInfo.Current.RscSetList.SelectedResourceSet, list.Get<string>("JobRecListName"));
+                                                                break;
+
+                                                            case -19: // modification is not allowed
+                                                                // auto close
+                                                                jobresProgressFactory.AutoClose = true;
+                                                                jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
+                                                                {
+                                                                    // Creation error of OK button
+                                                                    if (e_force.result == AsyncMessageResult.ButtonA)
+                                                                    {
+                                                                        callback.Invoke(bRet);
+                                                                    }
+                                                                }, "jobRes_ResourceList_Modify_NG_Edit_Error", list.Get<string>("JobRecListName"));
+                                                                break;
+
+                                                            case -29: // the job resource set specified is in use
+                                                                // auto close
+                                                                jobresProgressFactory.AutoClose = true;
+                                                                jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
+                                                                {
+                                                                    // Creation error of OK button
+                                                                    if (e_force.result == AsyncMessageResult.ButtonA)
+                                                                    {
+                                                                        callback.Invoke(bRet);
+                                                                    }
+                                                                }, "jobRes_ResourceList_RscUsing_Edit_Error", list.Get<string>("JobRecListName"));
+                                                                break;
+
+                                                            default:	// other errors
+                                                                // auto close
+                                                                jobresProgressFactory.AutoClose = true;
+                                                                jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
+                                                                {
+                                                                    // Creation error of OK button
+                                                                    if (e_force.result == AsyncMessageResult.ButtonA)
+                                                                    {
+                                                                        callback.Invoke(bRet);
+                                                                    }
+                                                                }, "jobRes_ResourceList_Edit_Error", list.Get<string>("JobRecListName"));
+                                                                break;
+                                                        }
+                                                    }
+                                                    else
+                                                    {
+                                                        // only one time call
+                                                        jobresProgressFactory.TicketId = (uint)nRet;
+                                                        if (jobresProgressFactory.Canceled)
+                                                        {
+                                                            var dict = new PropDict();
+                                                            dict.Add<uint>("IotId", _iotId);
+                                                            dict.Add<uint>("TicketId", (uint)nRet);
+                                                            ServiceLocator.Job.CancelCreateJobResource(type, dict, cancelRes =>
+                                                            {
+                                                                if (cancelRes == ResourceResult.Success)
+                                                                {
+                                                                    // SetFactoryProps
+                                                                    jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
+                                                                }
+                                                                else
+                                                                {
+                                                                    // SetFactoryProps
+                                                                    jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL_FAIL);
+                                                                }
+                                                            });
+                                                        }
+                                                        // Unlike the first-attempt success path, orgSelItem
+                                                        // is not updated here.
+                                                        _colorpatchItem.JobRecListName = list.Get<string>("JobRecListName");
+                                                        _colorpatchItem.JobRecListComment = list.Get<string>("JobRecListComment");
+                                                        _colorpatchItem.DisplayName = list.Get<string>("DisplayName");
+                                                        _colorpatchItem.DisplayComment = list.Get<string>("DisplayComment");
+                                                        _colorpatchItem.ColorPatchFileName = list.Get<string>("ColorPatchFileName");
+                                                    }
+                                                });
+                                        }
+                                        else
+                                        {
+                                            callback.Invoke(false);
+                                        }
+                                    }, "jobRes_ResourceList_Already", list.Get<string>("JobRecListName"));
+                                    break;
+                                case -13: // maximum number of entries reached
+                                    // auto close
+                                    jobresProgressFactory.AutoClose = true;
+                                    jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                    AsyncMessage.ShowErrorMessage((sender, e) =>
+                                    {
+                                        // Creation error of OK button
+                                        if (e.result == AsyncMessageResult.ButtonA)
+                                        {
+                                            callback.Invoke(bRet);
+                                        }
+                                    }, "jobRes_ResourceList_MaxEntry_Add_Error", list.Get<string>("JobRecListName"));
+                                    break;
+
+                                default:	// other errors
+                                    if (nRet == -36)
+                                    {
+                                        // auto close
+                                        jobresProgressFactory.AutoClose = true;
+                                        jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                        AsyncMessage.ShowErrorMessage((sender, e) =>
+                                        {
+                                            // Creation error of OK button
+                                            if (e.result == AsyncMessageResult.ButtonA)
+                                            {
+                                                callback.Invoke(bRet);
+                                            }
+                                        }, "jobRes_ResourceList_DiskFull_Add_Error", list.Get<string>("JobRecListName"));
+                                    }
+                                    else
+                                    {
+                                        // auto close
+                                        jobresProgressFactory.AutoClose = true;
+                                        jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
+                                        AsyncMessage.ShowErrorMessage((sender, e) =>
+                                        {
+                                            // Creation error of OK button
+                                            if (e.result == AsyncMessageResult.ButtonA)
+                                            {
+                                                callback.Invoke(bRet);
+                                            }
+                                        }, "jobRes_ResourceList_Add_Error", list.Get<string>("JobRecListName"));
+                                    }
+                                    break;
+                            }
+                        }
+                        else
+                        {
+                            // only one time call
+                            jobresProgressFactory.TicketId = (uint)nRet;
+                            if (jobresProgressFactory.Canceled)
+                            {
+                                var dict = new PropDict();
+                                dict.Add<uint>("IotId", _iotId);
+                                dict.Add<uint>("TicketId", (uint)nRet);
+                                ServiceLocator.Job.CancelCreateJobResource(type, dict, cancelRes =>
+                                {
+                                    if (cancelRes == ResourceResult.Success)
+                                    {
+                                        // SetFactoryProps
+                                        jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
+                                    }
+                                    else
+                                    {
+                                        // SetFactoryProps
+                                        jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL_FAIL);
+                                    }
+                                });
+                            }
+                            _colorpatchItem.JobRecListName = list.Get<string>("JobRecListName");
+                            _colorpatchItem.JobRecListComment = list.Get<string>("JobRecListComment");
+                            _colorpatchItem.DisplayName = list.Get<string>("DisplayName");
+                            _colorpatchItem.DisplayComment = list.Get<string>("DisplayComment");
+                            _colorpatchItem.ColorPatchFileName = list.Get<string>("ColorPatchFileName");
+                            _colorpatchModel.orgSelItem = _colorpatchItem;
+                        }
+                    });
+            }
+        }
+
+        /// <summary>
+        /// Progresses the show.
+        /// </summary>
+        /// <param name="jobresProgressFactory"></param>
+        /// <param name="completed"></param>
+        private void ProgressShow(JobResourceProgressFactory jobresProgressFactory, System.Action<PropDict> completed)
+        {
+            // Maps the dialog's raw status onto "bResult" and "nReason"; only END counts as
+            // success.
+            jobresProgressFactory.ShowDialog((str, result) =>
+            {
+                PropDict dict = new PropDict();
+                switch ((PROGRESS_STATUS)result)
+                {
+                    case PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_END:
+                        dict.Add<bool>("bResult", true);
+                        dict.Add<int>("nReason", (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_END);
+                        break;
+                    case PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL:
+                        dict.Add<bool>("bResult", false);
+                        dict.Add<int>("nReason", (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
+                        break;
+                    case PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL_FAIL:
+                        dict.Add<bool>("bResult", false);
+                        dict.Add<int>("nReason", (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL_FAIL);
+                        break;
+                    case PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_DISKFULL:
+                        dict.Add<bool>("bResult", false);
+                        dict.Add<int>("nReason", (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_DISKFULL);
+                        break;
+                    // RUN and any unknown status are reported as a general error.
+                    default:
+                        dict.Add<bool>("bResult", false);
+                        dict.Add<int>("nReason", (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_ERROR);
+                        break;
+                }
+                completed(dict);
+            });
+        }
     }
 }

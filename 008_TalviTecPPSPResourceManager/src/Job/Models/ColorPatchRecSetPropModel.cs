@@ -4,17 +4,13 @@
  * ColorPatchListModel queries with, and Load makes no service call.
  */
 using System;
-using System.Ppsp.Core.PrintServiceCommons;
 
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.QueueService.DataTypes;
 using PpspProperty = TalviTec.PPSP.PrintService;
-using UnifiedModel.JobTicket.COMMON;
 
-using UnifiedModel;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -7,7 +7,6 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.Portability.Helper;
-using TalviTec.PPSP.Portability.Logging;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Controls;
@@ -178,6 +177,99 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set
             {
                 this._CopyJobRecListName_Dist = value;
+            }
+        }
+        
+        private JobResourceSetItemModel _CopyJobRecSetSelect;
+
+        /// <summary>
+        /// Returns 7081 at once for an empty destination name. Otherwise it asks the job service
+        /// for the resource list of the selected set, and the callback sets 7080 if any entry
+        /// already has the destination name.
+        /// </summary>
+        private int DataCheck()
+        {
+            int nRet = 0;
+            int nOption = 4;//COMM_JOBRES_FOR_TRAPPING 都度保存無し
+            string sJobRecSetName = _customModel.JobRecSetSelect.JobRecSetName;
+
+            if (_CopyJobRecListName_Dist == "")
+            {
+                nRet = 7081;
+                return nRet;
+            }
+
+            ServiceLocator.Job.GetJobResourceList(nOption, sJobRecSetName, (result, bRes) =>
+            {
+                if (bRes)
+                {
+                    int cnt = result.Length;
+                    if (cnt != 0)
+                    {
+                        var items = from r in (object[])result.item
+                                    select new TrappingItemModel((PropDict)r);
+
+                        foreach (TrappingItemModel itemModel in items)
+                        {
+                            if (itemModel.JobRecListName.Equals(_CopyJobRecListName_Dist))
+                            {
+                                nRet = 7080;
+                                return;
+                            }
+                        }
+                    }
+                }
+            } );
+            return nRet;
+        }
+
+        /// <summary>
+        /// Returns true only for OK on the 7080 overwrite prompt; 7081 shows an error and, like any
+        /// other code, returns false.
+        /// </summary>
+        private bool viewMessage(int code)
+        {
+            bool ret = false;
+            string mes = "";
+            string cap = "";
+
+            switch(code)
+            {
+                case 7080://都度保存無し：リソース名：「既に存在してるよ。上書きだね」
+                    mes = "This resource name already exists.\nDo you Overwrite?";
+                    MessageBoxResult res = MessageBox.Show(mes, cap, MessageBoxButton.OKCancel);
+                    if (res == MessageBoxResult.OK)
+                    {
+                        ret = true;
+                    }
+                    break;
+
+                case 7081://都度保存無し：リソース名：「最低１文字は必要だよ」
+                    mes = @"jobRes_trapping_name_error";
+                    AsyncMessage.ShowErrorMessage(null, mes, 1);
+                    break;
+            }
+
+            return ret;
+        }
+
+        private void WarnMessageHandler(object sender, AsyncMessageNotifyEventArgs e)
+        {
+            AsyncMessageResult result = e.result;
+        }
+
+        public ObservableCollection<JobResourceSetItemModel> CopyJobRecSetAll { get { return _customModel.jobRecSet; } set { } }
+        /// <summary>
+        /// Reads give the shared model's selected set, while writes change only the copy target
+        /// used by Apply and drop the cached list.
+        /// </summary>
+        public JobResourceSetItemModel CopyJobRecSetSelect
+        {
+            get { return _customModel.JobRecSetSelect; }
+            set
+            {
+                _CopyJobRecSetSelect = value;
+                _customList = null;
             }
         }
     }

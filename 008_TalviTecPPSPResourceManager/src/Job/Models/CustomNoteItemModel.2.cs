@@ -4,7 +4,6 @@ using System.Windows;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Queue.Models;
-using TalviTec.PPSP.Framework.Queue.Services;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 

@@ -11,8 +11,6 @@ using System.Linq;
 using TalviTec.PPSP.Foundation;
 
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Job.Models.Printers;
-using TalviTec.PPSP.ResourceManager.Job.Models.SpecificationDictionaries;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

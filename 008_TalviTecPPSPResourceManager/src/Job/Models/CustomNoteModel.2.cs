@@ -7,12 +7,9 @@ using System.Windows.Controls;
 
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Job.Services;
 using TalviTec.PPSP.Framework.ResourceSet;
-using TalviTec.PPSP.Framework.Services;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Base.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
@@ -512,6 +509,101 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     nCount = this.customnoteModel.Count;
                 }
                 return nCount.ToString();
+            }
+        }
+        /// <summary>
+        /// Target resource set in edit mode. JobResourceListRefresh replaces it with
+        /// RecsetListModel.JobRecSetItem whenever that is set.
+        /// </summary>
+        private JobResourceSetItemModel _distItem = new JobResourceSetItemModel(new PropDict());
+
+        /// <summary>
+        /// Leaves customnoteModel null so that Load creates and loads it. The model starts outside
+        /// edit mode with the set selector disabled, the extra controls collapsed and single-row
+        /// selection. This is the only constructor that sets _customNoteFactory, which Apply needs.
+        /// </summary>
+        public CustomNoteModel(CustomNoteFactory customNoteFactory)
+        {
+            JobRecType = 15;
+            _customNoteFactory = customNoteFactory;
+            bEditMode = false;
+            IsRecSetEnable = false;
+            IsVisibleMode = Visibility.Collapsed;
+            IsCopyVisibleMode = Visibility.Collapsed;
+            RecListSelectMode = DataGridSelectionMode.Single;
+            ServiceLocator.Event.AddEventHandler("Memo_JobResourceSetRefresh", CustomNote_JobResourceSetRefresh);
+            ServiceLocator.Event.AddEventHandler("JobResourceListRefresh", JobResourceListRefresh);
+            ServiceLocator.Event.AddEventHandler("JobResourceListCountRefresh", JobResourceListCountRefresh); 
+        }
+
+        private void CustomNote_JobResourceSetRefresh(ServerEventArgs e)
+        {
+            CustomNote_JobResourceSetRefresh();
+        }
+
+        /// <summary>
+        /// Called when [jobresourceset refresh].
+        /// </summary>
+        public void CustomNote_JobResourceSetRefresh()
+        {
+            // The currently selected set is kept before the reload; the new instance created on
+            // the line above is replaced at once. After a successful load the set is looked up by
+            // name. If found, its index and selection are restored; otherwise index 0 is used. A
+            // failed load changes nothing.
+            JobResourceSetItemModel recset_src = new JobResourceSetItemModel(new PropDict());
+            recset_src = RecsetListModel.JobRecSetItem;
+            bool bExist = false;
+
+            RecsetListModel.LoadAsync((bool result) =>
+            {
+                if (result)
+                {
+                    if (recset_src != null)
+                    {
+                        int index = 0;
+                        foreach (JobResourceSetItemModel item in RecsetListModel)
+                        {
+                            if (item.JobRecSetName.Equals(recset_src.JobRecSetName))
+                            {
+                                JobRecSetIndex = index;
+                                JobRecSetSelect = recset_src;
+                                bExist = true;
+                                break;
+                            }
+                            index++;
+                        }
+                    }
+
+                    if (bExist == false)
+                    {
+                        JobRecSetIndex = 0;
+                    }
+                    else
+                    {
+                        RecsetListModel.JobRecSetItem = recset_src;
+                    }
+
+                    OnPropertyChanged("jobRecSet");
+                    OnPropertyChanged("JobRecSetIndex");
+                }
+            });
+        }
+
+        /// <summary>
+        /// Deletes the given job resources when any list item is selected.
+        /// </summary>
+        /// <param name="lists">The names of the resources to delete.</param>
+        public void DeleteJobResourceList(List<string> lists)
+        {
+            // Deletion happens only when the grid has selected rows, but the names deleted come
+            // from lists, not from those rows. The type passed is the same 15 that JobRecType
+            // holds.
+            int jobRecType = 15;
+            int deleteListCount = JobRscListSelectedItems.Count;
+
+            if (deleteListCount > 0)
+            {
+                DeleteJobResource(jobRecType, JobRecSetName, lists, false, false, false, false);
             }
         }
     }

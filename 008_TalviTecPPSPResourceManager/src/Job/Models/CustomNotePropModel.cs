@@ -1190,5 +1190,507 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             });
         }
 
+
+        /// <summary>
+        /// Title and comment captured when editing begins. The edit path restores the selection
+        /// from _originalDict instead, so these two fields are only written here.
+        /// </summary>
+        private string _orgName = string.Empty;
+        private string _orgComment = string.Empty;
+
+        static private AsyncMessageViewBase.NotifyEventHandler result_msg;
+        static private AsyncMessageViewBase.NotifyEventHandler result_adjust;
+
+        /// <summary>
+        /// Builds an empty item and snapshot for a new registration. If props is given, it is used
+        /// as the original dictionary in place of the generated empty one.
+        /// </summary>
+        private void CustomNoteItemInit(PropDict props)
+        {
+            _customnoteItem = new CustomNoteItemModel(new PropDict());
+            _customnoteItem.JobRecListName = string.Empty;
+            _customnoteItem.JobRecListComment = "";
+            _customnoteItem.DisplayName = _customnoteItem.JobRecListName;
+            _customnoteItem.DisplayComment = _customnoteItem.JobRecListComment;
+            _customnoteItem.JobRecListDateTime = "";
+            _customnoteItem.CustomNoteFileName = "";
+
+            // The freshly constructed object is replaced on the next line. For a new entry, the
+            // working item and _customnoteItem are therefore the same instance.
+            _customnoteNewItem = new CustomNoteItemModel(new PropDict());
+            _customnoteNewItem = _customnoteItem;
+
+            PropDict dict = new PropDict();
+            if (null == props)
+            {
+                dict.Add<string>("JobRecListName", _customnoteItem.JobRecListName);
+                dict.Add<string>("DisplayName", _customnoteItem.DisplayName);// 2012/03/19 Add カスタム用紙のアップデート対応
+                dict.Add<string>("JobRecListComment", _customnoteItem.JobRecListComment);
+                dict.Add<string>("DisplayComment", _customnoteItem.DisplayComment);// 2012/03/19 Add カスタム用紙のアップデート対応
+                dict.Add<string>("CustomNoteFileName", _customnoteItem.CustomNoteFileName);
+            }
+            else
+            {
+                dict = props;
+            }
+            _originalDict = dict;
+            _modifiedDict = new PropDict();
+        }
+
+        /// <summary>
+        /// リソース保存
+        /// </summary>
+        /// <param name="type">保存コマンドの種類</param>
+        /// <param name="list">保存対象リソースのプロパティ</param>
+        /// <param name="filetype">ファイルが置かれている場所</param>
+        /// <param name="filename">保存対象リソースのファイル名</param>
+        private void SaveResource(int type, PropDict list, FileSelectionSourceType filetype, string filename, Action<bool> callback)
+        {
+            bool bRet = true;
+            int nRet = 0;
+            int nPos;
+
+            if (filetype == FileSelectionSourceType.Client)
+            {
+                // ファイルを送信して登録する
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceCustomCreateCommand, JobRecListNameProp);
+                // The two trailing booleans before the client ID are false. The retry after -16
+                // sets the first one to true, making it the overwrite flag.
+                ServiceLocator.Job.JobResourceListImport(
+                       type,
+                       ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
+                       JobRecListNameProp,
+                       JobRecListCommentProp,
+                       filename, // JobRecListFileName
+                       null,
+                       false,
+                       false,
+                       SystemConfiguration.Current.ClientUniqueID,
+                        saveresult =>
+                        {
+                            bRet = saveresult.Get<bool>("bResult");
+                            nRet = saveresult.Get<Int32>("nDetail");
+
+                            if (!bRet)
+                            {
+                                switch (nRet)
+                                {
+                                    // -15: the selected resource set no longer exists.
+                                    case -15:
+                                        AsyncMessage.ShowErrorMessage(
+                                            (sender, e) =>
+                                            {
+                                                if (e.result == AsyncMessageResult.okButton)
+                                                {
+                                                    callback(bRet);
+                                                }
+                                            },
+                                            "jobRes_ResourceList_Recset_NotExist_Add_Error",
+                                            ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
+                                            JobRecListNameProp
+                                        );
+                                        break;
+
+                                    // 登録番号既に登録済み
+                                    case -16:
+
+                                        AsyncMessage.ShowWarningMessage(
+                                            (sender, e) =>
+                                            {
+                                                if (e.result == AsyncMessageResult.okButton)
+                                                {
+                                                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceCustomCreateCommand, JobRecListNameProp);
+                                                    ServiceLocator.Job.JobResourceListImport(
+                                                           type,
+                                                           ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
+                                                           JobRecListNameProp,
+                                                           JobRecListCommentProp,
+                                                           filename, // JobRecListFileName
+                                                           null,
+                                                           true,
+                                                           false,
+                                                           SystemConfiguration.Current.ClientUniqueID,
+                                                        force_result =>
+                                                        {
+                                                            bRet = force_result.Get<bool>("bResult");
+                                                            nRet = force_result.Get<Int32>("nDetail");
+
+                                                            if (bRet)
+                                                            {
+                                                                callback(true);
+                                                            }
+                                                            else
+                                                            {
+                                                                switch (nRet)
+                                                                {
+                                                                    case -15:
+                                                                        AsyncMessage.ShowErrorMessage(
+                                                                            (sender_force, e_force) =>
+                                                                            {
+                                                                                if (e_force.result == AsyncMessageResult.okButton)
+                                                                                {
+                                                                                    callback(bRet);
+                                                                                }
+                                                                            },
+                                                                            "jobRes_ResourceList_Recset_NotExist_Edit_Error",
+                                                                            ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
+                                                                            list.Get<string>("JobRecListName")
+                                                                        );
+                                                                        break;
+
+                                                                    // 登録番号が変更不可状態の場合
+                                                                    case -19:
+                                                                        AsyncMessage.ShowErrorMessage(
+                                                                            (sender_force, e_force) =>
+                                                                            {
+                                                                                if (e_force.result == AsyncMessageResult.okButton)
+                                                                                {
+                                                                                    callback(bRet);
+                                                                                }
+                                                                            },
+                                                                            "jobRes_ResourceList_Modify_NG_Edit_Error",
+                                                                            list.Get<string>("DisplayName")
+                                                                        );
+                                                                        break;
+
+                                                                    // 編集出来なかった場合
+                                                                    case -29:
+                                                                        AsyncMessage.ShowErrorMessage(
+                                                                            (sender_force, e_force) =>
+                                                                            {
+                                                                                if (e_force.result == AsyncMessageResult.okButton)
+                                                                                {
+                                                                                    callback(bRet);
+                                                                                }
+                                                                            },
+                                                                            "jobRes_ResourceList_RscUsing_Edit_Error",
+                                                                            list.Get<string>("DisplayName")
+                                                                        );
+                                                                        break;
+
+                                                                    default:
+                                                                        AsyncMessage.ShowErrorMessage(
+                                                                            (sender_force, e_force) =>
+                                                                            {
+                                                                                if (e_force.result == AsyncMessageResult.okButton)
+                                                                                {
+                                                                                    callback(bRet);
+                                                                                }
+                                                                            },
+                                                                            "jobRes_ResourceList_Edit_Error",
+                                                                            list.Get<string>("DisplayName")
+                                                                        );
+                                                                        break;
+                                                                }
+                                                            }
+                                                        }
+                                                    );
+                                                }
+                                                else
+                                                {
+                                                    callback(false);
+                                                }
+                                            },
+                                            "jobRes_ResourceList_Import_Already",
+                                            JobRecListNameProp
+                                        );
+                                        break;
+
+                                    // 登録番号の数が最大登録可能数を超えた場合
+                                    case -13:
+                                        AsyncMessage.ShowErrorMessage(
+                                            (sender, e) =>
+                                            {
+                                                if (e.result == AsyncMessageResult.okButton)
+                                                {
+                                                    callback(bRet);
+                                                }
+                                            },
+                                            "jobRes_ResourceList_MaxEntry_Add_Error",
+                                            list.Get<string>("DisplayName")
+                                        );
+                                        break;
+
+                                    // 容量不足の場合
+                                    case -36:
+                                        AsyncMessage.ShowErrorMessage(
+                                            (sender, e) =>
+                                            {
+                                                if (e.result == AsyncMessageResult.okButton)
+                                                {
+                                                    callback(bRet);
+                                                }
+                                            },
+                                            "jobRes_ResourceList_DiskFull_Add_Error",
+                                            list.Get<string>("DisplayName")
+                                        );
+                                        break;
+
+                                    default:
+                                        AsyncMessage.ShowErrorMessage(
+                                            (sender, e) =>
+                                            {
+                                                if (e.result == AsyncMessageResult.okButton)
+                                                {
+                                                    callback(bRet);
+                                                }
+                                            },
+                                            "jobRes_ResourceList_Add_Error",
+                                            list.Get<string>("DisplayName")
+                                        );
+                                        break;
+                                }
+                            }
+                            else
+                            {
+                                // Success: the saved values are copied into the original item and
+                                // it becomes orgSelItem, so the list can show the new entry before
+                                // the refresh completes.
+                                _customnoteItem.JobRecListName = list.Get<string>("JobRecListName");
+                                _customnoteItem.JobRecListComment = list.Get<string>("JobRecListComment");
+                                _customnoteItem.CustomNoteFileName = list.Get<string>("CustomNoteFileName");
+
+                                if (true == list.Contains("DisplayName"))
+                                {
+                                    _customnoteItem.DisplayName = list.Get<string>("DisplayName");
+                                }
+                                if (true == list.Contains("DisplayComment"))
+                                {
+                                    _customnoteItem.DisplayComment = list.Get<string>("DisplayComment");
+                                }
+
+                                _customnoteModel.orgSelItem = _customnoteItem;
+
+                                callback(true);
+                            }
+                       });
+            }
+            else
+            {
+                // サーバのファイルシステムから、ファイルを参照して登録する
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceCustomCreateCommand, list.Get<string>("JobRecListName"));
+                // Server-side files are registered by sending the whole property set, including
+                // the server path in CustomNoteFileName.
+                ServiceLocator.Job.SetJobResourceList(
+                    type,
+                    ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
+                    list,
+                    false,
+                    SystemConfiguration.Current.ClientUniqueID,
+                    result_save =>
+                    {
+                        bRet = result_save.Get<bool>("bResult");
+                        nRet = result_save.Get<Int32>("nDetail");
+
+                        if (!bRet)
+                        {
+                            // バックアップしていたリソース名とコメントを元に戻す
+                            nPos = list.Get<string>("JobRecListName").LastIndexOf(".");
+                            if (nPos > 0)
+                            {
+                                list.Set<string>("JobRecListName", list.Get<string>("JobRecListName").Substring(0, nPos));
+                            }
+
+                            switch (nRet)
+                            {
+                                case -15:
+                                    AsyncMessage.ShowErrorMessage(
+                                        (sender, e) =>
+                                        {
+                                            if (e.result == AsyncMessageResult.okButton)
+                                            {
+                                                callback(bRet);
+                                            }
+                                        },
+                                        "jobRes_ResourceList_Recset_NotExist_Add_Error",
+                                        ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
+                                        list.Get<string>("DisplayName")
+                                    );
+                                    break;
+
+                                // 登録番号既に登録済み
+                                case -16:
+                                    AsyncMessage.ShowWarningMessage(
+                                        (sender, e) =>//強制登録処理
+                                        {
+                                            if (e.result == AsyncMessageResult.okButton)
+                                            {
+                                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceCustomCreateCommand, list.Get<string>("JobRecListName"));
+                                                ServiceLocator.Job.SetJobResourceList(
+                                                    type,
+                                                    ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
+                                                    list,
+                                                    true,
+                                                    SystemConfiguration.Current.ClientUniqueID,
+                                                    force_result =>
+                                                    {
+                                                        bRet = force_result.Get<bool>("bResult");
+                                                        nRet = force_result.Get<Int32>("nDetail");
+
+                                                        if (bRet)
+                                                        {
+                                                            // The forced success path does not set orgSelItem,
+                                                            // unlike the non-forced success path below.
+                                                            _customnoteItem.JobRecListName = list.Get<string>("JobRecListName");
+                                                            _customnoteItem.JobRecListComment = list.Get<string>("JobRecListComment");
+                                                            _customnoteItem.CustomNoteFileName = list.Get<string>("CustomNoteFileName");
+
+                                                            if (true == list.Contains("DisplayName"))
+                                                            {
+                                                                _customnoteItem.DisplayName = list.Get<string>("DisplayName");
+                                                            }
+
+                                                            if (true == list.Contains("DisplayComment"))
+                                                            {
+                                                                _customnoteItem.DisplayComment = list.Get<string>("DisplayComment");
+                                                            }
+
+                                                            callback(true);
+                                                        }
+                                                        else
+                                                        {
+                                                            switch (nRet)
+                                                            {
+                                                                case -15:
+                                                                    AsyncMessage.ShowErrorMessage(
+                                                                        (sender_force, e_force) =>
+                                                                        {
+                                                                            if (e_force.result == AsyncMessageResult.okButton)
+                                                                            {
+                                                                                callback(bRet);
+                                                                            }
+                                                                        },
+                                                                        "jobRes_ResourceList_Recset_NotExist_Edit_Error",
+                                                                        ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
+                                                                        list.Get<string>("DisplayName")
+                                                                    );
+                                                                    break;
+
+                                                                // 登録番号が変更不可状態
+                                                                case -19:
+                                                                    AsyncMessage.ShowErrorMessage(
+                                                                        (sender_force, e_force) =>
+                                                                        {
+                                                                            if (e_force.result == AsyncMessageResult.okButton)
+                                                                            {
+                                                                                callback(bRet);
+                                                                            }
+                                                                        },
+                                                                        "jobRes_ResourceList_Modify_NG_Edit_Error",
+                                                                        list.Get<string>("DisplayName")
+                                                                    );
+                                                                    break;
+
+                                                                // 編集出来なかった場合
+                                                                case -29:
+                                                                    AsyncMessage.ShowErrorMessage(
+                                                                        (sender_force, e_force) =>
+                                                                        {
+                                                                            if (e_force.result == AsyncMessageResult.okButton)
+                                                                            {
+                                                                                callback(bRet);
+                                                                            }
+                                                                        },
+                                                                        "jobRes_ResourceList_RscUsing_Edit_Error",
+                                                                        list.Get<string>("DisplayName")
+                                                                    );
+                                                                    break;
+
+                                                                default:
+                                                                    AsyncMessage.ShowErrorMessage(
+                                                                        (sender_force, e_force) =>
+                                                                        {
+                                                                            if (e_force.result == AsyncMessageResult.okButton)
+                                                                            {
+                                                                                callback(bRet);
+                                                                            }
+                                                                        },
+                                                                        "jobRes_ResourceList_Edit_Error",
+                                                                        list.Get<string>("DisplayName")
+                                                                    );
+                                                                    break;
+                                                            }
+                                                        }
+                                                    }
+                                                );
+                                            }
+                                            else
+                                            {
+                                                callback(false);
+                                            }
+                                        },
+                                        "jobRes_ResourceList_Already",
+                                        list.Get<string>("DisplayName")
+                                    );
+                                    break;
+
+                                // 登録番号の数がいっぱいで登録できなかった場合
+                                case -13:
+                                    AsyncMessage.ShowErrorMessage(
+                                        (sender, e) =>
+                                        {
+                                            if (e.result == AsyncMessageResult.okButton)
+                                            {
+                                                callback(bRet);
+                                            }
+                                        },
+                                        "jobRes_ResourceList_MaxEntry_Add_Error",
+                                        list.Get<string>("DisplayName")
+                                    );
+                                    break;
+
+                                // 容量不足で登録できなかった場合
+                                case -36:
+                                    AsyncMessage.ShowErrorMessage(
+                                        (sender, e) =>
+                                        {
+                                            if (e.result == AsyncMessageResult.okButton)
+                                            {
+                                                callback(bRet);
+                                            }
+                                        },
+                                        "jobRes_ResourceList_DiskFull_Add_Error",
+                                        list.Get<string>("DisplayName")
+                                    );
+                                    break;
+
+                                default:
+                                    AsyncMessage.ShowErrorMessage(
+                                        (sender, e) =>
+                                        {
+                                            if (e.result == AsyncMessageResult.okButton)
+                                            {
+                                                callback(bRet);
+                                            }
+                                        },
+                                        "jobRes_ResourceList_Add_Error",
+                                        list.Get<string>("DisplayName")
+                                    );
+                                    break;
+                            }
+                        }
+                        else
+                        {
+                            _customnoteItem.JobRecListName = list.Get<string>("JobRecListName");
+                            _customnoteItem.JobRecListComment = list.Get<string>("JobRecListComment");
+                            _customnoteItem.CustomNoteFileName = list.Get<string>("CustomNoteFileName");
+
+                            if (true == list.Contains("DisplayName"))
+                            {
+                                _customnoteItem.DisplayName = list.Get<string>("DisplayName");
+                            }
+                            if (true == list.Contains("DisplayComment"))
+                            {
+                                _customnoteItem.DisplayComment = list.Get<string>("DisplayComment");
+                            }
+
+                            _customnoteModel.orgSelItem = _customnoteItem;
+
+                            callback(true);
+                        }
+                    }
+                );
+            }
+        }
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models {
     /// <summary>

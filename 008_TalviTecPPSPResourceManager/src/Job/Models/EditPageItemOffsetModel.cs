@@ -3,7 +3,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
     using System;
     using TalviTec.PPSP.Foundation.Attrs;
     using TalviTec.PPSP.Framework.Models;
-    using TalviTec.PPSP.PrintService.STS;
 
     /// <summary>
     /// Dialog model that edits a page's offsets on a working copy and writes them back only on

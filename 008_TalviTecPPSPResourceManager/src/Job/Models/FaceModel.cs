@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using TalviTec.PPSP.Foundation.Diagnostics;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.ResourceManager.Views.Job;
-using TalviTec.PPSP.ResourceManager.Views.Job.Common;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models

@@ -5,7 +5,6 @@
  */
 using System;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Framework.Resources;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.PrintService;
 using RE = TalviTec.PPSP.ResourceManager.Resources.Resources;

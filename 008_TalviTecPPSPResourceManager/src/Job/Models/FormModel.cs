@@ -14,11 +14,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using TalviTec.PPSP.External.PrintService;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Common;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Models.Password;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.PrintService;
@@ -663,6 +660,188 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 _Form_ThumbNail = value;
             }
+        }
+
+        /// <summary>
+        /// FORMの環境依存数値モデルクラスのコンストラクタです。
+        /// </summary>
+        public FormModel(FormFactory formFactory, bool bMode = false)
+        {
+            JobRecType = 9;
+            // Local data mode reads the form list from a saved file instead of the device, and no
+            // thumbnail is shown in that mode.
+            IsLocalDataMode = bMode;
+            if (IsLocalDataMode == false)
+            {
+                _IsVisibleThumbNail = System.Windows.Visibility.Visible;
+            }
+            else
+            {
+                _IsVisibleThumbNail = System.Windows.Visibility.Collapsed;
+            }
+            _formFactory = formFactory;
+            // The constructor leaves formListModel null on purpose, so that the first call to Load
+            // creates the list and fills it.
+            bEditMode = false;
+            IsVisibleMode = System.Windows.Visibility.Collapsed;
+
+            RecListSelectMode = System.Windows.Controls.DataGridSelectionMode.Single;
+
+            PPSP.Services.ServiceLocator.Event.AddEventHandler("JobResourceListRefresh", this.JobResourceListRefresh);
+            PPSP.Services.ServiceLocator.Event.AddEventHandler("JobResourceListCountRefresh", this.JobResourceListCountRefresh);
+            SetThumbNailModel();
+        }
+
+        /// <summary>
+        /// リソースリストを更新通知を受けて内容の更新を行います。
+        /// </summary>
+        /// <param name="e"></param>
+        private void JobResourceListRefresh(TalviTec.PPSP.Services.ServerEventArgs e)
+        {
+            //内容更新
+            if (e.id == JobRecType)
+            {
+                string strSelResName = null;
+
+                if (null != e.args)
+                {
+                    // SelResName is optional in the event arguments, and when it is missing the
+                    // refresh falls back to orgSelItem to choose the entry to reselect.
+                    strSelResName = e.args.Contains("SelResName") ? e.args.Get<string>("SelResName") : null;
+                }
+
+                //１頁リロード
+                JobResourceListRefresh(strSelResName);
+            }
+        }
+
+        /// <summary>
+        /// リソースリストを更新通知を受けて件数の更新を行います。
+        /// </summary>
+        /// <param name="e"></param>
+        private void JobResourceListCountRefresh(TalviTec.PPSP.Services.ServerEventArgs e)
+        {
+            //リソース件数更新
+            this.OnPropertyChanged("JobRecListCount");
+        }
+
+
+        /// <summary>
+        /// ローカルにあるリソースリストファイルを読み込みます
+        /// </summary>
+        /// <param name="completed">読み込み完了後のイベント</param>
+        public void GetLocalResourceList(Action<bool> completed)
+        {
+            int iCount = 1;
+            PropArray pArray = new PropArray();
+            object recordData;
+            // A nonzero return from Load means the file could not be read, and the current list is
+            // kept unchanged.
+            int retResult = FileAccessor.Load(ResourceType.FormListFile, out recordData, "");
+
+            if (retResult != 0)
+            {
+                //異常のためリターン
+                completed(false);
+                return;
+            }
+
+            // The file content is expected to be a PropArray whose items are PropDicts, and any
+            // other shape throws at the cast.
+            pArray = (PropArray)recordData;
+            if (pArray.Length > 0)
+            {
+                // The query is deferred, so the FormItemModels are built while the loop runs,
+                // after the list has been cleared.
+                var formItemsQuery = from item in (object[])pArray.item  
+                                     select new FormItemModel((PropDict)item);
+                formListModel.Clear();
+                foreach (var formValue in formItemsQuery)
+                {
+                    //No列の値を付加
+                    formValue.JobRecListId = iCount;
+
+                    formListModel.Add(formValue);
+                    iCount++;
+                }
+                completed(true);
+            }
+            else
+            {
+                //モデルの作り直し
+                formListModel = new FormListModel(this);
+                completed(true);
+            }
+        }
+
+        /// <summary>
+        /// ファイルモードの場合はローカルのリソースファイルを読み込む。
+        /// それ以外の場合はリソースリストを機械から読み込む。
+        /// </summary>
+        /// <param name="completed">読み込み完了後のイベント</param>
+        public override void Load(Action<bool> completed)
+        {
+            //ジョブリロード
+            if (formListModel == null)
+            {
+                formListModel = new FormListModel(this);
+                if (IsLocalDataMode == false)
+                {
+                    formListModel.LoadAsync(result =>
+                    {
+                        // A failed device read is retried exactly once, and completed(true) is
+                        // reported whatever the second attempt returns.
+                        if (!result)
+                        {
+                            formListModel.LoadAsync(result2 => { completed(true); });
+                        }
+                        else
+                        {
+                            completed(true);
+                        }
+                    });
+                }
+                else
+                {
+                    // completed(false) tells the caller that no saved list file exists to read in
+                    // local mode.
+                    if (FileAccessor.Exists(ResourceType.FormListFile) == true)
+                    {
+                        GetLocalResourceList(result => { completed(result); });
+                    }
+                    else
+                    {
+                        completed(false);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 選択されているリソースをファクトリに設定します。
+        /// </summary>
+        /// <param name="completed">設定完了後のイベント</param>
+        public override void Apply(Action<bool> completed)
+        {
+            string resSetName = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+            List<string> args = new List<string>();
+            args.Add(resSetName);
+
+            // Apply requires a selection: the factory arguments are the resource set name followed
+            // by the selected form name.
+            if (_formItem != null)
+            {
+                args.Add(_formItem.JobRecListName);
+            }
+            else
+            {
+                AsyncMessage.ShowWarningMessage(null, 1, "cmykInputProfile_notSelect");
+                completed(false);
+                return;
+            }
+
+            _formFactory.SetFactoryProps("", args);
+            completed(true);
         }
     }
 }

@@ -12,7 +12,6 @@ using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.Framework.Queue;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework.Connections;
 using TalviTec.PPSP.Framework.Queue.Models;
 using TalviTec.PPSP.Framework.ResourceSet.Models;
 using TalviTec.PPSP.Services;

@@ -278,5 +278,169 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _CopyJobRecListName_Dist = value;
             }
         }
+        /// <summary>
+        /// Destination resource set passed to the copy call in Apply; both constructors seed it
+        /// from the manager's current selection.
+        /// </summary>
+        private JobResourceSetItemModel _CopyJobRecSetSelect;
+
+
+        /// <summary>
+        /// モデルを起動します。
+        /// </summary>
+        /// <param name="completed">起動終了まで処理</param>
+        public override void Load(System.Action<bool> completed)
+        {
+            // Nothing is loaded asynchronously here, so the caller is told at once that loading
+            // succeeded.
+            completed(true);
+        }
+
+        /// <summary>
+        /// 設定値を反映します。
+        /// </summary>
+        /// <param name="completed">反映終了まで処理</param>
+        public override void Apply(System.Action<bool> completed)
+        {
+            // Category code 2 is the same one ImpositionProps passes to the export and import
+            // models and DataCheck uses for the service lookup.
+            var type = 2; // 刷り早組合せ
+            var nameSet = new List<string>();
+            var nameSet_Dist = new List<string>();
+            foreach (ImpositionListItemModel impInfo in _impModel.JobRscListSelectedItems)
+            {
+                nameSet.Add(impInfo.JobRecListName);
+            }
+            var newName = "";
+            var i = 1;
+            // Zero or one selected name takes the single path, which uses the prepared destination
+            // name rather than deriving a new one.
+            if (nameSet.Count < 2)
+            {
+                nameSet_Dist.Add(_CopyJobRecListName_Dist);
+                // 対象の刷り早組合せリソース情報のセット情報取得
+                this.CopyJobResourceCall(type, CopyJobRecSetName_Src, nameSet, _CopyJobRecSetSelect.JobRecSetName,
+                    nameSet_Dist, false, (result) =>
+                    {
+                        // The service result is passed on unchanged, so a failed copy reaches the
+                        // caller as false.
+                        if (result)
+                            completed(true);
+                        else
+                            completed(false);
+                    }
+                        );
+            }
+            else
+            {
+                // 複数コピー
+                _impList = new ImpositionListModel(new ImpositionManagerModel());
+                // A fresh list model is loaded so that names are checked against the current
+                // server contents, not the manager's cached list.
+                _impList.LoadAsync((result1) =>
+                {
+                    foreach (string strName in nameSet)
+                    {
+                        newName = string.Format(ApplicationStrings.jobRes_copyName, strName);
+                        // A single pass over the list: each match moves to the numbered form and
+                        // bumps the counter. If the list holds the default name and, further on,
+                        // the name numbered 1, the result becomes the name numbered 2.
+                        foreach (ImpositionListItemModel itemImp in _impList)
+                        {
+                            if (newName.Equals(itemImp.JobRecListName))
+                            {
+                                newName = string.Format(ApplicationStrings.jobRes_copyName2, strName, i);
+                                i++;
+                            }
+                        }
+                        nameSet_Dist.Add(newName);
+                        // The counter restarts at 1 for each source name, so numbering is counted
+                        // per source.
+                        i = 1;
+                    }
+                    CopyJobResource(type, CopyJobRecSetName_Src, nameSet, _CopyJobRecSetSelect.JobRecSetName,
+                        nameSet_Dist, false);
+                    // Completion is reported as true right after the request is sent, without
+                    // waiting for a copy result.
+                    completed(true);
+                });
+            }
+        }
+
+        /// <summary>
+        /// データチェックを行います。
+        /// </summary>
+        /// <returns>int型</returns>
+        private int DataCheck()
+        {
+            var nRet = 0;
+            int category = 2;
+            string strSetName = _impModel.JobRecSetSelect.JobRecSetName;
+            //空文字の場合
+            if (_CopyJobRecListName_Dist == "")
+            {
+                nRet = 7081;
+                return nRet;
+            }
+
+            // The callback turns the service's property array into list items and sets 7080 when
+            // any name equals the destination name.
+            ServiceLocator.Job.GetJobResourceList(category, strSetName, (PropArray result, bool bRes) =>
+            {
+                if (bRes)
+                {
+                    // リソースセットのディレクトリの中にあるフォルダ名のみをを取得し、重複していないか確認
+                    var nCnt = result.Length;
+                    if (nCnt != 0)
+                    {
+                        IEnumerable<ImpositionListItemModel> list
+               = ((object[])result.item).Select(x => new ImpositionListItemModel((PropDict)x));
+                        foreach (var ele in list)
+                        {
+                            if (ele.JobRecListName.Equals(_CopyJobRecListName_Dist))
+                            {
+                                nRet = 7080;
+                                break;
+                            }
+                        }
+                    }
+                }
+            });
+            return nRet;
+        }
+
+        /// <summary>
+        /// メッセージを表示する。
+        /// </summary>
+        /// <param name="code">int型</param>
+        /// <returns>(true/false)</returns>
+        private bool viewMessage(int code)
+        {
+            var nFlag = false;
+            var strMsg = "";
+            string strTitle = "";
+            MessageBoxResult result;
+            switch (code)
+            {
+                case 7080:     // 同名なリソースあり
+                    strMsg = "This resource name already exists.\nDo you Overwrite?";
+                    result = MessageBox.Show(strMsg, strTitle, MessageBoxButton.OKCancel);
+                    if (result == MessageBoxResult.OK)
+                    {
+                        nFlag = true;
+                    }
+                    break;
+                case 7081:     // リソース名空
+                    strMsg = "jobRes_imposition_name_error";
+                    AsyncMessage.ShowErrorMessage(null, strMsg, 1);
+                    break;
+            }
+            return nFlag;
+        }
+
+        private void WarnMessageHandler(object sender, AsyncMessageNotifyEventArgs e)
+        {
+            var res = e.result;
+        }
     }
 }

@@ -626,5 +626,154 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
         }
 
+    public bool IsSpecialPageSettings { get; set; }
+
+    /// <summary>
+    /// Construct
+    /// </summary>
+    public ImpositionManagerModel(ImpositionFactory factory, Boolean bMode = false)
+    {
+      // This constructor does not create impListModel, so Load creates it on first use; the
+      // parameterless constructor creates it at once, which makes a later Load do nothing.
+      JobRecType = 2;
+      _impositionFactory = factory;
+      // When bMode is true the list is read from local storage through FileAccessor instead of the
+      // print server.
+      IsLocalDataMode = bMode;
+
+      bEditMode = false;
+      IsVisibleMode = Visibility.Collapsed;
+      IsCopyVisibleMode = Visibility.Collapsed;
+      RecListSelectMode = System.Windows.Controls.DataGridSelectionMode.Single;
+
+      var events = ServiceLocator.Event;
+      events.AddEventHandler("JobResourceListRefresh", this.JobResourceListRefresh);
+      events.AddEventHandler("JobResourceListCountRefresh", this.JobResourceListCountRefresh);
+
+      ResourceSetInfo.Current.RscSetList.ResourceSetChanged += new EventHandler(RscSetList_ResourceSetChanged);
+    }
+
+    /// <summary>
+    /// Remove the EventHandler. Used at the end of ImpositionManager view lifetime. Otherwise Imposition Manager canot be deleted from memory.
+    /// </summary>
+    public void RemoveEventHandler()
+    {
+      // Must match the handlers added in both constructors exactly, or the model stays alive after
+      // its view is gone.
+      var events = ServiceLocator.Event;
+      events.RemoveEventHandler("JobResourceListRefresh", this.JobResourceListRefresh);
+      events.RemoveEventHandler("JobResourceListCountRefresh", this.JobResourceListCountRefresh);
+      ResourceSetInfo.Current.RscSetList.ResourceSetChanged -= RscSetList_ResourceSetChanged;
+    }
+
+    private void RscSetList_ResourceSetChanged(object sender, EventArgs e)
+    {
+      this.JobResourceListRefresh();
+    }
+
+    /// <summary>
+    /// Wrapper function for getting local resource lists.
+    /// </summary>
+    /// <param name="completed"></param>
+    public void GetLocalResourceList(Action<bool> completed)
+    {
+      
+      // List ids are 1-based: the first preset gets 1, the second 2, and so on.
+      int nListId = 1;
+      var dictionaryArray = new PropArray();
+      object data;
+      
+      int rc = FileAccessor.Load(ResourceType.CommonImposition, out data, "");
+      // A non-zero return code from FileAccessor.Load means failure, and completed is called with
+      // false.
+      if (rc != 0) {
+        completed(false);
+        return;
+      }
+
+      dictionaryArray = (PropArray)data;
+
+      if (dictionaryArray.Length != 0)
+      {
+        var items = dictionaryArray.item.Select(x => new ImpositionListItemModel((PropDict)x));
+
+        // Clearing before adding keeps a reload from duplicating entries.
+        impListModel.Clear();
+        foreach (var item in items)
+        {
+          item.JobRecListId = nListId;
+          impListModel.Add(item);
+          nListId++;
+        }
+        completed(true);
+      }
+      else
+      {
+        // An empty file replaces the list with a new empty one and still reports success.
+        impListModel = new ImpositionListModel(this);
+        completed(true);
+      }
+    }
+
+    /// <summary>
+    /// 特別ページ設定が有効の場合、特別ページは削除される、という確認ダイアログを表示して、
+    /// ユーザの選択をcompletedに渡すメソッド
+    /// 
+    /// completedには次のTrue or Falseが渡る。
+    /// True:選択されたプリセットのIsSpecialPageSettingsがfalseの場合（＝ダイアログは出ない）、
+    ///      もしくは、ダイアログでOKボタンが押された場合
+    /// False:ダイアログでOK以外のボタンが押された場合
+    /// </summary>
+    /// <param name="completed">"true" or "false"</param>
+    public void DeleteConfirmSpecialPageList(Action<bool> completed)
+    {
+      // The dialog is shown only when the selected preset has special page settings; otherwise the
+      // caller continues at once.
+      if (this.IsSpecialPageSettings == true)
+      {
+        AsyncMessageViewBase.NotifyEventHandler onNotify = (sender, e) =>
+        {
+          AsyncMessageResult rc = e.result;
+          // Any result other than OK, including closing the dialog, counts as a refusal.
+          if (rc == AsyncMessageResult.OK)
+          {
+            completed(true);
+          }
+          else
+          {
+            completed(false);
+          }
+        };
+        AsyncMessage.ShowWarningMessage(onNotify, 12, "Imposer_Delete_SpecialPages_Confirm_Tmp");      // 特別ページ設定が含まれているので除外します
+      }
+      else
+      {
+        // this.IsSpecialPageSettings == false:
+        completed(true);
+      }
+    }
+
+    /// <summary>
+    /// IsEditPermitSelectedRsc
+    /// </summary>
+    /// <returns>bool</returns>
+    public bool IsEditPermitSelectedRsc(ref string msg, ref object[] args)
+    {
+      // デバイス情報取得
+      if (DeviceInfo.Items[0].IsContinuousSheet)
+      {
+        if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Hardware)
+        {
+          BookBindingEnum.Method bookBinding = (BookBindingEnum.Method)(this.JobRscListSelect.nBookBind);
+          if (bookBinding.Is(BookBindingEnum.Method.CutStack) || bookBinding.Is(BookBindingEnum.Method.SaddleStitch))
+          {
+            msg = "impositionTemplate_edit_notPermit_onServer";
+            args = new object[] { this.JobRscListSelect.JobRecListName };
+            return false;
+          }
+        }
+      }
+      return true;
+    }
     }
 }

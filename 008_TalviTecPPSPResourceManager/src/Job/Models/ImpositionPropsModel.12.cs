@@ -9,7 +9,6 @@
  */
 using System;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Common;
 using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models

@@ -10,7 +10,6 @@
  * entries for the side.
  */
 using System;
-using TalviTec.PPSP.Framework.Common.StateElements;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Services;
 

@@ -12,9 +12,7 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 
 using System.Windows.Controls;
-using TalviTec.PPSP.UserConfigService;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Foundation.Xml;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -21,8 +21,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
     using TalviTec.PPSP.Controls;
     using TalviTec.PPSP.ResourceManager;
     using TalviTec.PPSP.Services;
-    using TalviTec.PPSP.UI.Common;
-    using TalviTec.PPSP.Foundation.Data;
     using TalviTec.PPSP.Framework.Models;
     #endregion
 

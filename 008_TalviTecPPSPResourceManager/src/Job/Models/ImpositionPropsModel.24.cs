@@ -12,11 +12,8 @@ using System;
 using System.Windows;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.DisplaySetting;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Framework.Models.PropsItem;
-using TalviTec.PPSP.Resources;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -7,10 +7,8 @@
  * mark flags. It also sets the shared _SheetNum_X and _SheetNum_Y fields first, so the mark
  * setters it calls get a 5 by 1 grid.
  */
-using TalviTec.PPSP.Framework.Constants;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.ResourceManager.Job.Helpers;
 using System;
 using System.Windows;
 using Telerik.Windows.Controls;
@@ -18,7 +16,6 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Framework.Helpers;
 using TalviTec.PPSP.Foundation;
 
 

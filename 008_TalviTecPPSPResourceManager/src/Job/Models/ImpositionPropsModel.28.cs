@@ -13,7 +13,7 @@
 using System;
 
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

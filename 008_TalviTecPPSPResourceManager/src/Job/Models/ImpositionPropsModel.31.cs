@@ -9,7 +9,6 @@
  * reflects the settings as of the last call for that side.
  */
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Resources;
 using TalviTec.PPSP.Services;
 using COMM_FINISH_ROTATE = TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE;
 

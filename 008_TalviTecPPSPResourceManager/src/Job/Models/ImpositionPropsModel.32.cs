@@ -10,18 +10,13 @@ using System;
 using System.Xml.Serialization;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Exceptions.Application;
-using TalviTec.PPSP.Foundation.Services;
 using TalviTec.PPSP.Foundation.Resources;
-using TalviTec.PPSP.Foundation.Exceptions;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Properties;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Resources;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -17,7 +17,6 @@ using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Controls;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Services;
 using TalviTec.PPSP.Framework.Views;
 using System.Windows;
 

@@ -12,9 +12,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
     using TalviTec.PPSP.Framework.Models;
     using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.Models;
     using System.Windows.Media;
-    using TalviTec.PPSP.ResourceManager.Job.UI.JobSetting.JobTicket;
 
     public partial class ImpositionPropsModel : PropsDialogModel
     {

@@ -1,5 +1,5 @@
 using System.Windows;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 using TalviTec.PPSP.Framework.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models

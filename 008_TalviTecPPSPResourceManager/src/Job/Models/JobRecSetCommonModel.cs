@@ -1,7 +1,6 @@
 /*
  * Declares a job record-set settings model that adds nothing to SettingCommonModel.
  */
-using TalviTec.PPSP.Foundation.Model;
 using System.Xml.Serialization;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models

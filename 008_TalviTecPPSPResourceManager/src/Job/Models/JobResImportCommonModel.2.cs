@@ -1733,5 +1733,198 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             CEP_JOBRESOURCE_CREATE_NO_PAGE = 56               // 有効ページ範囲にページがない
         }
         #endregion
+
+        /// <summary>
+        /// The set list given to the constructor, kept only for binding; it stays null when the
+        /// constructor receives null.
+        /// </summary>
+        private JobResourceSetModel _setModel;
+
+
+        /// <summary>
+        /// Records the type and set name, finds the set's position in the list and copies the
+        /// template names. recsetList must actually be a JobResourceSetModel, because it is cast to
+        /// that type and any other collection makes the cast throw.
+        /// </summary>
+        public JobResImportCommonModel(int type, string recset, ObservableCollection<JobResourceSetItemModel> recsetList)
+        {
+            nRecType = type;
+
+            _JobRecSetName = recset;
+            int i = 0;
+
+            // Scans in list order and stops at the first exact, case-sensitive name match. With
+            // set names "A", "B", "C" and recset "B", the index becomes 1.
+            if (recsetList != null)
+            {
+                _setModel = (JobResourceSetModel)recsetList;
+                foreach (var item in _setModel)
+                {
+                    if (item.JobRecSetName.Equals(_JobRecSetName))
+                    {
+                        _JobRecSetIndex = i;
+                        OnPropertyChanged("JobRecSetIndex");
+                        break;
+                    }
+                    i++;
+                }
+            }
+
+
+            // Only the names are copied; the model keeps no reference to the template items
+            // themselves.
+            foreach (TemplateItemModel item in QueueInfo.Current.Templates)
+            {
+                _TemplateAll.Add(item.Name);
+            }
+
+            // The picker is visible for types 6, 7 and 9 and collapsed for every other type; only
+            // the public setter changes it later.
+            if (nRecType == 6 || nRecType == 9 || nRecType == 7) //Watermark(WmkChg),Form(FrmChg)
+                _IsVisibilityTemplate = Visibility.Visible;
+            else
+                _IsVisibilityTemplate = Visibility.Collapsed;
+
+        }
+
+        /// <summary>
+        /// There is nothing to fetch, so loading reports success at once.
+        /// </summary>
+        public override void Load(Action<bool> completed)
+        {
+            completed(true);
+        }
+
+        /// <summary>
+        /// Validates, then starts the asynchronous import. Apart from validation failures,
+        /// completed is invoked later from the end of the asynchronous chain rather than before
+        /// Apply returns. In several message paths it runs only after the user presses OK.
+        /// </summary>
+        public override void Apply(Action<bool> completed)
+        {
+
+            bool bRet = true;
+            // CheckNo stays 0 when DataCheck passes. Folder settings are stored before any check,
+            // so a rejected run still remembers the chosen source and folder.
+            int CheckNo = 0;
+
+            //フォルダ単位での情報をセッションストレージに格納
+            StoreFolderSettings();
+
+            CheckNo = DataCheck(this.SelectedFolderPath);
+            if (CheckNo != 0)
+            {
+                // viewMessage shows the matching message and returns false in every case, so any
+                // nonzero check result ends the run with completed(false).
+                bRet = viewMessage(CheckNo);
+            }
+
+            // A fresh queue is created for each run and filled while the files are validated
+            // below.
+            _fileNames = new List<string>();
+            
+            // param check
+            if (bRet)
+            {
+                // An empty selection shows an error and reports failure only once the user
+                // confirms the message.
+                if (this.SelectedFiles.Count == 0)
+                {
+                    AsyncMessage.ShowErrorMessage((sender, e) =>
+                    {
+                        var result = e.result;
+                        if (result == AsyncMessageResult.OK)
+                        {
+                            completed(false);
+                        }
+                    }, "jobRes_ResourceName_Import_Empty"); 
+                    return;
+                }
+                // Each file is queued and validated in turn. The first file whose name, or the
+                // shared comment, fails validation ends the whole run before anything is imported.
+                foreach (string fName in SelectedFiles)
+                {
+                    _fileNames.Add(fName);
+
+                    // リソース名チェック
+                    PropertyValidator validator = new PropertyValidator();
+                    string resName;
+                    // With one file the typed name is used and the file's own name is ignored.
+                    // With several, each name is the file name up to its last dot: "logo.v2.frm"
+                    // gives "logo.v2".
+                    if (SelectedFiles.Count == 1)
+                        resName = this._JobRecListName;
+                    else
+                        resName = fName.Substring(0, fName.LastIndexOf('.'));
+
+
+                    // All checks add to the same validator, so ShowResult reports every problem
+                    // found for this file together rather than only the first.
+                    validator.ValidateStringLength(resName, 48, "jobRscName_length_invalid");
+                    String ResName = ResourceName_Import_Empty[nRecType];
+                    validator.ValidateMandatory(resName, ResName);
+                    validator.ValidateProhibitCharacters(resName, "\\/:*?\"<>|", "jobRscName_invalid");
+                    int resNameLength = resName.Length;
+                    // Only the first and last characters matter: " abc" and "abc " fail while "a b
+                    // c" passes. The loop stops after the first hit, so the message is added once.
+                    for (int i = 0; i < resNameLength; i++)
+                    {
+                        if (resName[i].CompareTo(' ') == 0)
+                        {
+                            if (i == 0 || i == (resNameLength - 1))
+                            {
+                                validator.AddErrorString("jobRscName_halfspace_invalid");
+                                break;
+                            }
+                        }
+                    }
+                    // The comment is the same for every file. It is re-checked on each pass, but
+                    // only the first pass can fail on it.
+                    validator.ValidateStringLength(this._JobRecListCommentProp, 80, "jobRscComment_length_invalid");
+
+                    // Any result other than Success stops the run before any file is sent.
+                    if (validator.ShowResult() != ValidationResult.Success)
+                    {
+                        completed(false);
+                        return;
+                    }
+
+                }
+
+
+
+                //　基本式（リソース種・リソース名をサーバ管理画面上で指定可能な場合（テンプレート公開が不可の場合を含む）
+                // 上書きフラグ初期化
+                _bOverwriteAll = false;
+                // Per-run state is reset so answers, progress and the factory from an earlier run
+                // do not carry into this one. A null factory makes the first ImportResource call
+                // create a new progress dialog.
+                _bNoOverwriteAll = false;
+                _lastImportedResource = "";
+                // _totalCount is fixed before any file leaves the queue, so progress and the
+                // single-file naming rule refer to the original count.
+                _totalCount = _fileNames.Count;
+                _jobresProgressFactory = null;
+
+
+                // client or server
+                if (this.SourceType == FileSelectionSourceType.Client)
+                {
+                    // The client path uploads each file before importing it. The server path
+                    // passes the folder path as it is.
+                    ImportResourceFromClient(completed);
+                }
+                else
+                {
+                    ImportResourceFromServer(completed);
+                }
+
+            }
+            else
+            {
+                completed(false);
+            }
+
+        }
     }
 }

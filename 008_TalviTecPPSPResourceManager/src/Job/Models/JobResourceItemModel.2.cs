@@ -82,5 +82,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
         }
         public string JobRecListDateTime { get; set; }
+
+        public JobResourceItemModel() :base()
+        {
+        }
     }
 }

@@ -5,7 +5,6 @@
 using System;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ModelProxy;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;

@@ -13,7 +13,6 @@ using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.ResourceManager.Job.Constants;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -6,8 +6,6 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Queue;
 using TalviTec.PPSP.Framework.Queue.Models;
-using TalviTec.PPSP.Framework.Queue.Tickets;
-using TalviTec.PPSP.Models;
 using System.Collections;
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -31,7 +31,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
     using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models;
     using TalviTec.PPSP.ResourceManager.Job.Imposition.Views;
     using TalviTec.PPSP.Services;
-    using TalviTec.PPSP.Services.Library;
 
     /// <summary>
     /// Settings model for one job's layout. The undo members further down (CanUndo, CanRedo, Undo,
@@ -3304,6 +3303,1100 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _selectedSettingItem = value;
                 OnPropertyChanged("SelectedSettingItem");
             }
+        }
+        private bool _IsEnable_Printing_Surface = true; // 印刷判別面 入力欄の制御
+        private bool _IsEnable_TomboMark_PositionMode = true; // トンボ位置調整モード
+        private bool _IsEnable_Creep = true; // 折り込み / 用紙幅ゆがみはずし のズレ制御
+        private bool _IsEnable_CreepTotal = true; // 折り込み / ページ・データ計
+        private bool _IsEnable_ImageShift = true; // 折り込み / 画像のトータルズレ制御
+        private bool _IsEnable_Groove = true; // 溝幅
+        private bool _IsEnable_Spine = true; // 背厚
+        public bool IsInitDefaultImpositionMode = false;
+
+        private List<PaperSizeItemModel> _paperSizeCollection { get; set; }
+        private List<PaperSizeItemModel> _fixedCustomSizePaperSizeCollection { get; set; }
+
+        private COMM_FITTING _selectedFittingMethod;
+
+        /// <summary>
+        /// The selection and the stored FittingMethod are kept together here. Any method other than
+        /// None also turns the Fitting flag on, and None turns it off.
+        /// </summary>
+        public COMM_FITTING SelectedFittingMethod
+        {
+            get
+            {
+                return _selectedFittingMethod;
+            }
+
+            set
+            {
+                _selectedFittingMethod = value;
+                OnPropertyChanged("SelectedFittingMethod");
+                FittingMethod = value;
+
+                if (value != COMM_FITTING.None)
+                {
+                    Fitting = true;
+                }
+                else
+                {
+                    Fitting = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// For a user-defined finished size, asks the job service to compute the finished size from
+        /// the merged settings. The result is stored portrait and clamped to the device limits. For
+        /// any other size, completed(true) is called at once without a service call.
+        /// SelectedFinishSize must not be null.
+        /// </summary>
+        public void UpdateFinishedSize(Action<bool> completed, bool setOriginal = false)
+        {
+            if (SelectedFinishSize.PaperSizeValue != COMM_MEDIA_SIZE.UserDefinition)
+            {
+                completed(true);
+                return;
+            }
+
+            var args = new PropDict();
+            args.Add("JobId", JobId);
+            args.Add("LayoutPropsData", GetMergedDict());
+            // The callback runs when the service replies. completed receives true only on Success;
+            // on failure nothing in the model is changed.
+            ServiceLocator.Job.GetFinishedSize(args, (ret, props) =>
+            {
+                if (ret == PrintService.ServiceResult.Success)
+                {
+                    uint width = props.Get<uint>("FinishedSizeWidth");
+                    uint height = props.Get<uint>("FinishedSizeHeight");
+
+                    // Normalises to portrait (width ≤ height) before clamping, so the width limits
+                    // always apply to the short edge. Example: 60000 × 40000 is stored as 40000 ×
+                    // 60000.
+                    if (width > height)
+                    {
+                        var tmp = height;
+                        height = width;
+                        width = tmp;
+                    }
+
+                    // Each edge is clamped on its own. Example: on a cut-sheet device without the
+                    // limit break, a returned width of 200000 is stored as 187200.
+                    if (width < MinFinishedSizeWidth)
+                    {
+                        width = MinFinishedSizeWidth;
+                    }
+                    if (width > MaxFinishedSizeWidth)
+                    {
+                        width = MaxFinishedSizeWidth;
+                    }
+                    if (height < MinFinishedSizeHeight)
+                    {
+                        height = MinFinishedSizeHeight;
+                    }
+                    if (height > MaxFinishedSizeHeight)
+                    {
+                        height = MaxFinishedSizeHeight;
+                    }
+
+                    // Set is used here instead of SetValue, so this change is not recorded in
+                    // PropertyStateDict and does not become an undo step of its own.
+                    Set("FinishedSizeWidth", width);
+                    Set("FinishedSizeHeight", height);
+
+                    // With setOriginal, the computed size also becomes the baseline, so it is not
+                    // seen as a user modification when unmodified keys are dropped on save.
+                    if (setOriginal)
+                    {
+                        _originalDict.Set("FinishedSizeWidth", width);
+                        _originalDict.Set("FinishedSizeHeight", height);
+                    }
+
+                    LayoutModified = true;
+                    OnPropertyChanged("FinishedSizeWidth");
+                    OnPropertyChanged("FinishedSizeHeight");
+                }
+                completed(ret == ServiceResult.Success);
+            });
+        }
+
+        /// <summary>
+        /// Lower bound for the finished short edge, in the same internal length unit used for all
+        /// stored sizes. Continuous-sheet devices return 43200 whatever the engine type; cut-sheet
+        /// devices return 5669.
+        /// </summary>
+        public uint MinFinishedSizeWidth
+        {
+            get
+            {
+                // 連続紙
+                if (DeviceInfo.Items[0].IsContinuousSheet)
+                {
+                    switch (DeviceInfo.Items[0].EngineType)
+                    {
+                        case UPD_ENGINE.Electronic_Inkjet:
+                        case UPD_ENGINE.B2_Roller:
+                        case UPD_ENGINE.Electronic_Inkjet_Schedule:
+                            return 43200;
+                        default:
+                            return 43200;
+                    }
+                }
+                // カット紙
+                else
+                {
+                    return 5669;
+                }
+            }
+        }
+        /// <summary>
+        /// Upper bound for the finished short edge. On continuous sheet it depends on the engine
+        /// type. On cut sheet, PaperSizeLimitBreak raises the bound from 187200 to 680315.
+        /// </summary>
+        public uint MaxFinishedSizeWidth
+        {
+            get
+            {
+                // 連続紙
+                if (DeviceInfo.Items[0].IsContinuousSheet)
+                {
+                    switch (DeviceInfo.Items[0].EngineType)
+                    {
+                        case UPD_ENGINE.Electronic_Inkjet:
+                        case UPD_ENGINE.B2_Roller:
+                        case UPD_ENGINE.Electronic_Inkjet_Schedule:
+                            return 309600;
+                        default:
+                            return 280800;
+                    }
+                }
+                // カット紙
+                else
+                {
+                    if (SystemConfiguration.Current.PaperSizeLimitBreak)
+                    {
+                        return 680315;
+                    }
+                    else
+                    {
+
+                        return 187200;
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Lower bound for the finished long edge. It uses the same values as the width minimum.
+        /// </summary>
+        public uint MinFinishedSizeHeight
+        {
+            get
+            {
+                // 連続紙
+                if (DeviceInfo.Items[0].IsContinuousSheet)
+                {
+                    switch (DeviceInfo.Items[0].EngineType)
+                    {
+                        case UPD_ENGINE.Electronic_Inkjet:
+                        case UPD_ENGINE.B2_Roller:
+                        case UPD_ENGINE.Electronic_Inkjet_Schedule:
+                            return 43200;
+                        default:
+                            return 43200;
+                    }
+                }
+                // カット紙
+                else
+                {
+                    return 5669;
+                }
+            }
+        }
+        /// <summary>
+        /// Upper bound for the finished long edge. On continuous sheet it depends on the engine
+        /// type. On cut sheet, PaperSizeLimitBreak raises it from 374400 to 680315.
+        /// </summary>
+        public uint MaxFinishedSizeHeight
+        {
+            get
+            {
+                // 連続紙
+                if (DeviceInfo.Items[0].IsContinuousSheet)
+                {
+                    switch (DeviceInfo.Items[0].EngineType)
+                    {
+                        case UPD_ENGINE.Electronic_Inkjet:
+                        case UPD_ENGINE.B2_Roller:
+                        case UPD_ENGINE.Electronic_Inkjet_Schedule:
+                            return 504000;
+                        default:
+                            return 439200;
+                    }
+                }
+                // カット紙
+                else
+                {
+                    if (SystemConfiguration.Current.PaperSizeLimitBreak)
+                    {
+                        return 680315;
+                    }
+                    else
+                    {
+                        return 374400;
+                    }
+                }
+            }
+        }
+
+        public uint ImpositionMagnification
+        {
+            get { return Get<uint>("ImpositionMagnification"); }
+            set { SetValue("ImpositionMagnification", value); }
+        }
+
+        public COMM_TOMBO_MARK_PRINT_SIDE TomboMarkPrintSide
+        {
+            get { return Get<COMM_TOMBO_MARK_PRINT_SIDE>("TomboMarkPrintSide"); }
+            set { SetValue("TomboMarkPrintSide", value); }
+        }
+        public COMM_TOMBO_MARK_POSITION_MODE TomboMarkPositionMode
+        {
+            get { return Get<COMM_TOMBO_MARK_POSITION_MODE>("TomboMarkPositionMode"); }
+            set { SetValue("TomboMarkPositionMode", value); }
+        }
+        public bool FlipBackCover { get { return Get<bool>("FlipBackCover"); } set { SetValue("FlipBackCover", value); } }
+
+        public int TomboMarkOffsetX { get { return Get<int>("TomboMarkOffsetX"); } set { SetValue("TomboMarkOffsetX", value); } }
+        public int TomboMarkOffsetY { get { return Get<int>("TomboMarkOffsetY"); } set { SetValue("TomboMarkOffsetY", value); } }
+
+        /// <summary>
+        /// Fills LayoutRepeatX/Y with how many finished items fit on the sheet. When
+        /// noGetOriginalSize is false and the finished size is user-defined, it first asks for the
+        /// document's trim box and lets the user confirm that size. A jobId of 0 means the model's
+        /// own job id is used.
+        /// </summary>
+        public void AutoCalculateRepeatCount(bool noGetOriginalSize, uint jobId = 0)
+        {
+            if (!noGetOriginalSize && SelectedFinishSize.PaperSizeValue == COMM_MEDIA_SIZE.UserDefinition)
+            {
+                var args = new PropDict();
+                // 0 is treated as "not given", so callers can omit the id.
+                args.Add("JobId", jobId > 0 ? jobId : _jobId);
+                args.Add("IotId", DeviceInfo.Items[0].Id);
+                ServiceLocator.Job.GetUserDefinitionSize(args, (result, res) =>
+                {
+                    if (result != ServiceResult.Success)
+                    {
+                        AsyncMessage.ShowErrorMessage(null, "getUserDefinitionSize_AutoCalcRepeat_Error");
+                        return;
+                    }
+
+                    var args2 = new List<object>();
+                    // The trim size is converted to UI units only for the confirmation text, with
+                    // a missing key shown as 0. The stored size uses the raw service values.
+                    args2.Add(InternationalPreference.Current.ConvertCepToUi(res.Contains("TrimBoxSize_X") ? (int)res.Get<uint>("TrimBoxSize_X") : 0, 2));
+                    args2.Add(InternationalPreference.Current.ConvertCepToUi(res.Contains("TrimBoxSize_Y") ? (int)res.Get<uint>("TrimBoxSize_Y") : 0, 2));
+                    args2.Add(InternationalPreference.Current.CurrentUnit);
+                    AsyncMessage.ShowMessageQuestion((s, e) =>
+                    {
+                        if (e.result == AsyncMessageResult.Yes)
+                        {
+                            // Reached only after the user answers Yes. Get here has no Contains
+                            // guard, unlike the display values above.
+                            FinishedSizeHeight = res.Get<uint>("TrimBoxSize_Y");
+                            FinishedSizeWidth = res.Get<uint>("TrimBoxSize_X");
+                            // Switches the selection to the custom finished entry so the typed
+                            // size is not overwritten by a catalogue size. This setter also writes
+                            // FinishFixedForm and the size name.
+                            SelectedFinishSize = FinishedPaperSizeCollection.FirstOrDefault(x => PaperSizeInfoHelper.IsCustomSize(x));
+
+                            _autoCalculateRepeatCount(
+                                SheetSizeHeight,
+                                SheetSizeWidth,
+                                FinishedSizeHeight,
+                                FinishedSizeWidth);
+                        }
+                    }, "UserDefinitionSize_AutoCalcRepeat_ConfirmationMessage", args2.ToArray());
+                });
+            }
+            else
+            {
+                _autoCalculateRepeatCount(
+                    SheetSizeHeight,
+                    SheetSizeWidth,
+                    FinishedSizeHeight,
+                    FinishedSizeWidth);
+            }
+        }
+        /// <summary>
+        /// Orients the sheet and the item by their direction settings, counts how many items fit
+        /// along each axis, and caps the product at the binding method's maximum. The new counts
+        /// are stored and layout listeners are notified only when they differ from the current
+        /// ones.
+        /// </summary>
+        private void _autoCalculateRepeatCount(
+            uint inSheetSizeHeight,
+            uint inSheetSizeWidth,
+            uint inFinishedSizeHeight,
+            uint inFinishedSizeWidth)
+        {
+            uint inSheetToPrintSizeHeight = 0;
+            uint inSheetToPrintSizeWidth = 0;
+            uint inItemSizeHeight = 0;
+            uint inItemSizeWidth = 0;
+            LayoutPropsHelper.SwitchSizeByDirection((uint)SheetDirection, inSheetSizeHeight, inSheetSizeWidth, ref inSheetToPrintSizeHeight, ref inSheetToPrintSizeWidth);
+            // A zero finished size falls back to the selected catalogue entry's size.
+            // SelectedFinishSize must then be non-null.
+            inFinishedSizeWidth = (inFinishedSizeWidth == 0) ? SelectedFinishSize.nPaperSizeWidth : inFinishedSizeWidth;
+            inFinishedSizeHeight = (inFinishedSizeHeight == 0) ? SelectedFinishSize.nPaperSizeHeight : inFinishedSizeHeight;
+            LayoutPropsHelper.SwitchSizeByDirection((uint)FinishSheetDirection, inFinishedSizeHeight, inFinishedSizeWidth, ref inItemSizeHeight, ref inItemSizeWidth);
+            int nMaxRepeatableCount = MaxRepeatCount;
+            int nRepeatCountX;
+            // Booklet methods repeat half-sheet spreads, so only half the sheet width is available
+            // along X. Example: sheet width 200000 and item width 40000 allow counting in 100000.
+            if (IsBookletSpecified(ImpositionUtil.ToEnum<BookBindingEnum.Method>(BookBind.ToString())))
+            { // 折り部馬補正（x軸）
+                nRepeatCountX = LayoutPropsHelper.GetRepeatableCount(inSheetToPrintSizeWidth / 2, inItemSizeWidth, nMaxRepeatableCount);
+            }
+            else
+            {
+                nRepeatCountX = LayoutPropsHelper.GetRepeatableCount(inSheetToPrintSizeWidth, inItemSizeWidth, nMaxRepeatableCount);
+            }
+            int nRepeatCountY = LayoutPropsHelper.GetRepeatableCount(inSheetToPrintSizeHeight, inItemSizeHeight, nMaxRepeatableCount);
+            // Shrinks the counts until X × Y fits within the maximum. Example: X = 5, Y = 4 and
+            // max 12 go to 4×4, 4×3, then stop at 3×3 = 9 (since 4×3 is not larger than 4 but ties
+            // reduce Y first).
+            FitToMax(ref nRepeatCountX, ref nRepeatCountY, nMaxRepeatableCount);
+
+            if (nRepeatCountX == LayoutRepeatX && nRepeatCountY == LayoutRepeatY)
+                return;
+
+            // SetValue is used instead of the property setters, so UpdateItemsEnabled is not run
+            // per axis. LayoutPropsChanged then records one undo step for both counts.
+            SetValue("LayoutRepeatX", nRepeatCountX);
+            SetValue("LayoutRepeatY", nRepeatCountY);
+            LayoutPropsChanged();
+        }
+
+        /// <summary>
+        /// Strips every key that is not in ImpositionUpdatePropsList, in place, and returns the
+        /// same dictionary. It removes entries while iterating over item, so this relies on item
+        /// being a snapshot array.
+        /// </summary>
+        public static PropDict DeleteIgnoreKey(PropDict jobPrintOptionPropData)
+        {
+            foreach (var p in jobPrintOptionPropData.item)
+            {
+                if (!ImpositionUpdatePropsList.Contains(p.key))
+                {
+                    jobPrintOptionPropData.Remove(p.key);
+                }
+            }
+            return jobPrintOptionPropData;
+        }
+
+        /// <summary>
+        /// Keys the imposition step is allowed to send. A new array is built on every read, so
+        /// callers that test many keys rebuild it each time.
+        /// </summary>
+        public static string[] ImpositionUpdatePropsList
+        {
+            get
+            {
+                var list = new string[]
+                {
+
+                    // 出力ブラウザ
+                    "VariablePrintMode",
+                    "FormName",
+                    "FormOrder",
+                    "EraseWhiteBackground",
+                    "FormAngle",
+                    "FormPositionWidth",
+                    "FormPositionLength",
+                    "FormFitting",
+                    "WaterMark",
+                    "WaterMarkName",
+                    "WaterMarkPosition",
+                    "WaterMarkOrder",
+
+                    "DuplexMode",
+                    "ImpositionAutoDuplex",
+
+                    "FormJobMapping",
+
+                    "ImpositionVariablePrintMode",
+                    "ImpositionFormName",
+                    "ImpositionFormOrder",
+                    "ImpositionEraseWhiteBackground",
+                    "ImpositionFormAngle",
+                    "ImpositionFormPositionWidth",
+                    "ImpositionFormPositionLength",
+                    "ImpositionFormFitting",
+                    "ImpositionWaterMark",
+                    "ImpositionWaterMarkName",
+                    "ImpositionWaterMarkPosition",
+                    "ImpositionWaterMarkOrder",
+
+                    "ImpositionFormJobMapping",
+
+                    // 面付けレイアウト
+                    "ImpositionMode",
+                    "ImpositionCustomMode",
+                    "ImpositionTemplate",
+
+                    "BookBind",
+                    "Duplex",
+                    "BindOrientation",
+
+                    "BindTemplate",
+                    "LayoutRepeatY",
+                    "LayoutRepeatX",
+                    "EvenRotate",
+
+                    "NupLayout",
+                    "RepeatFlipHalf",
+                    "FlipBackCover",
+
+                    // Page/Shtes/Size
+                    "FixedForm",
+                    "SheetSizeWidth",
+                    "SheetSizeHeight",
+                    "SheetSizeName",
+                    "SheetDirection",
+
+                    "FinishFixedForm",
+                    "FinishedSizeHeight",
+                    "FinishedSizeWidth",
+                    "FinishedSizeName",
+                    "FinishSheetDirection",
+
+                    "Fitting",
+                    "FittingMethod",
+                    "ImpositionMagnification",
+                    "RotationAngle",
+
+                    // マーク
+                    "CropRegiMark",
+                    "CropRegiMarkType",
+
+                    "ImpositionJobInformation",
+                    "JobInformationFontSize",
+
+                    "ImpositionColorPatch",
+
+                    "TomboMarkPrintSide",
+
+                    // 中綴じの場合
+                    "TomboMarkPositionMode",
+
+                    "CropPage",
+                    "FoldRegiMark",
+                    "RepeatRegiMark",
+                    "TomboMarkOffsetX",
+                    "TomboMarkOffsetY",
+
+                    // 中綴じの場合
+                    "BackMark",
+
+                    // 中綴じの場合
+                    "BackSignature",
+                    "BackSignatureFontSize",
+
+                    // 中綴じ・ブックレット、開ける中綴じ
+                    "PrintPageNumberOutsideTrim",
+
+                    // 中綴じ・ブックレットの場合
+                    "PositioningRegiMark",
+
+                    // 中綴じ・ブックレット、開ける中綴じと カタログ綴じの場合
+                    "BleedSize",
+
+                    "InvalidSizeWidth",
+                    "InvalidSizeLength",
+
+                    // 折り
+                    "BindingMargin",
+                    "GapY",
+                    "GapX",
+                    "CreepTotalOffset",
+                    "CreepInitialOffsetX",
+
+                    "CreepSetting",
+
+                    "BackMargin",
+
+                    // 折り
+                    "BleedInsert",
+
+                    "PageFrame",
+                    "PageSizeErrStop",
+
+                    // 折り
+                    "LayoutOrientation",
+
+                    // 折り
+                    "LayoutAdjustOffsetFrontX",
+                    "LayoutAdjustOffsetFrontY",
+                    "LayoutAdjustOffsetBackX",
+                    "LayoutAdjustOffsetBackY",
+
+                    // 中綴じ・ブックレット、開ける中綴じ
+                    "AutoInsertWhitePaperPosition",
+
+                    "FascicleMode",
+                    "MaxNumberOfFascicle",
+                    "NumberOfFascicle",
+
+
+
+                    // ページ付け
+                    "ImpositionPaginationMode",
+                    "ImpositionPaginationTemplate",
+                    "ImpositionPaginationStartPage",
+                    "ImpositionPaginationEndPage",
+                    "ImpositionPaginationStartNumber",
+                    "ImpositionPaginationTotalPagePrint",
+                    "ImpositionPaginationPreString",
+                    "ImpositionPaginationPostString",
+                    "ImpositionPaginationFontName",
+                    "ImpositionPaginationFontSize",
+                    "ImpositionPaginationFontColor",
+                    "ImpositionPaginationBackground",
+                    "ImpositionPaginationBackgroundColor",
+                    "ImpositionPaginationFrontPosition",
+                    "ImpositionPaginationBackPosition",
+                    "ImpositionPaginationDistanceX",
+                    "ImpositionPaginationDistanceY",
+
+                    // 柱, 奇数／偶数ページ付け
+                    "PaginationMode",
+                    "PaginationTemplate",
+                    "PaginationStartPage",
+                    "PaginationEndPage",
+                    "PaginationStartNumber",
+                    "PaginationTotalPagePrint",
+                    "PaginationPreString",
+                    "PaginationPostString",
+                    "PaginationFontName",
+                    "PaginationFontSize",
+                    "PaginationFontColor",
+                    "PaginationBackground",
+                    "PaginationBackgroundColor",
+                    "PaginationFrontPosition",
+                    "PaginationBackPosition",
+                    "PaginationDistanceX",
+                    "PaginationDistanceY",
+
+                    "ExceptionPage",
+                    "AddFrontCover",
+                    "AddBackCover",
+                };
+                return list;
+            }
+        }
+
+        /// <summary>
+        /// Reads as false when no regi mark of any kind is on, whatever the stored flag says.
+        /// </summary>
+        public bool IsEnable_Printing_Surface
+        {
+            get
+            {
+                if (!CropRegiMark && !PositioningRegiMark && !FoldRegiMark && !RepeatRegiMark)
+                {
+                    return false;
+                }
+                return _IsEnable_Printing_Surface;
+            }
+            set
+            {
+                _IsEnable_Printing_Surface = value;
+                OnPropertyChanged("IsEnable_Printing_Surface");
+            }
+        }
+
+        public Visibility PrintingSurfaceVisibility
+        {
+            get
+            {
+                switch ((BookBindingEnum.Method)BookBind)
+                {
+                    case BookBindingEnum.Method.Normal:
+                    case BookBindingEnum.Method.Nup:
+                    case BookBindingEnum.Method.Repeat:
+                    case BookBindingEnum.Method.CutStack:
+                        return (Duplex == 1 || Duplex == 2) ? Visibility.Visible : Visibility.Collapsed;
+                    case BookBindingEnum.Method.Custom:
+                    case BookBindingEnum.Method.Default:
+                        return Visibility.Collapsed;
+                    default:
+                        return Visibility.Visible;
+                }
+            }
+        }
+
+        public bool IsEnable_TomboMark_PositionMode { get { return _IsEnable_TomboMark_PositionMode; } set { _IsEnable_TomboMark_PositionMode = value; OnPropertyChanged("IsEnable_TomboMark_PositionMode"); } }
+
+        /// <summary>
+        /// Runs once per model. A non-template job is switched to edit mode on first call, and that
+        /// switch is recorded in PropertyStateDict so the next SaveState includes it.
+        /// </summary>
+        public void SetDefaultImpositionMode()
+        {
+            if (!IsInitDefaultImpositionMode)
+            {
+                if (ImpositionMode == COMM_SETTING_TEMPLATE_MODE.NonTemplate)
+                {
+                    ImpositionMode = COMM_SETTING_TEMPLATE_MODE.EditTemplate;
+                    PropertyStateDict.Merge(_modifiedDict);
+                }
+                IsInitDefaultImpositionMode = true;
+            }
+        }
+        public string ImpositionTemplate
+        {
+            get
+            {
+                return Contains("ImpositionTemplate") ? Get<string>("ImpositionTemplate") : "";
+            }
+            set { SetValue("ImpositionTemplate", value); }
+        }
+
+        /// <summary>
+        /// A template mode with no template chosen shows a warning and returns false.
+        /// </summary>
+        public bool CheckImpositionTemplate()
+        {
+            if (ImpositionMode.Is(COMM_SETTING_TEMPLATE_MODE.Template) && ImpositionTemplate == "")
+            {
+                AsyncMessage.ShowWarningMessage(null, 1, "imposition_template_not_selected_error");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// With Fitting off, the baseline method becomes None and any pending method change is
+        /// discarded, so the selection matches the flag.
+        /// </summary>
+        protected void InitSelectedFittingMethod()
+        {
+            if (!Fitting)
+            {
+                _originalDict.Set("FittingMethod", COMM_FITTING.None);
+                _modifiedDict.Remove("FittingMethod");
+            }
+            _selectedFittingMethod = FittingMethod;
+            OnPropertyChanged("SelectedFittingMethod");
+        }
+
+        protected void UpdateSelectedFittingMethod()
+        {
+            if (Fitting)
+            {
+                _selectedFittingMethod = FittingMethod;
+            }
+            else
+            {
+                _selectedFittingMethod = COMM_FITTING.None;
+            }
+            OnPropertyChanged("SelectedFittingMethod");
+        }
+        public event EventHandler DeleteUndoRedoRequest;
+
+        public void DeleteAllUndoRedo()
+        {
+            if (null != DeleteUndoRedoRequest)
+            {
+                DeleteUndoRedoRequest(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Completed(true) is always called, even when restoring the special pages fails.
+        /// </summary>
+        public void SetImpositionSpecialPages(PropDict pop, Action<bool> Completed)
+        {
+            if (IsBookBindModified(pop))
+            {
+                if (null != BookBindChanged)
+                {
+                    BookBindChanged(this, EventArgs.Empty);
+                }
+
+                if (ContainSpecialPages(pop))
+                {
+                    uint jobId = JobId;
+                    var specialPageList = pop.Get<PropArray>("SpecialPageList");
+                    ImpositionEditSpecialPageModel.SetImpositionSpecialPageList(jobId, specialPageList, (ret, res) =>
+                    {
+                        Completed(true);
+                        if (ret)
+                        {
+                            // SpecialPageChanged is raised without a null check, so a subscriber
+                            // must exist when the binding method changes.
+                            SpecialPageChanged(this, new EventArgs<PropDict>(res));
+                        }
+                    });
+                    return;
+                }
+            }
+            Completed(true);
+        }
+
+        public void DeleteImpositionSpecialPages(PropDict pop, Action<bool> Completed)
+        {
+            if (IsBookBindModified(pop))
+            {
+                if (null != BookBindChanged)
+                {
+                    BookBindChanged(this, EventArgs.Empty);
+                }
+
+                uint jobId = JobId;
+                ImpositionEditSpecialPageModel.DeleteImpositionAllSpecialPages(jobId, (ret, res) =>
+                {
+                    if (ret)
+                    {
+                        SpecialPageChanged(this, new EventArgs<PropDict>(res));
+                    }
+                    Completed(true);
+                });
+                return;
+            }
+            Completed(true);
+        }
+
+        /// <summary>
+        /// Drops keys that are neither modified nor, during a template import, in the template. The
+        /// mode keys are always kept. This also ends the template import by clearing
+        /// ImpositionTemplatetDict.
+        /// </summary>
+        public PropDict RemoveNoModifiedKeys(PropDict dict)
+        {
+            var removeKeys = new List<string>();
+            foreach (var p in dict.item)
+            {
+                if (ImpositionTemplatetDict == null)
+                {
+                    if (!_modifiedDict.Contains(p.key))
+                    {
+                        removeKeys.Add(p.key);
+                    }
+                }
+                else
+                {
+                    if (!(ImpositionTemplatetDict.Contains(p.key) || _modifiedDict.Contains(p.key)))
+                    {
+                        removeKeys.Add(p.key);
+                    }
+                }
+            }
+
+            // 面付モードモードとカスタムモードは常に設定する
+            var nonRemoveKeys = new string[]
+            {
+                "ImpositionMode",
+                "ImpositionCustomMode",
+            };
+            foreach (var k in removeKeys)
+            {
+                if (!nonRemoveKeys.Contains(k))
+                {
+                    dict.Remove(k);
+                }
+            }
+            ImpositionTemplatetDict = null;
+            return dict;
+        }
+
+        /// <summary>
+        /// Values coming from the job take priority: they overwrite the baseline and discard local
+        /// edits to the same keys.
+        /// </summary>
+        public void MergeJobPropDict(PropDict dict)
+        {
+            // remove modified items, those parameters are already overwrite
+            foreach (var p in dict.item)
+            {
+                if (_modifiedDict.Contains(p.key))
+                {
+                    _modifiedDict.Remove(p.key);
+                }
+
+                if (!_originalDict.Contains(p.key))
+                {
+                    _originalDict.Add(p.key, p.val);
+                }
+                else
+                {
+                    _originalDict.Set(p.key, p.val);
+                }
+            }
+        }
+
+        public void MergeModifyDict(PropDict dict)
+        {
+            _modifiedDict.Merge(dict);
+        }
+
+        public void PropertyChange(string[] keys)
+        {
+            keys.ToList().ForEach(x => OnPropertyChanged(x)); // PropertyChanged
+            OnPropertyChanged("SelectedBarcodeCutMarkPrinting");
+            OnPropertyChanged("SelectedBarcodeCutMarkOrigin");
+        }
+
+        public event EventHandler<EventArgs<PropDict>> SpecialPageChanged;
+
+        protected void SpecialPageChangedEvent(PropDict res)
+        {
+            SpecialPageChanged(this, new EventArgs<PropDict>(res));
+        }
+
+        /// <summary>
+        /// When the job has special pages, they are recorded for undo, flagged as ExceptionPage,
+        /// and then all deleted. ExceptionPage is cleared before the callback runs.
+        /// </summary>
+        public void InvokeSpecialPageMethod(System.Action callback)
+        {
+            ImpositionEditSpecialPageModel.GetImpositionSpecialPageList(JobId, (b, dict) =>
+            {
+                if (dict.Contains("SpecialPageList"))
+                {
+                    if (b && dict.Get<PropArray>("SpecialPageList").item != null)
+                    {
+                        dict.Add("ExceptionPage", true);
+                        PropertyStateDict.Merge(dict);
+                        uint jobId = JobId;
+                        ImpositionEditSpecialPageModel.DeleteImpositionAllSpecialPages(jobId, (r, res) =>
+                        {
+                            if (r)
+                            {
+                                SpecialPageChanged(this, new EventArgs<PropDict>(res));
+                            }
+                            ExceptionPage = false;
+                            callback();
+                        });
+                        return;
+                    }
+                }
+                callback();
+            });
+        }
+        public string PrintPositionBasis { get { return Get<string>("PrintPositionBasis"); } }
+
+        public Visibility EvenFlipBackCoverVisibility
+        {
+            get
+            {
+                if (DeviceInfo.Items[0].IsContinuousSheet)
+                {
+                    return Visibility.Collapsed;
+                }
+                var ret = Visibility.Visible;
+                switch ((BookBindingEnum.Method)BookBind)
+                {
+                    case BookBindingEnum.Method.SaddleStitch:
+                    case BookBindingEnum.Method.SideStitch:
+                    case BookBindingEnum.Method.Catalog:
+                        ret = Visibility.Visible;
+                        break;
+                    default:
+                        ret = Visibility.Collapsed;
+                        break;
+                }
+                return ret;
+            }
+        }
+
+        public void SetPropertyStateDict<T>(string key, T val)
+        {
+            PropertyStateDict.Set(key, val);
+        }
+
+        public bool Barcode
+        {
+            get { return Get<bool>("Barcode"); }
+            set
+            {
+                SetValue("Barcode", value);
+            }
+        }
+        public bool CutMark { get { return Get<bool>("CutMark"); } set { SetValue("CutMark", value); } }
+        public COMM_BARCODE_CUTMARK_ORIGIN BarcodeCutMarkOrigin { get { return (COMM_BARCODE_CUTMARK_ORIGIN)Get<uint>("BarcodeCutMarkOrigin"); } set { SetValue("BarcodeCutMarkOrigin", (uint)value); } }
+        public COMM_BARCODE_CUTMARK_PRINT_SIDE BarcodeCutMarkPrintSide { get { return (COMM_BARCODE_CUTMARK_PRINT_SIDE)Get<uint>("BarcodeCutMarkPrintSide"); } set { SetValue("BarcodeCutMarkPrintSide", (uint)value); } }
+        public string BarcodeContet
+        {
+            get { try { return Get<string>("BarcodeContent"); } catch (ArgumentException) { return ""; } }
+            set { SetValue("BarcodeContent", value); }
+        }
+        public bool BarcodeTextPrint { get { return Get<bool>("BarcodeTextPrint"); } set { SetValue("BarcodeTextPrint", value); } }
+        public int BarcodeOffsetX { get { return Get<int>("BarcodeOffsetX"); } set { SetValue("BarcodeOffsetX", value); } }
+        public int BarcodeOffsetY { get { return Get<int>("BarcodeOffsetY"); } set { SetValue("BarcodeOffsetY", value); } }
+        public int CutMarkWidth { get { return (int)Get<uint>("CutMarkWidth"); } set { SetValue("CutMarkWidth", (uint)value); } }
+        public int CutMarkHeight { get { return (int)Get<uint>("CutMarkHeight"); } set { SetValue("CutMarkHeight", (uint)value); } }
+        public int CutMarkOffsetX { get { return Get<int>("CutMarkOffSetX"); } set { SetValue("CutMarkOffSetX", value); } }
+        public int CutMarkOffsetY { get { return Get<int>("CutMarkOffSetY"); } set { SetValue("CutMarkOffSetY", value); } }
+
+        public bool ExceptionPage
+        {
+            get
+            {
+                return Contains("ExceptionPage") ? Get<bool>("ExceptionPage") : false;
+            }
+
+            set { Set("ExceptionPage", value); }
+        }
+
+        private bool IsCatalogBookletBind(int bookBind)
+        {
+            var bookBindMethod = (BookBindingEnum.Method)bookBind;
+            return bookBindMethod.Is(BookBindingEnum.Method.Catalog);
+        }
+
+        public bool IsCategoryOfBooklet
+        {
+            get
+            {
+                var bind = (BookBindingEnum.Method)BookBind;
+                return bind.CategoryOf(BookBindingEnum.Category.Booklet);
+            }
+        }
+
+        /// <summary>
+        /// For a fixed-custom entry, the current typed size is swapped instead of the catalogue
+        /// size.
+        /// </summary>
+        private void SheetSize_SwapWH(PaperSizeItemModel psModel)
+        {
+            if (!IsCategoryOfCustom && DeviceInfo.Items[0].IsContinuousSheet)
+            {
+                uint size_width = psModel.nPaperSizeWidth;
+                uint size_height = psModel.nPaperSizeHeight;
+                if (PaperSizeInfoHelper.IsFixedCustomSize(psModel))
+                {
+                    // カスタムサイズ識別用のカスタムサイズ名称が選択の場合の入れ替えた幅高さをＵＩで設定する値として取得
+                    size_width = this.SheetSizeWidth;
+                    size_height = this.SheetSizeHeight;
+                }
+                SheetSize_SwapWHImpl(size_width, size_height);
+            }
+        }
+
+        private void SheetSize_SwapWHImpl(uint width, uint height)
+        {
+            if (!IsCategoryOfCustom && DeviceInfo.Items[0].IsContinuousSheet)
+            {
+                // The longer edge goes to height for FeedDirection and to width otherwise.
+                // Example: 40000 and 60000 give width 40000 and height 60000 when feeding.
+                uint width_port = Math.Max(width, height);
+                uint height_landscape = Math.Min(width, height);
+
+                if (SheetDirection == COMM_SHEET_DIRECTION.FeedDirection)
+                {
+                    SheetSizeWidth = height_landscape;
+                    SheetSizeHeight = width_port;
+                }
+                else
+                {
+                    SheetSizeWidth = width_port;
+                    SheetSizeHeight = height_landscape;
+                }
+            }
+        }
+
+        private void FinishSheetSize_SwapWH(PaperSizeItemModel psModel)
+        {
+            if (DeviceInfo.Items[0].IsContinuousSheet)
+            {
+                // 仕上りサイズの入れ替え
+                uint size_width = psModel.nPaperSizeWidth;
+                uint size_height = psModel.nPaperSizeHeight;
+                if (PaperSizeInfoHelper.IsFixedCustomSize(psModel))
+                {
+                    // カスタムサイズ識別用のカスタムサイズ名称が選択の場合の入れ替えた幅高さをＵＩで設定する値として取得
+                    size_width = this.FinishedSizeWidth;
+                    size_height = this.FinishedSizeHeight;
+                }
+                // 仕上りサイズを入れ替える
+                FinishSheetSize_SwapWHImpl(size_width, size_height);
+            }
+        }
+
+        private void FinishSheetSize_SwapWHImpl(uint width, uint height)
+        {
+            if (DeviceInfo.Items[0].IsContinuousSheet)
+            {
+                uint width_port = Math.Max(width, height);
+                uint height_landscape = Math.Min(width, height);
+
+                if (FinishSheetDirection == COMM_FINISH_SHEET_DIRECTION.VerticalDirection)
+                {
+                    FinishedSizeWidth = height_landscape;
+                    FinishedSizeHeight = width_port;
+                }
+                else
+                {
+                    FinishedSizeWidth = width_port;
+                    FinishedSizeHeight = height_landscape;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A sheet whose width is at most its height is FeedDirection. SetValue is used so the
+        /// direction setter's swap is not re-triggered.
+        /// </summary>
+        private void UpdateSheetDirection()
+        {
+            if (!IsCategoryOfCustom && DeviceInfo.Items[0].IsContinuousSheet)
+            {
+                COMM_SHEET_DIRECTION newVal = COMM_SHEET_DIRECTION.VerticalDirection;
+                if (SheetSizeWidth <= SheetSizeHeight)
+                {
+                    newVal = COMM_SHEET_DIRECTION.FeedDirection;
+                }
+
+                if (SheetDirection != newVal)
+                {
+                    SetValue("SheetDirection", newVal);
+                }
+            }
+        }
+        /// <summary>
+        /// Uses the reverse naming of the output sheet: width at most height gives
+        /// VerticalDirection for finished sizes.
+        /// </summary>
+        private void UpdateFinishSheetDirection()
+        {
+            if (DeviceInfo.Items[0].IsContinuousSheet)
+            {
+                var newVal = COMM_FINISH_SHEET_DIRECTION.FeedDirection;
+                if (FinishedSizeWidth <= FinishedSizeHeight)
+                {
+                    newVal = COMM_FINISH_SHEET_DIRECTION.VerticalDirection;
+                }
+
+                if (FinishSheetDirection != newVal)
+                {
+                    SetValue("FinishSheetDirection", newVal);
+                }
+            }
+        }
+
+        public bool IsSaddleStitchBookBind()
+        {
+            var method = ImpositionUtil.ToEnum<BookBindingEnum.Method>(BookBind.ToString());
+            return method == BookBindingEnum.Method.SaddleStitch;
+        }
+
+        public void ForceClearImpositionSettingItemsChanged()
+        {
+            SettingItemListAll.Where(x => x.Changed).ToList().ForEach(i => { i.Changed = false; i.UpdateDisplayContent(); });
         }
     }
 }

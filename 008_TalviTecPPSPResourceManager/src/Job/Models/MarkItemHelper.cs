@@ -1,5 +1,4 @@
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Elements;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models {
     /// <summary>

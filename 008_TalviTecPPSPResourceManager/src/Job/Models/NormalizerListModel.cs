@@ -13,7 +13,6 @@ using System.Linq;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Framework.Adapters;
 using TalviTec.PPSP.ResourceManager.Job;
 using TalviTec.PPSP.ResourceManager;
 using TalviTec.PPSP.Framework.Views;

@@ -12,7 +12,6 @@ using System.Collections.ObjectModel;
 using System.Security.Permissions;
 
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Common.Models;
 using TalviTec.PPSP.ResourceManager.Common.ViewModels;
 using TalviTec.PPSP.ResourceManager.Common.Views;
 using TalviTec.PPSP.ResourceManager.Job.Models;

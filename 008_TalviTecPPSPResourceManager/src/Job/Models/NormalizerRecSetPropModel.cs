@@ -4,7 +4,6 @@
  * fetch anything and always reports success.
  */
 using System;
-using TalviTec.PPSP.Framework.Events;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework.Platform;

@@ -4,9 +4,7 @@ using System.Linq;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.PrintService.Constants;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Framework.Text.Models;
 using TalviTec.PPSP.Framework.Queue.Models;
 using System.Runtime.CompilerServices;
 
@@ -209,5 +207,121 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         }
 
         #endregion
+
+        private JobResourceSetItemModel _CopyJobRecSetSelect;
+
+        /// <summary>
+        /// リソース名などのFormatチェック
+        /// </summary>
+        /// <returns></returns>
+        private int DataCheck()
+        {
+            // Zero means no problem. 7081 marks an empty target name, and the callback sets 7080
+            // when the name is already in the set.
+            int nRet = 0;
+            int type = 16;
+            string setName = _noteModel.JobRecSetSelect.JobRecSetName;
+
+            //1.リソース名の入力チェック
+            if (_CopyJobRecListName_Dist == "")
+            {
+                nRet = 7081;
+                return nRet;
+            }
+            //2.リソースリストの指定属性のすべての情報を取得
+            //3.重複チェック（警告）
+            ServiceLocator.Job.GetJobResourceList(type, setName, (PropArray result, bool bRes) =>
+            {
+                if (bRes)
+                {
+                    int len = result.Length;
+                    if (len != 0)
+                    {
+                        // Each returned entry is wrapped as a NoteItemModel so its name can be
+                        // compared. The loop stops at the first match.
+                        IEnumerable<NoteItemModel> itemList = result.item.Select(x => new NoteItemModel((PropDict)x));
+                        foreach (NoteItemModel item in itemList)
+                        {
+                            if (item.JobRecListName.Equals(_CopyJobRecListName_Dist))
+                            {
+                                //重複がある場合
+                                nRet = 7080;
+                                break;
+                            }
+                        }
+                    }
+                }
+                return;
+            });
+            return nRet;
+        }
+
+
+        /// <summary>
+        /// ダイアログの呼び出し
+        /// </summary>
+        /// <param name="code"></param>
+        /// <returns></returns>
+        private bool viewMessage(int code)
+        {
+            // Returns true only when the user confirms the overwrite prompt for 7080. Code 7081
+            // shows an error and other codes show nothing; both return false.
+            bool bRet = false;
+            string message = "";
+            string text = "";
+            MessageBoxResult rsltMBox;
+
+            switch (code)
+            {
+                case 7080:
+                    //リソース名の存在警告
+                    message = "This resource name already exists.\nDo you Overwrite?";
+                    rsltMBox = MessageBox.Show(message, text, MessageBoxButton.OKCancel);
+
+                    if (rsltMBox == MessageBoxResult.OK)
+                    {
+                        bRet = true;
+                    }
+                    break;
+
+                case 7081:
+                    //リソース名の入力忘れ
+                    message = "jobRes_note_name_error";
+                    TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(null, message, new object[] { 1 });
+                    break;
+            }
+
+            return bRet;
+        }
+
+        private void WarnMessageHandler(object sender, AsyncMessageNotifyEventArgs e)
+        {
+            AsyncMessageResult result = e.result;
+        }
+
+        public ObservableCollection<JobResourceSetItemModel> CopyJobRecSetAll
+        {
+            get
+            {
+                return _noteModel.jobRecSet;
+            }
+            set { }
+        }
+
+        /// <summary>
+        /// The getter reads the note model's selection, while the setter writes the private field
+        /// that Apply uses as the target set.
+        /// </summary>
+        public JobResourceSetItemModel CopyJobRecSetSelect
+        {
+            get
+            {
+                return _noteModel.JobRecSetSelect;
+            }
+            set
+            {
+                _CopyJobRecSetSelect = value;
+            }
+        }
     }
 }

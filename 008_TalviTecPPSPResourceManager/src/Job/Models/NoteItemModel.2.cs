@@ -312,5 +312,226 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             DisplayName = model.GetCurrentLocaleName(props, JobRecListName);
             DisplayComment = model.GetCurrentLocaleComment(props, JobRecListComment);
         }
+
+        /// <summary>
+        /// Dereferences props without a check, so a null props throws NullReferenceException before
+        /// anything is set; only a null item list is tolerated.
+        /// </summary>
+        public NoteItemModel(PrintServiceNS.PropDict props)
+        {
+            if (props.item == null)
+            {
+                // Leaving here keeps every member at its type default: the inherited name and
+                // comment as left by the base constructor, and all flags false.
+                return;
+            }
+
+            // Keys are applied in list order, so when a key appears twice the later value
+            // overwrites the earlier one; for example, bJobName true then false ends as false.
+            foreach (PrintServiceNS.PropKeyValue li in props.item)
+            {
+                // The string switch compares keys exactly and case-sensitively, so "bjobname"
+                // would fall to the default branch and be ignored.
+                switch (li.key)
+                {
+                    case "JobRecListName":
+                        // A string cast on a null value yields null, but a value of any other type
+                        // throws InvalidCastException and aborts the rest of the loop.
+                        this.JobRecListName = (string)li.val;
+                        break;
+
+                    case "JobRecListComment":
+                        this.JobRecListComment = (string)li.val;
+                        break;
+
+                    case "JobRecListDateTimeValue":
+                        // The timestamp is kept as an int, and this unboxing cast needs a boxed
+                        // int exactly; a boxed long or a null value throws instead.
+                        this.JobRecListDateTimeValue = (int)li.val;
+                        break;
+
+                    case "bJobName":
+                        // Each flag cast is an unboxing to bool, so a null or non-bool value for
+                        // any flag key throws and leaves later keys unread.
+                        this.bJobName = (bool)li.val;
+                        break;
+
+                    case "bLogicPrinterName":
+                        this.bLogicPrinterName = (bool)li.val;
+                        break;
+
+                    case "bColorMode":
+                        this.bColorMode = (bool)li.val;
+                        break;
+
+                    case "bPrinterMode":
+                        this.bPrinterMode = (bool)li.val;
+                        break;
+
+                    case "bRGB_InputProfile":
+                        this.bRGB_InputProfile = (bool)li.val;
+                        break;
+
+                    case "bRGB_GammaCorrect":
+                        this.bRGB_GammaCorrect = (bool)li.val;
+                        break;
+
+                    case "bRGB_WhitePoint":
+                        this.bRGB_WhitePoint = (bool)li.val;
+                        break;
+
+                    case "bOutputProfile":
+                        this.bOutputProfile = (bool)li.val;
+                        break;
+
+                    case "bRGB_OutputIntent":
+                        this.bRGB_OutputIntent = (bool)li.val;
+                        break;
+
+                    case "bsRGB_CombineSplitImages":
+                        this.bsRGB_CombineSplitImages = (bool)li.val;
+                        break;
+
+                    case "bsRGB_Brightness":
+                        this.bsRGB_Brightness = (bool)li.val;
+                        break;
+
+                    case "bsRGB_Contrast":
+                        this.bsRGB_Contrast = (bool)li.val;
+                        break;
+
+                    case "bsRGB_Saturation":
+                        this.bsRGB_Saturation = (bool)li.val;
+                        break;
+
+                    case "bsRGB_AutoWhiteBalance":
+                        this.bsRGB_AutoWhiteBalance = (bool)li.val;
+                        break;
+
+                    case "bsRGB_FleshColor":
+                        this.bsRGB_FleshColor = (bool)li.val;
+                        break;
+
+                    // The key string here differs from the property name by the extra "p"; a list
+                    // carrying "bCMYK_DevLinkProfile" would be ignored by the default branch.
+                    case "bCMYK_DevLinkPropfile":
+                        this.bCMYK_DevLinkProfile = (bool)li.val;
+                        break;
+
+                    case "bSpotColor_CorrectProfile":
+                        this.bSpotColor_CorrectProfile = (bool)li.val;
+                        break;
+
+                    case "bSpotColor_CorrectIntent":
+                        this.bSpotColor_CorrectIntent = (bool)li.val;
+                        break;
+
+                    case "bUserAdjust_Photo":
+                        this.bUserAdjust_Photo = (bool)li.val;
+                        break;
+
+                    case "bUserAdjust_Text":
+                        this.bUserAdjust_Text = (bool)li.val;
+                        break;
+
+                    case "bSpotColor_CorrectComposite":
+                        this.bSpotColor_CorrectComposite = (bool)li.val;
+                        break;
+
+                    case "b2ColorPrintSim":
+                        this.b2ColorPrintSim = (bool)li.val;
+                        break;
+
+                    case "bImageEnhance":
+                        this.bImageEnhance = (bool)li.val;
+                        break;
+
+                    case "bWhiteCharEmphasis":
+                        this.bWhiteCharEmphasis = (bool)li.val;
+                        break;
+
+                    case "bAutoTrapping":
+                        this.bAutoTrapping = (bool)li.val;
+                        break;
+
+                    case "bBrightnessAdjust":
+                        this.bBrightnessAdjust = (bool)li.val;
+                        break;
+
+                    case "bSharpnessAdjust":
+                        this.bSharpnessAdjust = (bool)li.val;
+                        break;
+
+                    case "bTonerQuantity_Adjust":
+                        this.bTonerQuantity_Adjust = (bool)li.val;
+                        break;
+
+                    case "bColorReplace":
+                        this.bColorReplace = (bool)li.val;
+                        break;
+
+                    case "bImageQuality":
+                        this.bImageQuality = (bool)li.val;
+                        break;
+
+                    case "bAdjustStroke":
+                        this.bAdjustStroke = (bool)li.val;
+                        break;
+
+                    case "bIgnoreTrapping":
+                        this.bIgnoreTrapping = (bool)li.val;
+                        break;
+
+                    case "bComposite_Overprint":
+                        this.bComposite_Overprint = (bool)li.val;
+                        break;
+
+                    case "bImageScreen":
+                        this.bImageScreen = (bool)li.val;
+                        break;
+
+                    case "bImageCalib":
+                        this.bImageCalib = (bool)li.val;
+                        break;
+
+                    case "bCharScreen":
+                        this.bCharScreen = (bool)li.val;
+                        break;
+
+                    case "bCharCalib":
+                        this.bCharCalib = (bool)li.val;
+                        break;
+
+                    case "bDensityAdjust_Photo":
+                        this.bDensityAdjust_Photo = (bool)li.val;
+                        break;
+
+                    case "bDensityAdjust_Text":
+                        this.bDensityAdjust_Text = (bool)li.val;
+                        break;
+
+                    case "bSpotColor_Transparency":
+                        this.bSpotColor_Transparency = (bool)li.val;
+                        break;
+
+                    case "bOverPrint_K":
+                        this.bOverPrint_K = (bool)li.val;
+                        break;
+
+                    case "bPrintJPEG_EPS":
+                        this.bPrintJPEG_EPS = (bool)li.val;
+                        break;
+
+                    case "bSpotColor_ApplyCMYK":
+                        this.bSpotColor_ApplyCMYK = (bool)li.val;
+                        break;
+
+                    // Unknown keys are skipped silently, so a property list with extra settings
+                    // still loads, but those settings are dropped from the model.
+                    default:
+                        break;
+                }
+            }
+        }
     }
 }

@@ -10,7 +10,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
     using TalviTec.PPSP.Services;
     using TalviTec.PPSP.Framework.ResourceSet;
     using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.ResourceManager.Framework;
     using TalviTec.PPSP.Framework.Printer;
     using TalviTec.PPSP.Framework.Views;
 

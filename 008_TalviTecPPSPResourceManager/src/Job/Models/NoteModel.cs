@@ -535,5 +535,175 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         private string _JobRecListComment = "";
         private NoteView _noteView;
         private NoteFactory _noteFactory;
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public NoteModel( NoteFactory noteFactory , bool bMode = false )
+        {
+            // This constructor leaves noteListModel null, which is what allows Load to create and
+            // fill it.
+            JobRecType = 16;
+
+            this._noteFactory = noteFactory;
+            IsLocalDataMode = bMode;
+            bEditMode = false;
+            IsVisibleMode = Visibility.Collapsed;
+            IsCopyVisibleMode = Visibility.Collapsed;
+            RecListSelectMode = DataGridSelectionMode.Single;
+
+            ServiceLocator.Event.AddEventHandler( "JobResourceListRefresh", JobResourceListRefresh );
+
+            //リソース削除・取得時の件数表示更新処理
+            ServiceLocator.Event.AddEventHandler("JobResourceListCountRefresh", JobResourceListCountRefresh);
+
+        }
+
+        public void GetLocalResourceList( Action<bool> completed )
+        {
+            int i;
+
+            i = 1;
+
+            PropArray propArray = new PropArray();
+            object value;
+
+            // A nonzero return from the loader is treated as failure.
+            int result = FileAccessor.Load( TalviTec.PPSP.Framework.ResourceType.JobReceipe, out value, "" );
+
+            if( result != 0 )
+            {
+                completed( false );
+                return;
+            }
+
+            propArray = (PropArray)value;
+
+            // XmlNode[]から列を作成する
+            if( propArray.Length != 0 )
+            {
+                var xmlCsvProperty = from x in ((IEnumerable<object>)propArray.item)
+                                     select new NoteItemModel((PropDict)x);
+
+                noteListModel.Clear();
+
+                foreach( NoteItemModel item in xmlCsvProperty )
+                {
+                    item.JobRecListId = i;
+
+                    noteListModel.Add( item );
+
+                    i++;
+                }
+
+                completed( true );
+
+                return;
+            }
+
+            // With an empty file, a new empty list object is created instead of clearing the
+            // existing one, so views bound to the old instance keep stale rows.
+            noteListModel = new NoteListModel( this );
+
+            completed( true );
+        }
+
+        /// <summary>
+        /// ジョブリソース情報取得処理
+        /// </summary>
+        public void GetJobResource( Action<NoteItemModel , bool> props )
+        {
+            // The server looks up the recipe by the current set and by JobRecListName, which
+            // follows the selected item.
+            int rcdType = (int)TalviTec.PPSP.Framework.ResourceType.JobReceipe;
+
+            PropDict propData = new PropDict();
+
+            NoteItemModel _item = new NoteItemModel( propData );
+
+            bool bResult = true;
+
+            ServiceLocator.Job.GetSelectJobResourcList(
+                rcdType,
+                ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
+                this.JobRecListName,
+                ( PropDict result ) =>
+                {
+                    // Only a true "bResult" counts as success; on failure the callback still
+                    // receives an empty item.
+                    if( result.Get<bool>( "bResult" ) )
+                    {
+                        _item.JobRecListName = this.JobRecListName;
+                        _item.JobRecListComment = this.JobRecListComment;
+
+                        //ロケールから名称と使用者用コメントを取り出す
+                        TemplateItemModel model = new TemplateItemModel();
+                        _item.DisplayName = model.GetCurrentLocaleName(result, this.JobRecListName);
+                        _item.DisplayComment = model.GetCurrentLocaleComment(result, this.JobRecListComment);
+
+                        _item.JobRecVersion = result.Get<string>("JobRecVersion");
+
+                        _item.bJobName = result.Get<bool>("bJobName");
+                        _item.bLogicPrinterName = result.Get<bool>("bLogicPrinterName");
+                        
+                        // "bJobTemplateName" may be absent from the result, so it defaults to
+                        // false; every other flag is read without a presence check.
+                        if (result.Contains("bJobTemplateName"))
+                        {
+                            _item.bJobTemplateName = result.Get<bool>("bJobTemplateName");
+                        }else{
+                            _item.bJobTemplateName = false;
+                        }
+						
+                        _item.bColorMode = result.Get<bool>("bColorMode");
+                        _item.bPrinterMode = result.Get<bool>("bPrinterMode");
+                        _item.bRGB_InputProfile = result.Get<bool>("bRGB_InputProfile");
+                        _item.bRGB_GammaCorrect = result.Get<bool>("bRGB_GammaCorrect");
+                        _item.bRGB_WhitePoint = result.Get<bool>("bRGB_WhitePoint");
+                        _item.bOutputProfile = result.Get<bool>("bOutputProfile");
+                        _item.bRGB_OutputIntent = result.Get<bool>("bRGB_OutputIntent");
+                        _item.bsRGB_CombineSplitImages = result.Get<bool>("bsRGB_CombineSplitImages");
+                        _item.bsRGB_Brightness = result.Get<bool>("bsRGB_Brightness");
+                        _item.bsRGB_Contrast = result.Get<bool>("bsRGB_Contrast");
+                        _item.bsRGB_Saturation = result.Get<bool>("bsRGB_Saturation");
+                        _item.bsRGB_AutoWhiteBalance = result.Get<bool>("bsRGB_AutoWhiteBalance");
+                        _item.bsRGB_FleshColor = result.Get<bool>("bsRGB_FleshColor");
+                        _item.bCMYK_DevLinkProfile = result.Get<bool>("bCMYK_DevLinkProfile");
+                        _item.bSpotColor_CorrectProfile = result.Get<bool>("bSpotColor_CorrectProfile");
+                        _item.bSpotColor_CorrectIntent = result.Get<bool>("bSpotColor_CorrectIntent");
+                        _item.bUserAdjust_Photo = result.Get<bool>("bUserAdjust_Photo");
+                        _item.bUserAdjust_Text = result.Get<bool>("bUserAdjust_Text");
+                        _item.bSpotColor_CorrectComposite = result.Get<bool>("bSpotColor_CorrectComposite");
+                        _item.b2ColorPrintSim = result.Get<bool>("b2ColorPrintSim");
+                        _item.bImageEnhance = result.Get<bool>("bImageEnhance");
+                        _item.bWhiteCharEmphasis = result.Get<bool>("bWhiteCharEmphasis");
+                        _item.bAutoTrapping = result.Get<bool>("bAutoTrapping");
+                        _item.bBrightnessAdjust = result.Get<bool>("bBrightnessAdjust");
+                        _item.bSharpnessAdjust = result.Get<bool>("bSharpnessAdjust");
+                        _item.bTonerQuantity_Adjust = result.Get<bool>("bTonerQuantity_Adjust");
+                        _item.bColorReplace = result.Get<bool>("bColorReplace");
+                        _item.bImageQuality = result.Get<bool>("bImageQuality");
+                        _item.bAdjustStroke = result.Get<bool>("bAdjustStroke");
+                        _item.bIgnoreTrapping = result.Get<bool>("bIgnoreTrapping");
+                        _item.bComposite_Overprint = result.Get<bool>("bComposite_Overprint");
+                        _item.bImageScreen = result.Get<bool>("bImageScreen");
+                        _item.bImageCalib = result.Get<bool>("bImageCalib");
+                        _item.bCharScreen = result.Get<bool>("bCharScreen");
+                        _item.bCharCalib = result.Get<bool>("bCharCalib");
+                        _item.bDensityAdjust_Photo = result.Get<bool>("bDensityAdjust_Photo");
+                        _item.bDensityAdjust_Text = result.Get<bool>("bDensityAdjust_Text");
+                        _item.bSpotColor_Transparency = result.Get<bool>("bSpotColor_Transparency");
+                        _item.bOverPrint_K = result.Get<bool>("bOverPrint_K");
+                        _item.bPrintJPEG_EPS = result.Get<bool>("bPrintJPEG_EPS");
+                        _item.bSpotColor_ApplyCMYK = result.Get<bool>("bSpotColor_ApplyCMYK");
+                    }
+                    else
+                    {
+                        bResult = false;
+                    }
+
+                    props( _item , bResult);
+                } );
+        }
     }
 }

@@ -5,10 +5,7 @@
   */
  using System;
 
-using TalviTec.PPSP.Framework.Collections;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.HardwareService;
-using TalviTec.PPSP.ResourceManager.Common.Models;
 using TalviTec.PPSP.ResourceManager.Common.ViewModels;
 using TalviTec.PPSP.ResourceManager.Common.Views;
 using TalviTec.PPSP.ResourceManager.Job.Models;

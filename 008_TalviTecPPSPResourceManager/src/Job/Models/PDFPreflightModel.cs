@@ -16,7 +16,6 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.ModelProxy;
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
     public class PDFPreflightModel : SettingCommonModel

@@ -3,7 +3,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
@@ -156,6 +156,109 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
 
             return propArray;
+        }
+
+
+        /// <summary>
+        /// 相対ページ数が変わったハンドリング
+        /// </summary>
+        /// <param name="numOfRelativePage">相対ページ</param>
+        public void NumberOfRelativePageChangeHandler(UInt32 numOfRelativePage)
+        {
+            if (!this.Any())
+            {
+                return;
+            }
+
+            // With fewer than two items there is no second page to toggle, so the call does
+            // nothing.
+            if (2 > this.Count)
+            {
+                return;
+            }
+
+            // 開始を1ページとして
+            if (1 == numOfRelativePage)
+            {
+                // Example: with LayoutPageNo values 1, 5 and 9, a relative page count of 1 flags
+                // the item numbered 5 as Deleted, and any other count clears the flag again; the
+                // item stays in the collection until DeletePage runs.
+                this.OrderBy(x => x.LayoutPageNo).ElementAt(1).Deleted = true;
+            }
+            else
+            {
+                this.OrderBy(x => x.LayoutPageNo).ElementAt(1).Deleted = false;
+            }
+        }
+
+        /// <summary>
+        /// 相対ページを切り替えし場合
+        /// </summary>
+        /// <param name="newPageNumber"></param>
+        public void UpdateSecondPageNumber(UInt32 newPageNumber)
+        {
+            if (!this.Any())
+            {
+                return;
+            }
+
+            if (2 > this.Count)
+            {
+                return;
+            }
+
+            // Renumbers the second item in LayoutPageNo order, which can change that order for
+            // later calls; this number does not come from Paginator.
+            this.OrderBy(x => x.LayoutPageNo).ElementAt(1).LayoutPageNo = newPageNumber;
+        }
+
+
+        /// <summary>
+        /// Indexを変更するハンドラ
+        /// </summary>
+        /// <param name="layoutPageNo">配置ページ</param>
+        /// <param name="newIndex">新インデックス</param>
+        public void UpdateIndex(UInt32 layoutPageNo, UInt32 newIndex)
+        {
+            if (!this.Any())
+            {
+                return;
+            }
+
+            // Only the first item with this LayoutPageNo is changed, and IndexX and IndexZ get the
+            // same value; IndexZ is the order in which ToPropArray writes items.
+            PageItemModel targetItem = this.FirstOrDefault(x => x.LayoutPageNo == layoutPageNo);
+            if (null != targetItem)
+            {
+                targetItem.IndexX = newIndex;
+                targetItem.IndexZ = newIndex;
+            }
+        }
+
+        /// <summary>
+        /// ページ取得
+        /// </summary>
+        /// <param name="itemNo">配置ページ</param>
+        /// <returns>ページモデル</returns>
+        public PageItemModel GetPage(UInt32 itemNo)
+        {
+            // SingleOrDefault returns null when no item matches and throws
+            // InvalidOperationException when two items share the number.
+            return this.SingleOrDefault(p => p.LayoutPageNo == itemNo);
+        }
+
+
+        /// <summary>
+        /// 編集回転を設定する処理
+        /// </summary>
+        /// <param name="angle">回転角度</param>
+        public void SetRotationAngle(CommonInfoEnum.COMM_ROTATE angle)
+        {
+            foreach (PageItemModel item in this)
+            {
+                // Every item gets the same editing rotation, Deleted ones included.
+                item.ImpositionAngle = angle;
+            }
         }
     }
 }

@@ -615,5 +615,138 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 			return nColorID;
 		}
         #endregion
+
+        /// <summary>
+        /// 資源群がリフレッシュしている場合に、ジョブ資源もリフレッシュされるためのイベント
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void RscSetList_ResourceSetChanged(object sender, EventArgs e)
+        {
+            JobResourceListRefresh();
+        }
+
+
+        /// <summary>
+        /// プロパティからコンストラクタ
+        /// </summary>
+        /// <param name="factory">操作要求クラスのインスタンス</param>
+        /// <param name="bMode">Localのモードか?:true、それともネットワーク経由：false</param>
+        public PaginationModel(PaginationFactory factory,bool bMode= false)
+        {
+            // 共通初期データ取得
+            JobRecType = (int)JobResourceType.JOB_RESOURCE_TYPE_PAGINATION;
+            _IsVisibleThumbNail = System.Windows.Visibility.Collapsed;
+            // Local mode reads the list from a file through FileAccessor instead of from the print
+            // server.
+            _factory = factory;
+            IsLocalDataMode = bMode;
+		    bEditMode = false;
+            IsVisibleMode = System.Windows.Visibility.Collapsed;
+            IsCopyVisibleMode = System.Windows.Visibility.Collapsed;
+            RecListSelectMode = DataGridSelectionMode.Single;
+
+            // サービスから外部にデータ要求イベント
+            ServiceLocator.Event.AddEventHandler(EventIds.EventId.JobResourceListRefresh.ToString(), e => this.JobResourceListRefresh(e));
+            ServiceLocator.Event.AddEventHandler(EventIds.EventId.JobResourceListCountRefresh.ToString(), e => this.JobResourceListCountRefresh(e));
+            ResourceSetInfo.Current.RscSetList.ResourceSetChanged += new EventHandler(RscSetList_ResourceSetChanged);
+        }
+
+
+        /// <summary>
+        /// ローカル資源のpageリストを取得するジョブファイル読込み
+        /// </summary>
+        public void GetLocalResourceList(Action<bool> completed)
+        {
+            // JobResourceLocalListファイル読み込み
+            int indexId = 1;
+              // Ids are numbered from 1 in file order, so they are positions, not stored keys.
+              PropArray pArray = new PropArray();
+             object buff;
+            int result = FileAccessor.Load(ResourceType.JobPagination, out buff);
+            // A failed read reports false and leaves the current list unchanged.
+            if (result != 0)
+            {
+                completed(false);
+                return;
+            }
+            pArray = (PropArray)buff;
+            if (pArray.Length != 0)
+            {
+                // JobResourceLocalListからCamCsのPinotationListに展開する
+                IEnumerable<PaginationItemModel> pages = pArray.item
+                    .Select(x => new PaginationItemModel((PropDict)x));
+                pageListModel.Clear();
+                foreach (PaginationItemModel pageItem in pages)
+                {
+                    // JobRecListIdを設定
+                    pageItem.JobRecListId = indexId;
+                    pageListModel.Add(pageItem);
+                    indexId++;
+                }
+                completed(true);
+                return;
+            }
+            // An empty file replaces the list with a new empty one rather than clearing it, so
+            // anything holding the old list keeps the old items.
+            pageListModel = new PaginationListModel(this);
+            completed(true);
+        }
+
+        /// <summary>
+        /// ジョブ資源ファイル読込み
+        /// ／Load Reserve(選択On 右)押下時
+        /// </summary>
+        public void GetJobResource(Action<PaginationItemModel,bool> props)
+        {
+            // Details of the selected resource are fetched from the job service. The callback
+            // always receives an item; on failure it is the empty item with false.
+            int rtype = (int)JobResourceType.JOB_RESOURCE_TYPE_PAGINATION;
+            // プロパティ情報読込み
+            PropDict model = new PropDict();
+            PaginationItemModel _item = new PaginationItemModel(model);
+            bool bResult = true;
+            ServiceLocator.Job.GetSelectJobResourcList(rtype, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, this.JobRecListName, result =>
+                {
+                    if (result.Get<bool>("bResult") == true)
+                    {
+                        _item.JobRecListName = this.JobRecListName;
+                        _item.JobRecListComment = this.JobRecListComment;
+                        _item.StartPage = result.Get<int>("StartPage");
+                        _item.EndPage = result.Get<int>("EndPage");
+                        _item.StartNumber = result.Get<int>("StartNumber");
+                        _item.IsAllPage = result.Get<bool>("IsAllPage");
+                        _item.PresetString = result.Get<string>("PresetString");
+                        _item.PostsetString = result.Get<string>("PostsetString");
+                        _item.FontName = result.Get<string>("FontName");
+                        _item.FontSizeId = result.Get<int>("FontSizeId");
+                        _item.FontColorId = result.Get<int>("FontColorId");
+                        _item.BackTransId = result.Get<int>("BackTransId");
+                        // Background id 0 means transparent; any other value selects a background
+                        // color.
+                        if (_item.BackTransId == 0)
+                        {
+                            _item.IsBackTrans = true;
+                            _item.IsBackColor = false;
+                        }
+                        else
+                        {
+                            _item.IsBackTrans = false;
+                            _item.IsBackColor = true;
+                        }
+                        _item.BackColorId = result.Get<int>("BackColorId");
+                        _item.PrintPos_Side1 = result.Get<int>("PrintPos_Side1");
+                        _item.PrintPos_Side2 = result.Get<int>("PrintPos_Side2");
+                        _item.PageOffset_X = result.Get<int>("PageOffset_X");
+                        _item.PageOffset_Y = result.Get<int>("PageOffset_Y");
+                    }
+                    else
+                    {
+                        bResult = false;
+                    }
+                    props(_item,bResult);
+                    return;
+                });
+         }
     }
 }

@@ -11,7 +11,6 @@
 using System;
 using System.Windows;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.Navigation;
 using System.Collections.ObjectModel;
 using System.Text.RegularExpressions;
 
@@ -1715,6 +1714,220 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
 
             return true;
+        }
+        private CEP.PropDict _props;
+
+        /// <summary>
+        /// The JobRecListCall visibility split is repeated in each constructor. The touch-factory
+        /// constructor leaves both visibilities at their field defaults.
+        /// </summary>
+        public PaginationPropModel(CEP.PropDict props, PaginationSettingFactory factory, PaginationModel model)
+            : base(props)
+        {
+            this._factory = factory;
+            this._pageModel = model;
+            this._props = props;
+            //Call from JobResource Recipe List if _pageModel.JobRecListCall is false
+            if (this._pageModel.JobRecListCall == 0)
+            {
+                _IsVisibleJobResource = Visibility.Visible;
+                _IsVisibleJobProp = Visibility.Collapsed;
+            }
+            else
+            {
+                _IsVisibleJobResource = Visibility.Collapsed;
+                _IsVisibleJobProp = Visibility.Visible;
+            }
+            if (this._FontSizeList == null)
+                CreateFontSizeList();
+        }
+
+        public PaginationPropModel(CEP.PropDict props, PaginationTouchSettingFactory factory, PaginationModel model)
+            : base(props)
+        {
+            this.factory_touch = factory;
+            this._pageModel = model;
+            this._props = props;
+            if (this._FontSizeList == null)
+                CreateFontSizeList();
+        }
+
+        public PaginationPropModel(CEP.PropDict props, PaginationTouchJobPropSettingFactory factory, PaginationModel model)
+            : base(props)
+        {
+            this.factory_jobprop_touch = factory;
+            this._pageModel = model;
+            this._props = props;
+            //Call from JobResource Recipe List if _pageModel.JobRecListCall is false
+            if (this._pageModel.JobRecListCall == 0)
+            {
+                _IsVisibleJobResource = Visibility.Visible;
+                _IsVisibleJobProp = Visibility.Collapsed;
+            }
+            else
+            {
+                _IsVisibleJobResource = Visibility.Collapsed;
+                _IsVisibleJobProp = Visibility.Visible;
+            }
+            if (this._FontSizeList == null)
+                CreateFontSizeList();
+        }
+
+        /// <summary>
+        /// Fills a new recipe with the service defaults. If the service fails, it uses fixed local
+        /// defaults instead. The name defaults to the current date string, and the comment and time
+        /// start empty.
+        /// </summary>
+        private void PaginationItemInit(CEP.PropDict props, Action<bool> completed)
+        {
+            _pageItem = new PaginationItemModel(new CEP.PropDict());
+            _pageItem.JobRecListName = InternationalGeneral.Current.getCurrentDatedString();
+            _pageItem.JobRecListComment = "";
+            _pageItem.JobRecListDateTime = "";
+
+            // For Undo Current Setting
+            _pageItem.DisplayName = _pageItem.JobRecListName;
+            _pageItem.DisplayComment = _pageItem.JobRecListComment;
+
+            int detailtype = (int)CEP.cepDetailRecTypeDef.cepDetailRecPagination;
+            bool bRet = true;
+            int nRet = 0;
+
+            ServiceLocator.Job.GetDefaultJobResourceList(detailtype, (result) =>
+            {
+                bRet = result.Get<bool>("bResult");
+                nRet = result.Get<int>("nDetail");
+
+                if (bRet)
+                {
+                    // Data for a new recipe was obtained from the platinum service.
+                    _pageItem.StartPage       = result.Get<int>("StartPage");
+                    _pageItem.EndPage         = result.Get<int>("EndPage");
+                    _pageItem.StartNumber     = result.Get<int>("StartNumber");
+                    _pageItem.IsAllPage       = result.Get<bool>("IsAllPage");
+                    _pageItem.PresetString    = result.Get<string>("PresetString");
+                    _pageItem.PostsetString   = result.Get<string>("PostsetString");
+                    _pageItem.FontName        = result.Get<string>("FontName");
+                    _pageItem.FontSizeId      = result.Get<int>("FontSizeId");
+                    _pageItem.FontColorId     = result.Get<int>("FontColorId");
+                    _pageItem.FontColor_C     = 0;
+                    _pageItem.FontColor_M     = 0;
+                    _pageItem.FontColor_Y     = 0;
+                    _pageItem.FontColor_K     = 1;
+                    _pageItem.BackTransId     = result.Get<int>("BackTransId");
+                    // The item keeps a BackTransId and two flags. The flags are always derived
+                    // from the id so they never disagree: 0 means transparent, and anything else
+                    // means a colour background.
+                    if (_pageItem.BackTransId == 0) {
+                       _pageItem.IsBackTrans = true;
+                       _pageItem.IsBackColor = false;
+                   }
+                   else {
+                       _pageItem.IsBackTrans = false;
+                       _pageItem.IsBackColor = true;
+                   }
+                   _pageItem.BackColorId     = result.Get<int>("BackColorId");
+                   _pageItem.BackColor_C     = 0;
+                   _pageItem.BackColor_M     = 0;
+                   _pageItem.BackColor_Y     = 0;
+                   _pageItem.BackColor_K     = 0;
+                   _pageItem.PrintPos_Side1  = result.Get<int>("PrintPos_Side1");
+                   _pageItem.PrintPos_Side2  = result.Get<int>("PrintPos_Side2");
+                   _pageItem.PageOffset_X    = result.Get<int>("PageOffset_X");
+                   _pageItem.PageOffset_Y    = result.Get<int>("PageOffset_Y");
+                }
+                else
+                {
+                    //Setting
+                    _pageItem.StartPage       = 1;
+                    _pageItem.EndPage         = 0;
+                    _pageItem.StartNumber     = 1;
+                    _pageItem.IsAllPage       = false;
+                    _pageItem.PresetString    = "";
+                    _pageItem.PostsetString   = "";
+                    _pageItem.FontName        = "GothicBBB-Medium-83pv-RKSJ-H";
+                    _pageItem.FontSizeId      = 10;
+                    _pageItem.FontColorId     = 0;
+                    _pageItem.FontColor_C     = 0;
+                    _pageItem.FontColor_M     = 0;
+                    _pageItem.FontColor_Y     = 0;
+                    _pageItem.FontColor_K     = 1;
+                    _pageItem.BackTransId     = 0;
+                    _pageItem.IsBackTrans     = true;
+                    _pageItem.IsBackColor     = false;
+                    _pageItem.BackColorId     = 1;
+                    _pageItem.BackColor_C     = 0;
+                    _pageItem.BackColor_M     = 0;
+                    _pageItem.BackColor_Y     = 0;
+                    _pageItem.BackColor_K     = 0;
+                    _pageItem.PrintPos_Side1  = 1;
+                    _pageItem.PrintPos_Side2  = 1;
+                    _pageItem.PageOffset_X    = 2834;
+                    _pageItem.PageOffset_Y    = 2834;
+                }
+
+                // new list
+                _pageNewItem = new PaginationItemModel(new CEP.PropDict());
+                // This makes _pageNewItem the same object as _pageItem, so edits to the new recipe
+                // go to _pageItem as well. The instance created just above is discarded.
+                _pageNewItem = _pageItem;
+
+                //Generate the original value of inherited _originalDict
+                CEP.PropDict returnDict = new CEP.PropDict();
+
+                // When no properties are given, the baseline comes from the defaults. Given
+                // properties are used as they stand. The uint casts match the types the getters
+                // read, because Get<uint> must find the same type that was stored.
+                if (props == null)
+                {
+                    returnDict.Add("PaginationStartPage", _pageItem.StartPage);
+                    returnDict.Add("PaginationEndPage", _pageItem.EndPage);
+                    returnDict.Add("PaginationStartNumber", _pageItem.StartNumber);
+                    returnDict.Add("PaginationTotalPagePrint", _pageItem.IsAllPage);
+                    returnDict.Add("PaginationPreString", _pageItem.PresetString);
+                    returnDict.Add("PaginationPostString", _pageItem.PostsetString);
+                    returnDict.Add("PaginationFontName", _pageItem.FontName);
+                    returnDict.Add("PaginationFontSize", (uint)_pageItem.FontSizeId);
+                    returnDict.Add("PaginationFontColor", (uint)_pageItem.FontColorId);
+                    returnDict.Add("PaginationBackGround", (uint)_pageItem.BackTransId);
+                    returnDict.Add("PaginationBackGroundColor", (uint)_pageItem.BackColorId);
+                    returnDict.Add("PaginationFrontPosition", (uint)_pageItem.PrintPos_Side1);
+                    returnDict.Add("PaginationBackPosition", (uint)_pageItem.PrintPos_Side2);
+                    returnDict.Add("PaginationDistanceX", _pageItem.PageOffset_X);
+                    returnDict.Add("PaginationDistanceY", _pageItem.PageOffset_Y);
+                }
+                else
+                {
+                    returnDict = props;
+                }
+
+
+                // Touch Panel Print Setting
+                if (returnDict.Get<uint>("PaginationBackGround") == 0)
+                {
+                    this.IsBackColorCheck = false;
+                }
+                else
+                {
+                    this.IsBackColorCheck = true;
+                }
+
+                // _originalDict is the baseline, and a new empty _modifiedDict starts change
+                // tracking. These must be set before completed, because the property getters read
+                // through Get.
+                this._originalDict = returnDict;
+                this._modifiedDict = new CEP.PropDict();
+                // The preview pattern is "# / ##" when total pages are printed, and "#" otherwise.
+                if (this._originalDict.Get<bool>("PaginationTotalPagePrint")) {
+                    this._PageString = "# / ##";
+                }
+                else {
+                    this._PageString = "#";
+                }
+
+                completed(true);
+                return;
+            });
         }
     }
 }

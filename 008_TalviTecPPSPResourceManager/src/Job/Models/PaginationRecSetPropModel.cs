@@ -6,7 +6,6 @@
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
 	using System;
-	using TalviTec.PPSP.ResourceManager.Job.Constants;
 
 	/// <summary>
 	/// 印刷情報に <see cref="PaginationModel"/> を使用する操作プロパティのモデル

@@ -2,12 +2,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
     using System;
     using TalviTec.PPSP.Foundation;
-    using TalviTec.PPSP.Framework.APL;
     using TalviTec.PPSP.Framework.Models;
     using TalviTec.PPSP.Framework.Queue.Models;
     using TalviTec.PPSP.PrintService;
-    using TalviTec.PPSP.PrintService.APL;
-    using TalviTec.PPSP.PrintService.DGC;
     using TalviTec.PPSP.ResourceManager.Job.Imposition;
 
     /// <summary>

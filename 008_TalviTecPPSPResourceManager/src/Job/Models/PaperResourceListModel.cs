@@ -6,8 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Resources;
-using TalviTec.PPSP.Models;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models

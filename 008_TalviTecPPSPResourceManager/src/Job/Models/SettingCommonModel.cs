@@ -25,7 +25,6 @@ using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.GridView;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
@@ -1730,6 +1729,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             RSCSET_LOCKED = -41,                        //リソースセットロック
             RSC_LOCKED = -42,                           //リソースロック
             VARIDATE_ERROR = -99,                       //入力チェックエラー
+            OUT_OF_PAGE_RANGE = -55,
+            NO_PAGE           = -56,
+            MAXIMUM_PAGES_OVER = -60
         }
 
         /// <summary>
@@ -2188,5 +2190,142 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         }
         #endregion
 
+
+        /// <summary>
+        /// job resource set operate mode
+        /// </summary>
+        public enum JOB_RESOURCESET_OPERATE : int
+        {
+            NEW = 1,        // new
+            EDIT = 2,       // edit
+            COPY = 4,       // copy
+            BACKUP = 5,		//バックアップ
+            RESTORE = 6,	//リストア
+        }
+
+        /// <summary>
+        /// job resource type
+        /// </summary>
+        public enum JOB_RESOURCE_ID : int
+        {
+            IMPOSITION = 2,
+            NORMALIZER = 3,
+            TRAPPING = 4,
+            USER_REGISTMARK = 5,
+            WATERMARK = 6,
+            CLEAR_PATTERN = 7,      // clear pattern
+            PDF_PREFLIGHT = 8,      // pdf preflight
+            FORM = 9,               // form overlay
+            PAGINATION = 14,        // page number
+            CUSTOM_NOTE = 15,       // notes
+            NOTE = 16,		        // notes
+            COLOR_PATCH = 17,       // color patch
+            LCDS = 18,              // Lcds カラーリストレイアウト
+        }
+
+        public int nResultDetail;
+
+        public bool IsJobProp;       //是否通过JobProperties启动的
+        public uint JobPropId;       //使用JobProperties启动的场合，指定的ID
+        public bool IsLocalDataMode; //是否离线模式
+        private bool _isBtnRscLCDSSample = false;
+
+        public string JobPropResourceSet = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+
+        //JobResource Template
+        private Dictionary<int, ConsoleLogType> JobResDelLogType = new Dictionary<int, ConsoleLogType>()
+        {
+            { (int)JOB_RESOURCE_ID.FORM, ConsoleLogType.OTR_DELETE_FORM_RES },
+            { (int)JOB_RESOURCE_ID.NOTE, ConsoleLogType.OTR_DELETE_NOTE_RES },
+            { (int)JOB_RESOURCE_ID.CUSTOM_NOTE, ConsoleLogType.OTR_DELETE_CUSTOM_NOTE_RES },
+            { (int)JOB_RESOURCE_ID.PAGINATION, ConsoleLogType.OTR_DELETE_PAGENATION_RES },
+            { (int)JOB_RESOURCE_ID.COLOR_PATCH, ConsoleLogType.OTR_DELETE_COLOR_PATCH_RES },
+            { (int)JOB_RESOURCE_ID.IMPOSITION, ConsoleLogType.OTR_DELETE_IMPOSITION_RES },
+            { (int)JOB_RESOURCE_ID.TRAPPING, ConsoleLogType.OTR_DELETE_TRAPPINGh_RES },
+            { (int)JOB_RESOURCE_ID.USER_REGISTMARK, ConsoleLogType.OTR_DELETE_USER_REG_MARK_RES },
+            { (int)JOB_RESOURCE_ID.WATERMARK, ConsoleLogType.OTR_DELETE_WATER_MARK_RES }
+        };
+        private Dictionary<int, ConsoleLogType> JobResCopyLogType = new Dictionary<int, ConsoleLogType>()
+        {
+            { (int)JOB_RESOURCE_ID.FORM, ConsoleLogType.OTR_COPY_FORM_RES },
+            { (int)JOB_RESOURCE_ID.NOTE, ConsoleLogType.OTR_COPY_NOTE_RES },
+            { (int)JOB_RESOURCE_ID.CUSTOM_NOTE, ConsoleLogType.OTR_COPY_CUSTOM_NOTE_RES },
+            { (int)JOB_RESOURCE_ID.PAGINATION, ConsoleLogType.OTR_COPY_PAGENATION_RES },
+            { (int)JOB_RESOURCE_ID.COLOR_PATCH, ConsoleLogType.OTR_COPY_COLOR_PATCH_RES },
+            { (int)JOB_RESOURCE_ID.IMPOSITION, ConsoleLogType.OTR_COPY_IMPOSITION_RES },
+            { (int)JOB_RESOURCE_ID.TRAPPING, ConsoleLogType.OTR_COPY_TRAPPING_RES },
+            { (int)JOB_RESOURCE_ID.USER_REGISTMARK, ConsoleLogType.OTR_COPY_USER_REG_MARK_RES },
+            { (int)JOB_RESOURCE_ID.WATERMARK, ConsoleLogType.OTR_COPY_WATER_MARK_RES }
+        };
+
+        public override void Load(Action<Boolean> completed)
+        {
+            completed(true);
+        }
+
+        public override void Apply(Action<Boolean> completed)
+        {
+            completed(true);
+        }
+
+        //マルチ対応 Resource操作の呼出2
+        public  void DeleteJobResourceList(int type, List<string> lists)
+        {
+            // The log text lists at most the first five selected names, taken from lists rather
+            // than from the selection itself, so lists must hold at least as many entries as
+            // JobRscListSelectedItems or the loop throws. With eight selected, the first five are
+            // joined by commas and the format string receives that text plus the remaining count
+            // of three.
+            int iRscListSelectedCount = JobRscListSelectedItems.Count;
+            string strResources = string.Empty;
+            if (iRscListSelectedCount > 0)
+            {
+                for (int i = 0; i < iRscListSelectedCount; i++)
+                {
+                    if (i < 5)
+                    {
+                        strResources = strResources + lists[i] + ",";
+                    }
+                }
+                strResources = strResources.TrimEnd(',');
+                if (iRscListSelectedCount > 5)
+                {
+                    strResources = String.Format(MessageStrings.Resource_ConsoleLog_Operate_RscNames, strResources, iRscListSelectedCount - 5);
+                }
+                // JobResDelLogType has entries only for nine resource types, so any other type,
+                // such as CLEAR_PATTERN, PDF_PREFLIGHT, NORMALIZER or LCDS, throws
+                // KeyNotFoundException here before anything is deleted.
+                ConsoleLogGenerator.Current.AddLog(JobResDelLogType[type], strResources);
+
+                //Resource操作の呼出2
+                DeleteJobResource(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, lists, false, false, false);
+            }
+        }
+
+
+        public string CopyJobRecSetName_Dist
+        {
+            get
+            {
+                return _JobRecSetName;
+            }
+            set
+            {
+                _JobRecSetName = value;
+            }
+        }
+
+        public bool IsBtnRscLCDSSample
+        {
+            get
+            {
+                return _isBtnRscLCDSSample;
+            }
+            set
+            {
+                _isBtnRscLCDSSample = value;
+                OnPropertyChanged("IsBtnRscLCDSSample");
+            }
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services.JobImplement;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Framework.ResourceSet.Models;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Storage;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using System.Windows;
 using TalviTec.PPSP.Framework;

@@ -3,17 +3,12 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.Entity;
-using TalviTec.PPSP.Framework.Commands;
 using System.Xml.Serialization;
 using TalviTec.PPSP.ResourceManager.Job.LCDS;
-using TalviTec.PPSP.Language;
 using System.Windows;
 using TalviTec.PPSP.Framework.Queue.Models;
 using System.ComponentModel.DataAnnotations;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using TalviTec.PPSP.ResourceManager.Job.Backoffice.WAP;
-using TalviTec.PPSP.ResourceManager.Job.Backoffice.WAP.Data;
 using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models

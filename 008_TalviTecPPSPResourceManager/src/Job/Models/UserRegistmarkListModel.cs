@@ -10,9 +10,7 @@ using System;
 using System.Linq;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.ResourceManager.Job.Exceptions;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Print.Common;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 

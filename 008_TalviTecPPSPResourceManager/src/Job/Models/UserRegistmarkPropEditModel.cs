@@ -2,7 +2,6 @@ using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Models.FileSelection;
-using TalviTec.PPSP.Framework.Properties;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.PrintService;

@@ -3,22 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using TalviTec.PPSP.ResourceManager.Job;
 using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.ResourceManager.Job.Services.MessageData;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Debug;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.ServiceCall;
-using TalviTec.PPSP.Foundation.SystemState;
+using static TalviTec.PPSP.Foundation.SystemState;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.JobManagement;
-using TalviTec.PPSP.JobManagement.Services;
-using TalviTec.PPSP.Logs;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.PrintServiceCallback;
 using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models

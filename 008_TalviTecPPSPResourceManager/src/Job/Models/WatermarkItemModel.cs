@@ -9,8 +9,6 @@ using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using TalviTec.PPSP.ResourceManager.Properties;
-using TalviTec.PPSP.Framework.FXDLParser;
 using View = TalviTec.PPSP.ResourceManager.Job.Views;
 
 

@@ -670,5 +670,121 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         private List<TalviTec.PPSP.Framework.Job.ViewModels.JobThumbImageViewModel.ThumbImageItem> WatermarkThumbItems { get; set; }
 
         #endregion
+
+    /// <summary>
+    /// constructor
+    /// </summary>
+    /// <param name="Factory"></param>
+    public WatermarkModel(WatermarkFactory waterFactory, bool bMode = false)
+    {
+
+      JobRecType = (int)ResourceType.WatermarkList;
+
+      // Local mode hides the thumbnail and leaves waterListModel null, so the first Load builds
+      // the list and reads it from the local file.
+      this.IsLocalDataMode = bMode;
+      if (!this.IsLocalDataMode)
+      {
+        this._IsVisibleThumbNail = Visibility.Visible;
+      }
+      else
+      {
+        this._IsVisibleThumbNail = Visibility.Collapsed;
+      }
+
+      this._waterFactory = waterFactory;
+
+      // Starts in select mode with single-row selection; the New and Load buttons stay off until
+      // bEditMode is set.
+      this.bEditMode = false;
+      this.IsVisibleMode = Visibility.Collapsed;
+      this.RecListSelectMode = DataGridSelectionMode.Single;
+
+      // 画面に表示しているウォーターマークリストのイベント受信
+      ServiceLocator.Event.AddEventHandler("JobResourceListRefresh", JobResourceListRefresh);
+
+      //ウォーターマーク数のイベントの受信
+      ServiceLocator.Event.AddEventHandler("JobResourceListCountRefresh", JobResourceListCountRefresh);
+
+      SetThumbNailModel();
+    }
+
+    /// <summary>
+    /// リソースリストを再描画させる為の関数
+    /// </summary>
+    /// <param name="e">イベントの通知内容</param>
+    /// <remarks>
+    /// Change 2013/02/19 (31585) 振ったリソースリストのみ再描画するよう修正
+    /// Change 2013/07/04 #10059対応 再描画後、作成したリソースリストを選択状態にする
+    /// </remarks>
+    private void JobResourceListRefresh(TalviTec.PPSP.Services.ServerEventArgs e)
+    {
+      // Other resource lists raise the same event name, so only events whose id matches this
+      // model's type are handled.
+      if (e.id == this.JobRecType)
+      {
+        string SelResName = null;
+        if (e.args != null)
+        {
+          // The name is optional; with no name the refresh falls back to the last remembered
+          // selection.
+          SelResName = (e.args.Contains("SelResName")) ? e.args.Get<string>("SelResName") : null;
+        }
+
+        this.JobResourceListRefresh(SelResName);
+      }
+    }
+
+    /// <summary>
+    /// ウォーターマーク数のイベントの受信
+    /// </summary>
+    /// <param name="e"></param>
+    private void JobResourceListCountRefresh(TalviTec.PPSP.Services.ServerEventArgs e)
+    {
+      OnPropertyChanged("JobRecListCount");
+
+    }
+
+    public void GetLocalResourceList(Action<bool> completed)
+    {
+      // Ids are numbered from 1 in file order, so three items get the ids 1, 2 and 3.
+      int nID = 1;
+
+      PropArray rsc_array = new PropArray();
+
+      object obj;
+      // Any nonzero return is treated as no resource, and completed(false) is returned without
+      // touching the list.
+      int ret = TalviTec.PPSP.Framework.FileAccessor.Load(TalviTec.PPSP.Framework.ResourceType.WatermarkList, out obj);
+      if (ret != 0)
+      {
+        /* no resource */
+        completed(false);
+        return;
+      }
+
+      rsc_array = (PropArray)obj;
+
+      if (rsc_array.Length != 0)
+      {
+        var list = from x in (object[])rsc_array.item select new WatermarkItemModel((PropDict)x);
+
+        this.waterListModel.Clear();
+        foreach (var item in list)
+        {
+          item.JobRecListId = nID;
+          this.waterListModel.Add(item);
+          nID++;
+        }
+        completed(true);
+      }
+      else
+      {
+        // An empty file replaces the list with a new empty one but still counts as a successful
+        // load.
+        this.waterListModel = new WatermarkListModel(this); // 一覧モデル構築
+        completed(true);
+      }
+    }
     }
 }

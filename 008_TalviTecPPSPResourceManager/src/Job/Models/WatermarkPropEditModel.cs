@@ -4,24 +4,17 @@ using System.IO;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Resources;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Framework.AppSetting;
-using TalviTec.PPSP.Framework.Common;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Services.File;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.ResourceProviders;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using TalviTec.PPSP.Controls.Controls;
 using TalviTec.PPSP.Framework.ViewModels;
 using System.Collections.ObjectModel;
 using TalviTec.PPSP.Framework.Queue.Models;
 using TalviTec.PPSP.Framework.Queue;
 using TalviTec.PPSP.Framework.Models.FileSelection;
 using System.Windows;
-using TalviTec.PPSP.Framework.Constants;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models

@@ -9,7 +9,6 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.Foundation.UserInterface.Interface;
 
 namespace TalviTec.PPSP.ResourceManager.Job.UserRegistmark
 {

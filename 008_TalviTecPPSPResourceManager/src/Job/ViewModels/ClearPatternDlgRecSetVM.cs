@@ -8,12 +8,9 @@
  */
 using System.Collections.ObjectModel;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Dialogs;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Parameters;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.ServiceClient;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using Messages = TalviTec.PPSP.Foundation.Resources.Messages;

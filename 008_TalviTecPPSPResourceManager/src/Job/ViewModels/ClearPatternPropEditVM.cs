@@ -13,20 +13,15 @@ using System.Windows;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Localizability;
-using TalviTec.PPSP.Foundation.Network;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework.ViewModels.Validation;
-using TalviTec.PPSP.Framework.ViewModels.Validation.CustomValidations;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Framework.ViewModels.ThumbImage;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.PrintService;
 
-using TalviTec.PPSP.Service.DeviceInterface.Model;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels

@@ -13,15 +13,11 @@ using System.Windows.Input;
 using Telerik.Windows.Controls;
 
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.ResourceManager.Controls;
 using TalviTec.PPSP.ResourceManager.Printer.Models;
 using TalviTec.PPSP.ResourceManager.Printer.Views;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Job.ViewModels;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework.Messaging;
-using TalviTec.PPSP.Framework.Messaging.Job;
-using TalviTec.PPSP.ResourceManager.Job.Messaging;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.ResourceManager.Printer.ViewModels;

@@ -12,17 +12,10 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Printing;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.ResourceManager.Job;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using TalviTec.PPSP.ResourceManager.Recipient.Models;
-using TalviTec.PPSP.ResourceManager.Recipient.ViewModels;
-using TalviTec.PPSP.ResourceManager.Jobflows;
-using TalviTec.PPSP.ResourceManager.Settings.ViewModels;
-using TalviTec.PPSP.ResourceManager.Settings.Models;
-using TalviTec.PPSP.ResourceManager.ViewModels;
 using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels

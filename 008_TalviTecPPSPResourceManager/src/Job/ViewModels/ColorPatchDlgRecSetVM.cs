@@ -12,10 +12,8 @@ using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 
-using UnifiedModel.JobTicket.COMMON;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using System.Ppsp.Core.PrintServiceCommons;
 using PpspProperty = TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels

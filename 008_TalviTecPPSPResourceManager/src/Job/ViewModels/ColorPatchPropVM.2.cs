@@ -1,11 +1,9 @@
 using System.ComponentModel;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Outbound;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.IO;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {
@@ -166,6 +164,37 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
         }
 
         #endregion
+
+        /// <summary>
+        /// ファイルが選択されたときに、ファイル名をテキストボックスに設定する
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void FileSelect_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            // Only changes to SelectedFileName matter; other picker property changes are ignored.
+            if (e.PropertyName == "SelectedFileName")
+            {
+                int pos = 0;
+                if ((this.FileSelection.SelectedFilePath != null) && (this.FileSelection.SelectedFileName != ""))
+                {
+                    // The extension is cut at the last dot, so "patch.v2.tif" gives "patch.v2". A
+                    // name with no dot (-1) or whose only dot comes first (0) is kept whole.
+                    pos = this.FileSelection.SelectedFileName.LastIndexOf(".");
+                    if (pos > 0)
+                    {
+                        this.JobRecListNameProp = this.FileSelection.SelectedFileName.Substring(0, pos);
+                    }
+                    else
+                    {
+                        this.JobRecListNameProp = this.FileSelection.SelectedFileName;
+                    }
+                    // The setter writes to the model without notifying, so the change is announced
+                    // here for the bound text box.
+                    this.OnPropertyChanged("JobRecListNameProp");
+                }
+            }
+        }
     }
     #endregion
 }

@@ -4,7 +4,6 @@ using System.Windows;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Base.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation.Collections;

@@ -5,8 +5,6 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Framework.Printer;
 using Telerik.Windows.Controls;
 using System.Windows;
-using TalviTec.PPSP.ResourceManager.Job.DataSource;
-using TalviTec.PPSP.Framework.Completion;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {
@@ -132,6 +130,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                     return Visibility.Collapsed;
                 else
                     return Visibility.Visible;
+            }
+        }
+
+        public JobResourceSetItemModel CopyJobRecSetSelect
+        {
+            get
+            {
+                return _customCopyModel.CopyJobRecSetSelect;
+            }
+
+            set
+            {
+                _customCopyModel.CopyJobRecSetSelect = value;
             }
         }
     }

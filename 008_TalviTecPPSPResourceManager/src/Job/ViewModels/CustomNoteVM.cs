@@ -4,13 +4,10 @@ using System.Windows;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.ResourceManager.Job.Const;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Foundation.Collections;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.Framework.ModuleService;
-using TalviTec.PPSP.ResourceManager.Job.Manager;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

@@ -1,22 +1,15 @@
 using System;
 
-using TalviTec.PPSP.Foundation.Logger;
-using TalviTec.PPSP.Portability.Resources;
+using static TalviTec.PPSP.Foundation.Logger;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework.Models.Grid;
-using TalviTec.PPSP.Framework.Models.JobProperties;
-using TalviTec.PPSP.Framework.Models.LinkView;
-using TalviTec.PPSP.Framework.Models.File;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 
-using TalviTec.PPSP.Services.Preview;
-using TalviTec.PPSP.Services.ServiceProxy;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 
 using System.ComponentModel;
 using System.Windows.Controls;

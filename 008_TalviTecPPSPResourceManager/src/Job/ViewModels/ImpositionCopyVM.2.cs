@@ -198,5 +198,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                 }
             }
         }
+        /// <summary>
+        /// Selected target set, written through to the model without checks, unlike JobRecSetIndex.
+        /// </summary>
+        public JobResourceSetItemModel CopyJobRecSetSelect
+        {
+            get{ return _impCopyModel.CopyJobRecSetSelect; }
+            set { _impCopyModel.CopyJobRecSetSelect = value; }
+        }
     }
 }

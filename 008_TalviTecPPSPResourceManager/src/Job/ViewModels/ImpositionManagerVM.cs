@@ -10,7 +10,6 @@
 using System;
 using System.Windows.Input;
 
-using TalviTec.PPSP.Controls.Primitives;
 using TalviTec.PPSP.Foundation.Collections;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
@@ -359,5 +358,130 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
         }
         #endregion
         #endregion
+
+           /// <summary>
+        /// ジョブ記録リストの削除処理
+        /// </summary>
+        private void ShowDelete()
+        {
+            // With nothing selected this does nothing, so no confirmation is shown.
+            int selectCnt = _impModel.JobRscListSelectedItems.Count;
+            if (selectCnt > 0)
+            {
+                List<string> listNames = new List<string>();
+                foreach (var item in _impModel.JobRscListSelectedItems)
+                {
+                    listNames.Add(item.JobRecListName);
+                }
+                AsyncMessage.ShowWarningMessageForMultiSelection(
+                    (sender, e) =>
+                    {
+                        if (e.result == AsyncMessageResult.Yes)
+                        {
+                            // Names are gathered before the confirmation so the delete uses the
+                            // selection as it was when the prompt opened.
+                            _impModel.DeleteJobResourceList(RscType.Imposition, listNames);
+                        }
+                        else
+                        {
+                            // Cancelling turns every list button back on, as the buttons may have
+                            // been disabled while the prompt was open.
+                            _impModel.IsBtnRscNew = true;
+                            _impModel.IsBtnRscEdit = true;
+                            _impModel.IsBtnRscDelete = true;
+                            _impModel.IsBtnRscCopy = true;
+                            _impModel.IsBtnRscSave = true;
+                            _impModel.IsBtnRscLoad = true;
+                        }                        
+                    },
+                    "jobRes_ResourceList_Delete", "jobRes_ResourceList_Multi_Main", listNames, selectCnt);
+            }
+        }
+
+        /// <summary>
+        /// ジョブ記録リストのコピー処理(選択位置のみ対応)
+        /// </summary>
+        private void ShowCopy()
+        {
+            string title = ApplicationStrings.Imposition_Resource_Copy_title;
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touchpanel)
+            {
+                ImpositionTouchCopyFactory f = new ImpositionTouchCopyFactory(_impModel.JobRscListSelect, _impModel);
+                f.Title = title;
+                f.ShowDialog();
+            }
+            else
+            {
+                ImpositionCopyFactory f = new ImpositionCopyFactory(_impModel.JobRscListSelect, _impModel);
+                f.Title = title;
+                f.ShowDialog();
+            }
+
+        }
+
+        /// <summary>
+        /// Multi-copy always opens the mouse dialog, whatever the pointing device.
+        /// </summary>
+        public void ShowMultiCopy()
+        {
+
+            string title = ApplicationStrings.Imposition_Resource_Copy_title + ApplicationStrings.jobRes_MultiCopy_title;
+
+            ImpositionCopyFactory f = new ImpositionCopyFactory(JobRscListSelectedItems, _impModel);
+            f.Title = title;
+            f.ShowDialog();
+
+        }
+
+        /// <summary>
+        /// ジョブ記録リストの保存起動処理
+        /// </summary>
+        public void ShowSave()
+        {
+            string title = ApplicationStrings.Imposition_Resource_Export_title;
+            int selectCnt = _impModel.JobRscListSelectedItems.Count;
+            // An empty selection still opens the export dialog, with an empty name list.
+            List<string> listNames = new List<string>();
+            if (selectCnt > 0)
+            {
+                foreach (var item in _impModel.JobRscListSelectedItems)
+                {
+                    listNames.Add(item.JobRecListName);
+                }
+            }
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touchpanel)
+            {
+                JobResTouchExportFactory f = new JobResTouchExportFactory(RscType.Imposition, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, listNames, _impModel.JobRecListComment);
+                f.Title = title;
+                f.ShowDialog();
+            }
+            else
+            {
+                JobResExportFactory f = new JobResExportFactory(RscType.Imposition, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, listNames, _impModel.JobRecListComment);
+                f.Title = title;
+                f.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// ジョブ記録リストの呼込起動処理
+        /// </summary>
+        public void ShowLoad()
+        {
+            string title = ApplicationStrings.Imposition_Resource_Import_title;
+
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touchpanel)
+            {
+                JobResTouchImportFactory f = new JobResTouchImportFactory(RscType.Imposition, ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+                f.Title = title;
+                f.ShowDialog();
+            }
+            else
+            {
+                JobResImportFactory f = new JobResImportFactory(RscType.Imposition, ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+                f.Title = title;
+                f.ShowDialog();
+            }
+        }
     }
 }

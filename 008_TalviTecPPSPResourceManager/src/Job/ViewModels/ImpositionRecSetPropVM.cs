@@ -8,21 +8,10 @@ using System;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Foundation.Controller;
-using TalviTec.PPSP.Foundation.Model;
-using TalviTec.PPSP.Framework.Commands;
-using TalviTec.PPSP.Foundation.View;
-using TalviTec.PPSP.Resources;
-using TalviTec.PPSP.Foundation.ViewModels;
-using TalviTec.PPSP.Foundation.Config;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Views;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
-using TalviTec.PPSP.Controls.InkCanvasUtil;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Imposition;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Utils;
 using Telerik.Windows.Controls;
-using TalviTec.PPSP.Foundation.Editor;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

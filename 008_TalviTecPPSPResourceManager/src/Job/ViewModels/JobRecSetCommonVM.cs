@@ -7,7 +7,6 @@
  */
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.Framework.Document.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

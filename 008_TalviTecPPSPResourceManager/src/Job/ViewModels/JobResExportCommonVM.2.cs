@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Models;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels

@@ -6,7 +6,6 @@ using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.FileOperation;
 using TalviTec.PPSP.Framework.Job;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Services;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using TalviTec.PPSP.ResourceManager.Job.LCDS;
 using System.Windows.Controls;
 using System.Windows.Input;
-using TalviTec.PPSP.ResourceManager.Base.LCDS;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Job.Views;

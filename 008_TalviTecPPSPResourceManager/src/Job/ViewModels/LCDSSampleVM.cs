@@ -5,8 +5,6 @@ using System.Windows;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Queue;
-using TalviTec.PPSP.Framework.Queue.Tickets;
-using TalviTec.PPSP.Models;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Framework.ViewModels;
 using System.Windows.Controls;

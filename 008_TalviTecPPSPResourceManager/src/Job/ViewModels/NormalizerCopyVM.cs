@@ -9,7 +9,6 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using System.Windows;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Foundation.Utils;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

@@ -11,7 +11,6 @@ using System.Windows;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Framework.Events;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

@@ -6,7 +6,6 @@
  */
 using System.Security.Permissions;
 
-using TalviTec.PPSP.Entity;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Models;

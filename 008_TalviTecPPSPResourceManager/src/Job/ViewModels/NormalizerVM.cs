@@ -7,14 +7,8 @@
  * changing the set index raises a property change.
  */
 using System;
-using TalviTec.PPSP.Portability.Interfaces.ViewModels;
-using TalviTec.PPSP.ResourceManager.Common.Models;
-using TalviTec.PPSP.ResourceManager.Common.View;
-using TalviTec.PPSP.ResourceManager.ConvertSettingView.Models;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.ResourceManager.Normalization.Models;
-using TalviTec.PPSP.ResourceManager.ViewModels;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation.Collections;
 

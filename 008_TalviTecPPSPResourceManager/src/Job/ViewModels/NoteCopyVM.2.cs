@@ -1,6 +1,5 @@
 using System.Windows;
 using Telerik.Windows.Controls;
-using TalviTec.PPSP.Controls.Modern;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
@@ -145,5 +144,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             }
         }
         #endregion
+        public JobResourceSetItemModel CopyJobRecSetSelect
+        {
+            get
+            {
+                return _noteCopyModel.CopyJobRecSetSelect;
+            }
+            set
+            {
+                _noteCopyModel.CopyJobRecSetSelect = value;
+            }
+        }
     }
 }

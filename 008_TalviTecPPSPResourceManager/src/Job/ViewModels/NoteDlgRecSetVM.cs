@@ -7,17 +7,11 @@
  */
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
-using TalviTec.PPSP.ControlsPPSP;
-using TalviTec.PPSP.ControlsPPSP.Foundation.Manager.Resource;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Controls.Printing;
 using TalviTec.PPSP.Framework.Models.FileSelection;
-using TalviTec.PPSP.Framework.ViewModels.ResourceManager;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Framework.Views.ResourceManager;
-using TalviTec.PPSP.Framework.Views.SharedControl;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.Views;

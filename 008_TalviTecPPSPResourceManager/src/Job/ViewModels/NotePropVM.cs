@@ -3,13 +3,9 @@
  * PropsDialogViewModel base and keeps its own typed reference, so the name, the comment and the
  * checkbox list bind straight to the model's properties.
  */
-using TalviTec.PPSP.ResourceManager.Common.Models;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.ResourceManager.ConvertSettingView.Models;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.ResourceManager.ViewModels;
-using TalviTec.PPSP.ResourceManager.Normalization.Models;
 using System.Collections.ObjectModel;
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

@@ -6,7 +6,6 @@
  */
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Portability.Resources;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels{

@@ -1,12 +1,9 @@
 using System;
 
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.KeyBinding;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation.Collections;
-using TalviTec.PPSP.Commands;
 using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.Controls.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {
@@ -305,5 +302,119 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
         /// ジョブ記録リストの件数
         /// </summary>
         public string JobRecListCount { get => _pageModel.JobRecListCount; }
+        private PaginationTouchProps touch_propDlg;
+
+        /// <summary>
+        /// ダイアログ呼出し
+        /// </summary>
+        public void ShowDialog()
+        {
+            // Opens the edit dialog straight from the current selection without fetching details
+            // first, unlike the edit command.
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
+            {
+                    PaginationTouchProps dlg = touch_propDlg;
+                    if (dlg == null)
+                    {
+                        dlg = new PaginationTouchProps(_pageModel.JobRscListSelect, _pageModel);
+                    }
+                    dlg.ShowEdit();
+            }
+            else
+            {
+                PaginationProps dlg = propDlg;
+                if (dlg == null)
+                {
+                    dlg = new PaginationProps(_pageModel.JobRscListSelect, _pageModel);
+                }
+                dlg.ShowEdit();
+            }
+        }
+        /// <summary>
+        /// Used only by RecSetEditCommandExecute, with the same reuse-or-create rule as the
+        /// property dialogs.
+        /// </summary>
+        private PaginationDlg recsetDlg;        // リソースセット設定ダイアログ.
+
+        /// <summary>
+        /// リソースセット編集ボタン押下.
+        /// </summary>
+        /// <param name="parameter"></param>
+        public override void RecSetEditCommandExecute(object parameter)
+        {
+            // The resource-set dialog has no touch variant and receives no item, only the shared
+            // model.
+            PaginationDlg dialog = recsetDlg ?? new PaginationDlg(null, _pageModel);
+            dialog.ShowRecSet();
+        }
+
+
+        /// <summary>
+        /// リソースセット名.
+        /// </summary>
+        public string JobRecSetName
+        {
+            // The value lives in the model so dialogs holding that model see it too. No change
+            // notification is raised here.
+            set { _pageModel.JobRecSetName = value; }
+            get { return _pageModel.JobRecSetName; }
+        }
+
+        /// <summary>
+        /// リソースセットメモ.
+        /// </summary>
+        public string JobRecSetMemo
+        {
+            set { _pageModel.JobRecSetMemo = value; }
+            get { return _pageModel.JobRecSetMemo; }
+        }
+
+        /// <summary>
+        /// リソースセットリスト.
+        /// </summary>
+        public ObservableCollection<JobResourceSetItemModel> jobRecSet
+        {
+            // Exposes the model's collection itself, so assigning here replaces the list the model
+            // holds.
+            get { return _pageModel.jobRecSet; }
+            set { _pageModel.jobRecSet = value; }
+        }
+
+        /// <summary>
+        /// ジョブリソースセットInputBoxテキスト.
+        /// </summary>
+        public JobResourceSetItemModel JobRecSetValue
+        {
+            set
+            {
+                // Null is ignored, and the assignment takes effect only while the model's
+                // JobRecType is 14. Otherwise the getter keeps returning the earlier selection.
+                if (null != value && _pageModel.JobRecType == 14)
+                {
+                    // The selection is stored before the refresh so the resource list is rebuilt
+                    // for the newly chosen set.
+                    _pageModel.JobRecSetSelect = value;
+
+                    // リソース名リストを表示.
+                    _pageModel.JobResourceListRefresh(null);
+                }
+            }
+            get { return _pageModel.JobRecSetSelect; }
+        }
+
+        /// <summary>
+        /// ジョブリソースセットリストSelectedIndex.
+        /// </summary>
+        public int JobRecSetIndex
+        {
+            get { return _pageModel.JobRecSetIndex; }
+            set
+            {
+                // Writes the model first and then notifies, so bindings that reread the getter get
+                // the new index.
+                _pageModel.JobRecSetIndex = value;
+                OnPropertyChanged("JobRecSetIndex");
+            }
+        }
     }
 }

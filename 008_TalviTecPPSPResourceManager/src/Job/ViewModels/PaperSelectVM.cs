@@ -1,5 +1,3 @@
-using TalviTec.PPSP.Framework.Ipp.Job;
-using TalviTec.PPSP.Framework.Ipp.Printer;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Job.Models;

@@ -11,7 +11,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
     using System;
     using System.Windows.Input;
 
-    using Telerik.Windows.Controls.GridView;
 
     using TalviTec.PPSP.Foundation;
     using TalviTec.PPSP.Framework.Models;

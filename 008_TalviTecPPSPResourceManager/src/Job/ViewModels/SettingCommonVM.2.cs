@@ -1820,5 +1820,105 @@ using TalviTec.PPSP.Framework;
             // 参照ボタンのコマンド
             (LCDSReferenceCommand as LCDSReferenceCommandImpl).RaiseCanExecuteChanged();
         }
+
+
+        /// <summary>
+        /// 記録設定一覧編集ボタンの許可情報
+        /// [IFAccess対応]
+        /// </summary>
+        public bool IsRecSetEnable
+        {
+            get
+            {
+                // Enable flag stored on the model; this class adds no authority check to it or to
+                // the four IsEnable_RecSet* flags below.
+                return this._model.IsRecSetEnable;
+            }
+            set
+            {
+                this._model.IsRecSetEnable = value;
+            }
+        }
+
+        /// <summary>
+        /// 作業情報記録内容の編集ボタンの表示許可情報
+        /// [IFAccess対応]
+        /// </summary>
+        public bool IsEnable_RecSetEdit
+        {
+            get
+            {
+                return _model.IsEnable_RecSetEdit;
+            }
+            set
+            {
+                _model.IsEnable_RecSetEdit = value;
+            }
+        }
+
+        /// <summary>
+        /// 作業情報記録内容の削除ボタンの表示許可情報
+        /// [IFAccess対応]
+        /// </summary>
+        public bool IsEnable_RecSetDel
+        {
+            get
+            {
+                return _model.IsEnable_RecSetDel;
+            }
+            set
+            {
+                _model.IsEnable_RecSetDel = value;
+            }
+        }
+
+        /// <summary>
+        /// 作業情報記録内容のコピーボタンの表示許可情報
+        /// [IFAccess対応]
+        /// </summary>
+        public bool IsEnable_RecSetCopy
+        {
+            get
+            {
+                return _model.IsEnable_RecSetCopy;
+            }
+            set
+            {
+                _model.IsEnable_RecSetCopy = value;
+            }
+        }
+
+        /// <summary>
+        /// 作業情報記録内容の退避ボタンの表示許可情報
+        /// [IFAccess対応]
+        /// </summary>
+        public bool IsEnable_RecSetBackup
+        {
+            get
+            {
+                return _model.IsEnable_RecSetBackup;
+            }
+            set
+            {
+                _model.IsEnable_RecSetBackup = value;
+            }
+        }
+
+
+        /// <summary>
+        /// [IFAccess対応]
+        /// </summary>
+        public string JobRecSetCount
+        {
+            get
+            {
+                return this._model.JobRecSetCount;
+            }
+            // The empty setter discards any value a two-way binding writes, so the shown count
+            // always comes from the model.
+            set
+            {
+            }
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Input;
 using System.Windows;
 using Telerik.Windows.Controls;
-using TalviTec.PPSP.Controls.Modern;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;

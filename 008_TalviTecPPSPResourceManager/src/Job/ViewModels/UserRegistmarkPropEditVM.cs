@@ -2,7 +2,7 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 using System;
 using System.ComponentModel;
 using ResourceCommon = TalviTec.PPSP.Foundation.Resources.Messages;

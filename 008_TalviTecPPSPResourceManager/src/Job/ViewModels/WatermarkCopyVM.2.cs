@@ -99,5 +99,20 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             set { _waterCopyModel.IsVisibleCopyJobRecListName_Dist = value; }
         }
 
+        /// <summary>
+        /// JobRecSet for Distination J.R.S. Copy
+        /// </summary>
+        public JobResourceSetItemModel CopyJobRecSetSelect
+        {
+            get
+            {
+                return _waterCopyModel.CopyJobRecSetSelect;
+            }
+            // Written through with no check, null included, unlike the index setter below.
+            set
+            {
+                _waterCopyModel.CopyJobRecSetSelect = value;
+            }
+        }
     }
 }

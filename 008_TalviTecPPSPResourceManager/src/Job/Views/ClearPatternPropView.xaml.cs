@@ -15,7 +15,6 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Services;
 
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using TalviTec.PPSP.ResourceManager.Job.Commands;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {

@@ -9,9 +9,7 @@ using Telerik.Windows.Controls;
 
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Parameters;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.ServiceClient;
 using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Models;

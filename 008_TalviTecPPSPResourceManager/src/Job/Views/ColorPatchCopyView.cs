@@ -1,5 +1,3 @@
-using TalviTec.PPSP.Framework.Printer.Views;
-using TalviTec.PPSP.Framework.Configuration;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views

@@ -12,7 +12,6 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Parameters;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework.ViewModels;
 

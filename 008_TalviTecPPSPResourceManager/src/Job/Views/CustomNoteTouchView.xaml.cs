@@ -4,10 +4,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
     using System.Windows.Controls;
 
     using TalviTec.PPSP.Framework.Models;
-    using TalviTec.PPSP.Framework.Printer.Feature;
     using TalviTec.PPSP.Framework.Views;
-    using TalviTec.PPSP.Foundation.ObjectModel.Extensions;
-    using TalviTec.PPSP.ResourceManager.Framework;
     using TalviTec.PPSP.ResourceManager.Job.Models;
     using TalviTec.PPSP.ResourceManager.Job.ViewModels;
     using TalviTec.PPSP.PrintService;

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Portability.Theming;
-using TalviTec.PPSP.ResourceManager.Job.DataSource;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using Telerik.Windows.Controls;

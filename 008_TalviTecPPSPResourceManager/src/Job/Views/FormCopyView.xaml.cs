@@ -5,7 +5,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
 
     using TalviTec.PPSP.Controls;
     using TalviTec.PPSP.Framework.Printer;
-    using TalviTec.PPSP.Framework.Printer.Feature;
     using TalviTec.PPSP.Framework.ResourceSet;
     using TalviTec.PPSP.Framework.Views;
     using TalviTec.PPSP.PrintService;

@@ -6,8 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.ResourceManager.ViewModels;
-using TalviTec.PPSP.ResourceManager.Views;
 using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views

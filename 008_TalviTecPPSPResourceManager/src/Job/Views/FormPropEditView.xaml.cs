@@ -1,7 +1,5 @@
 using System.Windows.Controls;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Localization.Resources;
-using TalviTec.PPSP.Framework.Resources;
 using System.Windows;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;

@@ -5,8 +5,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
 
     using TalviTec.PPSP.Framework.Models;
     using TalviTec.PPSP.Framework.Views;
-    using TalviTec.PPSP.Foundation.ObjectModel.Extensions;
-    using TalviTec.PPSP.ResourceManager.Framework;
     using TalviTec.PPSP.ResourceManager.Job.Models;
     using TalviTec.PPSP.ResourceManager.Job.ViewModels;
     using TalviTec.PPSP.PrintService;

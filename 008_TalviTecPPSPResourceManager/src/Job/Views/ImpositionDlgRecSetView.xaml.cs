@@ -7,8 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Security.Permissions;
 
-using TalviTec.PPSP.Entity;
-using TalviTec.PPSP.ResourceManager.Common.Models;
 using TalviTec.PPSP.ResourceManager.Common.ViewModels;
 using TalviTec.PPSP.ResourceManager.Common.Views;
 using TalviTec.PPSP.ResourceManager.Job.Models;

@@ -7,9 +7,6 @@ using Telerik.Windows.Controls;
 
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Job;
-using TalviTec.PPSP.Foundation.Threading;
-using TalviTec.PPSP.Framework.IppRequestYielder;
-using TalviTec.PPSP.Framework.Boss;
 
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 

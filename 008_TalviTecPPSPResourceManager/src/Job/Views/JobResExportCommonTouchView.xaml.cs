@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Input;
 
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.Entity;
-using TalviTec.PPSP.Language;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Controls;

@@ -8,7 +8,6 @@ using Telerik.Windows.Controls;
 
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Job;
-using TalviTec.PPSP.Foundation.Threading;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Portability.Helper;
 

@@ -5,8 +5,6 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Portability.Controls;
 using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Common.Models;
-using TalviTec.PPSP.ResourceManager.Common.Parameters;
 using TalviTec.PPSP.ResourceManager.Common.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;

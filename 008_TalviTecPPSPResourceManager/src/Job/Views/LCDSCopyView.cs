@@ -2,9 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.ResourceManager.Common.Views;
-using TalviTec.PPSP.ResourceManager.LCDS;
-using TalviTec.PPSP.ResourceManager.LCDS.Models;
-using TalviTec.PPSP.ResourceManager.LCDS.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Queue;
 using TalviTec.PPSP.Framework.Queue.Models;
-using TalviTec.PPSP.Framework.Queue.Tickets;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 namespace TalviTec.PPSP.ResourceManager.Job.Views

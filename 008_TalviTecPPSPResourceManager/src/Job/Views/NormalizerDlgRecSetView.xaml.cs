@@ -8,7 +8,6 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Util;
 using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.Controls;
 

@@ -14,7 +14,6 @@ using System.IO.IsolatedStorage;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using TalviTec.PPSP.Framework.Services;
 using TalviTec.PPSP.Framework;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views

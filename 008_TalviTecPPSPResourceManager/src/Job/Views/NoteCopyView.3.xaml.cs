@@ -3,12 +3,8 @@ using System.Windows;
 using System.Windows.Controls;
 
 using TalviTec.PPSP.Framework.Job;
-using TalviTec.PPSP.PrintSystem;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Controls.Foundation;
 
-using TalviTec.PPSP.Messaging;
-using TalviTec.PPSP.Resource.Controls.StringConvertors;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 #endregion Using

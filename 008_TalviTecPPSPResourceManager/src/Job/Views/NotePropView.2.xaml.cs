@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Controls.Modern;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Portability.Helper;

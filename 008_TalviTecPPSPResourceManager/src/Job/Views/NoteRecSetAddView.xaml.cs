@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Security.Permissions;
 
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Entity;
 using TalviTec.PPSP.ResourceManager.Common.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;

@@ -1,6 +1,4 @@
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework.ViewModels.ResourceManager;
-using TalviTec.PPSP.Framework.Views.ResourceManager;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views

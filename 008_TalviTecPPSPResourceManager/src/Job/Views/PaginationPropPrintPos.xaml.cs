@@ -6,7 +6,6 @@ using TalviTec.PPSP.ResourceManager;
 
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.ValidationRules;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Foundation;

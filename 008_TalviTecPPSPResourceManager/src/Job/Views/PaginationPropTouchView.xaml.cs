@@ -1,7 +1,5 @@
 using System.Windows;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.Entity;
-using TalviTec.PPSP.Language;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation.Resources.Messages;

@@ -7,14 +7,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
     using TalviTec.PPSP.Framework.Models;
     using TalviTec.PPSP.Framework.Views;
     using TalviTec.PPSP.Framework.Printer;
-    using TalviTec.PPSP.Framework.Printer.Feature;
     using TalviTec.PPSP.Framework.ResourceSet;
-    using TalviTec.PPSP.Foundation.ObjectModel.Extensions;
     using TalviTec.PPSP.PrintService;
-    using TalviTec.PPSP.ResourceManager.Framework;
     using TalviTec.PPSP.ResourceManager.Job.Models;
     using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-    using TalviTec.PPSP.ResourceManager.Pip;
 
     /// <summary>ページネーション フォント・色単票画面(モバイル版)クラス</summary>
     public partial class PaginationTouchPropFontColor : TalviTec.PPSP.Controls.UserControl

@@ -5,12 +5,10 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Foundation.UserInterface.Interface;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.UiObjectModel;
 using Constants = TalviTec.PPSP.Framework.Constants;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views

@@ -10,7 +10,6 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.Portability.Controls;
-using TalviTec.PPSP.Foundation.Utils;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views

@@ -16,7 +16,6 @@ using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using System.Windows.Controls.Primitives;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Resources;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {

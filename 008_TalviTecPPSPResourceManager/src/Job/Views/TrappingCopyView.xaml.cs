@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using TalviTec.PPSP.ResourceManager.Common.Models;
-using TalviTec.PPSP.ResourceManager.Common.Parameters;
 using TalviTec.PPSP.ResourceManager.Common.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views

@@ -6,8 +6,6 @@
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.ResourceManager.Job.Trapping.ViewModels;
-using TalviTec.PPSP.ResourceManager.Job.Trapping.Views;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using System.Windows;
 using System.Windows.Controls;

@@ -6,7 +6,6 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.UI.Common;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using System.Windows;
 using TalviTec.PPSP.Services;

@@ -5,20 +5,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
 
     using TalviTec.PPSP.ResourceManager.Job.Models;
     using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-    using TalviTec.PPSP.ResourceManager.Tiff;
     using TalviTec.PPSP.Services;
     using TalviTec.PPSP.PrintService;
     using System.Windows;
-    using TalviTec.PPSP.ResourceManager.Framework;
     using Microsoft.Win32;
     using TalviTec.PPSP.Framework;
     using TalviTec.PPSP.Framework.Views;
     using TalviTec.PPSP.Foundation.Localizability;
-    using TalviTec.PPSP.Foundation.Extensions;
     using System.Resources;
     using TalviTec.PPSP.Portability;
     using TalviTec.PPSP.Framework.Printer;
-    using TalviTec.PPSP.Framework.Tiff;
     using TalviTec.PPSP.Portability.Helper;
 
     /// <summary>

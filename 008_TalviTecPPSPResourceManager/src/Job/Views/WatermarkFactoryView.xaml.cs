@@ -1,5 +1,4 @@
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using TalviTec.PPSP.ResourceManager.Job.Util;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Framework;
 using System.Windows.Controls;

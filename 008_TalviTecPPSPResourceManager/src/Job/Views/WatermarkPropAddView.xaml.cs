@@ -9,9 +9,7 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Commands;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
-using TalviTec.PPSP.ResourceManager.Properties;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views

@@ -15,7 +15,6 @@ using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
-using TalviTec.PPSP.ResourceManager.Views;
 using TalviTec.PPSP.Framework.Views;
 using System.Windows;
 

@@ -6,13 +6,11 @@ using System.Windows;
 using TalviTec.PPSP;
 using TalviTec.PPSP.Common;
 using TalviTec.PPSP.Framework.ResourceSet;
-using TalviTec.PPSP.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Framework.Device.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Models
 {

@@ -1,7 +1,5 @@
 using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Models;
-using TalviTec.PPSP.ResourceManager.ViewModels;
 using TalviTec.PPSP.Services;
 using System.Text;
 

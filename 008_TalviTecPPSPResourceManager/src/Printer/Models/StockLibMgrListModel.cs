@@ -8,8 +8,6 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
-using TalviTec.PPSP.Framework.Printer.Policy;
-using TalviTec.PPSP.Framework.Xeml.Printer;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 

@@ -10,7 +10,6 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
-using TalviTec.PPSP.Framework.Printer.Services;
 using TalviTec.PPSP.ResourceManager.Printer.StockLib;
 using TalviTec.PPSP.Services;
 

@@ -2466,6 +2466,250 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
         }
 
         #endregion
+
+		/// <summary>
+		/// Only stores its arguments and reads device info; no printer call happens until Load.
+		/// Passing bSetMode as true makes Load and Apply take the set-current path.
+		/// </summary>
+		public StockLibPropCfModel(StockResourceListItemModel item, StockLibMgrModel model, bool bSetMode = false)
+		{
+			_distItem			= item;
+			_listModel			= model;
+			_bSetMode			= bSetMode;
+			// DeviceInfo.Items must hold at least one device, because both the id here and the
+			// engine check below read entry 0.
+			_iotid				 = DeviceInfo.Items[0].Id;
+
+			if (DeviceInfo.Items[0].EngineType == Service_Object_var.UPRTStructuresEnum.UPD_ENGINE.DIGITAL_PRESS_DAI) {
+				_IsVisible_DAI	= System.Windows.Visibility.Visible;
+			} else {
+				_IsVisible_DAI	= System.Windows.Visibility.Collapsed;
+			}
+		}
+
+		/// <summary>
+		/// Fills _distItem for a new stock. It asks the printer for its default stock resource list
+		/// and copies each default; if the answer reports failure, it writes the fixed values below
+		/// instead. Either way the name is a dated string from InternationalPreference and the
+		/// comment is empty. completed is always called with true, so Load's success check never
+		/// sees false.
+		/// </summary>
+		private void InitStock(Action<bool> completed)
+		{
+			Print_Object_var.PropDict return_dict = new Print_Object_var.PropDict();
+			bool bRet = true;
+			int nRet = 0;
+			// The resource type enum is cast to the int the call takes; bResult in the answer
+			// chooses between the printer's defaults and the fallbacks below.
+			ServiceLocator.Printer.GetDefaultPrinterResourceList(_iotid, (int)Service_Object_var.RSCMgrEnum.RESOURCE_TYPE.RESOURCE_TYPE_STOCK, result => {
+				bRet = result.Get<bool>("bResult");
+				nRet = result.Get<int>("nDetail");
+				if (bRet)
+				{	// 取得成功
+					_distItem.StockName					=InternationalPreference.Current.getCurrentDatedString();
+					_distItem.StockComment				= string.Empty;
+					_distItem.PrtRecVersion				= result.Get<string>("PrtRecVersion");				// 印刷認識制度バージョン
+                    _distItem.PaperLengthValue			= result.Get<uint>("PaperLengthValue");				// 用紙サイズ縦値
+                    _distItem.PaperWidthValue			= result.Get<uint>("PaperWidthValue");				// 用紙サイズ横値
+                    _distItem.PinHole					= result.Get<bool>("PinHole");						// ピンホール設定
+                    _distItem.SetSheetNum				= result.Get<uint>("SetSheetNum");					// 何枚ごとに折るか
+                    _distItem.InjectionSeparator		= result.Get<uint>("InjectionSeparator");			// 投入区切り枚数
+                    _distItem.CueSignal					= result.Get<uint>("CueSignal");					// キュー信号制御方式
+                    // CoatingMaterial is optional in the answer. When it is absent, the item's
+                    // current value is left as it is, so Get is never asked for a missing key.
+                    if (result.Contains("CoatingMaterial")) {
+                        _distItem.CoatingMaterial		= result.Get<uint>("CoatingMaterial");				// PS版塗工面設定
+                    }
+                    // The printer reports the use flags as bool, while the item stores them as
+                    // uint, so true becomes 1 and false 0. The Is*_Outside and Is*_Inside
+                    // properties later test these flags against zero.
+                    _distItem.PrePrintUse				= result.Get<bool>("PrePrintUse") ? (uint)1 : (uint)0;			// レジ印使用
+                    _distItem.RegistMarkUse				= result.Get<bool>("RegistMarkUse") ? (uint)1 : (uint)0;		// 位置合わせマーク使用
+                    _distItem.RegistMark_HorSize1		= result.Get<uint>("RegistMark_HorSize1");			// 位置合わせマーク水平サイズ１
+                    _distItem.RegistMark_VerSize1		= result.Get<uint>("RegistMark_VerSize1");			// 位置合わせマーク垂直サイズ１
+                    _distItem.RegistMark_HorPos1		= result.Get<uint>("RegistMark_HorPos1");			// 位置合わせマーク水平位置１
+                    _distItem.RegistMark_VerPos1		= result.Get<uint>("RegistMark_VerPos1");			// 位置合わせマーク垂直位置１
+                    _distItem.RegistMark_HorSize2		= result.Get<uint>("RegistMark_HorSize2");			// 位置合わせマーク水平サイズ２
+                    _distItem.RegistMark_VerSize2		= result.Get<uint>("RegistMark_VerSize2");			// 位置合わせマーク垂直サイズ２
+                    _distItem.RegistMark_HorPos2		= result.Get<uint>("RegistMark_HorPos2");			// 位置合わせマーク水平位置２
+                    _distItem.RegistMark_VerPos2		= result.Get<uint>("RegistMark_VerPos2");			// 位置合わせマーク垂直位置２
+                    _distItem.RegistMark_SameSide1		= result.Get<bool>("RegistMark_SameSide1");			// 位置合わせマーク 綴じ代側と同じ面指定
+                    _distItem.TomboMarkUse				= result.Get<bool>("TomboMarkUse") ? (uint)1 : (uint)0;			// トンボ使用
+                    _distItem.TomboMark_HorPos1			= result.Get<uint>("TomboMark_HorPos1");			// トンボ水平位置１
+                    _distItem.TomboMark_VerPos1			= result.Get<uint>("TomboMark_VerPos1");			// トンボ垂直位置１
+                    _distItem.TomboMark_HorPos2			= result.Get<uint>("TomboMark_HorPos2");			// トンボ水平位置２
+                    _distItem.TomboMark_VerPos2			= result.Get<uint>("TomboMark_VerPos2");			// トンボ垂直位置２
+                    _distItem.TomboMark_SameSide1		= result.Get<bool>("TomboMark_SameSide1");			// トンボマーク 綴じ代側と同じ面指定
+                    _distItem.VerifyCodeUse				= result.Get<bool>("VerifyCodeUse") ? (uint)1 : (uint)0;		// 照合用コード使用
+                    _distItem.VerifyCode_HorPos1		= result.Get<uint>("VerifyCode_HorPos1");			// 照合用コード水平位置１
+                    _distItem.VerifyCode_VerPos1		= result.Get<uint>("VerifyCode_VerPos1");			// 照合用コード垂直位置１
+                    _distItem.VerifyCode_HorPos2		= result.Get<uint>("VerifyCode_HorPos2");			// 照合用コード水平位置２
+                    _distItem.VerifyCode_VerPos2		= result.Get<uint>("VerifyCode_VerPos2");			// 照合用コード垂直位置２
+                    _distItem.VerifyCode_SameSide1		= result.Get<bool>("VerifyCode_SameSide1");			// 照合用コード 綴じ代側と同じ面指定
+                    _distItem.PageNumberUse				= result.Get<bool>("PageNumberUse") ? (uint)1 : (uint)0;		// ページ番号使用
+                    _distItem.PageNumber_HorPos1		= result.Get<uint>("PageNumber_HorPos1");			// 号バー水平位置１
+                    _distItem.PageNumber_VerPos1		= result.Get<uint>("PageNumber_VerPos1");			// 号バー垂直位置１
+                    _distItem.PageNumber_HorPos2		= result.Get<uint>("PageNumber_HorPos2");			// 号バー水平位置２
+                    _distItem.PageNumber_VerPos2		= result.Get<uint>("PageNumber_VerPos2");			// 号バー垂直位置２
+                    _distItem.PageNumber_SameSide1		= result.Get<bool>("PageNumber_SameSide1");			// ページ番号 綴じ代側と同じ面指定
+				}
+				else {
+					// Fallback defaults used when the printer cannot supply them. The paper size
+					// 172800 by 216000 shows in Load as whole parts 12 and 15 with sub-parts 0
+					// (172800 / 14400 = 12, 216000 / 14400 = 15). Since 172800 = 24 × 7200, the
+					// PinHole value of true here passes Apply's pin-hole length check.
+					_distItem.StockName					= InternationalPreference.Current.getCurrentDatedString();
+					_distItem.StockComment				= "";
+					_distItem.PrtRecVersion				= "1.0";
+					_distItem.PaperLengthValue			= 172800;
+					_distItem.PaperWidthValue			= 216000;
+					_distItem.PinHole					= true;
+					_distItem.SetSheetNum				= 20;
+					_distItem.InjectionSeparator		= 8;
+					_distItem.CueSignal					= 1;
+					_distItem.CoatingMaterial			= 0;
+					_distItem.PrePrintUse				= (uint)0;
+					// Registration marks, trim marks and page numbers start on, and the verify
+					// code starts off. With SameSide1 false for all of them, each enabled mark
+					// reports both its Outside and Inside property as true.
+					_distItem.RegistMarkUse				= (uint)1;
+					_distItem.RegistMark_HorSize1		= 2856;
+					_distItem.RegistMark_VerSize1		= 1152;
+					_distItem.RegistMark_HorPos1		= 8520;
+					_distItem.RegistMark_VerPos1		= 0;
+					_distItem.RegistMark_HorSize2		= 2856;
+					_distItem.RegistMark_VerSize2		= 1152;
+					_distItem.RegistMark_HorPos2		= 8520;
+					_distItem.RegistMark_VerPos2		= 0;
+					_distItem.RegistMark_SameSide1		= false;
+					_distItem.TomboMarkUse				= (uint)1;
+					_distItem.TomboMark_HorPos1			= 8520;
+					_distItem.TomboMark_VerPos1			= 28800;
+					_distItem.TomboMark_HorPos2			= 8520;
+					_distItem.TomboMark_VerPos2			= 28800;
+					_distItem.TomboMark_SameSide1		= false;
+					_distItem.VerifyCodeUse				= (uint)0;
+					_distItem.VerifyCode_HorPos1		= 8520;
+					_distItem.VerifyCode_VerPos1		= 16992;
+					_distItem.VerifyCode_HorPos2		= 8520;
+					_distItem.VerifyCode_VerPos2		= 16992;
+					_distItem.VerifyCode_SameSide1		= false;
+					_distItem.PageNumberUse				= (uint)1;
+					_distItem.PageNumber_HorPos1		= 8520;
+					_distItem.PageNumber_VerPos1		= 43200;
+					_distItem.PageNumber_HorPos2		= 8520;
+					_distItem.PageNumber_VerPos2		= 43200;
+					_distItem.PageNumber_SameSide1		= false;
+				}
+
+				// Reached on both branches, so the caller cannot tell printer defaults from
+				// fallbacks.
+				completed(true);
+			});
+		}
+		/// <summary>
+		/// Whole part of the paper length, held as a string for binding. Setting it parses both
+		/// halves and stores length = whole × 14400 + sub × 14400 / 6 into PaperLengthValue; whole
+		/// 11 and sub 3 give 158400 + 7200 = 165600. Only PaperSizeLength_Int is announced, so
+		/// bindings on PaperLengthValue are not told of the new length.
+		/// </summary>
+		public string PaperSizeLength_Int
+		{
+			get { return Get<string>("PaperSizeLength_Int"); }
+
+			set 
+			{
+				if (this.PaperSizeLength_Int != value)
+				{
+					Set<string>("PaperSizeLength_Int", value);
+					// UInt32.Parse throws FormatException for empty or non-digit text and
+					// OverflowException for a negative number, so the setter expects digits only.
+					// The multiplication is unchecked uint arithmetic, so a whole part of 298262
+					// or more wraps past UInt32.MaxValue.
+					UInt32 _StaticValue = UInt32.Parse(value);
+					UInt32 _NolderValue = UInt32.Parse( Get<string>("PaperSizeLength_Num"));
+					UInt32 _Parameter	= _StaticValue * 14400 +((_NolderValue * 14400) / 6);
+					Set<uint>("PaperLengthValue", _Parameter);
+					OnPropertyChanged("PaperSizeLength_Int");
+				}
+			}
+		}
+		/// <summary>
+		/// Sub-part of the length in sixths of 14400, so each step is 2400; Load derives it as
+		/// (length % 14400) / 2400, giving 0 to 5. Setting it recombines with the stored whole
+		/// part: whole 12 and sub 5 give 172800 + 12000 = 184800.
+		/// </summary>
+		public string PaperSizeLength_Num
+		{
+			get { return Get<string>("PaperSizeLength_Num"); }
+
+			set 
+			{
+				if (this.PaperSizeLength_Num != value)
+				{
+					Set<string>("PaperSizeLength_Num", value);
+					uint _NolderValue	= uint.Parse(value);
+					uint _StaticValue	= uint.Parse( Get<string>("PaperSizeLength_Int"));
+					uint _Parameter		= (_StaticValue * 14400) + (_NolderValue * 14400 / 6);
+					// Writes the combined length straight into _modifiedDict, the dictionary Apply
+					// merges last, so the new length reaches the printer through the merged list.
+					_modifiedDict.Set<uint>("PaperLengthValue", _Parameter);
+					OnPropertyChanged("PaperSizeLength_Num");
+				}
+			}
+		}
+
+		//入力チェック
+		void ValidateStockResource(string name, string comment, System.Action<bool> result)
+		{
+			// Every failed rule is collected in one validator before reporting, and the callback
+			// receives true only when ShowResult returns kValidationSucceeded.
+			PropertyValidator validator = new PropertyValidator();
+
+			// リソース名
+			validator.ValidateStringLength	(name,48	,"stockRscName_length_invalid");
+			// Name rules: at most 48 characters, not empty, none of the characters \ / : * ? " < >
+			// |, and no half-width space at either end.
+			validator.ValidateMandatory		(name,							"stockRscName_empty_invalid"	);
+
+			validator.ValidateProhibitCharacters (name, @"\/:*?""<>|",			"stockRscName_invalid"			);
+            // name.Length is read directly, so the name must not be null here. The loop stops at
+            // the first space found at an end: " A" or "A " adds one error, while "A B" passes
+            // because its space is in the middle. Only ' ' is checked, not other whitespace.
+            int name_length = name.Length;
+            for (int name_wk = 0; name_wk < name_length; ++name_wk) {
+                if(name[name_wk].CompareTo(' ') == 0)
+                {
+                    if(name_wk == 0 || name_wk == name_length -1)
+                    {
+                        validator.AddErrorString("stockRscName_halfspace_invalid");
+                        break;
+                    }
+                }
+            }
+
+			// コメント
+			validator.ValidateStringLength	(comment,80 ,"stockRscComment_length_invalid");
+
+			// The comment may be empty; its only limit is a length of at most 80.
+			result(validator.ShowResult() == ValidationResult.kValidationSucceeded);
+		}
+
+/**********************/
+/* Private Function   */
+/**********************/
+		private void StockListRefresh(string SelResName = null){
+			// Broadcasts StockLib_Refresh with SelResName, which is null when no name is given.
+			// Add paths pass the new name and edit paths pass none.
+			Print_Object_var.PropDict return_dict = new Print_Object_var.PropDict();
+			return_dict.Add("SelResName"		, SelResName);
+			
+			Print_Object_var.ServerEvent evt = new Print_Object_var.ServerEvent(){
+				type = "StockLib_Refresh",
+				args = return_dict
+			};
+			ServiceLocator.Event.DispatchEvent (evt);
+		}
     }
 
 }

@@ -2,7 +2,7 @@ using System.Text;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.Foundation.Resources;

@@ -10,11 +10,8 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
     using TalviTec.PPSP.Services;
     using TalviTec.PPSP.Foundation;
     using TalviTec.PPSP.Framework;
-   using TalviTec.PPSP.Framework.Resources;
    using TalviTec.PPSP.Framework.Views;
    using TalviTec.PPSP.Foundation.Resources.Messages;
-    using TalviTec.PPSP.Framework.SystemServices;
-   using TalviTec.PPSP.Services.Exceptions;
 
     /// <summary>
     /// TrayList Model

@@ -4,8 +4,6 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
-using TalviTec.PPSP.Framework.Printer.Policy;
-using TalviTec.PPSP.Framework.Xeml.Printer;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.ResourceManager;
 using TalviTec.PPSP.ResourceManager.Printer.Models;

@@ -1631,5 +1631,147 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
         #endregion
         #endregion getter / setter
 
+
+
+
+        /// <summary>
+        /// 用紙サイズ管理ビューモデルのコンストラクタ。
+        /// </summary>
+        /// <param name="model">用紙サイズ管理モデルの参照。</param>
+        /// <param name="view">対応するビュー。</param>
+        public PaperSizeMgrVM(PaperSizeMgrModel model, PaperSizeMgrView view)
+        {
+            // The view reference is kept only so PaperSizeChanged can ask it to scroll the
+            // reselected row into view.
+            _model = model;
+            _view = view;
+
+            // Evaluated once at construction from the first DeviceInfo entry: an external engine
+            // collapses the buttons bound to ButtonVisibility, any other engine shows them.
+            // DeviceInfo.Items must hold at least one entry at this point, and a later engine
+            // change is not reflected because the auto-property raises no notification.
+            ButtonVisibility = DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_EXTERNAL ? Visibility.Collapsed : Visibility.Visible;
+
+            // The authority-based Visibility getters below have no backing field and call
+            // HasAuthority on every read. Re-raising all ten names whenever any logon property
+            // changes is what makes the bound buttons appear or vanish after a user switch. A new
+            // authority property must be added to this list too, or its binding keeps the first
+            // value it read.
+            TalviTec.PPSP.Foundation.SystemState.LogonState.PropertyChanged += (sender, e) =>
+            {
+                OnPropertyChanged("IsNewVisibleMode");
+                OnPropertyChanged("IsEditVisibleMode");
+                OnPropertyChanged("IsReferenceVisibleMode");
+                OnPropertyChanged("IsCopyVisibleMode");
+                OnPropertyChanged("IsDeleteVisibleMode");
+                OnPropertyChanged("IsExportVisibleMode");
+                OnPropertyChanged("IsImportVisibleMode");
+                OnPropertyChanged("IsRscDisplayVisibleMode");
+                OnPropertyChanged("IsRscNotDisplayVisibleMode");
+                OnPropertyChanged("IsReLoadVisibleMode");
+            };
+
+            //Eventレシーブ登録
+            ServiceLocator.Event.AddEventHandler("PaperSize_Refresh", PaperSizeListRefresh);
+
+            // The same printer id 1 is used by every printer-service call in this class.
+            uint iot_id = 1;
+
+            // "用紙サイズ"情報表示（通知イベント登録）
+            CommonPaperSizeList.GetInstance(iot_id).PaperSizeChanged += new EventHandler(PaperSizeChanged);
+
+            // "用紙サイズ"一覧更新
+            PaperSizeList.LoadAsync(result =>
+            {
+                // Only a successful load copies the count into the model and notifies it; after a
+                // failed load the count keeps its previous value.
+                if (result)
+                {
+                    // Written through the property setter, which raises nothing, so the
+                    // notification on the next line is what refreshes the count in the view.
+                    this.PaperSizeCount = PaperSizeList.Count;
+                    OnPropertyChanged("PaperSizeCount");
+                }
+            });
+
+            // Filtering is a case-insensitive substring search under the current culture over
+            // name, width, height and comment; a null or empty keyword keeps every item. For
+            // example keyword "10" keeps an item whose width text contains 10 even if its name
+            // does not. The fields are tested in that order and the test stops at the first match,
+            // so any field it reaches must be a non-null string for IndexOf.
+            FilteredList = new FilteredCollection<PaperSizeItemModel>(PaperSizeList)
+            {
+                FilterAction = (item, kwd) =>
+                {
+                    return string.IsNullOrEmpty(kwd) || (item.PaperSizeName.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1
+                                                || item.PaperSizeWidth.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1
+                                                || item.PaperSizeHeight.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1
+                                                || item.PaperSizeComment.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1);
+                }
+            };
+            // The count value itself is read from the model, not from the filtered list, so this
+            // only prompts bindings on PaperSizeCount to read it again whenever filtering adds or
+            // removes rows.
+            FilteredList.CollectionChanged += (sender, ev) => { OnPropertyChanged("PaperSizeCount"); };
+        }
+
+
+        /// <summary>
+        /// 用紙サイズ情報のイベントコールバック
+        /// 用紙サイズ情報イベント取得処理
+        /// </summary>
+        /// <param name="sender">送信元</param>
+        /// <param name="e">引数</param>
+        void PaperSizeChanged(object sender, EventArgs e)
+        {
+            // Restores a selection by name after the shared paper size list reports a change. A
+            // pending name from a copy or import wins, but only when GetPaperSizeListReload(true)
+            // has also set the flag. Otherwise the model's orgSelItem is used, which a successful
+            // single show/hide change stores.
+            string preSelName = null;
+
+            if (_SelPaperSizeName != null && _IsSetSelPaperSizeName)
+            {
+                preSelName = _SelPaperSizeName;
+                // Both values are cleared before the search, so a pending name is used for one
+                // change notification only, even when no item in the list carries it.
+                _SelPaperSizeName = null;
+                _IsSetSelPaperSizeName = false;
+            }
+            else if (_model.orgSelItem != null)
+            {
+                // orgSelItem is not cleared here, so each later change notification reselects that
+                // name again until something replaces it.
+                preSelName = _model.orgSelItem.PaperSizeName;
+            }
+
+            // With no name to restore, the current selection is left alone and no scrolling is
+            // requested.
+            if (preSelName != null)
+            {
+                // Linear search with a separate index counter; the first item whose name matches
+                // exactly (ordinal, case-sensitive Equals) is chosen.
+                int i = 0;
+                foreach (PaperSizeItemModel item in _model.PaperSizeList)
+                {
+                    if (item.PaperSizeName.Equals(preSelName))
+                    {
+                        // The index is written to the model directly instead of through
+                        // PaperSizeListIndex, so that setter's button logic is skipped; the
+                        // PaperSizeSelect assignment below recomputes all button flags instead.
+                        _model.PaperSizeListIndex = i;
+                        OnPropertyChanged("PaperSizeListIndex");
+
+                        // Going through the property setter rather than the model is what enables
+                        // the buttons that fit the restored item's type and visibility.
+                        PaperSizeSelect = item;
+                        break;
+                    }
+                    ++i;
+                }
+                // Scrolling is requested even when no item matched the name.
+                _view.ScrollSelectView();
+            }
+        }
         }//class PaperSizeMgrVM
     }//namespace 

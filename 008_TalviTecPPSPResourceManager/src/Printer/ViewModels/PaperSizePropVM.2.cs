@@ -204,5 +204,21 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
             }
             private set { }
         }
+
+        /// <summary>
+        /// Step for the numeric inputs: 0.01 in the user's units while the model is in edit mode,
+        /// and 0 otherwise.
+        /// </summary>
+        public double NumricIncrement
+        {
+            get
+            {
+                if (!this._model.IsEditMode)
+                {
+                    return 0.00;
+                }
+				return 0.01;
+            }
+        }
     }
 }

@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Portability.Controls;
-using TalviTec.PPSP.Portability.Marshalling;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ViewModels;
@@ -24,8 +23,6 @@ using TalviTec.PPSP.ResourceManager.Common;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
 using TalviTec.PPSP.ResourceManager.Printer.Models;
 using TalviTec.PPSP.ResourceManager.Printer.Views;
-using TalviTec.PPSP.ResourceManager.Printer.Messages;
-using TalviTec.PPSP.Framework.Resources.Messages;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
@@ -1771,5 +1768,134 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
         #endregion
 
         #endregion End FB190_20150415
+
+        /// <summary>
+        /// Signature matching ResourceProxy.SetTrayInfoList, which AssignStockToTray calls through
+        /// it: device id, tray numbers in a PropArray, stock fields in a PropDict, and a result
+        /// callback.
+        /// </summary>
+        private delegate void AssignStockDelegate(uint iotid, PropArray ary, PropDict stock, Action<PropDict> callback);
+
+        /// <summary>
+        /// 用紙割当処理
+        /// </summary>
+        private void AssignStockToTray(StockResourceListItemModel stock_file, List<FeederTrayItemModel> list)
+        {
+            // Assigns one tray per call: pause device job processing, set the tray, resume, then
+            // recurse with the rest of the list. Any answer but OK to an error dialog abandons the
+            // remaining trays and skips the tray reload.
+            if (list.Count > 0)
+            {
+                FeederTrayItemModel item = list[0];
+
+                // 用紙割当引数の設定
+                PropArray arys = new PropArray();
+                arys.Add(item.Number);
+
+                PropDict args = new PropDict();
+                // StockId is StockListIndex plus one, so row 0 gives 1. An index of -1 casts to
+                // uint.MaxValue and, in the default unchecked context, wraps to 0.
+                args.Add("StockId", (uint)this.StockListIndex + 1);
+                args.Add("StockName", stock_file.StockName);
+
+                AssignStockDelegate assignDelegate = ResourceProxy.SetTrayInfoList;
+                bool bRet = true;
+                int nRet = 0;
+                // When another cycle holds bOperate, this call returns with nothing done and the
+                // remaining trays are not processed.
+                if (this.bOperate == true)
+                {
+                    this.bOperate = false;
+                    ServiceLocator.Iot.stopIotJobProcessing(
+                        (result_check) =>
+                        {
+                            // The tray is set only if pausing succeeded. Otherwise processing is
+                            // resumed anyway and stock_assign_active_job_error is shown, where OK
+                            // skips this tray.
+                            if (result_check == ServiceResult.Success)
+                            {
+                                assignDelegate(_iotid, arys, args,
+                                    (result) =>
+                                    {
+                                        bRet = result.Get<bool>("bResult");
+                                        nRet = result.Get<int>("nDetail");
+
+                                        // Processing is resumed before the result is judged, so
+                                        // the device is not left paused on failure. bOperate is
+                                        // released inside the resume callback so the recursive
+                                        // call can claim it.
+                                        ServiceLocator.Iot.resumeIotJobProcessing(
+                                                (result2) =>
+                                                {
+                                                    this.bOperate = true;
+                                                    if (bRet == true)
+                                                    {
+                                                        list.RemoveAt(0);
+                                                        if (list.Count > 0)
+                                                        {
+                                                            this.AssignStockToTray(stock_file, list);
+                                                        }
+                                                        else
+                                                        {
+                                                            // After the last tray the tray list is reloaded so
+                                                            // the new assignments show; its result is ignored.
+                                                            this.TrayList.LoadAsync((result3) => { });
+                                                        }
+                                                    }
+                                                    else
+                                                    {
+                                                        // A failed tray shows stock_assign_error with the
+                                                        // stock name. OK skips the tray and continues, and
+                                                        // any other answer stops the sequence.
+                                                        AsyncMessage.ShowErrorMessage(
+                                                            (sender, e) =>
+                                                            {
+                                                                AsyncMessageResult changedResult = e.result;
+                                                                if (changedResult == AsyncMessageResult.OK)
+                                                                {
+                                                                    list.RemoveAt(0);
+                                                                    if (list.Count > 0)
+                                                                    {
+                                                                        this.AssignStockToTray(stock_file, list);
+                                                                    }
+                                                                    else
+                                                                    {
+                                                                        this.TrayList.LoadAsync((result3) => { });
+                                                                    }
+                                                                }
+                                                            }, "stock_assign_error", args.Get<string>("StockName"));
+                                                    }
+                                                });
+                                    });
+                            }
+                            else
+                            {
+                                ServiceLocator.Iot.resumeIotJobProcessing(
+                                        (result2) =>
+                                        {
+                                            this.bOperate = true;
+                                            AsyncMessage.ShowErrorMessage(
+                                                (sender, e) =>
+                                                {
+                                                    AsyncMessageResult changedResult = e.result;
+                                                    if (changedResult == AsyncMessageResult.OK)
+                                                    {
+                                                        list.RemoveAt(0);
+                                                        if (list.Count > 0)
+                                                        {
+                                                            this.AssignStockToTray(stock_file, list);
+                                                        }
+                                                        else
+                                                        {
+                                                            this.TrayList.LoadAsync((result3) => { });
+                                                        }
+                                                    }
+                                                }, "stock_assign_active_job_error", args.Get<string>("StockName"));
+                                        });
+                            }
+                        });
+                }
+            }
+        }
     }
 }

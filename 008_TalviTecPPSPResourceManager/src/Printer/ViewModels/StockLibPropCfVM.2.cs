@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 
-using TalviTec.PPSP.ResourceManager.Printer.Service;
 using TalviTec.PPSP.ResourceManager.Printer.Models;
 using TalviTec.PPSP.ResourceManager.Printer.Views;
 
@@ -2254,6 +2253,597 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
             {
                 // Function to edit read-only
                 // (I made it read-only to avoid when it is overwritten in macro read-only definition and to read editable data and when)
+            }
+        }
+
+        // 変更通知データ
+        private int _PaperLength2_Max = 5;
+        /// <summary>
+        /// Starting bounds for the fraction spinners before any size setter has run; a minimum of
+        /// -1 lets the user step below 0 so the setter can borrow from the integer part, and 5 and
+        /// 9 are the top valid digits for length and width.
+        /// </summary>
+        private int _PaperLength2_Min = -1;
+        private int _PaperWidth2_Max = 9;
+        private int _PaperWidth2_Min = -1;
+
+        // 用紙サイズ
+        public string PaperLength1
+        {
+            // The integer part of the length is kept in the model as text and returned as stored.
+            get
+            {
+                return this._model.PaperSizeLength_Int;
+            }
+            // Clamps the typed integer part to 4..35 and then recomputes the fraction spinner's
+            // bounds; at either limit the fraction is reset to 0.
+            set
+            {
+                // int.Parse throws for null, empty or non-numeric text, so the bound control has
+                // to supply digits only.
+                int paperLength = int.Parse(value);
+
+                // Above 35: for example "40" becomes "35" with fraction 0, Max 0 and Min -1, so
+                // the fraction cannot rise, and stepping it down to -1 borrows back to 34 with
+                // fraction 5.
+                if (paperLength > PAPER_LENGTH_MAX)
+                {
+                    this._model.PaperSizeLength_Int = PAPER_LENGTH_MAX.ToString();
+                    this.OnPropertyChanged("PaperLength1");
+
+                    this._model.PaperSizeLength_Num = "0";
+                    this.PaperLength2_Max = 0;
+                    this.PaperLength2_Min = -1;
+                    this.OnPropertyChanged("PaperLength2");
+                }
+                else if (paperLength < PAPER_LENGTH_MIN)
+                {
+                    // Below 4: for example "3" becomes "4" with fraction 0 and bounds 0..5, so the
+                    // spinner cannot borrow below the minimum length.
+                    this._model.PaperSizeLength_Int = PAPER_LENGTH_MIN.ToString();
+                    this.OnPropertyChanged("PaperLength1");
+
+                    this._model.PaperSizeLength_Num = "0";
+                    this.PaperLength2_Max = 5;
+                    this.PaperLength2_Min = 0;
+                    this.OnPropertyChanged("PaperLength2");
+                }
+                else
+                {
+                    // In range, the typed text itself is stored, and both bounds are then
+                    // recomputed from the stored integer part and the current fraction.
+                    this._model.PaperSizeLength_Int = value;
+                    if (int.Parse(this._model.PaperSizeLength_Int) == PAPER_LENGTH_MAX)
+                    {
+                        // Reaching exactly 35 forces the fraction to 0 through the PaperLength2
+                        // setter, which at 35 takes its non-room branch and sets Max to 5; the
+                        // next line must follow it so that Max ends at 0.
+                        this.PaperLength2 = 0;
+                        this.PaperLength2_Max = 0;
+                        this.OnPropertyChanged("PaperLength2");
+                    }
+                    else if (int.Parse(this._model.PaperSizeLength_Num) == PAPER_WIDTH_NUM_MAX)
+                    {
+                        // With the fraction already at 5, Max becomes 6, one past the valid digit,
+                        // so a step up reaches the carry branch of PaperLength2; for example 20
+                        // and 5 steps to 21 and 0.
+                        this.PaperLength2_Max = PAPER_WIDTH_NUM_MAX + 1;
+                    }
+                    else
+                    {
+                        this.PaperLength2_Max = PAPER_WIDTH_NUM_MAX;
+                    }
+                    // Min is 0 only at the minimum length, which blocks a borrow below 4;
+                    // elsewhere -1 lets a step down from 0 borrow.
+                    if (int.Parse(this._model.PaperSizeLength_Int) == PAPER_LENGTH_MIN)
+                    {
+                        this.PaperLength2_Min = 0;
+                    }
+                    else
+                    {
+                        this.PaperLength2_Min = -1;
+                    }
+                }
+
+                //位置指定上限(位置用入力規制使用).
+                this.OnPropertyChanged("TomboVerPosMax");
+                // These getters also lower the vertical mark positions to the new length when read
+                // again, so the notifications follow every length change, including the clamped
+                // ones.
+                this.OnPropertyChanged("VerifyVerPosMax");
+                this.OnPropertyChanged("PageNoVerPosMax");
+            }
+        }
+        /// <summary>
+        /// Fractional step of the length, kept in the model as text and parsed on every read; the
+        /// setter turns values one outside 0..5 into a carry or borrow on PaperLength1.
+        /// </summary>
+        public int PaperLength2
+        {
+            get
+            {
+                return int.Parse(this._model.PaperSizeLength_Num);
+            }
+            // Three cases by value: -1 or below borrows, 6 or above carries, and 0..5 is stored
+            // only while the integer part leaves room for a fraction, that is 4 to 34.
+            set
+            {
+                    int paperLength = value;
+
+                    if (paperLength <= -1)
+                    {
+                        // Borrows only when the integer part is above 4; for example 20 stepped to
+                        // -1 gives 19 and fraction 5. At 4 the fraction is pinned to 0 instead.
+                        if (int.Parse(this.PaperLength1) > PAPER_LENGTH_MIN &&
+                            int.Parse(this.PaperLength1) <= PAPER_LENGTH_MAX)
+                        {
+                            // The fraction is written before PaperLength1 is decremented so that
+                            // setter sees 5 and raises Max to 6 for the new integer part.
+                            this._model.PaperSizeLength_Num = PAPER_WIDTH_NUM_MAX.ToString();
+                            this.PaperLength1 = (int.Parse(this.PaperLength1) - 1).ToString();
+                            this.OnPropertyChanged("PaperLength1");
+                        }
+                        else
+                        {
+                            this._model.PaperSizeLength_Num = "0";
+                        }
+                        // Raised in both branches so a bound control replaces the out-of-range -1
+                        // with the stored fraction.
+                        this.OnPropertyChanged("PaperLength2");
+                    }
+                    else if (paperLength >= (PAPER_WIDTH_NUM_MAX + 1))
+                    {
+                        // Carries only below 35; for example 20 with the fraction stepped to 6
+                        // gives 21 and 0. Otherwise the fraction is set to PAPER_WIDTH_NUM_MAX.
+                        if (int.Parse(this.PaperLength1) >= PAPER_LENGTH_MIN &&
+                            int.Parse(this.PaperLength1) < PAPER_LENGTH_MAX)
+                        {
+                            this._model.PaperSizeLength_Num = "0";
+                            this.PaperLength1 = (int.Parse(this.PaperLength1) + 1).ToString();
+                            this.OnPropertyChanged("PaperLength1");
+
+                            // Runs after the PaperLength1 setter and has the last word on Max: 0
+                            // at 35 so no fraction can be entered, otherwise 5.
+                            if (int.Parse(this.PaperLength1) == PAPER_LENGTH_MAX)
+                            {
+                                this.PaperLength2_Max = 0;
+                            }
+                            else
+                            {
+                                this.PaperLength2_Max = PAPER_WIDTH_NUM_MAX;
+                            }
+                        }
+                        else
+                        {
+                            this._model.PaperSizeLength_Num = PAPER_WIDTH_NUM_MAX.ToString();
+                        }
+                        this.OnPropertyChanged("PaperLength2");
+                    }
+                    else
+                    {
+                        // 単位未満の数値をセットする
+                        if (int.Parse(this.PaperLength1) >= PAPER_LENGTH_MIN &&
+                            int.Parse(this.PaperLength1) < PAPER_LENGTH_MAX)
+                        {
+                            // Storing 5 raises Max to 6 so one more step up carries; any smaller
+                            // digit keeps Max at 5.
+                            this._model.PaperSizeLength_Num = value.ToString();
+
+                            if (value == PAPER_WIDTH_NUM_MAX)
+                            {
+                                this.PaperLength2_Max = PAPER_WIDTH_NUM_MAX + 1;
+                            }
+                            else
+                            {
+                                this.PaperLength2_Max = PAPER_WIDTH_NUM_MAX;
+                            }
+                        }
+                        else
+                        {
+                            // With the integer part at 35 or outside 4..34, any typed fraction is
+                            // replaced by 0.
+                            this._model.PaperSizeLength_Num = "0";
+                            this.PaperLength2_Max = PAPER_WIDTH_NUM_MAX;
+                        }
+                    }
+
+
+                //位置指定上限(位置用入力規制使用).
+                this.OnPropertyChanged("TomboVerPosMax");
+                // Raised after every fraction change, even when a carry or borrow already raised
+                // them through PaperLength1.
+                this.OnPropertyChanged("VerifyVerPosMax");
+                this.OnPropertyChanged("PageNoVerPosMax");
+
+            }
+        }
+        /// <summary>
+        /// Upper bound for the length fraction spinner; the equality check skips the notification
+        /// when the bound is set to the value it already holds.
+        /// </summary>
+        public int PaperLength2_Max
+        {
+            get { return this._PaperLength2_Max; }
+            set
+            {
+                if (this._PaperLength2_Max == value) { return; }
+                this._PaperLength2_Max = value;
+                this.OnPropertyChanged("PaperLength2_Max");
+            }
+        }
+        /// <summary>
+        /// Lower bound for the same spinner, -1 or 0, with the same suppression of repeated values.
+        /// </summary>
+        public int PaperLength2_Min
+        {
+            get { return this._PaperLength2_Min; }
+            set
+            {
+                if (this._PaperLength2_Min == value) { return; }
+                this._PaperLength2_Min = value;
+                this.OnPropertyChanged("PaperLength2_Min");
+            }
+        }
+
+        /// <summary>
+        /// Integer part of the width, kept as model text. The setter clamps it to 6..21, resets the
+        /// fraction bounds, re-mirrors every inner horizontal position that is linked to its outer
+        /// one, and finally raises the horizontal limits.
+        /// </summary>
+        public string PaperWidth1
+        {
+            get
+            {
+                return this._model.PaperSizeWidth_Int;
+            }
+            set
+            {
+                // Throws on text that int.Parse cannot read, as PaperLength1 does.
+                int paperWidth = int.Parse(value);
+                
+                // Above 21: for example "25" becomes "21" with the fraction forced to 5 and bounds
+                // -1..5, so a step up is refused and stepping down past 0 borrows to 20 and 9.
+                if (paperWidth > PAPER_WIDTH_MAX)
+                {
+                    // The integer part is stored before PaperWidth2 is set, because the fraction
+                    // setter branches on the stored integer part and would otherwise judge against
+                    // the old width.
+                    this._model.PaperSizeWidth_Int = PAPER_WIDTH_MAX.ToString();
+                    this.PaperWidth2 = PAPER_WIDTH_NUM_MAX;
+                    this.PaperWidth2_Max = PAPER_WIDTH_NUM_MAX;
+                    this.PaperWidth2_Min = -1;
+                    this.OnPropertyChanged("PaperWidth2");
+                    this.OnPropertyChanged("PaperWidth1");
+                }
+                else if (paperWidth < PAPER_WIDTH_MIN)
+                {
+                    // Below 6: becomes "6" with fraction 0 and bounds 0..9, so the spinner cannot
+                    // borrow below the minimum width.
+                    this._model.PaperSizeWidth_Int = PAPER_WIDTH_MIN.ToString();
+                    this.OnPropertyChanged("PaperWidth1");
+
+                    this._model.PaperSizeWidth_Num = "0";
+                    this.PaperWidth2_Max = 9;
+                    this.PaperWidth2_Min = 0;
+                    this.OnPropertyChanged("PaperWidth2");
+                }
+                else
+                {
+                    // In range, the text is stored and the bounds recomputed: 21 caps the fraction
+                    // at 5, a fraction of 9 lifts Max to 10 so a carry is possible, and otherwise
+                    // Max is 9.
+                    this._model.PaperSizeWidth_Int = value;
+
+                    if (int.Parse(this._model.PaperSizeWidth_Int) == PAPER_WIDTH_MAX)
+                    {
+                        // At 21 a fraction of 5 or more is reset to 5 with Max 5; a smaller
+                        // fraction is kept and Max is left as it was.
+                        if (this.PaperWidth2 >= PAPER_WIDTH_NUM_MAX)
+                        {
+                            this.PaperWidth2 = PAPER_WIDTH_NUM_MAX;
+                            this.PaperWidth2_Max = PAPER_WIDTH_NUM_MAX;
+                            this.OnPropertyChanged("PaperWidth2");
+                        }
+                    }
+                    else if (int.Parse(this._model.PaperSizeWidth_Num) == 9)
+                    {
+                        // One past the top digit, so the next step up reaches the carry branch of
+                        // PaperWidth2; for example 6 and 9 steps to 7 and 0.
+                        this.PaperWidth2_Max = 10;
+                    }
+                    else
+                    {
+                        this.PaperWidth2_Max = 9;
+                    }
+                    // Min is 0 only at width 6, so the fraction cannot borrow below the minimum
+                    // width.
+                    if (int.Parse(this._model.PaperSizeWidth_Int) == PAPER_WIDTH_MIN)
+                    {
+                        this.PaperWidth2_Min = 0;
+                    }
+                    else
+                    {
+                        this.PaperWidth2_Min = -1;
+                    }
+                }
+
+                //用紙サイズ横変更のため横ズレ内外実行.
+                if (this.IsRegMark_OutsideEqual)
+                {
+                    // Inside position = width - outside position - outside size, floored at 0; in
+                    // model units, width 4800 with outside position 1200 and size 480 gives 3120.
+                    int registMark_HorPos2 = (int)(this._model.PaperWidthValue - this._model.RegistMark_HorPos1 - this._model.RegistMark_HorSize1);
+                    if (registMark_HorPos2 < 0)
+                    {
+                        registMark_HorPos2 = 0;
+                    }
+
+                    this._model.RegistMark_HorPos2 = (uint)registMark_HorPos2;
+                    this.OnPropertyChanged("HorizonPosInside");
+                }
+
+                //用紙サイズ横変更のため横ズレ内外実行.
+                if (this.IsTomboMark_OutsideEqual)
+                {
+                    // Tombo marks mirror with a fixed 2856 in place of a stored size; width 12000
+                    // with outside position 3000 gives 12000 - 2856 - 3000 = 6144, and a negative
+                    // result is stored as 0.
+                    int tomboMark_HorPos2 = (int)this._model.PaperWidthValue - 2856 - (int)this._model.TomboMark_HorPos1;
+                    if (tomboMark_HorPos2 < 0)
+                    {
+                        tomboMark_HorPos2 = 0;
+                    }
+
+                    this._model.TomboMark_HorPos2 = (uint)tomboMark_HorPos2;
+                    this.OnPropertyChanged("Tombo_HorizonPosInside");
+                }
+
+                //用紙サイズ横変更のため横ズレ内外実行.
+                if (this.IsCheckCode_OutsideEqual)
+                {
+                    // Verification codes mirror with a fixed 1536; width 12000 with outside
+                    // position 3000 gives 7464.
+                    int checkCode_HorPos2 = (int)(this._model.PaperWidthValue - this._model.VerifyCode_HorPos1) - 1536;
+                    if (checkCode_HorPos2 < 0)
+                    {
+                        checkCode_HorPos2 = 0;
+                    }
+
+                    this._model.VerifyCode_HorPos2 = (uint)checkCode_HorPos2;
+                    this.OnPropertyChanged("CheckCode_HorizonPosInside");
+                }
+
+                //用紙サイズ横変更のため横ズレ内外実行.
+                if (this.IsPageNum_OutsideEqual)
+                {
+                    // Page numbers use the same 1536 offset as verification codes, so the same
+                    // inputs give the same inner position.
+                    int pageNumber_HorPos2 = (int)this._model.PaperWidthValue - 1536 - (int)this._model.PageNumber_HorPos1;
+                    if (pageNumber_HorPos2 < 0)
+                    {
+                        pageNumber_HorPos2 = 0;
+                    }
+
+                    this._model.PageNumber_HorPos2 = (uint)pageNumber_HorPos2;
+                    this.OnPropertyChanged("PageNum_HorizonPosInside");
+                }
+
+                //位置指定上限(位置用入力規制使用).
+                this.OnPropertyChanged("RegHorPosMax1");
+                // Reading these limits again also lowers the outer and inner horizontal positions
+                // of each mark that no longer fit the new width.
+                this.OnPropertyChanged("RegHorPosMax2");
+                this.OnPropertyChanged("TomboHorPosMax");
+                this.OnPropertyChanged("VerifyHorPosMax");
+                this.OnPropertyChanged("PageNoHorPosMax");
+            }
+        }
+        /// <summary>
+        /// Fractional step of the width: 0..9 below 21 and 0..5 at 21. Like PaperLength2 it carries
+        /// or borrows one step beyond its range; unlike it, it also re-mirrors the inner horizontal
+        /// positions and raises the horizontal limits on every set.
+        /// </summary>
+        public int PaperWidth2
+        {
+            get
+            {
+                return int.Parse(this._model.PaperSizeWidth_Num);
+            }
+            set
+            {
+                    int paperWidth = value;
+
+                    if (paperWidth <= -1)
+                    {
+                        // Borrows only above width 6; for example 21 and 0 stepped to -1 gives 20
+                        // and 9.
+                        if (int.Parse(this.PaperWidth1) > PAPER_WIDTH_MIN &&
+                            int.Parse(this.PaperWidth1) <= PAPER_WIDTH_MAX)
+                        {
+                            // Written before the integer part changes, so the PaperWidth1 setter
+                            // sees 9 and lifts Max to 10 for the new integer part.
+                            this._model.PaperSizeWidth_Num = "9";
+                            this.PaperWidth1 = (int.Parse(this.PaperWidth1) - 1).ToString();
+                            this.OnPropertyChanged("PaperWidth1");
+                        }
+                        else
+                        {
+                            this._model.PaperSizeWidth_Num = "0";
+                        }
+                        this.OnPropertyChanged("PaperWidth2");
+                    }
+                    else if (paperWidth >= 10)
+                    {
+                        // Carries only below 21; for example 20 and 9 stepped to 10 gives 21 and
+                        // 0. Otherwise the fraction is set to 9.
+                        if (int.Parse(this.PaperWidth1) >= PAPER_WIDTH_MIN &&
+                            int.Parse(this.PaperWidth1) < PAPER_WIDTH_MAX)
+                        {
+                            this._model.PaperSizeWidth_Num = "0";
+                            this.PaperWidth1 = (int.Parse(this.PaperWidth1) + 1).ToString();
+                            this.OnPropertyChanged("PaperWidth1");
+
+                            // Decided after the PaperWidth1 setter runs: at 21 that setter leaves
+                            // Max untouched for a fraction of 0, so it is set to 5 here; otherwise
+                            // it is 9.
+                            if (int.Parse(this.PaperWidth1) == PAPER_WIDTH_MAX)
+                            {
+                                this.PaperWidth2_Max = PAPER_WIDTH_NUM_MAX;
+                            }
+                            else
+                            {
+                                this.PaperWidth2_Max = 9;
+                            }
+                        }
+                        else
+                        {
+                            this._model.PaperSizeWidth_Num = "9";
+                        }
+                        this.OnPropertyChanged("PaperWidth2");
+                    }
+                    else
+                    {
+                        // 単位未満の数値をセットする
+                        if (int.Parse(this.PaperWidth1) >= PAPER_WIDTH_MIN &&
+                            int.Parse(this.PaperWidth1) <= PAPER_WIDTH_MAX)
+                        {
+                            // At width 21 a typed fraction above 5 is replaced by 5, with a
+                            // notification so the control shows the stored value; 0..5 is stored
+                            // as typed.
+                            if (int.Parse(this.PaperWidth1) == PAPER_WIDTH_MAX)
+                            {
+                                if (value > PAPER_WIDTH_NUM_MAX)
+                                {
+                                    this._model.PaperSizeWidth_Num = PAPER_WIDTH_NUM_MAX.ToString();
+                                    this.OnPropertyChanged("PaperWidth2");
+                                }
+                                else
+                                {
+                                    this._model.PaperSizeWidth_Num = value.ToString();
+                                }
+                                // 限界が定まっているので、セットは一方通行(setされたけどここは拒否)
+                                this.PaperWidth2_Max = PAPER_WIDTH_NUM_MAX;
+                            }
+                            else
+                            {
+                                // Below 21 any digit from 0 to 9 is stored.
+                                this._model.PaperSizeWidth_Num = value.ToString();
+
+                                // 最大値が、単位より一つ多いので、
+                                // それにあわせて、セットをしなおす
+                                if (value == 9)
+                                {
+                                    this.PaperWidth2_Max = 10;
+                                }
+                                else
+                                {
+                                    this.PaperWidth2_Max = 9;
+                                }
+                            }
+                        }
+                        else
+                        {
+                            // 21の場合は最大値を限界として処理
+                            if (int.Parse(this.PaperWidth1) >= PAPER_WIDTH_MAX)
+                            {
+                                // An integer part above 21 pins the fraction to 5; one below 6
+                                // leaves the stored fraction as it was.
+                                this._model.PaperSizeWidth_Num = PAPER_WIDTH_NUM_MAX.ToString();
+                                this.PaperWidth2_Max = PAPER_WIDTH_NUM_MAX;
+                                this.OnPropertyChanged("PaperWidth2");
+                            }
+                        }
+                    }
+                    //用紙サイズ横変更のため横ズレ内外実行.
+                    if (this.IsRegMark_OutsideEqual)
+                    {
+                        // Same mirroring as in PaperWidth1, repeated because a fraction stored
+                        // without a carry or borrow never passes through that setter.
+                        int registMark_HorPos2 = (int)(this._model.PaperWidthValue - this._model.RegistMark_HorPos1 - this._model.RegistMark_HorSize1);
+                        if (registMark_HorPos2 < 0)
+                        {
+                            registMark_HorPos2 = 0;
+                        }
+
+                        this._model.RegistMark_HorPos2 = (uint)registMark_HorPos2;
+                        this.OnPropertyChanged("HorizonPosInside");
+                    }
+
+                    //用紙サイズ横変更のため横ズレ内外実行.
+                    if (this.IsTomboMark_OutsideEqual)
+                    {
+                        // Uses the same fixed offsets as PaperWidth1: 2856 for tombo marks here,
+                        // and 1536 for verification codes and page numbers below.
+                        int tomboMark_HorPos2 = (int)this._model.PaperWidthValue - 2856 - (int)this._model.TomboMark_HorPos1;
+                        if (tomboMark_HorPos2 < 0)
+                        {
+                            tomboMark_HorPos2 = 0;
+                        }
+
+                        this._model.TomboMark_HorPos2 = (uint)tomboMark_HorPos2;
+                        this.OnPropertyChanged("Tombo_HorizonPosInside");
+                    }
+
+                    //用紙サイズ横変更のため横ズレ内外実行.
+                    if (this.IsCheckCode_OutsideEqual)
+                    {
+                        int checkCode_HorPos2 = (int)(this._model.PaperWidthValue - this._model.VerifyCode_HorPos1) - 1536;
+                        if (checkCode_HorPos2 < 0)
+                        {
+                            checkCode_HorPos2 = 0;
+                        }
+
+                        this._model.VerifyCode_HorPos2 = (uint)checkCode_HorPos2;
+                        this.OnPropertyChanged("CheckCode_HorizonPosInside");
+                    }
+
+                    //用紙サイズ横変更のため横ズレ内外実行.
+                    if (this.IsPageNum_OutsideEqual)
+                    {
+                        int pageNumber_HorPos2 = (int)this._model.PaperWidthValue - 1536 - (int)this._model.PageNumber_HorPos1;
+                        if (pageNumber_HorPos2 < 0)
+                        {
+                            pageNumber_HorPos2 = 0;
+                        }
+
+                        this._model.PageNumber_HorPos2 = (uint)pageNumber_HorPos2;
+                        this.OnPropertyChanged("PageNum_HorizonPosInside");
+                    }
+
+                    //位置指定上限(位置用入力規制使用).
+                    this.OnPropertyChanged("RegHorPosMax1");
+                    this.OnPropertyChanged("RegHorPosMax2");
+                    this.OnPropertyChanged("TomboHorPosMax");
+                    this.OnPropertyChanged("VerifyHorPosMax");
+                    this.OnPropertyChanged("PageNoHorPosMax");
+            }
+        }
+        /// <summary>
+        /// Upper bound for the width fraction spinner: 9 normally, 10 when the fraction is 9 so a
+        /// carry is possible, and 5 at width 21; setting the value it already holds raises nothing.
+        /// </summary>
+        public int PaperWidth2_Max
+        {
+            get { return this._PaperWidth2_Max; }
+            set
+            {
+                if (this._PaperWidth2_Max == value) { return; }
+                this._PaperWidth2_Max = value;
+                this.OnPropertyChanged("PaperWidth2_Max");
+            }
+        }
+        /// <summary>
+        /// Lower bound for the width fraction spinner: 0 at width 6 and -1 elsewhere, with the same
+        /// suppression of repeated values.
+        /// </summary>
+        public int PaperWidth2_Min
+        {
+            get { return this._PaperWidth2_Min; }
+            set
+            {
+                if (this._PaperWidth2_Min == value) { return; }
+                this._PaperWidth2_Min = value;
+                this.OnPropertyChanged("PaperWidth2_Min");
             }
         }
     }

@@ -694,5 +694,15 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
         }
         #endregion
 
+        /// <summary>
+        /// true: Interposer Exsist
+        /// </summary>
+        private bool _isExistInterPoser = false;
+
+        /// <summary>
+        /// Returned by the image getters when a device is absent; PostDevice1, PostDevice3 and
+        /// PostDevice4 start from this value.
+        /// </summary>
+        string Invisible = "Invisible";
     }
 }

@@ -6,8 +6,6 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.Utilities;
-using TalviTec.PPSP.ResourceManager.Cms.Utilities;
 using TalviTec.PPSP.Framework;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Views

@@ -5,7 +5,6 @@ using System.Windows.Media.Animation;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.ResourceManager.Cms.Utilities;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Views
 {

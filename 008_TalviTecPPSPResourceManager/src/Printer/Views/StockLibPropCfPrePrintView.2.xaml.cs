@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 using TalviTec.PPSP.Framework.Printer;
 using System.Windows.Resources;
 

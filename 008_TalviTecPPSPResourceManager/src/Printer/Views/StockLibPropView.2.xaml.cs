@@ -6,10 +6,7 @@ using TalviTec.PPSP.ResourceManager.Printer.Models;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Controls.ViewModels;
-using TalviTec.PPSP.ResourceManager.Printer.Util;
 using System.Windows;
-using TalviTec.PPSP.ResourceManager.Resources.Messages;
 using TalviTec.PPSP.Foundation.Collections;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Views

@@ -3,9 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
-using TalviTec.PPSP.Services.UPRTStructures;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Common;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Views
 {

@@ -14,8 +14,6 @@ using System.IO;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.ResourceSet.Models;
 using TalviTec.PPSP.Portability.Controls;
-using TalviTec.PPSP.Framework.ResourceSet.ViewModels;
-using TalviTec.PPSP.Framework.ResourceSet.Views;
 
 namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
 {

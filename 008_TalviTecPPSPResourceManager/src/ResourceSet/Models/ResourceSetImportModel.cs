@@ -10,7 +10,6 @@ using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Common.Models;
 using TalviTec.PPSP.Services;
 using Telerik.Windows.Zip;
 

@@ -6,7 +6,6 @@ using System.Collections.ObjectModel;
 using TalviTec.PPSP.Framework.ResourceSet.Models;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Foundation.Controls;
 using MessageStrings = TalviTec.PPSP.Foundation.Resources.Messages.MessageStrings;
 using TalviTec.PPSP.Framework;
 

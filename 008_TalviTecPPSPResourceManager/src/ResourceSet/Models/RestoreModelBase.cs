@@ -4,16 +4,11 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Attrs;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.FileService;
-using TalviTec.PPSP.SWS.FileService;
 using TalviTec.PPSP.PrintService;
 using System.Collections.Generic;
-using TalviTec.PPSP.SWS.RM;
 using System.Windows;
-using TalviTec.PPSP.Framework.Messages;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using System.Windows.Controls;
-using TalviTec.PPSP.ResourceManager.Views;
 
 
 namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Input;
-using TalviTec.PPSP.Framework.Jobs.Models;
-using TalviTec.PPSP.Framework.Log;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.ResourceSet.Models;

@@ -4,9 +4,7 @@ using MessageStrings = TalviTec.PPSP.Foundation.Resources.Messages.MessageString
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Foundation.Controls;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Models;
-using TalviTec.PPSP.ResourceManager.ViewModels;
 using System.IO;
 
 namespace TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels

@@ -1,4 +1,3 @@
-using TalviTec.PPSP.Framework.Properties;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Models;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Views;

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections.ObjectModel;
-using TalviTec.PPSP.Foundation.Threading;
-using TalviTec.PPSP.Foundation.Log;
 using System.Windows.Input;
 using TalviTec.PPSP.Foundation.Collections;
 using System.Windows;
@@ -11,7 +9,6 @@ using TalviTec.PPSP.ResourceManager.ResourceSet.Models;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Views;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.Const;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.Views;

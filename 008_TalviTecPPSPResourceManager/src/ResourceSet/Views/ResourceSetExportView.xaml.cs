@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.ResourceManager.Resourceset.ViewModels;
-using TalviTec.PPSP.ResourceManager.Resourceset.Models;
 
 namespace TalviTec.PPSP.ResourceManager.ResourceSet.Views
 {

@@ -4,26 +4,15 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.AddressBook;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.DataUtilities;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Foundation.Resources.System;
-using TalviTec.PPSP.Framework.Messages;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.ResourceManager.Models.USB;
-using TalviTec.PPSP.Framework.SettingUI;
-using TalviTec.PPSP.ResourceManager.ViewModels;
-using TalviTec.PPSP.ResourceManager.Models;
-using TalviTec.PPSP.ResourceManager.Views;
 using System.Windows.Controls.Primitives;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using Telerik.Windows.Controls.Navigation;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Framework.ResourceSet.Models;
 using TalviTec.PPSP.Framework.ResourceSet;
-using TalviTec.PPSP.Framework.ResourceSet.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.ResourceSet.Views
 {

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Framework.Jobs.Models;
 using TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.ResourceSet.Views

@@ -4,19 +4,12 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.AddressBook;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Resources;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Diagnostic;
-using TalviTec.PPSP.Framework.SettingUI;
-using TalviTec.PPSP.ResourceManager.ViewModels;
-using Telerik.Windows.Controls.Navigation;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Framework.ResourceSet.Models;
 using TalviTec.PPSP.Framework.ResourceSet;
-using TalviTec.PPSP.Framework.ResourceSet.ViewModels;
 using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.ResourceSet.Views

@@ -541,7 +541,7 @@ namespace TalviTec.PPSP.Controls.Helper.Reflection
         /// <param name="parameters"></param>
         /// <returns></returns>
 
-        public static object CallMethod(object classObject, string methodName, object[] parameters)
+        public static object CallMethod(object classObject, string methodName, params object[] parameters)
         {
             int argCount = 0;
             Type[] args = new Type[parameters.Length];

@@ -7,14 +7,12 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Controls;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Queue.Models;
-using TalviTec.PPSP.Framework.Resources;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Framework.Converters;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
 {
@@ -916,5 +914,266 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
             }
         }
         #endregion
+        /// <summary>
+        /// Chooses the dialog mode: NEW starts from default identity curves and sends an empty
+        /// origin name, while EDIT loads an existing profile and sends the name it was selected
+        /// under as the origin.
+        /// </summary>
+        public enum ShowPageKind
+        {
+            NEW = 0x01,
+
+            EDIT = 0x02
+        }
+
+        /// <summary>
+        /// File name disable string
+        /// </summary>
+        private const string DISABLETEXT = "\\/:*?\"<>|";
+
+
+        /// <summary>
+        /// Default profile name for a new profile; in EDIT mode the constructor overwrites it with
+        /// the passed name, and InitDensityAdjustmentInformation copies it into the base dictionary
+        /// under ProfileName.
+        /// </summary>
+        private string name = InternationalPreference.Current.getCurrentDatedString();
+
+        /// <summary>
+        /// Name the profile had when loaded for editing; Load sets it, and the locked and in-use
+        /// messages show it so they name the profile the server holds even after the user has typed
+        /// a new Name.
+        /// </summary>
+        private string oldName = string.Empty;
+
+        /// <summary>
+        ///  Initializes a new instance of the <see cref="DensityAdjustPropModel"/> class
+        ///  Ver2.0 new create
+        /// </summary>
+        /// <param name="_showPageKind"></param>
+        /// <param name="_name"></param>
+        /// <param name="_selectedItem"></param>
+        /// <param name="_factory"></param>
+        public DensityAdjustPropModel(ShowPageKind _showPageKind,
+                                  string _name,
+                                  ColorResourceListItemModel _selectedItem,
+                                  DensityAdjustPropFactory _factory)
+        {
+            this.PageKind = _showPageKind;
+
+            // SelectedItem and name are kept only for EDIT; in NEW mode both arguments are ignored
+            // and the dated default name stays.
+            if (PageKind == ShowPageKind.EDIT)
+            {
+                this.SelectedItem = _selectedItem;
+                this.name = _name;
+            }
+
+            // The factory receives the saved name after a successful save.
+            this.Factory = _factory;
+        }
+
+        /// <summary>
+        /// GetPointData
+        /// </summary>
+        /// <param name="pointData"></param>
+        /// <param name="colorAry"></param>
+        /// <param name="colorIndex"></param>
+        private void GetPointData(PrintService.PropDict pointData, PrintService.PropArray colorAry, int colorIndex)
+        {
+            //Temp property dictionary
+            PrintService.PropDict tmpDict = new PropDict();
+
+            //  Editing color name
+            tmpDict.Add(DensityAdjustPropModel.EDITCOLOR, colorIndex.ToString());
+            //  Control point collection information list of editing colors
+            tmpDict.Add<object>(DensityAdjustPropModel.POINTCOLLECTION, null);
+
+            //Temp property Array
+            PrintService.PropArray collectionAry = new PropArray();
+            //Temp property Dictionary
+            PrintService.PropDict items = new PropDict();
+
+            // Each point uses two entries, so the count is half the dictionary size rounded down:
+            // the four-entry identity dictionary gives 2 points, (X0,Y0) = (0,0) and (X1,Y1) =
+            // (100,100). Keys are read by index, so they must run without gaps from 0.
+            int pointCount = pointData.Length / 2;
+            for (int i = 0;i<pointCount; i++)
+            {
+                // A new dictionary per point, so each array element is a separate object.
+                items = new PropDict();
+                double XValue = pointData.Get<double>("X" + i.ToString());
+                double YValue = pointData.Get<double>("Y" + i.ToString());
+                items.Add(DensityAdjustPropModel.INVALUE, XValue);
+                items.Add(DensityAdjustPropModel.OUTVALUE, YValue);
+                collectionAry.Add(items);
+            }
+
+            tmpDict.Add(DensityAdjustPropModel.COLORPOINT, collectionAry);
+            // Appends, so the caller's call order sets each colour's position in the array.
+            colorAry.Add(tmpDict);
+        }
+
+        /// <summary>
+        /// Update a Density(Memory Color) Profile
+        /// </summary>
+        /// <param name="props">Property information dictionary</param>
+        /// <param name="callback">callback</param>
+        public void UpdateDensityAdjustPropInfo(PrintService.PropDict props, Action<bool> callback)
+        {                       
+            // Called again from the overwrite prompts with the same props dictionary, so flags set
+            // for one retry stay set on the next; on every path the callback runs at most once.
+            ResourceProxy.UpdateDensityAdjustProfile(props, result =>
+            {
+                switch (result)
+                {
+                    // Time out
+                    case PrintService.ResourceResult.TIMEOUT:
+                        // Timeout: the error message names the profile, and false is reported only
+                        // when the user answers OK.
+                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
+                        AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
+                                                          {
+                                                              if (e.result == AsyncMessageResult.OK)
+                                                              {
+                                                                  callback(false);
+                                                              }
+                                                          },
+                                                      "jobRes_ResourceList_Modify_NG_Edit_Error",
+                                                      Name);
+                        break;
+                    // OTHER
+                    case PrintService.ResourceResult.OTHER:
+                        // Edit mode
+                        if (PageKind == ShowPageKind.EDIT)
+                        {
+                            AsyncMessage.ShowErrorMessage(null, "file_edit_error");
+                        }
+                        // New mode
+                        else
+                        {
+                            AsyncMessage.ShowErrorMessage(null, "file_new_error");
+                        }
+                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
+                        callback(false);
+                        break;
+                    // SUCCESS
+                    case PrintService.ResourceResult.SUCCESS:
+                        // On success the factory gets the saved name before the caller hears true.
+                        Factory.SetFactoryProps(null, this.Name);
+                        Logger.Debug("DensityAdjustProp edit succeeded from {0}", Name);
+                        callback(true);
+                        break;
+                    // Disk Full
+                    case PrintService.ResourceResult.DISKFULL:
+                        // Disk full: as with a timeout, false is reported only when the message is
+                        // closed with OK.
+                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
+                        AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
+                                                          {
+                                                              if (e.result == AsyncMessageResult.OK)
+                                                              {
+                                                                  callback(false);
+                                                              }
+                                                          },
+                                                      "jobRes_ResourceList_DiskFull_Add_Error",
+                                                      this.Name);
+                        break;
+                    // Max Entry
+                    case PrintService.ResourceResult.MAXENTRY:
+                        Logger.Error("DensityAdjustProp edit failed by Other from {0}", Name);
+                        // Max entries: the delegate ignores the button, so false is reported
+                        // whenever the message closes.
+                        AsyncMessage.ShowErrorMessage(delegate { callback(false); },
+                                                      "jobRes_ResourceList_MaxEntry_Add_Error",
+                                                      this.Name);
+                        break;
+
+                    // Same name exists
+                    case PrintService.ResourceResult.SAMENAMEEXISTS:
+                        // Same name: YES sets isExist and bForce and sends the same props again;
+                        // NO reports false.
+                        AsyncMessage.ShowWarningMessage((sender, e) =>
+                        {
+                            if (e.result == AsyncMessageResult.YES)
+                            {
+                                props.Set<bool>("isExist", true);
+                                props.Set<bool>(BFORCE, true);
+                                // The retry's result, including any further prompt, flows to the
+                                // original callback.
+                                UpdateDensityAdjustPropInfo(props, (updateRet) =>
+                                {
+                                    callback(updateRet);
+                                });
+                            }
+                            else
+                            {
+                                callback(false);
+                            }
+                        }, (int)AsyncMessageButton.YES_NO, "densityAdjust_sameName_notify");
+                        break;
+                    // Resource Locked
+                    case PrintService.ResourceResult.LOCKED:
+                        // Locked messages use oldName, the name recorded in Load; for a new
+                        // profile it stays empty.
+                        Logger.Error("DensityAdjustProp edit failed by Other from {0}", oldName);
+                        AsyncMessage.ShowErrorMessage(delegate { callback(false); },
+                                                      "file_rename_locked",
+                                                      oldName);
+                        break;
+                    // Resource Using
+                    case PrintService.ResourceResult.USING:
+                        AsyncMessage.ShowWarningMessage((sender, e) =>
+                        {
+                            if (e.result == AsyncMessageResult.YES)
+                            {
+                                // In use: YES sets only bForce before resending; isExist keeps
+                                // whatever value it already had.
+                                props.Set<bool>(BFORCE, true);
+                                UpdateDensityAdjustPropInfo(props, (updateRet) =>
+                                {
+                                    callback(updateRet);
+                                });
+                            }
+                            else
+                            {
+                                callback(false);
+                            }
+                        }, (int)AsyncMessageButton.YES_NO, "file_rename_using", oldName);
+                        break;
+                    // Any other result is logged and reports false after the mode-specific error
+                    // message closes.
+                    default:
+                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
+                        // Edit mode
+                        if (PageKind == ShowPageKind.EDIT)
+                        {
+                            AsyncMessage.ShowErrorMessage(delegate { callback(false); }, "file_edit_error");
+                        }
+                        // New mode
+                        else
+                        {
+                            AsyncMessage.ShowErrorMessage(delegate { callback(false); }, "file_new_error");
+                        }
+                        break;
+                }
+            });
+        }
+
+        /// <summary>
+        /// Create PointData
+        /// </summary>
+        /// <param name="PointData">PointData</param>
+        /// <param name="Collection">DensityAdjustPropItemModel</param>
+        private void CreatePointData(PrintService.PropDict PointData, DensityAdjustPropItemModel Collection)
+        {
+            // Writes one In/Out pair per control point in list order; with the default two points
+            // this gives In0 = 0, Out0 = 0, In1 = 100, Out1 = 100. An empty list writes nothing.
+            for (int i = 0; i < Collection.ControlPointCollection.Count; i++)
+            {
+                PointData.Add("In" + i.ToString(), Collection.ControlPointCollection[i].InValue);
+                PointData.Add("Out" + i.ToString(), Collection.ControlPointCollection[i].OutValue);
+            }
+        }
     }
 }

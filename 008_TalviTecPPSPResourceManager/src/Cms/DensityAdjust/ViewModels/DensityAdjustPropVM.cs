@@ -1,6 +1,5 @@
 namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
 {
-    using TalviTec.PPSP.Controls.Models;
     using TalviTec.PPSP.Foundation;
     using TalviTec.PPSP.Foundation.Attrs;
     using TalviTec.PPSP.Framework;

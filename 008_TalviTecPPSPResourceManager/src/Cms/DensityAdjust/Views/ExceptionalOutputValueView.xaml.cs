@@ -1,7 +1,6 @@
 using System.Windows;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.Factories;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Views
 {

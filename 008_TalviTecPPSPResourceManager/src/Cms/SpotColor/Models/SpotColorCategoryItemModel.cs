@@ -7,7 +7,6 @@
  */
 using System;
 using System.Linq;
-using TalviTec.PPSP.Framework.LogManager;
 using TalviTec.PPSP.Framework.Models;
 using DelegateCommand = TalviTec.PPSP.Framework.DelegateCommand;
 using TalviTec.PPSP.Framework;

@@ -6,7 +6,6 @@ using System.Collections.ObjectModel;
 using System.Windows;
 
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Launcher;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Queue.Models;
 using TalviTec.PPSP.Framework.ResourceSet;
@@ -26,7 +25,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
     using System.Windows.Input;
     using System.Windows.Media;
     using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.Framework.Launcher;
     using TalviTec.PPSP.Framework.Models;
     using TalviTec.PPSP.Framework.Queue.Models;
     using TalviTec.PPSP.Framework.ResourceSet;
@@ -1335,6 +1333,433 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
             }
             // The flag records that the viewer image was fetched again.
             this.IsRIVChanged = true;
+        }
+
+        /// <summary>
+        /// These are the characters Windows does not allow in file names.
+        /// </summary>
+        private const string DISABLETEXT = "\\/:*?\"<>|";
+
+
+        /// <summary>
+        /// Profile Name
+        /// </summary>
+        private string _name;
+
+        /// <summary>
+        /// 将服务器传来的ColorSeparation的PropArray转换为ObservableCollection
+        /// </summary>
+        /// <param name="array">服务器传来的Prop数组</param>
+        /// <returns>ObservableCollection类型的值</returns>
+        public TalviTec.PPSP.Framework.ObservableCollectionWithSort<ControlPointItem> CoverToObservableCollection(TalviTec.PPSP.PrintService.PropArray array)
+        {
+            // 查询对象
+            var pointData = new TalviTec.PPSP.Framework.ObservableCollectionWithSort<ControlPointItem>();
+
+            // Maps each PropDict in the array to a ControlPointItem, keeping the array's order.
+            // The returned collection is always new, so each colour item gets its own point list.
+            IEnumerable<ControlPointItem> collection = from PropDict parameter
+                                                       in array.item
+                                                       select new ControlPointItem(parameter);
+            pointData.Clear();
+            foreach (ControlPointItem currentCollection in collection)
+            {
+                pointData.Add(currentCollection);
+            }
+
+            return pointData;
+        }
+
+        /// <summary>
+        /// Load Profile
+        /// </summary>
+        /// <param name="completed">Set completed action</param>
+        public override void Load(System.Action<bool> completed)
+        {
+            // Init UI Data
+            this.InitUserTrcInformation();
+            // Edit Action
+            if (PageKind == ShowPageKind.EDIT)
+            {
+                // Ajax Request Data
+                PropDict dict = new PropDict();
+                // The defaults from InitUserTrcInformation are already in place here, so a failed
+                // request still leaves four identity curves. The profile is looked up by the list
+                // item's name when one was given, otherwise by the name passed to the constructor.
+                if (ColorResourceSelectedItem != null)
+                {
+                    dict.Add(NAME, this.ColorResourceSelectedItem.Name);
+                }
+                else
+                {
+                    dict.Add(NAME, this._name);
+                }
+
+                // The request is asynchronous, so completed is invoked from this callback. It
+                // receives true only when the server succeeds and returns a dictionary with items.
+                ResourceProxy.GetUserTrcProfile(dict, (ResourceResult result, PropDict resultDict) =>
+                {
+                    // Get Data Success
+                    if (ResourceResult.Success == result)
+                    {
+                        if (resultDict.item != null)
+                        {
+                            PropDict cDict = new PropDict();
+                            PropDict mDict = new PropDict();
+                            PropDict yDict = new PropDict();
+                            PropDict kDict = new PropDict();
+                            PropDict vDict = new PropDict();
+                            PropDict oDict = new PropDict();
+
+                            // Each colour's points arrive as a flat dictionary of X/Y keys. They
+                            // are rebuilt in the fixed order C, M, Y, K and tagged with edit
+                            // colours 1, 2, 3 and 0. In edit mode, Collection index 0 is therefore
+                            // cyan and index 3 is black, which is the order UpdateUserTrcProfile
+                            // expects for EDIT.
+                            cDict = resultDict.Get<PropDict>(CPOINTDATA);
+                            mDict = resultDict.Get<PropDict>(MPOINTDATA);
+                            yDict = resultDict.Get<PropDict>(YPOINTDATA);
+                            kDict = resultDict.Get<PropDict>(KPOINTDATA);
+
+                            vDict.Add(XFIRST, 0d);
+                            vDict.Add(YFIRST, 0d);
+                            vDict.Add(XEND, 100d);
+                            vDict.Add(YEND, 100d);
+
+                            oDict.Add(XFIRST, 0d);
+                            oDict.Add(YFIRST, 0d);
+                            oDict.Add(XEND, 100d);
+                            oDict.Add(YEND, 100d);
+
+                            PropArray colorAry = new PropArray();
+
+                            // for c
+                            GetPointData(cDict, colorAry, 1);
+
+                            // for m
+                            GetPointData(mDict, colorAry, 2);
+
+                            // for y
+                            GetPointData(yDict, colorAry, 3);
+
+                            // for k
+                            GetPointData(kDict, colorAry, 0);
+
+                            // Replaces the default curves, so later reads in SetRegisterPoint and
+                            // ReLoad-free paths see the loaded points.
+                            this.UserTrcPropPropertyInformation = colorAry;
+
+                            IEnumerable<UserTrcPropItemModel> collection = from PropDict parameter in colorAry.item select new UserTrcPropItemModel(parameter);
+                            // The cached collection is refilled in place rather than replaced.
+                            // Bindings already attached to it see the change through collection
+                            // notifications, without a Collection property change.
+                            this.Collection.Clear();
+                            foreach (UserTrcPropItemModel currentCollection in collection)
+                            {
+                                currentCollection.ControlPointCollection = this.CoverToObservableCollection(currentCollection.ColorPoint);
+                                this.Collection.Add(currentCollection);
+                            }
+
+                            // Edit Profile Name Value
+                            this.Name = resultDict.Get<string>(NAME);
+                            // The displayed name and the remembered original come from the same
+                            // server value. If the user renames the curve, OldName still
+                            // identifies the stored profile.
+                            _oldName = resultDict.Get<string>(NAME);
+                            this.Comment = resultDict.Get<string>(COMMENT);
+
+                            completed.Invoke(true);
+                        }
+                        else
+                        {
+                            completed.Invoke(false);
+                        }
+                    }
+                    else if (ResourceResult.ResourceNotFound == result)
+                    {
+                        // Marks the profile as missing, so a caller can tell a deleted resource
+                        // apart from other load failures, which only log.
+                        IsRscNotExistFlg = true;
+                        Logger.Error("UserTrcProfile edit failed.");
+                        completed.Invoke(false);
+                    }
+                    else
+                    {
+                        Logger.Error("UserTrcProfile edit failed.");
+                        completed.Invoke(false);
+                    }
+                });
+            }
+            else
+            {
+                // New Case
+                completed.Invoke(true);
+            }
+        }
+
+        /// <summary>
+        /// GetPointData
+        /// </summary>
+        /// <param name="pointData">pointData</param>
+        /// <param name="colorAry">PropArray</param>
+        /// <param name="colorIndex">colorKind</param>
+        private void GetPointData(PropDict pointData, PropArray colorAry, int colorIndex)
+        {
+            // Builds one colour entry shaped like the defaults from InitUserTrcInformation: the
+            // edit colour as a string, an empty PointCollection slot, and a ColorPoint array of
+            // InValue/OutValue pairs.
+            PropDict colorDict = new PropDict();
+            colorDict.Add(EDITCOLOR, colorIndex.ToString());
+            colorDict.Add<object>(POINTCOLLECTION, null);
+            PropArray arryCollection = new PropArray();
+            PropDict item = new PropDict();
+            // Each point uses two keys, so the point count is half the dictionary length,
+            // truncated. For example, a Length of 7 gives 3.5, which is cast to 3, so the loop
+            // reads X0 to X2 and Y0 to Y2. The keys are assumed to be numbered from 0 upward.
+            double len = (double)pointData.Length / 2;
+            int lenNum = (int)len;
+            for (int i = 0; i < lenNum; i++)
+            {
+                item = new PropDict();
+                double inValue = pointData.Get<double>(XKEY + i.ToString());
+                double outValue = pointData.Get<double>(YKEY + i.ToString());
+                item.Add(INVALUE, inValue);
+                item.Add(OUTVALUE, outValue);
+                arryCollection.Add(item);
+            }
+
+            colorDict.Add(COLORPOINT, arryCollection);
+            colorAry.Add(colorDict);
+        }
+
+        /// <summary>
+        /// Update User TRC Profile
+        /// </summary>
+        /// <param name="props">Profile property</param>
+        /// <param name="callback">callback action</param>
+        public void UpdateUserTrcProfileInfo(TalviTec.PPSP.PrintService.PropDict props, Action<bool> callback)
+        {
+            // Update User Information
+            ResourceProxy.UpdateUserTrcProfile(props, (ResourceResult result) =>
+            {
+                // Branches without a message call callback directly. Message branches call it from
+                // the message handler. A confirmed retry passes its result on through the callback
+                // of the nested call.
+                switch (result)
+                {
+                    // Update Succeeded
+                    case ResourceResult.Success:
+                        // On success, CloseFlag tells the dialog it may close, and the viewer is
+                        // told the change came from this dialog. Setting IsModeless to false also
+                        // clears the viewer's modeless state through the property setter.
+                        this.CloseFlag = true;
+                        if (RivModel != null)
+                        {
+                            RivModel.IsFromlUserTrcProp = true;
+                        }
+
+
+                        IsModeless = false;
+                        // The factory receives the name that was just saved, not OldName.
+                        this.Factory.SetFactoryProps(null, this.Name);
+                        Logger.Debug("UserTrcProfile edit succeeded from {0}", this.Name);
+                        callback.Invoke(true);
+                        break;
+
+                    // Profile Name Conflict
+                    case ResourceResult.Existed:
+                        // A name clash is settled only with the user's consent. OK sets isExist
+                        // and bForce on the same props and sends it again, so the retry
+                        // overwrites; Cancel ends with false. The retry can itself hit another
+                        // case, such as InUse, and prompt again.
+                        AsyncMessage.ShowWarningMessage(
+                            (object sender, AsyncMessageNotifyEventArgs e) =>
+                            {
+                                if (e.result == AsyncMessageResult.OK)
+                                {
+                                    props.Set<bool>("isExist", true);
+                                    props.Set<bool>(BFORCE, true);
+                                    this.UpdateUserTrcProfileInfo(
+                                        props, 
+                                        (bool updateRet) =>
+                                        {
+                                            callback.Invoke(updateRet);
+                                        });
+                                }
+                                else
+                                {
+                                    callback.Invoke(false);
+                                }
+                            },
+                            (int)ASYNC_MSG_BOX_TYPE.OKCANCEL,
+                            "userTrc_sameName_notify");
+                        break;
+
+                    // Resource In Use
+                    case ResourceResult.InUse:
+                        // Only bForce is set here, not isExist. Flags set by an earlier clash
+                        // confirmation stay in place, because the same props dictionary is reused
+                        // for every retry.
+                        AsyncMessage.ShowWarningMessage(
+                            (object sender, AsyncMessageNotifyEventArgs e) =>
+                            {
+                                if (e.result == AsyncMessageResult.OK)
+                                {
+                                    props.Set<bool>(BFORCE, true);
+                                    this.UpdateUserTrcProfileInfo(
+                                        props,
+                                        (bool updateRet) =>
+                                        {
+                                            callback.Invoke(updateRet);
+                                        });
+                                }
+                                else
+                                {
+                                    callback.Invoke(false);
+                                }
+                            },
+                            (int)ASYNC_MSG_BOX_TYPE.OKCANCEL,
+                            "file_rename_using",
+                            OldName);
+                        break;
+
+                    // Resource Is Locked
+                    case ResourceResult.LockedByOther:
+                        // No retry is offered for a resource locked by another user. The error
+                        // names OldName, the profile that was being replaced.
+                        Logger.Error("UserTrcProfile edit failed by Other from {0}", this.OldName);
+                        AsyncMessage.ShowErrorMessage(
+                            null,
+                            "file_rename_locked",
+                            OldName);
+                        callback.Invoke(false);
+                        break;
+
+                    // MaxEntry Error
+                    case ResourceResult.MaxEntry:
+                        Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
+                        // The callback runs only when this message closes with OK. Any other
+                        // message result leaves it uninvoked.
+                        AsyncMessage.ShowErrorMessage(
+                            (object sender, AsyncMessageNotifyEventArgs e) =>
+                            {
+                                switch (e.result)
+                                {
+                                    case AsyncMessageResult.OK:
+                                        callback.Invoke(false);
+                                        break;
+                                }
+                            },
+                            "jobRes_ResourceList_MaxEntry_Add_Error",
+                            this.Name);
+                        break;
+
+                    // Unknown Error
+                    case ResourceResult.Error:
+                        // The message text depends on whether a curve was being edited or created.
+                        // The default branch does the same for any result not listed.
+                        if (PageKind == ShowPageKind.EDIT)
+                        {
+                            AsyncMessage.ShowErrorMessage(
+                                null,
+                                "file_edit_error");
+                        }
+                        else
+                        {
+                            AsyncMessage.ShowErrorMessage(
+                                null,
+                                "file_new_error");
+                        }
+
+                        Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
+                        callback.Invoke(false);
+                        break;
+
+                    // Memory Error
+                    case ResourceResult.DiskFull:
+                        Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
+                        // As with MaxEntry, the false result is reported only once the message
+                        // closes with OK.
+                        AsyncMessage.ShowErrorMessage(
+                            (object sender, AsyncMessageNotifyEventArgs e) =>
+                            {
+                                switch (e.result)
+                                {
+                                    case AsyncMessageResult.OK:
+                                        callback.Invoke(false);
+                                        break;
+                                }
+                            },
+                            "jobRes_ResourceList_Modify_NG_Edit_Error",
+                            this.Name);
+                        break;
+
+                    // Disk Full Error
+                    case ResourceResult.Full:
+                        Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
+                        // Same handling as the two cases above: log, show the error with the
+                        // current name, and report false only on OK.
+                        AsyncMessage.ShowErrorMessage(
+                            (object sender, AsyncMessageNotifyEventArgs e) =>
+                            {
+                                switch (e.result)
+                                {
+                                    case AsyncMessageResult.OK:
+                                        callback.Invoke(false);
+                                        break;
+                                }
+                            },
+                            "jobRes_ResourceList_DiskFull_Add_Error",
+                            this.Name);
+                        break;
+
+                    // Other System Error
+                    default:
+                        if (PageKind == ShowPageKind.EDIT)
+                        {
+                            AsyncMessage.ShowErrorMessage(
+                                null,
+                                "file_edit_error");
+                        }
+                        else
+                        {
+                            AsyncMessage.ShowErrorMessage(
+                                null,
+                                "file_new_error");
+                        }
+
+                        Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
+                        callback.Invoke(false);
+                        break;
+                }
+            });
+        }
+
+        /// <summary>
+        /// CreatePointData
+        /// </summary>
+        /// <param name="PointData">PointData</param>
+        /// <param name="Collection">Collection</param>
+        private void CreatePointData(PropDict PointData, UserTrcPropItemModel Collection)
+        {
+            // Writes the points as In0/Out0, In1/Out1 and so on, in the collection's current
+            // order. For example, the two points (0,0) and (100,100) give In0=0, Out0=0, In1=100,
+            // Out1=100.
+            for (int i = 0; i < Collection.ControlPointCollection.Count; i++)
+            {
+                PointData.Add("In" + i, Collection.ControlPointCollection[i].InValue);
+                PointData.Add("Out" + i, Collection.ControlPointCollection[i].OutValue);
+            }
+        }
+
+        /// <summary>
+        /// NEW creates a curve and EDIT replaces a stored one. The mode decides whether Load
+        /// queries the server, how OriginName is filled, and how Collection indices map to colours.
+        /// </summary>
+        public enum ShowPageKind
+        {
+            NEW,
+            EDIT
         }
     }
 }

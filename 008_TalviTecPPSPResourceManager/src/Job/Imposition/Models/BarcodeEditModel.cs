@@ -2,8 +2,6 @@ using System.Linq;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.JobImplement;
-using TalviTec.PPSP.Services.Log;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 {

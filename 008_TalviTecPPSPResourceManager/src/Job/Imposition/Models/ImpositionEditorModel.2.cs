@@ -2336,5 +2336,152 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
             return base.Get<T>(key);
         }
 
+        /// <summary>
+        /// All three checks run before ShowResult, so the user sees every failing field at once.
+        /// The name is checked by byte count, up to 48 bytes, and the comment by character count,
+        /// up to 80; custom layouts add their own checks.
+        /// </summary>
+        private bool IsValid()
+        {
+            var validator = new PropertyValidatorAdapter();
+            validator.ValidateMandatory(JobRecListName, "imposition_jobRscName_empty_invalid");
+            validator.ValidateByteCount(JobRecListName, 48, "imposition_jobRscName_length_invalid");
+            validator.ValidateStringLength(JobRecListComment, 80, "imposition_jobRscComment_length_invalid");
+
+            if (IsCategoryOfCustom)
+            {
+                CustomLayout.Validate(validator);
+            }
+            // Only a Failed result blocks saving; any other validation result lets the save
+            // continue.
+            return validator.ShowResult() != Framework.ValidationResult.Failed;
+        }
+
+        /// <summary>
+        /// Turns an add or overwrite failure into a dialog. Missing name and comment props are
+        /// first filled from ResourceName and Comment so the messages have a list name to show.
+        /// </summary>
+        private void NotifySetJobResourceFailed(string rscSetName, bool overwrite, SettingCommonModel.JOB_RESOURCE_ERROR errCode, Action<bool> completed)
+        {
+            string msgResource = "";
+            if (!Contains("JobRecListName"))
+            {
+                Set("JobRecListName", ResourceName);
+            }
+            if (!Contains("JobRecListComment"))
+            {
+                Set("JobRecListComment", Comment);
+            }
+
+            switch (errCode)
+            {
+                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_EXIST:
+                    // An existing name prompts for overwrite; on OK the whole save runs again
+                    // through SaveImpositionResource with overwrite set, on cancel the save
+                    // reports false.
+                    msgResource = "saveFile_overwrite_check";
+                    ShowWarningMessage(
+                        (rec) =>
+                        {
+                            if (rec)
+                            {
+                                SaveImpositionResource(completed, true);
+                                return;
+                            }
+                            completed(false);
+                        }, msgResource, JobRecListName);
+                    break;
+                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MAXENTRY:
+                    msgResource = "jobRes_ResourceList_MaxEntry_Add_Error";
+                    ShowErrorMessage(completed, msgResource, JobRecListName);
+                    break;
+                case SettingCommonModel.JOB_RESOURCE_ERROR.DISKFULL:
+                    msgResource = "jobRes_ResourceList_DiskFull_Add_Error";
+                    ShowErrorMessage(completed, msgResource, JobRecListName);
+                    break;
+                case SettingCommonModel.JOB_RESOURCE_ERROR.RSCSET_NOT_EXIST:
+                    // Whether this was an overwrite selects the edit or add wording; this message
+                    // also names the resource set.
+                    msgResource = overwrite ? "jobRes_ResourceList_Recset_NotExist_Edit_Error" : "jobRes_ResourceList_Recset_NotExist_Add_Error";
+                    ShowErrorMessage(completed, msgResource, rscSetName, JobRecListName);
+                    break;
+                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_USING:
+                    msgResource = "jobRes_ResourceList_RscUsing_Edit_Error";
+                    ShowErrorMessage(completed, msgResource, JobRecListName);
+                    break;
+                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_LOCKED:
+                    msgResource = "jobRes_ResourceList_Locked_Edit_Error";
+                    ShowErrorMessage(completed, msgResource, JobRecListName);
+                    break;
+                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MODIFY_NG:
+                    msgResource = "jobRes_ResourceList_Modify_NG_Edit_Error";
+                    ShowErrorMessage(completed, msgResource, JobRecListName);
+                    break;
+                default:
+                    msgResource = overwrite ? "jobRes_ResourceList_Edit_Error" : "jobRes_ResourceList_Add_Error";
+                    ShowErrorMessage(completed, msgResource, JobRecListName);
+                    break;
+
+            }
+
+        }
+
+        /// <summary>
+        /// Edit-path counterpart of NotifySetJobResourceFailed; it returns the message resource key
+        /// it used, and every branch ends by calling completed.
+        /// </summary>
+        private string NotifyEditJobResourceFailed(SettingCommonModel.JOB_RESOURCE_ERROR errCode, string originRecListName, Action<bool> completed)
+        {
+            string msgResource = "";
+            switch (errCode)
+            {
+                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MODIFY_NG:
+                    msgResource = "jobRes_ResourceList_Modify_NG_Edit_Error";
+                    ShowErrorMessage(completed, msgResource, originRecListName);
+
+                    break;
+                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_EXIST:
+                    msgResource = "saveFile_overwrite_check";
+                    ShowWarningMessage(
+                        (rec) =>
+                        {
+                            if (rec)
+                            {
+                                SaveImpositionResource(completed, true);
+                                return;
+                            }
+                            completed(false);
+                        }, msgResource, originRecListName);
+                    break;
+                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_USING:
+                    // A list in use prompts for a forced edit instead of failing outright; on OK
+                    // the save reruns with overwrite set.
+                    msgResource = "jobRes_ResourceList_RscUsing_Force_Edit";
+                    ShowWarningMessage(
+                        (rec) =>
+                        {
+                            if (rec)
+                            {
+                                //direct updateでE_USER_NO_RESを返されるため、強制Saveに切り替え
+                                SaveImpositionResource(completed, true);
+                                return;
+                            }
+                            completed(false);
+                        },
+                        msgResource,
+                        originRecListName);
+                    break;
+                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_LOCKED:
+                    msgResource = "jobRes_ResourceList_Locked_Edit_Error";
+                    ShowErrorMessage(completed, msgResource, originRecListName);
+                    break;
+
+                default:
+                    msgResource = "jobRes_ResourceList_Edit_Error";
+                    ShowErrorMessage(completed, msgResource, originRecListName);
+                    break;
+            }
+            return msgResource;
+        }
 		}
 }

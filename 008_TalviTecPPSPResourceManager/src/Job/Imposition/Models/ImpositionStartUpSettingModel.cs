@@ -68,5 +68,54 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
             AppSettings.Current.ImpositionDisplayMode = this.ImpositionDisplayMode.ToString();
             completed(true);
         }
+        /// <summary>縮小率</summary>
+        private int _reduceRatio = 20;
+
+        /// <summary>補間方式</summary>
+        private InterpolationMode _interpolationMode = InterpolationModeDict["Bicubic"];
+
+        /// <summary>補間方式辞書</summary>
+        public static IDictionary<string, InterpolationMode> InterpolationModeDict = new Dictionary<string, InterpolationMode>()
+        {
+            { "Bilinear", InterpolationMode.Bilinear },
+            { "Bicubic", InterpolationMode.Bicubic },
+            { "NearestNeighbor", InterpolationMode.NearestNeighbor },
+            { "HighQualityBilinear", InterpolationMode.HighQualityBilinear },
+            { "HighQualityBicubic", InterpolationMode.HighQualityBicubic }
+        };
+
+        /// <summary>縮小率</summary>
+        public int ReduceRatio
+        {
+            // There is no range check here, so any int is stored, including zero and negative
+            // values. The default is 20.
+            get
+            {
+                return this._reduceRatio;
+            }
+            set
+            {
+                this._reduceRatio = value;
+            }
+        }
+        /// <summary>補間方式</summary>
+        public InterpolationMode InterpolationMode
+        {
+            get
+            {
+                return this._interpolationMode;
+            }
+            set
+            {
+                this._interpolationMode = value;
+            }
+        }
+
+        /// <summary>リソース編集機能-用紙サイズの表示</summary>
+        public bool ImpositionShowPageSize
+        {
+            get;
+            set;
+        }
     }
 }

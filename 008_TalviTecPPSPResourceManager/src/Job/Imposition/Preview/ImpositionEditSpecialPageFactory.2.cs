@@ -5,7 +5,6 @@ using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Views;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.ViewModels;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.NetworkServices;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation;
@@ -130,5 +129,40 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview
 
         #endregion
 
+
+        public ImpositionEditSpecialPageFactory(ImpositionEditSpecialPageModel.ImpositionSpecialPageType type, uint jobid, int pageNo, bool isDuplex, string pageRange)
+        {
+            Buttons = DialogViewButtons.OKCancel | DialogViewButtons.Help;
+            Width = 320;
+            _type = type;
+            _jobId = jobid;
+            _pageNo = pageNo;
+            _isDuplex = isDuplex;
+            _pageRange = pageRange;
+            // Blank-sheet insertion gets a 300-high dialog; every other type, including paper
+            // change, gets 210.
+            if (type == ImpositionEditSpecialPageModel.ImpositionSpecialPageType.InsertBlankSheet)
+            {
+                Height = 300;
+                Title = ApplicationStrings.ImpositionInsertBlankSheet_title;
+            }
+            else
+            {
+                Height = 210;
+                Title = ApplicationStrings.ImpositionChangePaper_title;
+            }
+        }
+        /// <summary>
+        /// _model is set only by ShowDialog, so calling either Get method before it throws
+        /// NullReferenceException.
+        /// </summary>
+        public PropDict GetModifyDict()
+        {
+            return _model.GetModifyDict();
+        }
+        public PropDict GetOriginalDict()
+        {
+            return _model.GetOriginalDict();
+        }
     }
 }

@@ -7,7 +7,6 @@
 using System.Windows;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.ResourceManager.Dialogs;
 using TalviTec.PPSP.ResourceManager.Printer.Models;
 using TalviTec.PPSP.ResourceManager.Printer.Views;
 using TalviTec.PPSP.ResourceManager.Printer.ViewModels;

@@ -2,13 +2,11 @@ using System;
 using System.Windows;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Repositories;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.Models;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 

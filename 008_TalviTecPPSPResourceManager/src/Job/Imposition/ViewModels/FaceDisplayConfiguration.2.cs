@@ -92,6 +92,25 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
             
             panel.NotifyChange();
         }
+
+        
+        public void UpdateBindingMethod(BookBindingEnum.Method bindingMethod)
+        {
+            this.BindingMethod = bindingMethod;
+            // Switching to Custom always resets the display to the front face.
+            if (bindingMethod.Is(BookBindingEnum.Method.Custom))
+            {
+                this.Update(CustomLayoutEnum.DISPLAY_SHEET_FACE.FRONT);
+            }
+            else
+            {
+                // Both panels are hidden, and their column placement is left as it was.
+                this.Front.Visible = false;
+                this.Front.NotifyChange();
+                this.Back.Visible = false;
+                this.Back.NotifyChange();
+            }
+        }
     }
 
     public class DisplayPanelConfiguration : NotificationObject

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows;
-using TalviTec.PPSP.Framework.MVVM;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;

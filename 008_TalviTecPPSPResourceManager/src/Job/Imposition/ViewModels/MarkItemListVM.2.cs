@@ -56,5 +56,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                 return this._listModel.MarkSizeLoaded;
             }
         }
+        public MarkItemListVM(MarkItemListModel listModel)
+            : base(listModel)
+        { }
     }
 }

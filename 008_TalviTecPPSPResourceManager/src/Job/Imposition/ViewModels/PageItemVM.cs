@@ -11,17 +11,14 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Windows;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Resources;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Views;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Services;
 using COMM_MEDIA_SIZE = TalviTec.PPSP.Services.CommonInfoEnum.COMM_MEDIA_SIZE;
-using UnifiedModel.JobTicket.COMMON;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 {

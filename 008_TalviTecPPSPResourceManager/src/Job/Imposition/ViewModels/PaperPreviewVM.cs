@@ -1,7 +1,6 @@
 using System;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Common;
-using TalviTec.PPSP.ResourceManager.Common.Models;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels

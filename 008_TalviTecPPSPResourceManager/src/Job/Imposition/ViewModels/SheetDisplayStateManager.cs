@@ -7,7 +7,6 @@
  * travels only in CurrentSheetNoChangedEventArgs.
  */
 using System;
-using TalviTec.PPSP.UI.SimulationGraphics;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 {

@@ -6,9 +6,7 @@ using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Framework;
 
-using TalviTec.PPSP.NativeWrapper;
 using des = TalviTec.PPSP.PrintService._CPS_DES_REPLY;
-using TalviTec.PPSP.Models;
 using System.Diagnostics.Contracts;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views

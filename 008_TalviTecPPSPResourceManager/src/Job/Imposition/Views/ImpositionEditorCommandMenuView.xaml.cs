@@ -3,10 +3,7 @@ using System.Windows.Controls;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Formats;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Foundation.Annotations;
-using TalviTec.PPSP.Controls.MessageBoxService;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views

@@ -10,8 +10,6 @@ using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Thumb;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Discover;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {

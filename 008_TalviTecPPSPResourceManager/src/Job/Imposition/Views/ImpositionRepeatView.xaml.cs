@@ -11,7 +11,6 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 
-using TalviTec.PPSP.Framework.Messaging;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views

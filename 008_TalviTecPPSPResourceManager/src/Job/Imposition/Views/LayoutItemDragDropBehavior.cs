@@ -250,5 +250,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
             MessageBox.Show("Bye, Touch");
         }
 
+        private OnItemDroppedHandler cph;
     }
 }

@@ -1,7 +1,6 @@
 /*
  * Code-behind for the other-settings tab, which only loads its XAML layout.
  */
-using TalviTec.PPSP.Framework.Properties;
 using TalviTec.PPSP.Controls;
 using System.Windows;
 using System.Windows.Controls;

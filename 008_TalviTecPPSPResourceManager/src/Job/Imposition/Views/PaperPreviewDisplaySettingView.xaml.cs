@@ -2,7 +2,6 @@
  * Code-behind for the paper preview display settings view; the constructor only loads the
  * XAML-defined layout.
  */
-using TalviTec.PPSP.Framework.Properties;
 using TalviTec.PPSP.Controls;
 using System.Windows;
 using System.Windows.Controls;

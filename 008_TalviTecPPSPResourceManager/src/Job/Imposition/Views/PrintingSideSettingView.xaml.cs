@@ -4,7 +4,6 @@
  * it takes the current editor view model as its context directly. It also defines
  * BorderColorConverter, which maps a bool to a border brush.
  */
-using TalviTec.PPSP.Common.Presentation.Command;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;

@@ -4,8 +4,6 @@ using Telerik.Windows.Controls;
 
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.ResourceManager.Job.Models.Imposition;
-using TalviTec.PPSP.ResourceManager.Job.ViewModels.Imposition;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {

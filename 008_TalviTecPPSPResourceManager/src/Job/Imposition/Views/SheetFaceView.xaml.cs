@@ -4,8 +4,6 @@ using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using TalviTec.PPSP.Services.JobImplement;
-using TalviTec.PPSP.Services.Log;
 using PropDict = TalviTec.PPSP.PrintService.PropDict;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views

@@ -4,22 +4,15 @@ using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Resources;
 using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.Framework.AppFramework;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Views.ImpositionSetting;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Views.JobSetting;
 using System.Windows.Interactivity;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Views;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Dialogs;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Views;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {

@@ -6,18 +6,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
     using TalviTec.PPSP.Framework.Controls;
     using TalviTec.PPSP.Framework.Printer;
     using TalviTec.PPSP.Framework.ResourceSet;
-    using TalviTec.PPSP.Foundation.ObjectModel.Extensions;
 
     using System.Windows;
     using System.Resources;
     using TalviTec.PPSP.Services;
     using TalviTec.PPSP.Portability;
-    using TalviTec.PPSP.Foundation.Extensions;
 
     using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.Framework.Imposition;
-    using TalviTec.PPSP.Framework.Imposition.Models;
-    using TalviTec.PPSP.Foundation.Logging;
     using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
 
     public partial class SheetSheetView : UserControl

@@ -10,7 +10,6 @@ using TalviTec.PPSP.Portability;
 using System.Windows.Media.Effects;
 
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CommonService.Imposition.Preview;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 {

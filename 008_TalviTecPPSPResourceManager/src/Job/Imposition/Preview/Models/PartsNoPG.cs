@@ -1,4 +1,3 @@
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Infrastructure;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models

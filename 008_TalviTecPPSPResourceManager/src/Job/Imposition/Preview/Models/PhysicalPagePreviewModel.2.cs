@@ -915,5 +915,201 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 
             Logger.Info(message);
         }
+
+		public PhysicalPagePreviewModel(PropDict dict, IDictionary<uint, BitmapImage> imgDict, int bookBind, Visibility pageFrameVisible = Visibility.Collapsed, CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE  cropRegiMarkType = 0)
+			: base(dict)
+        {
+			// At 90 or 270 degrees the sheet lies on its side, so the stored height becomes the
+			// maximum width and the stored width the maximum height. For example, Width 10000,
+			// Height 14000 and Angle 90 give MaxWidth 14000 and MaxHeight 10000.
+			int newAngle = dict.Get<int>("Angle");
+
+			if (dict.Contains("Width") || MaxWidth == 0)
+				MaxWidth = (newAngle == 90 || newAngle == 270) ? dict.Get<int>("Height") : dict.Get<int>("Width");
+
+			if (dict.Contains("Height") || MaxHeight == 0)
+				MaxHeight = (newAngle == 90 || newAngle == 270) ? dict.Get<int>("Width") : dict.Get<int>("Height");
+
+			ObservableCollection<LogicalItemPreviewModel> items = new ObservableCollection<LogicalItemPreviewModel>();
+
+			// Each array entry is cast to PropDict, so every entry must be a nested dictionary or
+			// the cast throws. An absent or empty array leaves LogicalItems as an empty
+			// collection, not null.
+			if (this.Contains("LogicalItemArray") && this.Get<PropArray>("LogicalItemArray").Length > 0)
+				this.Get<PropArray>("LogicalItemArray").item.Cast<object>().ToList().ForEach(i => {
+					var model = new LogicalItemPreviewModel((PropDict)i, bookBind, cropRegiMarkType);
+					model.PageBorderVisibility = pageFrameVisible;
+
+					//If there are images
+					if (imgDict.Keys.Contains((uint)model.PageNumber))
+						//If not a blank sheet
+						if (!dict.Contains("IsBlankSheet") || (!this.Get<bool>("IsBlankSheet")))
+							model.Image = imgDict[(uint)model.PageNumber];
+
+					items.Add(model);
+				});
+
+			LogicalItems = items;
+
+			SetOriginalDict(dict);
+        }
+		/// <summary>
+		/// Fixed drawing offsets and sizes in the same units as Width and Height. They place the
+		/// sheet and its scale inside the larger view area when not in output preview.
+		/// </summary>
+		private readonly int PHYSICALPAGE_DRAW_LEFT = 1200;
+		private readonly int PHYSICALPAGE_DRAW_TOP = 750;
+		private int SCALE_EDGE_OFFSET = -800;
+		private int SCALE_FONT_SIZE = 500;
+		private Visibility _PageNumberTextVisiblity;
+		private Visibility _edgeVisiblity = Visibility.Collapsed;
+		private double PAGE_SCALE_VIEW_MARGIN = 1200.0;
+		private Thickness _framethickness = new Thickness(100);
+
+		public Visibility PageNumberTextVisiblity
+		{
+			get { return _PageNumberTextVisiblity; }
+			set
+			{
+				this._PageNumberTextVisiblity = value;
+				this.OnPropertyChanged("PageNumberTextVisiblity");
+			}
+		}
+
+		/// <summary>
+		/// Define whether display footer area.
+		/// </summary>
+		[DefaultValue(Visibility.Visible)]
+		public Visibility FooterVisibility { get; private set; }
+
+        public Visibility SpecialPageIconVisibility
+        {
+            get
+            {
+                if(IsOutputPreview){
+                    return Visibility.Collapsed;
+                }else{
+                    return Visibility.Visible;
+                }
+            }
+        }
+
+		private int _customAngle = 0;
+		public int CustomAngle {
+			get { return _customAngle; }
+			// Raises Angle as well as CustomAngle so bindings on both refresh.
+			set { _customAngle = value; OnPropertyChanged("CustomAngle"); OnPropertyChanged("Angle"); } }
+
+		private Visibility _footerVisiblity;
+		public Visibility FooterVisiblity{
+			get{ return this._footerVisiblity; }
+			set{ this._footerVisiblity = value; OnPropertyChanged("FooterVisiblity"); }
+		}
+
+		public Visibility EdgeVisiblity {
+			get { return this._edgeVisiblity; }
+			set { this._edgeVisiblity = value; OnPropertyChanged("EdgeVisiblity"); }
+		}
+
+		public Visibility PageScaleVisibility {
+			get { return Visibility.Collapsed; }
+		}
+
+
+		/// <summary>
+		/// Left position to draw the physical page.
+		/// </summary>
+		public int PhysicalPageDrawLeft
+        {
+			get
+            {
+                // Zero in output preview, so the sheet sits at the view's origin with no scale
+                // area around it.
+                return IsOutputPreview ? 0 : PHYSICALPAGE_DRAW_LEFT;
+            }
+        }
+
+		public int PhysicalPageDrawTop
+		{
+			get
+			{
+				return IsOutputPreview ? 0 : PHYSICALPAGE_DRAW_TOP;
+			}
+		}
+
+		public int HorizontalScaleArrowLength
+		{
+			get
+			{
+				// Integer division splits the width into thirds: the left arrow spans the first
+				// third and the right arrow starts at two thirds, leaving the middle third between
+				// them. Width 10000 gives length 3333 and a right start of 6666.
+				return Width / 3;
+			}
+		}
+
+		public int HorizontalScaleRightArrowX1
+		{
+			get
+			{
+				return HorizontalScaleArrowLength * 2;
+			}
+		}
+
+		public int VerticalScaleArrowLength
+		{
+			get
+			{
+				// Division happens before multiplication, so the height is cut into whole fifths
+				// with the middle fifth between the arrows. Height 14000 gives length 5600 and a
+				// bottom start of 8400.
+				return Height / 5 * 2;
+			}
+		}
+
+		public int VerticalScaleBottomArrowY1
+		{
+			get
+			{
+				return Height / 5 * 3;
+			}
+		}
+
+		public int ScaleEdgeOffset
+		{
+			get
+			{
+				return SCALE_EDGE_OFFSET;
+			}
+		}
+
+		public int ScaleArrowOffset
+		{
+			get
+			{
+				return -400;
+			}
+		}
+
+		public int ScaleFontSize
+		{
+			get
+			{
+				return SCALE_FONT_SIZE;
+			}
+		}
+
+		public Thickness FrameThickness
+		{
+			get { return this._framethickness; }
+			set { this._framethickness = value; }
+		}
+
+		public void ClearImage() {
+			// Drops each item's image reference only; the sheet's dictionary-backed state is left
+			// as is.
+			foreach (var m in this.LogicalItems)
+				m.Image = null;
+		}
     }
 }

@@ -1,6 +1,5 @@
 using System.Windows.Media;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Foundation.Logging;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models;
 using System.Windows;

@@ -1,11 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using TalviTec.MIRILIX.Foundation.Resources.Messages;
-using TalviTec.MIRILIX.Foundation.SystemState;
-using TalviTec.MIRILIX.Framework;
-using TalviTec.MIRILIX.Framework.ResourceSet;
 using TalviTec.MIRILIX.ResourceManager.Job.Models;
-using TalviTec.MIRILIX.ResourceManager.Job.Pagination;
 
 namespace TalviTec.MIRILIX.ResourceManager.Job
 {

@@ -2,19 +2,10 @@ namespace TalviTec.MIRILIX.ResourceManager.Job
 {
     using System;
     using System.Collections.Generic;
-    using TalviTec.MIRILIX.Framework;
-    using TalviTec.MIRILIX.Framework.IR;
-    using TalviTec.MIRILIX.Framework.Models.Component;
-    using TalviTec.MIRILIX.Framework.Models.FileSelection;
-    using TalviTec.MIRILIX.Framework.ResourceSet;
-    using TalviTec.MIRILIX.Framework.Views;
     using TalviTec.MIRILIX.PrintService;
     using TalviTec.MIRILIX.ResourceManager.Job.Models;
     using TalviTec.MIRILIX.ResourceManager.Job.ViewModels;
     using TalviTec.MIRILIX.ResourceManager.Job.Views;
-    using TalviTec.MIRILIX.Services;
-    using TalviTec.MIRILIX.Portability.Controls;
-using TalviTec.MIRILIX.Foundation;
 
     /// <summary>
     /// 透かし編集ダイアログ作成クラス.

@@ -1,13 +1,11 @@
 using System.Windows;
 
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Utilities;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.Utilities;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Foundation.Resources.Messages;

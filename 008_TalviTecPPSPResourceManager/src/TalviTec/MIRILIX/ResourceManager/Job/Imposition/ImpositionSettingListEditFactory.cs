@@ -1,9 +1,3 @@
-using TalviTec.MIRILIX.Foundation.Logging;
-using TalviTec.MIRILIX.Foundation.SystemState;
-using TalviTec.MIRILIX.Foundation.Resources.Messages;
-using TalviTec.MIRILIX.Framework;
-using TalviTec.MIRILIX.Framework.ResourceSet;
-using TalviTec.MIRILIX.ResourceManager.Job.Imposition.Models;
 using TalviTec.MIRILIX.ResourceManager.Job.Imposition.ViewModels;
 using TalviTec.MIRILIX.ResourceManager.Job.Imposition.Views;
 

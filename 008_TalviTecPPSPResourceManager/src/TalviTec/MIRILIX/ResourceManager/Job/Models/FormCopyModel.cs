@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System;
-using TalviTec.MIRILIX.Foundation.Resources.Messages;
 using TalviTec.MIRILIX.PrintService;
-using TalviTec.MIRILIX.Framework;
-using TalviTec.MIRILIX.Framework.ResourceSet;
 namespace TalviTec.MIRILIX.ResourceManager.Job.Models
 {
     /// <summary>

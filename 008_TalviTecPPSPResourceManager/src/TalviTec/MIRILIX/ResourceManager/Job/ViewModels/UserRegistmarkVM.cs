@@ -1,13 +1,6 @@
 using System;
-using TalviTec.MIRILIX.Foundation.Resources.Messages;
-using TalviTec.MIRILIX.Foundation.SystemState;
-using TalviTec.MIRILIX.Framework;
-using TalviTec.MIRILIX.Framework.ViewModels;
 using TalviTec.MIRILIX.ResourceManager.Job.Models;
-using TalviTec.MIRILIX.Service.LogonInfo;
-using TalviTec.MIRILIX.Foundation.Logging;
 using TalviTec.MIRILIX.ResourceManager.Job;
-using TalviTec.MIRILIX.Foundation.Collections;
 
 
 namespace TalviTec.MIRILIX.ResourceManager.Job.ViewModels

@@ -1,11 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Windows;
-using TalviTec.MIRILIX.Framework.ViewModels;
-using TalviTec.MIRILIX.ResourceManager.Job.Imposition.Preview.Models;
-using TalviTec.MIRILIX.ResourceManager.Job.Imposition.Preview.Views;
-using TalviTec.MIRILIX.ResourceManager.Job.Imposition.Models;
 using TalviTec.MIRILIX.ResourceManager.Job.Models;
-using TalviTec.MIRILIX.Foundation.SystemState;
 using TalviTec.MIRILIX.ResourceManager.Job.Imposition.ViewModels;
 
 namespace TalviTec.MIRILIX.ResourceManager.Job.Imposition.ViewModels

@@ -3,14 +3,8 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using TalviTec.MIRILIX.Controls;
-using TalviTec.MIRILIX.Foundation.Resources.Messages;
-using TalviTec.MIRILIX.Framework;
 using TalviTec.MIRILIX.PrintService;
-using TalviTec.MIRILIX.Framework.SystemMessage;
-using TalviTec.MIRILIX.Foundation.SystemState;
 using TalviTec.MIRILIX.ResourceManager.Job.Imposition.ViewModels;
-using TalviTec.MIRILIX.Framework.ViewModels;
 
 namespace TalviTec.MIRILIX.ResourceManager.Job.Imposition.Views
 {
