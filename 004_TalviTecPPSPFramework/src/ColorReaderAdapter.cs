@@ -906,7 +906,7 @@ namespace TalviTec.PPSP.Framework
 
             ServiceLocator.Cms.GetUIChartType(propDict, (ret, dict) =>
                 {
-                    if (ret == ResourceResult.Success)
+                    if (ret == ResourceResult.OK)
                     {
                         var chartType = dict.Get<uint>("ChartType");
                         // For the EyeOneIO2 tool, the two i1Pro chart types are remapped to their
@@ -914,12 +914,12 @@ namespace TalviTec.PPSP.Framework
                         // comparison uses enum names as strings, so the raw server number must
                         // format to the same name as the enum member.
                         if (COLOR_CEP_CALIB_MESCHART.I1PRO_TYPE_100.ToString().Equals(chartType.ToString())
-                            && CEP_MEASURETOOL.EyeOneIO2.ToString().Equals(mesureTool.ToString()))
+                            && CEP_MEASURETOOL.I1IO2.ToString().Equals(mesureTool.ToString()))
                         {
                             chartType = (uint)CEP_CHART_CALIGRATEION.I1PRO_TYPE_100;
                         }
                         if (COLOR_CEP_CALIB_MESCHART.I1PRO_TYPE_288.ToString().Equals(chartType.ToString())
-                            && CEP_MEASURETOOL.EyeOneIO2.ToString().Equals(mesureTool.ToString()))
+                            && CEP_MEASURETOOL.I1IO2.ToString().Equals(mesureTool.ToString()))
                         {
                             chartType = (uint)CEP_CHART_CALIGRATEION.I1PRO_TYPE_288;
                         }

@@ -58,7 +58,7 @@ namespace TalviTec.PPSP.Framework
             // The handler expects ButtonClickOperationEventArgs; any other argument type makes the
             // cast null.
             propArray.Add(TrimKeyboardMnemonic((e as OperationLogger.ButtonClickOperationEventArgs).ButtonName));
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_BUTTON_SELECT, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_BUTTON_SELECT, propArray, null);
         }
 
         private void OperationLogger_MenuSelected(OperationLogger.OperationEventArgs e)
@@ -66,7 +66,7 @@ namespace TalviTec.PPSP.Framework
             var propArray = new PropArray();
             propArray.Add(e.Window);
             propArray.Add(TrimKeyboardMnemonic((e as OperationLogger.MenuSelectOperationEventArgs).MenuName));
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_MENU_SELECT, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_MENU_SELECT, propArray, null);
         }
 
         private void OperationLogger_ShortcutButtonClicked(OperationLogger.OperationEventArgs e)
@@ -74,7 +74,7 @@ namespace TalviTec.PPSP.Framework
             var propArray = new PropArray();
             propArray.Add(e.Window);
             propArray.Add(TrimKeyboardMnemonic((e as OperationLogger.ShortcutButtonClickOperationEventArgs).ButtonName));
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_SHORTCUT_SELECT, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_SHORTCUT_SELECT, propArray, null);
         }
 
         private void OperationLogger_ChildWindowOpened(OperationLogger.OperationEventArgs e)
@@ -82,7 +82,7 @@ namespace TalviTec.PPSP.Framework
             var propArray = new PropArray();
             propArray.Add(e.Window);
 
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_WINDOW_OPEN, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_WINDOW_OPEN, propArray, null);
         }
 
         private void OperationLogger_ChildWindowClosed(OperationLogger.OperationEventArgs e)
@@ -90,7 +90,7 @@ namespace TalviTec.PPSP.Framework
             var propArray = new PropArray();
             propArray.Add(e.Window);
 
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_WINDOW_CLOSE, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_WINDOW_CLOSE, propArray, null);
         }
 
         private void OperationLogger_InfoMessageDisplayed(OperationLogger.OperationEventArgs e)
@@ -99,7 +99,7 @@ namespace TalviTec.PPSP.Framework
             // Message records carry only the message text, with no window name.
             propArray.Add((e as OperationLogger.MessageDisplayOperationEventArgs).Message);
 
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_MESSAGE_INFO_DISPLAY, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_MESSAGE_INFO_DISPLAY, propArray, null);
         }
 
         private void OperationLogger_WarnMessageDisplayed(OperationLogger.OperationEventArgs e)
@@ -107,7 +107,7 @@ namespace TalviTec.PPSP.Framework
             var propArray = new PropArray();
             propArray.Add((e as OperationLogger.MessageDisplayOperationEventArgs).Message);
 
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_MESSAGE_WARN_DISPLAY, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_MESSAGE_WARN_DISPLAY, propArray, null);
         }
 
         private void OperationLogger_ErrorMessageDisplayed(OperationLogger.OperationEventArgs e)
@@ -115,7 +115,7 @@ namespace TalviTec.PPSP.Framework
             var propArray = new PropArray();
             propArray.Add((e as OperationLogger.MessageDisplayOperationEventArgs).Message);
 
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_MESSAGE_ERROR_DISPLAY, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)ConsoleLogType.OPERATION_MESSAGE_ERROR_DISPLAY, propArray, null);
         }
 
         public void AddLog(ConsoleLogType msgNum, params string[] args)
@@ -132,7 +132,7 @@ namespace TalviTec.PPSP.Framework
                 }
             }
 
-            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)msgNum, propArray);
+            ServiceLocator.General.AddConsoleLog(OPERATION_SECTION_NAME, (uint)msgNum, propArray, null);
         }
 
         /// <summary>

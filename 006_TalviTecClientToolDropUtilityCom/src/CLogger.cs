@@ -39,15 +39,6 @@ namespace TalviTec.ClientTool
         }
 
         /// <summary>
-        /// ログインスタンス生成
-        /// </summary>
-        /// <returns>ログインスタンス</returns>
-        public static CLogger CreateInstance()
-        {
-            return GetInstance();
-        }
-
-        /// <summary>
         /// ログインスタンス取得
         /// </summary>
         /// <returns>ログインスタンス</returns>

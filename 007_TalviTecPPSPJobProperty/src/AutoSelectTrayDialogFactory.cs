@@ -12,7 +12,7 @@ using TalviTec.PPSP.Framework;
 
 namespace TalviTec.PPSP.JobProperty
 {
-    public class AutoSelectTrayDialogFactory : DialogFactory<JobPropsBaseModel, AutoSelectTray, AutoSelectTrayDialogView>
+    public class AutoSelectTrayDialogFactory : DialogFactory<JobPropsBaseModel, ViewModels.AutoSelectTray, AutoSelectTrayDialogView>
     {
         private JobPropsBaseModel _model;
 

@@ -16,7 +16,7 @@ namespace TalviTec.PPSP.JobProperty
     /// <summary>
     /// class BypassTrayDialogFactory
     /// </summary>
-    public class BypassTrayDialogFactory : DialogFactory<JobPropsBaseModel, BypassTray, BypassTrayDialogView>
+    public class BypassTrayDialogFactory : DialogFactory<JobPropsBaseModel, ViewModels.BypassTray, BypassTrayDialogView>
     {
         /// <summary> job property model</summary>
         private JobPropsBaseModel _model = null;

@@ -11,7 +11,6 @@ using TalviTec.PPSP.JobProperty.Views;
 using TalviTec.PPSP.Framework;
 using System;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
-using TalviTec.PPSP.Models;
 
 
 namespace TalviTec.PPSP.JobProperty

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 
-using TalviTec.PPSP.Foundation.Resources.Messages.Common;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;

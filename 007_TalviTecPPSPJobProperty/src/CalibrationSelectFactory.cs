@@ -10,9 +10,7 @@ using System.Windows;
 
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
-using TalviTec.PPSP.Foundation.Support.Diagnostics;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.DataAccess.Repositories;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.ViewModels;
@@ -26,6 +24,11 @@ namespace TalviTec.PPSP.JobProperty
     /// </summary>
     public class CalibrationSelectFactory : DialogFactory<CalibrationSelectModel, CalibrationSelectVM, Views.CalibrationSelectView>
     {
+        /// <summary>
+        /// ローカルデータで起動するか
+        /// </summary>
+        private bool _isLocalDataMode;
+
         #region Constructors
 
         /// <summary>
@@ -37,6 +40,15 @@ namespace TalviTec.PPSP.JobProperty
             this.Height = 400;
             this.Title = JobPropertyStrings.CalibrationSelectDialog_Title;
             this.Buttons = 9;
+        }
+
+        /// <summary>
+        /// ローカルデータモードを指定して初期化します。false は既定のコンストラクタと同じです。
+        /// </summary>
+        public CalibrationSelectFactory(bool isLocalDataMode)
+            : this()
+        {
+            _isLocalDataMode = isLocalDataMode;
         }
 
         #endregion
@@ -76,7 +88,7 @@ namespace TalviTec.PPSP.JobProperty
                 return;
             }
 
-            CalibrationSelectModel model = new CalibrationSelectModel(this);
+            CalibrationSelectModel model = _isLocalDataMode ? new CalibrationSelectModel(this, _isLocalDataMode) : new CalibrationSelectModel(this);
             // Load reports success or failure through the callback, and the dialog view is created
             // only on success.
             model.Load((result) =>

@@ -6,7 +6,6 @@ namespace TalviTec.PPSP.JobProperty
     using TalviTec.PPSP.JobProperty.Views;
     using TalviTec.PPSP.PrintService;
     using TalviTec.PPSP.Services;
-    using TalviTec.PPSP.Standard;
     using Messages_JPStrings = TalviTec.PPSP.Foundation.Resources.Messages.JobProperty.JobPropertyStrings;
 
     /// <summary>

@@ -4,7 +4,6 @@ using System.Windows;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.DialogService;
 using TalviTec.PPSP.Services;
 using PrintService = TalviTec.PPSP.PrintService;
 

@@ -7,16 +7,12 @@ using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.Views;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.PrintService.PrintJobTicket;
 using TalviTec.PPSP.ResourceManager.Job;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.ResourceManager.Job.Util;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.ResourcesWCFService;
-using TalviTec.PPSP.Services.ServiceModel;
 using Application = TalviTec.PPSP.Portability.Application;
 using ApplicationStrings = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings;
 

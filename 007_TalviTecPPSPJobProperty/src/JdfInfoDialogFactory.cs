@@ -1,4 +1,3 @@
-using TalviTec.PPSP.Foundation.Generic;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;

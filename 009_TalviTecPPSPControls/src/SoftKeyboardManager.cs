@@ -12,8 +12,6 @@ using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.Controls
 {
-    using TextBox = System.Windows.Controls.TextBox;
-
     /// <summary>
     /// アプリケーション内シンプルソフトウェアキーボード
     /// </summary>
@@ -463,7 +461,7 @@ namespace TalviTec.PPSP.Controls
         /// </summary>
         /// <param name="target">入力された値をセットするテキストボックス</param>
         /// <param name="category">キーボード (入力可能な文字) のカテゴリ</param>
-        public void Show(TextBox target, KeyCategory category = KeyCategory.All, Action closedHandler = null)
+        public void Show(System.Windows.Controls.TextBox target, KeyCategory category = KeyCategory.All, Action closedHandler = null)
         {
             // A read-only TextBox is never targeted, so Target and the window stay as they were.
             if (target.IsReadOnly) { return; }
@@ -895,7 +893,7 @@ namespace TalviTec.PPSP.Controls
                 // old value.
                 if (_mgr.IsTenKey && target != null)
                 {
-                    TextBox tb = target.TextControl as TextBox;
+                    System.Windows.Controls.TextBox tb = target.TextControl as System.Windows.Controls.TextBox;
                     if (tb != null)
                     {
                         tb.SelectAll();
@@ -1050,8 +1048,8 @@ namespace TalviTec.PPSP.Controls
         /// </summary>
         public class TextBoxAdapter : ITextControlAdapter
         {
-            private TextBox _target;
-            public TextBoxAdapter(TextBox tb)
+            private System.Windows.Controls.TextBox _target;
+            public TextBoxAdapter(System.Windows.Controls.TextBox tb)
             {
                 _target = tb;
             }

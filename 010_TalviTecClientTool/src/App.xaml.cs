@@ -129,7 +129,7 @@ namespace TalviTec.ClientTool
             // CLogger instance, carries the LogWrite traces; both are ready before any startup
             // argument is processed.
             TalviTec.PPSP.Foundation.Logger.Initialize("PrinterDriver.log");
-            TalviTec.PPSP.Foundation.Logger.LoggingLevel = TalviTec.PPSP.Foundation.LoggingLevel.Debug;
+            TalviTec.PPSP.Foundation.Logger.LoggingLevel = TalviTec.PPSP.Foundation.LoggingLevel.DEBUG;
             TalviTec.PPSP.Foundation.Logger.Info("UIClientApp constructor start");
             TalviTec.PPSP.Foundation.OperationLogger.Initialize();
 
@@ -202,8 +202,9 @@ namespace TalviTec.ClientTool
                 switch (e.Args[i])
                 {
                     case "-mock":
-                        // -mock and -impl only set AppSettings.Current.IsStandaloneMode; whichever
-                        // appears last on the command line wins.
+                        // -mock and -impl set AppSettings.Current.IsStandaloneMode, which the
+                        // setup below hands to MainWindow; whichever appears last on the command
+                        // line wins.
                         AppSettings.Current.IsStandaloneMode = true;
                         break;
                     case "-impl":
@@ -316,10 +317,10 @@ namespace TalviTec.ClientTool
                     // MainWindow.
                     var form = new MainWindow();
 
-                    // The window's controls are filled as if entered by hand: standalone off,
-                    // server address from DataManager, the ServiceBase default port and template
-                    // "default"; PropClicked is then invoked on the form.
-                    form.standaloneCheckBox.IsChecked = false;
+                    // The window's controls are filled as if entered by hand: standalone as -mock
+                    // or -impl set it, server address from DataManager, the ServiceBase default
+                    // port and template "default"; PropClicked is then invoked on the form.
+                    form.standaloneCheckBox.IsChecked = AppSettings.Current.IsStandaloneMode;
                     form.serverAddrTextBox.Text = Common.DataManager.GetServerAddress();
                     m_Logger.LogWrite("{0} IP:{1}", MethodBase.GetCurrentMethod().Name, form.serverAddrTextBox.Text);
                     form.portTextBox.Text = ServiceBase.DEFAULT_SERVER_PORT.ToString();
@@ -338,9 +339,8 @@ namespace TalviTec.ClientTool
             // スタンドアロンモードの場合は、サーバ接続なしの、ダミー動作に入ります。
             if (isStandalone == true)
             {
-                // Only forwards the flag to ServiceLocator.Standalone;
-                // AppSettings.Current.IsStandaloneMode, which -mock and -impl set, is a separate
-                // setting not touched here.
+                // Forwards the flag, which MainWindow takes from its standalone check box, to
+                // ServiceLocator.Standalone.
                 ServiceLocator.Standalone = true;
             }
             else
@@ -475,7 +475,7 @@ namespace TalviTec.ClientTool
 
         /// <summary>
         /// Asks for platform data as a Windows client. On success, the returned properties
-        /// initialize SystemConfiguration with the Dimgray theme and mouse input. On a service
+        /// initialize SystemConfiguration with the Black theme and mouse input. On a service
         /// failure, the method retries by calling itself from within its own callback until
         /// retryCounter runs out.
         /// </summary>
@@ -484,15 +484,15 @@ namespace TalviTec.ClientTool
             m_Logger.LogWrite("{0}", MethodBase.GetCurrentMethod().Name);
             TalviTec.PPSP.Foundation.Logger.Debug("GetPlatformInfo started");
 
-            ClientType clientType = ClientType.WINDOWS;
+            ClientType clientType = ClientType.MouseRemote;
             ServiceLocator.General.GetPlatformInfo(clientType, (result, props) =>
             {
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     TalviTec.PPSP.Foundation.Logger.Debug("GetPlatformInfo completed");
                     // A successful service call can still end in failure when SystemConfiguration
                     // rejects the properties, and that case is not retried.
-                    if (SystemConfiguration.Current.Initialize(props, ThemeType.Dimgray, PointingDeviceType.Mouse))
+                    if (SystemConfiguration.Current.Initialize(props, ThemeType.Black, PointingDeviceType.Mouse))
                     {
                         completed(true);
                     }
@@ -590,7 +590,7 @@ namespace TalviTec.ClientTool
 
             ServiceLocator.Printer.GetDeviceInfo((result, ary) =>
             {
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     // DeviceInfo.Initialize must run before anything calls
                     // DeviceInfo.FindDeviceById, and StartServerConnection relies on
@@ -642,7 +642,7 @@ namespace TalviTec.ClientTool
             // without a log entry.
             ServiceLocator.SystemSetting.GetFontList(AppSettings.Current.CurrentLocale, (result, stdArray, optArray) =>
             {
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     FontListInfo.Current.CreateListInfo(stdArray, optArray);
                     completed(true);

@@ -55,7 +55,7 @@ namespace TalviTec.ClientTool
         {
             _factory.GetTemplateOptions(_templateName, delegate (ServiceResult res, PropDict props)
             {
-                if (res == ServiceResult.Ok)
+                if (res == ServiceResult.OK)
                 {
                     Logger.Info($"GetTemplateOptions succeeded: {_templateName}");
                     // These job details are reset to empty, zero or false, so the fields start

@@ -48,7 +48,7 @@ namespace TalviTec.ClientTool
         private string _templateName = "default";
 
         /// <summary>
-        /// Sets OptionKind so the base class treats this model as the drawer-extension variant; no
+        /// Sets OptionKind so the base class treats this model as the driver variant; no
         /// service call happens here.
         /// </summary>
         public PropModel(string templateName)
@@ -57,7 +57,7 @@ namespace TalviTec.ClientTool
             m_Logger = CLogger.GetInstance();
             _templateName = templateName;
             // 拡張属性編集ダイアログのModelだと認識させるため
-            OptionKind = PrintOptionKind.DrawerExtension;
+            OptionKind = PrintOptionKind.Driver;
         }
 
         /// <summary>
@@ -128,11 +128,12 @@ namespace TalviTec.ClientTool
                             ServiceLocator.Queue.SetTemplateJobProps(list,
                                 (result) =>
                                 {
-                                    // Only ServiceResult.Success reports true; any other result
-                                    // reports false.
-                                    if (result == ServiceResult.Success)
+                                    // On ServiceResult.OK the merged settings go back to the
+                                    // factory through Save, which then reports; any other
+                                    // result reports false.
+                                    if (result == ServiceResult.OK)
                                     {
-                                        completed(true);
+                                        Save(completed);
                                     }
                                     else
                                     {
@@ -187,21 +188,21 @@ namespace TalviTec.ClientTool
                                     // FirstOrDefault removes at most one AutoTray entry per list.
                                     // The code reads DeviceInfo.Items[0], so it expects at least
                                     // one device item to exist.
-                                    var res = DeviceInfo.Items[0].AutoTrays.FirstOrDefault(x => x.SourceType == PaperSourceType.AutoTray);
+                                    var res = DeviceInfo.Items[0].AutoTrays.FirstOrDefault(x => x.SourceType == COMM_TRAY.TRAY_AUTO);
                                     if (res != null) DeviceInfo.Items[0].AutoTrays.Remove(res);
                                 }
                                 // 1枚目Auto Trayを消す
                                 if (DeviceInfo.Items[0].FirstPageTray.Count != 0)
                                 {
                                     // Same trimming for the first-page tray list.
-                                    var res = DeviceInfo.Items[0].FirstPageTray.FirstOrDefault(x => x.SourceType == PaperSourceType.AutoTray);
+                                    var res = DeviceInfo.Items[0].FirstPageTray.FirstOrDefault(x => x.SourceType == COMM_TRAY.TRAY_AUTO);
                                     if (res != null) DeviceInfo.Items[0].FirstPageTray.Remove(res);
                                 }
                                 // 挿入給紙Auto Trayを消す
                                 if (DeviceInfo.Items[0].InsertTrays.Count != 0)
                                 {
                                     // Same trimming for the insert tray list.
-                                    var res = DeviceInfo.Items[0].InsertTrays.FirstOrDefault(x => x.SourceType == PaperSourceType.AutoTray);
+                                    var res = DeviceInfo.Items[0].InsertTrays.FirstOrDefault(x => x.SourceType == COMM_TRAY.TRAY_AUTO);
                                     if (res != null) DeviceInfo.Items[0].InsertTrays.Remove(res);
                                 }
                                 //Auto Trayは表示しない
@@ -216,7 +217,7 @@ namespace TalviTec.ClientTool
         /// </summary>
         protected override void SetNupProperties(Action<bool> completed)
         {
-            // Captured before the resets below write COMM_NUP_NO under the NupLayout key, and
+            // Captured before the resets below write Z under the NupLayout key, and
             // assigned back after them.
             var oldNupLayout = NupLayout;
 
@@ -235,7 +236,7 @@ namespace TalviTec.ClientTool
             // for the base file name.
             _modifiedDict.Set<string>("LayoutBaseFile", "NUp-1side.json");
             _modifiedDict.Set<COMM_FASICLE_MODE>("FascicleMode",
-                COMM_FASICLE_MODE.COMM_FASICLE_MODE_NO);
+                COMM_FASICLE_MODE.NONE);
             _modifiedDict.Set<int>("NumberOfFascicle", 16);
             _modifiedDict.Set<bool>("CreepSetting", false);
             _modifiedDict.Set<int>("CreepTotalOffset", 0);
@@ -247,7 +248,7 @@ namespace TalviTec.ClientTool
             _modifiedDict.Set<string>("FinishedSizeName", "");
             _modifiedDict.Set<int>("FinishedSizeHeight", 168377);
             _modifiedDict.Set<int>("FinishedSizeWidth", 119055);
-            _modifiedDict.Set<COMM_SHEET_DIRECTION>("SheetDirection", COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_LANDSCAPE);
+            _modifiedDict.Set<COMM_SHEET_DIRECTION>("SheetDirection", COMM_SHEET_DIRECTION.LANDSCAPE);
             _modifiedDict.Set<ushort>("FixedForm", 1);
             _modifiedDict.Set<string>("SheetSizeName", "");
             _modifiedDict.Set<uint>("SheetSizeHeight", 238110);
@@ -256,7 +257,7 @@ namespace TalviTec.ClientTool
             _modifiedDict.Set<int>("LayoutRepeatX", 1);
             _modifiedDict.Set<int>("LayoutRepeatY", 1);
             _modifiedDict.Set<TalviTec.PPSP.Services.CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout",
-                TalviTec.PPSP.Services.CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_NO);
+                TalviTec.PPSP.Services.CommonInfoEnum.COMM_N_UP_LAYOUT.Z);
             _modifiedDict.Set<bool>("ImpositionAutoDuplex", true);
 
 
@@ -277,8 +278,8 @@ namespace TalviTec.ClientTool
             ImpositionAutoDuplex = false;
 
             // The finished size is always derived from the sheet below, so its fixed form is the
-            // AnySize code and its name is left blank.
-            FinishFixedForm = ((int)PaperSize.AnySize).ToString();
+            // SIZE_CUSTOM code and its name is left blank.
+            FinishFixedForm = ((int)COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
             FinishedSizeName = "";
 
             // Sheet-size resolution needs a selected paper item. Without one, the method reports
@@ -293,13 +294,13 @@ namespace TalviTec.ClientTool
             // type holds the sheet width and length holds its height; both remain 0 only if a
             // branch below assigns nothing.
             uint type = 0, length = 0;
-            // A COMM_MEDIA_SIZE_SINGLE selection means the document's original paper size is used
+            // A SIZE_NO_CHANGE selection means the document's original paper size is used
             // instead of a listed size.
-            if (SelectedPaperSizeItem.PaperSizeValue == COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SINGLE)
+            if (SelectedPaperSizeItem.PaperSizeValue == COMM_MEDIA_SIZE.SIZE_NO_CHANGE)
             {
-                if (OrgPaperSizeType == (int)PaperSize.AnySize)
+                if (OrgPaperSizeType == (int)COMM_MEDIA_SIZE.SIZE_CUSTOM)
                 {
-                    FixedForm = ((int)PaperSize.AnySize).ToString();
+                    FixedForm = ((int)COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                     type = (uint)OrgPaperSizeWidth;
                     length = (uint)OrgPaperSizeLength;
                 }
@@ -319,10 +320,10 @@ namespace TalviTec.ClientTool
                         }
                     }
                     // An original size code that is not among the enabled sizes falls back to the
-                    // original width and length, labelled as AnySize.
+                    // original width and length, labelled as SIZE_CUSTOM.
                     if (!exist)
                     {
-                        FixedForm = ((int)PaperSize.AnySize).ToString();
+                        FixedForm = ((int)COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                         type = (uint)OrgPaperSizeWidth;
                         length = (uint)OrgPaperSizeLength;
                     }
@@ -336,14 +337,14 @@ namespace TalviTec.ClientTool
                 type = SelectedPaperSizeItem.nPaperSizeWidth;
                 length = SelectedPaperSizeItem.nPaperSizeHeight;
 
-                if (SelectedPaperSizeItem.PaperSizeValue == COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_ANY)
+                if (SelectedPaperSizeItem.PaperSizeValue == COMM_MEDIA_SIZE.SIZE_CUSTOM)
                 {
-                    FixedForm = ((int)PaperSize.AnySize).ToString();
+                    FixedForm = ((int)COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                     // The generic "any size" entry, identified by its display string, takes the
                     // change-print dimensions. Any other ANY-valued entry keeps its own dimensions
                     // and passes its name on as SheetSizeName.
                     if (SelectedPaperSizeItem.PaperSizeName ==
-                        EnumUtility.GetString(COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_ANY))
+                        EnumUtility.GetString(COMM_MEDIA_SIZE.SIZE_CUSTOM))
                     {
                         SheetSizeName = "";
                         type = (uint)ChgPrintPaperSizeWidth;
@@ -362,12 +363,12 @@ namespace TalviTec.ClientTool
                 }
             }
 
-            // When the change-print name is empty or the AnySize code, and its type is AnySize
-            // too, the change-print dimensions override every choice made above.
-            if (ChgPrintPaperSizeName == ((int)PaperSize.AnySize).ToString()
+            // When the change-print name is empty or the SIZE_CUSTOM code, and its type is
+            // SIZE_CUSTOM too, the change-print dimensions override every choice made above.
+            if (ChgPrintPaperSizeName == ((int)COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString()
                 || ChgPrintPaperSizeName == "")
             {
-                if (ChgPrintPaperSizeType == (int)PaperSize.AnySize)
+                if (ChgPrintPaperSizeType == (int)COMM_MEDIA_SIZE.SIZE_CUSTOM)
                 {
                     type = (uint)ChgPrintPaperSizeWidth;
                     length = (uint)ChgPrintPaperSizeLength;
@@ -386,7 +387,7 @@ namespace TalviTec.ClientTool
             // The repeat counts and the split of the sheet sides swap between the two finish
             // orientations. An NupTypeUI value outside 2, 4, 8, 16 and 32 matches no case and
             // leaves these properties unchanged.
-            if (FinishSheetDirection == COMM_FINISH_SHEET_DIRECTION.COMM_FINISH_SHED_PORTRAIT)
+            if (FinishSheetDirection == COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
                 switch (NupTypeUI)
                 {
@@ -396,7 +397,7 @@ namespace TalviTec.ClientTool
                     case "2":
                         LayoutRepeatX = 2;
                         LayoutRepeatY = 1;
-                        SheetDirection = COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_LANDSCAPE;
+                        SheetDirection = COMM_SHEET_DIRECTION.LANDSCAPE;
                         FinishedSizeHeight = shortField;
                         FinishedSizeWidth = longField / 2;
                         break;
@@ -405,7 +406,7 @@ namespace TalviTec.ClientTool
                     case "4":
                         LayoutRepeatX = 2;
                         LayoutRepeatY = 2;
-                        SheetDirection = COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_PORTRAIT;
+                        SheetDirection = COMM_SHEET_DIRECTION.PORTRAIT;
                         FinishedSizeHeight = longField / 2;
                         FinishedSizeWidth = shortField / 2;
                         break;
@@ -414,7 +415,7 @@ namespace TalviTec.ClientTool
                     case "8":
                         LayoutRepeatX = 4;
                         LayoutRepeatY = 2;
-                        SheetDirection = COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_LANDSCAPE;
+                        SheetDirection = COMM_SHEET_DIRECTION.LANDSCAPE;
                         FinishedSizeHeight = shortField / 2;
                         FinishedSizeWidth = longField / 4;
                         break;
@@ -423,7 +424,7 @@ namespace TalviTec.ClientTool
                     case "16":
                         LayoutRepeatX = 4;
                         LayoutRepeatY = 4;
-                        SheetDirection = COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_PORTRAIT;
+                        SheetDirection = COMM_SHEET_DIRECTION.PORTRAIT;
                         FinishedSizeHeight = longField / 4;
                         FinishedSizeWidth = shortField / 4;
                         break;
@@ -432,13 +433,13 @@ namespace TalviTec.ClientTool
                     case "32":
                         LayoutRepeatX = 8;
                         LayoutRepeatY = 4;
-                        SheetDirection = COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_LANDSCAPE;
+                        SheetDirection = COMM_SHEET_DIRECTION.LANDSCAPE;
                         FinishedSizeHeight = shortField / 4;
                         FinishedSizeWidth = longField / 8;
                         break;
                 }
             }
-            else if (FinishSheetDirection == COMM_FINISH_SHEET_DIRECTION.COMM_FINISH_SHEET_LANDSCAPE)
+            else if (FinishSheetDirection == COMM_FINISH_SHEET_DIRECTION.LANDSCAPE)
             {
                 // The landscape finish swaps the repeat counts and flips the sheet direction of
                 // each portrait case above. The finished height and width formulas stay identical.
@@ -449,35 +450,35 @@ namespace TalviTec.ClientTool
                     case "2":
                         LayoutRepeatX = 1;
                         LayoutRepeatY = 2;
-                        SheetDirection = COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_PORTRAIT;
+                        SheetDirection = COMM_SHEET_DIRECTION.PORTRAIT;
                         FinishedSizeHeight = shortField;
                         FinishedSizeWidth = longField / 2;
                         break;
                     case "4":
                         LayoutRepeatX = 2;
                         LayoutRepeatY = 2;
-                        SheetDirection = COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_LANDSCAPE;
+                        SheetDirection = COMM_SHEET_DIRECTION.LANDSCAPE;
                         FinishedSizeHeight = longField / 2;
                         FinishedSizeWidth = shortField / 2;
                         break;
                     case "8":
                         LayoutRepeatX = 2;
                         LayoutRepeatY = 4;
-                        SheetDirection = COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_PORTRAIT;
+                        SheetDirection = COMM_SHEET_DIRECTION.PORTRAIT;
                         FinishedSizeHeight = shortField / 2;
                         FinishedSizeWidth = longField / 4;
                         break;
                     case "16":
                         LayoutRepeatX = 4;
                         LayoutRepeatY = 4;
-                        SheetDirection = COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_LANDSCAPE;
+                        SheetDirection = COMM_SHEET_DIRECTION.LANDSCAPE;
                         FinishedSizeHeight = longField / 4;
                         FinishedSizeWidth = shortField / 4;
                         break;
                     case "32":
                         LayoutRepeatX = 4;
                         LayoutRepeatY = 8;
-                        SheetDirection = COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_PORTRAIT;
+                        SheetDirection = COMM_SHEET_DIRECTION.PORTRAIT;
                         FinishedSizeHeight = shortField / 4;
                         FinishedSizeWidth = longField / 8;
                         break;
@@ -525,7 +526,7 @@ namespace TalviTec.ClientTool
             }
             // Same baseline as in SetNupProperties.
             _modifiedDict.Set<COMM_FASICLE_MODE>("FascicleMode",
-                COMM_FASICLE_MODE.COMM_FASICLE_MODE_NO);
+                COMM_FASICLE_MODE.NONE);
             _modifiedDict.Set<int>("NumberOfFascicle", 16);
             _modifiedDict.Set<bool>("CreepSetting", false);
             _modifiedDict.Set<int>("CreepTotalOffset", 0);
@@ -537,7 +538,7 @@ namespace TalviTec.ClientTool
             _modifiedDict.Set<string>("FinishedSizeName", "");
             _modifiedDict.Set<int>("FinishedSizeHeight", 168377);
             _modifiedDict.Set<int>("FinishedSizeWidth", 119055);
-            _modifiedDict.Set<COMM_SHEET_DIRECTION>("SheetDirection", COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_LANDSCAPE);
+            _modifiedDict.Set<COMM_SHEET_DIRECTION>("SheetDirection", COMM_SHEET_DIRECTION.LANDSCAPE);
             _modifiedDict.Set<ushort>("FixedForm", 1);
             _modifiedDict.Set<string>("SheetSizeName", "");
             _modifiedDict.Set<uint>("SheetSizeHeight", 238110);
@@ -546,7 +547,7 @@ namespace TalviTec.ClientTool
             _modifiedDict.Set<int>("LayoutRepeatX", 1);
             _modifiedDict.Set<int>("LayoutRepeatY", 1);
             _modifiedDict.Set<TalviTec.PPSP.Services.CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout",
-                COMM_N_UP_LAYOUT.COMM_NUP_NO);
+                COMM_N_UP_LAYOUT.Z);
             _modifiedDict.Set<bool>("ImpositionAutoDuplex", true);
 
             // The saved fascicle values are restored. Creep is turned on, with both the total
@@ -558,7 +559,7 @@ namespace TalviTec.ClientTool
             CreepTotalOffset = -MarginUI;
             CreepInitialOffsetX =  -MarginUI;
 
-            FinishFixedForm = ((int)PaperSize.AnySize).ToString();
+            FinishFixedForm = ((int)COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
             FinishedSizeName = "";
 
             // Null check before resolution; on failure, the baseline and creep values above are
@@ -573,11 +574,11 @@ namespace TalviTec.ClientTool
             // The paper resolution below is the same as in SetNupProperties and yields the sheet
             // width in type and its height in length.
             uint type = 0, length = 0;
-            if (SelectedPaperSizeItem.PaperSizeValue == COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SINGLE)
+            if (SelectedPaperSizeItem.PaperSizeValue == COMM_MEDIA_SIZE.SIZE_NO_CHANGE)
             {
-                if (OrgPaperSizeType == (int)PaperSize.AnySize)
+                if (OrgPaperSizeType == (int)COMM_MEDIA_SIZE.SIZE_CUSTOM)
                 {
-                    FixedForm = ((int)PaperSize.AnySize).ToString();
+                    FixedForm = ((int)COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                     type = (uint)OrgPaperSizeWidth;
                     length = (uint)OrgPaperSizeLength;
                 }
@@ -596,7 +597,7 @@ namespace TalviTec.ClientTool
                     }
                     if (!exist)
                     {
-                        FixedForm = ((int)PaperSize.AnySize).ToString();
+                        FixedForm = ((int)COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                         type = (uint)OrgPaperSizeWidth;
                         length = (uint)OrgPaperSizeLength;
                     }
@@ -608,11 +609,11 @@ namespace TalviTec.ClientTool
                 type = SelectedPaperSizeItem.nPaperSizeWidth;
                 length = SelectedPaperSizeItem.nPaperSizeHeight;
 
-                if (SelectedPaperSizeItem.PaperSizeValue == COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_ANY)
+                if (SelectedPaperSizeItem.PaperSizeValue == COMM_MEDIA_SIZE.SIZE_CUSTOM)
                 {
-                    FixedForm = ((int)PaperSize.AnySize).ToString();
+                    FixedForm = ((int)COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                     if (SelectedPaperSizeItem.PaperSizeName ==
-                        EnumUtility.GetString(COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_ANY))
+                        EnumUtility.GetString(COMM_MEDIA_SIZE.SIZE_CUSTOM))
                     {
                         SheetSizeName = "";
                         type = (uint)ChgPrintPaperSizeWidth;
@@ -631,10 +632,10 @@ namespace TalviTec.ClientTool
                 }
             }
 
-            if (ChgPrintPaperSizeName == ((int)PaperSize.AnySize).ToString()
+            if (ChgPrintPaperSizeName == ((int)COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString()
                 || ChgPrintPaperSizeName == "")
             {
-                if (ChgPrintPaperSizeType == (int)PaperSize.AnySize)
+                if (ChgPrintPaperSizeType == (int)COMM_MEDIA_SIZE.SIZE_CUSTOM)
                 {
                     type = (uint)ChgPrintPaperSizeWidth;
                     length = (uint)ChgPrintPaperSizeLength;
@@ -646,8 +647,8 @@ namespace TalviTec.ClientTool
 
             // A booklet always uses a landscape sheet and a portrait finish, folded once across
             // the long side.
-            SheetDirection = COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_LANDSCAPE;
-            FinishSheetDirection = COMM_FINISH_SHEET_DIRECTION.COMM_FINISH_SHED_PORTRAIT;
+            SheetDirection = COMM_SHEET_DIRECTION.LANDSCAPE;
+            FinishSheetDirection = COMM_FINISH_SHEET_DIRECTION.PORTRAIT;
             // The finished height is the short side and the width is half the long side. For
             // example, a 2000 × 3000 sheet gives 2000 × 1500 in either order. With equal sides,
             // the else branch halves the width.
@@ -655,7 +656,7 @@ namespace TalviTec.ClientTool
             {
                 FinishedSizeHeight = type;
                 FinishedSizeWidth = length / 2;
-                RotationAngle = COMM_ROTATE.COMM_ROTATE_NONE;
+                RotationAngle = COMM_ROTATE.ROTATE_0;
             }
             else
             {
@@ -669,11 +670,11 @@ namespace TalviTec.ClientTool
             {
                 //縦(Portrait)
                 case 0:
-                    RotationAngle = COMM_ROTATE.COMM_ROTATE_NONE;
+                    RotationAngle = COMM_ROTATE.ROTATE_0;
                     break;
                 //横(Landscape)
                 case 1:
-                    RotationAngle = COMM_ROTATE.COMM_ROTATE_90;
+                    RotationAngle = COMM_ROTATE.ROTATE_90;
                     break;
                 default:
                     Logger.Error("FinishSheetDirectionUI is out of range.");

@@ -270,6 +270,7 @@ namespace TalviTec.PPSP.PrintService
         
         /// <remarks/>
         InvalidAutoStartTime,
+        Error_SettingOfJobAttributeValueIsNotEstablished,
     }
     
     /// <remarks/>
@@ -361,5 +362,6 @@ namespace TalviTec.PPSP.PrintService
         
         /// <remarks/>
         Printed,
+        Processing,
     }
 }

@@ -248,14 +248,14 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public bool bResult_local {
+        public bool bResult {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((bool)(this.results[0]));
             }
         }
         
-        public int nDetail_local {
+        public int nDetail {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((int)(this.results[1]));
@@ -451,7 +451,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public ServiceResult outResult {
+        public ServiceResult status {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ServiceResult)(this.results[0]));
@@ -2188,7 +2188,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public PropDict propDict {
+        public PropDict props {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropDict)(this.results[0]));
@@ -2688,7 +2688,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public ServiceResult result1 {
+        public ServiceResult Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ServiceResult)(this.results[0]));
@@ -4318,7 +4318,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public ServiceResult result1 {
+        public ServiceResult Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ServiceResult)(this.results[1]));
@@ -4337,7 +4337,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public ResourceResult result1 {
+        public ResourceResult Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ResourceResult)(this.results[0]));
@@ -4439,7 +4439,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public PropArray clientInfoList {
+        public PropArray groupList {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropArray)(this.results[1]));
@@ -5136,7 +5136,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public PropArray resInfo {
+        public PropArray Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropArray)(this.results[1]));
@@ -5181,7 +5181,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public ResourceResult statusField {
+        public ResourceResult status {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ResourceResult)(this.results[0]));
@@ -5266,7 +5266,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public PropArray propArray {
+        public PropArray Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropArray)(this.results[1]));
@@ -5311,7 +5311,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public PropDict propDict {
+        public PropDict props {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropDict)(this.results[0]));
@@ -5337,7 +5337,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public PropDict propDict {
+        public PropDict props {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropDict)(this.results[0]));
@@ -5370,7 +5370,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public PropDict resInfo {
+        public PropDict Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropDict)(this.results[1]));
@@ -5630,7 +5630,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public ResourceResult result1Field {
+        public ResourceResult result1 {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ResourceResult)(this.results[0]));
@@ -5975,7 +5975,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public PropArray _returnValue {
+        public PropArray Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropArray)(this.results[1]));
@@ -6046,7 +6046,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public PropDict propDict {
+        public PropDict props {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropDict)(this.results[0]));
@@ -6209,7 +6209,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public PropArray fileListV {
+        public PropArray Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropArray)(this.results[1]));
@@ -6372,7 +6372,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public ServiceResult _returnValue {
+        public ServiceResult Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ServiceResult)(this.results[2]));
@@ -6620,7 +6620,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public ServiceResult result1 {
+        public ServiceResult Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ServiceResult)(this.results[1]));
@@ -7617,7 +7617,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public PropArray _returnValue {
+        public PropArray Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropArray)(this.results[1]));
@@ -7643,7 +7643,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public ServiceResult result1 {
+        public ServiceResult Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ServiceResult)(this.results[1]));
@@ -7721,7 +7721,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public PropArray networkFolderList {
+        public PropArray Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropArray)(this.results[1]));
@@ -7747,7 +7747,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public ServerEvent[] events {
+        public ServerEvent[] Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ServerEvent[])(this.results[1]));
@@ -7877,7 +7877,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public PropDict resInfo {
+        public PropDict Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropDict)(this.results[1]));
@@ -7981,7 +7981,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public PropDict resInfo {
+        public PropDict Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropDict)(this.results[1]));
@@ -8007,7 +8007,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public PropDict resInfo {
+        public PropDict Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropDict)(this.results[1]));
@@ -9058,7 +9058,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public PropArray resInfo {
+        public PropArray Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropArray)(this.results[1]));
@@ -9422,7 +9422,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public PropDict resInfo {
+        public PropDict Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropDict)(this.results[1]));
@@ -9815,7 +9815,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public ResourceResult result1 {
+        public ResourceResult Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ResourceResult)(this.results[0]));
@@ -10588,7 +10588,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public ResourceResult statusField {
+        public ResourceResult status {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ResourceResult)(this.results[0]));
@@ -10640,7 +10640,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public CmsResResult resultClass {
+        public CmsResResult result1 {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((CmsResResult)(this.results[0]));
@@ -10853,7 +10853,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public ServiceResult result1 {
+        public ServiceResult Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ServiceResult)(this.results[1]));
@@ -10929,7 +10929,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public ServiceResult result1 {
+        public ServiceResult Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ServiceResult)(this.results[0]));
@@ -13014,7 +13014,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public ResourceResult statusField {
+        public ResourceResult status {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ResourceResult)(this.results[0]));
@@ -13040,7 +13040,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public ResourceResult statusField {
+        public ResourceResult status {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ResourceResult)(this.results[0]));
@@ -13092,7 +13092,7 @@ namespace TalviTec.PPSP.PrintService {
             }
         }
         
-        public PropArray resInfo {
+        public PropArray Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((PropArray)(this.results[1]));
@@ -13557,7 +13557,7 @@ namespace TalviTec.PPSP.PrintService {
             this.results = results;
         }
         
-        public ResourceResult result1 {
+        public ResourceResult Result {
             get {
                 base.RaiseExceptionIfNecessary();
                 return ((ResourceResult)(this.results[0]));

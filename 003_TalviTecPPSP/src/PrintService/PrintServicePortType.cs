@@ -274,6 +274,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/canAddBuildJobMember", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/canAddBuildJobMemberResponse")]
         System.IAsyncResult BegincanAddBuildJobMember(uint jobId, PropArray jobList, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndcanAddBuildJobMember(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/cancelAdjustCMYKTarget", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/cancelAdjustCMYKTargetResponse")]
         cancelAdjustCMYKTargetResponse cancelAdjustCMYKTarget(cancelAdjustCMYKTargetRequest request);
         
@@ -320,6 +322,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/cancelCollectJobInkEstimation", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/cancelCollectJobInkEstimationResponse")]
         System.IAsyncResult BegincancelCollectJobInkEstimation(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndcancelCollectJobInkEstimation(ref PropDict props, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/CancelCreateJobResource", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/CancelCreateJobResourceResponse")]
         ResourceResult CancelCreateJobResource(int type, PropDict paramDict);
         
@@ -341,6 +345,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/cancelCreateThumbnailImage", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/cancelCreateThumbnailImageResponse")]
         System.IAsyncResult BegincancelCreateThumbnailImage(ref PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndcancelCreateThumbnailImage(ref PropDict props, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/cancelJob", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/cancelJobResponse")]
         ServiceResult cancelJob(uint jobId);
@@ -380,6 +386,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/cancelMakeFormThumbnail", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/cancelMakeFormThumbnailResponse")]
         System.IAsyncResult BegincancelMakeFormThumbnail(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndcancelMakeFormThumbnail(ref PropDict props, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/cancelPrintCalibChart", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/cancelPrintCalibChartResponse")]
         cancelPrintCalibChartResponse cancelPrintCalibChart(cancelPrintCalibChartRequest request);
         
@@ -409,6 +417,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/CancelResourceSetCopy", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/CancelResourceSetCopyResponse")]
         System.IAsyncResult BeginCancelResourceSetCopy(ref PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        void EndCancelResourceSetCopy(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/cancelRestore", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/cancelRestoreResponse")]
         ServiceResult cancelRestore();
@@ -440,6 +450,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/canCopyBuildJobMember", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/canCopyBuildJobMemberResponse")]
         System.IAsyncResult BegincanCopyBuildJobMember(uint jobId, PropArray jobList, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndcanCopyBuildJobMember(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/canCreateBuildJob", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/canCreateBuildJobResponse")]
         canCreateBuildJobResponse canCreateBuildJob(canCreateBuildJobRequest request);
         
@@ -453,6 +465,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/canMoveBuildJobMember", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/canMoveBuildJobMemberResponse")]
         System.IAsyncResult BegincanMoveBuildJobMember(PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndcanMoveBuildJobMember(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/changeFontDisk", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/changeFontDiskResponse")]
         changeFontDiskResponse changeFontDisk(changeFontDiskRequest request);
@@ -500,17 +514,23 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/checkSelectedFileType", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/checkSelectedFileTypeResponse")]
         System.IAsyncResult BegincheckSelectedFileType(PropDict paramDict, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndcheckSelectedFileType(out ResourceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/clearImpositionSpecialPageSetting", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/clearImpositionSpecialPageSettingResponse")]
         void clearImpositionSpecialPageSetting(ref PropDict props, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/clearImpositionSpecialPageSetting", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/clearImpositionSpecialPageSettingResponse")]
         System.IAsyncResult BeginclearImpositionSpecialPageSetting(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        void EndclearImpositionSpecialPageSetting(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/collectJobInkEstimation", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/collectJobInkEstimationResponse")]
         ServiceResult collectJobInkEstimation(ref PropDict props);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/collectJobInkEstimation", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/collectJobInkEstimationResponse")]
         System.IAsyncResult BegincollectJobInkEstimation(ref PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndcollectJobInkEstimation(ref PropDict props, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/collectPageInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/collectPageInfoResponse")]
         CmsResResult collectPageInfo(PropDict jobInfoDict);
@@ -525,6 +545,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/collectUnitConfig", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/collectUnitConfigResponse")]
         System.IAsyncResult BegincollectUnitConfig(System.AsyncCallback callback, object asyncState);
+        
+        ulong EndcollectUnitConfig(out PropArray unitList, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/compositeUserAdjustmentCurve", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/compositeUserAdjustmentCurveResponse")]
         compositeUserAdjustmentCurveResponse compositeUserAdjustmentCurve(compositeUserAdjustmentCurveRequest request);
@@ -716,6 +738,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/createOutputProfile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/createOutputProfileResponse")]
         System.IAsyncResult BegincreateOutputProfile(PropDict paramDict, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndcreateOutputProfile(out ResourceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/createPaletteData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/createPaletteDataResponse")]
         createPaletteDataResponse createPaletteData(createPaletteDataRequest request);
         
@@ -753,6 +777,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/createThumbnailImage", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/createThumbnailImageResponse")]
         System.IAsyncResult BegincreateThumbnailImage(ref PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndcreateThumbnailImage(ref PropDict props, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/delCalibLutInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/delCalibLutInfoResponse")]
         delCalibLutInfoResponse delCalibLutInfo(delCalibLutInfoRequest request);
@@ -856,6 +882,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteImpositionSpecialPages", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteImpositionSpecialPagesResponse")]
         System.IAsyncResult BegindeleteImpositionSpecialPages(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        void EnddeleteImpositionSpecialPages(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteIpdsSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteIpdsSettingsInfoResponse")]
         deleteIpdsSettingsInfoResponse deleteIpdsSettingsInfo(deleteIpdsSettingsInfoRequest request);
         
@@ -934,11 +962,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteQueue", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteQueueResponse")]
         System.IAsyncResult BegindeleteQueue(PPSP.PrintService.PropArray queues, System.AsyncCallback callback, object asyncState);
         
+        PPSP.PrintService.PropArray EnddeleteQueue(out PPSP.PrintService.ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteReceiveMail", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteReceiveMailResponse")]
         uint deleteReceiveMail(out ServiceResult result, PropArray idList);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteReceiveMail", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteReceiveMailResponse")]
         System.IAsyncResult BegindeleteReceiveMail(PropArray idList, System.AsyncCallback callback, object asyncState);
+        
+        uint EnddeleteReceiveMail(out ServiceResult result1, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteRGBInputProfile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteRGBInputProfileResponse")]
         ResourceResult deleteRGBInputProfile(bool bForce, PropArray fileList);
@@ -961,6 +993,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteSendMail", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteSendMailResponse")]
         System.IAsyncResult BegindeleteSendMail(PropArray idList, System.AsyncCallback callback, object asyncState);
+        
+        uint EnddeleteSendMail(out ServiceResult result1, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteSingleCMYKInputProfile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/deleteSingleCMYKInputProfileResponse")]
         ResourceResult deleteSingleCMYKInputProfile(PropDict paramDict);
@@ -1096,8 +1130,12 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/editConsumeExchangedComment", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/editConsumeExchangedCommentResponse")]
         System.IAsyncResult BegineditConsumeExchangedComment(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        void EndeditConsumeExchangedComment(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/editDeviceLinkProfileProperty", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/editDeviceLinkProfilePropertyResponse")]
         ResourceResult editDeviceLinkProfileProperty(PropDict profileDict);
+        
+        ResourceResult EndeditDeviceLinkProfileProperty(IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/editFeatureCategory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/editFeatureCategoryResponse")]
         editFeatureCategoryResponse editFeatureCategory(editFeatureCategoryRequest request);
@@ -1160,6 +1198,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/editOutputProperties", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/editOutputPropertiesResponse")]
         System.IAsyncResult BegineditOutputProperties(PropDict paramDict, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndeditOutputProperties(out ResourceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/editPatlite", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/editPatliteResponse")]
         editPatliteResponse editPatlite(editPatliteRequest request);
@@ -1241,507 +1281,6 @@ namespace TalviTec.PPSP.PrintService {
         
         endCalibPlatenResponse EndendCalibPlaten(System.IAsyncResult result);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcanAddBuildJobMember", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcanAddBuildJobMemberResponse")]
-        PropDict EndcanAddBuildJobMember(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcancelCollectJobInkEstimation", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcancelCollectJobInkEstimationResponse")]
-        ServiceResult EndcancelCollectJobInkEstimation(ref PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcancelCreateThumbnailImage", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcancelCreateThumbnailImageResponse")]
-        ServiceResult EndcancelCreateThumbnailImage(ref PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcancelMakeFormThumbnail", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcancelMakeFormThumbnailResponse")]
-        ServiceResult EndcancelMakeFormThumbnail(ref PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndCancelResourceSetCopy", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndCancelResourceSetCopyResponse")]
-        void EndCancelResourceSetCopy(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcanCopyBuildJobMember", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcanCopyBuildJobMemberResponse")]
-        PropDict EndcanCopyBuildJobMember(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcanMoveBuildJobMember", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcanMoveBuildJobMemberResponse")]
-        PropDict EndcanMoveBuildJobMember(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcheckSelectedFileType", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcheckSelectedFileTypeResponse")]
-        PropDict EndcheckSelectedFileType(out ResourceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndclearImpositionSpecialPageSetting", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndclearImpositionSpecialPageSettingResponse")]
-        void EndclearImpositionSpecialPageSetting(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcollectJobInkEstimation", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcollectJobInkEstimationResponse")]
-        ServiceResult EndcollectJobInkEstimation(ref PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcollectUnitConfig", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcollectUnitConfigResponse")]
-        ulong EndcollectUnitConfig(out PropArray unitList, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcreateOutputProfile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcreateOutputProfileResponse")]
-        PropDict EndcreateOutputProfile(out ResourceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcreateThumbnailImage", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndcreateThumbnailImageResponse")]
-        ServiceResult EndcreateThumbnailImage(ref PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EnddeleteImpositionSpecialPages", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EnddeleteImpositionSpecialPagesResponse")]
-        void EnddeleteImpositionSpecialPages(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EnddeleteQueue", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EnddeleteQueueResponse")]
-        PPSP.PrintService.PropArray EnddeleteQueue(out PPSP.PrintService.ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EnddeleteReceiveMail", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EnddeleteReceiveMailResponse")]
-        uint EnddeleteReceiveMail(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EnddeleteSendMail", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EnddeleteSendMailResponse")]
-        uint EnddeleteSendMail(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndeditConsumeExchangedComment", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndeditConsumeExchangedCommentResponse")]
-        void EndeditConsumeExchangedComment(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndeditDeviceLinkProfileProperty", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndeditDeviceLinkProfilePropertyResponse")]
-        ResourceResult EndeditDeviceLinkProfileProperty(IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndeditOutputProperties", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndeditOutputPropertiesResponse")]
-        PropDict EndeditOutputProperties(out ResourceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndexitImposer", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndexitImposerResponse")]
-        void EndexitImposer(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndexportFiles", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndexportFilesResponse")]
-        ServiceResult EndexportFiles(ref PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetAddressBookItemList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetAddressBookItemListResponse")]
-        ServiceResult EndgetAddressBookItemList(out PropArray addressList, out PropArray groupList, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetAdjustNumOfPrtCheck", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetAdjustNumOfPrtCheckResponse")]
-        uint EndgetAdjustNumOfPrtCheck(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetAllPlatformInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetAllPlatformInfoResponse")]
-        PropDict EndgetAllPlatformInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetAppleTalkSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetAppleTalkSettingsInfoResponse")]
-        PropDict EndgetAppleTalkSettingsInfo(out PropArray folderArray, out PropArray networkArray, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetAuthenticationInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetAuthenticationInfoResponse")]
-        PropDict EndgetAuthenticationInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetAuthentificationMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetAuthentificationModeResponse")]
-        PropDict EndgetAuthentificationMode(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetBlankSheetInsertAndEditData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetBlankSheetInsertAndEditDataResponse")]
-        ServiceResult EndgetBlankSheetInsertAndEditData(out PropDict blankSheetInsertAndEditDict, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetBonjourSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetBonjourSettingsInfoResponse")]
-        PropDict EndgetBonjourSettingsInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetBuildJob", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetBuildJobResponse")]
-        PropArray EndgetBuildJob(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetBuildJobPrintData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetBuildJobPrintDataResponse")]
-        ServiceResult EndgetBuildJobPrintData(out PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetBuildMemberListInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetBuildMemberListInfoResponse")]
-        PropArray EndgetBuildMemberListInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetCalibrationList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetCalibrationListResponse")]
-        PropArray EndGetCalibrationList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetCMYKDLPDataFormat", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetCMYKDLPDataFormatResponse")]
-        uint EndgetCMYKDLPDataFormat(out ResourceResult status, IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetComLogsSetting", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetComLogsSettingResponse")]
-        PropDict EndgetComLogsSetting(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetConsumeExchangedHistory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetConsumeExchangedHistoryResponse")]
-        PropArray EndgetConsumeExchangedHistory(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetContextHelpAvailable", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetContextHelpAvailableResponse")]
-        bool EndgetContextHelpAvailable(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetCreatedThumbnailImagePage", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetCreatedThumbnailImagePageResponse")]
-        ServiceResult EndgetCreatedThumbnailImagePage(ref PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetCreateThumbnailImageSettings", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetCreateThumbnailImageSettingsResponse")]
-        ServiceResult EndgetCreateThumbnailImageSettings(ref PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultInfoResponse")]
-        void EndgetDefaultInfo(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultInkEstimationSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultInkEstimationSettingsInfoResponse")]
-        PropDict EndgetDefaultInkEstimationSettingsInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultJobLogSettingInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultJobLogSettingInfoResponse")]
-        PropDict EndgetDefaultJobLogSettingInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetDefaultJobResourceList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetDefaultJobResourceListResponse")]
-        PropDict EndGetDefaultJobResourceList(out bool bResult, out int nDetail, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultJobSettingInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultJobSettingInfoResponse")]
-        PropDict EndgetDefaultJobSettingInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultPrinterPreferenceInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultPrinterPreferenceInfoResponse")]
-        PropDict EndgetDefaultPrinterPreferenceInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetDefaultPrinterResourceList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetDefaultPrinterResourceListResponse")]
-        PropDict EndGetDefaultPrinterResourceList(out bool bResult, out int nDetail, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultReceiveMailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultReceiveMailInfoResponse")]
-        PropDict EndgetDefaultReceiveMailInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultScanSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultScanSettingsInfoResponse")]
-        PropDict EndgetDefaultScanSettingsInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultScreenSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultScreenSettingsInfoResponse")]
-        PropDict EndgetDefaultScreenSettingsInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultSendMailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDefaultSendMailInfoResponse")]
-        PropDict EndgetDefaultSendMailInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDeltaE", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDeltaEResponse")]
-        PropDict EndgetDeltaE(out ResourceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDestinationList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDestinationListResponse")]
-        PropArray EndgetDestinationList(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDetectingDischarge", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDetectingDischargeResponse")]
-        bool EndgetDetectingDischarge(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDeviceInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDeviceInfoResponse")]
-        PropArray EndgetDeviceInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDfeNetworkSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDfeNetworkSettingsInfoResponse")]
-        PropArray EndgetDfeNetworkSettingsInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDfeSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDfeSettingsInfoResponse")]
-        PropDict EndgetDfeSettingsInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDiskUsageInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDiskUsageInfoResponse")]
-        PropArray EndgetDiskUsageInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDustboxInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetDustboxInfoListResponse")]
-        PropDict EndgetDustboxInfoList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetExistThumbnailImagePage", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetExistThumbnailImagePageResponse")]
-        ServiceResult EndgetExistThumbnailImagePage(ref PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFeatureCategory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFeatureCategoryResponse")]
-        ServiceResult EndgetFeatureCategory(out PropArray categoryList, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFeedBackInfoData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFeedBackInfoDataResponse")]
-        PropDict EndgetFeedBackInfoData(out ResourceResult status, IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFeedBackProfileList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFeedBackProfileListResponse")]
-        PropDict EndgetFeedBackProfileList(out ResourceResult status,IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFeederInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFeederInfoListResponse")]
-        PropArray EndgetFeederInfoList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFinishedSize", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFinishedSizeResponse")]
-        void EndgetFinishedSize(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFontDiskList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFontDiskListResponse")]
-        PropArray EndgetFontDiskList(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFontDownloadMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFontDownloadModeResponse")]
-        int EndgetFontDownloadMode(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFormThumbnailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFormThumbnailInfoResponse")]
-        ServiceResult EndgetFormThumbnailInfo(ref PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFtpSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFtpSettingsInfoResponse")]
-        PropDict EndgetFtpSettingsInfo(out PropArray uArray, out PropArray cArray, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFuserStatus", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetFuserStatusResponse")]
-        PropDict EndgetFuserStatus(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetGatewayStatus", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetGatewayStatusResponse")]
-        PropArray EndgetGatewayStatus(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetGroupList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetGroupListResponse")]
-        PropArray EndgetGroupList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetHaveSheetBreakPage", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetHaveSheetBreakPageResponse")]
-        ServiceResult EndgetHaveSheetBreakPage(out PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetHaveThumbnailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetHaveThumbnailInfoResponse")]
-        ServiceResult EndgetHaveThumbnailInfo(out PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetHostID", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetHostIDResponse")]
-        PropDict EndgetHostID(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetImageDecodePixelSize", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetImageDecodePixelSizeResponse")]
-        ServiceResult EndgetImageDecodePixelSize(ref PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetImpositionDefaultJobProps", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetImpositionDefaultJobPropsResponse")]
-        PropDict EndgetImpositionDefaultJobProps(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetImpositionLayout", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetImpositionLayoutResponse")]
-        void EndgetImpositionLayout(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetImpositionSheetLayout", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetImpositionSheetLayoutResponse")]
-        void EndgetImpositionSheetLayout(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetImpositionSpecialPageList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetImpositionSpecialPageListResponse")]
-        void EndgetImpositionSpecialPageList(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetImpositionSpecialPages", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetImpositionSpecialPagesResponse")]
-        void EndgetImpositionSpecialPages(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetImpositionTemplateJobId", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetImpositionTemplateJobIdResponse")]
-        PropDict EndgetImpositionTemplateJobId(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetInkEstimationJobInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetInkEstimationJobInfoResponse")]
-        ServiceResult EndgetInkEstimationJobInfo(out PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetInkEstimationSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetInkEstimationSettingsInfoResponse")]
-        PropDict EndgetInkEstimationSettingsInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetInkUsageInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetInkUsageInfoListResponse")]
-        PropArray EndgetInkUsageInfoList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetIotTrcMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetIotTrcModeResponse")]
-        uint EndgetIotTrcMode(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetIpdsSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetIpdsSettingsInfoResponse")]
-        PropDict EndgetIpdsSettingsInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetIppSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetIppSettingsInfoResponse")]
-        PropDict EndgetIppSettingsInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJdfJobInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJdfJobInfoResponse")]
-        PropDict EndgetJdfJobInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJdfNetworkSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJdfNetworkSettingsInfoResponse")]
-        PropDict EndgetJdfNetworkSettingsInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobBasicInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobBasicInfoResponse")]
-        PropDict EndgetJobBasicInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobCount", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobCountResponse")]
-        PropDict EndgetJobCount(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobErrorInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobErrorInfoResponse")]
-        PropDict EndgetJobErrorInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobErrorInfoEx", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobErrorInfoExResponse")]
-        PropDict EndgetJobErrorInfoEx(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobHistory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobHistoryResponse")]
-        PropDict EndgetJobHistory(out PropArray ary, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobListResponse")]
-        PropArray EndgetJobList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobListDragDropSetting", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobListDragDropSettingResponse")]
-        ServiceResult EndgetJobListDragDropSetting(out PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobLogSettingInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobLogSettingInfoResponse")]
-        PropDict EndgetJobLogSettingInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobPropatyInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobPropatyInfoResponse")]
-        PropDict EndgetJobPropatyInfo(out ResourceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobProps", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobPropsResponse")]
-        PropDict EndgetJobProps(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetJobResourceInkList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetJobResourceInkListResponse")]
-        PropArray EndGetJobResourceInkList(out bool bResult, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetJobResourceJobList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetJobResourceJobListResponse")]
-        PropArray EndGetJobResourceJobList(out bool bResult, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetJobResourceSetList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetJobResourceSetListResponse")]
-        PropArray EndGetJobResourceSetList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobSettingInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobSettingInfoResponse")]
-        PropDict EndgetJobSettingInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobThumbImageCount", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetJobThumbImageCountResponse")]
-        PropDict EndgetJobThumbImageCount(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetLayoutPropsData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetLayoutPropsDataResponse")]
-        PropDict EndgetLayoutPropsData(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetLicenseFileList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetLicenseFileListResponse")]
-        PropArray EndgetLicenseFileList(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetLogonModeSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetLogonModeSettingsInfoResponse")]
-        PropDict EndgetLogonModeSettingsInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetLprSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetLprSettingsInfoResponse")]
-        PropDict EndgetLprSettingsInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetMailServerInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetMailServerInfoResponse")]
-        PropDict EndgetMailServerInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetMessageSettingList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetMessageSettingListResponse")]
-        PropArray EndgetMessageSettingList(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetMountDestList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetMountDestListResponse")]
-        PropArray EndgetMountDestList(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetMsgLog", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetMsgLogResponse")]
-        ServiceResult EndgetMsgLog(ref PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetMultiJobProcessMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetMultiJobProcessModeResponse")]
-        PropDict EndgetMultiJobProcessMode(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetNetworkFolderList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetNetworkFolderListResponse")]
-        PropArray EndgetNetworkFolderList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetNoFontDiskDriveList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetNoFontDiskDriveListResponse")]
-        PropArray EndgetNoFontDiskDriveList(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetOptionList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetOptionListResponse")]
-        PropArray EndgetOptionList(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetPackageList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetPackageListResponse")]
-        PropArray EndgetPackageList(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetPageTrcExist", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetPageTrcExistResponse")]
-        ServiceResult EndgetPageTrcExist(out PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetPaperSizeInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetPaperSizeInfoListResponse")]
-        PropArray EndGetPaperSizeInfoList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetPatliteList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetPatliteListResponse")]
-        PropArray EndgetPatliteList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetPlatformInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetPlatformInfoResponse")]
-        PropDict EndgetPlatformInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetPrinterAddressInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetPrinterAddressInfoResponse")]
-        PropArray EndgetPrinterAddressInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetPrinterPreferenceInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetPrinterPreferenceInfoResponse")]
-        PropArray EndgetPrinterPreferenceInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetPSPreflightReport", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetPSPreflightReportResponse")]
-        PropDict EndgetPSPreflightReport(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetQueueList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetQueueListResponse")]
-        PropArray EndgetQueueList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetReceiveLogs", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetReceiveLogsResponse")]
-        PropArray EndgetReceiveLogs(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetReceiveMailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetReceiveMailInfoResponse")]
-        PropDict EndgetReceiveMailInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetReceiveMailList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetReceiveMailListResponse")]
-        ServiceResult EndgetReceiveMailList(out PropArray mailList, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetReceiveMailProps", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetReceiveMailPropsResponse")]
-        ServiceResult EndgetReceiveMailProps(out PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetRemotePlatformInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetRemotePlatformInfoResponse")]
-        PropDict EndgetRemotePlatformInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetReplyMessageList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetReplyMessageListResponse")]
-        PropArray EndgetReplyMessageList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetResourcePrintOption", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetResourcePrintOptionResponse")]
-        ServiceResult EndgetResourcePrintOption(ref PropArray ary, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetResourceSetList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetResourceSetListResponse")]
-        PropDict EndGetResourceSetList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetRivOutputPageNumber", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetRivOutputPageNumberResponse")]
-        PropDict EndgetRivOutputPageNumber(out ResourceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetRootFolderList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetRootFolderListResponse")]
-        PropArray EndgetRootFolderList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetScanSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetScanSettingsInfoResponse")]
-        PropDict EndgetScanSettingsInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetScreenSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetScreenSettingsInfoResponse")]
-        PropDict EndgetScreenSettingsInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetSelectedCategory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetSelectedCategoryResponse")]
-        ServiceResult EndgetSelectedCategory(out PropDict dict, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetSendLogs", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetSendLogsResponse")]
-        PropArray EndgetSendLogs(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetSendMailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetSendMailInfoResponse")]
-        PropDict EndgetSendMailInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetSendMailList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetSendMailListResponse")]
-        ServiceResult EndgetSendMailList(out PropArray mailList, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetServerCommunicationSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetServerCommunicationSettingsInfoResponse")]
-        PropDict EndgetServerCommunicationSettingsInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetShipCheckMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetShipCheckModeResponse")]
-        uint EndgetShipCheckMode(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetSnmpSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetSnmpSettingsInfoResponse")]
-        PropDict EndgetSnmpSettingsInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetSpecialPagesProps", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetSpecialPagesPropsResponse")]
-        PropArray EndgetSpecialPagesProps(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetStackerInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetStackerInfoListResponse")]
-        PropArray EndgetStackerInfoList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetStatusThumbImageCount", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetStatusThumbImageCountResponse")]
-        uint EndgetStatusThumbImageCount(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetTemplateList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetTemplateListResponse")]
-        PPSP.PrintService.PropArray EndgetTemplateList(out PPSP.PrintService.ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetThumbnailEditPropData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetThumbnailEditPropDataResponse")]
-        ServiceResult EndgetThumbnailEditPropData(out PropDict thumbnailEditDict, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetTimelineHistory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetTimelineHistoryResponse")]
-        PropDict EndgetTimelineHistory(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetTransferLogs", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetTransferLogsResponse")]
-        PropArray EndgetTransferLogs(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetTrayInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndGetTrayInfoListResponse")]
-        PropArray EndGetTrayInfoList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetTrcFile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetTrcFileResponse")]
-        PropDict EndgetTrcFile(out ResourceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetUnitSearchHostList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetUnitSearchHostListResponse")]
-        PropArray EndgetUnitSearchHostList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetUserDefinitionSize", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetUserDefinitionSizeResponse")]
-        void EndgetUserDefinitionSize(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetUserInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetUserInfoResponse")]
-        void EndgetUserInfo(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetUserList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetUserListResponse")]
-        PropArray EndgetUserList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetVersionInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetVersionInfoResponse")]
-        void EndgetVersionInfo(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetWasteBottleAndDrumInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetWasteBottleAndDrumInfoListResponse")]
-        PropArray EndgetWasteBottleAndDrumInfoList(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetWorkingFolderSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndgetWorkingFolderSettingsInfoResponse")]
-        PropDict EndgetWorkingFolderSettingsInfo(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndisAvailableRippedData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndisAvailableRippedDataResponse")]
-        bool EndisAvailableRippedData(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndisReadyGetLayout", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndisReadyGetLayoutResponse")]
-        void EndisReadyGetLayout(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndloadJobHistorySetting", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndloadJobHistorySettingResponse")]
-        PropDict EndloadJobHistorySetting(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndmakeCMYKDeviceLinkProfileFBDifference", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndmakeCMYKDeviceLinkProfileFBDifferenceResponse")]
-        PropDict EndmakeCMYKDeviceLinkProfileFBDifference(out ResourceResult status, IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndmakeCMYKDeviceLinkProfileFBEnd", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndmakeCMYKDeviceLinkProfileFBEndResponse")]
-        makeCMYKDeviceLinkProfileFBEndResponse EndmakeCMYKDeviceLinkProfileFBEnd( System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndmakeFormThumbnail", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndmakeFormThumbnailResponse")]
-        ServiceResult EndmakeFormThumbnail(ref PropDict props, System.IAsyncResult result);
-        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/endModifierDeviceLinkProfile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/endModifierDeviceLinkProfileResponse")]
         endModifierDeviceLinkProfileResponse endModifierDeviceLinkProfile(endModifierDeviceLinkProfileRequest request);
         
@@ -1758,30 +1297,6 @@ namespace TalviTec.PPSP.PrintService {
         
         CmsResResult EndendPageInfo(System.IAsyncResult result);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndproofPrint", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndproofPrintResponse")]
-        uint EndproofPrint(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndqueueAcceptJobs", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndqueueAcceptJobsResponse")]
-        PPSP.PrintService.PropArray EndqueueAcceptJobs(out PPSP.PrintService.ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndqueueProcessJobs", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndqueueProcessJobsResponse")]
-        PPSP.PrintService.PropArray EndqueueProcessJobs(out PPSP.PrintService.ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndreadyPrint", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndreadyPrintResponse")]
-        PropDict EndreadyPrint(out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndreadyRivPrint", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndreadyRivPrintResponse")]
-        PropDict EndreadyRivPrint(out CmsResResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndreleaseSendMail", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndreleaseSendMailResponse")]
-        uint EndreleaseSendMail(out ServiceResult result1, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndremoveCollectJobInkEstimationImage", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndremoveCollectJobInkEstimationImageResponse")]
-        ServiceResult EndremoveCollectJobInkEstimationImage(ref PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndremoveFiles", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndremoveFilesResponse")]
-        ServiceResult EndremoveFiles(out PropDict props, System.IAsyncResult result);
-        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/endRestore", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/endRestoreResponse")]
         ServiceResult endRestore();
         
@@ -1790,62 +1305,13 @@ namespace TalviTec.PPSP.PrintService {
         
         ServiceResult EndendRestore(System.IAsyncResult result);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndrivBeginPageInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndrivBeginPageInfoResponse")]
-        PropDict EndrivBeginPageInfo(out CmsResResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndrivGetProfilePathInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndrivGetProfilePathInfoResponse")]
-        PropDict EndrivGetProfilePathInfo(out ResourceResult status, IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsaveConsoleLog", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsaveConsoleLogResponse")]
-        void EndsaveConsoleLog(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsaveImpositionSpecialPages", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsaveImpositionSpecialPagesResponse")]
-        void EndsaveImpositionSpecialPages(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsaveJobInkEstimationCoverageFile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsaveJobInkEstimationCoverageFileResponse")]
-        ServiceResult EndsaveJobInkEstimationCoverageFile(ref PropDict props, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsaveTextFile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsaveTextFileResponse")]
-        void EndsaveTextFile(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetAdjustNumOfPrtCheck", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetAdjustNumOfPrtCheckResponse")]
-        ServiceResult EndsetAdjustNumOfPrtCheck(out int nReason, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetDetectingDischarge", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetDetectingDischargeResponse")]
-        ServiceResult EndsetDetectingDischarge(out int nReason, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetImpositionSpecialPageList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetImpositionSpecialPageListResponse")]
-        void EndsetImpositionSpecialPageList(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetImpositionSpecialPages", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetImpositionSpecialPagesResponse")]
-        void EndsetImpositionSpecialPages(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetIotTrcMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetIotTrcModeResponse")]
-        ServiceResult EndsetIotTrcMode(out int nReason, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetMessageSettingList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetMessageSettingListResponse")]
-        ServiceResult EndsetMessageSettingList(out int nReason, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetShipCheckMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetShipCheckModeResponse")]
-        ServiceResult EndsetShipCheckMode(out int nReason, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetUserInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndsetUserInfoResponse")]
-        void EndsetUserInfo(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndspotEnd", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndspotEndResponse")]
-        PropDict EndspotEnd(out ResourceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndspotGetCMYKColorInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndspotGetCMYKColorInfoResponse")]
-        PropDict EndspotGetCMYKColorInfo(out ResourceResult status, System.IAsyncResult result);
-        
-        [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndtransformToBuildJob", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/EndtransformToBuildJobResponse")]
-        bool EndtransformToBuildJob(out ServiceResult status, System.IAsyncResult result);
-        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/exitImposer", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/exitImposerResponse")]
         void exitImposer(ref PropDict props, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/exitImposer", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/exitImposerResponse")]
         System.IAsyncResult BeginexitImposer(ref PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        void EndexitImposer(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/exitUI", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/exitUIResponse")]
         ServiceResult exitUI(int clientUniqueId);
@@ -1884,6 +1350,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/exportFiles", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/exportFilesResponse")]
         System.IAsyncResult BeginexportFiles(ref PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndexportFiles(ref PropDict props, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/exportOutputProfile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/exportOutputProfileResponse")]
         exportOutputProfileResponse exportOutputProfile(exportOutputProfileRequest request);
@@ -1939,11 +1407,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAddressBookItemList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAddressBookItemListResponse")]
         System.IAsyncResult BegingetAddressBookItemList(System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndgetAddressBookItemList(out PropArray addressList, out PropArray groupList, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAdjustNumOfPrtCheck", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAdjustNumOfPrtCheckResponse")]
         uint getAdjustNumOfPrtCheck(out ServiceResult result);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAdjustNumOfPrtCheck", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAdjustNumOfPrtCheckResponse")]
         System.IAsyncResult BegingetAdjustNumOfPrtCheck(System.AsyncCallback callback, object asyncState);
+        
+        uint EndgetAdjustNumOfPrtCheck(out ServiceResult result1, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAllPlatformInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAllPlatformInfoResponse")]
         PropDict getAllPlatformInfo(out ServiceResult status, PropDict paramDict);
@@ -1951,11 +1423,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAllPlatformInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAllPlatformInfoResponse")]
         System.IAsyncResult BegingetAllPlatformInfo(PropDict paramDict, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetAllPlatformInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAppleTalkSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAppleTalkSettingsInfoResponse")]
         PropDict getAppleTalkSettingsInfo(out PropArray folderArray, out PropArray networkArray, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAppleTalkSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAppleTalkSettingsInfoResponse")]
         System.IAsyncResult BegingetAppleTalkSettingsInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetAppleTalkSettingsInfo(out PropArray folderArray, out PropArray networkArray, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAssignedQueueList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAssignedQueueListResponse")]
         PPSP.PrintService.getAssignedQueueListResponse getAssignedQueueList(PPSP.PrintService.getAssignedQueueListRequest request);
@@ -1971,11 +1447,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAuthenticationInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAuthenticationInfoResponse")]
         System.IAsyncResult BegingetAuthenticationInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetAuthenticationInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAuthentificationMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAuthentificationModeResponse")]
         PropDict getAuthentificationMode(out ServiceResult status, uint iotId);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAuthentificationMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getAuthentificationModeResponse")]
         System.IAsyncResult BegingetAuthentificationMode(uint iotId, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetAuthentificationMode(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBlankSheetInsertAndEditData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBlankSheetInsertAndEditDataResponse")]
         ServiceResult getBlankSheetInsertAndEditData(out PropDict blankSheetInsertAndEditDict);
@@ -1983,11 +1463,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBlankSheetInsertAndEditData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBlankSheetInsertAndEditDataResponse")]
         System.IAsyncResult BegingetBlankSheetInsertAndEditData(System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndgetBlankSheetInsertAndEditData(out PropDict blankSheetInsertAndEditDict, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBonjourSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBonjourSettingsInfoResponse")]
         PropDict getBonjourSettingsInfo(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBonjourSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBonjourSettingsInfoResponse")]
         System.IAsyncResult BegingetBonjourSettingsInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetBonjourSettingsInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBuildJob", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBuildJobResponse")]
         PropArray getBuildJob(out ServiceResult status, uint jobId);
@@ -1995,17 +1479,23 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBuildJob", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBuildJobResponse")]
         System.IAsyncResult BegingetBuildJob(uint jobId, System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetBuildJob(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBuildJobPrintData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBuildJobPrintDataResponse")]
         ServiceResult getBuildJobPrintData(out PropDict props, uint jobId);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBuildJobPrintData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBuildJobPrintDataResponse")]
         System.IAsyncResult BegingetBuildJobPrintData(uint jobId, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndgetBuildJobPrintData(out PropDict props, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBuildMemberListInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBuildMemberListInfoResponse")]
         PropArray getBuildMemberListInfo(out ServiceResult status, PropDict jobInfoDict);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBuildMemberListInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getBuildMemberListInfoResponse")]
         System.IAsyncResult BegingetBuildMemberListInfo(PropDict jobInfoDict, System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetBuildMemberListInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCalibFileList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCalibFileListResponse")]
         getCalibFileListResponse getCalibFileList(getCalibFileListRequest request);
@@ -2028,6 +1518,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetCalibrationList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetCalibrationListResponse")]
         System.IAsyncResult BeginGetCalibrationList(uint type, System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndGetCalibrationList(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCalibScanAttribute", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCalibScanAttributeResponse")]
         getCalibScanAttributeResponse getCalibScanAttribute(getCalibScanAttributeRequest request);
@@ -2112,6 +1604,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCMYKDLPDataFormat", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCMYKDLPDataFormatResponse")]
         uint getCMYKDLPDataFormat(out ResourceResult status, PropDict profileDict);
         
+        uint EndgetCMYKDLPDataFormat(out ResourceResult status, IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCMYKInputMesPatternList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCMYKInputMesPatternListResponse")]
         getCMYKInputMesPatternListResponse getCMYKInputMesPatternList(getCMYKInputMesPatternListRequest request);
         
@@ -2174,11 +1668,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getComLogsSetting", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getComLogsSettingResponse")]
         System.IAsyncResult BegingetComLogsSetting(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetComLogsSetting(out ServiceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getConsumeExchangedHistory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getConsumeExchangedHistoryResponse")]
         PropArray getConsumeExchangedHistory(out ServiceResult status, PropDict props);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getConsumeExchangedHistory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getConsumeExchangedHistoryResponse")]
         System.IAsyncResult BegingetConsumeExchangedHistory(PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetConsumeExchangedHistory(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getContextHelpAvailable", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getContextHelpAvailableResponse")]
         bool getContextHelpAvailable(out ServiceResult status);
@@ -2186,17 +1684,23 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getContextHelpAvailable", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getContextHelpAvailableResponse")]
         System.IAsyncResult BegingetContextHelpAvailable(System.AsyncCallback callback, object asyncState);
         
+        bool EndgetContextHelpAvailable(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCreatedThumbnailImagePage", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCreatedThumbnailImagePageResponse")]
         ServiceResult getCreatedThumbnailImagePage(ref PropDict props);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCreatedThumbnailImagePage", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCreatedThumbnailImagePageResponse")]
         System.IAsyncResult BegingetCreatedThumbnailImagePage(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndgetCreatedThumbnailImagePage(ref PropDict props, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCreateThumbnailImageSettings", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCreateThumbnailImageSettingsResponse")]
         ServiceResult getCreateThumbnailImageSettings(ref PropDict props);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCreateThumbnailImageSettings", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCreateThumbnailImageSettingsResponse")]
         System.IAsyncResult BegingetCreateThumbnailImageSettings(ref PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndgetCreateThumbnailImageSettings(ref PropDict props, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCreationSettingInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getCreationSettingInfoResponse")]
         getCreationSettingInfoResponse getCreationSettingInfo(getCreationSettingInfoRequest request);
@@ -2212,11 +1716,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultInfoResponse")]
         System.IAsyncResult BegingetDefaultInfo(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        void EndgetDefaultInfo(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultInkEstimationSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultInkEstimationSettingsInfoResponse")]
         PropDict getDefaultInkEstimationSettingsInfo(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultInkEstimationSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultInkEstimationSettingsInfoResponse")]
         System.IAsyncResult BegingetDefaultInkEstimationSettingsInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetDefaultInkEstimationSettingsInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultJobLogSettingInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultJobLogSettingInfoResponse")]
         PropDict getDefaultJobLogSettingInfo(out ServiceResult status);
@@ -2224,11 +1732,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultJobLogSettingInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultJobLogSettingInfoResponse")]
         System.IAsyncResult BegingetDefaultJobLogSettingInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetDefaultJobLogSettingInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetDefaultJobResourceList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetDefaultJobResourceListResponse")]
         PropDict GetDefaultJobResourceList(out bool bResult, out int nDetail, int type);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetDefaultJobResourceList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetDefaultJobResourceListResponse")]
         System.IAsyncResult BeginGetDefaultJobResourceList(int type, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndGetDefaultJobResourceList(out bool bResult, out int nDetail, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultJobSettingInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultJobSettingInfoResponse")]
         PropDict getDefaultJobSettingInfo(out ServiceResult status);
@@ -2236,11 +1748,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultJobSettingInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultJobSettingInfoResponse")]
         System.IAsyncResult BegingetDefaultJobSettingInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetDefaultJobSettingInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultPrinterPreferenceInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultPrinterPreferenceInfoResponse")]
         PropDict getDefaultPrinterPreferenceInfo(out ServiceResult status, int iotId);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultPrinterPreferenceInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultPrinterPreferenceInfoResponse")]
         System.IAsyncResult BegingetDefaultPrinterPreferenceInfo(int iotId, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetDefaultPrinterPreferenceInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetDefaultPrinterResourceList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetDefaultPrinterResourceListResponse")]
         PropDict GetDefaultPrinterResourceList(out bool bResult, out int nDetail, uint iotid, int type);
@@ -2248,11 +1764,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetDefaultPrinterResourceList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetDefaultPrinterResourceListResponse")]
         System.IAsyncResult BeginGetDefaultPrinterResourceList(uint iotid, int type, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndGetDefaultPrinterResourceList(out bool bResult, out int nDetail, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultReceiveMailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultReceiveMailInfoResponse")]
         PropDict getDefaultReceiveMailInfo(out PropArray pArray, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultReceiveMailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultReceiveMailInfoResponse")]
         System.IAsyncResult BegingetDefaultReceiveMailInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetDefaultReceiveMailInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultScanSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultScanSettingsInfoResponse")]
         PropDict getDefaultScanSettingsInfo(out ServiceResult status);
@@ -2260,11 +1780,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultScanSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultScanSettingsInfoResponse")]
         System.IAsyncResult BegingetDefaultScanSettingsInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetDefaultScanSettingsInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultScreenSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultScreenSettingsInfoResponse")]
         PropDict getDefaultScreenSettingsInfo(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultScreenSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultScreenSettingsInfoResponse")]
         System.IAsyncResult BegingetDefaultScreenSettingsInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetDefaultScreenSettingsInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultSendMailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultSendMailInfoResponse")]
         PropDict getDefaultSendMailInfo(out ServiceResult status);
@@ -2272,11 +1796,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultSendMailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDefaultSendMailInfoResponse")]
         System.IAsyncResult BegingetDefaultSendMailInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetDefaultSendMailInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDeltaE", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDeltaEResponse")]
         PropDict getDeltaE(out ResourceResult result, PropDict infoDict);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDeltaE", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDeltaEResponse")]
         System.IAsyncResult BegingetDeltaE(PropDict infoDict, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetDeltaE(out ResourceResult result1, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDensityAdjustProfile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDensityAdjustProfileResponse")]
         getDensityAdjustProfileResponse getDensityAdjustProfile(getDensityAdjustProfileRequest request);
@@ -2300,17 +1828,23 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDestinationList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDestinationListResponse")]
         System.IAsyncResult BegingetDestinationList(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetDestinationList(out ServiceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDetectingDischarge", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDetectingDischargeResponse")]
         bool getDetectingDischarge(out ServiceResult result);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDetectingDischarge", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDetectingDischargeResponse")]
         System.IAsyncResult BegingetDetectingDischarge(System.AsyncCallback callback, object asyncState);
         
+        bool EndgetDetectingDischarge(out ServiceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDeviceInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDeviceInfoResponse")]
         PropArray getDeviceInfo(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDeviceInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDeviceInfoResponse")]
         System.IAsyncResult BegingetDeviceInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetDeviceInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDeviceLinkFileList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDeviceLinkFileListResponse")]
         getDeviceLinkFileListResponse getDeviceLinkFileList(getDeviceLinkFileListRequest request);
@@ -2358,11 +1892,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDfeNetworkSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDfeNetworkSettingsInfoResponse")]
         System.IAsyncResult BegingetDfeNetworkSettingsInfo(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetDfeNetworkSettingsInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDfeSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDfeSettingsInfoResponse")]
         PropDict getDfeSettingsInfo(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDfeSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDfeSettingsInfoResponse")]
         System.IAsyncResult BegingetDfeSettingsInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetDfeSettingsInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDir", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDirResponse")]
         getDirResponse getDir(getDirRequest request);
@@ -2378,11 +1916,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDiskUsageInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDiskUsageInfoResponse")]
         System.IAsyncResult BegingetDiskUsageInfo(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetDiskUsageInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDustboxInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDustboxInfoListResponse")]
         PropDict getDustboxInfoList(out ServiceResult status, uint iotId);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDustboxInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getDustboxInfoListResponse")]
         System.IAsyncResult BegingetDustboxInfoList(uint iotId, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetDustboxInfoList(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getExistingConsoleLogEvents", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getExistingConsoleLogEventsResponse")]
         getExistingConsoleLogEventsResponse getExistingConsoleLogEvents(getExistingConsoleLogEventsRequest request);
@@ -2398,11 +1940,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getExistThumbnailImagePage", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getExistThumbnailImagePageResponse")]
         System.IAsyncResult BegingetExistThumbnailImagePage(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndgetExistThumbnailImagePage(ref PropDict props, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFeatureCategory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFeatureCategoryResponse")]
         ServiceResult getFeatureCategory(out PropArray categoryList);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFeatureCategory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFeatureCategoryResponse")]
         System.IAsyncResult BegingetFeatureCategory(System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndgetFeatureCategory(out PropArray categoryList, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFeatureSelection", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFeatureSelectionResponse")]
         getFeatureSelectionResponse getFeatureSelection(getFeatureSelectionRequest request);
@@ -2415,14 +1961,20 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFeedBackInfoData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFeedBackInfoDataResponse")]
         PropDict getFeedBackInfoData(out ResourceResult status, PropDict paramDict);
         
+        PropDict EndgetFeedBackInfoData(out ResourceResult status, IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFeedBackProfileList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFeedBackProfileListResponse")]
         PropDict getFeedBackProfileList(out ResourceResult status, PropDict paramDict);
+        
+        PropDict EndgetFeedBackProfileList(out ResourceResult status,IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFeederInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFeederInfoListResponse")]
         PropArray getFeederInfoList(out ServiceResult status, uint iotId);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFeederInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFeederInfoListResponse")]
         System.IAsyncResult BegingetFeederInfoList(uint iotId, System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetFeederInfoList(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFileList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFileListResponse")]
         getFileListResponse getFileList(getFileListRequest request);
@@ -2446,6 +1998,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFinishedSize", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFinishedSizeResponse")]
         System.IAsyncResult BegingetFinishedSize(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        void EndgetFinishedSize(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFolderList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFolderListResponse")]
         getFolderListResponse getFolderList(getFolderListRequest request);
         
@@ -2468,11 +2022,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFontDiskList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFontDiskListResponse")]
         System.IAsyncResult BegingetFontDiskList(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetFontDiskList(out ServiceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFontDownloadMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFontDownloadModeResponse")]
         int getFontDownloadMode(out ServiceResult result);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFontDownloadMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFontDownloadModeResponse")]
         System.IAsyncResult BegingetFontDownloadMode(System.AsyncCallback callback, object asyncState);
+        
+        int EndgetFontDownloadMode(out ServiceResult result1, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFontList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFontListResponse")]
         getFontListResponse getFontList(getFontListRequest request);
@@ -2488,11 +2046,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFormThumbnailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFormThumbnailInfoResponse")]
         System.IAsyncResult BegingetFormThumbnailInfo(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndgetFormThumbnailInfo(ref PropDict props, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFtpSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFtpSettingsInfoResponse")]
         PropDict getFtpSettingsInfo(out PropArray uArray, out PropArray cArray, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFtpSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFtpSettingsInfoResponse")]
         System.IAsyncResult BegingetFtpSettingsInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetFtpSettingsInfo(out PropArray uArray, out PropArray cArray, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFuserStatus", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFuserStatusResponse")]
         PropDict getFuserStatus(out ServiceResult status, uint iotId);
@@ -2500,11 +2062,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFuserStatus", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getFuserStatusResponse")]
         System.IAsyncResult BegingetFuserStatus(uint iotId, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetFuserStatus(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getGatewayStatus", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getGatewayStatusResponse")]
         PropArray getGatewayStatus(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getGatewayStatus", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getGatewayStatusResponse")]
         System.IAsyncResult BegingetGatewayStatus(System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetGatewayStatus(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getGroupList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getGroupListResponse")]
         PropArray getGroupList(out ServiceResult status);
@@ -2512,11 +2078,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getGroupList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getGroupListResponse")]
         System.IAsyncResult BegingetGroupList(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetGroupList(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getHaveSheetBreakPage", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getHaveSheetBreakPageResponse")]
         ServiceResult getHaveSheetBreakPage(out PropDict props, uint jobid);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getHaveSheetBreakPage", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getHaveSheetBreakPageResponse")]
         System.IAsyncResult BegingetHaveSheetBreakPage(uint jobid, System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndgetHaveSheetBreakPage(out PropDict props, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getHaveThumbnailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getHaveThumbnailInfoResponse")]
         ServiceResult getHaveThumbnailInfo(out PropDict props, uint jobid);
@@ -2524,11 +2094,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getHaveThumbnailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getHaveThumbnailInfoResponse")]
         System.IAsyncResult BegingetHaveThumbnailInfo(uint jobid, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndgetHaveThumbnailInfo(out PropDict props, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getHostID", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getHostIDResponse")]
         PropDict getHostID(out ServiceResult result);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getHostID", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getHostIDResponse")]
         System.IAsyncResult BegingetHostID(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetHostID(out ServiceResult result1, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImageDecodePixelSize", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImageDecodePixelSizeResponse")]
         ServiceResult getImageDecodePixelSize(ThumbnailImageType type, ref PropDict props);
@@ -2536,11 +2110,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImageDecodePixelSize", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImageDecodePixelSizeResponse")]
         System.IAsyncResult BegingetImageDecodePixelSize(ThumbnailImageType type, ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndgetImageDecodePixelSize(ref PropDict props, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionDefaultJobProps", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionDefaultJobPropsResponse")]
         PropDict getImpositionDefaultJobProps(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionDefaultJobProps", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionDefaultJobPropsResponse")]
         System.IAsyncResult BegingetImpositionDefaultJobProps(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetImpositionDefaultJobProps(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionLayout", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionLayoutResponse")]
         void getImpositionLayout(ref PropDict props, out ServiceResult status);
@@ -2548,11 +2126,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionLayout", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionLayoutResponse")]
         System.IAsyncResult BegingetImpositionLayout(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        void EndgetImpositionLayout(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionSheetLayout", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionSheetLayoutResponse")]
         void getImpositionSheetLayout(ref PropDict props, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionSheetLayout", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionSheetLayoutResponse")]
         System.IAsyncResult BegingetImpositionSheetLayout(ref PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        void EndgetImpositionSheetLayout(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionSpecialPageList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionSpecialPageListResponse")]
         void getImpositionSpecialPageList(ref PropDict props, out ServiceResult status);
@@ -2560,11 +2142,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionSpecialPageList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionSpecialPageListResponse")]
         System.IAsyncResult BegingetImpositionSpecialPageList(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        void EndgetImpositionSpecialPageList(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionSpecialPages", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionSpecialPagesResponse")]
         void getImpositionSpecialPages(ref PropDict props, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionSpecialPages", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionSpecialPagesResponse")]
         System.IAsyncResult BegingetImpositionSpecialPages(ref PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        void EndgetImpositionSpecialPages(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionTemplateJobId", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionTemplateJobIdResponse")]
         PropDict getImpositionTemplateJobId(out ServiceResult status);
@@ -2572,11 +2158,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionTemplateJobId", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getImpositionTemplateJobIdResponse")]
         System.IAsyncResult BegingetImpositionTemplateJobId(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetImpositionTemplateJobId(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getInkEstimationJobInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getInkEstimationJobInfoResponse")]
         ServiceResult getInkEstimationJobInfo(out PropDict props, uint jobId);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getInkEstimationJobInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getInkEstimationJobInfoResponse")]
         System.IAsyncResult BegingetInkEstimationJobInfo(uint jobId, System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndgetInkEstimationJobInfo(out PropDict props, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getInkEstimationSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getInkEstimationSettingsInfoResponse")]
         PropDict getInkEstimationSettingsInfo(out ServiceResult status);
@@ -2584,11 +2174,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getInkEstimationSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getInkEstimationSettingsInfoResponse")]
         System.IAsyncResult BegingetInkEstimationSettingsInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetInkEstimationSettingsInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getInkUsageInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getInkUsageInfoListResponse")]
         PropArray getInkUsageInfoList(out ServiceResult status, uint iotId);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getInkUsageInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getInkUsageInfoListResponse")]
         System.IAsyncResult BegingetInkUsageInfoList(uint iotId, System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetInkUsageInfoList(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetIotCommInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetIotCommInfoResponse")]
         GetIotCommInfoResponse GetIotCommInfo(GetIotCommInfoRequest request);
@@ -2604,11 +2198,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getIotTrcMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getIotTrcModeResponse")]
         System.IAsyncResult BegingetIotTrcMode(System.AsyncCallback callback, object asyncState);
         
+        uint EndgetIotTrcMode(out ServiceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getIpdsSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getIpdsSettingsInfoResponse")]
         PropDict getIpdsSettingsInfo(out PropArray pArray, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getIpdsSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getIpdsSettingsInfoResponse")]
         System.IAsyncResult BegingetIpdsSettingsInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetIpdsSettingsInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getIppSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getIppSettingsInfoResponse")]
         PropDict getIppSettingsInfo(out PropArray pArray, out ServiceResult status);
@@ -2616,11 +2214,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getIppSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getIppSettingsInfoResponse")]
         System.IAsyncResult BegingetIppSettingsInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetIppSettingsInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJdfJobInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJdfJobInfoResponse")]
         PropDict getJdfJobInfo(out ServiceResult status, uint jobId, uint memberId);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJdfJobInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJdfJobInfoResponse")]
         System.IAsyncResult BegingetJdfJobInfo(uint jobId, uint memberId, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetJdfJobInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJdfNetworkSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJdfNetworkSettingsInfoResponse")]
         PropDict getJdfNetworkSettingsInfo(out PropArray pArray, out ServiceResult status);
@@ -2628,11 +2230,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJdfNetworkSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJdfNetworkSettingsInfoResponse")]
         System.IAsyncResult BegingetJdfNetworkSettingsInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetJdfNetworkSettingsInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobBasicInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobBasicInfoResponse")]
         PropDict getJobBasicInfo(out ServiceResult status, uint jobId);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobBasicInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobBasicInfoResponse")]
         System.IAsyncResult BegingetJobBasicInfo(uint jobId, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetJobBasicInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobConfirmSetting", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobConfirmSettingResponse")]
         getJobConfirmSettingResponse getJobConfirmSetting(getJobConfirmSettingRequest request);
@@ -2648,11 +2254,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobCount", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobCountResponse")]
         System.IAsyncResult BegingetJobCount(PropArray jobAry, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetJobCount(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobErrorInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobErrorInfoResponse")]
         PropDict getJobErrorInfo(out ServiceResult status, uint jobId);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobErrorInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobErrorInfoResponse")]
         System.IAsyncResult BegingetJobErrorInfo(uint jobId, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetJobErrorInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobErrorInfoEx", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobErrorInfoExResponse")]
         PropDict getJobErrorInfoEx(out ServiceResult status, uint jobId, uint errodCode);
@@ -2660,11 +2270,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobErrorInfoEx", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobErrorInfoExResponse")]
         System.IAsyncResult BegingetJobErrorInfoEx(uint jobId, uint errodCode, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetJobErrorInfoEx(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobHistory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobHistoryResponse")]
         PropDict getJobHistory(out PropArray ary, out ServiceResult status, int requestID, System.DateTime startDate, System.DateTime endDate, uint startRange, uint endRange);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobHistory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobHistoryResponse")]
         System.IAsyncResult BegingetJobHistory(int requestID, System.DateTime startDate, System.DateTime endDate, uint startRange, uint endRange, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetJobHistory(out PropArray ary, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobHistoryProps", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobHistoryPropsResponse")]
         getJobHistoryPropsResponse getJobHistoryProps(getJobHistoryPropsRequest request);
@@ -2680,11 +2294,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobListResponse")]
         System.IAsyncResult BegingetJobList(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetJobList(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobListDragDropSetting", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobListDragDropSettingResponse")]
         ServiceResult getJobListDragDropSetting(out PropDict props);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobListDragDropSetting", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobListDragDropSettingResponse")]
         System.IAsyncResult BegingetJobListDragDropSetting(System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndgetJobListDragDropSetting(out PropDict props, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobLogSettingInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobLogSettingInfoResponse")]
         PropDict getJobLogSettingInfo(out ServiceResult status);
@@ -2692,11 +2310,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobLogSettingInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobLogSettingInfoResponse")]
         System.IAsyncResult BegingetJobLogSettingInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetJobLogSettingInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobPropatyInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobPropatyInfoResponse")]
         PropDict getJobPropatyInfo(out ResourceResult status, PropDict jobInfoDict);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobPropatyInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobPropatyInfoResponse")]
         System.IAsyncResult BegingetJobPropatyInfo(PropDict jobInfoDict, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetJobPropatyInfo(out ResourceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobProps", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobPropsResponse")]
         PropDict getJobProps(out ServiceResult status, uint jobId, uint memberId);
@@ -2704,17 +2326,23 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobProps", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobPropsResponse")]
         System.IAsyncResult BegingetJobProps(uint jobId, uint memberId, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetJobProps(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetJobResourceInkList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetJobResourceInkListResponse")]
         PropArray GetJobResourceInkList(out bool bResult);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetJobResourceInkList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetJobResourceInkListResponse")]
         System.IAsyncResult BeginGetJobResourceInkList(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndGetJobResourceInkList(out bool bResult, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetJobResourceJobList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetJobResourceJobListResponse")]
         PropArray GetJobResourceJobList(out bool bResult, out ServiceResult status, int type);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetJobResourceJobList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetJobResourceJobListResponse")]
         System.IAsyncResult BeginGetJobResourceJobList(int type, System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndGetJobResourceJobList(out bool bResult, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetJobResourceList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetJobResourceListResponse")]
         GetJobResourceListResponse GetJobResourceList(GetJobResourceListRequest request);
@@ -2730,6 +2358,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetJobResourceSetList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetJobResourceSetListResponse")]
         System.IAsyncResult BeginGetJobResourceSetList(int type, System.AsyncCallback callback, object asyncState);
         
+        PropArray EndGetJobResourceSetList(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetJobResourceThumbImageCount", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetJobResourceThumbImageCountResponse")]
         GetJobResourceThumbImageCountResponse GetJobResourceThumbImageCount(GetJobResourceThumbImageCountRequest request);
         
@@ -2743,6 +2373,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobSettingInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobSettingInfoResponse")]
         System.IAsyncResult BegingetJobSettingInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetJobSettingInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobTagList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobTagListResponse")]
         getJobTagListResponse getJobTagList(getJobTagListRequest request);
@@ -2766,6 +2398,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobThumbImageCount", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getJobThumbImageCountResponse")]
         System.IAsyncResult BegingetJobThumbImageCount(uint jobId, uint memberId, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetJobThumbImageCount(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLargePreviewInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLargePreviewInfoResponse")]
         getLargePreviewInfoResponse getLargePreviewInfo(getLargePreviewInfoRequest request);
         
@@ -2780,11 +2414,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLayoutPropsData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLayoutPropsDataResponse")]
         System.IAsyncResult BegingetLayoutPropsData(uint jobId, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetLayoutPropsData(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLicenseFileList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLicenseFileListResponse")]
         PropArray getLicenseFileList(out ServiceResult result);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLicenseFileList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLicenseFileListResponse")]
         System.IAsyncResult BegingetLicenseFileList(System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetLicenseFileList(out ServiceResult result1, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLogonModeSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLogonModeSettingsInfoResponse")]
         PropDict getLogonModeSettingsInfo(out ServiceResult status);
@@ -2792,11 +2430,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLogonModeSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLogonModeSettingsInfoResponse")]
         System.IAsyncResult BegingetLogonModeSettingsInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetLogonModeSettingsInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLprSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLprSettingsInfoResponse")]
         PropDict getLprSettingsInfo(out PropArray pArray, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLprSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getLprSettingsInfoResponse")]
         System.IAsyncResult BegingetLprSettingsInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetLprSettingsInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMailServerInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMailServerInfoResponse")]
         PropDict getMailServerInfo(out ServiceResult status);
@@ -2804,11 +2446,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMailServerInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMailServerInfoResponse")]
         System.IAsyncResult BegingetMailServerInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetMailServerInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMessageSettingList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMessageSettingListResponse")]
         PropArray getMessageSettingList(out ServiceResult result);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMessageSettingList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMessageSettingListResponse")]
         System.IAsyncResult BegingetMessageSettingList(System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetMessageSettingList(out ServiceResult result1, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMountDestList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMountDestListResponse")]
         PropArray getMountDestList(out ServiceResult result);
@@ -2816,17 +2462,23 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMountDestList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMountDestListResponse")]
         System.IAsyncResult BegingetMountDestList(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetMountDestList(out ServiceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMsgLog", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMsgLogResponse")]
         ServiceResult getMsgLog(ref PropDict props);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMsgLog", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMsgLogResponse")]
         System.IAsyncResult BegingetMsgLog(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndgetMsgLog(ref PropDict props, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMultiJobProcessMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMultiJobProcessModeResponse")]
         PropDict getMultiJobProcessMode(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMultiJobProcessMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMultiJobProcessModeResponse")]
         System.IAsyncResult BegingetMultiJobProcessMode(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetMultiJobProcessMode(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMySettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getMySettingsInfoResponse")]
         getMySettingsInfoResponse getMySettingsInfo(getMySettingsInfoRequest request);
@@ -2841,6 +2493,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getNetworkFolderList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getNetworkFolderListResponse")]
         System.IAsyncResult BegingetNetworkFolderList(System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetNetworkFolderList(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getNextEvents", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getNextEventsResponse")]
         getNextEventsResponse getNextEvents(getNextEventsRequest request);
@@ -2864,6 +2518,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getNoFontDiskDriveList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getNoFontDiskDriveListResponse")]
         System.IAsyncResult BegingetNoFontDiskDriveList(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetNoFontDiskDriveList(out ServiceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getNotifyCalibrationMaster", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getNotifyCalibrationMasterResponse")]
         getNotifyCalibrationMasterResponse getNotifyCalibrationMaster(getNotifyCalibrationMasterRequest request);
         
@@ -2877,6 +2533,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getOptionList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getOptionListResponse")]
         System.IAsyncResult BegingetOptionList(System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetOptionList(out ServiceResult result1, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getOutputProfCreationParam", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getOutputProfCreationParamResponse")]
         getOutputProfCreationParamResponse getOutputProfCreationParam(getOutputProfCreationParamRequest request);
@@ -2932,11 +2590,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPackageList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPackageListResponse")]
         System.IAsyncResult BegingetPackageList(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetPackageList(out ServiceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPageTrcExist", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPageTrcExistResponse")]
         ServiceResult getPageTrcExist(out PropDict props, uint jobId);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPageTrcExist", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPageTrcExistResponse")]
         System.IAsyncResult BegingetPageTrcExist(uint jobId, System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndgetPageTrcExist(out PropDict props, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetPaperSizeInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetPaperSizeInfoListResponse")]
         PropArray GetPaperSizeInfoList(out ServiceResult status, uint type);
@@ -2944,17 +2606,23 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetPaperSizeInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetPaperSizeInfoListResponse")]
         System.IAsyncResult BeginGetPaperSizeInfoList(uint type, System.AsyncCallback callback, object asyncState);
         
+        PropArray EndGetPaperSizeInfoList(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPatliteList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPatliteListResponse")]
         PropArray getPatliteList(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPatliteList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPatliteListResponse")]
         System.IAsyncResult BegingetPatliteList(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetPatliteList(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPlatformInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPlatformInfoResponse")]
         PropDict getPlatformInfo(out ServiceResult status, ClientType clientType);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPlatformInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPlatformInfoResponse")]
         System.IAsyncResult BegingetPlatformInfo(ClientType clientType, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetPlatformInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPrePostDeviceList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPrePostDeviceListResponse")]
         getPrePostDeviceListResponse getPrePostDeviceList(getPrePostDeviceListRequest request);
@@ -2978,6 +2646,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPrinterAddressInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPrinterAddressInfoResponse")]
         System.IAsyncResult BegingetPrinterAddressInfo(PropArray iotIdArray, System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetPrinterAddressInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetPrinterInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetPrinterInfoResponse")]
         GetPrinterInfoResponse GetPrinterInfo(GetPrinterInfoRequest request);
         
@@ -2999,6 +2669,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPrinterPreferenceInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPrinterPreferenceInfoResponse")]
         System.IAsyncResult BegingetPrinterPreferenceInfo(PropArray iotIdArray, System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetPrinterPreferenceInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetPrinterResourceList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetPrinterResourceListResponse")]
         GetPrinterResourceListResponse GetPrinterResourceList(GetPrinterResourceListRequest request);
@@ -3046,11 +2718,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPSPreflightReport", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getPSPreflightReportResponse")]
         System.IAsyncResult BegingetPSPreflightReport(uint jobId, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetPSPreflightReport(out ServiceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getQueueList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getQueueListResponse")]
         PropArray getQueueList(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getQueueList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getQueueListResponse")]
         System.IAsyncResult BegingetQueueList(System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetQueueList(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getQueueProps", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getQueuePropsResponse")]
         getQueuePropsResponse getQueueProps(getQueuePropsRequest request);
@@ -3074,11 +2750,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReceiveLogs", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReceiveLogsResponse")]
         System.IAsyncResult BegingetReceiveLogs(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetReceiveLogs(out ServiceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReceiveMailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReceiveMailInfoResponse")]
         PropDict getReceiveMailInfo(out PropArray pArray, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReceiveMailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReceiveMailInfoResponse")]
         System.IAsyncResult BegingetReceiveMailInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetReceiveMailInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReceiveMailList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReceiveMailListResponse")]
         ServiceResult getReceiveMailList(out PropArray mailList);
@@ -3086,11 +2766,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReceiveMailList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReceiveMailListResponse")]
         System.IAsyncResult BegingetReceiveMailList(System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndgetReceiveMailList(out PropArray mailList, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReceiveMailProps", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReceiveMailPropsResponse")]
         ServiceResult getReceiveMailProps(out PropDict props, uint id);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReceiveMailProps", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReceiveMailPropsResponse")]
         System.IAsyncResult BegingetReceiveMailProps(uint id, System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndgetReceiveMailProps(out PropDict props, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getRemotePlatformInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getRemotePlatformInfoResponse")]
         PropDict getRemotePlatformInfo(out ServiceResult status);
@@ -3098,11 +2782,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getRemotePlatformInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getRemotePlatformInfoResponse")]
         System.IAsyncResult BegingetRemotePlatformInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetRemotePlatformInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReplyMessageList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReplyMessageListResponse")]
         PropArray getReplyMessageList(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReplyMessageList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getReplyMessageListResponse")]
         System.IAsyncResult BegingetReplyMessageList(System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetReplyMessageList(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getResourcePrintOption", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getResourcePrintOptionResponse")]
         ServiceResult getResourcePrintOption(ref PropArray ary);
@@ -3110,11 +2798,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getResourcePrintOption", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getResourcePrintOptionResponse")]
         System.IAsyncResult BegingetResourcePrintOption(ref PropArray ary, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndgetResourcePrintOption(ref PropArray ary, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetResourceSetList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetResourceSetListResponse")]
         PropDict GetResourceSetList(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetResourceSetList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetResourceSetListResponse")]
         System.IAsyncResult BeginGetResourceSetList(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndGetResourceSetList(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getRestoreFiles", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getRestoreFilesResponse")]
         getRestoreFilesResponse getRestoreFiles(getRestoreFilesRequest request);
@@ -3154,11 +2846,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getRivOutputPageNumber", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getRivOutputPageNumberResponse")]
         System.IAsyncResult BegingetRivOutputPageNumber(PropDict infoDict, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetRivOutputPageNumber(out ResourceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getRootFolderList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getRootFolderListResponse")]
         PropArray getRootFolderList(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getRootFolderList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getRootFolderListResponse")]
         System.IAsyncResult BegingetRootFolderList(System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetRootFolderList(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getScanSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getScanSettingsInfoResponse")]
         PropDict getScanSettingsInfo(out ServiceResult status);
@@ -3166,17 +2862,23 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getScanSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getScanSettingsInfoResponse")]
         System.IAsyncResult BegingetScanSettingsInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetScanSettingsInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getScreenSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getScreenSettingsInfoResponse")]
         PropDict getScreenSettingsInfo(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getScreenSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getScreenSettingsInfoResponse")]
         System.IAsyncResult BegingetScreenSettingsInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetScreenSettingsInfo(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSelectedCategory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSelectedCategoryResponse")]
         ServiceResult getSelectedCategory(out PropDict dict);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSelectedCategory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSelectedCategoryResponse")]
         System.IAsyncResult BegingetSelectedCategory(System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndgetSelectedCategory(out PropDict dict, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetSelectJobResourceList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetSelectJobResourceListResponse")]
         GetSelectJobResourceListResponse GetSelectJobResourceList(GetSelectJobResourceListRequest request);
@@ -3208,11 +2910,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSendLogs", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSendLogsResponse")]
         System.IAsyncResult BegingetSendLogs(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetSendLogs(out ServiceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSendMailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSendMailInfoResponse")]
         PropDict getSendMailInfo(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSendMailInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSendMailInfoResponse")]
         System.IAsyncResult BegingetSendMailInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetSendMailInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSendMailList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSendMailListResponse")]
         ServiceResult getSendMailList(out PropArray mailList);
@@ -3220,11 +2926,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSendMailList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSendMailListResponse")]
         System.IAsyncResult BegingetSendMailList(System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndgetSendMailList(out PropArray mailList, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getServerCommunicationSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getServerCommunicationSettingsInfoResponse")]
         PropDict getServerCommunicationSettingsInfo(out PropArray pArray, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getServerCommunicationSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getServerCommunicationSettingsInfoResponse")]
         System.IAsyncResult BegingetServerCommunicationSettingsInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetServerCommunicationSettingsInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getShipCheckMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getShipCheckModeResponse")]
         uint getShipCheckMode(out ServiceResult result);
@@ -3232,17 +2942,23 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getShipCheckMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getShipCheckModeResponse")]
         System.IAsyncResult BegingetShipCheckMode(System.AsyncCallback callback, object asyncState);
         
+        uint EndgetShipCheckMode(out ServiceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSnmpSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSnmpSettingsInfoResponse")]
         PropDict getSnmpSettingsInfo(out PropArray pArray, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSnmpSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSnmpSettingsInfoResponse")]
         System.IAsyncResult BegingetSnmpSettingsInfo(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndgetSnmpSettingsInfo(out PropArray pArray, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSpecialPagesProps", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSpecialPagesPropsResponse")]
         PropArray getSpecialPagesProps(out ServiceResult status, uint jobId, uint memberId);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSpecialPagesProps", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSpecialPagesPropsResponse")]
         System.IAsyncResult BegingetSpecialPagesProps(uint jobId, uint memberId, System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetSpecialPagesProps(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSpecialPagesPropsForTemplate", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getSpecialPagesPropsForTemplateResponse")]
         getSpecialPagesPropsForTemplateResponse getSpecialPagesPropsForTemplate(getSpecialPagesPropsForTemplateRequest request);
@@ -3282,11 +2998,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getStackerInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getStackerInfoListResponse")]
         System.IAsyncResult BegingetStackerInfoList(uint iotId, System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetStackerInfoList(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getStatusThumbImageCount", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getStatusThumbImageCountResponse")]
         uint getStatusThumbImageCount(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getStatusThumbImageCount", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getStatusThumbImageCountResponse")]
         System.IAsyncResult BegingetStatusThumbImageCount(System.AsyncCallback callback, object asyncState);
+        
+        uint EndgetStatusThumbImageCount(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetStkCfResourceList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetStkCfResourceListResponse")]
         GetStkCfResourceListResponse GetStkCfResourceList(GetStkCfResourceListRequest request);
@@ -3326,6 +3046,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTemplateList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTemplateListResponse")]
         System.IAsyncResult BegingetTemplateList(System.AsyncCallback callback, object asyncState);
         
+        PPSP.PrintService.PropArray EndgetTemplateList(out PPSP.PrintService.ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTemplateOptions", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTemplateOptionsResponse")]
         PPSP.PrintService.getTemplateOptionsResponse getTemplateOptions(PPSP.PrintService.getTemplateOptionsRequest request);
         
@@ -3340,11 +3062,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getThumbnailEditPropData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getThumbnailEditPropDataResponse")]
         System.IAsyncResult BegingetThumbnailEditPropData(uint inJobId, uint inCepId, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndgetThumbnailEditPropData(out PropDict thumbnailEditDict, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTimelineHistory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTimelineHistoryResponse")]
         PropDict getTimelineHistory(out ServiceResult status, int requestID, System.DateTime startDate, System.DateTime endDate, bool recover);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTimelineHistory", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTimelineHistoryResponse")]
         System.IAsyncResult BegingetTimelineHistory(int requestID, System.DateTime startDate, System.DateTime endDate, bool recover, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetTimelineHistory(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTransferLogs", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTransferLogsResponse")]
         PropArray getTransferLogs(out ServiceResult result);
@@ -3352,11 +3078,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTransferLogs", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTransferLogsResponse")]
         System.IAsyncResult BegingetTransferLogs(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetTransferLogs(out ServiceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetTrayInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetTrayInfoListResponse")]
         PropArray GetTrayInfoList(out ServiceResult status, uint type);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetTrayInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/GetTrayInfoListResponse")]
         System.IAsyncResult BeginGetTrayInfoList(uint type, System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndGetTrayInfoList(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTraySettingInitData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTraySettingInitDataResponse")]
         getTraySettingInitDataResponse getTraySettingInitData(getTraySettingInitDataRequest request);
@@ -3371,6 +3101,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTrcFile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTrcFileResponse")]
         System.IAsyncResult BegingetTrcFile(PropDict jobInfoDict, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetTrcFile(out ResourceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTwoColorPressSimulationSpot", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getTwoColorPressSimulationSpotResponse")]
         getTwoColorPressSimulationSpotResponse getTwoColorPressSimulationSpot(getTwoColorPressSimulationSpotRequest request);
@@ -3410,11 +3142,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUnitSearchHostList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUnitSearchHostListResponse")]
         System.IAsyncResult BegingetUnitSearchHostList(System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetUnitSearchHostList(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUserDefinitionSize", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUserDefinitionSizeResponse")]
         void getUserDefinitionSize(ref PropDict props, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUserDefinitionSize", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUserDefinitionSizeResponse")]
         System.IAsyncResult BegingetUserDefinitionSize(ref PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        void EndgetUserDefinitionSize(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUserInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUserInfoResponse")]
         void getUserInfo(ref PropDict props, out ServiceResult status);
@@ -3422,11 +3158,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUserInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUserInfoResponse")]
         System.IAsyncResult BegingetUserInfo(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        void EndgetUserInfo(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUserList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUserListResponse")]
         PropArray getUserList(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUserList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUserListResponse")]
         System.IAsyncResult BegingetUserList(System.AsyncCallback callback, object asyncState);
+        
+        PropArray EndgetUserList(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUserTrcProfile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getUserTrcProfileResponse")]
         getUserTrcProfileResponse getUserTrcProfile(getUserTrcProfileRequest request);
@@ -3450,17 +3190,23 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getVersionInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getVersionInfoResponse")]
         System.IAsyncResult BegingetVersionInfo(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        void EndgetVersionInfo(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getWasteBottleAndDrumInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getWasteBottleAndDrumInfoListResponse")]
         PropArray getWasteBottleAndDrumInfoList(out ServiceResult status, uint iotId);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getWasteBottleAndDrumInfoList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getWasteBottleAndDrumInfoListResponse")]
         System.IAsyncResult BegingetWasteBottleAndDrumInfoList(uint iotId, System.AsyncCallback callback, object asyncState);
         
+        PropArray EndgetWasteBottleAndDrumInfoList(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getWorkingFolderSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getWorkingFolderSettingsInfoResponse")]
         PropDict getWorkingFolderSettingsInfo(out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getWorkingFolderSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/getWorkingFolderSettingsInfoResponse")]
         System.IAsyncResult BegingetWorkingFolderSettingsInfo(System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndgetWorkingFolderSettingsInfo(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/importCalibTaget", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/importCalibTagetResponse")]
         importCalibTagetResponse importCalibTaget(importCalibTagetRequest request);
@@ -3572,11 +3318,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/isAvailableRippedData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/isAvailableRippedDataResponse")]
         System.IAsyncResult BeginisAvailableRippedData(uint jobId, System.AsyncCallback callback, object asyncState);
         
+        bool EndisAvailableRippedData(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/isReadyGetLayout", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/isReadyGetLayoutResponse")]
         void isReadyGetLayout(ref PropDict props, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/isReadyGetLayout", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/isReadyGetLayoutResponse")]
         System.IAsyncResult BeginisReadyGetLayout(ref PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        void EndisReadyGetLayout(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/JobEstimationExec", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/JobEstimationExecResponse")]
         JobEstimationExecResponse JobEstimationExec(JobEstimationExecRequest request);
@@ -3696,6 +3446,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/loadJobHistorySetting", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/loadJobHistorySettingResponse")]
         System.IAsyncResult BeginloadJobHistorySetting(System.AsyncCallback callback, object asyncState);
         
+        PropDict EndloadJobHistorySetting(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/lockJob", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/lockJobResponse")]
         ServiceResult lockJob(int clientID, uint jobId);
         
@@ -3747,17 +3499,23 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/makeCMYKDeviceLinkProfileFBDifference", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/makeCMYKDeviceLinkProfileFBDifferenceResponse")]
         PropDict makeCMYKDeviceLinkProfileFBDifference(out ResourceResult status, PropDict paramDict);
         
+        PropDict EndmakeCMYKDeviceLinkProfileFBDifference(out ResourceResult status, IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/makeCMYKDeviceLinkProfileFBEnd", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/makeCMYKDeviceLinkProfileFBEndResponse")]
         makeCMYKDeviceLinkProfileFBEndResponse makeCMYKDeviceLinkProfileFBEnd( makeCMYKDeviceLinkProfileFBEndRequest request);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/makeCMYKDeviceLinkProfileFBEnd", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/makeCMYKDeviceLinkProfileFBEndResponse")]
         System.IAsyncResult BeginmakeCMYKDeviceLinkProfileFBEnd( makeCMYKDeviceLinkProfileFBEndRequest request, System.AsyncCallback callback, object asyncState);
         
+        makeCMYKDeviceLinkProfileFBEndResponse EndmakeCMYKDeviceLinkProfileFBEnd( System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/makeFormThumbnail", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/makeFormThumbnailResponse")]
         ServiceResult makeFormThumbnail(ref PropDict props);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/makeFormThumbnail", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/makeFormThumbnailResponse")]
         System.IAsyncResult BeginmakeFormThumbnail(ref PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndmakeFormThumbnail(ref PropDict props, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/makePSPreflight", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/makePSPreflightResponse")]
         ServiceResult makePSPreflight(uint jobId);
@@ -3914,17 +3672,23 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/proofPrint", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/proofPrintResponse")]
         System.IAsyncResult BeginproofPrint(int clientID, uint jobId, System.AsyncCallback callback, object asyncState);
         
+        uint EndproofPrint(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/queueAcceptJobs", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/queueAcceptJobsResponse")]
         PPSP.PrintService.PropArray queueAcceptJobs(out PPSP.PrintService.ServiceResult status, PPSP.PrintService.PropArray queues, bool accept);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/queueAcceptJobs", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/queueAcceptJobsResponse")]
         System.IAsyncResult BeginqueueAcceptJobs(PPSP.PrintService.PropArray queues, bool accept, System.AsyncCallback callback, object asyncState);
         
+        PPSP.PrintService.PropArray EndqueueAcceptJobs(out PPSP.PrintService.ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/queueProcessJobs", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/queueProcessJobsResponse")]
         PPSP.PrintService.PropArray queueProcessJobs(out PPSP.PrintService.ServiceResult status, PPSP.PrintService.PropArray queues, bool process);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/queueProcessJobs", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/queueProcessJobsResponse")]
         System.IAsyncResult BeginqueueProcessJobs(PPSP.PrintService.PropArray queues, bool process, System.AsyncCallback callback, object asyncState);
+        
+        PPSP.PrintService.PropArray EndqueueProcessJobs(out PPSP.PrintService.ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/raiseJobPriority", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/raiseJobPriorityResponse")]
         ServiceResult raiseJobPriority(uint jobId);
@@ -3948,11 +3712,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/readyPrint", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/readyPrintResponse")]
         System.IAsyncResult BeginreadyPrint(int clientID, PropDict printInfoDict, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndreadyPrint(out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/readyRivPrint", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/readyRivPrintResponse")]
         PropDict readyRivPrint(out CmsResResult result, int clientID, PropDict printInfoDict, PropArray changeOptionArray);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/readyRivPrint", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/readyRivPrintResponse")]
         System.IAsyncResult BeginreadyRivPrint(int clientID, PropDict printInfoDict, PropArray changeOptionArray, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndreadyRivPrint(out CmsResResult result1, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/receiveMail", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/receiveMailResponse")]
         ServiceResult receiveMail();
@@ -4000,6 +3768,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/releaseSendMail", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/releaseSendMailResponse")]
         System.IAsyncResult BeginreleaseSendMail(PropArray idList, System.AsyncCallback callback, object asyncState);
         
+        uint EndreleaseSendMail(out ServiceResult result1, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/ReleaseTrayInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/ReleaseTrayInfoResponse")]
         PropDict ReleaseTrayInfo(uint type, uint tray);
         
@@ -4022,11 +3792,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/removeCollectJobInkEstimationImage", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/removeCollectJobInkEstimationImageResponse")]
         System.IAsyncResult BeginremoveCollectJobInkEstimationImage(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndremoveCollectJobInkEstimationImage(ref PropDict props, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/removeFiles", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/removeFilesResponse")]
         ServiceResult removeFiles(out PropDict props, PropArray ary);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/removeFiles", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/removeFilesResponse")]
         System.IAsyncResult BeginremoveFiles(PropArray ary, System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndremoveFiles(out PropDict props, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/removeForce", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/removeForceResponse")]
         removeForceResponse removeForce(removeForceRequest request);
@@ -4242,6 +4016,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/rivBeginPageInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/rivBeginPageInfoResponse")]
         System.IAsyncResult BeginrivBeginPageInfo(PropDict jobInfoDict, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndrivBeginPageInfo(out CmsResResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/rivCancelPrintJob", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/rivCancelPrintJobResponse")]
         CmsResResult rivCancelPrintJob(uint jobId);
         
@@ -4260,6 +4036,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/rivGetProfilePathInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/rivGetProfilePathInfoResponse")]
         PropDict rivGetProfilePathInfo(out ResourceResult status, PropDict jobInfoDict);
+        
+        PropDict EndrivGetProfilePathInfo(out ResourceResult status, IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/rivPrint", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/rivPrintResponse")]
         CmsResResult rivPrint(int clientID, uint jobId);
@@ -4323,6 +4101,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/saveConsoleLog", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/saveConsoleLogResponse")]
         System.IAsyncResult BeginsaveConsoleLog(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        void EndsaveConsoleLog(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/saveDeviceLinkProfile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/saveDeviceLinkProfileResponse")]
         saveDeviceLinkProfileResponse saveDeviceLinkProfile(saveDeviceLinkProfileRequest request);
         
@@ -4369,6 +4149,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/saveImpositionSpecialPages", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/saveImpositionSpecialPagesResponse")]
         System.IAsyncResult BeginsaveImpositionSpecialPages(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        void EndsaveImpositionSpecialPages(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/saveJobAnalysisData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/saveJobAnalysisDataResponse")]
         saveJobAnalysisDataResponse saveJobAnalysisData(saveJobAnalysisDataRequest request);
         
@@ -4407,6 +4189,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/saveJobInkEstimationCoverageFile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/saveJobInkEstimationCoverageFileResponse")]
         System.IAsyncResult BeginsaveJobInkEstimationCoverageFile(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndsaveJobInkEstimationCoverageFile(ref PropDict props, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/savePageTrcInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/savePageTrcInfoResponse")]
         CmsResResult savePageTrcInfo(PropDict jobInfoDict);
         
@@ -4420,6 +4204,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/saveTextFile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/saveTextFileResponse")]
         System.IAsyncResult BeginsaveTextFile(ref PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        void EndsaveTextFile(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/saveThumbnailEditPropData", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/saveThumbnailEditPropDataResponse")]
         ServiceResult saveThumbnailEditPropData(int clientID, uint jobId, uint inCepId, PropDict props);
@@ -4474,6 +4260,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setAdjustNumOfPrtCheck", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setAdjustNumOfPrtCheckResponse")]
         System.IAsyncResult BeginsetAdjustNumOfPrtCheck(uint nValue, System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndsetAdjustNumOfPrtCheck(out int nReason, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setAppleTalkSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setAppleTalkSettingsInfoResponse")]
         ServiceResult setAppleTalkSettingsInfo(PropDict props, PropArray pArray);
@@ -4537,6 +4325,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setDetectingDischarge", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setDetectingDischargeResponse")]
         System.IAsyncResult BeginsetDetectingDischarge(bool bValue, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndsetDetectingDischarge(out int nReason, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setDeviceLinkProfile", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setDeviceLinkProfileResponse")]
         setDeviceLinkProfileResponse setDeviceLinkProfile(setDeviceLinkProfileRequest request);
         
@@ -4599,11 +4389,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setImpositionSpecialPageList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setImpositionSpecialPageListResponse")]
         System.IAsyncResult BeginsetImpositionSpecialPageList(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        void EndsetImpositionSpecialPageList(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setImpositionSpecialPages", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setImpositionSpecialPagesResponse")]
         void setImpositionSpecialPages(ref PropDict props, out ServiceResult status);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setImpositionSpecialPages", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setImpositionSpecialPagesResponse")]
         System.IAsyncResult BeginsetImpositionSpecialPages(ref PropDict props, System.AsyncCallback callback, object asyncState);
+        
+        void EndsetImpositionSpecialPages(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setInkEstimationSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setInkEstimationSettingsInfoResponse")]
         ServiceResult setInkEstimationSettingsInfo(PropDict props);
@@ -4626,6 +4420,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setIotTrcMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setIotTrcModeResponse")]
         System.IAsyncResult BeginsetIotTrcMode(uint nValue, System.AsyncCallback callback, object asyncState);
+        
+        ServiceResult EndsetIotTrcMode(out int nReason, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setIpdsSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setIpdsSettingsInfoResponse")]
         ServiceResult setIpdsSettingsInfo(PropArray pArray);
@@ -4745,6 +4541,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setMessageSettingList", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setMessageSettingListResponse")]
         System.IAsyncResult BeginsetMessageSettingList(uint select, bool bValue, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndsetMessageSettingList(out int nReason, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setNotifyCalibrationMaster", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setNotifyCalibrationMasterResponse")]
         setNotifyCalibrationMasterResponse setNotifyCalibrationMaster(setNotifyCalibrationMasterRequest request);
         
@@ -4855,6 +4653,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setShipCheckMode", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setShipCheckModeResponse")]
         System.IAsyncResult BeginsetShipCheckMode(uint nValue, System.AsyncCallback callback, object asyncState);
         
+        ServiceResult EndsetShipCheckMode(out int nReason, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setSnmpSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setSnmpSettingsInfoResponse")]
         ServiceResult setSnmpSettingsInfo(PropDict props, PropArray pArray);
         
@@ -4933,6 +4733,8 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setUserInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setUserInfoResponse")]
         System.IAsyncResult BeginsetUserInfo(ref PropDict props, System.AsyncCallback callback, object asyncState);
         
+        void EndsetUserInfo(ref PropDict props, out ServiceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setWorkingFolderSettingsInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/setWorkingFolderSettingsInfoResponse")]
         ServiceResult setWorkingFolderSettingsInfo(PropDict props);
         
@@ -4971,11 +4773,15 @@ namespace TalviTec.PPSP.PrintService {
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/spotEnd", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/spotEndResponse")]
         System.IAsyncResult BeginspotEnd(PropDict paramDict, System.AsyncCallback callback, object asyncState);
         
+        PropDict EndspotEnd(out ResourceResult status, System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/spotGetCMYKColorInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/spotGetCMYKColorInfoResponse")]
         PropDict spotGetCMYKColorInfo(out ResourceResult status, PropDict paramDict);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/spotGetCMYKColorInfo", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/spotGetCMYKColorInfoResponse")]
         System.IAsyncResult BeginspotGetCMYKColorInfo(PropDict paramDict, System.AsyncCallback callback, object asyncState);
+        
+        PropDict EndspotGetCMYKColorInfo(out ResourceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/spotPrintColorChart", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/spotPrintColorChartResponse")]
         spotPrintColorChartResponse spotPrintColorChart(spotPrintColorChartRequest request);
@@ -5118,6 +4924,8 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/transformToBuildJob", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/transformToBuildJobResponse")]
         System.IAsyncResult BegintransformToBuildJob(int clientID, uint jobId, System.AsyncCallback callback, object asyncState);
+        
+        bool EndtransformToBuildJob(out ServiceResult status, System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/undoDeviceLinkProfileModified", ReplyAction="http://schemas.talvitec.co.jp/fx2/ppsp/ws/service/PrintService/undoDeviceLinkProfileModifiedResponse")]
         undoDeviceLinkProfileModifiedResponse undoDeviceLinkProfileModified(undoDeviceLinkProfileModifiedRequest request);

@@ -111,7 +111,10 @@ namespace TalviTec.PPSP.Services
             /// <summary>
             /// ブランクジョブ
             /// </summary>
-            BLANK
+            BLANK,
+            IMAGE_SHIFT,
+            JOB_INFO_JOB_TYPE_SAMPLE,
+            JOB_INFO_JOB_TYPE_LOCAL,
         }
         /// <summary>
         /// ページ属性情報生成ステータス.

@@ -337,7 +337,10 @@ namespace TalviTec.PPSP.Services
             /// MODE_SAME_AS_JOB to 20.
             /// </summary>
             MODE_SAME_AS_FRONT = 0x5,  /*MODE_SAME_AS_FRONT*/
-            MODE_SAME_AS_JOB = 20  /*JOBSAME */
+            MODE_SAME_AS_JOB = 20  /*JOBSAME */,
+            FULL_COLOR,
+            DEVICE_COLOR,
+            COLOR_MODE_NO_SETTING,
         };
 
         /// <summary>
@@ -960,7 +963,10 @@ namespace TalviTec.PPSP.Services
             ZIP,                                   /* INPUT_FILE_ZIP */
             PDF_VT1,                               /* INPUT_FILE_PDF_VT1 */
             PDF_VT2,                               /* INPUT_FILE_PDF_VT2 */
-            PDF_VT_ALL                             /* INPUT_FILE_PDF_VT_ALL */
+            PDF_VT_ALL                             /* INPUT_FILE_PDF_VT_ALL */,
+            COMM_INPUT_FILE_TIFF,
+            COMM_INPUT_FILE_PDF,
+            JDF,
         };
 
         /// <summary>
@@ -988,7 +994,20 @@ namespace TalviTec.PPSP.Services
         public enum COMM_JOB_TYPE : uint
         {
             NORMAL,                      /* JOB_TYPE_NORMAL */
-            CARIB                        /* JOB_TYPE_CARIB */
+            CARIB                        /* JOB_TYPE_CARIB */,
+            PAGE_NUMBER,
+            PDF_PREFLIGHT,
+            TRAPPING,
+            CUSTOM_NOTE,
+            NOTE,
+            COLOR_PATCH,
+            WATERMARK,
+            FORM,
+            CLEAR_PATTERN,
+            USER_REGISTMARK,
+            PICTURE_INSERT,
+            IMPOSITION,
+            NORMALIZER,
         };
 
         /// <summary>
@@ -2474,5 +2493,29 @@ namespace TalviTec.PPSP.Services
             LOWERLEFT,                                 /* COMM_WATERMARK_POSITION_LOWERLEFT */
             LOWERRIGHT                                 /* COMM_WATERMARK_POSITION_LOWERRIGHT */
         };
+
+        public enum COMM_RES
+        {
+            COMM_ACCEPTED,
+        }
+
+        public enum PPSP_SETTING_TYPE
+        {
+            TRAP_NORMALIZER,
+            IMPOSITION,
+            PAGE_NUMBER,
+            TRAPPING,
+            CUSTOM_NOTE,
+            NOTE,
+            COLOR_PATCH,
+            WATERMARK,
+            FORM,
+            CLEAR_PATTERN,
+        }
+
+        public enum PPSP_DETAIL_INFO
+        {
+            NONE,
+        }
     }
 }

@@ -6,7 +6,6 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 
 #if !__MOCK__
-using IImplSvc = TalviTec.PPSP.Services.Impls.IErrorServiceClient;
 #endif
 
 namespace TalviTec.PPSP.Services

@@ -1,5 +1,5 @@
 using System;
-using PPSPEventArgs = TalviTec.PPSP.ServerEventArgs;
+using PPSPEventArgs = TalviTec.PPSP.Services.ServerEventArgs;
 using TalviTec.PPSP.Services.Attrs;
 using TalviTec.PPSP.Services.Mocks;
 using TalviTec.PPSP.Services.Impls;

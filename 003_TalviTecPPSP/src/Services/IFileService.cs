@@ -9,7 +9,6 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 
 #if !__MOCK__
-using IImplSvc = TalviTec.PPSP.Services.Impls.IFileServiceClient;
 #endif
 
 namespace TalviTec.PPSP.Services

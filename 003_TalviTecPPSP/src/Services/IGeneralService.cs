@@ -1,6 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
-using PPSPEventArgs = TalviTec.PPSP.ServerEventArgs;
+using PPSPEventArgs = TalviTec.PPSP.Services.ServerEventArgs;
 using TalviTec.PPSP.Services.Attrs;
 using TalviTec.PPSP.Services.Mocks;
 using TalviTec.PPSP.Services.Impls;
@@ -9,7 +9,6 @@ using TalviTec.PPSP.Services;
 
 
 #if !__MOCK__
-using IImplSvc = TalviTec.PPSP.Services.Impls.IGeneralServiceClient;
 #endif
 
 namespace TalviTec.PPSP.Services

@@ -1,6 +1,6 @@
 using System;
 using TalviTec.PPSP.PrintService;
-using PPSPEventArgs = TalviTec.PPSP.ServerEventArgs;
+using PPSPEventArgs = TalviTec.PPSP.Services.ServerEventArgs;
 using TalviTec.PPSP.Services.Attrs;
 using TalviTec.PPSP.Services.Mocks;
 using TalviTec.PPSP.Services.Impls;

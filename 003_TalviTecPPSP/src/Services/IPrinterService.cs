@@ -29,7 +29,8 @@ public interface IPrinterService
     /// The callback gets two status values and then four bools with no names, so a handler can tell
     /// the bools apart only by their position.
     /// </summary>
-    void GetPrinterStatus(uint iotId, Action<PrinterStatus, SystemStatus, bool, bool, bool, bool> callback);
+    void GetPrinterStatus(uint iotId, Action<PrinterStatus, PrinterStatus, SystemStatus, bool, bool, bool, bool> callback);
+    void GetFuserStatus(uint iotId, Action<PropDict, ServiceResult> callback);
     void GetFeederInfoList(uint iotId, Action<PropArray, ServiceResult> callback);
     void GetStackerInfoList(uint iotId, Action<PropArray, ServiceResult> callback);
     /// <summary>
@@ -75,7 +76,7 @@ public interface IPrinterService
     void GetDirList(string sel, Action<PropArray> callback);
     void StkResourceSetBackup(string strBackup, string strPath, Action<bool> result);
     void StkResourceSetRestore(string strPath, Action<bool> result);
-    void GetStkResourceList(uint iotid, string select, Action<PropArray> callback);
+    void GetStkResourceList(uint iotid, string select, Action<PropArray, bool> callback);
     /// <summary>
     /// This takes a PropDict and answers with a PropDict, so any outcome details arrive as entries
     /// in that dictionary rather than as a typed result, as they also do for the tray, paper-size
@@ -128,7 +129,7 @@ public interface IPrinterService
     /// </summary>
     void GetIotType(Action<int> callback);
     void GetDefaultPrinterResourceList(uint iotid, int type, Action<PropDict> callback);
-    void GetPrinterResourceList(uint iotid, int type, Action<ResourceResult,PropArray> callback);
+    void GetPrinterResourceList(uint iotid, int type, string rscSetName, Action<ResourceResult, PropArray> callback);
     /// <summary>
     /// Each profile operation takes one PropDict named inData and reports only a ResourceResult, so
     /// its inputs are keys in that dictionary rather than parameters.
@@ -143,13 +144,13 @@ public interface IPrinterService
     /// <summary>
     /// The list comes paired with a bool instead of a result object.
     /// </summary>
-    void GetStkCfResourceList(uint iotid, Action<PropArray,bool> callback);
-    void SetStkCfResourceList(uint iotid,PropDict list, bool bForce, Action<PropDict> callback);
-    void EditStkCfResourceList(uint iotid, PropDict list_src, PropDict list_dist, bool bForce, Action<PropDict> callback);
-    void StkCfResourceListDelete(uint iotid, string select, bool bForce, Action<PropDict> callback);
-    void StkCfResourceListCopy(uint iotid, string strSrcList,string strDistList, bool bForce, Action<PropDict> callback);
-    void StkCfResourceListExport(uint iotid, string select,string recPath, int nMode, bool bForce, Action<PropDict> callback);
-    void StkCfResourceListImport(uint iotid, string select, string comment, string recPath,bool bForce, int nMode, Action<PropDict> callback);
+    void GetStkCfResourceList(uint iotid, string select, Action<PropArray, bool> callback);
+    void SetStkCfResourceList(uint iotid, string select, PropDict list, bool bForce, Action<PropDict> callback);
+    void EditStkCfResourceList(uint iotid, string select, PropDict list_src, PropDict list_dist, bool bForce, Action<PropDict> callback);
+    void StkCfResourceListDelete(uint iotid, string recSet, string select, bool bForce, Action<PropDict> callback);
+    void StkCfResourceListCopy(uint iotid, string strSrcSet, string strSrcList, string strDistSet, string strDistList, bool bForce, Action<PropDict> callback);
+    void StkCfResourceListExport(uint iotid, string recSet, string select, string recPath, int nMode, bool bForce, Action<PropDict> callback);
+    void StkCfResourceListImport(uint iotid, string recSet, string select, string comment, string recPath, bool bForce, int nMode, Action<PropDict> callback);
     
     void GetPaperSizeList(Action<PropArray> callback);
     

@@ -5,7 +5,6 @@
  */
 using System;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Portability.Attributes;
 using TalviTec.PPSP.Services.Attrs;
 using TalviTec.PPSP.Services.Impls;
 using TalviTec.PPSP.Services.Mocks;
@@ -17,7 +16,7 @@ namespace TalviTec.PPSP.Services
 public interface IQueueService {
     void GetQueueList(Action<PropArray> callback);
     void GetQueueProps(PropDict vpInfo, Action<ServiceResult, PropDict> callback);
-    void SetQueuePropsOptions(PropDict props, PropDict options, Action<ResourceResult> callback);
+    void SetQueuePropsOptions(PropDict props, PropDict options, Action<ResourceResult, PropDict> callback);
     void DeleteQueues(PropArray array, Action<ServiceResult, PropArray> callback);
     /// <summary>
     /// The bool sets the direction, so one method both turns accepting on and turns it off, and
@@ -42,6 +41,7 @@ public interface IQueueService {
     void SetPrinterListForTemplate(PropArray array, Action<ServiceResult> callback);
 	
     void GetTemplateJobProps(PropDict props, Action<ServiceResult, PropDict> callback);
+    void SetTemplateJobProps(PropDict props, Action<ServiceResult> callback);
     void ImportTemplate(PropDict props, Action<ResourceResult> callback);
     void ExportTemplate(PropDict props, Action<ResourceResult> callback);
 }

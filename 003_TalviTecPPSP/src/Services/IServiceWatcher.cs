@@ -4,7 +4,6 @@
  */
 using System;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Portability.Attributes;
 using TalviTec.PPSP.Services.Attrs;
 using TalviTec.PPSP.Services.Impls;
 using TalviTec.PPSP.Services.Mocks;

@@ -28,9 +28,9 @@ public interface ISystemSettingService
 	/// Here the caller supplies requestID, path and isLocal, while the Auto and Manual variants
 	/// below take no arguments.
 	/// </summary>
-	void SaveErrorInfo(int requestID, string path, bool isLocal, Action<ServiceResult> callback);
+	void SaveErrorInfo(int requestID, string path, bool isLocal, DateTime startDate, DateTime endDate, uint jobHistoryId, Action<ServiceResult> callback);
 	void SaveErrorInfoAuto(Action<ServiceResult> callback);
-	void SaveErrorInfoManual(Action<ServiceResult> callback);
+	void SaveErrorInfoManual(DateTime startDate, DateTime endDate, uint jobHistoryId, Action<ServiceResult> callback);
 	void CancelSaveErrorInfo(Action<ServiceResult> callback);
 	
     void GetComLogsSetting(Action<ServiceResult, PropDict> callback);
@@ -75,7 +75,7 @@ public interface ISystemSettingService
     void GetPackageList(Action<ServiceResult, PropArray> callback);
     void GetOptionList(Action<ServiceResult, PropArray> callback);
     void GetLicenseFileList(Action<ServiceResult, PropArray> callback);
-    void InstallFromFile(string path, Action<ServiceResult> callback);
+    void InstallFromFile(string path, bool isLocal, string filename, Action<ServiceResult> callback);
     /// <summary>
     /// The date comes as three separate ints plus the isDefinite bool, and the contract does no
     /// range checking, so a value such as month 13 reaches the implementation unchanged.
@@ -106,6 +106,7 @@ public interface ISystemSettingService
 	/// The callback carries two separate PropArrays after the status.
 	/// </summary>
 	void GetFontList(string language, Action<ServiceResult, PropArray, PropArray> callback);
+	void CheckDBCSLeadByteEx(uint nCodePage, string name, Action<ServiceResult, bool, bool> callback);
 	void PrintFontList(bool printStdFont, bool printAddFont, bool printSample, uint tray, Action<ServiceResult> callback);
 	
 	void GetSelectedCategory(Action<ServiceResult, PropDict> callback);
@@ -127,7 +128,7 @@ public interface ISystemSettingService
 	/// Only StartBackup takes clientID, path and isLocal; ContinueBackup, CancelBackup and
 	/// EndBackup name no target, and EndBackup adds just the doCompress choice.
 	/// </summary>
-	void StartBackup(int clientID, string path, bool isLocal, Action<ServiceResult> callback);
+	void StartBackup(PropDict dict, Action<ServiceResult> callback);
 	void ContinueBackup(Action<ServiceResult> callback);
 	void CancelBackup(Action<ServiceResult> callback);
 	void EndBackup(bool doCompress, Action<ServiceResult> callback);
@@ -136,7 +137,7 @@ public interface ISystemSettingService
 	/// StartRestore names both a zip path and a file, and ContinueRestore takes a fileName again,
 	/// which ContinueBackup does not.
 	/// </summary>
-	void StartRestore(int clientID, bool isLocal, bool isOverwrite, string zipFilePath, string fileName, Action<ServiceResult> callback);
+	void StartRestore(PropDict props, Action<ServiceResult> callback);
 	void ContinueRestore(string fileName, Action<ServiceResult> callback);
 	void CancelRestore(Action<ServiceResult> callback);
 	void EndRestore(Action<ServiceResult> callback);

@@ -9,7 +9,6 @@
  */
 using System;
 
-using TalviTec.PPSP.Msg;
 using TalviTec.PPSP.Services.Attrs;
 
 
@@ -39,6 +38,7 @@ namespace TalviTec.PPSP.Services
 
         private static IFileService _fileService = null;
         private static IErrorService _errorService = null;
+        private static IResourceSetService _resourceSetService = null;
 
         #endregion
 
@@ -175,6 +175,18 @@ namespace TalviTec.PPSP.Services
                     _errorService = CreateServiceInstance<IErrorService>();
                 }
                 return _errorService;
+            }
+        }
+
+        public static IResourceSetService ResourceSet
+        {
+            get
+            {
+                if (_resourceSetService == null)
+                {
+                    _resourceSetService = CreateServiceInstance<IResourceSetService>();
+                }
+                return _resourceSetService;
             }
         }
 

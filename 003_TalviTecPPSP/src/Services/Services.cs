@@ -1,7 +1,6 @@
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ServicesProxy;
 using System.ServiceModel;
 
 namespace TalviTec.PPSP.Services

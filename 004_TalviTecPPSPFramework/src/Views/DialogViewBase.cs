@@ -17,6 +17,14 @@ using
     TalviTec.PPSP.Foundation;
 using
     Button = TalviTec.PPSP.Controls.Button;
+using
+    UserControl = System.Windows.Controls.UserControl;
+using
+    TabControl = System.Windows.Controls.TabControl;
+using
+    TabItem = System.Windows.Controls.TabItem;
+using
+    Label = System.Windows.Controls.Label;
 
 namespace TalviTec.PPSP.Framework.Views
 {

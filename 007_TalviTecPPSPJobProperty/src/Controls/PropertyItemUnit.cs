@@ -420,6 +420,11 @@ namespace TalviTec.PPSP.JobProperty.Controls
         public Type ItemClassType { get; set; }
 
         /// <summary>
+        /// Gets or sets the model of the item shown in the summary edit dialog.
+        /// </summary>
+        public object ItemModel { get; set; }
+
+        /// <summary>
         /// Gets or sets a value indicating whether this instance is changed.
         /// </summary>
         /// <value>

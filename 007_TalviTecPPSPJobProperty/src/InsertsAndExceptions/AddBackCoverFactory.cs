@@ -11,7 +11,6 @@ using TalviTec.PPSP.JobProperty.InsertsAndExceptions.Views;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.ResourceManager;
 using System.Windows;
-using TalviTec.PPSP.Services.UserSessionManager;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 
 namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions

@@ -1,22 +1,14 @@
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Core;
-using TalviTec.PPSP.Framework.Dialog;
-using TalviTec.PPSP.Framework.Helpers;
-using TalviTec.PPSP.Framework.PropReflection;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 using TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models;
 using TalviTec.PPSP.JobProperty.InsertsAndExceptions.Views;
 using System.Windows;
-using TalviTec.PPSP.JobProperty.PrintSets.Models;
 using TalviTec.PPSP.JobProperty.Models;
 using Telerik.Windows.Controls;
-using TalviTec.PPSP.JobProperty.PrintSets.Views;
-using TalviTec.PPSP.JobProperty.PrintSets.ViewModels;
 using TalviTec.PPSP.JobProperty.InsertsAndExceptions.ViewModels;
-using TalviTec.PPSP.UserCustomSharedData.Models;
 
 namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions
 {

@@ -10,7 +10,6 @@ using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
-using TalviTec.PPSP.JobProperty.Interfaces;
 using TalviTec.PPSP.Services;
 
 using JobPropertyStrings = TalviTec.PPSP.Foundation.Resources.Messages.JobProperty.JobPropertyStrings;

@@ -25,7 +25,6 @@ using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Foundation.Support.Resources;
 
 #endregion
 

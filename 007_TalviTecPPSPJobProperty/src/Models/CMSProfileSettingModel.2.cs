@@ -3,7 +3,6 @@ using System.Linq;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.JobProperty.Interfaces;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 

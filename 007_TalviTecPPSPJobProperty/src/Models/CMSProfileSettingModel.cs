@@ -164,6 +164,16 @@ namespace TalviTec.PPSP.JobProperty.Models
             set { _useOutputProfile = value; }
         }
 
+        /// <summary>
+        /// Gets or sets the parent model.
+        /// </summary>
+        /// <value>The parent model.</value>
+        public JobPropsBaseModel ParentModel
+        {
+            get { return this._parentModel; }
+            set { this._parentModel = value; }
+        }
+
         public bool UseStandardProfile4Spot
         {
             get { return _useStandardProfile4Spot; }

@@ -1,41 +1,19 @@
 namespace TalviTec.PPSP.JobProperty.Models
 {
     using System;
-    using TalviTec.PPSP.Services.ContextMenu;
     using TalviTec.PPSP.Portability;
     using TalviTec.PPSP.Foundation;
     using TalviTec.PPSP.Services;
     using TalviTec.PPSP.ResourceManager;
-    using TalviTec.PPSP.Services.ServiceContracts;
     using TalviTec.PPSP.JobProperty.ViewModels;
     using TalviTec.PPSP.JobProperty.Views;
     using TalviTec.PPSP.JobProperty.InsertsAndExceptions.Views;
     using TalviTec.PPSP.JobProperty.InsertsAndExceptions.ViewModels;
     using TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models;
-    using TalviTec.PPSP.JobProperty.HoleMargin.Views;
-    using TalviTec.PPSP.JobProperty.HoleMargin.ViewModels;
-    using TalviTec.PPSP.JobProperty.CornerRounding.Views;
-    using TalviTec.PPSP.JobProperty.CornerRounding.ViewModels;
-    using TalviTec.PPSP.JobProperty.AccumulateOfCopies.Views;
-    using TalviTec.PPSP.JobProperty.AccumulateOfCopies.ViewModels;
-    using TalviTec.PPSP.JobProperty.BookletSubset.Views;
-    using TalviTec.PPSP.JobProperty.BookletSubset.ViewModels;
     using TalviTec.PPSP.JobProperty.Models;
-    using TalviTec.PPSP.JobProperty.MixSizeFolding.Models;
-    using TalviTec.PPSP.JobProperty.LogicalPrintPageRange.Views;
-    using TalviTec.PPSP.JobProperty.LogicalPrintPageRange.ViewModels;
     using TalviTec.PPSP.JobProperty.Comparer;
-    using TalviTec.PPSP.JobProperty.Services;
     using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.Framework.Common;
     using TalviTec.PPSP.Framework.Controls;
-    using TalviTec.PPSP.Framework.Thumbnail;
-    using TalviTec.PPSP.Framework.Topaz.InsertSheet.Common;
-    using TalviTec.PPSP.Framework.Topaz.CommonUtility.XmlHandler;
-    using TalviTec.PPSP.Framework.Topaz.CommonUtility.Deserializer;
-    using TalviTec.PPSP.Framework.WcfClient.AFE.Service;
-    using TalviTec.PPSP.Models;
-    using TalviTec.PPSP.JobProperty.Dictionary;
 
     /// <summary>
     /// Edits a job's CMYK processing conditions. Load copies them from the shared job view model,

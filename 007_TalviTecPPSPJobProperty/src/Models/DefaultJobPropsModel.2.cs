@@ -1,5 +1,4 @@
 using System;
-using TalviTec.PPSP.Models;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.JobProperty.Models

@@ -14,7 +14,6 @@ using TalviTec.PPSP.Controls.Helper.DependencyInjection;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Portability;
-using TalviTec.PPSP.Foundation.Resources.Messages.RichUx;
 using TalviTec.PPSP.Services;
 
 #endregion

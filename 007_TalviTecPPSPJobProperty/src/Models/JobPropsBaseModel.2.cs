@@ -1,13 +1,6 @@
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Framework.Printer.Extensions;
-using TalviTec.PPSP.Framework.Printer.Features;
-using TalviTec.PPSP.Framework.Printer.Features.Models;
 using TalviTec.PPSP.Framework.Printer.Models;
-using TalviTec.PPSP.JobProperty.Features.InsertsAndExceptions;
-using TalviTec.PPSP.JobProperty.Features.Layouts;
-using TalviTec.PPSP.Models.InsertsAndExceptions;
-using TalviTec.PPSP.Models.Layouts;
 using TalviTec.PPSP.Framework;
 namespace TalviTec.PPSP.JobProperty.Models
 {

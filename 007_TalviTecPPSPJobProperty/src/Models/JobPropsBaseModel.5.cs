@@ -19,17 +19,12 @@ using System.Xml.Linq;
 using TalviTec.PPSP.Controls.Helper.DependencyInjection;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Collections;
-using TalviTec.PPSP.Framework.Helpers;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.JobProperty.Common;
 using TalviTec.PPSP.JobProperty.Controls;
-using TalviTec.PPSP.JobProperty.Helpers;
 using TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Resources;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.JobProperty.Resources;
 using TalviTec.PPSP.JobProperty.Comparer;
 
 namespace TalviTec.PPSP.JobProperty.Models
@@ -729,7 +724,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                             // is neither insert nor exceptions is still added, without any Format
                             // call.
                             item.SpecialPageType = (SpecialPageTypeEnum)pd.Get<int>("SpecialPageType");
-                            if (item.SpecialPageType == SpecialPageTypeEnum.TYPE_INSERT)
+                            if (item.SpecialPageType == SpecialPageTypeEnum.TYPE_INSERTS)
                             {
                                 // The position mode, and below it the duplex mode and print
                                 // position, are numeric service values stored on the item as their

@@ -17,24 +17,13 @@ using System.Windows;
 using System.Windows.Automation;
 using System.Xml.Linq;
 using Telerik.Windows.Controls;
-using TalviTec.Common.Document.Jdf;
 using TalviTec.PPSP.Controls.Helper.DependencyInjection;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Async;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Utility;
-using TalviTec.PPSP.Framework.Validation;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services.UIControl;
-using TalviTec.PPSP.UICommon;
-using TalviTec.PPSP.JobProperty.Controls.Preview;
-using TalviTec.PPSP.JobProperty.Controls.Settings;
 using TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models;
-using TalviTec.PPSP.JobProperty.Presenters;
-using TalviTec.PPSP.JobProperty.Services;
-using TalviTec.PPSP.JobProperty.Workflow;
 
 namespace TalviTec.PPSP.JobProperty.Models
 {

@@ -12,7 +12,7 @@ namespace TalviTec.PPSP.JobProperty.Models
     /// <summary>
     /// JobPropsBaseModel
     /// </summary>
-    public abstract partial class JobPropsBaseModel : TalviTec.PPSP.Framework.Models.PropsDialogModel, TalviTec.PPSP.JobProperty.Common.ICustomStockModel
+    public abstract partial class JobPropsBaseModel : TalviTec.PPSP.Framework.Models.PropsDialogModel, TalviTec.PPSP.JobProperty.Models.ICustomStockModel
     {
         #region CustomStockSampleModel
 

@@ -3,10 +3,8 @@
  */
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Foundation.Resources;
-using TalviTec.PPSP.Framework.Paper;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Portability;
-using TalviTec.PPSP.ResourceManager.Manifest;
 using ss = TalviTec.PPSP.Controls.Helper.DependencyInjection;
 
 namespace TalviTec.PPSP.JobProperty.Models

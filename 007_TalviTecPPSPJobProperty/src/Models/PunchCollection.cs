@@ -15,8 +15,8 @@ using TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Portability;
 using System.Xml.Linq;
+using BitmapImage = System.Windows.Media.Imaging.BitmapImage;
 using ss = TalviTec.PPSP.Controls.Helper.DependencyInjection;
-using TalviTec.PPSP.JobProperty.Utils;
 
 namespace TalviTec.PPSP.JobProperty.Models
 {

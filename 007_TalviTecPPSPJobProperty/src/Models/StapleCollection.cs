@@ -8,6 +8,7 @@ using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Portability;
+using BitmapImage = System.Windows.Media.Imaging.BitmapImage;
 
 namespace TalviTec.PPSP.JobProperty.Models
 {

@@ -57,6 +57,14 @@ namespace TalviTec.PPSP.JobProperty.Models
                 this.OnPropertyChanged("Width");
             }
         }
+        public double PaperSizeHeight { get; set; }
+
+        public double PaperSizeWidth { get; set; }
+
+        public CreaseCustomLayoutItem.CreaseFoldType FoldType { get; set; }
+
+        public uint PageNumber { get; set; }
+
         public Visibility Visible
         {
             get { return _visible; }

@@ -1,6 +1,5 @@
 using System.Windows;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.ResourceManager;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.JobProperty.HelpContents;
 using TalviTec.PPSP.JobProperty.Models;

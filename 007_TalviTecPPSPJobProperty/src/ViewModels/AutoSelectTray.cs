@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows;
 
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Printer.Jobs;
-using TalviTec.PPSP.Framework.ResourceManager;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.JobProperty.Models;

@@ -13,7 +13,6 @@ using System.Windows.Input;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.JobProperty.Models;
-using TalviTec.PPSP.Portability.Job;
 
 namespace TalviTec.PPSP.JobProperty.ViewModels
 {

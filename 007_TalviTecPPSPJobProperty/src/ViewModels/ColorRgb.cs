@@ -1,6 +1,5 @@
 namespace TalviTec.PPSP.JobProperty.ViewModels
 {
-    using TalviTec.PPSP.JobProperty.Panels.ViewModels;
 
     /// <summary>
     /// CMYKカラー入力プロファイルの設定.

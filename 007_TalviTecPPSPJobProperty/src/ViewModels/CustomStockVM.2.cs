@@ -8,7 +8,6 @@ using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Framework.Printer.Services;
 using TalviTec.PPSP.JobProperty.Models;
 using COMM_MEDIA_SIZE = TalviTec.PPSP.Services.CommonInfoEnum.COMM_MEDIA_SIZE;
 using Messages = TalviTec.PPSP.Foundation.Resources.Messages;

@@ -19,7 +19,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
     using TalviTec.PPSP.Framework.Printer.Models;
     using TalviTec.PPSP.Framework.ViewModels;
     using TalviTec.PPSP.JobProperty.Models;
-    using TalviTec.PPSP.Services.CommonInfoEnum;
+    using static TalviTec.PPSP.Services.CommonInfoEnum;
     
     public class CustomStockVM : PropsDialogViewModel<CustomStockModel>
     {

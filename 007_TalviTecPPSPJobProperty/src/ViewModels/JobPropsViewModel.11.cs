@@ -15,15 +15,10 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
     using System.Windows.Markup;
     using TalviTec.PPSP.Framework;
     using TalviTec.PPSP.Framework.Printer.Models;
-    using TalviTec.PPSP.Framework.Utility;
     using TalviTec.PPSP.Framework.ViewModels;
-    using TalviTec.PPSP.JobProperty.Extensions;
     using TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models;
     using TalviTec.PPSP.JobProperty.InsertsAndExceptions.ViewModels;
     using TalviTec.PPSP.JobProperty.Models;
-    using TalviTec.PPSP.JobProperty.Panels.Models;
-    using TalviTec.PPSP.JobProperty.Panels.ViewModels;
-    using TalviTec.PPSP.JobProperty.Properties;
     using TalviTec.PPSP.JobProperty.Views;
     using TalviTec.PPSP.Foundation;
     using Microsoft.Win32;

@@ -18,11 +18,7 @@ using System.Windows;
 using System.Windows.Media;
 
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources.Messages.Devices;
-using TalviTec.PPSP.Foundation.Logging;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Component;
-using TalviTec.PPSP.Framework.Device;
 using TalviTec.PPSP.Framework.Job;
 using TalviTec.PPSP.Framework.Platform.Models;
 using TalviTec.PPSP.Framework.ViewModels;

@@ -17,17 +17,10 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.ViewModels.Commands;
-using TalviTec.PPSP.Services.CommonInfo;
-using TalviTec.PPSP.Services.CommonInfo.Contracts;
-using TalviTec.PPSP.Services.CommonInfoEnum;
-using TalviTec.PPSP.Services.DocumentCenter.Contracts;
-using TalviTec.PPSP.Services.DocumentCenter.DataContracts;
-using TalviTec.PPSP.Services.PrintAware.Contracts;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 using JobPropsStr = TalviTec.PPSP.Foundation.Resources.Messages.JobProperty.JobPropertyStrings;
-using JobPropsConst = TalviTec.PPSP.JobProperty.Commons.JobPropertyConstants;
-using TalviTec.PPSP.Framework.Core;
 using System.Windows.Interactivity;
 
 namespace TalviTec.PPSP.JobProperty.ViewModels

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Services.Resources;
 using TalviTec.PPSP.Framework;
 
 namespace TalviTec.PPSP.JobProperty.Views

@@ -5,7 +5,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Controls.Helper.Common;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Service.JOB120;
-using TalviTec.PPSP.Service.JOB306;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

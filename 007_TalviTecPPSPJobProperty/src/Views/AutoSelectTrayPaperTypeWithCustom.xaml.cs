@@ -9,8 +9,6 @@ using TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.JobProperty.Controls;
 using System.Windows.Controls;
-using TalviTec.PPSP.JobProperty.Views.ChildWindow;
-using TalviTec.PPSP.JobProperty.Views.Dialog;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

@@ -9,7 +9,6 @@ using System.Windows;
 using System.Windows.Media.Animation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.ResourceManager;
-using ConfigInfo = TalviTec.PPSP.JobProperty.Model.ConfigurationInfo;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

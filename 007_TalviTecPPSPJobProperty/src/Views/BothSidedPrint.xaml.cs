@@ -1,4 +1,3 @@
-using TalviTec.PPSP.UI.Services.OperationResult;
 using TalviTec.PPSP.Controls;
 using System.Windows;
 using System.Windows.Controls;

@@ -10,7 +10,6 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Controls.Spinners;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

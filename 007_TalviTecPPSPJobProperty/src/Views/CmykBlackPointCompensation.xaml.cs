@@ -5,8 +5,6 @@ using TalviTec.PPSP.Controls;
 using System.Windows.Controls;
 using System.Windows;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.JobProperty.Views.ChildWindow;
-using TalviTec.PPSP.Framework.Infrastructure;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

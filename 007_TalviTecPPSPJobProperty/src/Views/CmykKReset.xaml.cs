@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
+using UserControl = TalviTec.PPSP.Controls.UserControl;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

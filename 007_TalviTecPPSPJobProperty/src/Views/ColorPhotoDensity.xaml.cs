@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Effects;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.JobProperty.Services;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

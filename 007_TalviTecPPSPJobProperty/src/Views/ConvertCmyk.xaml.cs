@@ -1,10 +1,8 @@
 using System.Windows;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.JobProperty.Interface;
 using TalviTec.PPSP.JobProperty.Controls;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
-using JobPropertyInterface = TalviTec.PPSP.JobProperty.Interface;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

@@ -8,9 +8,6 @@ namespace TalviTec.PPSP.JobProperty.Views
     using TalviTec.PPSP.JobProperty.ViewModels;
     using System.Windows.Media.Animation;
     using TalviTec.PPSP.JobProperty.Models;
-    using TalviTec.PPSP.Portability.Permissions;
-    using TalviTec.PPSP.Framework.Chain;
-    using TalviTec.PPSP.Framework.Common;
     using UserControl = TalviTec.PPSP.Controls.UserControl;
 
     /// <summary>

@@ -6,9 +6,7 @@ namespace TalviTec.PPSP.JobProperty.Views
     using TalviTec.PPSP.Controls;
     using TalviTec.PPSP.JobProperty.ViewModels;
     using TalviTec.PPSP.JobProperty.Controls;
-    using TalviTec.PPSP.JobProperty.MixSizeFolding.Models;
     using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.Framework.Common;
     using UserControl = TalviTec.PPSP.Controls.UserControl;
 
     /// <summary>

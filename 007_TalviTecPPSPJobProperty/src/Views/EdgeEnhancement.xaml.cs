@@ -1,10 +1,8 @@
 namespace TalviTec.PPSP.JobProperty.Views
 {
     using TalviTec.PPSP.Controls;
-    using TalviTec.PPSP.Models.JobProperty.Attribute;
     using System.Windows;
     using System.Windows.Controls;
-    using TalviTec.PPSP.Foundation.Utility;
     using System.Windows.Threading;
     using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 

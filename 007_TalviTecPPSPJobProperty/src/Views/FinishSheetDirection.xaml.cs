@@ -8,11 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.ResourceManager;
-using ConfigInfo = TalviTec.PPSP.JobProperty.Model.ConfigurationInfo;
-using InfoManager = TalviTec.PPSP.JobProperty.Model.JobPropertiesInfoManager;
-using ResourceUtil = TalviTec.PPSP.ResourceManager.Util;
-using TextResources = TalviTec.PPSP.JobProperty.Resources.FinishSheetDirection;
-using IconTable = TalviTec.PPSP.ResourceManager.IconTable;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

@@ -1,7 +1,6 @@
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager;
 using System.Windows.Automation;
-using AutomationIds = TalviTec.PPSP.JobProperty.Definition.HtmlEnvironment.JobProperty.Views.AutomationIds;
 using System.Windows;
 
 namespace TalviTec.PPSP.JobProperty.Views

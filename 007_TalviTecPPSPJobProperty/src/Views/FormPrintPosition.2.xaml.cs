@@ -5,7 +5,7 @@ namespace TalviTec.PPSP.JobProperty.Views
 	/// <summary>
 	/// FormPrintPosition.xaml の相互作用ロジック
 	/// </summary>
-	public partial class FormPrintPosition : Controls.UserControl, IJobProperty
+	public partial class FormPrintPosition : TalviTec.PPSP.Controls.UserControl, IJobProperty
 	{
 		/// <summary>
 		/// The form print position view is defined only in the XAML.

@@ -1,16 +1,12 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Entity;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Services.QueuePollService;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.SharedJob;
 using TalviTec.PPSP.ResourceManager;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {
-    using BindingData = Foundation.PrintingJob;
     /// <summary>
     /// Interaction logic for GradationCorrection.xaml
     /// </summary>

@@ -3,6 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using TalviTec.PPSP.Controls;
+using UserControl = TalviTec.PPSP.Controls.UserControl;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

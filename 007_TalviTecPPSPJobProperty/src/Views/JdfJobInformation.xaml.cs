@@ -1,16 +1,10 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.JobProperty.Models;
-using TalviTec.PPSP.JobProperty.Framework.Settings;
-using TalviTec.PPSP.Selector.Views;
-using TalviTec.PPSP.Selector.Models;
-using TalviTec.PPSP.Selector.ViewModels;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Settings;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Framework.Widgets;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

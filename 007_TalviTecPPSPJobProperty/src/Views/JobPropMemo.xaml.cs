@@ -3,13 +3,10 @@ using System.Windows.Controls;
 using System.Windows.Media.Effects;
 using TalviTec.PPSP.Controls;
 using Telerik.Windows.Controls;
-using Services = TalviTec.PPSP.Services.Services;
 using ResourceManager = TalviTec.PPSP.ResourceManager;
 using System.Windows.Interactivity;
 using System.Windows.Input.StylusPlugIns;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.UI;
-using TalviTec.PPSP.Service.TroubleSupport;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

@@ -1,8 +1,5 @@
 namespace TalviTec.PPSP.JobProperty.Views
 {
-    using TalviTec.PPSP.JobProperty.Tools;
-    using TalviTec.PPSP.Models.JobProperty.Attribute;
-    using TalviTec.PPSP.Foundation.Utility;
     using TalviTec.PPSP.Controls;
 
     /// <summary>

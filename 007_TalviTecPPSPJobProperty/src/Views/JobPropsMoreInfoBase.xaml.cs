@@ -5,7 +5,6 @@
 using System.Windows;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Portability.Job;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

@@ -7,8 +7,6 @@ namespace TalviTec.PPSP.JobProperty.Views
     using TalviTec.PPSP.JobProperty.ViewModels;
     using TalviTec.PPSP.JobProperty.Controls;
     using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.Framework.Common;
-    using TalviTec.PPSP.Models;
     using UserControl = TalviTec.PPSP.Controls.UserControl;
 
     /// <summary>

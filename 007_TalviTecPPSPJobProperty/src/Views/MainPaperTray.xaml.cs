@@ -10,7 +10,6 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.JobProperty.ViewModels;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.JobProperty.Controls;
-using TalviTec.PPSP.Models;
 using System.Windows.Interactivity;
 
 namespace TalviTec.PPSP.JobProperty.Views

@@ -3,31 +3,14 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Automation;
 using TalviTec.PPSP.Controls;
+using UserControl = TalviTec.PPSP.Controls.UserControl;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Helpers;
-using TalviTec.PPSP.Framework.IO;
-using TalviTec.PPSP.Framework.Services.SharedParameter;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Framework.Windows;
 using TalviTec.PPSP.JobProperty.ViewModels;
-using TalviTec.PPSP.ResourceManager.Storages;
 using TalviTec.PPSP.ResourceManager;
-using TalviTec.PPSP.Services.Gateway.PrinterStatus;
-using TalviTec.PPSP.Framework.Services.Gateway;
-using TalviTec.PPSP.Framework.Panels;
-using TalviTec.PPSP.Services.Gateway.MessageInformationFactory;
-using TalviTec.PPSP.ResourceManager.AppInstall;
-using TalviTec.PPSP.Services.Utility;
-using TalviTec.PPSP.Services.Common.DataController;
 
-using dispIconMode = TalviTec.PPSP.JobProperty.ViewModels.JobPropsViewModel.StateVisibilityModel.DisplayIconMode;
-using TicketFileName = TalviTec.PPSP.Framework.Helpers.CommonConstants.FileName.LocalJobTicketFileName;
-using TicketFolder = TalviTec.PPSP.Framework.Helpers.CommonConstants.Folder.LocalJobTicket;
-using CacheKey = TalviTec.PPSP.Framework.Helpers.CommonConstants.DeviceCache.CacheKey;
-using InformationType = TalviTec.PPSP.Framework.Helpers.CommonConstants.InformationType.ErrorInformation;
-using MessageCategory = TalviTec.PPSP.Framework.Helpers.CommonConstants.MessageCategory.ErrorCategory;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

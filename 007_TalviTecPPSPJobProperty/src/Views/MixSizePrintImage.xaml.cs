@@ -6,7 +6,6 @@ namespace TalviTec.PPSP.JobProperty.Views
     using TalviTec.PPSP.Controls;
     using TalviTec.PPSP.JobProperty.ViewModels;
     using TalviTec.PPSP.JobProperty.Controls;
-    using TalviTec.PPSP.Models;
     using UserControl = TalviTec.PPSP.Controls.UserControl;
 
     /// <summary>

@@ -1,12 +1,9 @@
 using System.Windows;
 using System.Windows.Controls.Primitives;
 using System.Windows.Controls;
-using TalviTec.PPSP.Foundation.Generic;
-using TalviTec.PPSP.JobProperty.Helper;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation.Resources.Messages;

@@ -1,7 +1,6 @@
 using System.Windows;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.JobProperty.Views.ChildWindow;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.Services;

@@ -6,7 +6,9 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.PrintService;
-using ListBox = TalviTec.PPSP.Controls.ListBox;
+using ListBoxItem = System.Windows.Controls.ListBoxItem;
+using StackPanel = System.Windows.Controls.StackPanel;
+using ListBox = TalviTec.PPSP.Portability.Controls.ListBox;
 using UserControl = TalviTec.PPSP.Controls.UserControl;
 
 #endregion

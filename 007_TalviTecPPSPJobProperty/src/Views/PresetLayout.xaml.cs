@@ -1,6 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
+using ListBoxItem = System.Windows.Controls.ListBoxItem;
+using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

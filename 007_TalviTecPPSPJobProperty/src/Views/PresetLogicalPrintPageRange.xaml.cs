@@ -4,7 +4,6 @@ namespace TalviTec.PPSP.JobProperty.Views
     using TalviTec.PPSP.Controls;
     using TalviTec.PPSP.Framework;
     using TalviTec.PPSP.JobProperty.Controls;
-    using TalviTec.PPSP.JobProperty.ViewModels.MenuItems;
 
     /// <summary>
     /// プリセットバーの[論理印刷ページ範囲]用コントロールクラス

@@ -8,6 +8,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using TalviTec.PPSP.Controls;
+using ListBoxItem = System.Windows.Controls.ListBoxItem;
+using StackPanel = System.Windows.Controls.StackPanel;
 namespace TalviTec.PPSP.JobProperty.Views
 {
     public partial class PresetOutput : TalviTec.PPSP.Controls.UserControl, IJobProperty

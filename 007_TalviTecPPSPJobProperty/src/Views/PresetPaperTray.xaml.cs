@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
 using System.Windows;
 using System.Windows.Media.Animation;
-using ResourceUtil = TalviTec.PPSP.ResourceManager.Util;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

@@ -8,7 +8,8 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
 using System.Windows;
 using System.Windows.Media.Animation;
-using ResourceUtil = TalviTec.PPSP.ResourceManager.Util;
+using ListBoxItem = System.Windows.Controls.ListBoxItem;
+using StackPanel = System.Windows.Controls.StackPanel;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

@@ -1,7 +1,5 @@
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Framework.Utilities;
 using System.Windows.Automation;
-using AutomationIds = TalviTec.PPSP.JobProperty.Definition.HtmlEnvironment.JobProperty.Views.AutomationIds;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

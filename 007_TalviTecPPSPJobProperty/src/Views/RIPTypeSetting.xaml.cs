@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Service.JOB305;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

@@ -1,5 +1,4 @@
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.JobProperty.Helper;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.Framework;

@@ -6,8 +6,6 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
 using System.Windows;
 using System.Windows.Media.Animation;
-using ResourceUtil = TalviTec.PPSP.ResourceManager.Util;
-using ConfigInfo = TalviTec.PPSP.JobProperty.Model.ConfigurationInfo;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {

@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.JobProperty.Controls;
-using TalviTec.PPSP.JobProperty.Templates;
-using TalviTec.PPSP.JobProperty.Views.ChildWindow;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Foundation.Resources;

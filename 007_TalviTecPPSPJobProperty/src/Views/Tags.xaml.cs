@@ -6,7 +6,7 @@ namespace TalviTec.PPSP.JobProperty.Views
     using System.Windows.Controls;
     using TalviTec.PPSP.JobProperty.ViewModels;
     using TalviTec.PPSP.Controls;
-    using TalviTec.PPSP.Models;
+    using CheckBox = System.Windows.Controls.CheckBox;
     using UserControl = TalviTec.PPSP.Controls.UserControl;
 
     /// <summary>

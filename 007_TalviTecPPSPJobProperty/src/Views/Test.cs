@@ -9,7 +9,6 @@ using System.Windows;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.ViewModels;
-using TalviTec.PPSP.Portability.Job;
 
 namespace TalviTec.PPSP.JobProperty.Views {
     /// <summary>

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.Src;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.Framework;

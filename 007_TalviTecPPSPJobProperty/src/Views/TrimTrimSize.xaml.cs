@@ -2,14 +2,13 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Markup;
-using TalviTec.PPSP.JobProperty.Common.JobProperty.Controls;
 
 namespace TalviTec.PPSP.JobProperty.Views
 {
 	/// <summary>
 	/// TrimTrimSize.xaml の相互作用ロジック
 	/// </summary>
-	public partial class TrimTrimSize : Controls.UserControl, IJobProperty
+	public partial class TrimTrimSize : TalviTec.PPSP.Controls.UserControl, IJobProperty
 	{
 		/// <summary>
 		/// The trim size view is defined only in the XAML.

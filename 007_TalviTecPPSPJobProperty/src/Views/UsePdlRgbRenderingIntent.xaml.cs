@@ -1,6 +1,5 @@
 using System.Windows;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.System;
 using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.Framework.Views;
 

@@ -29,14 +29,6 @@ namespace TalviTec.PPSP.JobProperty.Views
 
     }
 
-    public partial class RgbMakeUpPriority : IJobProperty
-    {
-        public RgbMakeUpPriority()
-        {
-            InitializeComponent();
-        }
-    }
-
     public partial class SquareFoldStrength : IJobProperty
     {
         public SquareFoldStrength()

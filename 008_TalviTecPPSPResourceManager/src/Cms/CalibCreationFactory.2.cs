@@ -18,6 +18,9 @@ using TalviTec.PPSP.ResourceManager.ResourceSet.Views;
 using TalviTec.PPSP.Portability;
 using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using Telerik.Windows.Controls;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Portability.Controls;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

@@ -9,6 +9,8 @@ using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Services;
 using gadgetRes = TalviTec.PPSP.ResourceManager.Properties.Resources;
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Portability.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

@@ -6,6 +6,8 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using Messages = TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Printer;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

@@ -1,6 +1,7 @@
 using System.Windows;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

@@ -10,6 +10,7 @@ using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Framework.Models;
 using System.Windows;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

@@ -6,6 +6,9 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
+using TalviTec.PPSP.Framework.Models;
+using System.Linq;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

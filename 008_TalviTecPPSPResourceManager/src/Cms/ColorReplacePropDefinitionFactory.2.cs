@@ -9,6 +9,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
     using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
     using TalviTec.PPSP.ResourceManager.Cms.Views;
     using System;
+    using System.Windows;
 
     /// <summary>
     /// ColorReplacePropDefinitionFactoryクラス

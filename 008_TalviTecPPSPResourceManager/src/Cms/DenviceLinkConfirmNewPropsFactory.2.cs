@@ -7,6 +7,9 @@ using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework.Controls;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Portability.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

@@ -6,6 +6,9 @@ using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using System;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using System.Windows;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

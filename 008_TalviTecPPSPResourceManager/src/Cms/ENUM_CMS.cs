@@ -8,53 +8,6 @@
  */
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
-    // §ì®NUª | Start ú /**/
-    /// <summary>
-    /// Cóõèx¥
-    /// </summary>
-    public enum StartMode : uint
-    {
-
-        /// <summary>
-        /// PropÉæèJnj
-        /// </summary>
-        PROPBUTTON,
-        /// <summary>
-        /// CompressImportÉæèJn
-        /// </summary>
-        IMPORT
-    };
-    // §ì®NUª | End ú /**/
-
-    // Àsmf_ Xbg\V | Start /**/
-    /// <summary>
-    /// @_
-    /// </summary>
-    public enum INPUTPROFILE_TYPE : uint
-    {
-        /// <summary>
-        /// Û¶
-        /// </summary>
-        CMYK,
-        /// <summary>
-        /// @_
-        /// </summary>
-        PRINTTARGET // Coloirmetry
-    }
-    /// <summary>
-    /// o|@_
-    /// </summary>
-    public enum OUTPUTPROFILE_TYPE : uint
-    {
-        /// <summary>
-        /// ÛA
-        /// </summary>
-        OUTPUT,
-        /// <summary>
-        /// Û¶
-        /// </summary>
-        PRINTER // Coloirmetry
-    }
     // Àsmf_ Xbg\V | End /**/
 
 }

@@ -5,6 +5,7 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
+using System.Diagnostics.Contracts;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

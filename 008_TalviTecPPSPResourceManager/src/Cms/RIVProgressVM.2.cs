@@ -1,6 +1,12 @@
 using System;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.Framework.ViewModels;
+using System.Windows;
+using System.Windows.Threading;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

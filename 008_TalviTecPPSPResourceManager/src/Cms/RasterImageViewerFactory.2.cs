@@ -14,6 +14,8 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Framework.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

@@ -7,6 +7,10 @@ using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using System.Windows;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

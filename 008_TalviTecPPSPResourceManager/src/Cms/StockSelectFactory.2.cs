@@ -5,6 +5,9 @@ using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using System;
+using System.Linq;
+using Telerik.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

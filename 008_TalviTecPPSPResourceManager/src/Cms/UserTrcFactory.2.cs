@@ -4,6 +4,10 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using System.Windows;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework.Models;
+using Telerik.Windows.Controls;
 
 namespace  TalviTec.PPSP.ResourceManager.Cms
 {

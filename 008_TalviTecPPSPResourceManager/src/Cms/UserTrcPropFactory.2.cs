@@ -16,6 +16,9 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
 
 using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.ResourceManager.Common;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {

@@ -7,6 +7,9 @@ using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Portability.Controls;
 using System.Windows;
+using System;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {

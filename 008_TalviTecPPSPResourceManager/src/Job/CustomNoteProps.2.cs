@@ -12,6 +12,15 @@ namespace TalviTec.PPSP.ResourceManager.Job
     using TalviTec.PPSP.Framework.ResourceSet;
     using TalviTec.PPSP.Services;
     using TalviTec.PPSP.PrintService;
+    using System;
+    using System.Diagnostics;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Documents;
+    using TalviTec.PPSP.Controls;
+    using Telerik.Windows.Controls;
+    using TalviTec.PPSP.Framework.ViewModels;
+    using TalviTec.PPSP.Portability.Controls;
 
     /// <summary>
     /// Custom note property dialog factory class.

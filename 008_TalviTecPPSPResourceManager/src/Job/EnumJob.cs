@@ -1,3 +1,5 @@
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
 /*
  * Declares small enumerations for the job screens: page display mode, property setting level,
  * resource edit mode, and the logical item types of the imposition preview.

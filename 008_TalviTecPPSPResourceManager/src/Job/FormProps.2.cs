@@ -12,6 +12,10 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Portability;
+using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {

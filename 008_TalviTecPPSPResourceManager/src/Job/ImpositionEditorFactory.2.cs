@@ -12,6 +12,9 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Portability.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {

@@ -14,6 +14,8 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Services;
 using System.Windows;
 using static TalviTec.PPSP.Foundation.SystemState;
+using TalviTec.PPSP.PrintService;
+using Telerik.Windows.Controls;
 namespace TalviTec.PPSP.ResourceManager.Job
 {
     /// <summary>

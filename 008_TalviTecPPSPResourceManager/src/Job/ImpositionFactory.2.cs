@@ -7,6 +7,9 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;
+using System;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {

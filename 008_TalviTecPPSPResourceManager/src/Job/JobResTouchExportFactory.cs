@@ -12,6 +12,8 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;
+using System;
+using TalviTec.PPSP.Framework.Models.FileSelection;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job

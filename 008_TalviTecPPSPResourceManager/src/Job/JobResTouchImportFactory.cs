@@ -14,6 +14,9 @@ using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {

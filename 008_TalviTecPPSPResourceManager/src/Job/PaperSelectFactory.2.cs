@@ -7,6 +7,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
     using TalviTec.PPSP.ResourceManager.Job.Models;
     using TalviTec.PPSP.ResourceManager.Job.ViewModels;
     using TalviTec.PPSP.ResourceManager.Job.Views;
+    using System.Windows;
 
     /// <summary>
     /// 用紙選択ｼｰﾄを表すクラスです。

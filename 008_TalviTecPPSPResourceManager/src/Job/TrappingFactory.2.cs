@@ -8,6 +8,9 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {

@@ -16,6 +16,7 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Portability.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job {
     public class TrappingInkStyleProps {

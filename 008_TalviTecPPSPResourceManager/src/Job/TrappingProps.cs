@@ -22,6 +22,10 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.ResourceManager.Common.ViewModels;
+using TalviTec.PPSP.Portability.Helper;
+using Telerik.Windows.Zip;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {

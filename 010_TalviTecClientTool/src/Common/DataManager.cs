@@ -5,6 +5,7 @@
  */
 using System.Collections.Generic;
 using Microsoft.Win32;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.ClientTool.Common
 {
@@ -38,11 +39,11 @@ namespace TalviTec.ClientTool.Common
         }
 
         /// <summary>
-        /// サーバアドレスの取得
+        /// サーバアドレスの取得（レジストリに無いときは既定のアドレス）
         /// </summary>
         public static string GetServerAddress()
         {
-            return (string)GetValue("ServerAddress");
+            return (string)GetValue("ServerAddress") ?? ServiceBase.DEFAULT_SERVER_ADDRESS;
         }
 
         /// <summary>

@@ -46,7 +46,7 @@ namespace TalviTec.PPSP.Services.Impls
                             // This restarts under the same key with retryable set to false. A
                             // second failure then reaches the else branch and reports an error, so
                             // a call is tried at most twice.
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -104,7 +104,7 @@ namespace TalviTec.PPSP.Services.Impls
                             Logger.Info("{0} retry(only once)", key);
                             // The second start passes the retryer from stop rather than a new
                             // lambda. It resends the same iotId and dictionary.
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -151,7 +151,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retryable)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -199,7 +199,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retryable)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -246,7 +246,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retryable)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -297,7 +297,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retryable)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -343,7 +343,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retryable)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -389,7 +389,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retryable)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -436,7 +436,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retryable)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -481,7 +481,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retryable)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -529,7 +529,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retryable)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -576,7 +576,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retryable)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -622,7 +622,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retryable)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -668,7 +668,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retryable)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -717,7 +717,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retryable)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {
@@ -761,7 +761,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retryable)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, retryable: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                         }
                         else
                         {

@@ -51,7 +51,7 @@ namespace TalviTec.PPSP.Services.Impls
                             // request again, including the iotId already written into jobInfoDict.
                             // forceStart is false, so this start does not take the place of a call
                             // that is already registered under the key.
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         // After the retry also fails, the caller gets Error with a null
@@ -107,7 +107,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (running)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         // When the retry fails too, the callback gets Error and a null PropDict.
@@ -155,7 +155,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (running)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         callback(ResourceResult.Error, null);
@@ -203,7 +203,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (running)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         // The failure value goes in the second position here: a null array first,
@@ -256,7 +256,7 @@ namespace TalviTec.PPSP.Services.Impls
                             Logger.Info("{0} retry(only once)", key);
                             // A retry sends the save request a second time with the same
                             // dictionary.
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         // Error is reported only once the retry has failed as well.
@@ -309,7 +309,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (running)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         // On final failure the caller gets a null PropDict with
@@ -366,7 +366,7 @@ namespace TalviTec.PPSP.Services.Impls
                             Logger.Info("{0} retry(only once)", key);
                             // The print start request is sent a second time here. Whether that
                             // second request has any effect is decided by the server.
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         callback(CmsResResult.Error);
@@ -416,7 +416,7 @@ namespace TalviTec.PPSP.Services.Impls
                         {
                             Logger.Info("{0} retry(only once)", key);
                             // The cancel request is resent with the same jobId.
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         callback(CmsResResult.Error);
@@ -467,7 +467,7 @@ namespace TalviTec.PPSP.Services.Impls
                             Logger.Info("{0} retry(only once)", key);
                             // The delete is resent with the same jobId if the first attempt
                             // failed.
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         callback(CmsResResult.Error);
@@ -514,7 +514,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (running)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         // On final failure the callback gets a null PropDict and
@@ -568,7 +568,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (running)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         // The array is null here, so callers must check the status before using
@@ -623,7 +623,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (running)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         callback(ResourceResult.Error);
@@ -674,7 +674,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (running)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         callback(ResourceResult.Error);
@@ -724,7 +724,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (running)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         callback(ResourceResult.Error);
@@ -774,7 +774,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (running)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         callback(ResourceResult.Error);
@@ -824,7 +824,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (running)
                         {
                             Logger.Info("{0} retry(only once)", key);
-                            RetryableServiceProxy.start(key, retryer, forceStart: false);
+                            RetryableServiceProxy.start(key, retryer, false);
                             return;
                         }
                         // Error is reported only after both attempts have failed.

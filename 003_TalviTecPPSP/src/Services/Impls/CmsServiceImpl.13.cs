@@ -4,7 +4,6 @@ using System.ServiceModel;
 
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Portability.IO;
 
 namespace TalviTec.PPSP.Services.Impls
 {

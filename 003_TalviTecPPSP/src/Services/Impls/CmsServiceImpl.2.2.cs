@@ -44,7 +44,7 @@ namespace TalviTec.PPSP.Services.Impls
                             // error branch calls the caller back with Error. So the call is tried
                             // at most twice in total. The caller's callback is not invoked here.
                             // It runs once, after the retry completes.
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -92,7 +92,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -134,7 +134,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -180,7 +180,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -226,7 +226,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -269,7 +269,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -311,7 +311,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -353,7 +353,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -396,7 +396,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -443,7 +443,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -488,7 +488,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -531,7 +531,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -572,7 +572,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -612,7 +612,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -654,7 +654,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {
@@ -699,7 +699,7 @@ namespace TalviTec.PPSP.Services.Impls
                         if (retriable)
                         {
                             Logger.Info("{0} retry(only once)", cmd);
-                            RetryableServiceProxy.start(cmd, retry, retriable: false);
+                            RetryableServiceProxy.start(cmd, retry, false);
                         }
                         else
                         {

@@ -1,6 +1,5 @@
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services.Interfaces;
 using System;
 
 namespace TalviTec.PPSP.Services.Impls

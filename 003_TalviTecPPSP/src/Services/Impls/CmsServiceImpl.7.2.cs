@@ -8,7 +8,6 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Configuration;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Portability.Impls;
 using System.Xml.Serialization;
 
 namespace TalviTec.PPSP.Services.Impls

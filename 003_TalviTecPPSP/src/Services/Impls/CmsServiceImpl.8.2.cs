@@ -1,8 +1,7 @@
 using System;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Model.Cms;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Model.Common;
+using static TalviTec.PPSP.Services.Impls.RetryableServiceProxy;
 
 namespace TalviTec.PPSP.Services.Impls
 {

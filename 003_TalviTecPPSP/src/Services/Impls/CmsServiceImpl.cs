@@ -9,12 +9,6 @@
  */
 using System;
 
-using TalviTec.PPSP.ComFunc;
-using TalviTec.PPSP.DITACommon;
-using TalviTec.PPSP.Model.CMS;
-using TalviTec.PPSP.Model.Print;
-using TalviTec.PPSP.Model.Proxy;
-using TalviTec.PPSP.Model.Service;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.Services.Impls

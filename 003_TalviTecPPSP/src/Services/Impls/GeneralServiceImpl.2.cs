@@ -60,7 +60,7 @@ namespace TalviTec.PPSP.Services.Impls
 					return;
 				}) );
 				return;
-			}, isAsync: true );
+			}, true );
 		}
 		void ServiceProxy_getPlatformInfoCompleted(object sender, getPlatformInfoCompletedEventArgs e)
 		{
@@ -105,7 +105,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_writeClientLogCompleted(object sender, writeClientLogCompletedEventArgs e)
 		{
@@ -147,7 +147,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
         }
 		void ServiceProxy_addConsoleLogCompleted(object sender, addConsoleLogCompletedEventArgs e)
 		{
@@ -201,7 +201,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_logonCompleted(object sender, logonCompletedEventArgs e)
 		{
@@ -243,7 +243,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_autoLogonCompleted(object sender, autoLogonCompletedEventArgs e)
 		{
@@ -287,7 +287,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_logoffCompleted(object sender, logoffCompletedEventArgs e)
 		{
@@ -330,7 +330,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_addUserCompleted(object sender, addUserCompletedEventArgs e)
 		{
@@ -368,7 +368,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_editUserCompleted(object sender, editUserCompletedEventArgs e)
 		{
@@ -406,7 +406,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_removeUserCompleted(object sender, removeUserCompletedEventArgs e)
 		{
@@ -447,7 +447,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_changeUserPasswordCompleted(object sender, changeUserPasswordCompletedEventArgs e)
 		{
@@ -489,7 +489,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_getUserListCompleted(object sender, getUserListCompletedEventArgs e)
 		{
@@ -531,7 +531,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_getUserGroupListCompleted(object sender, getGroupListCompletedEventArgs e)
 		{
@@ -573,7 +573,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}		
 		void ServiceProxy_setUserGroupCompleted(object sender, setUserGroupCompletedEventArgs e)
 		{
@@ -615,7 +615,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_removeUserGroupCompleted(object sender, removeUserGroupCompletedEventArgs e)
 		{
@@ -657,7 +657,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_exitUICompleted(object sender, exitUICompletedEventArgs e)
 		{
@@ -698,7 +698,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_restartServiceCompleted(object sender, restartServiceCompletedEventArgs e)
 		{
@@ -740,7 +740,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_restartServerCompleted(object sender, restartServerCompletedEventArgs e)
 		{
@@ -782,7 +782,7 @@ namespace TalviTec.PPSP.Services.Impls
 				}) );
 				return;
 
-			}, isAsync: true);
+			}, true);
 		}
 		void ServiceProxy_shutdownServerCompleted(object sender, shutdownServerCompletedEventArgs e)
 		{

@@ -2,7 +2,6 @@ using System;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.Utils;
 
 
 namespace TalviTec.PPSP.Services.Impls

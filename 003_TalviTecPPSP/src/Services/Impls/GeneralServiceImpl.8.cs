@@ -163,7 +163,7 @@ namespace TalviTec.PPSP.Services.Impls
                             // so when it completes stop reports no further retry. That caps the
                             // call at two attempts, and the second failure goes to callback as
                             // ServiceResult.Error.
-                            RetryableServiceProxy.start(commandKey, retry, shouldRetry: false);
+                            RetryableServiceProxy.start(commandKey, retry, false);
                         }
                         else callback(ServiceResult.Error);
                     }
@@ -218,7 +218,7 @@ namespace TalviTec.PPSP.Services.Impls
                         Logger.Info("{0} retry(only once)", commandKey);
                         // This is the one retry, with retrying turned off for the next completion.
                         // A second error then sends ServiceResult.Error with null props.
-                        RetryableServiceProxy.start(commandKey, retry, shouldRetry: false);
+                        RetryableServiceProxy.start(commandKey, retry, false);
                     }
                     else callback(ServiceResult.Error, null);
                 }
@@ -271,7 +271,7 @@ namespace TalviTec.PPSP.Services.Impls
                             Logger.Info("{0} retry(only once)", commandKey);
                             // This retries once under the same key with further retries disabled.
                             // A later failure reports ServiceResult.Error and a null dictionary.
-                            RetryableServiceProxy.start(commandKey, retry, shouldRetry: false);
+                            RetryableServiceProxy.start(commandKey, retry, false);
                         }
                         else callback(ServiceResult.Error,null);
                 }

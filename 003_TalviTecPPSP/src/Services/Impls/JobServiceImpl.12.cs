@@ -1,6 +1,5 @@
 using System;
 using System.ServiceModel;
-using TalviTec.PPSP.Entity;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
 

@@ -2,10 +2,6 @@ using System;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Portability;
-using TalviTec.PPSP.ResourceMan;
-using TalviTec.PPSP.Services.Utils;
-using TalviTec.PPSP.Services.WorkingUnits;
-using TalviTec.PPSP.Foundation.Parsers;
 
 namespace TalviTec.PPSP.Services.Impls
 {

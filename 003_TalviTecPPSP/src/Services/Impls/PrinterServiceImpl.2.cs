@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.ServiceModel;
 
-using TalviTec.PPSP.Services.Arguments;
 using TalviTec.PPSP.Services.Mocks;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;

@@ -1090,6 +1090,17 @@ namespace TalviTec.PPSP.Services.Impls
         }
 
         /// <summary>
+        /// Saves the job properties of a template: the Details of props go to the template named
+        /// by its Name through SetTemplateOptions, and a ResourceResult other than OK reports Error.
+        /// </summary>
+        public void SetTemplateJobProps(PropDict props, Action<ServiceResult> callback)
+        {
+            SetTemplateOptions(true, "", props.Get<string>("Name"), props.Get<PropDict>("Details"),
+                result => callback(result == ResourceResult.OK ? ServiceResult.OK : ServiceResult.Error));
+        }
+
+
+        /// <summary>
         /// Call the service operation to retrieve template job properties.
         /// </summary>
         /// <param name="props">A collection of object/value pairs containing information to uniquely identify the queue to be queried.</param>

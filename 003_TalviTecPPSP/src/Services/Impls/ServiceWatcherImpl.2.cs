@@ -143,7 +143,7 @@ namespace TalviTec.PPSP.Services.Impls
 				_isError = true;
 
 				// dispatch ConnectError event
-				PropDict args = new PropDict() { {"Uri", prefix} };
+				PropDict args = new PropDict(); args.Add("Uri", prefix);
 				var ev = new ServerEvent() { type = "ConnectError", args = args };
 				DispatchEvent(ev);
 
@@ -172,7 +172,7 @@ namespace TalviTec.PPSP.Services.Impls
 					_lastEventId = -1;
 
 					// dispatch ConnectResume event
-					PropDict args = new PropDict() { {"Uri", prefix} };
+					PropDict args = new PropDict(); args.Add("Uri", prefix);
 					var ev = new ServerEvent() { type = "ConnectResume", args = args };
 					DispatchEvent(ev);
 				}

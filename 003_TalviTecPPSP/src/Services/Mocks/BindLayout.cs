@@ -5,7 +5,6 @@
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services.Attrs;
-using TalviTec.PPSP.Portability.Attributes;
 
 namespace TalviTec.PPSP.Services.Mocks
 {

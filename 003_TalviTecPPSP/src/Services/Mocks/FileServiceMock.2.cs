@@ -14,6 +14,7 @@ using TalviTec.PPSP.Portability;
 using PropDict = TalviTec.PPSP.PrintService.PropDict;
 using PropArray = TalviTec.PPSP.PrintService.PropArray;
 using ServiceResult = TalviTec.PPSP.PrintService.ServiceResult;
+using Application = System.Windows.Application;
 
 namespace TalviTec.PPSP.Services.Mocks
 {

@@ -13,7 +13,7 @@ namespace TalviTec.PPSP.Services.Mocks
     /// Imitates the general service in memory. User and signal-light lists persist for the life of
     /// the instance; most other calls return fixed data and always report OK.
     /// </summary>
-    public class GeneralServiceMock : PrintService.IGeneralService
+    public class GeneralServiceMock : IGeneralService
     {
         PropArray _userList;
         PropArray _patliteList;
@@ -218,31 +218,31 @@ namespace TalviTec.PPSP.Services.Mocks
                 // The timer is stopped first so it ticks only once. Without this, the callback
                 // would run again every half second.
                 timer.Stop();
-                PropDict platform = new PropDict
+                PropDict platform = new PropDict();
                 {
-                    {"Platform", "PPSP"},
-                    {"VersionName", "0.0"},
-                    {"ProductCategory", "EPC"},//※変更["EPC"]
-                    {"MarketRegion", "JP"},//※変更["JP"]
-                    {"Branding", "FX"},
-                    {"ServerLocale", "th-TH"},
-                    {"ClientUniqueID", ++_clientUniqueId},
-                    {"AutoLogonEnabled",true},
-                    {"AutoLogonLevel",1},   //[1-3]
-                    {"TempDirOnServer", "C:/tmp0/UI"},
-                    {"DFEName", "DFE001"},
-                    {"AllowChecked",true},
-                    {"ContextHelpAvailable",true},
-                    {"PDF_EXPORT_ENABLE", true},    //"可":[true] / "不可":[false]
-                    {"JDF_ENABLE", true},   //"可":[true] / "不可":[false]
-                    {"IPDS_ENABLE", true},  //"可":[true] / "不可":[false]
-                    {"APPE_ENABLE", true},  //"可":[true] / "不可":[false]
-                    {"IRT_ENABLE", true},    //"可":[true] / "不可":[false]
-                    {"PaperSizeLimitBreak", false },//[true(制限を超える)/false(制限を超えない)]
-                    {"AllowServerFullAccess",true},
-                    {"RevertOldPositionAndScaleView", false},
-                    {"LCDS_ENABLE", true}   //"可":[true] / "不可":[false]
-                };
+                    platform.Add("Platform", "PPSP");
+                    platform.Add("VersionName", "0.0");
+                    platform.Add("ProductCategory", "EPC");//※変更["EPC"]
+                    platform.Add("MarketRegion", "JP");//※変更["JP"]
+                    platform.Add("Branding", "FX");
+                    platform.Add("ServerLocale", "th-TH");
+                    platform.Add("ClientUniqueID", ++_clientUniqueId);
+                    platform.Add("AutoLogonEnabled", true);
+                    platform.Add("AutoLogonLevel", 1);   //[1-3]
+                    platform.Add("TempDirOnServer", "C:/tmp0/UI");
+                    platform.Add("DFEName", "DFE001");
+                    platform.Add("AllowChecked", true);
+                    platform.Add("ContextHelpAvailable", true);
+                    platform.Add("PDF_EXPORT_ENABLE", true);    //"可":[true] / "不可":[false]
+                    platform.Add("JDF_ENABLE", true);   //"可":[true] / "不可":[false]
+                    platform.Add("IPDS_ENABLE", true);  //"可":[true] / "不可":[false]
+                    platform.Add("APPE_ENABLE", true);  //"可":[true] / "不可":[false]
+                    platform.Add("IRT_ENABLE", true);    //"可":[true] / "不可":[false]
+                    platform.Add("PaperSizeLimitBreak", false);//[true(制限を超える)/false(制限を超えない)]
+                    platform.Add("AllowServerFullAccess", true);
+                    platform.Add("RevertOldPositionAndScaleView", false);
+                    platform.Add("LCDS_ENABLE", true);   //"可":[true] / "不可":[false]
+                }
                 callback(ServiceResult.OK, platform);
             };
             timer.Start();

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Foundation.Global;
 
 namespace TalviTec.PPSP.Services.Mocks
 {

@@ -1,7 +1,5 @@
 using System;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.FoundationService;
-using TalviTec.PPSP.Services.Proxy;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.Services.Mocks {

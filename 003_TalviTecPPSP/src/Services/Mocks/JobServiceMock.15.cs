@@ -193,7 +193,7 @@ namespace TalviTec.PPSP.Services.Mocks
         /// DateTime subtraction ignores DateTimeKind, so local and UTC values are not converted
         /// before the difference is taken.
         /// </summary>
-        public static long GetUnixTime(DateTime targetTime)
+        public long GetUnixTime(DateTime targetTime)
         {
             return (long)(targetTime - UNIX_EPOCH).TotalSeconds;
         }

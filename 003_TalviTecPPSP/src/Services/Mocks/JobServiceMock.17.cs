@@ -8,7 +8,7 @@ namespace TalviTec.PPSP.Services.Mocks
     /// values, so callers get their result synchronously on the calling thread and no server state
     /// is kept.
     /// </summary>
-    public class JobServiceMock : ServiceBase, IJobService
+    public partial class JobServiceMock : ServiceBase, IJobService
     {
         /// <summary>
         /// Static, so any value would be shared by every instance; no shown method reads or writes

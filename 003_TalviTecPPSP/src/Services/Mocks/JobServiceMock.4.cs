@@ -2,8 +2,6 @@ using System;
 using System.ServiceModel;
 using TalviTec.PPSP;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Service.MessageManager;
-using TalviTec.PPSP.Foundation.Portability;
 
 namespace TalviTec.PPSP.Services.Mocks
 {

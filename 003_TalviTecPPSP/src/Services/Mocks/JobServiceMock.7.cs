@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services.Base;
-using TalviTec.PPSP.Services.PrintService;
 
 namespace TalviTec.PPSP.Services.Mocks
 {

@@ -1,6 +1,5 @@
 using System;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.SDK;
 
 namespace TalviTec.PPSP.Services.Mocks
 {
@@ -146,7 +145,7 @@ namespace TalviTec.PPSP.Services.Mocks
                     // newly created, when the source is missing, and when the set array was null.
                     int unixTimeValue = 0;
                     DateTime unixTime = DateTime.Now;
-                    long _unixTime = base.GetUnixTime(unixTime);
+                    long _unixTime = this.GetUnixTime(unixTime);
                     // The narrowing cast is unchecked. A long value above int.MaxValue wraps
                     // instead of throwing.
                     unixTimeValue = (int)_unixTime;
@@ -271,7 +270,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
                     int unixTimeValue02 = 0;
                     DateTime unixTime02 = DateTime.Now;
-                    long _unixTime02 = base.GetUnixTime(unixTime02);
+                    long _unixTime02 = this.GetUnixTime(unixTime02);
                     // The cast to int wraps without any check if the value exceeds the int range.
                     unixTimeValue02 = (int)_unixTime02;
 
@@ -385,7 +384,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
                     int unixTimeValue14 = 0;
                     DateTime unixTime14 = DateTime.Now;
-                    long _unixTime14 = base.GetUnixTime(unixTime14);
+                    long _unixTime14 = this.GetUnixTime(unixTime14);
                     // The cast to int wraps without any check if the value exceeds the int range.
                     unixTimeValue14 = (int)_unixTime14;
 
@@ -500,7 +499,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
                     int unixTimeValue08 = 0;
                     DateTime unixTime08 = DateTime.Now;
-                    long _unixTime08 = base.GetUnixTime(unixTime08);
+                    long _unixTime08 = this.GetUnixTime(unixTime08);
                     // The cast to int wraps without any check if the value exceeds the int range.
                     unixTimeValue08 = (int)_unixTime08;
 
@@ -613,7 +612,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
                     int unixTimeValue04 = 0;
                     DateTime unixTime04 = DateTime.Now;
-                    long _unixTime04 = base.GetUnixTime(unixTime04);
+                    long _unixTime04 = this.GetUnixTime(unixTime04);
                     // The cast to int wraps without any check if the value exceeds the int range.
                     unixTimeValue04 = (int)_unixTime04;
 
@@ -726,7 +725,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
                     int unixTimeValue15 = 0;
                     DateTime unixTime15 = DateTime.Now;
-                    long _unixTime15 = base.GetUnixTime(unixTime15);
+                    long _unixTime15 = this.GetUnixTime(unixTime15);
                     // The cast to int wraps without any check if the value exceeds the int range.
                     unixTimeValue15 = (int)_unixTime15;
 
@@ -837,7 +836,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
                     int unixTimeValue16 = 0;
                     DateTime unixTime16 = DateTime.Now;
-                    long _unixTime16 = base.GetUnixTime(unixTime16);
+                    long _unixTime16 = this.GetUnixTime(unixTime16);
                     // The cast to int wraps without any check if the value exceeds the int range.
                     unixTimeValue16 = (int)_unixTime16;
 
@@ -950,7 +949,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
                     int unixTimeValue17 = 0;
                     DateTime unixTime17 = DateTime.Now;
-                    long _unixTime17 = base.GetUnixTime(unixTime17);
+                    long _unixTime17 = this.GetUnixTime(unixTime17);
                     // The cast to int wraps without any check if the value exceeds the int range.
                     unixTimeValue17 = (int)_unixTime17;
 
@@ -1064,7 +1063,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
                     int unixTimeValue06 = 0;
                     DateTime unixTime06 = DateTime.Now;
-                    long _unixTime06 = base.GetUnixTime(unixTime06);
+                    long _unixTime06 = this.GetUnixTime(unixTime06);
                     // The cast to int wraps without any check if the value exceeds the int range.
                     unixTimeValue06 = (int)_unixTime06;
 
@@ -1175,7 +1174,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
                     int unixTimeValue09 = 0;
                     DateTime unixTime09 = DateTime.Now;
-                    long _unixTime09 = base.GetUnixTime(unixTime09);
+                    long _unixTime09 = this.GetUnixTime(unixTime09);
                     // The cast to int wraps without any check if the value exceeds the int range.
                     unixTimeValue09 = (int)_unixTime09;
 
@@ -1287,7 +1286,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
                     int unixTimeValue07 = 0;
                     DateTime unixTime07 = DateTime.Now;
-                    long _unixTime07 = base.GetUnixTime(unixTime07);
+                    long _unixTime07 = this.GetUnixTime(unixTime07);
                     // The cast to int wraps without any check if the value exceeds the int range.
                     unixTimeValue07 = (int)_unixTime07;
 
@@ -1398,7 +1397,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
                     int unixTimeValue18 = 0;
                     DateTime unixTime18 = DateTime.Now;
-                    long _unixTime18 = base.GetUnixTime(unixTime18);
+                    long _unixTime18 = this.GetUnixTime(unixTime18);
                     // The cast to int wraps without any check if the value exceeds the int range.
                     unixTimeValue18 = (int)_unixTime18;
 

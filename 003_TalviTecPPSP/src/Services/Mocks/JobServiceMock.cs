@@ -1,7 +1,6 @@
 namespace TalviTec.PPSP.Services.Mocks
 {
     using TalviTec.PPSP.Foundation;
-    using TalviTec.PPSP.Foundation.Prop;
     using TalviTec.PPSP.Foundation.Security;
     using TalviTec.PPSP.PrintService;
     using System;

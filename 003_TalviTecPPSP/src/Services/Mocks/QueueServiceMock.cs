@@ -80,10 +80,10 @@ namespace TalviTec.PPSP.Services.Mocks
         }
 
         /// <note>API ver 2.0.09</note>
-        public void SetQueuePropsOptions(PropDict props, PropDict options, Action<ResourceResult> callback)
+        public void SetQueuePropsOptions(PropDict props, PropDict options, Action<ResourceResult, PropDict> callback)
         {
-            // Nothing in props or options is stored; the call only reports OK.
-            callback(ResourceResult.OK);
+            // Nothing in props or options is stored; the call only reports OK and hands props back.
+            callback(ResourceResult.OK, props);
         }
 
         /// <note>API ver 2.0.09</note>
@@ -277,6 +277,17 @@ namespace TalviTec.PPSP.Services.Mocks
             }
             callback(ServiceResult.OK);
         }
+
+        /// <summary>
+        /// Saves the job properties of a template: the Details of props go to the template named
+        /// by its Name through SetTemplateOptions, and a ResourceResult other than OK reports Error.
+        /// </summary>
+        public void SetTemplateJobProps(PropDict props, Action<ServiceResult> callback)
+        {
+            SetTemplateOptions(true, "", props.Get<string>("Name"), props.Get<PropDict>("Details"),
+                result => callback(result == ResourceResult.OK ? ServiceResult.OK : ServiceResult.Error));
+        }
+
 
         /// <summary>
         /// Get job properties in specified template.

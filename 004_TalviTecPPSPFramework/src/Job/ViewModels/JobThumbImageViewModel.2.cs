@@ -155,7 +155,7 @@ namespace TalviTec.PPSP.Framework.Job.ViewModels
                         return;
                     }
 
-                    if (result == ServiceResult.Success)
+                    if (result == ServiceResult.OK)
                     {
                         PropArray lastPageArray = res.Get<PropArray>("LastThumbnailExistentPageArray");
                         PropDict record = lastPageArray.Get<PropDict>(0);
@@ -194,7 +194,7 @@ namespace TalviTec.PPSP.Framework.Job.ViewModels
                         return;
                     }
 
-                    if (result == ServiceResult.Success)
+                    if (result == ServiceResult.OK)
                     {
                         PropArray lastPageArray = res.Get<PropArray>("LastThumbnailExistentPageArray");
                         PropDict record = lastPageArray.Get<PropDict>(0);
@@ -804,7 +804,7 @@ namespace TalviTec.PPSP.Framework.Job.ViewModels
                                 {
                                     ServiceLocator.File.GetJobThumbnailImage(_jobId, mId, (int)pageNum, (int)pageNum, null, (result, page, bmp) =>
                                     {
-                                        if (result == ServiceResult.Success)
+                                        if (result == ServiceResult.OK)
                                         {
                                             //デバイスに格納したThumbnailを取得できた場合には、以後の処理に行う。
                                             Items[index].Image = bmp.Image;
@@ -827,7 +827,7 @@ namespace TalviTec.PPSP.Framework.Job.ViewModels
                             int page = index + _startPage;
                             ServiceLocator.File.GetJobRasterThumbnailImage(_jobId, page, page, null, (result, p, bmp) =>
                             {
-                                if (result == ServiceResult.Success)
+                                if (result == ServiceResult.OK)
                                 {
                                     Items[index].Image = bmp.Image;
                                     // Raster thumbnails are shown rotated by 90 degrees.
@@ -863,7 +863,7 @@ namespace TalviTec.PPSP.Framework.Job.ViewModels
                 {
                     // A failed call or a missing IsExist key counts as "not existing", which leads
                     // to a create request.
-                    completed(ret == ServiceResult.Success && res.Contains("IsExist") && res.Get<bool>("IsExist"));
+                    completed(ret == ServiceResult.OK && res.Contains("IsExist") && res.Get<bool>("IsExist"));
                 });
             }
 
@@ -927,7 +927,7 @@ namespace TalviTec.PPSP.Framework.Job.ViewModels
                             }
                             ServiceLocator.File.GetJobThumbnailImage(_jobId, memberId, (int)pageNum, (int)pageNum, null, (result, pg, bmp) =>
                             {
-                                if (result == ServiceResult.Success)
+                                if (result == ServiceResult.OK)
                                 {
                                     // This re-checks the bound inside the callback because
                                     // itemsIndex can include a member offset.

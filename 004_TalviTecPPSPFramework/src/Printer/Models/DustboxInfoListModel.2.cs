@@ -47,7 +47,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 					{
 						ServiceLocator.Printer.GetDustboxInfoList( this.IotId, delegate( PropDict dict, ServiceResult result )
 						{
-							if ( result == ServiceResult.SERVICE_SUCCESS )
+							if ( result == ServiceResult.OK )
 							{
 								UpdateList( completed, dict );
 							}

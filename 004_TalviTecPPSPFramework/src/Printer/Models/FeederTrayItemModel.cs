@@ -911,7 +911,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 
 			ServiceLocator.Printer.GetStockCalibInfo(dict, (result, retDict) =>
 			{
-				if (result == PrintService.ResourceResult.Success)
+				if (result == PrintService.ResourceResult.OK)
 				{
 					var val = retDict.Get<string>("CalibName");
 					if (!string.IsNullOrEmpty(val))

@@ -128,7 +128,7 @@ namespace TalviTec.PPSP.Framework.Queue.Models
                 ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_GATEWAY_LGCPRT_DEL, vpNames);
                 ServiceLocator.Queue.DeleteQueues(array, (result, errArray) =>
                 {
-                    if (result == ServiceResult.SvcRC_NORMAL)
+                    if (result == ServiceResult.OK)
                     {
                         completed(true);
                     }
@@ -184,7 +184,7 @@ namespace TalviTec.PPSP.Framework.Queue.Models
                 }
                 ServiceLocator.Queue.QueueAcceptJobs(items, accept, (result, array) =>
                 {
-                    if (result == ServiceResult.SvcRC_NORMAL)
+                    if (result == ServiceResult.OK)
                     {
                         // Listeners hear of the accept change only on success.
                         if (VpAcceptChanged != null)
@@ -252,7 +252,7 @@ namespace TalviTec.PPSP.Framework.Queue.Models
                 {
                     // Only SvcRC_GACCT_INVALID with returned names shows a message. Any other
                     // result goes straight to the reload.
-                    if (result != ServiceResult.SvcRC_NORMAL && result == ServiceResult.SvcRC_GACCT_INVALID && array != null && array.Length > 0)
+                    if (result != ServiceResult.OK && result == ServiceResult.SvcRC_GACCT_INVALID && array != null && array.Length > 0)
                     {
                         StringBuilder sb = new StringBuilder();
                         foreach (string vpName in (object[])array.item)
@@ -277,7 +277,7 @@ namespace TalviTec.PPSP.Framework.Queue.Models
             {
                 ServiceLocator.Queue.AssignTemplateQueues(templateName, array, (result, errArray) =>
                 {
-                    if (result == ResourceResult.SvcRC_RSC_SUCCESS)
+                    if (result == ResourceResult.OK)
                     {
                         completed(true);
                         return;

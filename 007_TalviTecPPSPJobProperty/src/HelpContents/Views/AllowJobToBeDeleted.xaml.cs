@@ -1,9 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.ResourceManager;
-using TalviTec.PPSP.ResourceManager.Brush;
-using TalviTec.PPSP.Framework.UIElements;
-using TalviTec.PPSP.Framework.ResourceManager;
 using System.Windows.Resources;
 
 namespace TalviTec.PPSP.JobProperty.HelpContents.Views
@@ -11,7 +8,7 @@ namespace TalviTec.PPSP.JobProperty.HelpContents.Views
     /// <summary>
     /// Interaction logic for AllowJobToBeDeleted.xaml
     /// </summary>
-    public partial class AllowJobToBeDeleted : Controls.UserControl
+    public partial class AllowJobToBeDeleted : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
         /// Help panel for the allow-job-to-be-deleted option. All content comes from the XAML.

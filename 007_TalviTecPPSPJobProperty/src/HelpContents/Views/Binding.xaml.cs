@@ -1,14 +1,13 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.ResourceManager;
-using TalviTec.PPSP.ResourceManager.Brush;
 
 namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 {
     /// <summary>
     /// Interaction logic for Binding.xaml
     /// </summary>
-    public partial class Binding : Controls.UserControl
+    public partial class Binding : TalviTec.PPSP.Controls.UserControl
     {
 
         /// <summary>

@@ -1,5 +1,4 @@
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.JobProperty.HelpContents.ViewModels;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.ViewModels;
 

@@ -8,7 +8,7 @@ namespace TalviTec.PPSP.JobProperty.HelpContents.Views
     /// <summary>
     /// Interaction logic for BothSidedPrint.xaml
     /// </summary>
-    public partial class BothSidedPrint : Controls.UserControl
+    public partial class BothSidedPrint : TalviTec.PPSP.Controls.UserControl
     {
 
         /// <summary>

@@ -6,7 +6,7 @@ namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 	/// <summary>
 	/// CmykBlackPointCompensation.xaml の相互作用ロジック
 	/// </summary>
-	public partial class CmykBlackPointCompensation : Controls.UserControl
+	public partial class CmykBlackPointCompensation : TalviTec.PPSP.Controls.UserControl
 	{
 		/// <summary>
 		/// The help page is static content defined in the XAML.

@@ -8,7 +8,7 @@ namespace TalviTec.PPSP.JobProperty.HelpContents.Views
     /// <summary>
     /// Interaction logic for Collated.xaml
     /// </summary>
-    public partial class Collated : Controls.UserControl
+    public partial class Collated : TalviTec.PPSP.Controls.UserControl
     {
 
         /// <summary>

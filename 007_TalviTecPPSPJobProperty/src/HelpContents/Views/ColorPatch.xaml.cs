@@ -1,16 +1,13 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.ResourceManager;
-using TalviTec.PPSP.ResourceManager.Brush;
-using TalviTec.PPSP.Framework.UIElements;
-using TalviTec.PPSP.Framework.ResourceManager;
 
 namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 {
     /// <summary>
     /// Interaction logic for ColorPatch.xaml
     /// </summary>
-    public partial class ColorPatch : Controls.UserControl
+    public partial class ColorPatch : TalviTec.PPSP.Controls.UserControl
     {
 
         /// <summary>

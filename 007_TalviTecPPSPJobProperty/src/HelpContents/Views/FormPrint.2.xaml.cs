@@ -11,7 +11,7 @@ namespace TalviTec.PPSP.JobProperty.HelpContents.Views
     /// <summary>
     /// Interaction logic for FormPrint.xaml
     /// </summary>
-    public partial class FormPrint : Controls.UserControl
+    public partial class FormPrint : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
         /// Help panel for form printing. The XAML root is named formPrint for bindings.

@@ -1,6 +1,5 @@
 using TalviTec.PPSP.Controls;
 using System.Windows;
-using TalviTec.PPSP.JobProperty.Tools;
 
 namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 {

@@ -5,7 +5,7 @@ namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 	/// <summary>
 	/// InkQuantityWarning.xaml の相互作用ロジック
 	/// </summary>
-	public partial class InkQuantityWarning : Controls.UserControl
+	public partial class InkQuantityWarning : TalviTec.PPSP.Controls.UserControl
 	{
 		/// <summary>
 		/// The help page for ink quantity warnings is static XAML content.

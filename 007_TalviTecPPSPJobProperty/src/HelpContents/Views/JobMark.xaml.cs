@@ -1,13 +1,12 @@
 using System.Windows;
 using System.Windows.Controls;
-using TalviTec.PPSP.JobProperty.HelpContents.ViewModels;
 
 namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 {
     /// <summary>
     /// Job mark help screen
     /// </summary>
-    public partial class JobMark : Controls.UserControl
+    public partial class JobMark : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="JobMark" /> class.

@@ -1,14 +1,13 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.ResourceManager;
-using TalviTec.PPSP.ResourceManager.Brush;
 
 namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 {
     /// <summary>
     /// Interaction logic for LayoutFormPrint.xaml
     /// </summary>
-    public partial class LayoutFormPrint : Controls.UserControl
+    public partial class LayoutFormPrint : TalviTec.PPSP.Controls.UserControl
     {
 
         /// <summary>

@@ -1,13 +1,12 @@
 using System.Windows;
 using System.Windows.Controls;
-using TalviTec.PPSP.JobProperty.HelpContents.ViewModels;
 
 namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 {
     /// <summary>
     /// Minimum line width help screen
     /// </summary>
-    public partial class MinimumLineWidth : Controls.UserControl
+    public partial class MinimumLineWidth : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="MinimumLineWidth" /> class.

@@ -6,7 +6,7 @@ namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 	/// <summary>
 	/// PresetLayout.xaml の相互作用ロジック
 	/// </summary>
-	public partial class PresetLayout : Controls.UserControl
+	public partial class PresetLayout : TalviTec.PPSP.Controls.UserControl
 	{
 		/// <summary>
 		/// The help page for preset layouts is static XAML content.

@@ -1,13 +1,12 @@
 using System.Windows;
 using System.Windows.Controls;
-using TalviTec.PPSP.JobProperty.HelpContents.ViewModels;
 
 namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 {
     /// <summary>
     /// { Print after RIP help screen }
     /// </summary>
-    public partial class PrintAfterRip : Controls.UserControl
+    public partial class PrintAfterRip : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="PrintAfterRip" /> class.

@@ -5,7 +5,7 @@ namespace TalviTec.PPSP.JobProperty.HelpContents.Views
     /// <summary>
     /// PrintCoverPage.xaml の相互作用ロジック
     /// </summary>
-    public partial class PrintCoverPage : Controls.UserControl
+    public partial class PrintCoverPage : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
         /// The help page for cover page printing is static XAML content.

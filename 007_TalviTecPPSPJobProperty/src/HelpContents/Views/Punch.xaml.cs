@@ -1,13 +1,12 @@
 using System.Windows;
 using System.Windows.Controls;
-using TalviTec.PPSP.JobProperty.HelpContents.ViewModels;
 
 namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 {
     /// <summary>
 	/// { Punch form }
     /// </summary>
-    public partial class Punch : Controls.UserControl
+    public partial class Punch : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
 		/// Place the initial configuration of { Punch form }

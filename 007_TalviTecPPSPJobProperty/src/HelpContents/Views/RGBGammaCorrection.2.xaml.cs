@@ -7,7 +7,7 @@ namespace TalviTec.PPSP.JobProperty.HelpContents.Views
     /// <summary>
     /// { RGB gamma correction help screen. }
     /// </summary>
-    public partial class RGBGammaCorrection : Controls.UserControl
+    public partial class RGBGammaCorrection : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
         /// { Initialize with constructor. }

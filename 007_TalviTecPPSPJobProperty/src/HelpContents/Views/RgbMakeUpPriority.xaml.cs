@@ -6,7 +6,7 @@ namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 	/// <summary>
 	/// RgbMakeUpPriority.xaml の相互作用ロジック
 	/// </summary>
-	public partial class RgbMakeUpPriority : Controls.UserControl
+	public partial class RgbMakeUpPriority : TalviTec.PPSP.Controls.UserControl
 	{
 		/// <summary>
 		/// The help page for RGB make-up priority is static XAML content.

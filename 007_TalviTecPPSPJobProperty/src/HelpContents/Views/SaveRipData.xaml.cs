@@ -1,5 +1,4 @@
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.JobProperty.HelpContents.ViewModels;
 namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 {
     public partial class SaveRipData : UserControl

@@ -21,7 +21,6 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 
 using System.Windows.Controls.Primitives;
 
-using System.Windows.Controls.Navigation;
 
 using TalviTec.PPSP.Controls;
 

@@ -1,13 +1,12 @@
 using System.Windows;
 using System.Windows.Controls;
-using TalviTec.PPSP.JobProperty.HelpContents.ViewModels;
 
 namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 {
     /// <summary>
     /// { A screen for the spot color transparency }
     /// </summary>
-    public partial class SpotColorTransparency : Controls.UserControl
+    public partial class SpotColorTransparency : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
         /// { Spot color transparency screen configuration }

@@ -1,4 +1,3 @@
-using TalviTec.PPSP.JobProperty.HelpContents.Models;
 using TalviTec.PPSP.JobProperty.HelpContents.Views;
 using System.Windows;
 using System.Windows.Controls;

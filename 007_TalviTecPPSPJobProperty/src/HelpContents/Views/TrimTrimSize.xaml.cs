@@ -1,13 +1,12 @@
 using System.Windows;
 using System.Windows.Controls;
-using TalviTec.PPSP.JobProperty.HelpContents.ViewModels;
 
 namespace TalviTec.PPSP.JobProperty.HelpContents.Views
 {
     /// <summary>
     /// TrimTrimSize Screen Form
     /// </summary>
-    public partial class TrimTrimSize : Controls.UserControl
+    public partial class TrimTrimSize : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="TrimTrimSize"/> class.

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.ResourceManager;
-using TalviTec.PPSP.ResourceManager.Brush;
 
 
 namespace TalviTec.PPSP.JobProperty.HelpContents.Views
@@ -9,7 +8,7 @@ namespace TalviTec.PPSP.JobProperty.HelpContents.Views
     /// <summary>
     /// Interaction logic for UserID.xaml
     /// </summary>
-    public partial class UserID : Controls.UserControl
+    public partial class UserID : TalviTec.PPSP.Controls.UserControl
     {
 
         /// <summary>

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using TalviTec.PPSP.ResourceManager;
-using TalviTec.PPSP.ResourceManager.Brush;
 
 
 namespace TalviTec.PPSP.JobProperty.HelpContents.Views
@@ -10,7 +9,7 @@ namespace TalviTec.PPSP.JobProperty.HelpContents.Views
     /// <summary>
     /// Interaction logic for WatermarkPosition.xaml
     /// </summary>
-    public partial class WatermarkPosition : Controls.UserControl
+    public partial class WatermarkPosition : TalviTec.PPSP.Controls.UserControl
     {
 
         /// <summary>

@@ -1,15 +1,10 @@
 using System;
 using System.Linq;
-using TalviTec.PPSP.Framework.Displays;
-using TalviTec.PPSP.Framework.Localization;
-using TalviTec.PPSP.Framework.Environments;
 using TalviTec.PPSP.Framework.Controls;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Devices;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Constants;
 using System.Windows;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.Framework.Printer.Models;

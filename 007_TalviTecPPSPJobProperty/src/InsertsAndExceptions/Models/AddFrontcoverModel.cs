@@ -11,7 +11,6 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
     using TalviTec.PPSP.Framework.Printer.Models;
     using TalviTec.PPSP.JobProperty.Models;
     using System;
-    using TalviTec.PPSP.Framework.Utility;
     using TalviTec.PPSP.Framework;
     using Foundation;
 

@@ -7,7 +7,6 @@ using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.JobProperty.Comparer;
 using TalviTec.PPSP.JobProperty.Models;
-using TalviTec.PPSP.JobProperty.Parameter;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 

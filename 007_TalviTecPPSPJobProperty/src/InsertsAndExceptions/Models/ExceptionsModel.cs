@@ -17,7 +17,6 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.Framework.Printer.Models;
-using TalviTec.PPSP.JobProperty.Helpers;
 namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
 {
     public class ExceptionsModel : SpecialPagesCommonModel, ICustomStockModel

@@ -13,10 +13,7 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Framework.Views;
-using CodeConstFramework = TalviTec.PPSP.Framework.CodeConst;
-using CodeConstPrintService = TalviTec.PPSP.PrintService.CodeConst;
 using System.Windows;
-using JobPropsIni = TalviTec.PPSP.Resource.JobPropsIni;
 using Foundation = TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models

@@ -25,6 +25,11 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
         /// <summary>
         /// Exception sheet.
         /// </summary>
-        TYPE_EXCEPTIONS = 1
+        TYPE_EXCEPTIONS = 1,
+
+        /// <summary>
+        /// A type code the dialog does not know.
+        /// </summary>
+        TYPE_UNKNOWN_SPECIALPAGE = -1
     }
 }

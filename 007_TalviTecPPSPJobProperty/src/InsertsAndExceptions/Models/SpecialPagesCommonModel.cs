@@ -24,7 +24,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
     /// <summary>
     /// SpecialPagesCommonModel is the collections for save the info.
     /// </summary>
-    public class SpecialPagesCommonModel: PropsDialogModel
+    public abstract class SpecialPagesCommonModel: PropsDialogModel
     {
         /// <summary>
         /// Set to true by Load only when no item was passed in, and never set back to false here;

@@ -15,7 +15,6 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services.UserSessionManager;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.InsertsAndExceptions.Tools;
 using TalviTec.PPSP.JobProperty.InsertsAndExceptions.ViewModels;
@@ -85,6 +84,11 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
         public string ExceptionsPageRange { get; set; }
         public int ExceptionsPageRangeMin { get; set; }
         public int ExceptionsPageRangeMax { get; set; }
+        /// <summary>
+        /// Page range mode of the exception, as a number string; SpecialPagesComparer sorts mode 1,
+        /// then mode 2, first.
+        /// </summary>
+        public string ExceptionsPageRangeMode { get; set; }
         /// <summary>
         /// This and ExceptionsImageShift hold numeric strings that FormatAsExceptionItem parses and
         /// compares against CIUSAGE_NOTUSED.

@@ -1,9 +1,7 @@
 /*
  * Maps a special-page position code, given as text, to its localized before or after label.
  */
-using TalviTec.PPSP.JobProperty.Outline;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.AppCore;
 using TalviTec.PPSP.Framework.Printer;
 
 namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Tools

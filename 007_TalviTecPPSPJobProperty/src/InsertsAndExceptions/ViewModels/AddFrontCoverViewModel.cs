@@ -5,8 +5,7 @@ using TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models;
 using TalviTec.PPSP.JobProperty.InsertsAndExceptions.ViewModels.Commands;
 using TalviTec.PPSP.Framework.Printer.Models;
 using System.ComponentModel;
-using TalviTec.PPSP.JobProperty.ViewModels.PaperCap;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 
 namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.ViewModels
 {

@@ -2,12 +2,11 @@ using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models;
 using TalviTec.PPSP.JobProperty.InsertsAndExceptions.ViewModels.Commands;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 using System;
 using System.ComponentModel;
 using System.Windows.Controls;
 using System.Windows.Data;
-using TalviTec.PPSP.ResourceManager.String;
 using TalviTec.PPSP.Framework.Printer.Models;
 using System.Windows.Input;
 

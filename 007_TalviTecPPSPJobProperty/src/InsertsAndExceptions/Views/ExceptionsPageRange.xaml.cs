@@ -1,9 +1,5 @@
 using System.Windows;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Controls.Interaction;
-using TalviTec.PPSP.ServiceProxies.CommonInterface.DataTypes;
-using TalviTec.PPSP.JobProperty.Common.JobProperty.Controls;
-using TalviTec.PPSP.JobProperty.Common.JobProperty.ViewModels;
 using TalviTec.PPSP.JobProperty.Models;
 using KeyValuePair = System.Collections.Generic.KeyValuePair<string, object>;
 

@@ -8,12 +8,7 @@ using System.Windows.Controls;
 using TalviTec.PPSP.JobProperty.Controls;
 using TalviTec.PPSP.JobProperty.InsertsAndExceptions.ViewModels;
 using TalviTec.PPSP.JobProperty.Models;
-using TalviTec.PPSP.JobProperty.Panels.ViewModels;
-using TalviTec.PPSP.Services.Job.InsertException;
-using TalviTec.PPSP.Services.Job.PageDescription;
-using TalviTec.UI.Control;
 using Grid = TalviTec.PPSP.JobProperty.Controls.Grid;
-using JPSettings = TalviTec.PPSP.JobProperty.Properties.Settings;
 
 namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Views
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.JobProperty.Controls;
-using TalviTec.PPSP.Models.JobProperty.Attribute;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 

@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.System;
-using TalviTec.PPSP.Views;
 
 namespace TalviTec.PPSP.JobProperty.Panels.Views
 {

@@ -4,11 +4,8 @@
  */
 using System.Windows;
 using System.Windows.Controls;
-using Telerik.Windows.Controls.ComboBoxAutomation;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.AppService.JobInfo;
-using TalviTec.PPSP.Controls.Helper.Common;
 
 
 namespace TalviTec.PPSP.JobProperty.Panels.Views

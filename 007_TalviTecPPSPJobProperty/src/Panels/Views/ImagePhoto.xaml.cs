@@ -1,10 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using TalviTec.PPSP.JobProperty.HelpContents.Models;
-using TalviTec.PPSP.JobProperty.Panels.ViewModels;
-using TalviTec.PPSP.JobProperty.Panels.ViewModels.Commands;
 using TalviTec.PPSP.JobProperty.Panels.Views;
-using TalviTec.PPSP.JobProperty.Panels.Views.ImagePhotoView;
 using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.JobProperty.Views;
 using TalviTec.PPSP.JobProperty.ViewModels.Commands;

@@ -1,10 +1,7 @@
 using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Controls.Helper.Language;
 using TalviTec.PPSP.Controls.Helper.Reflection;
-using TalviTec.PPSP.Controls.Views;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.ResourceManager.String;
 
 namespace TalviTec.PPSP.JobProperty.Panels.Views
 {

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using TalviTec.PPSP.JobProperty.Panels.Models;
 
 namespace TalviTec.PPSP.JobProperty.Panels.Views
 {

@@ -8,7 +8,6 @@ using System.Windows.Markup;
 
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.JobProperty.Panels.ViewModels;
 
 #endregion
 

@@ -1,11 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
-using TalviTec.PPSP.JobProperty.Panels.ViewModels;
-using TalviTec.PPSP.JobProperty.Panels.ViewModels.Commands;
 using TalviTec.PPSP.JobProperty.Panels.Views;
 using TalviTec.PPSP.JobProperty.ViewModels.Commands;
 using TalviTec.PPSP.JobProperty.ViewModels;
-using TalviTec.PPSP.JobProperty.Panels.Views.ImagePhotoView;
 using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.JobProperty.Panels.Views

@@ -1,11 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.UserCustomSharedData.Models;
-using TalviTec.PPSP.Framework.ViewModels.InfoEdit;
-using TalviTec.PPSP.JobProperty.Panels.ViewModels;
-using TalviTec.PPSP.Framework.ViewModels.InfoEdit.OldBooklet;
-using TalviTec.PPSP.Framework.PropReflection;
 
 namespace TalviTec.PPSP.JobProperty.Panels.Views
 {

@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.ResourceManager.UIMessage.Attribute;
 
 namespace TalviTec.PPSP.JobProperty.Panels.Views
 {

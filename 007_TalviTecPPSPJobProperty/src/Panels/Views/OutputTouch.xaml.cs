@@ -6,13 +6,8 @@
 using TalviTec.PPSP.Framework.ViewModels;
 using System.Windows;
 using System.Windows.Controls;
-using Telerik.Windows.Data;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Controls.Helper.Common;
-using TalviTec.PPSP.Services.Logs;
-using TalviTec.PPSP.Controls.Specialized;
-using TalviTec.PPSP.AppService.JobInfo;
 
 namespace TalviTec.PPSP.JobProperty.Panels.Views
 {

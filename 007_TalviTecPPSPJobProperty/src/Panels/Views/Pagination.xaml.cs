@@ -5,7 +5,7 @@ namespace TalviTec.PPSP.JobProperty.Panels.Views
     /// <summary>
     /// Pagination.xaml の相互作用ロジック
     /// </summary>
-    public partial class Pagination : Controls.UserControl
+    public partial class Pagination : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
         /// The page order panel is defined only in the XAML.

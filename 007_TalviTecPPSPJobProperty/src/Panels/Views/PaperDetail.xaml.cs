@@ -1,16 +1,13 @@
 using System.Windows.Controls;
 using System.Windows.Markup;
 
-using GP = TalviTec.PPSP.JobProperty.Models.GenericPropsModel;
-using LP = TalviTec.PPSP.JobProperty.Models.LayoutPropsModel;
-using SF = TalviTec.PPSP.JobProperty.Models.PropertyIdHelper.SupportedFeatures;
 
 namespace TalviTec.PPSP.JobProperty.Panels.Views
 {
 	/// <summary>
 	/// PaperDetail.xaml の相互作用ロジック
 	/// </summary>
-	public partial class PaperDetail : Controls.UserControl
+	public partial class PaperDetail : TalviTec.PPSP.Controls.UserControl
 	{
         	/// <summary>
         	/// The paper detail layout and its bindings come entirely from the XAML.

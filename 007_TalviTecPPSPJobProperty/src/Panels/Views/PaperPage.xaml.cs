@@ -4,9 +4,7 @@
  */
 using System.Windows;
 using System.Windows.Controls;
-using TalviTec.PPSP.AppService.JobInfo;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Controls.Helper.Common;
 using TalviTec.PPSP.Framework;
 
 

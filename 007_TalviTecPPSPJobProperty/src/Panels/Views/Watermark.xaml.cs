@@ -2,9 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.UserCustomSharedData.Models;
-using TalviTec.PPSP.Framework.ViewModels.InfoEdit;
-using TalviTec.PPSP.JobProperty.Panels.ViewModels;
 
 namespace TalviTec.PPSP.JobProperty.Panels.Views
 {

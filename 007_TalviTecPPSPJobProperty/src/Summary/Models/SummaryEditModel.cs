@@ -3,7 +3,6 @@
  */
 namespace TalviTec.PPSP.JobProperty.Summary.Models
 {
-    using TalviTec.PPSP.Framework.Utility;
 
     using TalviTec.PPSP.Framework.Models;
 

@@ -3,7 +3,6 @@ using System.Windows.Input;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Foundation.Resources.Messages.Common;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 using TalviTec.PPSP.ResourceManager.Cms;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.JobProperty.ViewModels.Views;
 using TalviTec.PPSP.ResourceManager.Cms;
 
 

@@ -6,8 +6,6 @@ using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.ResourceManager.Cms;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.JobProperty.Models;
-using TalviTec.PPSP.JobProperty.Utils;
-using TalviTec.PPSP.Services.Job.Cms;
 using ss = TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Framework.Printer;
 

@@ -9,7 +9,6 @@ using TalviTec.PPSP.Framework.ViewModels;
 using System.Windows;
 using TalviTec.PPSP.ResourceManager.Cms;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.Logs;
 
 namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
 {

@@ -1,5 +1,4 @@
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Models.JobProperties;
 using TalviTec.PPSP.JobProperty.Models;
 
 namespace TalviTec.PPSP.JobProperty.ViewModels.Commands

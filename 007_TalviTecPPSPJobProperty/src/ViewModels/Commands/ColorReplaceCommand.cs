@@ -1,5 +1,5 @@
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 using TalviTec.PPSP.ResourceManager.Cms;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 

@@ -5,7 +5,6 @@ using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.JobProperty.Models;
-using TalviTec.PPSP.JobProperty.Panels.Commands;
 using TalviTec.PPSP.Services;
 using System;
 using System.Linq;

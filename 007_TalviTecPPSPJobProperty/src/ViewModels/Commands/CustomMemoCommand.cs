@@ -6,10 +6,6 @@
 using System;
 using System.Collections.Generic;
 using TalviTec.PPSP.Framework.ViewModels;
-using ResourceMessage = TalviTec.PPSP.ResourceManager.ResourceMessage;
-using ResourceUtil = TalviTec.PPSP.ResourceManager.Util;
-using ConfigInfo = TalviTec.PPSP.JobProperty.Model.ConfigurationInfo;
-using IconTable = TalviTec.PPSP.ResourceManager.IconTable;
 using Foundation = TalviTec.PPSP.Foundation;
 using ResourceJob = TalviTec.PPSP.ResourceManager.Job;
 

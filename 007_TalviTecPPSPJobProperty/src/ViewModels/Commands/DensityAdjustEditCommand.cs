@@ -1,6 +1,5 @@
 namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
 {
-    using TalviTec.PPSP.FeatureInvoker;
     using TalviTec.PPSP.Foundation;
     using TalviTec.PPSP.Framework.ViewModels;
     using System;

@@ -3,7 +3,6 @@
  * chosen file name back to CmykProfileName.
  */
 using TalviTec.PPSP.ResourceManager.Cms;
-using TalviTec.UI.Controls;
 
 namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
 {

@@ -1,5 +1,4 @@
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.JobProperty.Constant;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.ResourceManager.Cms;
 

@@ -1,6 +1,5 @@
 using System;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.JobProperty.ViewModels.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Views;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.JobProperty.ViewModels.Views;
 using TalviTec.PPSP.ResourceManager.Job;
 using System.Linq;
 using TalviTec.PPSP.JobProperty.Models;

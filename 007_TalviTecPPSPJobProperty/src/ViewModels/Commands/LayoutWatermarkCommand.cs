@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using TalviTec.PPSP.Framework.Contracts;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.ResourceManager.Job;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;

@@ -1,7 +1,5 @@
 using System;
 using TalviTec.PPSP.ResourceManager.ResourceSet;
-using TalviTec.PPSP.Framework.Common;
-using TalviTec.PPSP.Framework.Commands;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.JobProperty;

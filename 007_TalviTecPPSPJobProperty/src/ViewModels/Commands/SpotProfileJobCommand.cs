@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using TalviTec.PPSP.ResourceManager.Cms;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 
 namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
 {

@@ -5,8 +5,6 @@
  */
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework;
-using ConfigInfo = TalviTec.PPSP.JobProperty.Model.ConfigurationInfo;
-using ResourceMessage = TalviTec.PPSP.ResourceManager.ResourceMessage;
 using ResourceCms = TalviTec.PPSP.ResourceManager.Cms;
 using ResourceCms_Enum = TalviTec.PPSP.ResourceManager.Cms.Models;
 

@@ -5,6 +5,7 @@ using TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using System.Windows;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust
 {

@@ -1248,7 +1248,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // The console log records the old name before the request is sent, so it is written
             // even when the rename later fails.
             ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CALIB_RenameLut, new string[1] { strOldName });
-            ResourceProxy.RenameCalLut(props, (result) =>
+            ResourceProxy.RenameCalTarget(props, (result) =>
             {
                 switch (result)
                 {
@@ -1270,7 +1270,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     // The props instance is reused, so the second request differs
                                     // from the first only in ForceFlag.
                                     props.Set<bool>("ForceFlag", true);
-                                    ResourceProxy.RenameCalLut(props, (usingRet) =>
+                                    ResourceProxy.RenameCalTarget(props, (usingRet) =>
                                     {
                                         if (usingRet == ResourceResult.SUCCESS)
                                         {
@@ -1318,7 +1318,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 if (ex.result == AsyncMessageResult.OK)
                                 {
                                     props.Set<bool>("ForceFlag", true);
-                                    ResourceProxy.RenameCalLut(props, (existRet) =>
+                                    ResourceProxy.RenameCalTarget(props, (existRet) =>
                                     {
                                         if (existRet == ResourceResult.SUCCESS)
                                         {

@@ -7,6 +7,11 @@ using TalviTec.PPSP.Foundation;
 using System.Windows;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Controls.Converter;
+using System.Windows.Controls;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

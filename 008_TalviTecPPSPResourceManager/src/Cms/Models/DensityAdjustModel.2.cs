@@ -12,6 +12,8 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
 using System.Text;
 using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models

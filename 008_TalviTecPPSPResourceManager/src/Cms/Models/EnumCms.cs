@@ -649,13 +649,4 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
 
 namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
 {
-    public enum ColorEditType : int
-    {
-        /// <summary>
-        /// ALL_COLOR is 0 and EACH_COLOR 1. The enumeration lives in its own
-        /// DensityAdjust.ViewModels namespace, so code that uses it needs that namespace in scope.
-        /// </summary>
-        ALL_COLOR = 0,
-        EACH_COLOR
-    }
 }

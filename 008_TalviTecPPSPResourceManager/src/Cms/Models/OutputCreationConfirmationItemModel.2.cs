@@ -2,6 +2,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
     using System.Windows;
     using TalviTec.PPSP.Framework.Models;
+    using TalviTec.PPSP.PrintService;
 
     /// <summary>
     /// The model class for OutputCreationConfirmationItemFactory.

@@ -11,6 +11,9 @@ using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
+using System.Diagnostics;
+using System.Text;
+using TalviTec.PPSP.ResourceManager.Printer.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

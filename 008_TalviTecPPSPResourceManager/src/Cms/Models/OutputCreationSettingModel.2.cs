@@ -11,6 +11,8 @@ using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Queue.Models;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
+using System.Linq;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
 
 #endregion

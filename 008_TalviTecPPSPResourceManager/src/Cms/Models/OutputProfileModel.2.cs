@@ -14,6 +14,9 @@ using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.ResourceManager.Cms;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

@@ -16,6 +16,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
     using TalviTec.PPSP.Services;
     using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
     using NotifyEventHandler = TalviTec.PPSP.Framework.Views.AsyncMessageViewBase.NotifyEventHandler;
+    using System.IO;
+    using System.Text;
 
     /// <summary>
     /// Class for Output Profile Properties model.

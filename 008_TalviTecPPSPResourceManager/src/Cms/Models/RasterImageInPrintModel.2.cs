@@ -11,6 +11,9 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Framework.Controls;
+using System.Diagnostics;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

@@ -12,6 +12,10 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.ResourceManager;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

@@ -6,6 +6,10 @@ using TalviTec.PPSP.Framework.Queue.Models;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation;
+using System.Windows;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

@@ -9,6 +9,7 @@ using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using System.Collections.Generic;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

@@ -12,6 +12,8 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.Portability;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

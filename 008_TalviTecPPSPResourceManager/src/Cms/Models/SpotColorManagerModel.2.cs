@@ -7,6 +7,10 @@ using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
+using TalviTec.PPSP.Foundation;
+using System.Collections.Generic;
+using System.Linq;
+using TalviTec.PPSP.ResourceManager.Cms.SpotColor;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

@@ -12,6 +12,8 @@ using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
 using AsyncMessage = TalviTec.PPSP.Framework.AsyncMessage;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Framework.Views;
+using System.Linq;
+using System.Windows.Media;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {

@@ -22,6 +22,9 @@ using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using static TalviTec.PPSP.Services.CommonInfoEnum;
 using static TalviTec.PPSP.Services.UPRTStructuresEnum;
 using TalviTec.ResourceManager.PPSP.Cms;
+using System.Collections.Generic;
+using System.Windows.Markup;
+using TalviTec.PPSP.Foundation.Localizability;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

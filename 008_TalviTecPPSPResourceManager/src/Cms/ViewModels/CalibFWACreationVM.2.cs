@@ -14,6 +14,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Services;
 using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using TalviTec.ResourceManager.PPSP.Cms;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

@@ -20,6 +20,8 @@ using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using static TalviTec.PPSP.Services.CommonInfoEnum;
 using TalviTec.ResourceManager.PPSP.Cms;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using System.Diagnostics.CodeAnalysis;
+using System.Text;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

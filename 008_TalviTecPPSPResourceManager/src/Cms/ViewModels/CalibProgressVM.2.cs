@@ -16,6 +16,9 @@ using PortabilityHelper = TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.Services;
 using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using TalviTec.PPSP.Foundation;
+using System.Runtime.CompilerServices;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.ResourceManager.PPSP.Cms;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

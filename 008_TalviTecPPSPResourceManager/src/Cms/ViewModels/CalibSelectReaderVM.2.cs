@@ -13,6 +13,7 @@ using TalviTec.ResourceManager.PPSP.Cms;
 using TalviTec.PPSP.Framework.Printer;
 using Telerik.Windows.Controls;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

@@ -4,6 +4,7 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
 using System.Collections.ObjectModel;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

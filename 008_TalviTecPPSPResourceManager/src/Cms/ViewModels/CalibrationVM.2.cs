@@ -22,6 +22,8 @@ using TalviTec.PPSP.Services;
 using static TalviTec.PPSP.Services.CommonInfoEnum;
 using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using TalviTec.ResourceManager.PPSP.Cms;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using System.ComponentModel;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

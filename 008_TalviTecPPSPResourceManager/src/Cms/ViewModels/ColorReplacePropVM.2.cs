@@ -10,6 +10,9 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.PrintService;
+using System.Collections;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

@@ -18,6 +18,8 @@ using System.Windows.Threading;
 using TalviTec.PPSP.PrintService;
 using System.Text;
 using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
 
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels

@@ -18,6 +18,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
     using TalviTec.PPSP.Framework.Printer;
     using TalviTec.PPSP.Framework.ViewModels;
     using TalviTec.PPSP.ResourceManager.Cms.DensityAdjust;
+    using System.Linq.Expressions;
+    using System.Diagnostics;
+    using TalviTec.PPSP.Framework.Views;
     /// <summary>
     /// ViewModel of densityAdjust list.
     /// </summary>

@@ -12,6 +12,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
     using TalviTec.PPSP.Framework;
     using TalviTec.PPSP.Framework.Models;
     using TalviTec.PPSP.PrintService;
+    using TalviTec.PPSP.Foundation;
+    using TalviTec.PPSP.Controls;
+    using TalviTec.PPSP.Framework.Views;
 
     public class DeviceLinkProfHighDefinitionVM : PropsDialogViewModel<DeviceLinkProfHighDefinitionModel>
     {

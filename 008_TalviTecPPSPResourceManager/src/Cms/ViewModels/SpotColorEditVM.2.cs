@@ -15,6 +15,8 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.ResourceManager.PPSP.Cms;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Foundation.Resources;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

@@ -14,6 +14,9 @@ using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Framework.Models;
 using Telerik.Windows.Controls;
+using System.Diagnostics;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
     /// <summary>

@@ -7,6 +7,9 @@ using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Printer.Models;
+using System.Windows;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

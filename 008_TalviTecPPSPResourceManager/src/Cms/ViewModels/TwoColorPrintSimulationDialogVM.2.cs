@@ -5,6 +5,7 @@ using TalviTec.PPSP.Framework;
 using System.Windows.Media;
 using System.Linq;
 using TalviTec.PPSP.PrintService;
+using System.ComponentModel;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

@@ -21,6 +21,9 @@ using TalviTec.PPSP.ResourceManager.Common;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Portability.Controls;
+using System.Windows.Documents;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

@@ -16,6 +16,9 @@ using System.Windows.Threading;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
+using System.Collections.Generic;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.ResourceManager.Job.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition
 {

@@ -9,6 +9,7 @@ using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Portability;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

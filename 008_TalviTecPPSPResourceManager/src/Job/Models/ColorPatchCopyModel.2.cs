@@ -8,6 +8,9 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using System.Collections.ObjectModel;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.ResourceManager.Job.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -19,6 +19,7 @@ using PpspProperty = TalviTec.PPSP.PrintService;
 
 
 using System.Windows;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

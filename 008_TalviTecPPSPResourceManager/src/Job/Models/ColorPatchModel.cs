@@ -26,6 +26,7 @@ using TalviTec.PPSP.Framework.Views;
 
 
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework.ResourceSet;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

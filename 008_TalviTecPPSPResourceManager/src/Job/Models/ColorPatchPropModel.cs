@@ -20,6 +20,11 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Services;
 using PS = TalviTec.PPSP.PrintService;
 using AsyncMessage = TalviTec.PPSP.Framework.AsyncMessage;
+using System.ComponentModel;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

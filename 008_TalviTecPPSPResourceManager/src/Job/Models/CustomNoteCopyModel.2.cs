@@ -13,6 +13,9 @@ using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ResourceSet;
 using System.Xml.Serialization;
+using System.Collections.ObjectModel;
+using TalviTec.PPSP.Foundation;
+using System.Windows;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models

@@ -6,6 +6,8 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Queue.Models;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -11,6 +11,13 @@ using System.Linq;
 using TalviTec.PPSP.Foundation;
 
 using TalviTec.PPSP.PrintService;
+using System.Collections.Generic;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Printer;
+using System.Windows;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -14,6 +14,9 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Framework.Models;
+using Telerik.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

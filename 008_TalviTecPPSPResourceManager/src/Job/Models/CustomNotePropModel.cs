@@ -14,6 +14,15 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
+using System.Linq;
+using System.IO;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Models.FileSelection;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -9,6 +9,9 @@ using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.PrintService;
 using RE = TalviTec.PPSP.ResourceManager.Resources.Resources;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Framework.Queue.Models;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models

@@ -22,6 +22,8 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.Controls;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models

@@ -12,6 +12,8 @@ using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.ResourceSet.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.ResourceManager.Job.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

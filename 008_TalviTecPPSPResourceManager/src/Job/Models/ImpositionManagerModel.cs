@@ -16,6 +16,10 @@ using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;
+using System.Linq;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.Framework.Printer;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -17,6 +17,9 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 using System.Windows;
+using TalviTec.PPSP.Framework.Queue.Models;
+using System.Runtime.CompilerServices;
+using Telerik.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

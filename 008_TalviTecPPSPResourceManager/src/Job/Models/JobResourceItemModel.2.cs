@@ -1,6 +1,8 @@
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using System;
+using System.Collections.Generic;
+using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -3,6 +3,8 @@ using System;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
+using System.Xml.Serialization;
+using TalviTec.PPSP.Framework;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

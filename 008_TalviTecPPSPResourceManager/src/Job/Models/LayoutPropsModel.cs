@@ -31,6 +31,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
     using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models;
     using TalviTec.PPSP.ResourceManager.Job.Imposition.Views;
     using TalviTec.PPSP.Services;
+    using TalviTec.PPSP.Framework.Printer;
+    using TalviTec.PPSP.Foundation.Attrs;
 
     /// <summary>
     /// Settings model for one job's layout. The undo members further down (CanUndo, CanRedo, Undo,

@@ -7,6 +7,15 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Framework.Queue.Models;
 using System.Runtime.CompilerServices;
+using System.Collections.ObjectModel;
+using System.Windows;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.ResourceManager.Job.Views;
+using TalviTec.PPSP.ResourceManager.Job.ViewModels;
+using TalviTec.PPSP.Foundation.Settings;
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

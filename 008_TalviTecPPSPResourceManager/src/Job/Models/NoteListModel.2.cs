@@ -12,6 +12,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
     using TalviTec.PPSP.Framework;
     using TalviTec.PPSP.Framework.Printer;
     using TalviTec.PPSP.Framework.Views;
+    using TalviTec.PPSP.Foundation;
 
     /// <summary>
     /// ノートリストクラス

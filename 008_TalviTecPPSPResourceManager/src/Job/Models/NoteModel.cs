@@ -17,6 +17,10 @@ using System.Windows.Controls;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Framework;
 using System;
+using System.ComponentModel;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Queue.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -7,6 +7,8 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

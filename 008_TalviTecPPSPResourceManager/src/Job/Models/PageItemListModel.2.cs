@@ -4,6 +4,8 @@ using System.Linq;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
 using static TalviTec.PPSP.Services.CommonInfoEnum;
+using System;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -20,6 +20,8 @@ using TalviTec.PPSP.Framework.Platform.Models;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

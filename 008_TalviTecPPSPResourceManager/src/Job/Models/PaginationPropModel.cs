@@ -23,6 +23,11 @@ using TalviTec.PPSP.Framework.Platform;
 using TalviTec.PPSP.Framework.Platform.Models;
 
 using TalviTec.PPSP.ResourceManager.Job.Pagination;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Controls;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Framework.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -25,6 +25,10 @@ using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;
 using Telerik.Windows.Controls;
+using System.Collections;
+using System.Linq;
+using TalviTec.PPSP.Framework.ResourceSet;
+using System.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -13,6 +13,7 @@ using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.ResourceSet;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models

@@ -17,6 +17,10 @@ using TalviTec.PPSP.Services;
 using ppspMgrJob = TalviTec.PPSP.ResourceManager.Job;
 using ppsvFramework = TalviTec.PPSP.Framework;
 using ppspMgrJobModels = TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Job.ViewModels;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.ResourceManager.Job.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -18,6 +18,9 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Job;
+using TalviTec.PPSP.Framework.Job.ViewModels;
+using TalviTec.PPSP.Framework.ResourceSet;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

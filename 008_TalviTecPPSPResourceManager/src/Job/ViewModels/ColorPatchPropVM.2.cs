@@ -4,6 +4,8 @@ using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using System;
+using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

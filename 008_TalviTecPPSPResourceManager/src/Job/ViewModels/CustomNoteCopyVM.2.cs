@@ -5,6 +5,7 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Framework.Printer;
 using Telerik.Windows.Controls;
 using System.Windows;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

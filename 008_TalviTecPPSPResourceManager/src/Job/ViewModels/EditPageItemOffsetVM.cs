@@ -8,6 +8,8 @@ using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Framework.ViewModels;
+using System;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

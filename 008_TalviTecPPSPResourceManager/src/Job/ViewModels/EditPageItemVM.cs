@@ -13,6 +13,8 @@ using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
+using System;
+using TalviTec.PPSP.Framework.Printer;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

@@ -14,6 +14,12 @@ using TalviTec.PPSP.Foundation.Collections;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
+using System.Collections.Generic;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.Foundation.Resources;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
+using TalviTec.PPSP.ResourceManager.Job.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.Framework.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

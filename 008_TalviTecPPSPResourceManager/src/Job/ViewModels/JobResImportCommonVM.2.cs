@@ -12,6 +12,12 @@ using TalviTec.PPSP.Services;
 using System.Collections.ObjectModel;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework.ResourceSet.Models;
+using System.ComponentModel;
+using TalviTec.PPSP.Foundation.Resources;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.ViewModels.FileSelection;
+using TalviTec.PPSP.Framework.Models.FileSelection;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels

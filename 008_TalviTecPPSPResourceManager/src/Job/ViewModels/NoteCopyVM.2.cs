@@ -8,6 +8,7 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Job;
 using TalviTec.PPSP.Framework.Printer;
 using System.Collections.ObjectModel;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

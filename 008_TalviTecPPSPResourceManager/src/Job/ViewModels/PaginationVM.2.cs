@@ -4,6 +4,17 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation.Collections;
 using TalviTec.PPSP.ResourceManager.Job.Models;
+using System.Windows.Input;
+using TalviTec.PPSP.Framework.Job;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Job.Views;
+using TalviTec.PPSP.ResourceManager.Job.UserRegistmark;
+using TalviTec.PPSP.ResourceManager.Job.ViewModels;
+using TalviTec.PPSP.Services;
+using System.Collections.ObjectModel;
+using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

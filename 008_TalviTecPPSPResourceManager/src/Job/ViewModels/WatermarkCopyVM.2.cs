@@ -4,6 +4,9 @@ using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using System.Collections.ObjectModel;
 using System.Windows;
+using System;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {

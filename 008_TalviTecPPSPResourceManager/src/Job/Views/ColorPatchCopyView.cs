@@ -1,3 +1,6 @@
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Framework;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views

@@ -9,6 +9,9 @@ using TalviTec.PPSP.Services;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using System;
+using System.Windows.Input;
+using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {

@@ -19,6 +19,7 @@ using ServiceLocator = TalviTec.PPSP.Services.ServiceLocator;
 using System.Windows;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using System.Windows.Media.Animation;
+using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {

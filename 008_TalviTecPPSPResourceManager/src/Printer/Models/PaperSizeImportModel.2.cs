@@ -11,6 +11,9 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Text;
 using TalviTec.PPSP.Framework.Job;
+using TalviTec.PPSP.Framework.Views;
+using System.Windows;
+using System.Windows.Documents;
 
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Models

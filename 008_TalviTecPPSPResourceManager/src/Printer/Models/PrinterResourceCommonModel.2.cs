@@ -2,6 +2,7 @@ using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Services;
 using System.Text;
+using System;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Models
 {

@@ -8,6 +8,14 @@ using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
+using System.Collections;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using TalviTec.PPSP.ResourceManager.Printer.Models;
+using TalviTec.PPSP.ResourceManager.Printer.Views;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
     {

@@ -6,6 +6,7 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Printer.Models;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 {

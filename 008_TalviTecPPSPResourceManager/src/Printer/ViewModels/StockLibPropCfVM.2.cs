@@ -7,6 +7,8 @@ using TalviTec.PPSP.ResourceManager.Printer.Views;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework.ViewModels;
+using System.Windows.Controls;
+using TalviTec.PPSP.ResourceManager;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 {

@@ -6,6 +6,11 @@ using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation;
+using System.Linq;
+using System.Windows.Controls;
+using TalviTec.PPSP.Portability;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
 
 
 namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels

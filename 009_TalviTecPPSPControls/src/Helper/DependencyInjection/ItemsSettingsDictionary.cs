@@ -34,11 +34,54 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
         }
 
         /// <summary>
+        /// エンジン種別ごとにマージしたItemsSettings。
+        /// </summary>
+        private readonly Dictionary<string, ItemsSettings> _itemsSettings = new Dictionary<string, ItemsSettings>();
+
+        /// <summary>
+        /// コンストラクタ。エンジン種別ごとのItemsSettingsを持つ空の辞書を作ります。
+        /// </summary>
+        public ItemsSettingsDictionary()
+        {
+            this._dictionary = new Dictionary<string, Type>();
+        }
+
+        /// <summary>
+        /// ItemsSettingsファイルを指定したキー(エンジン種別)に追加します。既にあるキーには後からマージします。
+        /// Files of which none loads leave no entry under a new key.
+        /// </summary>
+        public void AddFiles(string key, IList<string> itemsSettingFiles)
+        {
+            ItemsSettings itemsSettings;
+            if (this._itemsSettings.TryGetValue(key, out itemsSettings))
+            {
+                itemsSettings.Merge(itemsSettingFiles);
+                return;
+            }
+            itemsSettings = new ItemsSettings();
+            itemsSettings.Create(itemsSettingFiles);
+            if (itemsSettings.Root != null)
+            {
+                this._itemsSettings.Add(key, itemsSettings);
+            }
+        }
+
+        /// <summary>
+        /// 指定したキー(エンジン種別)のItemsSettingsを取得します。無い場合はnullを返します。
+        /// </summary>
+        internal ItemsSettings Get(string key)
+        {
+            ItemsSettings itemsSettings;
+            this._itemsSettings.TryGetValue(key, out itemsSettings);
+            return itemsSettings;
+        }
+
+        /// <summary>
         /// ItemSettings.xml再取込みを行います。
         /// </summary>
         public void Reset()
         {
-            EasyLogger.Debug();
+            Logger.Debug("");
 
             // 一旦クリアする
             this._dictionary.Clear();
@@ -146,7 +189,7 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
                         // logged.
                         if (this._dictionary.ContainsKey(key))
                         {
-                            EasyLogger.Error("既に同じItemSettingが存在しています。 key={0}.", key);
+                            Logger.Error("既に同じItemSettingが存在しています。 key={0}.", key);
                             continue;
                         }
                         // Can store null when the assembly has no type of that name.
@@ -197,7 +240,7 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
                             string key = itemsKey + ":" + viewAs;
                             if (this._dictionary.ContainsKey(key))
                             {
-                                EasyLogger.Error("既に同じItemSettingが存在しています。 key={0}.", key);
+                                Logger.Error("既に同じItemSettingが存在しています。 key={0}.", key);
                                 continue;
                             }
                             Type viewType = assembly.GetType(element.Element(ns + "ViewType").Value);
@@ -241,7 +284,7 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
             Type retType = null;
 
             // 拡張パックの共通部品
-            var assemblies = TalviTec.PPSP.Helper.ChildWindowHelper.GetTargetAssemblies();
+            var assemblies = TalviTec.PPSP.Portability.Helper.AssemblyHelper.GetAssemblies();
             // Ordering by namespace makes the first match predictable among same-prefix types
             // across the library's modules.
             var seek = from a in assemblies
@@ -283,7 +326,7 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
                 }
                 catch (NotSupportedException) // #3156862
                 {
-                    EasyLogger.Error("Load Failed: {0}", type.Name);
+                    Logger.Error("Load Failed: {0}", type.Name);
                     continue;
                 }
             }
@@ -310,7 +353,7 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
 
         internal virtual KeyValuePair<Assembly, XDocument>? FindSettingDocumentFromPackages()
         {
-            var assemblies = TalviTec.PPSP.Helper.ChildWindowHelper.GetTargetAssemblies();
+            var assemblies = TalviTec.PPSP.Portability.Helper.AssemblyHelper.GetAssemblies();
             // The lambda ignores its assembly argument, so every pair holds the same document and
             // the first assembly is always the one returned.
             var payload = assemblies.Select(assembly =>

@@ -326,14 +326,14 @@ namespace TalviTec.PPSP.Controls.Helper.Reflection
             {
                 // Throws a NullReferenceException when the string names no field of the enum.
                 FieldInfo fieldInfo = valueType.GetField(value as string);
-                createValue = Activator.CreateInstance(fieldInfo.ReflectedType);
+                createValue = fieldInfo.GetValue(null);
                 return createValue;
             }
 
             createValue = CreateInstance(valueType, new object[] { value });
             if (createValue != null)
             {
-                return null;
+                return createValue;
             }
 
             object[] parameters = CreateParameters(valueType, value);

@@ -8,7 +8,6 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.ViewModels.Commands
     using TalviTec.PPSP.Framework.ViewModels;
     using TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models;
     using ResourceManager.Printer.StockLib;
-    using ResourceManager.Printer.Paper;
     using TalviTec.PPSP.JobProperty.ViewModels;
     using TalviTec.PPSP.Foundation;
 

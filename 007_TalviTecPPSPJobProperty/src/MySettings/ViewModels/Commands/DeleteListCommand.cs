@@ -7,11 +7,7 @@
  * PropertyControlView.
  */
 using System;
-using TalviTec.PPSP.Views.Controls;
-using TableInfo = TalviTec.PPSP.PrintService.TableInfo;
-using CodeConst = TalviTec.PPSP.PrintService.CodeConst;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework.ViewModels.Commands;
 using System.Windows.Input;
 using System.Windows;
 using System.ComponentModel;

@@ -6,11 +6,7 @@
  * selects it, and asks the view to scroll when the parameter is a PropertyControlView.
  */
 using System;
-using TalviTec.PPSP.Views.Controls;
-using TableInfo = TalviTec.PPSP.PrintService.TableInfo;
-using CodeConst = TalviTec.PPSP.PrintService.CodeConst;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework.ViewModels.Commands;
 using System.Windows.Input;
 using System.Windows;
 using System.ComponentModel;

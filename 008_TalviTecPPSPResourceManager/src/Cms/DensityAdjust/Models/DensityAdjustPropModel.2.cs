@@ -13,6 +13,7 @@ using TalviTec.PPSP.Services;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models;
 using TalviTec.PPSP.Framework.Views;
+using System.Windows.Media;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
 {

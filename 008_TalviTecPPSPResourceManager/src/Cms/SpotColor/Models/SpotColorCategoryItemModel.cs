@@ -15,6 +15,7 @@ using System.Windows.Interactivity;
 using System.Windows;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
 {

@@ -15,6 +15,8 @@ using PrintService = TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Portability.Helper;
 using System.Windows.Media;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Cms;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
 {

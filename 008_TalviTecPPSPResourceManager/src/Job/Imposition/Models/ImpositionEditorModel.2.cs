@@ -19,6 +19,8 @@ using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models;
+using System.Windows.Media.Imaging;
+using TalviTec.PPSP.ResourceManager.Job.Views;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models

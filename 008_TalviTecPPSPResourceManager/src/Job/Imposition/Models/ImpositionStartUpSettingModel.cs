@@ -8,6 +8,7 @@ using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using System;
+using TalviTec.PPSP.Portability;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 {

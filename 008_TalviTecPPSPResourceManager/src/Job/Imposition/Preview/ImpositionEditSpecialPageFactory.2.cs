@@ -12,6 +12,9 @@ using TalviTec.PPSP.Portability.Controls;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Views;
+using System.Windows;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Interactivity;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
+using System.Collections.Generic;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 {

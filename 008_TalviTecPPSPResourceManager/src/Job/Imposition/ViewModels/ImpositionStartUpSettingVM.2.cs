@@ -3,6 +3,9 @@ using System.Windows;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 {

@@ -3,6 +3,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
     using TalviTec.PPSP.ResourceManager.Job.Models;
     using System;
     using System.Collections.Generic;
+    using TalviTec.PPSP.Foundation;
+    using TalviTec.PPSP.Framework;
+    using TalviTec.PPSP.Framework.ViewModels;
 
     /// <summary>
     /// トンボアイテムリストのビューモデルを表します。

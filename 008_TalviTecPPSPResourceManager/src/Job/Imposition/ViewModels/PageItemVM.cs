@@ -19,6 +19,8 @@ using TalviTec.PPSP.ResourceManager.Job.Imposition.Views;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Services;
 using COMM_MEDIA_SIZE = TalviTec.PPSP.Services.CommonInfoEnum.COMM_MEDIA_SIZE;
+using System.ComponentModel;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 {

@@ -16,6 +16,13 @@ using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.Framework.Views;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Markup;
+using System.Collections.ObjectModel;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 {

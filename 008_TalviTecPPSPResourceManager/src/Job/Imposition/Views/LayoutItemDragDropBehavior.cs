@@ -15,6 +15,7 @@ using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
+using System.Collections.Generic;
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
     public class LayoutItemDragDropBehavior : Behavior<ListBox>

@@ -18,6 +18,11 @@ using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Foundation;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 {

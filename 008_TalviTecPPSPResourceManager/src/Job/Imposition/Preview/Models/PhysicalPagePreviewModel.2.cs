@@ -16,6 +16,9 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 using TalviTec.PPSP.Services;
 using Telerik.Windows.Controls;
+using System.Collections.Generic;
+using System.Windows.Media.Imaging;
+using TalviTec.PPSP.Portability;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 {

@@ -1,8 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
-using TalviTec.MIRILIX.ResourceManager.Job.Models;
+using TalviTec.PPSP.ResourceManager.Job.Models;
 
-namespace TalviTec.MIRILIX.ResourceManager.Job
+namespace TalviTec.PPSP.ResourceManager.Job
 {
     /// <summary>
     /// Opens the touch dialogs for pagination resources. Type 14 is the code passed to export,

@@ -1,11 +1,11 @@
-namespace TalviTec.MIRILIX.ResourceManager.Job
+namespace TalviTec.PPSP.ResourceManager.Job
 {
     using System;
     using System.Collections.Generic;
-    using TalviTec.MIRILIX.PrintService;
-    using TalviTec.MIRILIX.ResourceManager.Job.Models;
-    using TalviTec.MIRILIX.ResourceManager.Job.ViewModels;
-    using TalviTec.MIRILIX.ResourceManager.Job.Views;
+    using TalviTec.PPSP.PrintService;
+    using TalviTec.PPSP.ResourceManager.Job.Models;
+    using TalviTec.PPSP.ResourceManager.Job.ViewModels;
+    using TalviTec.PPSP.ResourceManager.Job.Views;
 
     /// <summary>
     /// 透かし編集ダイアログ作成クラス.

@@ -7,6 +7,11 @@ using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using System.Windows.Controls;
+using TalviTec.PPSP.ResourceManager;
+using TalviTec.PPSP.ResourceManager.Printer.Models;
+using TalviTec.PPSP.ResourceManager.Cms;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.ResourceManager.PPSP.Cms
 {

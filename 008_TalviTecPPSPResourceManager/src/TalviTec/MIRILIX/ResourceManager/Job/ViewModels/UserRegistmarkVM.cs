@@ -1,9 +1,9 @@
 using System;
-using TalviTec.MIRILIX.ResourceManager.Job.Models;
-using TalviTec.MIRILIX.ResourceManager.Job;
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.ResourceManager.Job;
 
 
-namespace TalviTec.MIRILIX.ResourceManager.Job.ViewModels
+namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {
     /// <summary>
     /// Sends each command to either the touch or the mouse dialog set, chosen by the pointing

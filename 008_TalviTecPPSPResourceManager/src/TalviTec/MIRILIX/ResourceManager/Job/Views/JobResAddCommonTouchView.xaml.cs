@@ -3,13 +3,13 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Windows.Controls.Primitives;
-using TalviTec.MIRILIX.ResourceManager.Job.Models;
-using TalviTec.MIRILIX.PrintService;
-using TalviTec.MIRILIX.ResourceManager.Job.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 
-namespace TalviTec.MIRILIX.ResourceManager.Job.Views
+namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
-    public partial class JobResAddCommonTouchView : TalviTec.MIRILIX.Controls.UserControl
+    public partial class JobResAddCommonTouchView : TalviTec.PPSP.Controls.UserControl
     {
         public JobResAddCommonTouchView()
         {

@@ -1,9 +1,9 @@
 using System.Collections.ObjectModel;
 using System.Windows;
-using TalviTec.MIRILIX.ResourceManager.Job.Models;
-using TalviTec.MIRILIX.ResourceManager.Job.Imposition.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 
-namespace TalviTec.MIRILIX.ResourceManager.Job.Imposition.ViewModels
+namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 {
     /// <summary>
     /// Wraps one sheet and its front and back faces, forwarding model and active-face changes to

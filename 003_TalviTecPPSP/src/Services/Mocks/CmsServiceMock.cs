@@ -1,0 +1,926 @@
+using System;
+using TalviTec.PPSP.PrintService;
+
+namespace TalviTec.PPSP.Services.Mocks
+{
+    /// <summary>
+    /// Standalone (mock) mode stand-in for the CMS service of the print server: each call reports OK with empty data.
+    /// </summary>
+    public class CmsServiceMock : ICmsService
+    {
+        public void BeginPageInfo(PropDict jobInfoDict, Action<PropDict, CmsResResult> callback)
+        {
+            callback(new PropDict(), default(CmsResResult));
+        }
+
+        public void CollectPageInfo(PropDict jobInfoDict, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void CreateCmsSpotData(PropDict dict, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void CreatePaletteData(PropDict dict, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void EndPageInfo(PropDict jobInfoDict, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void GetCmsSpotGetAllListData(PropDict dict, Action<ServiceResult, PropArray> callback)
+        {
+            callback(ServiceResult.OK, new PropArray());
+        }
+
+        public void GetCmsSpotSingleData(PropDict dict, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void GetDeltaE(PropDict dict, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetTwoColorPressSimulationSpot(PropDict dict, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void ReadColorimetryInfo(PropDict dict, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void SpotEnd(PropDict paramDict, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void SpotGetCMYKColorInfo(PropDict paramDict, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void SpotPrintColorChart(PropDict dict, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void SpotPrintValiationChart(PropDict dict, Action<ServiceResult, PropArray> callback)
+        {
+            callback(ServiceResult.OK, new PropArray());
+        }
+
+        public void UpdateCmsSpotData(PropDict dict, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void UpdatePaletteData(PropDict dict, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void CopyColorSubstData(PropDict dict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void CreateColorSubstData(PropDict dict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void DeleteColorSubstData(PropDict dict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void ExportColorSubstProfile(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void GetBuildMemberListInfo(PropDict jobInfoDict, Action<PropArray, ServiceResult> callback)
+        {
+            callback(new PropArray(), ServiceResult.OK);
+        }
+
+        public void GetColorSubstListData(PropDict dict, Action<ResourceResult, PropArray> callback)
+        {
+            callback(ResourceResult.OK, new PropArray());
+        }
+
+        public void GetJobPropatyInfo(PropDict jobInfoDict, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetProfilePathInfo(PropDict jobInfoDict, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetRivOutputPageNumber(PropDict inData, Action<PropDict, ResourceResult> callback)
+        {
+            callback(new PropDict(), ResourceResult.OK);
+        }
+
+        public void GetTrcFile(PropDict jobInfoDict, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void ImportColorSubstProfile(PropDict dict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void ReadyRivPrint(int clientID, PropDict readyRivPrintPropertyInfoDict, PropArray changeOptionArray, Action<PropDict, CmsResResult> callback)
+        {
+            callback(new PropDict(), default(CmsResResult));
+        }
+
+        public void RivCancelPrintJob(uint jobId, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void RivDeletePrintJob(uint jobId, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void RivPrint(int clientID, uint jobId, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void SavePageTrcInfo(PropDict jobInfoDict, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void GetCMSChartFileName(PropDict props, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetColorSubstLoadData(PropDict dict, Action<ResourceResult, PropArray> callback)
+        {
+            callback(ResourceResult.OK, new PropArray());
+        }
+
+        public void PrintDeviceLinkChart(PropDict props, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void PrintOutputProfileChart(PropDict props, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void CopyDensityAdjustProfile(PropDict dict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void CopyUserTrcProfile(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void DeleteDensityAdjustProfile(PropDict dict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void DeleteUserTrcProfile(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void ExportDensityAdjustProfile(PropDict dict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void ExportUserTrcProfile(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void GetCmykInputProfileResourceList(PropDict p, Action<ResourceResult, PropArray> callback)
+        {
+            callback(ResourceResult.OK, new PropArray());
+        }
+
+        public void GetColorReplaceProfileProp(string resSet, string resFile, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void GetColorReplaceResourceList(string resSet, Action<ServiceResult, PropArray> callback)
+        {
+            callback(ServiceResult.OK, new PropArray());
+        }
+
+        public void GetDensityAdjustProfile(PropDict dict, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetDensityAdjustProfileList(string resSet, Action<ResourceResult, PropArray> callback)
+        {
+            callback(ResourceResult.OK, new PropArray());
+        }
+
+        public void GetDensityAdjustmentPropertyList(string name, string comment, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void GetUserTrcProfile(PropDict props, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetUserTrcPropertyList(string name, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void GetUserTrcResourceList(string resSet, Action<ResourceResult, PropArray> callback)
+        {
+            callback(ResourceResult.OK, new PropArray());
+        }
+
+        public void ImportDensityAdjustProfile(PropDict dict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void ImportUserTrcProfile(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void UpdateDensityAdjustProfile(PropDict dict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void UpdateUserTrcProfile(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void CheckSelectedFileType(PrintService.PropDict paramDict, Action<PrintService.PropDict, PrintService.ResourceResult> callback)
+        {
+            callback(new PropDict(), ResourceResult.OK);
+        }
+
+        public void DeleteCmykInputProfile(bool bForce, PrintService.PropArray fileList, Action<PrintService.ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void DeleteRgbInputProfile(Boolean bForce, PrintService.PropArray fileList, Action<PrintService.ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void DeleteSingleCMYKInputProfile(PrintService.PropDict paramDict, Action<PrintService.ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void DeleteSingleRgbInputProfile(PrintService.PropDict paramDict, Action<PrintService.ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void GetCMYKInputMesPatternList(PrintService.PropDict props, Action<PrintService.ResourceResult, PrintService.PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetCMYKInputProfilePath(PrintService.PropDict props, Action<PrintService.ResourceResult, PrintService.PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetCmykInputProperties(PrintService.PropDict props, Action<PrintService.ResourceResult, PrintService.PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetOutputProfileResourceList(PrintService.PropDict props, Action<PrintService.ResourceResult, PrintService.PropArray> callback)
+        {
+            callback(ResourceResult.OK, new PropArray());
+        }
+
+        public void GetRgbInputProfileResourceList(PrintService.PropDict p, Action<PrintService.ResourceResult, PrintService.PropArray> callback)
+        {
+            callback(ResourceResult.OK, new PropArray());
+        }
+
+        public void GetRgbInputProperties(PrintService.PropDict props, Action<PrintService.ResourceResult, PrintService.PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void ImportCMYKInputICCProfile(PrintService.PropDict props, Action<PrintService.ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void ImportCMYKInputMesProfile(PrintService.PropDict props, Action<PrintService.ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void ImportRgbInputProfile(Boolean bForce, PrintService.PropArray fileList, Action<PrintService.ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void UpdateCmykInputProfile(bool bForce, bool updateFlag, string rscName, PrintService.PropDict props, Action<PrintService.ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void UpdateRgbInputProfile(Boolean bForce, bool updateFlag, string rscName, PrintService.PropDict props, Action<PrintService.ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void CancelCreateOutputProfile(PropDict paramDict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void CreateOutputProfile(PropDict props, Action<ResourceResult,PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void DeleteOutputProfile(bool bForce, PropArray fileList, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void DeleteSingleOutputProfile(PropDict paramDict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void EditOutputProperties(PropDict paramDict, Action<ResourceResult,PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void ExportOutputProfile(PropDict dict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void GetCreationSettingInfo(PropDict props, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetDeviceLinkProfileInitData(PropDict inData, Action<CmsResResult, PropDict> callback)
+        {
+            callback(default(CmsResResult), new PropDict());
+        }
+
+        public void GetDeviceLinkProfileResourceList(PropDict reqInfo, Action<CmsResResult, PropArray> callback)
+        {
+            callback(default(CmsResResult), new PropArray());
+        }
+
+        public void GetOutputProfCreationParam(PropDict props, Action<ResourceResult,PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetOutputProfilePath(PropDict props, Action<ResourceResult,PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetOutputProperties(PropDict props, Action<ResourceResult,PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetPrinterMesTonerInfo(PropDict inData, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void ImportOutputICCProfile(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void SaveColorMeasurementUtilityFile(PropDict inData, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void UpdateOutputProfile(bool bForce, bool updateFlag, string rscName, PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void CopyDeviceLinkProfile(string resSet, bool bForce, PropDict props, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void DeleteDeviceLinkProfile(string resSet, bool bForce, PropArray fileList, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void DeleteSingleDeviceLinkProfile(PropDict paramDict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void EditDeviceLinkProfileProperty(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void GetCMYKDLPDataFormat(PropDict profileDict, Action<uint, ResourceResult> callback)
+        {
+            callback(default(uint), ResourceResult.OK);
+        }
+
+        public void GetDeviceLinkProfile(PropDict props, Action<CmsResDlpAdjustResult, PropDict> callback)
+        {
+            callback(default(CmsResDlpAdjustResult), new PropDict());
+        }
+
+        public void GetDeviceLinkProfileAttribute(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void GetDeviceLinkProfileDefaultData(PropDict inData, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetOutputProfilePCFPath(PropDict props, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetPrintProfileData(PropDict inData, Action<CmsResResult, PropDict> callback)
+        {
+            callback(default(CmsResResult), new PropDict());
+        }
+
+        public void ImportDeviceLinkProfile(string resSet, bool bForce, PropArray fileList, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void SaveDeviceLinkProfile(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void SetDeviceLinkProfileInitData(PropDict inData, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void UpdateDeviceLinkProfile(string resSet, bool bForce, bool updateFlag, string rscName, PropDict props, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void exportCalibTaget(PropDict paramDict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void importCalibTaget(PropDict paramDict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void AdjustDeviceLinkProfileByCMYK(PrintService.PropDict props, Action<PrintService.CmsResDlpAdjustResult, PrintService.PropDict> callback)
+        {
+            callback(default(PrintService.CmsResDlpAdjustResult), new PropDict());
+        }
+
+        public void AdjustDeviceLinkProfileByGrid(PrintService.PropDict props, Action<PrintService.CmsResDlpAdjustResult, PrintService.PropDict> callback)
+        {
+            callback(default(PrintService.CmsResDlpAdjustResult), new PropDict());
+        }
+
+        public void CalcInputOutputCMYK(PrintService.PropDict props, Action<PrintService.CmsResDlpAdjustResult, PrintService.PropDict> callback)
+        {
+            callback(default(PrintService.CmsResDlpAdjustResult), new PropDict());
+        }
+
+        public void CalcOutputCMYK(PrintService.PropDict props, Action<PrintService.CmsResDlpAdjustResult, PrintService.PropDict> callback)
+        {
+            callback(default(PrintService.CmsResDlpAdjustResult), new PropDict());
+        }
+
+        public void CompositeUserAdjustmentCurve(TalviTec.PPSP.PrintService.PropDict props, Action<TalviTec.PPSP.PrintService.CmsResDlpAdjustResult, TalviTec.PPSP.PrintService.PropDict> callback)
+        {
+            callback(default(TalviTec.PPSP.PrintService.CmsResDlpAdjustResult), new PropDict());
+        }
+
+        public void EndModifierDeviceLinkProfile(PrintService.PropDict props, Action<PrintService.CmsResDlpAdjustResult, PrintService.PropDict> callback)
+        {
+            callback(default(PrintService.CmsResDlpAdjustResult), new PropDict());
+        }
+
+        public void GetFeedBackInfoData(TalviTec.PPSP.PrintService.PropDict paramDict, Action<TalviTec.PPSP.PrintService.PropDict, TalviTec.PPSP.PrintService.ResourceResult> callback)
+        {
+            callback(new PropDict(), ResourceResult.OK);
+        }
+
+        public void GetFeedBackProfileList(TalviTec.PPSP.PrintService.PropDict paramDict, Action<TalviTec.PPSP.PrintService.PropDict, TalviTec.PPSP.PrintService.ResourceResult> callback)
+        {
+            callback(new PropDict(), ResourceResult.OK);
+        }
+
+        public void GetSelectUserAdjustmentCurve(TalviTec.PPSP.PrintService.PropDict props, Action<TalviTec.PPSP.PrintService.CmsResDlpAdjustResult, TalviTec.PPSP.PrintService.PropDict> callback)
+        {
+            callback(default(TalviTec.PPSP.PrintService.CmsResDlpAdjustResult), new PropDict());
+        }
+
+        public void MakeCMYKDeviceLinkProfileFBDifference(TalviTec.PPSP.PrintService.PropDict infoDict, Action<TalviTec.PPSP.PrintService.PropDict, TalviTec.PPSP.PrintService.ResourceResult> callback)
+        {
+            callback(new PropDict(), ResourceResult.OK);
+        }
+
+        public void RedoDeviceLinkProfileModified(PrintService.PropDict props, Action<PrintService.CmsResDlpAdjustResult, PrintService.PropDict> callback)
+        {
+            callback(default(PrintService.CmsResDlpAdjustResult), new PropDict());
+        }
+
+        public void ReloadDeviceLinkProfile(PrintService.PropDict props, Action<PrintService.CmsResDlpAdjustResult, PrintService.PropDict> callback)
+        {
+            callback(default(PrintService.CmsResDlpAdjustResult), new PropDict());
+        }
+
+        public void SetDeviceLinkProfile(PrintService.PropDict props, Action<PrintService.CmsResDlpAdjustResult, PrintService.PropDict> callback)
+        {
+            callback(default(PrintService.CmsResDlpAdjustResult), new PropDict());
+        }
+
+        public void SetKeepPureColor(PrintService.PropDict props, Action<PrintService.CmsResDlpAdjustResult, PrintService.PropDict> callback)
+        {
+            callback(default(PrintService.CmsResDlpAdjustResult), new PropDict());
+        }
+
+        public void UndoDeviceLinkProfileModified(PrintService.PropDict props, Action<PrintService.CmsResDlpAdjustResult, PrintService.PropDict> callback)
+        {
+            callback(default(PrintService.CmsResDlpAdjustResult), new PropDict());
+        }
+
+        public void CalcUICalibLutPreCheck(TalviTec.PPSP.PrintService.PropDict reqInfo, System.Action<TalviTec.PPSP.PrintService.ResourceResult , TalviTec.PPSP.PrintService.PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void CalibSaveLutFile(TalviTec.PPSP.PrintService.PropDict reqInfo, System.Action<TalviTec.PPSP.PrintService.CmsResResult , TalviTec.PPSP.PrintService.PropDict> callback)
+        {
+            callback(default(TalviTec.PPSP.PrintService.CmsResResult), new PropDict());
+        }
+
+        public void CalibStartCalc(TalviTec.PPSP.PrintService.PropDict reqInfo, System.Action<TalviTec.PPSP.PrintService.ResourceResult , TalviTec.PPSP.PrintService.PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void CancelAdjustCMYKTarget(TalviTec.PPSP.PrintService.PropDict paramDict, System.Action<TalviTec.PPSP.PrintService.ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void CancelMakeCMYKDeviceLinkProfile(TalviTec.PPSP.PrintService.PropDict paramDict, System.Action<TalviTec.PPSP.PrintService.ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void CreateAdjustCMYKTarget(TalviTec.PPSP.PrintService.PropDict paramDict, System.Action<TalviTec.PPSP.PrintService.PropDict , TalviTec.PPSP.PrintService.ResourceResult> callback)
+        {
+            callback(new PropDict(), ResourceResult.OK);
+        }
+
+        public void CreateCMYKDeviceLinkProfile(TalviTec.PPSP.PrintService.PropDict paramDict, System.Action<TalviTec.PPSP.PrintService.PropDict , TalviTec.PPSP.PrintService.ResourceResult> callback)
+        {
+            callback(new PropDict(), ResourceResult.OK);
+        }
+
+        public void DelUICalibTargetFile(TalviTec.PPSP.PrintService.PropDict reqInfo, System.Action<TalviTec.PPSP.PrintService.CmsResResult> callback)
+        {
+            callback(default(TalviTec.PPSP.PrintService.CmsResResult));
+        }
+
+        public void GetCalTargetList(TalviTec.PPSP.PrintService.PropDict reqInfo, System.Action<TalviTec.PPSP.PrintService.ResourceResult , TalviTec.PPSP.PrintService.PropArray> callback)
+        {
+            callback(ResourceResult.OK, new PropArray());
+        }
+
+        public void GetCalibFileList(TalviTec.PPSP.PrintService.PropDict reqInfo, System.Action<TalviTec.PPSP.PrintService.ResourceResult , TalviTec.PPSP.PrintService.PropArray> callback)
+        {
+            callback(ResourceResult.OK, new PropArray());
+        }
+
+        public void GetCalibInitData(TalviTec.PPSP.PrintService.PropDict reqInfo, System.Action<TalviTec.PPSP.PrintService.CmsResResult , TalviTec.PPSP.PrintService.PropDict> callback)
+        {
+            callback(default(TalviTec.PPSP.PrintService.CmsResResult), new PropDict());
+        }
+
+        public void MakeCMYKDeviceLinkProfileFB(TalviTec.PPSP.PrintService.PropDict paramDict, System.Action<TalviTec.PPSP.PrintService.PropDict , TalviTec.PPSP.PrintService.ResourceResult> callback)
+        {
+            callback(new PropDict(), ResourceResult.OK);
+        }
+
+        public void MakeCMYKDeviceLinkProfileFBEnd(TalviTec.PPSP.PrintService.PropDict paramDict, System.Action<TalviTec.PPSP.PrintService.PropDict , TalviTec.PPSP.PrintService.ResourceResult> callback)
+        {
+            callback(new PropDict(), ResourceResult.OK);
+        }
+
+        public void SaveCMYKDeviceLinkProfileAsTxtFile(TalviTec.PPSP.PrintService.PropDict paramDict, System.Action<TalviTec.PPSP.PrintService.ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void StartCalibSchedule(TalviTec.PPSP.PrintService.PropDict props, System.Action<TalviTec.PPSP.PrintService.ServiceResult> callback)
+        {
+            callback(ServiceResult.OK);
+        }
+
+        public void StopCalibSchedule(TalviTec.PPSP.PrintService.PropDict props, System.Action<TalviTec.PPSP.PrintService.ServiceResult> callback)
+        {
+            callback(ServiceResult.OK);
+        }
+
+        public void AssignCalibToTray(PropDict props, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void CalibPrintChartStart(PropDict dict, Action<CmsResResult, PropDict> callback)
+        {
+            callback(default(CmsResResult), new PropDict());
+        }
+
+        public void CalibSaveTargetFile(PropDict reqInfo, Action<CmsResResult, PropDict> callback)
+        {
+            callback(default(CmsResResult), new PropDict());
+        }
+
+        public void CancelPrintCalibChart(PropDict props, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void ConfirmPrintCalibStart(PropDict dict, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void DelCalibLutInfo(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void DelUICalibLutFile(PropDict props, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void DelUICalibScanAdjustFile(PropDict reqInfo, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void GetCalScanAdjustList(PropDict reqInfo, Action<ResourceResult, PropArray> callback)
+        {
+            callback(ResourceResult.OK, new PropArray());
+        }
+
+        public void GetNotifyCalibrationMaster(PropDict reqInfo, Action<CmsResResult, PropDict> callback)
+        {
+            callback(default(CmsResResult), new PropDict());
+        }
+
+        public void GetPrintCalibChartInfo(PropDict dict, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetTraySettingInitData(PropDict dict, Action<CmsResResult, PropDict> callback)
+        {
+            callback(default(CmsResResult), new PropDict());
+        }
+
+        public void GetUICalibLutInfo(PropDict dict, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void RenameCalTarget(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void RestoreCalibLutFile(PropDict dict, Action<CmsResResult, PropDict> callback)
+        {
+            callback(default(CmsResResult), new PropDict());
+        }
+
+        public void SetNotifyCalibrationMaster(PropDict reqInfo, Action<CmsResResult, PropDict> callback)
+        {
+            callback(default(CmsResResult), new PropDict());
+        }
+
+        public void AssignCalibToStock(PropDict props, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void CalcUIScanAdjustParam(PropDict props, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void CalibACQSPrintChartStart(PropDict dict, Action<CmsResResult, PropDict> callback)
+        {
+            callback(default(CmsResResult), new PropDict());
+        }
+
+        public void CalibFWAPrintChartStart(PropDict dict, Action<CmsResResult, PropDict> callback)
+        {
+            callback(default(CmsResResult), new PropDict());
+        }
+
+        public void CalibPlatenPrintChartStart(PropDict dict, Action<CmsResResult, PropDict> callback)
+        {
+            callback(default(CmsResResult), new PropDict());
+        }
+
+        public void CancelCalibACQS(PropDict props, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void CancelCalibILS(PropDict props, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void CancelCalibPlaten(PropDict props, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void EndCalibACQS(PropDict props, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void EndCalibILS(PropDict props, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void EndCalibPlaten(PropDict props, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void GetCalTargetAttribute(PropDict props, Action<TalviTec.PPSP.PrintService.ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetCalibScanAttribute(PropDict props, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetUICalibScanAdjustFileList(TalviTec.PPSP.PrintService.PropDict dict, Action<TalviTec.PPSP.PrintService.CmsResResult, TalviTec.PPSP.PrintService.PropDict> callback)
+        {
+            callback(default(TalviTec.PPSP.PrintService.CmsResResult), new PropDict());
+        }
+
+        public void GetUIChartType(PropDict props, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void SaveUICalibScanAdjustFile(PropDict props, System.Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void SetCalScanAdjustAttribute(PropDict props, System.Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void CalcUIScannerAdjustParam(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void CopySpotColorUserTint(bool bForce, PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void CreateSpotColorUserTint(bool bForce, PropDict dict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void DelCalScannerAdjust(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void DeleteCmsSpotData(PropDict dict, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void DeleteSpotColorUserTint(bool bForce, PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void GetCalScannerAdjustList(PropDict props, Action<ResourceResult, PropArray> callback)
+        {
+            callback(ResourceResult.OK, new PropArray());
+        }
+
+        public void GetCalibScannerAttribute(PropDict props, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetReadTintCurveList(PropDict props, Action<ResourceResult, PropArray, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropArray(), new PropDict());
+        }
+
+        public void GetSpotColorAllInfoListData(PropDict dict, Action<ResourceResult, PropArray> callback)
+        {
+            callback(ResourceResult.OK, new PropArray());
+        }
+
+        public void GetSpotColorUserTintListData(PropDict dict, Action<ResourceResult, PropArray> callback)
+        {
+            callback(ResourceResult.OK, new PropArray());
+        }
+
+        public void RestoreCmsSpotData(PropDict dict, Action<CmsResResult> callback)
+        {
+            callback(default(CmsResResult));
+        }
+
+        public void SaveCalibScannerAdjustFile(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void SetCalScannerAttribute(PropDict props, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void SpotDataEnd(PropDict dict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void SpotDataInit(PropDict dict, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+    }
+}

@@ -1,0 +1,589 @@
+using System;
+using TalviTec.PPSP.PrintService;
+
+namespace TalviTec.PPSP.Services.Mocks
+{
+    /// <summary>
+    /// Standalone (mock) mode stand-in for the printer service of the print server: each call reports
+    /// OK; the device list and the status describe one idle printer, the other data is empty.
+    /// </summary>
+    public class PrinterServiceMock : IPrinterService
+    {
+        /// <summary>
+        /// The number of printers (IOTs) of the mock server; their ids run from 1.
+        /// </summary>
+        public uint IotCount
+        {
+            get { return 1; }
+        }
+
+        /// <summary>
+        /// One continuous-feed, duplex, four-colour printer for each IOT id.
+        /// </summary>
+        public void GetDeviceInfo(Action<ServiceResult, PropArray> callback)
+        {
+            PropArray devices = new PropArray();
+            for (uint id = 1; id <= IotCount; id++)
+            {
+                PropDict dev = new PropDict();
+                dev.Add("Id", id);
+                dev.Add("EngineType", (uint)UPRTStructuresEnum.UPD_ENGINE.EPCH);
+                dev.Add("FeedType", (uint)UPRTStructuresEnum.UPD_FEED.CONT);
+                dev.Add("Sides", 2u);
+                dev.Add("Colors", 4u);
+                dev.Add("MaxMonoSpped", 150u);
+                dev.Add("MaxColorSpped", 150u);
+                dev.Add("MaxCFSpped", 150u);
+                dev.Add("MinMediaWeight", 40u);
+                dev.Add("MaxMediaWeight", 250u);
+                dev.Add("IsMediaWeightRangeSupported", true);
+                dev.Add("MinMediaX", 2540u);
+                dev.Add("MaxMediaX", 52070u);
+                dev.Add("MinMediaY", 2540u);
+                dev.Add("MaxMediaY", 60960u);
+                dev.Add("UpperBanArea", 0u);
+                dev.Add("LowerBanArea", 0u);
+                dev.Add("LeftBanArea", 0u);
+                dev.Add("RightBanArea", 0u);
+                dev.Add("DiaNumDevice", 0u);
+                dev.Add("DiaNumAssign", 0u);
+                devices.Add(dev);
+            }
+            callback(ServiceResult.OK, devices);
+        }
+
+        public void GetPrinterStatus(uint iotId, Action<PrinterStatus, PrinterStatus, SystemStatus, bool, bool, bool, bool> callback)
+        {
+            callback(PrinterStatus.Idle, PrinterStatus.Idle, SystemStatus.IotReady, false, false, false, false);
+        }
+
+        public void GetFuserStatus(uint iotId, Action<PropDict, ServiceResult> callback)
+        {
+            callback(new PropDict(), ServiceResult.OK);
+        }
+
+        public void GetFeederInfoList(uint iotId, Action<PropArray, ServiceResult> callback)
+        {
+            callback(new PropArray(), ServiceResult.OK);
+        }
+
+        public void GetStackerInfoList(uint iotId, Action<PropArray, ServiceResult> callback)
+        {
+            callback(new PropArray(), ServiceResult.OK);
+        }
+
+        public void GetPrePostDeviceList(uint iotId, Action<PropDict, ServiceResult> callback)
+        {
+            callback(new PropDict(), ServiceResult.OK);
+        }
+
+        public void GetInkUsageInfoList(uint iotId, Action<PropArray, ServiceResult> callback)
+        {
+            callback(new PropArray(), ServiceResult.OK);
+        }
+
+        public void GetWasteBottleAndDrumInfoList(uint iotId, Action<PropArray, ServiceResult> callback)
+        {
+            callback(new PropArray(), ServiceResult.OK);
+        }
+
+        public void GetDustboxInfoList(uint iotId, Action<PropDict, ServiceResult> callback)
+        {
+            callback(new PropDict(), ServiceResult.OK);
+        }
+
+        public void GetDiskUsageInfo(Action<PropArray, ServiceResult> callback)
+        {
+            callback(new PropArray(), ServiceResult.OK);
+        }
+
+        public void PausePrinter(uint iotId, Action<ServiceResult> callback)
+        {
+            callback(ServiceResult.OK);
+        }
+
+        public void ResumePrinter(uint iotId, Action<ServiceResult> callback)
+        {
+            callback(ServiceResult.OK);
+        }
+
+        public void ResetPrinter(uint iotId, Action<ServiceResult> callback)
+        {
+            callback(ServiceResult.OK);
+        }
+
+        public void CancelPrinter(uint iotId, Action<ServiceResult> callback)
+        {
+            callback(ServiceResult.OK);
+        }
+
+        public void EjectPrinter(uint iotId, Action<ServiceResult> callback)
+        {
+            callback(ServiceResult.OK);
+        }
+
+        public void WakeupPrinter(uint iotId, Action<ServiceResult> callback)
+        {
+            callback(ServiceResult.OK);
+        }
+
+        public void GetAuthentificationMode(uint iotId, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void StkResourceSetAdd(string name, string memo, Action<bool> result)
+        {
+            result(false);
+        }
+
+        public void GetStkResourceSetList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void SelectStkResourceSet(string select)
+        {
+        }
+
+        public void GetSelectStkResourceSet(string select, Action<PropDict> callback)
+        {
+            callback(new PropDict());
+        }
+
+        public void StkResourceSetCopy(string strSrc, string strDist, Action<bool> result)
+        {
+            result(false);
+        }
+
+        public void StkResourceSetDelete(string select, Action<bool> result)
+        {
+            result(false);
+        }
+
+        public void StkResourceSetReEdit(string strSrc, string strDist, string strMemo, Action<bool> result)
+        {
+            result(false);
+        }
+
+        public void GetDriveList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetDirList(string sel, Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void StkResourceSetBackup(string strBackup, string strPath, Action<bool> result)
+        {
+            result(false);
+        }
+
+        public void StkResourceSetRestore(string strPath, Action<bool> result)
+        {
+            result(false);
+        }
+
+        public void GetStkResourceList(uint iotid, string select, Action<PropArray, bool> callback)
+        {
+            callback(new PropArray(), true);
+        }
+
+        public void SetStkResourceList(uint iotid, PropDict list, Action<PropDict> callback)
+        {
+            callback(new PropDict());
+        }
+
+        public void StkResourceListCopy(string strSrcSet, string strSrcList, string strDistSet, string strDistList, Action<bool> result)
+        {
+            result(false);
+        }
+
+        public void StkResourceListDelete(string select, Action<bool> result)
+        {
+            result(false);
+        }
+
+        public void GetSelectStkResourceList(string select, Action<PropDict> callback)
+        {
+            callback(new PropDict());
+        }
+
+        public void GetCalibrationList(uint iotid, Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetTrayInfoList(uint iotid, Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void SetTrayInfoList(uint iotid, PropArray list, PropDict stock, Action<PropDict> result)
+        {
+            result(new PropDict());
+        }
+
+        public void ReleaseTrayInfo(uint iotid, uint trayid, Action<PropDict> result)
+        {
+            result(new PropDict());
+        }
+
+        public void GetPaperSizeInfoList(uint iotid, Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void SetPaperSizeList(uint iotid, PropDict list, bool bForce, Action<PropDict> result)
+        {
+            result(new PropDict());
+        }
+
+        public void SetMultiPaperSizeList(uint iotid, PropDict lists, bool bForce, Action<PropDict> result)
+        {
+            result(new PropDict());
+        }
+
+        public void EditPaperSizeList(uint iotid, PropDict list_src, PropDict list_dist, bool bForce, Action<PropDict> result)
+        {
+            result(new PropDict());
+        }
+
+        public void PaperSizeListDelete(uint iotid, string select, bool bForce, Action<PropDict> result)
+        {
+            result(new PropDict());
+        }
+
+        public void PaperSizeListMultiDelete(uint iotid, PropDict selects, bool bForce, Action<PropDict> result)
+        {
+            result(new PropDict());
+        }
+
+        public void PaperSizeListCopy(uint iotid, string strSrcList, string strDistList, bool bForce, Action<PropDict> result)
+        {
+            result(new PropDict());
+        }
+
+        public void PaperSizeListMultiCopy(uint iotid, PropDict SrcDict, PropDict DistDict, bool bForce, Action<PropDict> result)
+        {
+            result(new PropDict());
+        }
+
+        public void PaperSizeListExport(uint iotid, string select, int nMode, Action<PropDict> result)
+        {
+            result(new PropDict());
+        }
+
+        public void PaperSizeListImport(uint iotid, string select, string comment, string recPath, bool bForce, int nMode, Action<PropDict> result)
+        {
+            result(new PropDict());
+        }
+
+        public void PaperSizeMoveFile(string srcFile, string distFile, bool bForce, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void GetStockCalibInfo(PropDict stockInfo, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetIotType(Action<int> callback)
+        {
+            callback(default(int));
+        }
+
+        public void GetDefaultPrinterResourceList(uint iotid, int type, Action<PropDict> callback)
+        {
+            callback(new PropDict());
+        }
+
+        public void GetPrinterResourceList(uint iotid, int type, string rscSetName, Action<ResourceResult, PropArray> callback)
+        {
+            callback(ResourceResult.OK, new PropArray());
+        }
+
+        public void UpdatePrintResourceProfile(PropDict inData, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void DeletePrintResourceProfile(PropDict inData, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void CopyPrintResourceProfile(PropDict inData, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void ExportPrintResourceProfile(PropDict inData, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void importPrintResourceProfile(PropDict inData, Action<ResourceResult> callback)
+        {
+            callback(ResourceResult.OK);
+        }
+
+        public void GetPrinterInfo(PropDict inData, Action<ResourceResult, PropDict> callback)
+        {
+            callback(ResourceResult.OK, new PropDict());
+        }
+
+        public void GetStkCfResourceList(uint iotid, string select, Action<PropArray, bool> callback)
+        {
+            callback(new PropArray(), true);
+        }
+
+        public void SetStkCfResourceList(uint iotid, string select, PropDict list, bool bForce, Action<PropDict> callback)
+        {
+            callback(new PropDict());
+        }
+
+        public void EditStkCfResourceList(uint iotid, string select, PropDict list_src, PropDict list_dist, bool bForce, Action<PropDict> callback)
+        {
+            callback(new PropDict());
+        }
+
+        public void StkCfResourceListDelete(uint iotid, string recSet, string select, bool bForce, Action<PropDict> callback)
+        {
+            callback(new PropDict());
+        }
+
+        public void StkCfResourceListCopy(uint iotid, string strSrcSet, string strSrcList, string strDistSet, string strDistList, bool bForce, Action<PropDict> callback)
+        {
+            callback(new PropDict());
+        }
+
+        public void StkCfResourceListExport(uint iotid, string recSet, string select, string recPath, int nMode, bool bForce, Action<PropDict> callback)
+        {
+            callback(new PropDict());
+        }
+
+        public void StkCfResourceListImport(uint iotid, string recSet, string select, string comment, string recPath, bool bForce, int nMode, Action<PropDict> callback)
+        {
+            callback(new PropDict());
+        }
+
+        public void GetPaperSizeList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void RunAutoPurge(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void EndAutoPurge(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void InitialAutoPurge(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void ResetAWipingTime(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void ResetBWipingTime(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void RunHeadOperation(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void EndHeadOperation(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void InitialHeadOperation(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void ResetHeadAWipingTime(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void ResetHeadBWipingTime(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void InitialMonitor(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void InitialPumpTimeValve(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void InitialAirPurgeSetTime(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void InitialPressSetTimeChange(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void InitialBaseSetting(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void InitialSpecificSetting(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void InitialDryerSetting(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void InitialPaperFeeding(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void InitialTargetTempChange(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            callback(ServiceResult.OK, new PropDict());
+        }
+
+        public void GetTargetTempChangeList(PropDict inData, Action<ServiceResult, PropArray> callback)
+        {
+            callback(ServiceResult.OK, new PropArray());
+        }
+
+        public void GetOutPutChangeList(PropDict inData, Action<ServiceResult, PropArray> callback)
+        {
+            callback(ServiceResult.OK, new PropArray());
+        }
+
+        public void GetPaperSetupList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetPrinterSetupList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetPrinterUpdateHeadList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetPrinterHeadList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetPrinterCorrectionList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetPrinterCorrectionUpdateList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetPrinterHorizonList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetPrinterHorizonUpdateList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetRollerList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetSpeedAdjustList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetSpeedAdjustUpdateList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetPrintHeadList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetHeadCorrectionList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetHeadLocalList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetExternalOutputList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetSpeedCorrectionLeftList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetSpeedCorrectionRightList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetMotorList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetDistributeTankHeaterList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetHeadHeaterList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+
+        public void GetLoadRateDisplayList(Action<PropArray> callback)
+        {
+            callback(new PropArray());
+        }
+    }
+}

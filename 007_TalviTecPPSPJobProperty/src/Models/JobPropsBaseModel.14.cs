@@ -1,0 +1,209 @@
+/*
+ * The members of the job-properties model that its callers use and that no part of it declared:
+ * the ICustomStockModel access for the stock dialog, writing a dialog's result dictionary into the
+ * modified settings, a merged copy of the settings, the paper size list, the conversion of the
+ * layout settings before they are saved, the validation of the typed settings against the limits
+ * declared in JobPropsBaseModel.cs, and the first tab that the dialog opens on.
+ */
+using System;
+using System.Runtime.CompilerServices;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Printer.Models;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
+
+namespace TalviTec.PPSP.JobProperty.Models
+{
+    public abstract partial class JobPropsBaseModel
+    {
+        /// <summary>
+        /// 次回ダイアログを開いた時に最初に表示するタブ
+        /// </summary>
+        public static string FirstTab { get; private set; }
+
+        /// <summary>
+        /// プロパティ名をキーとして値を取得します(キー省略時は呼出元のプロパティ名)。
+        /// </summary>
+        protected new T Get<T>([CallerMemberName] string key = null)
+        {
+            return base.Get<T>(key);
+        }
+
+        #region ICustomStockModel
+
+        /// <summary>
+        /// Any exception from Get is logged with the key and the default of T is returned instead.
+        /// </summary>
+        public T GetParameter<T>(string key)
+        {
+            try
+            {
+                return this.Get<T>(key);
+            }
+            catch (Exception ex)
+            {
+                TalviTec.PPSP.Foundation.Logger.Debug(ex.StackTrace + "Key is :  " + key);
+            }
+            return default(T);
+        }
+
+        public void SetParameter<T>(string key, T val)
+        {
+            this.Set<T>(key, val);
+        }
+
+        public PaperSizeListModel GetPaperSizeListModel()
+        {
+            return this._paperSizeCollection;
+        }
+
+        #endregion
+
+        /// <summary>
+        /// ダイアログから返された設定値を変更値として反映します。
+        /// </summary>
+        /// <param name="props">設定値</param>
+        /// <param name="notify">true: 変更した各キーの変更を通知する</param>
+        public void SetModifiedDict(PropDict props, bool notify = false)
+        {
+            if (props == null || props.item == null)
+            {
+                return;
+            }
+            foreach (PropKeyValue pair in props.item)
+            {
+                this._modifiedDict.Set(pair.key, pair.val);
+                if (notify)
+                {
+                    this.OnPropertyChanged(pair.key);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 元の設定値に変更値を上書きした設定値を新しく作成します。
+        /// </summary>
+        public PropDict CreateMergedProperty()
+        {
+            var merged = new PropDict();
+            merged.Merge(this._originalDict);
+            merged.Merge(this._modifiedDict);
+            return merged;
+        }
+
+        /// <summary>
+        /// Creates and loads the paper size list.
+        /// </summary>
+        protected void InitializePaperSizeCollection(Action<bool> completed)
+        {
+            _paperSizeCollection = new PaperSizeListModel(1, false, false, true, true, false, false);
+            _paperSizeCollection.Load(result =>
+            {
+                completed(result);
+            });
+        }
+
+        /// <summary>
+        /// サービスから取得した設定値を画面用に変換します。面付けの種類が未設定の場合は面付けなしとします。
+        /// </summary>
+        protected void ConvertPropertyFromServiceGetter(Action<bool> completed)
+        {
+            if (string.IsNullOrEmpty(this.Get<string>("ImpositionTypeUI")))
+            {
+                this.SetDefault<string>("ImpositionTypeUI", ((int)ImpositionType.None).ToString());
+            }
+            completed(true);
+        }
+
+        /// <summary>
+        /// 画面で選んだ割付・ブックレットの設定をサービスに設定する絶対値に変換します。
+        /// </summary>
+        protected void ConvertPropertyForServiceSetter(Action<bool> completed)
+        {
+            int type;
+            int.TryParse(this.ImpositionTypeUI, out type);
+            if (type == (int)ImpositionType.Nup)
+            {
+                this.SetNupProperties(completed);
+            }
+            else if (type == (int)ImpositionType.Booklet)
+            {
+                this.SetBookletProperties(completed);
+            }
+            else
+            {
+                completed(true);
+            }
+        }
+
+        /// <summary>
+        /// 入力された設定値を検証し、誤りがあればまとめて表示します。
+        /// </summary>
+        /// <returns>誤りがなければ true</returns>
+        protected bool ValidateProperty()
+        {
+            return this.CreatePropertyValidator().ShowResult() == ValidationResult.OK;
+        }
+
+        /// <summary>
+        /// 入力された設定値を表示せずに検証します。
+        /// </summary>
+        /// <returns>誤りがなければ true</returns>
+        protected bool ValidJobProperty()
+        {
+            return this.CreatePropertyValidator().Count == 0;
+        }
+
+        /// <summary>
+        /// ジョブ名、ページ範囲とレコード指定の値を検証します。
+        /// </summary>
+        private PropertyValidator CreatePropertyValidator()
+        {
+            var validator = new PropertyValidator();
+            if (validator.ValidateMandatory(this.Name, "JobProps_Name_no_msg"))
+            {
+                validator.ValidateProhibitCharacters(this.Name, DISABLETEXT, "JobProps_Name_invalidate");
+            }
+            if (this.LogicalPageRangeMode == ((int)CommonInfoEnum.COMM_PAGE_RANGE.APPOINT).ToString())
+            {
+                ValidatePageRange(validator, this.LogicalPageRange, MAX_PAGERANGE, "LogicalPageRange_no_range_msg", "LogicalPageRange_range_err_msg", "LogicalPageRange_max_range_err_msg");
+            }
+            if (this.PhysicalPageRangeMode == ((int)CommonInfoEnum.COMM_PAGE_RANGE.APPOINT).ToString())
+            {
+                ValidatePageRange(validator, this.PhysicalPageRange, MAX_PAGERANGE, "PhygicalPageRange_no_range_msg", "PhygicalPageRange_range_err_msg", "PhysicalPageRange_max_range_err_msg");
+            }
+            if (this.RecordSpec)
+            {
+                ValidatePageRange(validator, this.RecordSpecNumber, int.Parse(RECORDSPEC_MAXVALUE), "RecordSpecNumber_no_range_msg", "RecordSpecNumber_range_err_msg", "RecordSpecNumber_max_range_err_msg");
+            }
+            return validator;
+        }
+
+        /// <summary>
+        /// 空でないこと、ページ範囲の書式、上限の順に検証し、最初の誤りだけを記録します。
+        /// </summary>
+        private static void ValidatePageRange(PropertyValidator validator, string range, int max, string noRangeMsg, string rangeErrMsg, string maxRangeErrMsg)
+        {
+            if (validator.ValidateMandatory(range, noRangeMsg) && validator.ValidatePageRangeFormat(range, rangeErrMsg))
+            {
+                validator.ValidatePageRange(range, max, maxRangeErrMsg);
+            }
+        }
+
+        /// <summary>
+        /// 次回ダイアログを開いた時に最初に表示するタブを変更します。
+        /// </summary>
+        public static void ChangeFirstTab(string firstTab)
+        {
+            FirstTab = firstTab;
+        }
+
+        /// <summary>
+        /// 前回の表示状態を初期化し、最初に表示するタブを設定のタブに戻します。
+        /// </summary>
+        public static void InitializeJobPropPreState()
+        {
+            FirstTab = AppSettings.Current.JobPropFirstTab;
+        }
+    }
+}

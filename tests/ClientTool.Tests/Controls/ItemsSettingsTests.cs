@@ -1,0 +1,29 @@
+using System.Linq;
+using System.Xml.Linq;
+using TalviTec.PPSP.Controls.Helper.DependencyInjection;
+using Xunit;
+
+namespace ClientTool.Tests.Controls
+{
+    public class ItemsSettingsTests
+    {
+        // Items match by KeyName, then Name, then by their attributes; Override replaces the children.
+        [Fact]
+        public void MergeMatchesAndOverrides()
+        {
+            var settings = new ItemsSettings();
+            settings.Merge(XDocument.Parse("<Menu><Group Name='n'><Item KeyName='x'/><Item KeyName='y'/></Group><Order Kind='k'><A/></Order><List Name='l'><Item KeyName='x' A='1' C='0'/></List></Menu>"));
+            settings.Merge(XDocument.Parse("<Menu><Group Name='n' Override='true'><Item KeyName='z'/></Group><Order Kind='k' Extra='1'><B/></Order><List Name='l'><Item KeyName='x' A='2'/><Item KeyName='w'/></List></Menu>"));
+
+            var menu = settings.Root.Element("Menu");
+            Assert.Equal(new[] { "z" }, menu.Element("Group").Elements().Select(e => (string)e.Attribute("KeyName")));
+            Assert.Null(menu.Element("Group").Attribute("Override"));
+            Assert.Equal(new[] { "A", "B" }, menu.Element("Order").Elements().Select(e => e.Name.LocalName));
+            Assert.Equal("1", (string)menu.Element("Order").Attribute("Extra"));
+            var list = menu.Element("List").Elements().ToList();
+            Assert.Equal(new[] { "x", "w" }, list.Select(e => (string)e.Attribute("KeyName")));
+            Assert.Equal("2", (string)list[0].Attribute("A"));
+            Assert.Equal("0", (string)list[0].Attribute("C"));
+        }
+    }
+}

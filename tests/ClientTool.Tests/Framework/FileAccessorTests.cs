@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.PrintService;
+using Xunit;
+
+namespace ClientTool.Tests.Framework
+{
+    // Server data cached on the client (LocalAppData/PrtSrv/DriverResource/<name>) is read back as it was saved.
+    public class FileAccessorTests
+    {
+        [Fact]
+        public void SavedDictionaryWithNestedArrayLoadsBack()
+        {
+            string name = "test-" + Guid.NewGuid().ToString("N");
+            FileAccessor.Initialize(name);
+            try
+            {
+                var row = new PropDict();
+                row.Add<uint>("Id", 3u);
+                var rows = new PropArray();
+                rows.Add(row);
+                var dict = new PropDict();
+                dict.Add<int>("Count", -2);
+                dict.Add<string>("Name", "A4");
+                dict.Add<bool>("Duplex", true);
+                dict.Add<PropArray>("Trays", rows);
+                Assert.Equal(0, FileAccessor.Save(ResourceType.Platform, dict));
+                Assert.True(FileAccessor.Exists(ResourceType.Platform));
+
+                object obj;
+                FileAccessor.Load(ResourceType.Platform, out obj);
+                var loaded = (PropDict)obj;
+                Assert.Equal(-2, loaded.Get<int>("Count"));
+                Assert.Equal("A4", loaded.Get<string>("Name"));
+                Assert.True(loaded.Get<bool>("Duplex"));
+                Assert.Equal(3u, ((PropDict)loaded.Get<PropArray>("Trays").item[0]).Get<uint>("Id"));
+
+                FileAccessor.Delete(ResourceType.Platform);
+                Assert.False(FileAccessor.Exists(ResourceType.Platform));
+            }
+            finally
+            {
+                string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PrtSrv", "DriverResource", name);
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
+    }
+}
