@@ -9,6 +9,7 @@ using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.JobProperty.Views;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.JobProperty
 {
@@ -24,7 +25,7 @@ namespace TalviTec.PPSP.JobProperty
         {
             _model = vm.Model;
             Title = TalviTec.PPSP.Foundation.Resources.Messages.JobProperty.JobPropertyStrings.AutoSelectTrayDialog_Title;
-            Buttons = DialogButtons.OK | DialogButtons.Cancel;
+            Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         /// <summary>

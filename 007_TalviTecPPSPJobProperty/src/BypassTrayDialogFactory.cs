@@ -10,6 +10,7 @@ using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.JobProperty.Views;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.JobProperty
 {
@@ -26,7 +27,7 @@ namespace TalviTec.PPSP.JobProperty
         {
             _model = vm.Model;
             Title = JobPropertyStrings.BypassTrayDialog_Title;
-            Buttons = ButtonIds.OK | ButtonIds.Cancel | ButtonIds.Help;
+            Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel | DialogViewButtons.Help);
         }
 
 

@@ -11,6 +11,7 @@ using TalviTec.PPSP.JobProperty.Views;
 using TalviTec.PPSP.Framework;
 using System;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
+using TalviTec.PPSP.Framework.Views;
 
 
 namespace TalviTec.PPSP.JobProperty
@@ -35,7 +36,7 @@ namespace TalviTec.PPSP.JobProperty
             Width = 1000d;
             Height = 550d;
             Title = JobPropertyStrings.CMSProfileSetting_Dlg_title;
-            Buttons = ButtonIds.OK | ButtonIds.Cancel | ButtonIds.Help;
+            Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel | DialogViewButtons.Help);
         }
 
         /// <summary>
@@ -76,7 +77,7 @@ namespace TalviTec.PPSP.JobProperty
         /// </summary>
         private void SetInputProfileDialog()
         {
-            Buttons = ButtonIds.OK | ButtonIds.Cancel | ButtonIds.Help;
+            Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel | DialogViewButtons.Help);
         }
     }
 }

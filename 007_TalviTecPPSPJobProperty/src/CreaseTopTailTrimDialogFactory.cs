@@ -6,6 +6,7 @@ using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.JobProperty.Views;
 using System;
 using System.Windows;
+using TalviTec.PPSP.Framework.Views;
 
 
 
@@ -30,7 +31,7 @@ namespace TalviTec.PPSP.JobProperty
         {
             _model = vm.Model;
             Title = JobPropertyStrings.CreaseTopTailTrim_Title;
-            Buttons = PPSPMessageBoxButton.OK | PPSPMessageBoxButton.Cancel;
+            Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             Width = 800;
             Height = 750;
         }

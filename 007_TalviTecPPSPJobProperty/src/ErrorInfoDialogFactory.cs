@@ -6,6 +6,7 @@ namespace TalviTec.PPSP.JobProperty
     using TalviTec.PPSP.JobProperty.Views;
     using TalviTec.PPSP.PrintService;
     using TalviTec.PPSP.Services;
+    using TalviTec.PPSP.Framework.Views;
     using Messages_JPStrings = TalviTec.PPSP.Foundation.Resources.Messages.JobProperty.JobPropertyStrings;
 
     /// <summary>
@@ -27,7 +28,7 @@ namespace TalviTec.PPSP.JobProperty
             this.Width = 800d;
             this.Height = 600d;
             // An OK-only button set suits a dialog that only shows information.
-            this.Buttons = MessageBoxButton.OK;
+            this.Buttons = (int)(DialogViewButtons.OK);
             this.Title = Messages_JPStrings.MessageArea_psError_lbl;
         }
 
@@ -44,7 +45,7 @@ namespace TalviTec.PPSP.JobProperty
 
             ServiceLocator.Job.GetJobErrorInfo(_id, (result, dict) =>
                 {
-                    if (result == ServiceResult.Success)
+                    if (result == ServiceResult.OK)
                     {
                         // A successful call may still lack the error entry, and that case is
                         // treated the same as a failed call.

@@ -10,6 +10,7 @@ using PrintService = TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.JobProperty.Views;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.JobProperty
 {
@@ -28,7 +29,7 @@ namespace TalviTec.PPSP.JobProperty
             _errorCode = errorCode;
             this.Width = 800;
             this.Height = 600;
-            this.Buttons = ButtonType.OK;
+            this.Buttons = (int)(DialogViewButtons.OK);
             this.Title = Messages.JobProperty.JobPropertyStrings.MessageArea_moreInfoError_lbl;
         }
 
@@ -45,7 +46,7 @@ namespace TalviTec.PPSP.JobProperty
             // is pending.
             ServiceLocator.Job.GetJobErrorInfoEx(_id, _errorCode, (result, dict) =>
             {
-                if (result == PrintService.ServiceResult.Success)
+                if (result == PrintService.ServiceResult.OK)
                 {
                     // A successful reply without ErrorInformation is treated as a failure too.
                     if (dict.Contains("ErrorInformation"))

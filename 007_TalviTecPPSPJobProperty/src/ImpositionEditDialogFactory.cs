@@ -31,7 +31,7 @@ namespace TalviTec.PPSP.JobProperty
 			this.Title = string.Format(ApplicationStrings.impositionProp_title, name);
 			this.Height = 768;
 			this.Width = 1024;
-			Buttons = AsyncMessageButtonTypes.Cancel | AsyncMessageButtonTypes.OK;
+			Buttons = (int)(DialogViewButtons.Cancel | DialogViewButtons.OK);
 		}
 
 		private PropDict Dict { get; set; }

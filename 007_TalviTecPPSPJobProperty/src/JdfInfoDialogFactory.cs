@@ -38,7 +38,7 @@ namespace TalviTec.PPSP.JobProperty
             // reply without the "JdfJobInformation" key both show the same warning.
             ServiceLocator.Job.GetJdfJobInfo(_vm.Id, _vm.Model.MemberId, delegate(ServiceResult result, PropDict dict)
             {
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     if (dict.Contains("JdfJobInformation"))
                     {

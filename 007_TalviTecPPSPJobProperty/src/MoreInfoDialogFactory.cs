@@ -3,6 +3,7 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.JobProperty.Views;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.JobProperty
 {
@@ -19,7 +20,7 @@ namespace TalviTec.PPSP.JobProperty
 			// size, a close button and the job information title.
 			_vm = vm;
 			Width = 400;
-			Buttons = ImageButtons.Close;
+			Buttons = (int)(DialogViewButtons.Close);
 			Title = TalviTec.PPSP.Foundation.Resources.Messages.JobProperty.JobPropertyStrings.JobInformationView_Title;
 		}
 

@@ -1,9 +1,4 @@
-#pragma warning disable 1591
-using System.ComponentModel;
-using System.Windows.Controls;
-using TalviTec.PPSP.Controls.Helper;
 using System.Windows;
-using TalviTec.PPSP.Controls.Helper.Reflection;
 
 namespace TalviTec.PPSP.Controls
 {

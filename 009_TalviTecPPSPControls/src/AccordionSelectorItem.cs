@@ -1,5 +1,3 @@
-using System.Windows;
-
 namespace TalviTec.PPSP.Controls
 {
     /// <summary>

@@ -249,7 +249,7 @@ namespace TalviTec.PPSP.Controls
             popup = GetTemplateChild(ElementPopup) as System.Windows.Controls.Primitives.Popup;
             popup.Closed += new System.EventHandler(popup_Closed);
             popup.Opened += new System.EventHandler(popup_Opened);
-            TalviTec.PPSP.Portability.Controls.FrameworkElement itemsFramework = popup.Child as TalviTec.PPSP.Portability.Controls.FrameworkElement;
+            System.Windows.FrameworkElement itemsFramework = popup.Child as System.Windows.FrameworkElement;
             if (itemsFramework != null)
             {
                 itemsFramework.MouseLeftButtonUp += new MouseButtonEventHandler(itemsFramework_MouseLeftButtonUp);
@@ -313,11 +313,11 @@ namespace TalviTec.PPSP.Controls
 
         /// <summary>
         /// Makes the drop-down at least as wide as the toggle and places it directly under it. The
-        /// popup child must be a portability FrameworkElement.
+        /// popup child must be a FrameworkElement.
         /// </summary>
         private void DownArrowButton_SizeChanged(object sender, SizeChangedEventArgs e)
         {
-            TalviTec.PPSP.Portability.Controls.FrameworkElement itemsFrame = popup.Child as TalviTec.PPSP.Portability.Controls.FrameworkElement;
+            System.Windows.FrameworkElement itemsFrame = popup.Child as System.Windows.FrameworkElement;
             itemsFrame.HorizontalAlignment = HorizontalAlignment.Stretch;
             itemsFrame.MinWidth = DownArrowButton.ActualWidth;
             popup.HorizontalAlignment = HorizontalAlignment.Stretch;

@@ -511,7 +511,7 @@ namespace TalviTec.PPSP.JobProperty.Controls
                             // A throwaway TextBlock with this row's DataContext resolves the
                             // item's resource string, and its Text is read right after binding.
                             textblock.DataContext = this.DataContext;
-                            textblock.BindStringResource("Text", item.Resource, item);
+                            ObjectBinder.BindStringResource(textblock, "Text", item.Resource, item);
                             _summary = textblock.Text;
                         }
                     }
@@ -619,7 +619,7 @@ namespace TalviTec.PPSP.JobProperty.Controls
                             {
                                 var textBlock = new TextBlock();
                                 textBlock.DataContext = this.DataContext;
-                                textBlock.BindStringResource("Text", item.Resource, item);
+                                ObjectBinder.BindStringResource(textBlock, "Text", item.Resource, item);
 
                                 if (_summary == null)
                                 {

@@ -85,7 +85,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                 MediaTypeInfoConverter.ConvertMediaTypeInfoToEnum(mediaModel, out paperTypeUi, UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_103);
                 // A custom result gets the custom number appended. For example, number 3 gives the
                 // custom enum value followed by "_3", the same form the custom list items use.
-                if (paperTypeUi == CommonInfoEnum.COMM_CONV_MEDIA_TYPE.COMM_MEDIA_CONV_CUSTOM)
+                if (paperTypeUi == CommonInfoEnum.COMM_CONV_MEDIA_TYPE.CUSTOM)
                 {
                     _originalDict.Add("PaperTypeBypassUI", ((int)paperTypeUi).ToString() + "_" + PaperTypeCustomNumberBypass.ToString());
                 }
@@ -161,7 +161,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                 PaperTypeItemModel customItem = new PaperTypeItemModel
                 {
                     DisplayName = item.Name,
-                    Value = ((int)CommonInfoEnum.COMM_CONV_MEDIA_TYPE.COMM_MEDIA_CONV_CUSTOM).ToString() + "_" + item.Index.ToString(),
+                    Value = ((int)CommonInfoEnum.COMM_CONV_MEDIA_TYPE.CUSTOM).ToString() + "_" + item.Index.ToString(),
                     Type = (int)item.Type
                 };
                 _paperTypeCollection.Add(customItem);
@@ -480,7 +480,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                         MediaTypeInfoConverter.ConvertEnumToMediaTypeInfo((CommonInfoEnum.COMM_CONV_MEDIA_TYPE)int.Parse(paperTypeUITemp[0]), out MTModel);
                         // The custom number is updated only for custom types; otherwise its
                         // previous value stays.
-                        if (MTModel.PaperType == CommonInfoEnum.COMM_MEDIA_TYPE.COMM_MEDIA_TYPE_CUSTOM)
+                        if (MTModel.PaperType == CommonInfoEnum.COMM_MEDIA_TYPE.CUSTOM)
                         {
                             PaperTypeCustomNumberBypass = int.Parse(paperTypeUITemp[1]);
                         }

@@ -2,9 +2,12 @@
  * The members of the job-properties model that the view model, the commands and the views read
  * and that the other parts of this class do not declare: whether each setting's unit is enabled,
  * the preset-icon kind of each setting, the mixed-size, crease and top-and-tail-trim switches,
- * the local-data mode and whether the job has special pages.
+ * the local-data mode, whether the job has special pages, and the selection of a paper size
+ * chosen in a picker.
  */
 using System.Linq;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Printer.Models;
 
 namespace TalviTec.PPSP.JobProperty.Models
 {
@@ -777,5 +780,21 @@ namespace TalviTec.PPSP.JobProperty.Models
         /// Is CreaseTopTailTrim UnitEnabled
         /// </summary>
         public bool IsCreaseTopTailTrimUnitEnabled { get { return this.UnitEnabledGet("CreaseTopTailTrim"); } }
+
+        /// <summary>
+        /// ピッカーで選択された次元のサイズアイテムを変更
+        /// </summary>
+        /// <param name="sizeItem"></param>
+        public void ChangeSelectedPaperSizeItem(PaperSizeItemModel sizeItem)
+        {
+            // An item matches only when both PaperSizeValue and PaperSizeName match. If nothing
+            // matches, the current selection is left unchanged and no notice is raised.
+            var obj = PaperSizeCollection.FirstOrDefault(item => (item.PaperSizeValue == sizeItem.PaperSizeValue && item.PaperSizeName == sizeItem.PaperSizeName));
+            if (obj != null)
+            {
+                _selectedPaperSizeItem = obj;
+                this.OnPropertyChanged("SelectedPaperSizeItem");
+            }
+        }
     }
 }

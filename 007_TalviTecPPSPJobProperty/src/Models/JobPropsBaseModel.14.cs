@@ -1,6 +1,7 @@
 /*
  * The members of the job-properties model that its callers use and that no part of it declared:
- * the ICustomStockModel access for the stock dialog, writing a dialog's result dictionary into the
+ * whether some of the settings' units and preset icons are enabled, the ICustomStockModel access
+ * for the stock dialog, writing a dialog's result dictionary into the
  * modified settings, a merged copy of the settings, the paper size list, the conversion of the
  * layout settings before they are saved, the validation of the typed settings against the limits
  * declared in JobPropsBaseModel.cs, and the first tab that the dialog opens on.
@@ -28,6 +29,85 @@ namespace TalviTec.PPSP.JobProperty.Models
         {
             return base.Get<T>(key);
         }
+
+        #region Unit and preset icon enabled
+
+        /// <summary>
+        /// Is Enable Unit Of BypassTray.
+        /// </summary>
+        public bool IsBypassTrayUnitEnabled { get { return this.UnitEnabledGet("BypassTray"); } }
+
+        /// <summary>
+        /// Is Enable Unit Of Fold.
+        /// </summary>
+        public bool IsFoldUnitEnabled { get { return this.UnitEnabledGet("Fold"); } }
+
+        /// <summary>
+        /// Is Enable Unit Of ImageShiftScale.
+        /// </summary>
+        public bool IsImageShiftScaleUnitEnabled { get { return this.UnitEnabledGet("ImageShiftScale"); } }
+
+        /// <summary>
+        /// Is Enable Unit Of MainPaperTray.
+        /// </summary>
+        public bool IsMainPaperTrayUnitEnabled { get { return this.UnitEnabledGet("MainPaperTray"); } }
+
+        /// <summary>
+        /// Is Enable Unit Of Punch.
+        /// </summary>
+        public bool IsPunchUnitEnabled { get { return this.UnitEnabledGet("Punch"); } }
+
+        /// <summary>
+        /// Is Enable Unit Of SquareFoldStrength.
+        /// </summary>
+        public bool IsSquareFoldStrengthUnitEnabled { get { return this.UnitEnabledGet("SquareFoldStrength"); } }
+
+        /// <summary>
+        /// Is Enable Unit Of Staple.
+        /// </summary>
+        public bool IsStapleUnitEnabled { get { return this.UnitEnabledGet("Staple"); } }
+
+        /// <summary>
+        /// Is Enable Unit Of TrimTrimSize.
+        /// </summary>
+        public bool IsTrimTrimSizeUnitEnabled { get { return this.UnitEnabledGet("TrimTrimSize"); } }
+
+        /// <summary>
+        /// Is Enable PreIcon Of ColorReplacement.
+        /// </summary>
+        public bool IsColorReplacementPreIconEnabled { get { return this.PreIconEnabledGet("ColorReplacement"); } }
+
+        /// <summary>
+        /// Is Enable PreIcon Of CombineColorSeparations.
+        /// </summary>
+        public bool IsCombineColorSeparationsPreIconEnabled { get { return this.PreIconEnabledGet("CombineColorSeparations"); } }
+
+        /// <summary>
+        /// Is Enable PreIcon Of CompositeOverprint.
+        /// </summary>
+        public bool IsCompositeOverprintPreIconEnabled { get { return this.PreIconEnabledGet("CompositeOverprint"); } }
+
+        /// <summary>
+        /// Is Enable PreIcon Of HighSpeedEps.
+        /// </summary>
+        public bool IsHighSpeedEpsPreIconEnabled { get { return this.PreIconEnabledGet("HighSpeedEps"); } }
+
+        /// <summary>
+        /// Is Enable PreIcon Of ImageOrientation.
+        /// </summary>
+        public bool IsImageOrientationPreIconEnabled { get { return this.PreIconEnabledGet("ImageOrientation"); } }
+
+        /// <summary>
+        /// Is Enable PreIcon Of KOverprint.
+        /// </summary>
+        public bool IsKOverprintPreIconEnabled { get { return this.PreIconEnabledGet("KOverprint"); } }
+
+        /// <summary>
+        /// Is Enable PreIcon Of Trapping.
+        /// </summary>
+        public bool IsTrappingPreIconEnabled { get { return this.PreIconEnabledGet("Trapping"); } }
+
+        #endregion
 
         #region ICustomStockModel
 

@@ -530,7 +530,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                     MemberId,
                     (result, array) =>
                     {
-                        if (result == ServiceResult.Success)
+                        if (result == ServiceResult.OK)
                         {
                             // Create a collection of specialPagesItemModel class based on the results of the acquisition.
                             List<SpecialPagesItemModel> sPageCache = CreateSpecialPagesCollection(array);

@@ -800,7 +800,7 @@ namespace TalviTec.PPSP.JobProperty.Models
 					}
 					else
 					{
-						AsyncMessage.ShowWarningMessage(null /* notifyEventHandler */, MessageFlag.OK, "BuildJobImposition_check_msg");												
+						AsyncMessage.ShowWarningMessage(null /* notifyEventHandler */, (int)ASyncMessageButtons.OK, "BuildJobImposition_check_msg");												
 					}
 				}
 				else

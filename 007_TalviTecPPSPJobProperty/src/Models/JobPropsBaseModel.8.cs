@@ -45,7 +45,7 @@ namespace TalviTec.PPSP.JobProperty.Models
             // through completed; every exit path calls it exactly once.
             ServiceLocator.Job.GetImpositionDefaultJobProps((result, dict) =>
             {
-                if (result != ServiceResult.Succeeded)
+                if (result != ServiceResult.OK)
                 {
                     Logger.Error("GetImpositionDefaultJobProps failed.");
                     completed(false);
@@ -120,7 +120,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                 this.ImpositionAutoDuplex = false;
                 // The finished size is set numerically below, so the finished form is always
                 // marked custom and its name is cleared.
-                this.FinishFixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM).ToString();
+                this.FinishFixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                 this.FinishedSizeName = "";
                 // A selected paper item is required to work out the sheet size; without it the
                 // method stops after the defaults and fixed values have already been applied.
@@ -134,11 +134,11 @@ namespace TalviTec.PPSP.JobProperty.Models
                 uint h = 0;
                 // In automatic paper selection the sheet comes from the original document paper
                 // (OrgPaperSizeType and its width and length) rather than from the selected item.
-                if (this.SelectedPaperSizeItem.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_AUTO)
+                if (this.SelectedPaperSizeItem.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_NO_CHANGE)
                 {
-                    if (this.OrgPaperSizeType == (int)CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM)
+                    if (this.OrgPaperSizeType == (int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM)
                     {
-                        this.FixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM).ToString();
+                        this.FixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                         w = (uint)this.OrgPaperSizeWidth;
                         h = (uint)this.OrgPaperSizeLength;
                     }
@@ -161,7 +161,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                         }
                         if (!flag)
                         {
-                            this.FixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM).ToString();
+                            this.FixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                             w = (uint)this.OrgPaperSizeWidth;
                             h = (uint)this.OrgPaperSizeLength;
                         }
@@ -174,11 +174,11 @@ namespace TalviTec.PPSP.JobProperty.Models
                     // below may replace.
                     w = this.SelectedPaperSizeItem.nPaperSizeWidth;
                     h = this.SelectedPaperSizeItem.nPaperSizeHeight;
-                    if (this.SelectedPaperSizeItem.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM)
+                    if (this.SelectedPaperSizeItem.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM)
                     {
-                        this.FixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM).ToString();
+                        this.FixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                         // 不定サイズ(MEDIA_CUSTOM)を選択したとき、PaperSizeNameに登録名がセットされます。
-                        if (this.SelectedPaperSizeItem.PaperSizeName == EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM))
+                        if (this.SelectedPaperSizeItem.PaperSizeName == EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM))
                         {
                             // When the item's name equals the generic custom label, it is not a
                             // registered size, so the name is cleared and the ChgPrint width and
@@ -203,9 +203,9 @@ namespace TalviTec.PPSP.JobProperty.Models
                 // This override runs after every branch above. When ChgPrintPaperSizeName is empty
                 // or the custom code as a string, and the type is custom, the ChgPrint dimensions
                 // replace w and h. FixedForm and SheetSizeName keep whatever the branches set.
-                if (ChgPrintPaperSizeName == ((int)CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM).ToString() || ChgPrintPaperSizeName == "")
+                if (ChgPrintPaperSizeName == ((int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString() || ChgPrintPaperSizeName == "")
                 {
-                    if (ChgPrintPaperSizeType == (int)CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM)
+                    if (ChgPrintPaperSizeType == (int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM)
                     {
                         w = (uint)this.ChgPrintPaperSizeWidth;
                         h = (uint)this.ChgPrintPaperSizeLength;
@@ -342,7 +342,7 @@ namespace TalviTec.PPSP.JobProperty.Models
             var nf = this.NumberOfFascicle;
             ServiceLocator.Job.GetImpositionDefaultJobProps((result, dict) =>
             {
-                if (result != ServiceResult.Succeeded)
+                if (result != ServiceResult.OK)
                 {
                     Logger.Error("GetImpositionDefaultJobProps failed.");
                     completed(false);
@@ -407,7 +407,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                 this.CreepSetting = true;
                 this.CreepTotalOffset = -MarginUI;
                 this.CreepInitialOffsetX = -MarginUI;
-                this.FinishFixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM).ToString();
+                this.FinishFixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                 this.FinishedSizeName = "";
                 // As in the N-up path, a missing selected paper item ends the method with
                 // completed(false) after the fixed values above have already been written.
@@ -422,11 +422,11 @@ namespace TalviTec.PPSP.JobProperty.Models
                 // The sheet size is resolved exactly as in SetNupProperties: automatic selection
                 // uses the original paper, otherwise the selected item, with the same ChgPrint
                 // override afterwards.
-                if (this.SelectedPaperSizeItem.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_AUTO)
+                if (this.SelectedPaperSizeItem.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_NO_CHANGE)
                 {
-                    if (this.OrgPaperSizeType == (int)CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM)
+                    if (this.OrgPaperSizeType == (int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM)
                     {
-                        this.FixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM).ToString();
+                        this.FixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                         w = (uint)this.OrgPaperSizeWidth;
                         h = (uint)this.OrgPaperSizeLength;
                     }
@@ -445,7 +445,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                         }
                         if (!flag)
                         {
-                            this.FixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM).ToString();
+                            this.FixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                             w = (uint)this.OrgPaperSizeWidth;
                             h = (uint)this.OrgPaperSizeLength;
                         }
@@ -456,11 +456,11 @@ namespace TalviTec.PPSP.JobProperty.Models
                 {
                     w = this.SelectedPaperSizeItem.nPaperSizeWidth;
                     h = this.SelectedPaperSizeItem.nPaperSizeHeight;
-                    if (this.SelectedPaperSizeItem.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM)
+                    if (this.SelectedPaperSizeItem.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM)
                     {
-                        this.FixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM).ToString();
+                        this.FixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                         // 不定サイズ(MEDIA_CUSTOM)を選択したとき、PaperSizeNameに登録名がセットされます。
-                        if (this.SelectedPaperSizeItem.PaperSizeName == EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM))
+                        if (this.SelectedPaperSizeItem.PaperSizeName == EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM))
                         {
                             this.SheetSizeName = "";
                             w = (uint)this.ChgPrintPaperSizeWidth;
@@ -477,9 +477,9 @@ namespace TalviTec.PPSP.JobProperty.Models
                         this.SheetSizeName = "";
                     }
                 }
-                if (ChgPrintPaperSizeName == ((int)CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM).ToString() || ChgPrintPaperSizeName == "")
+                if (ChgPrintPaperSizeName == ((int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString() || ChgPrintPaperSizeName == "")
                 {
-                    if (ChgPrintPaperSizeType == (int)CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_CUSTOM)
+                    if (ChgPrintPaperSizeType == (int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM)
                     {
                         w = (uint)this.ChgPrintPaperSizeWidth;
                         h = (uint)this.ChgPrintPaperSizeLength;
@@ -501,7 +501,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                     this.FinishedSizeWidth = h / 2;
                     // This rotation is replaced below by the value chosen from
                     // FinishSheetDirectionUI on every path that reaches completed(true).
-                    RotationAngle = CommonInfoEnum.COMM_ROTATE.ROTATE0;
+                    RotationAngle = CommonInfoEnum.COMM_ROTATE.ROTATE_0;
 
                 }
                 else
@@ -521,11 +521,11 @@ namespace TalviTec.PPSP.JobProperty.Models
                 }
                 if (fssd == 1)
                 {
-                    RotationAngle = CommonInfoEnum.COMM_ROTATE.ROTATE90;
+                    RotationAngle = CommonInfoEnum.COMM_ROTATE.ROTATE_90;
                 }
                 else
                 {
-                    RotationAngle = CommonInfoEnum.COMM_ROTATE.ROTATE0;
+                    RotationAngle = CommonInfoEnum.COMM_ROTATE.ROTATE_0;
                 }
 
                 completed(true);
@@ -659,7 +659,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                 // actually has sheet breaks.
                 ServiceLocator.Job.GetHaveSheetBreakPage(jobId, delegate(ServiceResult res3, PropDict dict)
                 {
-                    if (res3 != ServiceResult.Succeeded)
+                    if (res3 != ServiceResult.OK)
                     {
                         Logger.Error("GetHaveSheetBreakPage is failed. id:{0}", jobId);
                         completed(false);
@@ -678,7 +678,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                     propDict.Add<bool>("HaveSheetBreakPage", false);
                     ServiceLocator.Job.RemoveSheetBreakPage(SystemConfiguration.Current.ClientUniqueID, propDict, delegate(ServiceResult res4)
                     {
-                        if (res4 != ServiceResult.Succeeded)
+                        if (res4 != ServiceResult.OK)
                         {
                             Logger.Error("RemoveSheetBreakPage is failed. id:{0}", jobId);
                             completed(false);
@@ -714,7 +714,7 @@ namespace TalviTec.PPSP.JobProperty.Models
             isUpdatePageOrder = true;
             ServiceLocator.Job.GetHaveThumbnailInfo(jobId, delegate(ServiceResult res, PropDict dict)
             {
-                if (res != ServiceResult.Succeeded)
+                if (res != ServiceResult.OK)
                 {
                     Logger.Error("GetHaveThumbnailInfo is failed. id:{0}", jobId);
                     completed(false, false);
@@ -751,7 +751,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                         return;
                     }
                 };
-                AsyncMessage.ShowWarningMessage(callback, AsyncMessageBox.ButtonID.Ok, AsyncMessageBox.ButtonID.Cancel, "jobProps_setJobProps_DeleteThumnailInfo");
+                AsyncMessage.ShowWarningMessage(callback, "jobProps_setJobProps_DeleteThumnailInfo");
 
             });
         }
@@ -773,7 +773,7 @@ namespace TalviTec.PPSP.JobProperty.Models
 
             ServiceLocator.Job.GetHaveThumbnailInfo(jobId, delegate(ServiceResult res, PropDict dict)
             {
-                if (res != ServiceResult.Succeeded)
+                if (res != ServiceResult.OK)
                 {
                     Logger.Error("GetHaveThumbnailInfo is failed. id:{0}", jobId);
                     completed(false, false, false, unShowAsk);
@@ -844,7 +844,7 @@ namespace TalviTec.PPSP.JobProperty.Models
             var bPM = (OptionKind == PrintOptionKind.BuildJob || OptionKind == PrintOptionKind.MemberJob) ? true : false;
 	        ServiceLocator.Job.ResetPageOrder(SystemConfiguration.Current.ClientUniqueID, jobId, bPM, new PropArray(), delegate(ServiceResult res2)
 	        {
-		        if (res2 != ServiceResult.Succeeded)
+		        if (res2 != ServiceResult.OK)
 		        {
 		        Logger.Error("ResetPageOrder is failed. id:{0}", jobId);
 		                completed(false);
@@ -872,7 +872,7 @@ namespace TalviTec.PPSP.JobProperty.Models
 	        if(arry.Length > 0 ) {
 		        ServiceLocator.Job.SetSpecialPagesProps(id, memId, arry, delegate(ServiceResult res4)
 		        {
-		                if (res4 == ServiceResult.Succeeded)
+		                if (res4 == ServiceResult.OK)
 		                {
 		                        Logger.Info("SetSpecialPagesProps succeeded: id={0} memId={1}", id, memId);
 		                        completed(true);

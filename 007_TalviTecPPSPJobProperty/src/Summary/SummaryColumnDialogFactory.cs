@@ -7,6 +7,7 @@ using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 using TalviTec.PPSP.JobProperty.Summary.ViewModels;
 using TalviTec.PPSP.JobProperty.Summary.Views;
 using System.Windows;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.JobProperty.Summary {
     /// <summary>
@@ -25,7 +26,7 @@ namespace TalviTec.PPSP.JobProperty.Summary {
             _isClientUI = isClientUI;
             Width = 400;
             Title = JobPropertyStrings.Summary_SettingDialog_Title;
-            Buttons = DialogButtonsEnum.OkCancel;
+            Buttons = (int)(DialogViewButtons.OKCancel);
         }
 
         /// <summary>

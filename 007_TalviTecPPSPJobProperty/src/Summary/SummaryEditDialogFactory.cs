@@ -8,6 +8,7 @@ using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.JobProperty.Summary.ViewModels;
 using TalviTec.PPSP.JobProperty.Summary.Views;
 using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.JobProperty.Summary
 {
@@ -43,7 +44,7 @@ namespace TalviTec.PPSP.JobProperty.Summary
                 }
             }
             Title = vm.SelectedSummaryItem.DisplayName;
-            Buttons = DialogButton.Ok | DialogButton.Cancel;
+            Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             // Detaches the model handler when the dialog closes, so a closed dialog no longer
             // triggers refreshes of the selected items.
             CloseHandler += delegate

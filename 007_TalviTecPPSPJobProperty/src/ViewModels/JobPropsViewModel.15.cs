@@ -1,8 +1,8 @@
 /*
  * The members of the job-properties view model that the commands, the dialogs and the views use
  * and that the other parts of this class do not declare: the crease and top-and-tail-trim
- * settings with their preview, the CMYK K-processing settings, the local-data mode, and the
- * commands that open the CMYK processing, crease and top-and-tail-trim, and resource-set dialogs.
+ * switches and the refresh of their summary, the CMYK K-processing settings, the local-data mode,
+ * and the commands that open the CMYK processing and resource-set dialogs.
  */
 using System;
 using System.Windows.Input;
@@ -16,15 +16,6 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
         /// <summary>CMYKプロファイル編集コマンド(デバイス環境依存)</summary>
         private ICommand _cmykProfileEnvCommand;
 
-
-
-        /// <summary>裁ち落とし・折り目設定コマンド</summary>
-        private ICommand _creaseTopTailTrimEditCommand;
-
-        private CreaseTopTailTrimVM _creaseTopTailTrimVM;
-
-        private EventHandler hb;
-
         /// <summary>
         /// リソース設定左側領域の共通リソースセットコマンド
         /// </summary>
@@ -36,8 +27,6 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                     ?? (_resourceSetCommand = new ResourceSetCommand(this));
             }
         }
-
-
 
         /// <summary>
         /// ローカルデータで起動するか
@@ -67,18 +56,6 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                 return _cmykProfileEnvCommand;
             }
         }
-
-        public ICommand CreaseTopTailTrimEditCommand
-        {
-            get
-            {
-                if (_creaseTopTailTrimEditCommand == null)
-                {
-                    _creaseTopTailTrimEditCommand = new CreaseTopTailTrimEditCommand(this);
-                }
-                return _creaseTopTailTrimEditCommand;
-            }
-        }
         public bool Crease
         {
             get { return Model.Crease; }
@@ -93,49 +70,6 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
             set { 
                 Model.TopAndTailTrim = value;
             }
-        }
-
-        public CreaseTopTailTrimVM CreaseTopTailTrimVM
-        {
-            get
-            {
-                // The first read starts a load and returns null. The value arrives later through
-                // the callback, which raises the change notification.
-                if (_creaseTopTailTrimVM == null)
-                {
-                    UpdateCreaseTopTailTrimPreview();
-                }
-                return _creaseTopTailTrimVM;
-            }
-            set
-            {
-                _creaseTopTailTrimVM = value;
-                OnPropertyChanged("CreaseTopTailTrimVM");
-            }
-        }
-
-        public event EventHandler CreaseCustomPreviewChanged
-        {
-            add { hb += value; }
-            remove { hb -= value; }
-        }
-
-        public void UpdateCreaseTopTailTrimPreview()
-        {
-            CreaseTopTailTrimModel m = new CreaseTopTailTrimModel(Model, null);
-            // The callback ignores its result flag and always builds a new preview, shows the trim
-            // icon, notifies and then raises CreaseCustomPreviewChanged.
-            m.Load(delegate(bool result)
-            {
-                _creaseTopTailTrimVM = new CreaseTopTailTrimVM(m);
-                _creaseTopTailTrimVM.ShowExistTrimIcon = true;
-                OnPropertyChanged("CreaseTopTailTrimVM");
-
-                if (hb != null)
-                {
-                    hb(this, EventArgs.Empty);
-                }
-            });
         }
 
         public void UpdateCreaseTopTailTrimSummary()

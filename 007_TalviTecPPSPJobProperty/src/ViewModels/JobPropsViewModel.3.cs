@@ -539,7 +539,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                 }
                 switch (int.Parse(RecordDiv))
                 {
-                    case (int)CommonInfoEnum.COMM_RECORD_DIV.COMM_RECORD_DIV_OFF:
+                    case (int)CommonInfoEnum.COMM_RECORD_DIV.OFF:
                     case (int)CommonInfoEnum.COMM_RECORD_DIV.COMM_RECORD_DIV_CHAPTER:
                         return false;
                     default:
@@ -561,7 +561,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                     return false;
                 }
                 int recordDiv = int.Parse(RecordDiv);
-                if (recordDiv == (int)CommonInfoEnum.COMM_RECORD_DIV.COMM_RECORD_DIV_OFF)
+                if (recordDiv == (int)CommonInfoEnum.COMM_RECORD_DIV.OFF)
                 {
                     return false;
                 }
@@ -644,7 +644,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                 if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_DIA)
                 {
                     string paperTypeName = "";
-                    if (CommonInfoEnum.COMM_MEDIA_TYPE.COMM_MEDIA_TYPE_CUSTOM == (CommonInfoEnum.COMM_MEDIA_TYPE)type)
+                    if (CommonInfoEnum.COMM_MEDIA_TYPE.CUSTOM == (CommonInfoEnum.COMM_MEDIA_TYPE)type)
                     {
                         try
                         {
@@ -690,7 +690,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                     {
                         case CommonInfoEnum.COMM_MEDIA_TYPE.COMM_MEDIA_TYPE_THICK1:
                         case CommonInfoEnum.COMM_MEDIA_TYPE.COMM_MEDIA_TYPE_TRANS:
-                        case CommonInfoEnum.COMM_MEDIA_TYPE.COMM_MEDIA_TYPE_CUSTOM:
+                        case CommonInfoEnum.COMM_MEDIA_TYPE.CUSTOM:
                             break;
                         default:
                             message += JobPropertyStrings.BasisWeight_Title + COLON_STR + ComboBox.GetStringFromValue("JobPropCombo_BasisWeight", Model.MediaTypeWeight) + "\n";
@@ -770,7 +770,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                             case CommonInfoEnum.COMM_MEDIA_TYPE.COMM_MEDIA_TYPE_GLOSS_COAT:
                             case CommonInfoEnum.COMM_MEDIA_TYPE.COMM_MEDIA_TYPE_PRECOATED:
                             case CommonInfoEnum.COMM_MEDIA_TYPE.COMM_MEDIA_TYPE_PRECOATED_G_CARD:
-                            case CommonInfoEnum.COMM_MEDIA_TYPE.COMM_MEDIA_TYPE_CUSTOM:
+                            case CommonInfoEnum.COMM_MEDIA_TYPE.CUSTOM:
                                 break;
                             default:
                                 message += JobPropertyStrings.Preprinted_Title + COLON_STR + ComboBox.GetStringFromValue("JobPropCombo_Preprinted", Model.MediaTypePreprinted) + "\n";
@@ -841,7 +841,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                 int tabbed = int.Parse(Model.MediaTypeTabbedBypass);
 
                 string paperTypeName = "";
-                if (CommonInfoEnum.COMM_MEDIA_TYPE.COMM_MEDIA_TYPE_CUSTOM == (CommonInfoEnum.COMM_MEDIA_TYPE)type)
+                if (CommonInfoEnum.COMM_MEDIA_TYPE.CUSTOM == (CommonInfoEnum.COMM_MEDIA_TYPE)type)
                 {
                     try
                     {
@@ -886,7 +886,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                         break;
 
                     default:
-                        if (CommonInfoEnum.COMM_MEDIA_TYPE.COMM_MEDIA_TYPE_CUSTOM == (CommonInfoEnum.COMM_MEDIA_TYPE)type)
+                        if (CommonInfoEnum.COMM_MEDIA_TYPE.CUSTOM == (CommonInfoEnum.COMM_MEDIA_TYPE)type)
                         {
                             // FirstOrDefault gives null for a missing index, so a missing custom
                             // entry drops the weight line instead of throwing. The name line above

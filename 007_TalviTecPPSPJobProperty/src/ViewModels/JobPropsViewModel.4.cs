@@ -51,7 +51,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                      // the incoming item is the no-change entry, and the current item is not
                      // already that entry. Re-selecting no-change while it is already selected
                      // falls through to the plain path.
-                     if (Model.OrgPaperSizeType == (int)CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_NO_CHANGE
+                     if (Model.OrgPaperSizeType == (int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_NO_CHANGE
                     && value.PaperSizeName == Messages.EnumStrings.COMM_MEDIA_SIZE_SIZE_NO_CHANGE
                     && Model.SelectedPaperSizeItem.PaperSizeName != Messages.EnumStrings.COMM_MEDIA_SIZE_SIZE_NO_CHANGE)
                     {
@@ -138,7 +138,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
             get
             {
                 return SelectedPaperSizeItem != null
-                    && SelectedPaperSizeItem.PaperSizeName != EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_NO_CHANGE);
+                    && SelectedPaperSizeItem.PaperSizeName != EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_NO_CHANGE);
             }
         }
 

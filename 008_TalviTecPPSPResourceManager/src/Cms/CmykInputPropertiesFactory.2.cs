@@ -74,31 +74,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             });
         }
 
-        public override void ShowDialog(Action<string, object> callerback)
-        {
-            if (this.StartOpening())
-            {
-                return;
-            }
-            var model = new CmykInputPropertiesModel(this);
-            model.SelectedItem = this._selectedItem;
-            model.Load(result =>
-            {
-                if (result)
-                {
-                    var viewModel = new CmykInputPropertiesVM(model);
-
-                    this.CreateDialogView(viewModel, "CmykInputPropertiesSubView", callerback, false);
-                }
-                else
-                {
-                    // The result is always false here; it is only written into the log text.
-                    Logger.Error("Get Cmyk input properties failed by Other from {0}", result);
-                    this.CancelOpening();
-                }
-            });
-        }
-
         public override void ShowDialog()
         {
             if (this.StartOpening())

@@ -69,33 +69,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         /// <summary>
         /// ダイアログ表示
         /// </summary>
-        public override void ShowDialog(System.Action<string, object> callback)
-        {
-            if (this.StartOpening())
-            {
-                return;
-            }
-            ColorReplaceProfExportModel model = new ColorReplaceProfExportModel(this, _items, _iotId);
-            model.Load(delegate(bool result)
-            {
-                if (result)
-                {
-                    ColorReplaceProfExportVM vm = new ColorReplaceProfExportVM(model);
-                    CreateDialogView(vm, callback);
-                }
-                else
-                {
-                    // エラー発生
-                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
-                    this.CancelOpening();
-                }
-            });
-
-        }
-
-        /// <summary>
-        /// ダイアログ表示
-        /// </summary>
         public override void ShowDialog()
         {
             if (this.StartOpening())

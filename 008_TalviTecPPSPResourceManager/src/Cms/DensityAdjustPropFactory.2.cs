@@ -228,29 +228,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 this.Height = 768;
             }
         }
-        public override void ShowDialog(Action<string, object> callerback)
-        {
-            // If StartOpening returns true, no new model or view is created. A failed load shows a
-            // service error and calls CancelOpening to pair with that start.
-            if (base.StartOpening())
-            {
-                return;
-            }
-
-            DensityAdjustPropModel model = new DensityAdjustPropModel(_pageKind, name, selectedItem, this);
-            model.Load(delegate(bool result)
-            {
-                if (result)
-                {
-                    DensityAdjustPropVM viewmodel = new DensityAdjustPropVM(model);
-                    this.CreateDialogView(viewmodel, "DensityAdjustPropView", callerback, false);
-                }
-                else
-                {
-                    Framework.AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
-                    base.CancelOpening();
-                }
-            });
-        }
     }
 }

@@ -114,33 +114,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 }
             });
         }
-
-        #endregion
-
-        public DenviceLinkConfirmNewPropsFactory(TalviTec.PPSP.Framework.Models.DialogModel dialogModel, bool isFromFeedBack,bool isFeedBackEnd = false)
-        {
-            _dialogModel = dialogModel;
-
-            _isFromFeedBack = isFromFeedBack;
-
-            _isFeedBackEnd = isFeedBackEnd;
-
-            Width = WIDTH;
-
-            // Touch input gets a height of 750 instead of 800; the width is the same for both.
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
-            {
-                Height = 750;
-            }
-            else
-            {
-                Height = HEIGHT;
-            }
-
-            // Close is not among the button flags, unlike the feedback dialog.
-            Buttons = (int)DialogViewButtons.OK | (int)DialogViewButtons.Default;
-            this.CustomizedButtonLabels(DialogViewButtonIndex.OK, "deviceLink_ConfirmNewProps_Run_btn");
-            Title = ApplicationStrings.deviceLink_ConfirmNewProps_title;
-        }
     }
 }

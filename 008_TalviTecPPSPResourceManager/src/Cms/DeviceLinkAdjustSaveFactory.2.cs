@@ -49,48 +49,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 }
             });
         }
-        /// <summary>
-        /// コンストラクタ
-        /// </summary>
-        public DeviceLinkAdjustSaveFactory(PropDict props)
-        {
-            this.Title = ApplicationStrings.deviceLinkAdjustSave_title;
-            this.Width = 400;
-            this.Height = 290;
-            _props = props;
-
-        }
-
-        /// <summary>
-        /// ダイアログ表示
-        /// </summary>
-        public override void ShowDialog(System.Action<string, object> calleback)
-        {
-            // When StartOpening returns true the method returns at once and no model is created.
-            if (this.StartOpening())
-            {
-                return;
-            }
-            // The same dictionary reference the constructor stored is handed on here.
-            DeviceLinkAdjustSaveModel model = new DeviceLinkAdjustSaveModel(this,_props);
-
-            model.Load(delegate(bool result)
-            {
-                if (result)
-                {
-                    DeviceLinkAdjustSaveVM vm = new DeviceLinkAdjustSaveVM(model);
-                    CreateDialogView(vm, calleback);
-                }
-                else
-                {
-                    // エラー発生
-                    AsyncMessage.ShowErrorMessage(null, "deviceLink_saveAdjust_failed");
-                    // Runs after the error message and only when Load reported false, so no view
-                    // model is ever created on this path.
-                    this.CancelOpening();
-                }
-            });
-        }
 
         /// <summary>
         /// ダイアログ表示

@@ -57,16 +57,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 			get { return _model.PercentValue; }
 			set { _model.PercentValue = value; }
 		}
-		#endregion
-
-        /// <summary>
-        /// the constructor
-        /// </summary>
-        /// <param name="model">RIVProgressModel</param>
-        public RIVProgressVM(Models.RIVProgressModel model)
-            : base(model)
-        {
-            this._model = model;
-        }
 	}
 }

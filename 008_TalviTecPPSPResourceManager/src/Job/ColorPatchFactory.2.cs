@@ -139,64 +139,6 @@ namespace TalviTec.PPSP.ResourceManager.Job
         private void FactoryClosed(ServerEventArgs e)
         {
         }
-
-
-        public override void ShowDialog(Action<string, object> action)
-        {
-            ShowDialog(action, null);
-        }
-
-        public void ShowDialog(Action<string, object> action, string selectName)
-        {
-            if (StartOpening())
-                return;
-
-            ColorPatchModel model = new ColorPatchModel(this);
-            model.SetModel(model.JobRecType);
-
-            // Initialize
-            model.JobRecSetName = _strRecSetName;
-
-            // The dialog is created only inside the callback, so nothing appears until Load
-            // reports; on false the opening is cancelled and no dialog is built.
-            model.Load((result) =>
-            {
-                if (result)
-                {
-                    // Init view model
-                    ColorPatchVM vm = new ColorPatchVM(model, selectName);
-
-                    // Loaded - dialog
-                    CreateDialogView(vm, action);
-
-                    DialogView.Closed += new EventHandler(addDialog_Closed);
-                }
-                else
-                {
-                    CancelOpening();
-                }
-            });
-        }
-
-        private void addDialog_Closed(object sender, EventArgs e)
-        {
-            try
-            {
-                var eventArgs = new ServerEventArgs();
-                eventArgs.ArgsAdd("result", DialogView.DialogResult == true);
-                eventArgs.ArgsAdd("modified", true);
-                // Removes the JobRecSetRefresh subscription of FactoryClosed; any error here is
-                // logged at debug level and swallowed.
-                ServiceLocator.Event.RemoveEventHandler("JobRecSetRefresh", FactoryClosed); 
-
-            }
-            catch (Exception ex)
-            {
-                Logger.Debug(ex.StackTrace);
-            }
-
-
-        }
     }
 
 }

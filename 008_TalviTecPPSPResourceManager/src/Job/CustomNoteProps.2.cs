@@ -373,38 +373,5 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 Logger.Debug(exc.StackTrace);
             }
         }
-        /// <summary>
-        /// Event of Dialog closed
-        /// </summary>
-        private void addDialog_Closed(object sender, EventArgs e)
-        {
-            try
-            {
-                var eventArgs = new ServerEventArgs();
-                eventArgs.ArgsAdd("result", dialogView.DialogResult == true);
-                eventArgs.ArgsAdd("modified", true);
-
-                // The refresh event is dispatched before the focus event, so focus is requested
-                // after the list refresh has been signalled.
-                var serverEvent = new ServerEvent()
-                {
-                    type = "JobCustomNoteListRefresh"
-                };
-                ServiceLocator.Event.DispatchEvent(serverEvent);
-
-                var serverEvent2 = new ServerEvent()
-                {
-                    type = "JobCustomNoteListFocus"
-                };
-                ServiceLocator.Event.DispatchEvent(serverEvent2);
-
-            }
-            catch (Exception ex)
-            {
-                // Any failure while dispatching is logged at debug level with only its stack trace
-                // and is not rethrown, so the close handler never raises.
-                Logger.Debug(ex.StackTrace);
-            }
-        }
     }
 }

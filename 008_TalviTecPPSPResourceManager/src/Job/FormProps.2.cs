@@ -367,52 +367,5 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 Logger.Debug(ex.StackTrace);
             }
         }
-        
-
-        /// <summary>
-        /// コンストラクタ。Form情報
-        /// </summary>
-        /// <param name="item">選択項目。</param>
-        /// <param name="form">Formモデル。</param>
-        public FormProps(Models.FormItemModel item, Models.FormModel form)
-        {
-            // item feeds the add, edit and copy models; export and delete read the grid selection
-            // from form instead.
-            _item = item;
-            _formModel = form;
-        }
-
-
-        /// <summary>
-        /// ダイアログClose。
-        /// </summary>
-        /// <param name="sender">イベント生成オブジェクト。</param>
-        /// <param name="e">イベント。</param>
-        private void addDialog_Closed(object sender, EventArgs e)
-        {
-            
-            // Runs for every dialog kind, after OK and Cancel alike, and dispatches a
-            // JobFormListRefresh server event.
-            try
-            {
-                ServerEvent evt = new ServerEvent()
-                {
-                    type = "JobFormListRefresh"
-                };
-
-                ServerEventArgs args = new ServerEventArgs(true);
-                // DialogResult is a nullable bool; comparing with true maps null to false.
-                args.ArgsAdd<bool>("result", dialogView.DialogResult == true ? true : false);               //OK:true NG:false
-                args.ArgsAdd<bool>("modified", true);
-
-                ServiceLocator.Event.DispatchEvent(evt);
-            }
-            catch (Exception err)
-            {
-                // Errors are only logged at debug level with their stack trace and are not
-                // rethrown.
-                Logger.Debug(err.StackTrace);
-            }
-        }
     }
 }

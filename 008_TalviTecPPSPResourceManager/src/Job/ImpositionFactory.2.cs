@@ -221,25 +221,6 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
 
         /// <summary>
-        /// プロパティ用のセットするRECSET名を表示用に指定
-        /// </summary>
-        public void SetJobPropRecSetName(String strRecSetName)
-        {
-            _strRecSetName = strRecSetName;
-        }
-
-        /// <summary>
-        /// ダイアログ呼び出し
-        /// </summary>
-        /// <param name="action">コールバック</param>
-        public override void ShowDialog(Action<String, Object> action)
-        {
-             // Passes null as the name to select.
-             ShowDialog(action, null);
-        }
-
-
-        /// <summary>
         /// ダイアログ呼び出し
         /// </summary>
         /// <param name="action">コールバック</param>
@@ -275,24 +256,6 @@ namespace TalviTec.PPSP.ResourceManager.Job
                     CancelOpening();
                 }
             });
-        }
-
-        /// <summary>
-        /// ダイアログ位置情報等のクリア
-        /// </summary>
-        private void addDialog_Closed(object sender, EventArgs e)
-        {
-            try
-            {
-                ServerEventArgs args = new ServerEventArgs(true);
-                args.ArgsAdd("result", this.DialogView.DialogResult == true ? true : false);
-                args.ArgsAdd("modified", true);
-
-                // Removes FactoryClosed from the JobRecSetRefresh event when the dialog closes.
-                // Any exception in this handler is only logged with its stack trace.
-                ServiceLocator.Event.RemoveEventHandler("JobRecSetRefresh", FactoryClosed);
-            }
-            catch (Exception ex) { Logger.Debug(ex.StackTrace); }
         }
 
         /// <summary>

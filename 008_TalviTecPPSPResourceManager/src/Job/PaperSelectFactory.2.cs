@@ -47,20 +47,5 @@ namespace TalviTec.PPSP.ResourceManager.Job
             // This dialog can only be opened through the overload that takes a callback.
             throw new NotSupportedException();
         }
-
-        /// <summary>
-        /// Creates the paper selection view.
-        /// </summary>
-        /// <remarks>The view is layered into a window and displayed using the DialogService.</remarks>
-        public override void ShowDialog(System.Action<string, object> callerback)
-        {
-            // The model gets this factory, and every call builds a fresh model and view model, so
-            // no selection is carried over from an earlier dialog.
-            PaperSelectModel model = new PaperSelectModel(this);
-            PaperSelectVM viewModel = new PaperSelectVM(model);
-
-            // The callback is handed on unchanged with the new view model.
-            CreateDialogView(viewModel, callerback, false);
-       }
     }
 }

@@ -166,20 +166,5 @@ namespace TalviTec.PPSP.ResourceManager.Job
     private void FactoryClosed(ServerEventArgs e)
     {
     }
-
-
-        public TrappingFactory(Boolean isProp)
-        {
-            Title = ApplicationStrings.trappingSetting_title;
-            // A property-mode dialog shows only OK; otherwise it shows Reset and OK.
-            Buttons = (isProp ? DialogButtons.OK : (DialogButtons.Reset | DialogButtons.OK));
-            Width = 900;
-            Height = 600;
-        }
-
-        public void SetJobPropRecSetName(string strRecSetName)
-        {
-            this._strRecSetName = strRecSetName;
-        }
   }
 }

@@ -177,36 +177,5 @@ namespace TalviTec.PPSP.ResourceManager.Job
         private void FactoryClosed(ServerEventArgs e)
         {
         }
-
-		public override void ShowDialog(Action<string, object> action) {
-			// When StartOpening returns true, nothing is opened and the action is never called.
-			if (StartOpening()) return;
-			ShowDialog(action, null);
-		}
-
-		public void ShowDialog(Action<string, object> action, string selectName) {
-
-			if (StartOpening()) return;
-
-			WatermarkModel model = new WatermarkModel(this);
-			model.SetModel(model.JobRecType);
-			model.JobRecSetName = _strRecSetName;
-			model.Load(delegate(bool result) {
-				if (result == true)
-				{
-					// ビューモデルを作成する
-					var vm = new WatermarkVM(model, selectName);
-					// 所定の位置にダイアログを表示する
-					CreateDialogView(vm, action);
-
-					// Subscribed only after a successful load, so the close handler runs only for
-					// dialogs that were actually created.
-					DialogView.Closed += addDialog_Closed;
-				}
-				else {
-					CancelOpening();
-				}
-			});
-		}
     }
 }

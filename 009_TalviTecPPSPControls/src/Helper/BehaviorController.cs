@@ -200,12 +200,12 @@ namespace TalviTec.PPSP.Controls.Helper
             {
                 if ((Keyboard.Modifiers & ModifierKeys.Control) != 0 && e.Key.ToString().CompareTo(control.ShortCutKey)==0)
                 {
-                    ObjectExproler.CallMethod(control, "Select", null);
+                    ObjectExproler.CallMethod(control, "Select");
                 }
             }
             if ((Keyboard.Modifiers & ModifierKeys.Control) != 0 && e.Key.ToString().CompareTo(control.Accelarator)==0)
             {
-                ObjectExproler.CallMethod(control, "Select", null);
+                ObjectExproler.CallMethod(control, "Select");
             }
         }
     }

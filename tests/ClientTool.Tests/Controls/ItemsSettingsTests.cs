@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Xml.Linq;
 using TalviTec.PPSP.Controls.Helper.DependencyInjection;
@@ -8,14 +9,17 @@ namespace ClientTool.Tests.Controls
     public class ItemsSettingsTests
     {
         // Items match by KeyName, then Name, then by their attributes; Override replaces the children.
+        // (ItemsSettings is internal: reached by reflection, as in ReflectionTests.)
         [Fact]
         public void MergeMatchesAndOverrides()
         {
-            var settings = new ItemsSettings();
-            settings.Merge(XDocument.Parse("<Menu><Group Name='n'><Item KeyName='x'/><Item KeyName='y'/></Group><Order Kind='k'><A/></Order><List Name='l'><Item KeyName='x' A='1' C='0'/></List></Menu>"));
-            settings.Merge(XDocument.Parse("<Menu><Group Name='n' Override='true'><Item KeyName='z'/></Group><Order Kind='k' Extra='1'><B/></Order><List Name='l'><Item KeyName='x' A='2'/><Item KeyName='w'/></List></Menu>"));
+            var type = typeof(ItemsSettingsDictionary).Assembly.GetType("TalviTec.PPSP.Controls.Helper.DependencyInjection.ItemsSettings");
+            var settings = Activator.CreateInstance(type);
+            var merge = type.GetMethod("Merge", new[] { typeof(XDocument) });
+            merge.Invoke(settings, new object[] { XDocument.Parse("<Menu><Group Name='n'><Item KeyName='x'/><Item KeyName='y'/></Group><Order Kind='k'><A/></Order><List Name='l'><Item KeyName='x' A='1' C='0'/></List></Menu>") });
+            merge.Invoke(settings, new object[] { XDocument.Parse("<Menu><Group Name='n' Override='true'><Item KeyName='z'/></Group><Order Kind='k' Extra='1'><B/></Order><List Name='l'><Item KeyName='x' A='2'/><Item KeyName='w'/></List></Menu>") });
 
-            var menu = settings.Root.Element("Menu");
+            var menu = ((XElement)type.GetProperty("Root").GetValue(settings, null)).Element("Menu");
             Assert.Equal(new[] { "z" }, menu.Element("Group").Elements().Select(e => (string)e.Attribute("KeyName")));
             Assert.Null(menu.Element("Group").Attribute("Override"));
             Assert.Equal(new[] { "A", "B" }, menu.Element("Order").Elements().Select(e => e.Name.LocalName));

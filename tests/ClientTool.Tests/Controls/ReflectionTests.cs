@@ -18,10 +18,12 @@ namespace ClientTool.Tests.Controls
     public class ReflectionTests
     {
         // DynamicDataGrid's row type: one property per column, INotifyPropertyChanged, built once.
+        // (Internals are reached by reflection: Mono cannot read the ThemeInfo attribute that an
+        // InternalsVisibleTo check would make it load.)
         [Fact]
         public void RowTypeHasColumnsAndNotifies()
         {
-            var builder = new DynamicClassBuilder();
+            var builder = (DynamicClassBuilder)Activator.CreateInstance(typeof(DynamicClassBuilder), true);
             var type = builder.GetDataGridItemClass(new Dictionary<string, Type> { { "Name", typeof(string) }, { "Count", typeof(int) } });
             var row = Activator.CreateInstance(type);
             type.GetProperty("Name").SetValue(row, "a", null);

@@ -64,11 +64,11 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             {
                 // Anything other than Normal or Almost, including undefined values, shows the
                 // error icon.
-                if (Status == UPRTStructuresSABAEnum.UPD_DUST_STS.Normal)
+                if (Status == UPRTStructuresSABAEnum.UPD_DUST_STS.READY)
                 {
                     return (BitmapImage)Application.Current.Resources["Icon_Ready_32"];
                 }
-                if (Status == UPRTStructuresSABAEnum.UPD_DUST_STS.Almost)
+                if (Status == UPRTStructuresSABAEnum.UPD_DUST_STS.NEAR)
                 {
                     return (BitmapImage)Application.Current.Resources["Icon_Warning_32"];
                 }

@@ -56,7 +56,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NONE:
 						return null;
 
-					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_OK:
+					case UPRTStructuresEnum.UPD_FEEDER_STS.READY:
 						return null;
 
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_INCOMP:
@@ -65,7 +65,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_INOP:
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NOTRDY:
-					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NOPEPER:
+					case UPRTStructuresEnum.UPD_FEEDER_STS.NO_PAPER:
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_MISWIRE:
 						return (BitmapImage)Application.Current.Resources["Icon_Supply_ErrorOverlay"];
 
@@ -84,7 +84,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 				{
 					return false;
 				}
-				else if ((Status == UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NONE) || (Status == UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_OK) || (Status == UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_INCOMP) || (Status == UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_LACK))
+				else if ((Status == UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NONE) || (Status == UPRTStructuresEnum.UPD_FEEDER_STS.READY) || (Status == UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_INCOMP) || (Status == UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_LACK))
 				{
 					return true;
 				}
@@ -246,7 +246,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 					}
 
 
-					if (Tab != CommonInfoEnum.COMM_MEDIA_TABBED.TAB_NONE)
+					if (Tab != CommonInfoEnum.COMM_MEDIA_TABBED.OFF)
 					{
 						result = string.Format(ApplicationStrings.feederList_type_with_index, TabText, result);
 					}
@@ -541,7 +541,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 				{
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_INOP:
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NOTRDY:
-					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NOPEPER:
+					case UPRTStructuresEnum.UPD_FEEDER_STS.NO_PAPER:
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_MISWIRE:
 						return (BitmapImage)Application.Current.Resources["Icon_Error_32"];
 				}
@@ -979,12 +979,12 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NOTRDY:
 						return Application.Current.Resources["ConsumerableBackgroundServiceBrush"] as Brush;
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NONE:
-					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_OK:
+					case UPRTStructuresEnum.UPD_FEEDER_STS.READY:
 						break;
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_INCOMP:
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_LACK:
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_MISWIRE:
-					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NOPEPER:
+					case UPRTStructuresEnum.UPD_FEEDER_STS.NO_PAPER:
 						return Application.Current.Resources["ConsumerableBackgroundUserBrush"] as Brush;
 				}
 				return null;
@@ -1007,11 +1007,11 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 						return Visibility.Collapsed;
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NONE:
 						break;
-					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NOPEPER:
+					case UPRTStructuresEnum.UPD_FEEDER_STS.NO_PAPER:
 						return Visibility.Collapsed;
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NOTRDY:
 						return Visibility.Collapsed;
-					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_OK:
+					case UPRTStructuresEnum.UPD_FEEDER_STS.READY:
 						break;
 				}
 				return Visibility.Visible;
@@ -1034,11 +1034,11 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 						return Visibility.Visible;
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NONE:
 						break;
-					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NOPEPER:
+					case UPRTStructuresEnum.UPD_FEEDER_STS.NO_PAPER:
 						return Visibility.Visible;
 					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_NOTRDY:
 						return Visibility.Visible;
-					case UPRTStructuresEnum.UPD_FEEDER_STS.UPD_FEEDER_STS_OK:
+					case UPRTStructuresEnum.UPD_FEEDER_STS.READY:
 						break;
 				}
 				return Visibility.Collapsed;

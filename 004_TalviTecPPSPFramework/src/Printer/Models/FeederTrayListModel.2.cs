@@ -47,7 +47,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
                     return (BitmapImage)((System.Windows.Application)TalviTec.PPSP.Portability.Application.Current).Resources["Icon_Supply_ErrorOverlay"];
                 }
                 if (Items.Any(x => x.Status == UPRTStructuresEnum.UPD_FEEDER_STS.LastMedia ||
-                                   x.Status == UPRTStructuresEnum.UPD_FEEDER_STS.PaperEnd))
+                                   x.Status == UPRTStructuresEnum.UPD_FEEDER_STS.NO_PAPER))
                 {
                     return (BitmapImage)((System.Windows.Application)TalviTec.PPSP.Portability.Application.Current).Resources["Icon_Supply_WarningOverlay"];
                 }

@@ -162,7 +162,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             	// Warning and error overlays pair each ink-empty state with its life-end state; a
             	// normal supply gets no overlay at all.
             	switch (Status) {
-            		case UPD_CONS_STS.UPD_CONS_STS_NORMAL:
+            		case UPD_CONS_STS.READY:
             			return null;
             		case UPD_CONS_STS.UPD_CONS_STS_NEARLYEMPTY:
             		case UPD_CONS_STS.UPD_CONS_STS_NEARLYLIFE:

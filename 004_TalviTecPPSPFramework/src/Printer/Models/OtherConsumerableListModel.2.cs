@@ -37,7 +37,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 				//Waste Container and Dust Bok
 				foreach ( WasteBottleAndDrumInfoItemModel wasteInfo in DeviceInfo.Items[ this.IotId - 1 ].WasteBottleAndDrumInfos )
 				{
-					if ( ( wasteInfo.Status != UPRTStructuresEnum.UPD_CONS_STS.UPD_CONS_NORMAL )
+					if ( ( wasteInfo.Status != UPRTStructuresEnum.UPD_CONS_STS.READY )
 						 && ( wasteInfo.Status != UPRTStructuresEnum.UPD_CONS_STS.UNKNOWN )
 						 && ( wasteInfo.Status != UPRTStructuresEnum.UPD_CONS_STS.UPD_CONS_NEAR_FULL )
 						 && ( wasteInfo.Status != UPRTStructuresEnum.UPD_CONS_STS.UPD_CONS_REMOVED ) ) //Error
@@ -57,7 +57,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 				{
 					foreach ( DustboxInfoItemModel dustInfo in DeviceInfo.Items[ this.IotId - 1 ].DustboxInfos )
 					{
-						if ( ( dustInfo.Status != UPRTStructuresSABAEnum.UPD_DUST_STS.UPD_DUST_NORMAL ) ) //Error
+						if ( ( dustInfo.Status != UPRTStructuresSABAEnum.UPD_DUST_STS.READY ) ) //Error
 						{
 							if ( dustInfo.Status == UPRTStructuresSABAEnum.UPD_DUST_STS.FULL ) //Warning
 							{

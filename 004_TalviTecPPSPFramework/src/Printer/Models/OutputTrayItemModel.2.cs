@@ -54,7 +54,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
         public string StatusText {
             // The normal state shows no label, so only abnormal states produce visible text.
             get { 
-                if (Status == UPD_DSTSTS.UPD_DSTSTS_NORMAL) {
+                if (Status == UPD_DSTSTS.READY) {
                     return "" ; // Empty string instead of "Normal" label
                 }
                 return TalviTec.PPSP.Foundation.Localizability.EnumUtility.GetString(Status);
@@ -70,7 +70,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             // Despite the summary, the normal state gives 0 and every other status, including
             // unknown ones, gives 100, so the indicator is full whenever the tray is not normal.
             get {
-                if (Status == UPD_DSTSTS.UPD_DSTSTS_NORMAL) {
+                if (Status == UPD_DSTSTS.READY) {
                     return 0;
                 }
                 return 100;
@@ -92,7 +92,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             // icon. Unknown statuses are logged and give no icon.
             get {
                 switch (Status) {
-                    case UPD_DSTSTS.UPD_DSTSTS_NORMAL:
+                    case UPD_DSTSTS.READY:
                     case UPD_DSTSTS.UPD_DSTSTS_INFO_MIN:
                     case UPD_DSTSTS.UPD_DSTSTS_INFO_MAX:
                         return (BitmapImage)Application.Current.Resources["Icon_OutputTray_Ready"];
@@ -120,7 +120,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             // Unknown statuses are logged and give null.
             get {
                 switch (Status) {
-                    case UPD_DSTSTS.UPD_DSTSTS_NORMAL:
+                    case UPD_DSTSTS.READY:
                     case UPD_DSTSTS.FULL:
                         return null;
                     case UPD_DSTSTS.UPD_DSTSTS_INFO_MIN:

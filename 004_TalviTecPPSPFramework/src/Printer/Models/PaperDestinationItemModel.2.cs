@@ -152,7 +152,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             get
             {
                 // Every status other than NORMAL, including full stack, shows the warning icon.
-                return this.Status != UPRTStructuresEnum.UPD_DSTSTS.UPD_DSTSTS_NORMAL
+                return this.Status != UPRTStructuresEnum.UPD_DSTSTS.READY
                     ? (BitmapImage)Application.Current.Resources["Icon_Warning_16"]
                     : null;
             }

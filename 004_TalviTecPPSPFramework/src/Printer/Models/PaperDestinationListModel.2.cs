@@ -183,7 +183,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 
 
 			// Add a dummy item for display.
-			base.Add(new PaperDestinationItemModel(CommonInfoEnum.COMM_OUTPUTTYPE.CARTON, UPRTStructuresEnum.UPD_DSTSTS.DS_NOTFULL));
+			base.Add(new PaperDestinationItemModel(CommonInfoEnum.COMM_OUTPUTTYPE.CARTON, UPRTStructuresEnum.UPD_DSTSTS.READY));
 		}
 
 		#endregion
@@ -229,7 +229,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 							// even if the device list does not report one.
 							if (itemSaddle != null && itemHCS != null && itemTopCover == null)
 							{
-								PaperDestinationItemModel addItemTopCover = new PaperDestinationItemModel(CommonInfoEnum.COMM_OUTPUTTYPE.TOPCOVER, UPRTStructuresEnum.UPD_DSTSTS.DS_NOTFULL);
+								PaperDestinationItemModel addItemTopCover = new PaperDestinationItemModel(CommonInfoEnum.COMM_OUTPUTTYPE.TOPCOVER, UPRTStructuresEnum.UPD_DSTSTS.READY);
 								base.Add(addItemTopCover);
 							}
 						}

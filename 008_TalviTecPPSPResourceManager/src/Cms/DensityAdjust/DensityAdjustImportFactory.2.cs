@@ -58,34 +58,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust
                 return;
             }
         }
-
-        /// <summary>
-        /// ダイアログ表示
-        /// </summary>
-        public override void ShowDialog(System.Action<string, object> callerback)
-        {
-            if (this.StartOpening())
-            {
-                return;
-            }
-            DensityAdjustImportModel model = new DensityAdjustImportModel(this);
-
-            // The view model is built only inside this callback, after the result of Load is
-            // known.
-            model.Load(delegate(bool result)
-            {
-                if (result)
-                {
-                    DensityAdjustImportVM vm = new DensityAdjustImportVM(model);
-                    CreateDialogView(vm, callerback);
-                }
-                else
-                {
-                    // エラー発生
-                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
-                    this.CancelOpening();
-                }
-            });
-        }
     }
 }

@@ -91,29 +91,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
             }
         }
-        #endregion
-
-        public OutputCreationConfirmationItemModel(PropDict propDict)
-        {
-            // A dictionary without items leaves both texts empty. Unknown keys are skipped, a
-            // repeated key keeps its last value, and a value that is not a string makes the cast
-            // throw.
-            if (propDict.item == null)
-            {
-                return;
-            }
-            foreach (var item in propDict.item)
-            {
-                switch (item.key)
-                {
-                    case "PropsName":
-                        PropsName = (string)item.val;
-                        continue;
-                    case "PropsContent":
-                        PropsContent = (string)item.val;
-                        continue;
-                }
-            }
-        }
     }
 }

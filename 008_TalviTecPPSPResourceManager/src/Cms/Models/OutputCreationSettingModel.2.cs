@@ -223,32 +223,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
         /// <summary>standard clut grid type value</summary>
         private const uint StandardClutGridTypeValue = 1u;
-
-        /// <summary>
-        /// Initializes a new instance of the <see cref="OutputCreationSettingModel" /> class
-        /// </summary>
-        /// <param name="factory">the factory</param>
-        /// <param name="iotId">the output creation IOT id</param>
-        /// <param name="rgbType">the rgb type</param>
-        /// <param name="clutGridType">the clut grid type</param>
-        /// <param name="printerFileStr">the device name</param>
-        public OutputCreationSettingModel(OutputCreationSettingFactory factory, uint iotId, uint rgbType, uint clutGridType, string printerFileStr)
-        {
-            // The codes are kept as decimal strings so the dialog can bind to them, and Apply
-            // parses them back; for example, an RGB type of 0 is stored as "0" and later maps to
-            // the sRGB label.
-            _factory = factory;
-            _iotId = iotId;
-            _rgbType = rgbType.ToString();
-            _clutGridType = clutGridType.ToString();
-
-            // A null or empty name leaves the selection empty, which lets Load pick the first
-            // fetched device; a non-empty name is kept even if the fetched list does not contain
-            // it.
-            if (!string.IsNullOrEmpty(printerFileStr))
-            {
-                _selectedDeviceInfoName = printerFileStr;                
-            }
-        }
     }
 }

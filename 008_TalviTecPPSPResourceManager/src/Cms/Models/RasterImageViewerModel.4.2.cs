@@ -145,15 +145,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             });
         }
 
-        public void SaveBuildJobProps(List<ushort> _buildArray, Action<JobPropServiceResult> completeCallback)
-        {
-           IEnumerator<ushort> e = _buildArray.GetEnumerator();
-            // The total count is kept in a field so that each recursive step can tell the first
-            // member apart by comparing it with the remaining count.
-            _buildArrayCount = _buildArray.Count;
-            SaveBuildJobPropsStart(e, completeCallback, _buildArray.Count);
-        }
-
         /// <summary>
         /// This walks the build members one at a time. The next member is started only from the
         /// SetJobProps callback, so the property writes never overlap. completeCallback runs once,

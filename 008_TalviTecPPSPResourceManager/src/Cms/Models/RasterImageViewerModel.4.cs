@@ -393,38 +393,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// Search whether file exist in the designated path
-        /// </summary>
-        /// <param name="searchFileName"></param>
-        /// <returns></returns>
-        private bool AdjudgementFileExist(string searchFileName)
-        {
-            var result = false;
-            // Only the existence of the RasterImageViewer folder under the user's local
-            // application data is checked. searchFileName is tested as given, so it must be a full
-            // path.
-            string userDirecotoryName = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\RasterImageViewer";
-            var directory = new DirectoryInfo(userDirecotoryName);
-            //If the file save directory exists
-            if (directory.Exists)
-            {
-                if (File.Exists(searchFileName))
-                {
-                    result = true;
-                }
-                else
-                {
-                    result = false;
-                }
-            }
-            else
-            {
-                result = false;
-            }
-            return result;
-        }
-
-        /// <summary>
         /// Determine whether there is data of each setting of color adjustment item.
         /// </summary>
         /// <param name="changeOption"></param>

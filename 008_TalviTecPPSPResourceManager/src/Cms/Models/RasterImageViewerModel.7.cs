@@ -598,54 +598,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// Same save as SaveTrcInfoInTemp, except that on failure the window from
-        /// rivProgressFactory, if there is one, is closed before the error message is shown.
-        /// </summary>
-        public void PageMoveSaveTrcInfoInTemp(int pageNo, Action<bool> complete)
-        {
-            int res = 0;
-
-            _trcInfoStruct.physicalNo = (uint)pageNo;
-            _trcInfoStruct.imgUacApply = System.Convert.ToByte(IsUserAdjustmentPhotoChecked);
-            _trcInfoStruct.imgUacRscName = ConvertStringToSbyte(UserAdjustmentPhotoCurveName, COMM_RSC_NAME_SIZE_INCL);
-            _trcInfoStruct.colorImgSettingToText = System.Convert.ToByte(IsUserAdjustmentPhotoAndTextChecked);
-            _trcInfoStruct.textUacApply = System.Convert.ToByte(IsUserAdjustmentTextChecked);
-            _trcInfoStruct.textUacRscName = ConvertStringToSbyte(UserAdjustmentTextCurveName, COMM_RSC_NAME_SIZE_INCL);
-            _trcInfoStruct.adjustPerPage = System.Convert.ToByte(IsPageAdjustmentChecked);
-            _trcInfoStruct.brightnessNum = System.Convert.ToByte(BrightnessAdjustment + 5);
-
-            res = miniFinisherSetTrc(_miniFinisherInstance, pageNo, _trcInfoStruct);
-
-            if (0 != res)
-            {
-                /// Display Error Message.
-                Logger.Error("miniFinisherSetTrc failed: Result={0}", res.ToString());
-                
-                if(rivProgressFactory != null)
-                {
-                    // AutoClose is true only while Close runs and is set back to false right
-                    // after, so the flag does not stay on for the factory's later use.
-                    this.rivProgressFactory.AutoClose = true;
-                    ((Window)rivProgressFactory.DialogView).Close();
-                    this.rivProgressFactory.AutoClose = false;
-                }
-
-                AsyncMessage.ShowErrorMessage(
-                    (sendr, ex) =>
-                    {
-                        complete(false);
-                        ((Window)factory.DialogView).Close();
-                    },
-                    "RasterImageViewer_ImageData_Error"
-                );
-            }
-            else
-            {
-                complete(true);
-            }
-        }
-
-        /// <summary>
         /// Saves for the whole job: the same fields go to miniFinisherSetTrcJob, but adjustPerPage
         /// is always written as 0, whatever IsPageAdjustmentChecked holds. The result is returned
         /// at once. On failure, false is returned before the user has dismissed the error, and the

@@ -276,27 +276,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherDestroy")]
         private static extern void miniFinisherDestroy(IntPtr ptr);
 
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherCreateImage")]
-        private static extern int miniFinisherCreateImage(IntPtr ptr, int jobId, int pageNo, string inPath, ref XYZ_RIVMINIFINISHER_SETINFO_T inSetInfo, out uint outTagInfo);
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetImage")]
-        private static extern int miniFinisherGetImage(IntPtr ptr, ref uint color, ref uint tag, string imgUacProfilePath, string textUacProfilePath, ref int brightnessNum, out int size, out IntPtr imagPtr, out int width, out int height);
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetOriginalImage")]
-        private static extern int miniFinisherGetOriginalImage(IntPtr ptr, ref uint color, ref uint tag, out int size, out IntPtr imgePtr, out int width, out int height);
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetPixelInfo")]
-        private static extern int miniFinisherGetPixelInfo(IntPtr ptr, ref XYZ_RIVMINIFINISHER_POSITION inPosition, out XYZ_RIVMINIFINISHER_COLORINFO outOriginalColorInfo, out XYZ_RIVMINIFINISHER_COLORINFO outCorrectedColorInfo, out uint outTagInfo);
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetImageFromImgAnchor")]
-        private static extern int miniFinisherGetImageFromImgAnchor(IntPtr ptr, ref uint color, ref uint tag, ref XYZ_RIVMINIFINISHER_ANCHOR_T imgUacAnchorPoint, string textUacProfilePath, ref int brightnessNum, out int imageSize, out IntPtr imageDataMemory, out int imageWidth, out int imageHeight);
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetImageFromTextAnchor")]
-        private static extern int miniFinisherGetImageFromTextAnchor(IntPtr ptr, ref uint color, ref uint tag, string imgUacProfilePath, ref XYZ_RIVMINIFINISHER_ANCHOR_T textUacAnchorPoint, ref int brightnessNum, out int imageSize, out IntPtr imageDataMemory, out int imageWidth, out int imageHeight);
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetImageFromAnchor")]
-        private static extern int miniFinisherGetImageFromAnchor(IntPtr ptr, ref uint color, ref uint tag, ref XYZ_RIVMINIFINISHER_ANCHOR_T inUacAnchorPoint, ref int brightnessNum, out int imageSize, out IntPtr imageDataMemory, out int imageWidth, out int imageHeight);
-
         [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetTrc")]
         private static extern int miniFinisherGetTrc(IntPtr ptr, uint pageNo, byte jobType, out XYZ_PAGETRC_INFO_T outPageTrcInfo);
 
@@ -318,19 +297,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetTrcFilePath")]
         private static extern int miniFinisherGetTrcFilePath(IntPtr ptr, sbyte[] outPath, int size);
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetCorrectColorInfo")]
-        private static extern int miniFinisherGetCorrectColorInfo(IntPtr ptr, ref XYZ_RIVMINIFINISHER_COLORINFO inOriginalColorInfo, uint inJobId, uint inJobType, sbyte[] inUacProfilePath, ref int brightnessNum, out XYZ_RIVMINIFINISHER_COLORINFO outCorrectedColorInfo);
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetCorrectColorInfoFromAnchor")]
-        private static extern int miniFinisherGetCorrectColorInfoFromAnchor(IntPtr ptr, ref XYZ_RIVMINIFINISHER_COLORINFO inOriginalColorInfo, uint inJobId, uint inJobType, ref XYZ_RIVMINIFINISHER_ANCHOR_T inUacAnchorPoint, ref int brightnessNum, out XYZ_RIVMINIFINISHER_COLORINFO outCorrectedColorInfo);
-
-        /// <summary>
-        /// A bool out parameter is marshalled as a 4-byte Win32 BOOL by default, so the native side
-        /// must write a full int.
-        /// </summary>
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetAdjustPerPage")]
-        private static extern int miniFinisherGetAdjustPerPage(IntPtr ptr, out bool outAdjustPerPage);
 
         [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetCmykCorrection")]
         private static extern int miniFinisherGetCmykCorrection(IntPtr ptr, uint pageNo, byte jobType, out XYZ_CMYKCORRECT_INFO_T cmykCorrectInfo);
@@ -357,17 +323,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         [DllImport("gdi32.dll", EntryPoint = "DeleteObject")]
         public static extern bool DeleteObject(IntPtr hObject);
-        #endregion
-
-        #region Properties
-        /// <summary>
-        /// Progress Status
-        /// </summary>
-        public int ProgressStatus
-        {
-            get { return _progressStatus; }
-            set { _progressStatus = value; }
-        }
 
         /// <summary>
         /// ページ移動時のステータス
@@ -386,57 +341,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             get { return _rIVParamLevel; }
             set { _rIVParamLevel = value; }
         }
-
-        #region Toneカーブにかかる時間を計測
-        /// <summary>
-        /// Toneカーブ開始時間
-        /// </summary>
-        public DateTime ToneCurvebeginTime
-        {
-            get { return _toneCurvebeginTime; }
-            set { _toneCurvebeginTime = value; }
-        }
-        /// <summary>
-        /// Toneカーブ終了時間
-        /// </summary>
-        public DateTime ToneCurveENDTime
-        {
-            get { return _toneCurveENDTime; }
-            set
-            {
-                _toneCurveENDTime = value;
-                // The duration is computed from the stored begin time at the moment this is set.
-                // If the begin time was never set, it is measured from DateTime.MinValue.
-                Logger.Debug("RasterImageViewer's ChengeToneCurve Spend Time: {0}", (_toneCurveENDTime - _toneCurvebeginTime).TotalMilliseconds.ToString() + "ms");
-     
-            }
-        }
-        #endregion
-        /// <summary>
-        /// 原稿の画像を取得する際にフラグチェックエラーになったかどうか
-        /// </summary>
-        public bool GetOriginalImageError
-        {
-            get { return _getOriginalImageError; }
-            set { _getOriginalImageError = value; }
-        }
-
-        #region RIVロードにかかる時間を計測
-        /// <summary>
-        /// RIVロード終了時間
-        /// </summary>
-        public DateTime RIVLoadEndTime
-        {
-            get { return _rivLoadEndTime; }
-            set
-            {
-                _rivLoadEndTime = value;
-                // The assigned value is stored but not used in the log. The duration is taken from
-                // the current clock back to _pageStartBeginTime.
-                DateTime dt = DateTime.Now;
-                Logger.Info("RasterImageViewer Page Start Spend Time: {0}", (dt - _pageStartBeginTime).TotalMilliseconds.ToString() + "ms");
-             }
-        }
         #endregion
         /// <summary>
         /// ジョブロック
@@ -446,18 +350,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             get { return _lockJob; }
             set { _lockJob = value; }
         }        
-        /// <summary>
-        /// ピクセル情報
-        /// </summary>
-        public string PixelInformation
-        {
-            get { return _pixelInformation; }
-            set
-            {
-                _pixelInformation = value;
-                OnPropertyChanged("PixelInformation");
-            }
-        }
         /// <summary>
         /// 以前のカーソルのピクセル情報
         /// </summary>
@@ -478,50 +370,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             get { return _imageWarning; }
             set { _imageWarning = value; }
-        }
-
-        /// <summary>
-        /// ページプレビュー画像
-        /// </summary>
-        public BitmapSource PagePreViewImage
-        {
-            get
-            {
-                return _pagePreViewImage;
-            }
-            set
-            {
-                _pagePreViewImage = value;
-                OnPropertyChanged("PagePreViewImage");
-            }
-        }
-        /// <summary>
-        /// プロットオリジナル画像
-        /// </summary>
-        public BitmapSource PagePreviewOrginalImage
-        {
-            get
-            {
-                return _pagePreviewOrginalImage;
-            }
-            set
-            {
-                _pagePreviewOrginalImage = value;
-                OnPropertyChanged("PagePreviewOrginalImage");
-            }
-        }
-
-        /// <summary>
-        /// 最新作成したモジュールのID
-        /// </summary>
-        public uint BuildMemberId
-        {
-            get { return _buildMemberId; }
-            set
-            {
-                _buildMemberId = value;
-                this.OnPropertyChanged("BuildMemberId");
-            }
         }
         /// <summary>
         /// 拡大倍率
@@ -645,15 +493,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
-        /// <summary>
-        /// 実行キャンセルフラグ
-        /// </summary>
-        public bool IsCancelExecuteFlg
-        {
-            get { return _isCancelExecuteFlg; }
-            set { _isCancelExecuteFlg = value; }
-        }
-
         #region ProgressDialog
         /// <summary>
         /// 定義されたぷるログラスバーを作成し、回す
@@ -757,45 +596,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// 写真、文字に関する補正をサーバ側設定に上書きします。
-        /// </summary>
-        public bool IsImageUserAdjustOverwrite
-        {
-            get { return _isImageUserAdjustOverwrite; }
-            set
-            {
-                _isImageUserAdjustOverwrite = value;
-                this.OnPropertyChanged("IsImageUserAdjustOverwrite");
-            }
-        }
-
-        /// <summary>
-        /// 文字に関する補正をサーバ側設定に上書きします。
-        /// </summary>
-        public bool IsTextUserAdjustOverwrite
-        {
-            get { return _isTextUserAdjustOverwrite; }
-            set
-            {
-                _isTextUserAdjustOverwrite = value;
-                this.OnPropertyChanged("IsTextUserAdjustOverwrite");
-            }
-        }
-
-        /// <summary>
-        /// 明るさに関する補正をサーバ側設定に上書きします。
-        /// </summary>
-        public bool IsBrightnessOverwrite
-        {
-            get { return _isBrightnessOverwrite; }
-            set
-            {
-                _isBrightnessOverwrite = value;
-                this.OnPropertyChanged("IsBrightnessOverwrite");
-            }
-        }
-
-        /// <summary>
         /// MinIFinisher CreateImageを呼び出す時にエラーが発生した場合は保持する
         /// </summary>
         public int CreateImageResult
@@ -814,59 +614,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// ODDCMのプロパティを保存します
-        /// </summary>
-        public PropDict EnvironmentDict
-        {
-            get { return _environmentDict; }
-            set
-            {
-                _environmentDict = value;
-                OnPropertyChanged("EnvironmentDict");
-            }
-        }
-
-        /// <summary>
         /// ジョブのID
         /// </summary>
         public uint JobId
         {
             get;
             set;
-        }
-
-        /// <summary>
-        /// 現在表示中 RIV画像の解像度
-        /// </summary>
-        public int CurrentRIVImageResolution
-        {
-            get
-            {
-                return _currentRIVImageResolution;
-            }
-            set
-            {
-                // Unlike OldRIVImageResolution, this setter raises no change notification, so
-                // bindings do not see updates to it.
-                _currentRIVImageResolution = value;
-
-            }
-        }
-
-        /// <summary>
-        /// 前RIV画像の解像度
-        /// </summary>
-        public int OldRIVImageResolution
-        {
-            get
-            {
-                return _oldRIVImageResolution;
-            }
-            set
-            {
-                _oldRIVImageResolution = value;
-                OnPropertyChanged("OldRIVImageResolution");
-            }
         }
 
         /// <summary>
@@ -885,54 +638,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             get;
             set;
-        }
-
-        /// <summary>
-        /// ページ範囲モード
-        /// </summary>
-        public int PageRangeMode
-        {
-            get
-            {
-                return _pageRangeMode;
-            }
-            set
-            {
-                _pageRangeMode = value;
-                OnPropertyChanged(PAGERANGEMODE_KEY);
-            }
-        }
-
-        /// <summary>
-        /// ページ範囲指定を行っているかどうか
-        /// </summary>
-        public bool RecordSpecified
-        {
-            get
-            {
-                return _recordSpecified;
-            }
-            set
-            {
-                _recordSpecified = value;
-                OnPropertyChanged(RECORDSPECIFIEDE_KEY);
-            }
-        }
-
-        /// <summary>
-        /// ページ範囲の記録
-        /// </summary>
-        public int Record
-        {
-            get
-            {
-                return _record;
-            }
-            set
-            {
-                _record = value;
-                OnPropertyChanged(RECORD_KEY);
-            }
         }
         /// <summary>
         /// ページ番号
@@ -967,45 +672,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             get;
             set;
-        }
-
-        public bool IsUserAdjustmentPhotoAndTextChecked
-        {
-            get
-            {
-                // Reading this property also updates two enable flags. The text options are
-                // editable only when the combined photo-and-text option is off, and they are never
-                // editable in modeless mode.
-                if (IsModeless == false)
-                {
-                    IsUserAdjustmentTextEnable = !_isUserAdjustmentPhotoAndTextChecked;
-                }
-                else
-                {
-                    IsUserAdjustmentTextEnable = false;
-                }
-
-                if (IsModeless == false)
-                {
-                    //「写真の調子を正しくする」と「文字を読みやすくする」を有効にするとき、トーンカーブ名を変えます
-                    IsUserAdjustmentTextCurveNameEnable = _isUserAdjustmentTextChecked && !_isUserAdjustmentPhotoAndTextChecked;
-                }
-                else
-                {
-                    IsUserAdjustmentTextCurveNameEnable = false;
-                }
-                return _isUserAdjustmentPhotoAndTextChecked;
-            }
-
-            set
-            {
-                _isUserAdjustmentPhotoAndTextChecked = value;
-                this.OnPropertyChanged(ISUSERADJUSTMENTPHOTOANDTEXTCHECKED_KEY);
-                // The choice is remembered per page, keyed by the page number as a string. PageNo
-                // must therefore be set to the current page before this setter runs, and the
-                // dictionary must already exist or this throws.
-                _pagePhotoAndTextCheckedInfoDict.Set(PageNo.ToString(), _isUserAdjustmentPhotoAndTextChecked);
-            }
         }
 
         /// <summary>
@@ -1087,6 +753,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 return true;
             }
         }
-        #endregion
     }
 }

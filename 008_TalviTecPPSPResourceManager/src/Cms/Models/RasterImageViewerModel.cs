@@ -29,138 +29,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
     /// </summary>
     public partial class RasterImageViewerModel : PropsDialogModel
     {
-        #region const define
-
-        private const ushort PARENTJOB = 0;
-        /// <summary>
-        /// Keys passed to OnPropertyChanged must equal the name of the property they report,
-        /// because WPF bindings match change notifications by property name; renaming a property
-        /// without its key leaves bound controls stale.
-        /// </summary>
-        private const string IOTID_KEY = "iotId";
-        private const string JOBID_KEY = "JobId";
-        private const string JOBTYPE_KEY = "JobType";
-        private const string PAGECOUNT_KEY = "PageCount";
-        private const string PAGERANGEMODE_KEY = "PageRangeMode";
-        private const string RECORDSPECIFIEDE_KEY = "RecordSpecified";
-        private const string RECORD_KEY = "Record";
-        private const string PAGENO_KEY = "PageNo";
-        private const string BASEDIR_KEY = "BaseDir";
-        private const string ISUSERADJUSTMENTPHOTOCHECKED_KEY = "IsUserAdjustmentPhotoChecked";
-        private const string USERADJUSTMENTPHOTOCURVENAME_KEY = "UserAdjustmentPhotoCurveName";
-        private const string ISUSERADJUSTMENTPHOTOANDTEXTCHECKED_KEY = "IsUserAdjustmentPhotoAndTextChecked";
-        private const string ISUSERADJUSTMENTTEXTCHECKED_KEY = "IsUserAdjustmentTextChecked";
-        private const string USERADJUSTMENTTEXTCURVENAME_KEY = "UserAdjustmentTextCurveName";
-        private const string BRIGHTNESSADJUSTMENT_KEY = "BrightnessAdjustment";
         private const string USECLEARTONER_KEY = "UseClearToner";
-        private readonly uint MEM_ID_DUMMY = 0;
-        /// <summary>
-        /// The four tag values are distinct single bits, so any mix of them fits in one integer
-        /// without ambiguity; for example IMAGE_TAG | TEXT_TAG is 3 and IMAGE_TAG | K100_TAG is 9.
-        /// </summary>
-        private const int IMAGE_TAG = 1;
-        private const int TEXT_TAG = 2;
-        private const int SPOT_TAG = 4;
-        private const int K100_TAG = 8;
-        private const int MF_ANCH_MAX = 32;
-        private const string PERCENT_MARK = "%";
-        private const int ANCHORPOINT_MULTIPLYING = 10;
-        /// <summary>
-        /// COMM_FILE_NAME_SIZE_INCL is exactly one larger than COMM_FILE_NAME_SIZE (65 against 64),
-        /// so a change to one size needs the matching change to the other.
-        /// </summary>
-        private const int COMM_RSC_NAME_SIZE_INCL = 50;
-        private const int COMM_FILE_NAME_SIZE_INCL = 65;
-        private const int COMM_FILE_NAME_SIZE = 64;
-        private const string TEXT_ATTRIBUTE = "1";
-        private const string ADJUSTCURVENAME_KEY = "AdjustCurveName";
-        private const string MEMBERID_KEY = "memberId";
-        private const string TRCFILEPATH_KEY = "TrcFilePath";
-        private const string CLINETUNIQUEID_KEY = "ClientUniqueID";
-        private const string TEMPPATH_KEY = "TempPath";
-        /// <summary>
-        /// NUL character, the terminator of C-style strings.
-        /// </summary>
-        private const char EMPTY_CHAR = '\0';
-        private const int SET_OPTION_NORMAL = 0;
-        private const int SET_OPTION_DELETE = 2;
-        #endregion
-        #region public field
-
-        /// <summary>
-        /// True only when no photo correction is in effect. It returns false either when a photo
-        /// curve is both checked and named, or when brightness is non-zero. For example, with the
-        /// photo box checked but an empty curve name and brightness 0, both tests fail and the
-        /// result is true.
-        /// </summary>
-        private bool IsNotPhotoEdit
-        {
-            get
-            {
-                if (this.IsUserAdjustmentPhotoChecked && this.UserAdjustmentPhotoCurveName != string.Empty)
-                {
-                    return false;
-                }
-                if (this.BrightnessAdjustment != 0)
-                {
-                    return false;
-                }
-
-                return true;
-            }
-        }
-
-        /// <summary>
-        /// Text follows the photo curve when photo and text are linked, and its own curve
-        /// otherwise. With the link on, photo checked and a named photo curve, the first test
-        /// returns false. With the link off, only the text box and text curve name count. A
-        /// non-zero brightness counts as a text edit in either case.
-        /// </summary>
-        private bool IsNotTextEdit
-        {
-            get
-            {
-                if (this.IsUserAdjustmentPhotoAndTextChecked && this.IsUserAdjustmentPhotoChecked && this.UserAdjustmentPhotoCurveName != string.Empty)
-                {
-                    return false;
-                }
-
-                if (!this.IsUserAdjustmentPhotoAndTextChecked && this.IsUserAdjustmentTextChecked && this.UserAdjustmentTextCurveName != string.Empty)
-                {
-                    return false;
-                }
-
-                if (this.BrightnessAdjustment != 0)
-                {
-                    return false;
-                }
-
-                return true;
-            }
-        }
-
-        /// <summary>
-        /// Spot areas count as edited only while CmykAdjustmentSpotColor is set. Then a named,
-        /// checked photo curve or a non-zero brightness returns false. The text curve never affects
-        /// this result.
-        /// </summary>
-        private bool IsNotSpotEdit
-        {
-            get
-            {
-                if (this.CmykAdjustmentSpotColor && this.IsUserAdjustmentPhotoChecked && this.UserAdjustmentPhotoCurveName != string.Empty)
-                {
-                    return false;
-                }
-
-                if (this.CmykAdjustmentSpotColor && this.BrightnessAdjustment != 0)
-                {
-                    return false;
-                }
-
-                return true;
-            }
-        }
 
         /// <summary>
         /// Gets or sets ProgressStatus
@@ -172,15 +41,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // does not refresh when they change.
             get { return _progressStatus; }
             set { _progressStatus = value; }
-        }
-
-        /// <summary>
-        /// Gets or sets PageMoveProgressStatus
-        /// </summary>
-        public int PageMoveProgressStatus
-        {
-            get { return _pageMoveProgressStatus; }
-            set { _pageMoveProgressStatus = value; }
         }
 
         /// <summary>
@@ -254,15 +114,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 DateTime nowTime = DateTime.Now;
                 Logger.Debug("RasterImageViewer Page Start Spend Time: {0}", (nowTime - _pageStartBeginTime).TotalMilliseconds.ToString() + "ms");
             }
-        }
-
-        /// <summary>
-        /// Gets or sets the flag concerning job lock.
-        /// </summary>
-        public bool LockJob
-        {
-            get { return _lockJob; }
-            set { _lockJob = value; }
         }
 
         /// <summary>
@@ -353,11 +204,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// Gets or sets JobId
-        /// </summary>
-        public uint JobId { get; set; }
-
-        /// <summary>
         /// Gets or sets CurrentRIVImageResolution
         /// </summary>
         public int CurrentRIVImageResolution
@@ -392,16 +238,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 OnPropertyChanged("OldRIVImageResolution");
             }
         }
-
-        /// <summary>
-        /// Gets or sets JobType
-        /// </summary>
-        public CepJobInformationEnum.JOB_INFO_JOB_TYPE JobType { get; set; }
-
-        /// <summary>
-        /// Gets or sets PageCount
-        /// </summary>
-        public int PageCount { get; set; }
 
         /// <summary>
         /// Gets or sets PageRangeMode
@@ -456,33 +292,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// Gets or sets PageNo
-        /// </summary>
-        public int PageNo
-        {
-            get
-            {
-                return _pageNo;
-            }
-
-            set
-            {
-                _pageNo = value;
-                OnPropertyChanged(PAGENO_KEY);
-            }
-        }
-
-        /// <summary>
-        /// Gets or sets PagePreViewImageWidth
-        /// </summary>
-        public double PagePreViewImageWidth { get; set; }
-
-        /// <summary>
-        /// Gets or sets PagePreViewImageHeight
-        /// </summary>
-        public double PagePreViewImageHeight { get; set; }
-
-        /// <summary>
         /// Gets or sets PagePreViewImage
         /// </summary>
         public BitmapSource PagePreViewImage
@@ -496,23 +305,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 _pagePreViewImage = value;
                 OnPropertyChanged("PagePreViewImage");
-            }
-        }
-
-        /// <summary>
-        /// Gets or sets SelectedMagnification
-        /// </summary>
-        public string SelectedMagnification
-        {
-            get
-            {
-                return _selectedMagnification;
-            }
-
-            set
-            {
-                _selectedMagnification = value;
-                OnPropertyChanged("SelectedMagnification");
             }
         }
 
@@ -547,89 +339,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 _pixelInformation = value;
                 OnPropertyChanged("PixelInformation");
-            }
-        }
-
-        /// <summary>
-        /// Gets or sets a value indicating whether IsUserAdjustmentPhotoChecked
-        /// </summary>
-        public bool IsUserAdjustmentPhotoChecked
-        {
-            get
-            {
-                // The curve-name selector is enabled only in the modal dialog and only while the
-                // photo box is checked. The flag is recomputed on every read rather than in the
-                // setter, so it follows the latest value whenever a binding reads this property.
-                if (!this.IsModeless && _isUserAdjustmentPhotoChecked)
-                {
-                    this.IsUserAdjustmentPhotoCurveNameEnable = true;
-                }
-                else
-                {
-                    this.IsUserAdjustmentPhotoCurveNameEnable = false;
-                }
-
-                return _isUserAdjustmentPhotoChecked;
-            }
-
-            set
-            {
-                _isUserAdjustmentPhotoChecked = value;
-                OnPropertyChanged(ISUSERADJUSTMENTPHOTOCHECKED_KEY);
-            }
-        }
-
-        /// <summary>
-        /// Gets or sets a value indicating whether UserAdjustmentPhotoCurveName
-        /// </summary>
-        public string UserAdjustmentPhotoCurveName
-        {
-            get
-            {
-                return _userAdjustmentPhotoCurveName;
-            }
-
-            set
-            {
-                // The previous name is captured before the field is overwritten, so the edit-point
-                // update can receive both the old and the new curve.
-                var beforeStr = _userAdjustmentPhotoCurveName;
-                this._userAdjustmentPhotoCurveName = value;
-                OnPropertyChanged(USERADJUSTMENTPHOTOCURVENAME_KEY);
-                // A null or empty name is only stored and announced. No profile lookup or
-                // correction refresh happens, so clearing the selection leaves the last loaded
-                // correction data in place.
-                if (value != null && value != string.Empty)
-                {
-                    var cName = value;
-                    // GetProfileInfo reports through a callback. The native correction data is
-                    // reloaded only after a successful lookup, and the edit points only after both
-                    // steps succeed. If either step fails, the failure is only logged and the new
-                    // name stays selected.
-                    this.GetProfileInfo(cName, (getProfileInfoResult) => {
-                        if (getProfileInfoResult == true)
-                        {
-                            if (this.GetMiniFinisherData())
-                            {
-                                // Inside the callback the current field value is read, not cName.
-                                // If the name changes again before the callback runs, the later
-                                // name is passed as the new curve.
-                                this.UpdateEditPointData(ApplicationStrings.RasterImageViewer_Color_PixlInformation_Photo, beforeStr, _userAdjustmentPhotoCurveName);
-                                // Setting the end time logs the elapsed tone-curve time measured
-                                // from ToneCurvebeginTime.
-                                this.ToneCurveENDTime = DateTime.Now;
-                            }
-                            else
-                            {
-                                Logger.Error("Get MiniFinisherData Is Failed.");
-                            }
-                        }
-                        else
-                        {
-                            Logger.Error("Get ProfileInfo Is Failed.");
-                        }
-                    });
-                }
             }
         }
 
@@ -858,32 +567,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 OnPropertyChanged("IsColorSettingChecked");
             }
         }
-        #endregion
-        #endregion
-        #region private methods
-        /// <summary>
-        /// The native functions return an int status, except miniFinisherDestroy, which returns
-        /// nothing, and miniFinisherCreate, which returns the handle itself. String arguments use
-        /// the default DllImport marshalling, which passes them as ANSI, NUL-terminated strings.
-        /// </summary>
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherCreate")]
-        private static extern IntPtr miniFinisherCreate();
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherSetLogPath")]
-        private static extern int miniFinisherSetLogPath(IntPtr ptr, string logPath);
-
-        /// <summary>
-        /// Takes the job id as uint, matching JobId. miniFinisherCreateImage takes it as int, so
-        /// callers convert between the two.
-        /// </summary>
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherInitialize")]
-        private static extern int miniFinisherInitialize(IntPtr ptr, uint jobId, string profilePath);
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherFinalize")]
-        private static extern int miniFinisherFinalize(IntPtr ptr);
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherDestroy")]
-        private static extern void miniFinisherDestroy(IntPtr ptr);
 
         /// <summary>
         /// The set-info struct is passed by value. The resulting tag bits come back through
@@ -987,35 +670,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             out int imageHeight);
 
         /// <summary>
-        /// The getter takes the page as uint plus a byte job type, while the setter takes the page
-        /// as int. Callers must convert page numbers between these types.
-        /// </summary>
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetTrc")]
-        private static extern int miniFinisherGetTrc(IntPtr ptr, uint pageNo, byte jobType, out XYZ_PAGETRC_INFO_T outPageTrcInfo);
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherSetTrc")]
-        private static extern int miniFinisherSetTrc(IntPtr ptr, int pageNo, XYZ_PAGETRC_INFO_T pageTrcInfo);
-
-        /// <summary>
-        /// Job-level counterparts of the page TRC calls, with the same parameter types.
-        /// </summary>
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetTrcJob")]
-        private static extern int miniFinisherGetTrcJob(IntPtr ptr, uint pageNo, byte jobType, out XYZ_PAGETRC_INFO_T outPageTrcInfo);
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherSetTrcJob")]
-        private static extern int miniFinisherSetTrcJob(IntPtr ptr, int pageNo, XYZ_PAGETRC_INFO_T pageTrcInfo);
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetChangeOption")]
-        private static extern int miniFinisherGetChangeOption(IntPtr ptr, int inReportNo, out XYZ_RIVMINIFINISHER_CHANGE_OPTION outChangeOption);
-
-        /// <summary>
-        /// The caller allocates the sbyte buffer and passes its length as size. The library writes
-        /// the path into that buffer.
-        /// </summary>
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetTrcFilePath")]
-        private static extern int miniFinisherGetTrcFilePath(IntPtr ptr, sbyte[] outPath, int size);
-
-        /// <summary>
         /// The profile path goes in as a caller-built sbyte array rather than a string, so it must
         /// carry its own NUL terminator. Brightness is passed by reference as in the image calls.
         /// </summary>
@@ -1054,167 +708,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             IntPtr ptr,
             out bool outAdjustPerPage);
 
-        #endregion
-
-        #region private field
-
-        /// <summary>
-        /// Public mutable fields such as this one are read and written directly by other code,
-        /// bypassing change notification.
-        /// </summary>
-        public RIVProgressFactory rivProgressFactory;
-        private string _selectedMagnification;
-        private BitmapImage RIGHT_ARROW;
-        private BitmapImage DOWN_ARROW;
-        private int _pageNo;
-        private string _pixelInformation;
-
-        private ObservableCollection<ColorConcentrationItemModel> _colorConcentrationItemDataCollection;
-
-        private PropDict _jobInfoDict;
-        /// <summary>
-        /// Maps a page number string to that page's photo-and-text link state, written by the
-        /// IsUserAdjustmentPhotoAndTextChecked setter.
-        /// </summary>
-        private PropDict _pagePhotoAndTextCheckedInfoDict;
-        public bool ErrCheck;
-        public string RIVFilePath;
-
-        private int _clientUniqueID;
-
-        /// <summary>
-        /// Backs BrightnessAdjustment. Any non-zero value makes IsNotPhotoEdit and IsNotTextEdit
-        /// false.
-        /// </summary>
-        private int _brightnessAdjustment;
-
-        private bool _isCheckedPhoto;
-
-        private bool _isCheckedText;
-
-        private bool _isCheckedC;
-
-        private bool _isCheckedM;
-
-        private bool _isCheckedY;
-
-        private bool _isCheckedK;
-
-        private bool _isCheckedCT;
-
-        private DateTime _pageStartBeginTime;
-
         private bool _isUseClearToner;
-
-        private bool _isColorSettingChecked;
-
-        private BitmapSource _pagePreViewImage;
-        private BitmapSource _pagePreviewOrginalImage;
-        /// <summary>
-        /// Public field behind EnvironmentDict. Writing it directly skips that property's change
-        /// notification.
-        /// </summary>
-        public PropDict _environmentDict;
-        private ObservableCollection<ColorAdjustmentItemModel> _colorAdjustmentData;
-        private ObservableCollection<ColorAdjustmentItemModel> _allColorAdjustmentData;
-        private bool _isModeless;
-        public List<ColorAdjustmentItemModel> _hidenColorAdjustmentItemList;
-        public Dictionary<int, string> _pointNumColorDict;
-        public Dictionary<ColorKind, string> _pointBackGroundColor;
-        public Dictionary<ColorKind, string> _pointColorKind;
-        /// <summary>
-        /// Maps a point number to a WPF point position.
-        /// </summary>
-        public Dictionary<int, System.Windows.Point> _registerPointDict;
-        private List<string> _editKind;
-        private IList _selectedColorAdjustmentItems;
-
-        private string _userAdjustmentCurveName;
-        private string _userAdjustmentPhotoCurveName;
-        private string _userAdjustmentTextCurveName;
-
-        private Cursor _rivPageCursor;
-
-        /// <summary>
-        /// Native handle passed as the first argument to the library calls. It holds IntPtr.Zero
-        /// until it is assigned.
-        /// </summary>
-        public IntPtr _miniFinisherInstance;
-        /// <summary>
-        /// Keyed by int, holding ORG_PAGETRC_INFO_T values.
-        /// </summary>
-        public Dictionary<int, ORG_PAGETRC_INFO_T> _orgColorAdjustDic;
-
-        private bool _isUserAdjustmentPhotoEnable;
-
-        private bool _isUserAdjustmentPhotoCurveNameEnable;
-
-        private bool _isUserAdjustmentTextCurveNameEnable;
-        private bool _isUserAdjustmentPhotoChecked;
-        private bool _isUserAdjustmentTextChecked;
-        private bool _isUserAdjustmentPhotoAndTextChecked;
-
-        private bool _isUserAdjustmentTextEnable;
-
-        private bool _isUserAdjustmentPhotoAndTextEnable;
-
-        /// <summary>
-        /// Page TRC struct of the type miniFinisherGetTrc fills and miniFinisherSetTrc consumes.
-        /// </summary>
-        public XYZ_PAGETRC_INFO_T _trcInfoStruct;
-        public PropArray _buildMemberArray;
-        private string _tempPath;
-        public string _servicePath;
-        private bool _isPageAdjustmentChecked;
-        /// <summary>
-        /// Public backing field of IsCancelExecuteFlg. Code may set the flag through either, and
-        /// neither raises a notification.
-        /// </summary>
-        public bool _isCancelExecuteFlg;
-        private string _logPath;
-        /// <summary>
-        /// A pair of flags of the kind miniFinisherGetAdjustPerPage reports through its bool out
-        /// parameter. That parameter is marshalled by default as a four-byte Windows BOOL.
-        /// </summary>
-        private bool _isBeforeAdjustPerPage;
-        private bool _isAfterAdjustPerPage;
-
-        private uint _memberId;
-        private int _progressStatus;
-        private int _pageMoveProgressStatus;
-        /// <summary>
-        /// Begin and end times of a tone-curve change, subtracted in the ToneCurveENDTime setter
-        /// for logging.
-        /// </summary>
-        private DateTime _toneCurvebeginTime;
-        private DateTime _toneCurveENDTime;
-        private bool _getOriginalImageError;
-        private DateTime _rivLoadEndTime;
-        private bool _lockJob;
-        private uint _buildMemberId;
-        private int _buildArrayCount;
-        private bool _isImageUserAdjustOverwrite;
-        private bool _isTextUserAdjustOverwrite;
-        private bool _isBrightnessOverwrite;
-        private int _currentRIVImageResolution;
-        private int _oldRIVImageResolution;
-        private int _pageRangeMode;
-        private bool _recordSpecified;
-        private int _record;
-        private ColorConcentrationItemModel _selectedColorItem;
-        private bool _CheckBrightness;
-        private PropArray _buildJobMemberInfoArray;
-        private ServiceResult _downLoadProFileResult;
-        private string _fileName;
-        private bool _isFromlUserTrcProp;
-        /// <summary>
-        /// Callback taking a success flag.
-        /// </summary>
-        private Action<bool> _loadCompleted;
-        private bool _cmykAdjustmentSpotColor;
-        private string _printerMode;
-        private bool _imageEnhance;
-        private RasterImageViewerFactory _factory;
 
         #endregion
     }

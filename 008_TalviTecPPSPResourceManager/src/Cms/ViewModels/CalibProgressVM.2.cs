@@ -122,21 +122,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 );
 
         }
-
-
-
-        /// <summary>
-        /// Constructor
-        /// </summary>
-        /// <param name="model">CalibProgressModel</param>
-        /// <param name="factory">CalibProgressFactory</param>
-        /// <param name="startSource">PROGRESS_TYPE</param>
-        public CalibProgressVM(CalibProgressModel model,CalibProgressFactory factory,PROGRESS_TYPE startSource = PROGRESS_TYPE.CREATION_PRINT)
-            : base(model)
-        {
-            this._model = model;
-            this._factory = factory;
-            this._startSource = startSource;
-        }
     }
 }

@@ -133,36 +133,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
 
         }
-
-
-        /// <summary>
-        /// キャンセル時のイベント
-        /// </summary>
-        /// <param name="completed">キャンセル時のイベント</param>
-        public override void Cancel(System.Action<bool> completed)
-        {
-            // Set before anything else, so a later WindowClose sees it and does not clear the
-            // factory props a second time.
-            BoolClose = true;
-            completed(true);
-            // The props are cleared only after the completed callback has run.
-            _model.Factory.SetFactoryProps(null,null);
-        }
-
-
-        /// <summary>
-        /// ウィンドウを閉じるのイベント
-        /// </summary>
-        /// <param name="sender">イベントの関係</param>
-        /// <param name="e">イベントの関係</param>
-        public void WindowClose(object sender,System.EventArgs e)
-        {
-            // BoolClose is false when Cancel has not run and no other code has set it, so the
-            // factory props are cleared here instead.
-            if (!BoolClose)
-            {
-                _model.Factory.SetFactoryProps(null,null);
-            }
-        }
     }
 }

@@ -58,20 +58,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 OnPropertyChanged("SelectedItem");
             }
         }
-
-
-
-
-        /// <summary>
-        /// コンストラクタ
-        /// </summary>
-        /// <param name="model">キャリブ作成-作成条件-メッシュデバイス、スクリーン、階調変換アルゴリズム選択画面モデルクラス</param>
-        public CalibSettingListVM(CalibSettingListModel model)
-            : base(model)
-        {
-            // Keeps a typed reference to the same model the base class receives; both properties
-            // read and write through this field.
-            _model = model;
-        }
     }
 }

@@ -127,33 +127,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 _model._factory.SetFactoryProps(string.Empty, status);
             });
         }
-
-        #endregion
-
-        public override void Cancel(System.Action<bool> completed)
-        {
-            // The service call receives the creation's identifiers under the keys "IotId" and
-            // "TicketId".
-            PropDict props = new PropDict();
-            props.Add("IotId", _model.IotId);
-            props.Add("TicketId", _model.TickedId);
-
-            ResourceProxy.CancelCreateOutputProfile(props, (result) =>
-            {
-                // The caller is told true before the result is checked, so cancelling completes
-                // whatever the service returns.
-                completed(true);
-                // Success reports CEP_PROFILE_CREATE_CANCEL to the factory; any other result
-                // reports CEP_PROFILE_CREATE_CANCEL_FAIL. Both pass an empty string.
-                if (result == ResourceResult.Success)
-                {
-                    _model._factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_PROFILE_CREATE_CANCEL);
-                }
-                else
-                {
-                    _model._factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_PROFILE_CREATE_CANCEL_FAIL);
-                }
-            });
-        }
     }
 }

@@ -24,55 +24,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
     public partial class RasterImageViewerVM : PropsDialogViewModel<RasterImageViewerModel>
     {
-        /// <summary>
-        /// 削除icon Command
-        /// </summary>
-        public partial class DeletePointCommand : ICommand
-        {
-            #region ICommand Members
-
-            public void Execute(object parameter)
-            {
-                RasterImageViewerVM vm = (RasterImageViewerVM)parameter;
-                // Snapshot the selection before removing anything, because removing rows from the
-                // bound collections can change the selection while it is being walked.
-                var list = vm.SelectedColorAdjustmentItems.Cast<ColorAdjustmentItemModel>().ToList();
-                list.ForEach(s =>
-                {
-                    var sList = vm.ColorAdjustmentData.Where(d => d.PointNum == s.PointNum).ToList();
-                    sList.ForEach(d => vm.ColorAdjustmentData.Remove(d));
-
-                    // Rows are matched by PointNum, so every row that shares a point number with a
-                    // selected item is removed, both from the visible list and from the full list.
-                    sList = vm.AllColorAdjustmentData.Where(d => d.PointNum == s.PointNum).ToList();
-                    sList.ForEach(d => vm.AllColorAdjustmentData.Remove(d));
-
-                    // The registered-point entry, its on-image marker and any hidden rows for that
-                    // point number go together. If only some of them were removed, a marker or a
-                    // hidden row would be left with no point behind it.
-                    var ads = vm.Model._registerPointDict.Where(r => r.Key == s.PointNum).ToList();
-                    ads.ForEach(p =>
-                    {
-                        vm.Model._registerPointDict.Remove(p.Key);
-                        vm.SetRegisterPointVisibility(p.Key, Visibility.Collapsed);
-                        var hideItems = vm.Model._hidenColorAdjustmentItemList.Where(h => h.PointNum == p.Key).ToList();
-                        hideItems.ForEach(d => vm.Model._hidenColorAdjustmentItemList.Remove(d));
-                    });
-                });
-
-                // The user tone curve model may be null. In that case the point data is still
-                // removed but no curve update is sent.
-                if (vm.UserTrcPropModel != null)
-                {
-                    vm.UserTrcPropModel.SetUserTrcPropWithModelessDeleteDataUse(0);
-                }
-
-                // The visibility map is rebuilt from what remains after every deletion, so it
-                // never refers to a removed point.
-                vm._visiblePointDict = vm.SetRegisterPointVisibility();
-            }
-            #endregion
-        }
 
         /// <summary>
         /// 登録 Command

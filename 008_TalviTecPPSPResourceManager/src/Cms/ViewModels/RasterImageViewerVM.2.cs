@@ -56,84 +56,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-        public bool IsUserAdjustmentPhotoAndTextChecked
-        {
-            get
-            {
-                return _model.IsUserAdjustmentPhotoAndTextChecked;
-            }
-            set
-            {
-                // The model takes the new value at once, before the asynchronous profile check
-                // below, so while the dialog is open the model already reads false.
-                _model.IsUserAdjustmentPhotoAndTextChecked = value;
-                // Both text commands re-query CanExecute, because their availability follows this
-                // flag.
-                _textSelectCmd.RaiseCanExecuteChanged();
-                _textEditCmd.RaiseCanExecuteChanged();
-                // The separate text option can be enabled only while combined photo-and-text
-                // adjustment is off.
-                IsUserAdjustmentTextEnable = !value;
-
-                // The file check runs only on a change to false with text adjustment checked and a
-                // text curve name set. Every other case goes straight to the point update below.
-                if ((value == false) && (IsUserAdjustmentTextChecked)
-                    && (string.IsNullOrEmpty(UserAdjustmentTextCurveName) == false))
-                {
-                    var propDict = new PropDict();
-                    // DeviceInfo.Items must hold at least one entry, because ElementAt(0) throws
-                    // on an empty sequence.
-                    propDict.Set("iotId", DeviceInfo.Items.ElementAt(0).Id);
-                    // The lookup is rooted under a temporary directory named after this client's
-                    // unique ID, so each client looks up its own copy of the profile.
-                    propDict.Set("BaseDir", "UI/ServiceTemp/" + SystemConfiguration.Current.ClientUniqueID);
-                    propDict.Set("ProfileName", UserAdjustmentTextCurveName);
-
-                    // The callback runs later, so the rest of this setter must not depend on its
-                    // result. Only PATH_NOT_FOUND asks the user; any other result proceeds as if
-                    // the file exists.
-                    ResourceProxy.GetProfilePathInfo(propDict, (getProfilePathInfoResult, propDict1) =>
-                    {
-                        if (getProfilePathInfoResult == ResourceResult.PATH_NOT_FOUND)
-                        {
-                            AsyncMessage.ShowMessageQuestion((msg_sender, msg_e) =>
-                            {
-                                if (msg_e.result == AsyncMessageResult.Ok)    // OKが押された
-                                {
-                                    // On OK, the TRC properties and the point dictionary are reset
-                                    // to defaults before the point info is rebuilt for the
-                                    // unchecked state.
-                                    Model.SetDefaultTrcProperty();
-                                    Model.SetDefaultPointDict();
-                                    UpdatePointInfoForPhotoAndTextChecked(value);
-                                    SetColorAdjustCommandsSelectable();
-                                }
-                                else
-                                {
-                                    // On cancel, the model flag is put back to true directly on
-                                    // _model, not through this setter. That avoids raising the
-                                    // file check again and keeps the text option disabled.
-                                    _model.IsUserAdjustmentPhotoAndTextChecked = true;
-                                    IsUserAdjustmentTextEnable = false;
-                                    SetColorAdjustCommandsSelectable();
-                                }
-                            }, "riv_user_adjust_not_found_question", UserAdjustmentTextCurveName);
-                        }
-                        else
-                        {
-                            // The curve file exists, so the point info is updated for the
-                            // unchecked state without asking.
-                            UpdatePointInfoForPhotoAndTextChecked(value);
-                        }
-                    });
-                }
-                else
-                {
-                    UpdatePointInfoForPhotoAndTextChecked(value);
-                }
-            }
-        }
-
         public string UserAdjustmentPhotoCurveName
         {
             get
@@ -302,12 +224,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             _rotationAngleDict.Add(RotationAngleEnum.ROTATIONANGLE_DEG90, 90);
             _rotationAngleDict.Add(RotationAngleEnum.ROTATIONANGLE_DEG180, 180);
             _rotationAngleDict.Add(RotationAngleEnum.ROTATIONANGLE_DEG270, 270);
-        }
-        private void SetImageCanvasSize(double imageViewWidth,double imageViewHeight)
-        {
-            // Stores the canvas size as given, with no check for zero or negative values.
-            ImageCanvasWidth = imageViewWidth;
-            ImageCanvasHeight = imageViewHeight;
         }
         /// <summary>
         /// 媒体つまり問題の対応方案を採用した場合、カラー調整保存処理

@@ -30,12 +30,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         ///<summary>Down arrow for item expansion</summary>
         private BitmapImage DOWN_ARROW = (BitmapImage)Application.Current.Resources["Icon_Item_Open"];
 
-        ///<summary>Image angle selection</summary>
-        private string _selectedRotationAngle = "1";
-
-        ///<summary>Position of vertical scroll bar in preview image</summary>
-        private double _preViewImageVerticalOffset = -0.001;
-
         ///<summary>Position of horizontal scroll bar in preview image</summary>
         private double _preViewImageHorizontalOffset = -0.001;
 
@@ -45,32 +39,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         ///<summary>PreviewImage CursorImageUrl</summary>
         private string _preViewCursorImageUrl = string.Empty;
 
-        /// <summary>PreviewImage Display / hide cursor image canvas</summary>
-        private Visibility _isPreViewCursorImageCanvasVisibility = Visibility.Collapsed;
-
-        /// <summary>OriginalimagePreviewimage Display / hide cursor image canvas</summary>
-
-        private Visibility _isOriginalPreViewCursorImageCanvasVisibility = Visibility.Collapsed;
-        ///<summary>Mouth cursor selection flag</summary>
-        private PointerPalmMagnifyingEnableEnum _pointerPalmMagnifyingEnable = PointerPalmMagnifyingEnableEnum.POINTER_SELECTED;
-
-        /// <summary>Shape of the cursor displayed in preview image</summary>
-        private Cursor _imageCanvasCursor = Cursors.Arrow;
-        /// <summary>OriginalimagePreviewimageShape of the cursor displayed on</summary>
-        private Cursor _originalImageCanvasCursor = Cursors.Arrow;
-
 
         /// <summary>PreviewImage CursorImageUrl</summary>
         private string _preViewCursorUrl = string.Empty;
 
         /// <summary>OriginalimagePreviewimage CursorImageUrl</summary>
         private string _originalPreViewCursorUrl = string.Empty;
-
-        /// <summary>Navigator Image CursorImageUrl</summary>
-        private string _navigatorCursorUrl = string.Empty;
-
-        /// <summary>Shape of the cursor displayed in Navigator image</summary>
-        private Cursor _navigatorCursorImageCanvasCursor = Cursors.Arrow;
 
         /// <summary>Photo defaults Showin curve names</summary>
         private string _defaultUserAdjustmentPhotoCurveName = string.Empty;
@@ -80,12 +54,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
         /// <summary>UserTrcpropaimage TRC area memory used to hold coordinates</summary>
         private Dictionary<int, Point> _registerPointMarginDict = new Dictionary<int, Point>();
-
-        /// <summary>Color Adjustment Tool Range adjustmemt</summary>
-
-        private double _colorSettingsWidth = 100d;
-        /// <summary>Color Adjustment Tool Range adjustmemt</summary>
-        private double _colorSettingsHeight = 100d;
 
         /// <summary>PreviewImageDisplayed image RowSpan Value</summary>
         private int _preViewRowSpan = 3;
@@ -203,79 +171,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// <summary>Operation availability of all page buttons</summary>
         private bool _isPageAreaEnabled = true;
 
-        #region Propertie
-        /// <summary>
-        /// 
-        /// Pointer button command
-        /// 
-        /// </summary>
-        public PointerCommand PointerCmd
-        {
-            // The command is created on first read and then reused, so every binding shares one
-            // instance.
-            get { return (_pointerCmd ?? (_pointerCmd = new PointerCommand())); }
-        }
-
-        /// <summary>
-        /// 
-        /// Palm button command
-        /// 
-        /// </summary>
-        public PalmCommand PalmCmd
-        {
-            get { return (_palmCmd ?? (_palmCmd = new PalmCommand())); }
-        }
-
-        /// <summary>
-        /// 
-        /// Magnifying button command
-        /// 
-        /// </summary>
-        public MagnifyCommand MagnifyCmd
-        {
-            get { return (_magnifyCmd ?? (_magnifyCmd = new MagnifyCommand())); }
-        }
-
-        /// <summary>
-        /// 
-        /// Reduction button command
-        /// 
-        /// </summary>
-        public ReductionCommand ReductionCmd
-        {
-            get { return (_reductionCmd ?? (_reductionCmd = new ReductionCommand())); }
-        }
-
-        /// <summary>
-        /// 
-        /// Actual pixel size button command
-        /// 
-        /// </summary>
-        public ActualPixelSizeCommand ActualPixelSizeCmd
-        {
-            get { return (_actualPixelSizeCmd ?? (_actualPixelSizeCmd = new ActualPixelSizeCommand())); }
-        }
-
-        /// <summary>
-        /// 
-        /// Entire display button command
-        /// 
-        /// </summary>
-        public EntireDisplayCommand EntireDisplayCmd
-        {
-            get { return (_entireDisplayCmd ?? (_entireDisplayCmd = new EntireDisplayCommand())); }
-        }
-
-        /// <summary>
-        /// 
-        /// Expansion button command
-        /// 
-        /// </summary>
-        public ExpansionCommand ExpansionCmd
-        {
-            get { return (_expansionCmd ?? (_expansionCmd = new ExpansionCommand())); }
-        }
-
         /// <summary>
         /// 
         ///PreViewImage show magnification rate
@@ -306,84 +201,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
         /// <summary>
         /// 
-        ///Whether the user adjustment has been applied support text
-        /// 
-        /// </summary>
-        public bool IsUserAdjustmentTextEnable
-        {
-            get { return Model.IsUserAdjustmentTextEnable; }
-            set { Model.IsUserAdjustmentTextEnable = value; }
-        }
-
-        /// <summary>
-        /// 
         ///Curve name changes in the user adjustment display area in the color correction tool
         /// 
         /// </summary>
 
         public bool IsUserAdjustmentTextCurveNameChanged { get; set; }
-
-        /// <summary>
-        /// 
-        /// Apply all settings press button flag
-        /// 
-        /// </summary>
-        public SwitchCommand SwitchCmd
-        {
-            get { return (_switchCmd ?? (_switchCmd = new SwitchCommand())); }
-        }
-
-        /// <summary>
-        /// 
-        /// Brightness adjustment value property
-        /// 
-        /// </summary>
-
-        public int BrightnessAdjustment
-        {
-            // Reading the brightness also refreshes the user-adjustment button state. Every
-            // binding refresh and every IsNot*Edit check triggers that refresh.
-            get
-            {
-                UserAdjustmentIsOffRefreshButtonStatus();
-                return _model.BrightnessAdjustment;
-            }
-            set
-            {
-                _model.BrightnessAdjustment = value;
-            }
-        }
-
-        /// <summary>
-        /// 
-        /// Show brightness check settings
-        /// 
-        /// </summary>
-        public bool CheckBrightness
-        {
-            get { return Model.CheckBrightness; }
-            set { Model.CheckBrightness = value; }
-        }
-
-        /// <summary>
-        /// 
-        /// User environment settings press save button flag
-        /// 
-        /// </summary>
-        public EnvironmentSettingCommand EnvironmentSettingCmd
-        {
-            get { return (_environmentSettingCmd ?? (_environmentSettingCmd = new EnvironmentSettingCommand())); }
-        }
-
-        /// <summary>
-        /// 
-        /// Apply all settings press button flag
-        /// 
-        /// </summary>
-        public RegisterCommand RegisterCmd
-        {
-            get { return (_registerCmd ?? (_registerCmd = new RegisterCommand())); }
-        }
 
         /// <summary>
         /// 
@@ -402,31 +224,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     UserAdjustmentPhotoCurveName == string.Empty &&
                     BrightnessAdjustment == 0
                     );
-            }
-        }
-
-        /// <summary>
-        /// 
-        /// Correction of the image is not performed or not
-        /// 
-        /// </summary>
-        private bool IsNotPhotoEdit
-        {
-            get
-            {
-                // The photo curve counts as an edit only while photo adjustment is checked, but
-                // brightness counts whatever the checkboxes say.
-                if (IsUserAdjustmentPhotoChecked &&
-                    UserAdjustmentPhotoCurveName != string.Empty)
-                {
-                    return false;
-                }
-
-                if (BrightnessAdjustment != 0)
-                {
-                    return false;
-                }
-                return true;
             }
         }
 
@@ -486,22 +283,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-
-
-        /// <summary>
-        /// 
-        /// Color Setting button enabled the display
-        /// 
-        /// </summary>
-        public Visibility IsCTVisibility
-        {
-            get
-            {
-                // Always collapsed; the colour setting button is never shown from this property.
-                return Visibility.Collapsed;
-            }
-        }
-
         /// <summary>
         /// 
         /// Background color of the preview image
@@ -518,18 +299,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 Model.PreViewBackgroundColor = value;
                 OnPropertyChanged("PreViewBackgroundColor");
             }
-        }
-
-        /// <summary>
-        /// 
-        /// Resolution of the previous image
-        /// 
-        /// </summary>
-
-        public int OldRIVImageResolution
-        {
-            get { return _model.OldRIVImageResolution; }
-            set { _model.OldRIVImageResolution = value; }
         }
 
         /// <summary>
@@ -573,45 +342,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// 
         /// </summary>
         public Point PreViewImageRightMousePosition { get; set; }
-
-        /// <summary>
-        /// 
-        /// Selected row of TRC area
-        /// 
-        /// </summary>
-        public IList SelectedColorAdjustmentItems
-        {
-            get
-            {
-                return Model.SelectedColorAdjustmentItems;
-            }
-            set
-            {
-                Model.SelectedColorAdjustmentItems = value;
-                // The delete and register point commands depend on the selection, so they re-query
-                // after every change.
-                OnPropertyChanged("SelectedColorAdjustmentItems");
-                DeletePointCmd.RaiseCanExecuteChanged();
-                RegistPointCmd.RaiseCanExecuteChanged();
-         
-                // In modeless mode the user TRC property page follows the selection. It shows the
-                // chosen point only when exactly one row is selected; with zero or several rows it
-                // is passed 0. Cast throws if the list holds anything other than
-                // ColorAdjustmentItemModel, and a null value would throw here too.
-                if (IsModeless)
-                {
-                    List<ColorAdjustmentItemModel> list = value.Cast<ColorAdjustmentItemModel>().ToList();
-                    if (list.Count == 1)
-                    {                       
-                        list.ForEach(tl => UserTrcPropModel.SetUserTrcPropWithModeless(tl.PointNum));
-                    }
-                    else
-                    {
-                        UserTrcPropModel.SetUserTrcPropWithModeless(0);
-                    }
-                }
-            }
-        }
 
 
         /// <summary>
@@ -1314,23 +1044,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
         /// <summary>
         /// 
-        /// Print mode
-        /// </summary>
-        public string PrinterMode
-        {
-            get
-            { return _model.PrinterMode; }
-            set
-            {
-                _model.PrinterMode = value;
-                // The backing field is used directly. This setter must not run before the photo
-                // select command is created, or it throws NullReferenceException.
-                _photoSelectCmd.RaiseCanExecuteChanged();
-            }
-        }
-
-        /// <summary>
-        /// 
         /// Outline of highlighted image progress
         /// 
         /// </summary>
@@ -1458,7 +1171,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-        #endregion
 
         /// <summary>
         /// 

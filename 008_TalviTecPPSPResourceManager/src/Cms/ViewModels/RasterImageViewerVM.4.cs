@@ -102,35 +102,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 _model.SetCurrentBuildJobMemberId();  //TFS 対応 2016-06-28 CMSView連携 ウォーターマーク・オーバーレイ適用状態
             }
         }
-
-        /// <summary>
-        /// IsPageNoEnabled
-        /// </summary>
-        public bool IsPageNoEnabled
-        {
-            get { return _isPageNoEnabled; }
-            set
-            {
-                // Set by SetPageButtonCommand so that page-number entry is disabled while the
-                // cursor shows Wait.
-                _isPageNoEnabled = value;
-                OnPropertyChanged("IsPageNoEnabled");
-            }
-        }
-
-        //--------TFS 対応 2018-07-07 添付プロブレム Start--------//
-        /// <summary>
-        /// IsPageAreaEnabled
-        /// </summary>
-        public bool IsPageAreaEnabled
-        {
-            get { return _isPageAreaEnabled; }
-            set
-            {
-                _isPageAreaEnabled = value;
-                OnPropertyChanged("IsPageAreaEnabled");
-            }
-        }
         //--------TFS 対応 2018-07-07 添付プロブレム End--------//
 
         /// <summary>
@@ -403,24 +374,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // After a typed value is applied, the preset selection is cleared so the preset no
             // longer holds a value.
             SelectedMagnification = string.Empty;
-        }
-
-        /// <summary>
-        /// SetUserAdjustmentChecked
-        /// </summary>
-        private void SetUserAdjustmentChecked()
-        {
-            // The photo adjustment is unchecked when it has no curve name. The text adjustment is
-            // unchecked only when it has no curve name and the combined photo-and-text option is
-            // not checked.
-            if (IsUserAdjustmentPhotoChecked && string.IsNullOrEmpty(UserAdjustmentPhotoCurveName))
-            {
-                IsUserAdjustmentPhotoChecked = false;
-            }
-            if (!IsUserAdjustmentPhotoAndTextChecked && IsUserAdjustmentTextChecked && string.IsNullOrEmpty(UserAdjustmentTextCurveName))
-            {
-                IsUserAdjustmentTextChecked = false;
-            }
         }
         //--------TFS 添付プロブレム 2018-07-07 Start--------//
         /// <summary>

@@ -322,103 +322,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// プレビュー画像ウィンドウの倍率を拡大・縮小する
-        /// </summary>
-        /// <param name="magnification">プレビューウィンドウの倍率</param>
-        /// <param name="startPoint">マウスポインターの開始位置</param>
-        public void SetPreViewWindowMagnification(double magnification, Point startPoint)
-        {
-            // ボタンの有効無効変更
-            SetReductionAndExpansionButtonCommand();
-            SetPreViewImageRotationAngle();
-
-            _viewMagnificationValue = magnification;
-            // Clearing the preset shows no combo entry. Through its setter, it also runs
-            // Magnification_SelChange and one layout and offset pass before the new sizes are set.
-            SelectedMagnification = string.Empty;
-            ShowMagnification = Math.Round(magnification, 2);
-            // Rounded to two places for the text, so 0.25 becomes "25%", while
-            // _viewMagnificationValue keeps the exact factor.
-            Magnification = (Math.Round(magnification, 2) * 100) + "%";
-            _selectedMagnificationChanged = false;
-            Magnification_SelChange();
-
-            // プレビュー画像の縦横サイズ
-            PagePreViewImageViewWidth = PagePreViewImageWidth * magnification;
-            PagePreViewImageViewHeight = PagePreViewImageHeight * magnification;
-
-            // 画像、ナビゲーターの調整
-            switch (ImageRotationAngle)
-            {
-                case 0:
-                case 180:
-                    // 画像の表示
-                    SetImageCanvasSize(PagePreViewImageViewWidth, PagePreViewImageViewHeight);
-
-                    // ナビゲーター
-                    SetNavigatorMagnification(PagePreViewImageWidth, PagePreViewImageHeight);
-                    SetNavigatorImageSize(PagePreViewImageWidth, PagePreViewImageHeight);
-                    SetNavigatorCanvasSize(NavigatorImageWidth, NavigatorImageHeight);
-                    break;
-
-                case 90:
-                case 270:
-                    // 画像の表示
-                    SetImageCanvasSize(PagePreViewImageViewHeight, PagePreViewImageViewWidth);
-
-                    // ナビゲーター
-                    SetNavigatorMagnification(PagePreViewImageHeight, PagePreViewImageWidth);
-                    SetNavigatorImageSize(PagePreViewImageWidth, PagePreViewImageHeight);
-                    SetNavigatorCanvasSize(NavigatorImageHeight, NavigatorImageWidth);
-                    break;
-                default:
-                    break;
-            }
-
-            // Same follow-up order as SetPreViewImageRotationAngle: move distance, then rectangle
-            // size, then rectangle position.
-            SetImageMoveDistance();
-
-            // ナビゲーターの長方形の位置修正
-            SetNavigatorRectangleSize();
-            SetNavigatroRectangleMoveDistance(false);
-        }
-
-        /// <summary>
-        /// ページプレビューのプレビューウィンドウを拡大縮小
-        /// </summary>
-        public void EnvironmentSetMagnification()
-        {
-            // Re-applies the zoom after the environment settings change. First the viewport is
-            // scrolled to the navigator rectangle's position, then the layout is redone, then the
-            // visible register points and navigator markers are repositioned for it, and finally
-            // the buttons are refreshed.
-            SetPreViewImageOffset(NavigatorRectangleMoveX, NavigatorRectangleMoveY);
-            SetImageMoveDistance();
-
-            SetPreViewImageRotationAngle();
-            SetRegisterPointProperty(_visiblePointDict);
-            SetNavigatorRegisterMargin();
-
-            SetReductionAndExpansionButtonCommand();
-        }
-
-        /// <summary>
-        /// オリジナル画像のプレビューウィンドウの属性を変更
-        /// </summary>
-        /// <param name="originalImageCanvasCursor">オリジナル画像のマウスのカーソル</param>
-        /// <param name="originalPreViewCursorImageCanvasVisibility">オリジナル画像のイメージの表示状態</param>
-        /// <param name="originalPreViewCursorUrl">オリジナル画像のカーソルURI</param>
-        public void SetOriginalPreViewWindowProperty(Cursor originalImageCanvasCursor, Visibility originalPreViewCursorImageCanvasVisibility, string originalPreViewCursorUrl)
-        {
-            // Each setter raises its own change notification. Passing a null URI leaves the old
-            // one in place, because the URI setter ignores values that are not strings.
-            this.OriginalImageCanvasCursor = originalImageCanvasCursor;
-            this.OriginalPreViewCursorImageCanvasVisibility = originalPreViewCursorImageCanvasVisibility;
-            this.OriginalPreViewCursorUrl = originalPreViewCursorUrl;
-        }
-
-        /// <summary>
         /// オリジナルの拡大されたプレビュー画像の表示位置を修正
         /// </summary>
         /// <param name="positionX">ナビゲーターイメージの画像のX座標</param>
@@ -439,20 +342,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             PreViewImageHorizontalOffset = tmpX - (ScrollNotExistPreViewWidth / 2);
             // The vertical offset setter also moves the navigator rectangle vertically.
             PreViewImageVerticalOffset = tmpY - (ScrollNotExistPreViewHeight / 2);
-        }
-
-        /// <summary>
-        /// プレビューウィンドウの属性を変更
-        /// </summary>
-        /// <param name="imageCanvasCursor">マウスのカーソル</param>
-        /// <param name="preViewCursorImageCanvasVisibility">イメージの表示状態</param>
-        /// <param name="preViewCursorUrl">カーソルのURI</param>
-        public void SetPreViewWindowProperty(Cursor imageCanvasCursor, Visibility preViewCursorImageCanvasVisibility, string preViewCursorUrl)
-        {
-            // Same notifications and null-URI behaviour as the original-image variant above.
-            this.ImageCanvasCursor = imageCanvasCursor;
-            this.PreViewCursorImageCanvasVisibility = preViewCursorImageCanvasVisibility;
-            this.PreViewCursorUrl = preViewCursorUrl;
         }
 
         /// <summary>
@@ -480,29 +369,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 default:
                     IsCheckedCT = !IsCheckedCT;
                     break;
-            }
-        }
-
-        /// <summary>
-        /// カラー選択とカラーイメージの表示件数
-        /// </summary>
-        /// <param name="parameter">パラメータ(無い)</param>
-        /// <returns>可否</returns>
-        public bool ShowColorImageCanExecute(object parameter)
-        {
-            // The command is never disabled.
-            return true;
-        }
-        #endregion
-
-        #region プロパティ
-        public int SelInx
-        {
-            get { return _selInx; }
-            set
-            {
-                _selInx = value;
-                this.OnPropertyChanged("SelInx");
             }
         }
         /// <summary>
@@ -544,15 +410,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // updates.
             get { return _model.ToneCurvebeginTime; }
             set { _model.ToneCurvebeginTime = value; }
-        }
-
-        /// <summary>
-        /// プレビュー画像読込み終了(表示完了)
-        /// </summary>
-        public System.DateTime RIVLoadEndTime
-        {
-            get { return _model.RIVLoadEndTime; }
-            set { _model.RIVLoadEndTime = value; }
         }
 
         /// <summary>
@@ -609,24 +466,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// 印刷部数なし選択されているか
-        /// </summary>
-        public bool RecordSpecified
-        {
-            get { return _model.RecordSpecified; }
-            set { _model.RecordSpecified = value; }
-        }
-
-        /// <summary>
-        /// 印刷部数
-        /// </summary>
-        public int Record
-        {
-            get { return _model.Record; }
-            set { _model.Record = value; }
-        }
-
-        /// <summary>
         /// プレビュー画像ウィンドウの幅
         /// </summary>
         public double PreViewWindowViewWidth
@@ -659,58 +498,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// プレビュー画像カーソルイメージの表示・非表示状態
-        /// </summary>
-        public Visibility PreViewCursorImageCanvasVisibility
-        {
-            get { return _isPreViewCursorImageCanvasVisibility; }
-            set
-            {
-                _isPreViewCursorImageCanvasVisibility = value;
-                this.OnPropertyChanged("PreViewCursorImageCanvasVisibility");
-            }
-        }
-
-        /// <summary>
-        /// オリジナル画像カーソルイメージの表示・非表示状態
-        /// </summary>
-        public Visibility OriginalPreViewCursorImageCanvasVisibility
-        {
-            get { return _isOriginalPreViewCursorImageCanvasVisibility; }
-            set
-            {
-                _isOriginalPreViewCursorImageCanvasVisibility = value;
-                this.OnPropertyChanged("OriginalPreViewCursorImageCanvasVisibility");
-            }
-        }
-
-        /// <summary>
-        /// プレビュー画像カーソルイメージのマージン （上）
-        /// </summary>
-        public double PreViewCursorImageTop
-        {
-            get { return _preViewCursorImageTop; }
-            set
-            {
-                _preViewCursorImageTop = value;
-                this.OnPropertyChanged("PreViewCursorImageTop");
-            }
-        }
-
-        /// <summary>
-        /// プレビュー画像カーソルイメージのマージン（左）
-        /// </summary>
-        public double PreViewCursorImageLeft
-        {
-            get { return _preViewCursorImageLeft; }
-            set
-            {
-                _preViewCursorImageLeft = value;
-                this.OnPropertyChanged("PreViewCursorImageLeft");
-            }
-        }
-
-        /// <summary>
         /// プレビュー画像スクロールバーの表示・非表示状態（縦）
         /// </summary>
         [DependentProperty("SelectedMagnification")]
@@ -720,25 +507,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 // Scrollbars are hidden while the ACTUAL_PIXEL preset is selected and shown as
                 // needed otherwise.
-                if (SelectedMagnification.Equals(((int)MagnificationEnum.ACTUAL_PIXEL).ToString()))
-                {
-                    return ScrollBarVisibility.Hidden;
-                }
-                else
-                {
-                    return ScrollBarVisibility.Auto;
-                }
-            }
-        }
-
-        /// <summary>
-        /// プレビュー画像スクロールバーの表示・非表示状態（横）
-        /// </summary>
-        [DependentProperty("SelectedMagnification")]
-        public ScrollBarVisibility PreViewScrollBarHorizontal
-        {
-            get
-            {
                 if (SelectedMagnification.Equals(((int)MagnificationEnum.ACTUAL_PIXEL).ToString()))
                 {
                     return ScrollBarVisibility.Hidden;
@@ -917,40 +685,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                 // ナビゲーターの長方形の位置修正
                 SetNavigatroRectangleMoveYDistance();
-            }
-        }
-
-        /// <summary>
-        /// プレビュー画像の種類を示すイメージプロパティ
-        /// </summary>
-        [DependentProperty("PixelInformation")]
-        public BitmapImage PropTypeImage
-        {
-            get
-            {
-                // Picks the icon whose string matches PixelInformation. Text that matches none
-                // gives a new empty BitmapImage instead of one of the shared resources.
-                if (ApplicationStrings.RasterImageViewer_Color_PixlInformation_Photo.Equals(this.PixelInformation))
-                {
-                    return (BitmapImage)Application.Current.Resources["RIV_ImageDecomposition_Image"];
-                }
-                else if (ApplicationStrings.RasterImageViewer_Color_PixlInformation_BlackText.Equals(this.PixelInformation))
-                {
-                    return (BitmapImage)Application.Current.Resources["RIV_ImageDecomposition_KText"];
-                }
-                else if (ApplicationStrings.RasterImageViewer_Color_PixlInformation_SpotColor.Equals(this.PixelInformation))
-                {
-                    return (BitmapImage)Application.Current.Resources["RIV_ImageDecomposition_SpotColor"];
-                }
-                else if (ApplicationStrings.RasterImageViewer_Color_PixlInformation_Text.Equals(this.PixelInformation))
-                {
-                    return (BitmapImage)Application.Current.Resources["RIV_ImageDecomposition_Text"];
-                }
-                else
-                {
-                    BitmapImage returnImage = new BitmapImage();
-                    return returnImage;
-                }
             }
         }
 
@@ -1196,31 +930,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-        /// <summary>
-        /// Has no change notification; it is set by the SelectedMagnification setter and by free
-        /// zoom.
-        /// </summary>
-        public double ShowMagnification { get; set; }
-
-        public bool IsUserAdjustmentPhotoCurveNameChanged { get; set; }
-
-        /// <summary>
-        /// キャンセル実行フラグ
-        /// </summary>
-        public bool IsCancelExecuteFlg
-        {
-            get { return _model.IsCancelExecuteFlg; }
-            set { _model.IsCancelExecuteFlg = value; }
-        }
-
         public bool IsUserAdjustmentTextEnable
         {
             // Forwards to the model without notifying bound controls.
             get { return base.Model.IsUserAdjustmentTextEnable; }
             set { base.Model.IsUserAdjustmentTextEnable = value; }
         }
-
-        public bool IsUserAdjustmentTextCurveNameChanged { get; set; }
 
         /// <summary>
         /// 中間調スイッチコマンドを取得する
@@ -1290,16 +1005,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 return this._registerCmd;
             }
         }
-
-        /// <summary>
-        /// 編集前か
-        /// </summary>
-        public bool IsNotEdited
-        {
-            // True only when both curve names are exactly empty and brightness is 0; a null curve
-            // name counts as edited.
-            get { return (UserAdjustmentTextCurveName == string.Empty && UserAdjustmentPhotoCurveName == string.Empty && BrightnessAdjustment == 0); }
-        }
         /// <summary>
         /// 写真調整していないか
         /// </summary>
@@ -1320,54 +1025,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     return false;
                 }
 
-                return true;
-            }
-        }
-
-        /// <summary>
-        /// 文字調整していないか
-        /// </summary>
-        private bool IsNotTextEdit
-        {
-            get
-            {
-                // When photo and text are adjusted together, the photo curve decides text edits.
-                // Otherwise the text curve decides, and only if text adjustment is checked. For
-                // example, with the combined box off and text checked, curve "A" counts as an
-                // edit.
-                if (IsUserAdjustmentPhotoAndTextChecked && IsUserAdjustmentPhotoChecked && UserAdjustmentPhotoCurveName != string.Empty)
-                {
-                    return false;
-                }
-                if (!IsUserAdjustmentPhotoAndTextChecked && IsUserAdjustmentTextChecked && UserAdjustmentTextCurveName != string.Empty)
-                {
-                    return false;
-                }
-
-                if (BrightnessAdjustment != 0)
-                {
-                    return false;
-                }
-
-                return true;
-            }
-        }
-        /// <summary>
-        /// 特色調整していないか
-        /// </summary>
-        private bool IsNotSpotEdit
-        {
-            get
-            {
-                //特色 写真調整あり
-                if (CmykAdjustmentSpotColor && IsUserAdjustmentPhotoChecked && UserAdjustmentPhotoCurveName != string.Empty)
-                {
-                    return false;
-                }
-                if (CmykAdjustmentSpotColor && BrightnessAdjustment != 0)
-                {
-                    return false;
-                }
                 return true;
             }
         }
@@ -1399,21 +1056,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// プレビューウィンドウの背景色
-        /// </summary>
-        public string PreViewBackgroundColor
-        {
-            get { return Model.PreViewBackgroundColor; }
-            set
-            {
-                // Stored on the model as text, and the change is notified so the bound background
-                // refreshes.
-                Model.PreViewBackgroundColor = value;
-                this.OnPropertyChanged("PreViewBackgroundColor");
-            }
-        }
-
-        /// <summary>
         /// 前回の画像解像度
         /// </summary>
         public int OldRIVImageResolution
@@ -1423,46 +1065,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             get { return _model.OldRIVImageResolution; }
             set { _model.OldRIVImageResolution = value; }
         }
-
-        /// <summary>
-        /// ナビゲーターのボーダーの色
-        /// </summary>
-        public string NavigatorBorderColor
-        {
-            get { return Model.NavigatorBorderColor; }
-            set
-            {
-                // Stored on the model as text, and the change is notified so the bound navigator
-                // border refreshes.
-                Model.NavigatorBorderColor = value;
-                this.OnPropertyChanged("NavigatorBorderColor");
-            }
-        }
-
-        /// <summary>
-        /// 位置合わせの登録ポインタの幅
-        /// </summary>
-        public double PointWidth { get; set; }
-
-        /// <summary>
-        /// 位置合わせの登録ポインタの高さを保持する
-        /// </summary>
-        public double PointHeight { get; set; }
-
-        /// <summary>
-        /// ナビゲーター画面の登録ポインタの幅
-        /// </summary>
-        public double NavigatorPointWidth { get; set; }
-
-        /// <summary>
-        /// ナビゲーター画面の登録ポインタの高さを保持する
-        /// </summary>
-        public double NavigatorPointHeight { get; set; }
-
-        /// <summary>
-        /// 原抓ポインタ位置（プレビュー表示領域）
-        /// </summary>
-        public Point PreViewImageRightMousePosition { get; set; }
         #endregion
     }
 }

@@ -1873,11 +1873,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-        private void SpotColorEditVM_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
-        {
-            this.OnPropertyChanged(e.PropertyName);
-        }
-
         /// <summary>
         /// Appends a timestamped snapshot, then starts a request only if the queue holds exactly
         /// that one entry. While a request is running, the snapshot just waits and the reply

@@ -88,16 +88,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // Reloading is always allowed.
             return true;
         }
-        #endregion
-
-		/// <summary>
-		/// DPプロパ変更
-		/// </summary>
-		/// <param name="sender"></param>
-		/// <param name="e"></param>
-		private void DependentPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
-		{
-			this.OnPropertyChanged(e.PropertyName);
-		}
     }
 }

@@ -303,11 +303,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             return OutType.Equals(((int)ColorReplaceOutType.OutTypeSpotColor).ToString());
         }
-        #endregion
-
-        private void ModelPropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            OnPropertyChanged(e.PropertyName);
-        }
     }
 }

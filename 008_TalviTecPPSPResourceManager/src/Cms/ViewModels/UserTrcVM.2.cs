@@ -764,36 +764,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 });
         }
 
-
-        /// <summary>
-        /// Names are matched exactly and case-sensitively, the first hit is selected and
-        /// SelectedItem is announced as changed; a name not found in Files leaves the selection
-        /// unchanged.
-        /// </summary>
-        public void PitchOnSelectedItem(string name)
-        {
-            foreach (ColorResourceListItemModel item in Files)
-            {
-                if (name.Equals(item.Name))
-                {
-                    SelectedItem = item;
-                    OnPropertyChanged(SELECTEDITEM);
-                    break;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Hands an enumerator over the list to _CopySingleFile, which advances it by one item per
-        /// completed server call, so the copies run strictly one after another.
-        /// </summary>
-        void CopyFiles(List<ColorResourceListItemModel> _copyList, Action<PrintService.ServiceResult> completeCallback)
-        {
-            IEnumerable<ColorResourceListItemModel> arrayCopy = _copyList;
-            IEnumerator<ColorResourceListItemModel> enumerator = arrayCopy.GetEnumerator();
-            _CopySingleFile(enumerator, completeCallback);
-        }
-
         /// <summary>
         /// Each call copies the next item and, on success, recurses from inside the server
         /// callback; when the enumerator is exhausted it reports Success. The first failing item
@@ -881,59 +851,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 Logger.Debug("all copy completed");
                 completeCallback(PrintService.ServiceResult.Success);
-            }
-        }
-
-        /// <summary>
-        /// Builds the first candidate by formatting jobRes_copyName with the source name; FindName
-        /// then replaces the candidate until no item in Files has that name.
-        /// </summary>
-        void CreateCopyName(string selectedItemName)
-        {
-            string _nameKey = string.Format(ApplicationStrings.jobRes_copyName, selectedItemName);
-            FindName(Files, selectedItemName, _nameKey);
-        }
-        /// <summary>
-        /// Here _nameKey receives the source name and _copyName the first candidate. Each pass
-        /// scans the whole list with a case-sensitive compare. On a clash the candidate becomes
-        /// jobRes_copyName2, formatted with the source name and a counter starting at 1, and the
-        /// scan restarts. Example: if the first candidate and the counter-1 name both exist, the
-        /// result uses counter 2. The result is stored in CopyName.
-        /// </summary>
-        void FindName(ObservableCollection<ColorResourceListItemModel> list, string _nameKey, string _copyName)
-        {
-            bool bFind = false;
-            int add = 1;
-            do
-            {
-                bFind = false;
-                for (int i = 0; i < list.Count; i++)
-                {
-                    if (_copyName.Equals(list[i].Name))
-                    {
-                        _copyName = string.Format(ApplicationStrings.jobRes_copyName2, _nameKey, add);
-                        add ++;
-                        bFind = true;
-                        break;
-                    }
-                }
-            } while (bFind);
-            CopyName = _copyName;
-        }
-
-        /// <summary>
-        /// Unlike PitchOnSelectedItem, this compares names case-insensitively through ToUpper and
-        /// does not call OnPropertyChanged itself.
-        /// </summary>
-        public void SetSelectedItem(string name)
-        {
-            foreach (UserTrcListItemModel item in Files)
-            {
-                if (name.ToUpper().Equals(item.Name.ToUpper()))
-                {
-                    SelectedItem = item;
-                    break;
-                }
             }
         }
     }

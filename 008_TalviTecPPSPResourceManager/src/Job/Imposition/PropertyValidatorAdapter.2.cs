@@ -48,19 +48,5 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
             }
             return true;
         }
-
-        /// <summary>
-        /// Example: Validate(() =&gt; width &lt; Min, key) records the message and returns false
-        /// when width is below Min.
-        /// </summary>
-        public bool Validate(Func<bool> predicate, string msg)
-        {
-            if (predicate())
-            {
-                AddErrorString(msg);
-                return false;
-            }
-            return true;
-        }
     }
 }

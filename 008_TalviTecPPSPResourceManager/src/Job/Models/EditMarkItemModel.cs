@@ -71,22 +71,5 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             if (UpdateMarkItem != null) UpdateMarkItem(ToMarkItem());
             completed(true);
         }
-
-        public override void Apply(Action<bool> completed)
-        {
-            if (!IsValid())
-            {
-                completed.Invoke(false);
-                return;
-            }
-
-            // Validation still runs and completed still reports success even if no update callback
-            // was supplied.
-            if (UpdateMarkItem != null)
-            {
-                UpdateMarkItem.Invoke(ToMarkItem());
-            }
-            completed.Invoke(true);
-        }
     }
 }

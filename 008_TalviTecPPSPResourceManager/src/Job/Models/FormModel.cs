@@ -694,39 +694,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             SetThumbNailModel();
         }
 
-        /// <summary>
-        /// リソースリストを更新通知を受けて内容の更新を行います。
-        /// </summary>
-        /// <param name="e"></param>
-        private void JobResourceListRefresh(TalviTec.PPSP.Services.ServerEventArgs e)
-        {
-            //内容更新
-            if (e.id == JobRecType)
-            {
-                string strSelResName = null;
-
-                if (null != e.args)
-                {
-                    // SelResName is optional in the event arguments, and when it is missing the
-                    // refresh falls back to orgSelItem to choose the entry to reselect.
-                    strSelResName = e.args.Contains("SelResName") ? e.args.Get<string>("SelResName") : null;
-                }
-
-                //１頁リロード
-                JobResourceListRefresh(strSelResName);
-            }
-        }
-
-        /// <summary>
-        /// リソースリストを更新通知を受けて件数の更新を行います。
-        /// </summary>
-        /// <param name="e"></param>
-        private void JobResourceListCountRefresh(TalviTec.PPSP.Services.ServerEventArgs e)
-        {
-            //リソース件数更新
-            this.OnPropertyChanged("JobRecListCount");
-        }
-
 
         /// <summary>
         /// ローカルにあるリソースリストファイルを読み込みます
@@ -774,76 +741,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 formListModel = new FormListModel(this);
                 completed(true);
             }
-        }
-
-        /// <summary>
-        /// ファイルモードの場合はローカルのリソースファイルを読み込む。
-        /// それ以外の場合はリソースリストを機械から読み込む。
-        /// </summary>
-        /// <param name="completed">読み込み完了後のイベント</param>
-        public override void Load(Action<bool> completed)
-        {
-            //ジョブリロード
-            if (formListModel == null)
-            {
-                formListModel = new FormListModel(this);
-                if (IsLocalDataMode == false)
-                {
-                    formListModel.LoadAsync(result =>
-                    {
-                        // A failed device read is retried exactly once, and completed(true) is
-                        // reported whatever the second attempt returns.
-                        if (!result)
-                        {
-                            formListModel.LoadAsync(result2 => { completed(true); });
-                        }
-                        else
-                        {
-                            completed(true);
-                        }
-                    });
-                }
-                else
-                {
-                    // completed(false) tells the caller that no saved list file exists to read in
-                    // local mode.
-                    if (FileAccessor.Exists(ResourceType.FormListFile) == true)
-                    {
-                        GetLocalResourceList(result => { completed(result); });
-                    }
-                    else
-                    {
-                        completed(false);
-                    }
-                }
-            }
-        }
-
-        /// <summary>
-        /// 選択されているリソースをファクトリに設定します。
-        /// </summary>
-        /// <param name="completed">設定完了後のイベント</param>
-        public override void Apply(Action<bool> completed)
-        {
-            string resSetName = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-            List<string> args = new List<string>();
-            args.Add(resSetName);
-
-            // Apply requires a selection: the factory arguments are the resource set name followed
-            // by the selected form name.
-            if (_formItem != null)
-            {
-                args.Add(_formItem.JobRecListName);
-            }
-            else
-            {
-                AsyncMessage.ShowWarningMessage(null, 1, "cmykInputProfile_notSelect");
-                completed(false);
-                return;
-            }
-
-            _formFactory.SetFactoryProps("", args);
-            completed(true);
         }
     }
 }

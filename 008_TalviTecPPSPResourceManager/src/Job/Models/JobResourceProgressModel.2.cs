@@ -282,42 +282,5 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 });
             }
 		}
-
-        /// <summary>
-        /// Events for other tickets are ignored. Error, disk-full and unknown statuses write the
-        /// _autoClose field directly, not through the property, so the subscription stays in place.
-        /// </summary>
-        private void ProgressStatusEventReceived(TalviTec.PPSP.Services.ServerEventArgs e)
-        {
-            if (TickedId == e.args.Get<uint>("TicketID"))
-            {
-                switch (e.args.Get<int>("Status"))
-                {
-                    case (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_END:
-                        _factory.SetFactoryProps("", PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_END);
-                        break;
-                    case (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_RUN:
-                    // Running and both cancel statuses are not reported from events. Cancel
-                    // outcomes reach the factory from the Cancel callback instead.
-                    case (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL:
-                    case (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL_FAIL:
-                        break;
-                    case (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_ERROR:
-                        _autoClose = true;
-                        _factory.SetFactoryProps("", PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_ERROR);
-                        break;
-                    // This case matches a Status of -36. A Status of +36 matches no case and falls
-                    // through to the default error branch.
-                    case -(int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_DISKFULL:
-                        _autoClose = true;
-                        _factory.SetFactoryProps("", PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_DISKFULL);
-                        break;
-                    default:
-                        _autoClose = true;
-                        _factory.SetFactoryProps("", PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_ERROR);
-                        break;
-                }
-            }
-        }
 	}
 }

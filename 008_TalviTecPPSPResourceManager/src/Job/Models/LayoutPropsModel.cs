@@ -4158,37 +4158,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             SpecialPageChanged(this, new EventArgs<PropDict>(res));
         }
-
-        /// <summary>
-        /// When the job has special pages, they are recorded for undo, flagged as ExceptionPage,
-        /// and then all deleted. ExceptionPage is cleared before the callback runs.
-        /// </summary>
-        public void InvokeSpecialPageMethod(System.Action callback)
-        {
-            ImpositionEditSpecialPageModel.GetImpositionSpecialPageList(JobId, (b, dict) =>
-            {
-                if (dict.Contains("SpecialPageList"))
-                {
-                    if (b && dict.Get<PropArray>("SpecialPageList").item != null)
-                    {
-                        dict.Add("ExceptionPage", true);
-                        PropertyStateDict.Merge(dict);
-                        uint jobId = JobId;
-                        ImpositionEditSpecialPageModel.DeleteImpositionAllSpecialPages(jobId, (r, res) =>
-                        {
-                            if (r)
-                            {
-                                SpecialPageChanged(this, new EventArgs<PropDict>(res));
-                            }
-                            ExceptionPage = false;
-                            callback();
-                        });
-                        return;
-                    }
-                }
-                callback();
-            });
-        }
         public string PrintPositionBasis { get { return Get<string>("PrintPositionBasis"); } }
 
         public Visibility EvenFlipBackCoverVisibility

@@ -65,26 +65,5 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 OnPropertyChanged("SelectedItem");
             }
         }
-
-
-        /// <summary>
-        /// Apply the changed into factory.
-        /// </summary>
-        /// <param name="completed">
-        /// The action should be invoked when this job completed.
-        /// </param>
-        public override void Apply(System.Action<bool> completed)
-        {
-            // With no selection, the user gets a warning with a Yes button, the factory is left
-            // untouched and completed receives false.
-            if (SelectedItem == null)
-            {
-                AsyncMessage.ShowWarningMessage(null, MessageButtons.Yes, "imposition_paper_notSelect");
-                completed(false);
-                return;
-            }
-            _factory.SetFactoryProps(this.SelectedItem.ResourceName, this.SelectedItem.ToPropDict());
-            completed(true);
-        }
     }
 }

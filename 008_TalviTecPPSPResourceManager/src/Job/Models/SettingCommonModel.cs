@@ -2262,16 +2262,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             { (int)JOB_RESOURCE_ID.WATERMARK, ConsoleLogType.OTR_COPY_WATER_MARK_RES }
         };
 
-        public override void Load(Action<Boolean> completed)
-        {
-            completed(true);
-        }
-
-        public override void Apply(Action<Boolean> completed)
-        {
-            completed(true);
-        }
-
         //マルチ対応 Resource操作の呼出2
         public  void DeleteJobResourceList(int type, List<string> lists)
         {

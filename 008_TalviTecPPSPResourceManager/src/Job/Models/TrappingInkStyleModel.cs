@@ -351,34 +351,5 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // new style becomes its selection.
             _trapModel.InkListIndex = _SelectIndex;
         }
-
-        public override void Apply(System.Action<bool> completed)
-        {
-            bool result = true;
-
-            PropDict dic = new PropDict();
-
-            dic.Add<string>("InkListName", _inkItem.InkListName);
-            dic.Add<double>("InkStyle_ND", _InkStyle_ND);
-            dic.Add<int>("InkStyle_Type", _InkStyle_Type); 
-
-            // A new style is appended and the selection moves to the last row, for example 5 rows
-            // after the add gives index 4. An edit passes InkListId to say which row is replaced.
-            if (_IsNew)
-            {
-                result = _trapModel.AddInkList(dic);
-                if (result)
-                {
-                    int total = _trapModel.InkStyleList.Length;
-                    _SelectIndex = total - 1;
-                }
-            }
-            else
-            {
-                dic.Add<int>("InkListId", _SelectIndex);
-                result = _trapModel.EditInkList(dic);
-            }
-            completed(result);
-        }
     }
 }

@@ -564,5 +564,59 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 return count.ToString();
             }
         }
+
+        /// <summary>
+        /// Built by a factory: the list starts out null and is created by Load; editing is off and
+        /// the grid allows only single selection.
+        /// </summary>
+        public TrappingModel(TrappingFactory trappingFactory, bool bMode = false)
+        {
+            JobRecType = (int)JobResourceType.TrappingStyle;
+            _trappingFactory = trappingFactory;
+            IsLocalDataMode = bMode;
+            bEditMode = false;
+            IsVisibleMode = Visibility.Collapsed;
+            IsCopyVisibleMode = Visibility.Collapsed;
+            RecListSelectMode = System.Windows.Controls.DataGridSelectionMode.Single;
+            //Refresh and Refresh Count event
+            ServiceLocator.Event.AddEventHandler("JobResourceListRefresh", JobResourceListRefresh);
+            ServiceLocator.Event.AddEventHandler("JobResourceListCountRefresh", JobResourceListCountRefresh);
+        }
+
+        // ローカル制御用・資源一覧取得
+        public void GetLocalResourceList(Action<bool> completed)
+        {
+            int nCount = 1;
+            PropArray recList = new PropArray();
+            object propData;
+            int nRslt = 0;
+            nRslt = FileAccessor.Load(ResourceType.TrappingRecipe, out propData);
+            // A non-zero load result is reported as failure and the current list is left as it
+            // was.
+            if (nRslt != 0)
+            {
+                completed(false);
+                return;
+            }
+            recList = (PropArray)propData;
+            if (recList.Length != 0)
+            {
+
+                var resourceList = ((object[])recList.item).Select(x => new TrappingItemModel((PropDict)x));
+                trapListModel.Clear();
+                foreach (var item in resourceList)
+                {
+                    item.JobRecListId = nCount;
+                    trapListModel.Add(item);
+                    ++nCount;
+                }
+                completed(true);
+            }
+            else
+            {
+                trapListModel = new TrappingListModel(this);
+                completed(true);
+            }
+        }
     }
 }

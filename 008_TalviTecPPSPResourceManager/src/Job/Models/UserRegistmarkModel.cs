@@ -572,58 +572,5 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // Passing null makes the refresh reselect the previously chosen item by orgSelItem.
             JobResourceListRefresh((string)null);
         }
-
-        //ビュー作成
-        public void SetView(UserRegistmarkView view)
-        {
-            _regmarkView = view;
-        }
-
-        //ロード
-        public override void Load(System.Action<bool> completed)
-        {
-            // Nothing is reloaded when the list model already exists. Since the constructor always
-            // creates one, completed is never invoked on that path.
-            if (regmarkListModel == null)
-            {
-                //リソースリストモデル作成
-                regmarkListModel = new UserRegistmarkListModel(this);
-
-                // A failed load is retried once, and completed receives true whatever the retry
-                // returns.
-                regmarkListModel.LoadAsync(result =>
-                {
-                    if (result == false)
-                    {
-                        //1回リトライ
-                        regmarkListModel.LoadAsync(result2 =>
-                        {
-                            completed(true);
-                        });
-
-                    }
-                    else
-                    {
-                        //成功
-                        completed(true);
-                    }
-                });
-
-            }
-        }
-
-
-        //適用押下
-        public override void Apply(System.Action<bool> completed)
-        {
-            string selResSetName = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-            string selResName =
-            this._regmarkItem.JobRecListName;
-
-            // This list is built but not passed anywhere before completed(true).
-            List<string> RetInfo = new List<string>() { selResSetName, selResName };
-
-            completed(true);
-        }
     }
 }

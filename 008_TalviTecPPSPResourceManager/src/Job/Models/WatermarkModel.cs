@@ -712,42 +712,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
       SetThumbNailModel();
     }
 
-    /// <summary>
-    /// リソースリストを再描画させる為の関数
-    /// </summary>
-    /// <param name="e">イベントの通知内容</param>
-    /// <remarks>
-    /// Change 2013/02/19 (31585) 振ったリソースリストのみ再描画するよう修正
-    /// Change 2013/07/04 #10059対応 再描画後、作成したリソースリストを選択状態にする
-    /// </remarks>
-    private void JobResourceListRefresh(TalviTec.PPSP.Services.ServerEventArgs e)
-    {
-      // Other resource lists raise the same event name, so only events whose id matches this
-      // model's type are handled.
-      if (e.id == this.JobRecType)
-      {
-        string SelResName = null;
-        if (e.args != null)
-        {
-          // The name is optional; with no name the refresh falls back to the last remembered
-          // selection.
-          SelResName = (e.args.Contains("SelResName")) ? e.args.Get<string>("SelResName") : null;
-        }
-
-        this.JobResourceListRefresh(SelResName);
-      }
-    }
-
-    /// <summary>
-    /// ウォーターマーク数のイベントの受信
-    /// </summary>
-    /// <param name="e"></param>
-    private void JobResourceListCountRefresh(TalviTec.PPSP.Services.ServerEventArgs e)
-    {
-      OnPropertyChanged("JobRecListCount");
-
-    }
-
     public void GetLocalResourceList(Action<bool> completed)
     {
       // Ids are numbered from 1 in file order, so three items get the ids 1, 2 and 3.

@@ -164,39 +164,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                 _colorpatchPropModel.FileSelection = value;
             }
         }
-
-        #endregion
-
-        /// <summary>
-        /// ファイルが選択されたときに、ファイル名をテキストボックスに設定する
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void FileSelect_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
-        {
-            // Only changes to SelectedFileName matter; other picker property changes are ignored.
-            if (e.PropertyName == "SelectedFileName")
-            {
-                int pos = 0;
-                if ((this.FileSelection.SelectedFilePath != null) && (this.FileSelection.SelectedFileName != ""))
-                {
-                    // The extension is cut at the last dot, so "patch.v2.tif" gives "patch.v2". A
-                    // name with no dot (-1) or whose only dot comes first (0) is kept whole.
-                    pos = this.FileSelection.SelectedFileName.LastIndexOf(".");
-                    if (pos > 0)
-                    {
-                        this.JobRecListNameProp = this.FileSelection.SelectedFileName.Substring(0, pos);
-                    }
-                    else
-                    {
-                        this.JobRecListNameProp = this.FileSelection.SelectedFileName;
-                    }
-                    // The setter writes to the model without notifying, so the change is announced
-                    // here for the bound text box.
-                    this.OnPropertyChanged("JobRecListNameProp");
-                }
-            }
-        }
     }
     #endregion
 }

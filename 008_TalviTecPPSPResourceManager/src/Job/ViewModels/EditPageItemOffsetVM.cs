@@ -73,21 +73,5 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             // The base class commits only when both offsets are in range.
             base.Apply(completed);
         }
-
-        /// <summary>
-        /// Rejects an out-of-range offset with a warning and reports the dialog as not completed.
-        /// The model has already taken the typed value through the setters.
-        /// </summary>
-        public override void Apply(Action<bool> completed)
-        {
-            if (PageItemHelper.OutOfRange<double>(this.OffsetX, this.MinOffsetX, this.MaxOffsetX) ||
-                PageItemHelper.OutOfRange(this.OffsetY, this.MinOffsetY, this.MaxOffsetY))
-            {
-                AsyncMessage.ShowWarningMessage((sender, e) => completed(false), AsyncMessageButton.OK, "imposition_illegal_offset", null);
-                return;
-            }
-
-            base.Apply(completed);
-        }
     }
 }

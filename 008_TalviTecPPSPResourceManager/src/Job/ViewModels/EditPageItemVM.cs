@@ -223,21 +223,5 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             OnPropertyChanged("MinOffsetY");
             OnPropertyChanged("OffsetY");
         }
-
-        public override void Apply(Action<bool> completed)
-        {
-            // Offsets can be typed out of range after clamping. In that case the apply is refused
-            // with a warning, and completed receives false.
-            if (PageItemHelper.OutOfRange<double>(OffsetX, MinOffsetX, MaxOffsetX) ||
-                PageItemHelper.OutOfRange<double>(OffsetY, MinOffsetY, MaxOffsetY))
-            {
-                AsyncMessage.ShowWarningMessage(
-                    (sender, e) => { completed(false); },
-                    1,
-                    "imposition_illegal_offset");
-                return;
-            }
-            base.Apply(completed);
-        }
     }
 }

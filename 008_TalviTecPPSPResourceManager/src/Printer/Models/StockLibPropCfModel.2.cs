@@ -2465,28 +2465,6 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             ServiceLocator.Event.DispatchEvent(ev);
         }
 
-        #endregion
-
-		/// <summary>
-		/// Only stores its arguments and reads device info; no printer call happens until Load.
-		/// Passing bSetMode as true makes Load and Apply take the set-current path.
-		/// </summary>
-		public StockLibPropCfModel(StockResourceListItemModel item, StockLibMgrModel model, bool bSetMode = false)
-		{
-			_distItem			= item;
-			_listModel			= model;
-			_bSetMode			= bSetMode;
-			// DeviceInfo.Items must hold at least one device, because both the id here and the
-			// engine check below read entry 0.
-			_iotid				 = DeviceInfo.Items[0].Id;
-
-			if (DeviceInfo.Items[0].EngineType == Service_Object_var.UPRTStructuresEnum.UPD_ENGINE.DIGITAL_PRESS_DAI) {
-				_IsVisible_DAI	= System.Windows.Visibility.Visible;
-			} else {
-				_IsVisible_DAI	= System.Windows.Visibility.Collapsed;
-			}
-		}
-
 		/// <summary>
 		/// Fills _distItem for a new stock. It asks the printer for its default stock resource list
 		/// and copies each default; if the answer reports failure, it writes the fixed values below
@@ -2657,58 +2635,6 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
 					OnPropertyChanged("PaperSizeLength_Num");
 				}
 			}
-		}
-
-		//入力チェック
-		void ValidateStockResource(string name, string comment, System.Action<bool> result)
-		{
-			// Every failed rule is collected in one validator before reporting, and the callback
-			// receives true only when ShowResult returns kValidationSucceeded.
-			PropertyValidator validator = new PropertyValidator();
-
-			// リソース名
-			validator.ValidateStringLength	(name,48	,"stockRscName_length_invalid");
-			// Name rules: at most 48 characters, not empty, none of the characters \ / : * ? " < >
-			// |, and no half-width space at either end.
-			validator.ValidateMandatory		(name,							"stockRscName_empty_invalid"	);
-
-			validator.ValidateProhibitCharacters (name, @"\/:*?""<>|",			"stockRscName_invalid"			);
-            // name.Length is read directly, so the name must not be null here. The loop stops at
-            // the first space found at an end: " A" or "A " adds one error, while "A B" passes
-            // because its space is in the middle. Only ' ' is checked, not other whitespace.
-            int name_length = name.Length;
-            for (int name_wk = 0; name_wk < name_length; ++name_wk) {
-                if(name[name_wk].CompareTo(' ') == 0)
-                {
-                    if(name_wk == 0 || name_wk == name_length -1)
-                    {
-                        validator.AddErrorString("stockRscName_halfspace_invalid");
-                        break;
-                    }
-                }
-            }
-
-			// コメント
-			validator.ValidateStringLength	(comment,80 ,"stockRscComment_length_invalid");
-
-			// The comment may be empty; its only limit is a length of at most 80.
-			result(validator.ShowResult() == ValidationResult.kValidationSucceeded);
-		}
-
-/**********************/
-/* Private Function   */
-/**********************/
-		private void StockListRefresh(string SelResName = null){
-			// Broadcasts StockLib_Refresh with SelResName, which is null when no name is given.
-			// Add paths pass the new name and edit paths pass none.
-			Print_Object_var.PropDict return_dict = new Print_Object_var.PropDict();
-			return_dict.Add("SelResName"		, SelResName);
-			
-			Print_Object_var.ServerEvent evt = new Print_Object_var.ServerEvent(){
-				type = "StockLib_Refresh",
-				args = return_dict
-			};
-			ServiceLocator.Event.DispatchEvent (evt);
 		}
     }
 

@@ -512,36 +512,5 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
         public uint DupX { get { return CepToDot(DuplexMark_HorizonPos); } }
         [DependentProperty("DuplexMark_VerticlePos")]
         public uint DupY { get { return CepToDot(DuplexMark_VerticlePos); } }
-        #endregion
-
-        /// <summary>
-        /// Convert CEP to dot
-        /// </summary>
-        /// <param name="cep">is cep value</param>
-        /// <returns>return dot value</returns>
-        private static UInt32 CepToDot(UInt32 cep)
-        {
-            // Zero returns early; the formula below would also give 0.
-            if (cep == 0) return 0;
-            // CEP runs 14400 to the inch and the printer 600 dots to the inch, so this divides by
-            // 24 with truncation: 14400 CEP gives 600 dots, 2400 gives 100, and 23 gives 0. The
-            // product is formed first in UInt32, so cep must stay at or below 7158278 for cep *
-            // 600 to fit.
-            return cep * RESOLUTION / RATIO_OF_INCH_TO_CEP;
-        }
-
-        /// <summary>
-        /// Get value of each item by Face type.
-        /// </summary>
-        /// <param name="front">is Front face value</param>
-        /// <param name="back">is Back face value</param>
-        /// <param name="sameAsFront">if True, same setting as front page</param>
-        /// <returns>If the face is front, the method returns Front setting. Otherwise return Back setting.</returns>
-        private UInt32 GetValueByFace(UInt32 front, UInt32 back, bool sameAsFront)
-        {
-            // Every face-dependent position passes its model pair through here, so the face switch
-            // for all printed items is decided in one place by IsFront.
-            return this.IsFront() ? front : back;
-        }
     }
 }

@@ -243,38 +243,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                 Model.SetPrintableArea( printableArea );
             }
         }
-
-        /// <summary>
-        /// Always refreshes IsEnableDisplaySheetFace, but resets the mode only for simplex. For
-        /// example, a duplex preview left on the second mode returns to the first mode when
-        /// switched to simplex.
-        /// </summary>
-        private void UpdatePreviewMode(object sender, EventArgs e) {
-            this.OnPropertyChanged("IsEnableDisplaySheetFace");
-            if (Model.Duplex.Is(CustomLayoutEnum.DUPLEX_PRINT.SIMPLEX)) {
-                PreviewMode = PreviewModeCollection.First();
-            }
-        }
-
-        private void OnBindingMethodChanged(object sender, BindingMethodChangedEventArgs e) {
-            // Steps run in order: notify BindingMethod, hide paper preview on both faces, and
-            // clear the paper name. Next the mode list is rebuilt, which also resets PreviewMode
-            // to the first entry and updates the display config for that mode. Only then is the
-            // new binding method passed to the display config.
-            this.OnPropertyChanged("BindingMethod");
-
-            // Paper Previewはリセット
-            IsPaperPreview = false;
-            PaperPreviewResourceName = "";
-            InitPreviewModeCollection();
-            DisplayConfig.UpdateBindingMethod(BindingMethod);
-        }
-        
-        private void UpdateSelectedPaper(bool selected, string paperName) {
-            // A cancelled selection leaves the previous paper name in place.
-            if (!selected) return;
-            PaperPreviewResourceName = paperName;
-        }
     }
 
 }

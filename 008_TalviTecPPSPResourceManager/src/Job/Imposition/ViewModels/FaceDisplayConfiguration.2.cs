@@ -112,23 +112,4 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
             }
         }
     }
-
-    public class DisplayPanelConfiguration : NotificationObject
-    {
-        public int Column { get; set; }
-
-        public int ColumnSpan { get; set; }
-
-        public bool Visible { get; set; }
-
-        /// <summary>
-        /// Raises the change for all three properties together, since their setters raise nothing.
-        /// </summary>
-        public void NotifyChange()
-        {
-            OnPropertyChanged("Column");
-            OnPropertyChanged("ColumnSpan");
-            OnPropertyChanged("Visible");
-        }
-    }
 }

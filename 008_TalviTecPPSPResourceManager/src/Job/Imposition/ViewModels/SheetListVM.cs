@@ -539,66 +539,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
             get { return this.BindingMethod.CategoryOf(BookBindingEnum.Category.CustomLayout); }
         }
 
-        void SheetModelCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
-        {
-            switch (e.Action)
-            {
-                case System.Collections.Specialized.NotifyCollectionChangedAction.Add:
-                    // Only the first item of a change is handled; the model is expected to add and
-                    // remove one sheet at a time.
-                    SheetModel newItem = (SheetModel)e.NewItems[0];
-
-                    SheetVM newVM = new SheetVM(newItem, this.StateManager);
-                    this.ViewModelCollection.Add(newVM);
-
-                    break;
-
-                case System.Collections.Specialized.NotifyCollectionChangedAction.Remove:
-                    SheetModel removedItem = (SheetModel)e.OldItems[0];
-
-                    var index = this.currentSheetIndex;
-
-                    SheetVM removedVM = this.ViewModelCollection.SingleOrDefault(vm => vm.SheetNo == removedItem.SheetNo);
-
-                    if (removedVM != null)
-                    {
-                        this.ViewModelCollection.Remove(removedVM);
-                    }
-
-                    // The selection is clamped to the removed sheet's old position. With sheets 1
-                    // to 5, the current index at 4 and sheet 3 removed, the index becomes 2, which
-                    // is the sheet that followed it.
-                    if (index >= (removedItem.SheetNo - 1))
-                    {
-                        index = removedItem.SheetNo - 1;
-                    }
-
-                    // MoveToSheet clamps the index again in case the last sheet was the one
-                    // removed.
-                    this.MoveToSheet(index);
-
-                    break;
-
-                case System.Collections.Specialized.NotifyCollectionChangedAction.Reset:
-                    this.InitializeViewModelCollection();
-                    this.MoveToSheet(this.CurrentSheetIndex);
-                    break;
-                
-                default:
-                    break;
-            }
-
-            // The counts and the current number are announced after the move so bindings read the
-            // final values.
-            this.NotifyEvent(SheetCollectionStateChanged);
-
-            this.RaiseCanExecuteChanged();
-            this.OnPropertyChanged("CurrentSheetNo");
-            this.OnPropertyChanged("TotalSheetCount");
-            this.OnPropertyChanged("FormattedTotalSheetCount");
-            this.OnPropertyChanged("ViewModelCollection");
-        }
-
         /// <summary>
         /// Only the first sheet receives the physical page preview; an empty list does nothing.
         /// </summary>

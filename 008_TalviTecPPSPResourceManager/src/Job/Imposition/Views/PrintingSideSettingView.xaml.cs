@@ -49,29 +49,4 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
             }
         }
     }
-
-    /// <summary>
-    /// ImageFrameの境界線の色を指定するコンバータ
-    /// </summary>
-    public class BorderColorConverter : IValueConverter
-    {
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            if (value == null)
-                return null;
-
-            // True gives an opaque red brush and false gives a gray brush at alpha 128. A non-null
-            // value that is not a bool throws InvalidCastException on unboxing.
-            if ((bool)value)
-                return new SolidColorBrush(Color.FromArgb(255, 255, 0, 0));
-            else
-                return new SolidColorBrush(Color.FromArgb(128, 128, 128, 128));
-
-        }
-        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            // Only one-way conversion is supported; a binding that writes back will throw.
-            throw new NotSupportedException();
-        }
-    }
 }

@@ -678,31 +678,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
         }
 
         /// <summary>
-        /// page number  
-        /// </summary>
-        /// <param name="index"></param>
-        /// <returns></returns>
-        public int PageNo(int index)
-        {
-            if (PageRange[index] == "")
-            {
-                return SheetNo[index];
-            }
-            string[] Range = PageRange[index].Split('-');
-            if (Range.Length < 2)
-            {
-                return int.Parse(PageRange[index]);
-            }
-
-            if (InsertSheetPositionMode == InsertPositionType.Before)
-            {
-                return int.Parse(Range[0]);
-            }
-
-            return int.Parse(Range[1]);
-        }
-
-        /// <summary>
         /// get selected page number
         /// </summary>
         /// <param name="index"></param>

@@ -83,36 +83,6 @@ namespace TalviTec.ResourceManager.PPSP.Cms
                 }
             });
         }
-        
-        public override void ShowDialog(Action<string, object> callerback)
-        {
-
-            // When StartOpening returns true, the method ends at once and no model or view is
-            // made.
-            if (StartOpening()) { return; }
-
-            CalibSelectReaderModel model = new CalibSelectReaderModel(this,_iotId,_printer);
-            model.Load(
-                result =>
-                {
-                    if (result)
-                    {
-                        CalibSelectReaderVM vm = new CalibSelectReaderVM(model);
-                        CreateDialogView(vm, callerback);
-                        // Runs after CreateDialogView, so Cancel, set in the constructor, is the
-                        // dialog's only way out.
-                        DialogView.HasCloseButton = false;
-                    }
-                    else
-                    {
-                        Logger.Error("CalibSelectReaderModel load failed.");
-                        CancelOpening();
-                    }
-
-
-                }
-            );
-        }
 
         public override void ShowDialog()
         {
