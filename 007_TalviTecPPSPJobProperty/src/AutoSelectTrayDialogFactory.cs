@@ -49,7 +49,7 @@ namespace TalviTec.PPSP.JobProperty
             }
 
             AutoSelectTrayModel model = new AutoSelectTrayModel(_model, this);
-            AutoSelectTray viewModel = new AutoSelectTray(model);
+            ViewModels.AutoSelectTray viewModel = new ViewModels.AutoSelectTray(model);
 
             CreateDialogView(viewModel, callerback, false);
         }

@@ -31,6 +31,14 @@ namespace TalviTec.PPSP.JobProperty
         }
 
 
+        /// <summary>
+        /// コールバックなしでのダイアログ表示はサポートされません。
+        /// </summary>
+        public override void ShowDialog()
+        {
+            throw new System.NotSupportedException();
+        }
+
         /// <summary>Shows the dialog.</summary>
         public override void ShowDialog(Action<string, Object> callerback)
         {
@@ -41,7 +49,7 @@ namespace TalviTec.PPSP.JobProperty
             }
             // Built synchronously on every call, with no load step or error path.
             BypassTrayModel m = new BypassTrayModel(_model, this);
-            BypassTray vm = new BypassTray(m);
+            ViewModels.BypassTray vm = new ViewModels.BypassTray(m);
             CreateDialogView(vm, callerback);
 
         }

@@ -40,6 +40,14 @@ namespace TalviTec.PPSP.JobProperty
         }
 
         /// <summary>
+        /// コールバックなしでのダイアログ表示はサポートされません。
+        /// </summary>
+        public override void ShowDialog()
+        {
+            throw new System.NotSupportedException();
+        }
+
+        /// <summary>
         /// show dialog
         /// </summary>
         /// <param name="callerback">callback CommonDialogView.dialogCallBack</param>

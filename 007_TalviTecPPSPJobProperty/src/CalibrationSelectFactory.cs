@@ -96,7 +96,7 @@ namespace TalviTec.PPSP.JobProperty
                 if (result)
                 {
                     CalibrationSelectVM vm = new CalibrationSelectVM(model);
-                    CreateDialogView<CalibrationSelectVM>(vm, callerback);
+                    CreateDialogView(vm, callerback);
 
                     // Selection waits for the view's Loaded event, raised once the view is in the
                     // element tree, and vm.FileList is read at that point.

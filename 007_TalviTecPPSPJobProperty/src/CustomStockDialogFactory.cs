@@ -30,6 +30,14 @@ namespace TalviTec.PPSP.JobProperty
         #endregion
 
         #region Other
+        /// <summary>
+        /// コールバックなしでのダイアログ表示はサポートされません。
+        /// </summary>
+        public override void ShowDialog()
+        {
+            throw new System.NotSupportedException();
+        }
+
         public override void ShowDialog(Action<string,object> action)
         {
             // StartOpening returning true means opening is already under way, so a second dialog

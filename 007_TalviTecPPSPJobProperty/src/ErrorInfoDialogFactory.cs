@@ -59,7 +59,7 @@ namespace TalviTec.PPSP.JobProperty
                         }
                         else
                         {
-                            AsyncMessage.ShowWarningMessage(null, MessageType.ErrorMessage, "ErrorInfo_Failed");
+                            AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "ErrorInfo_Failed");
                             // The open is cancelled on every failure path so a later attempt can
                             // open the dialog again.
                             this.CancelOpening();
@@ -67,7 +67,7 @@ namespace TalviTec.PPSP.JobProperty
                     }
                     else
                     {
-                        AsyncMessage.ShowWarningMessage(null, MessageType.ErrorMessage, "ErrorInfo_Failed");
+                        AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "ErrorInfo_Failed");
                         this.CancelOpening();
                     }
                 });

@@ -11,6 +11,7 @@ using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.JobProperty.Views;
 using TalviTec.PPSP.Framework.Views;
+using Messages = TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.JobProperty
 {

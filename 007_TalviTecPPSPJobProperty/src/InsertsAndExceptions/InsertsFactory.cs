@@ -49,7 +49,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions
                 {
                     // On failure an error is shown and the opening state is reset so the dialog
                     // can be opened again.
-                    AsyncMessage.ShowErrorMessage(messageId: "serviceCall_error");
+                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
                     CancelOpening();
                 }
             });

@@ -102,11 +102,11 @@ namespace TalviTec.PPSP.JobProperty.Models
             {
                 // CMSResourceType is a shared setting on CmsCommonUtils. It is set to CALIBRATION
                 // just before the local list is requested.
-                CmsCommonUtils.CMSResourceType = ResourceType.CALIBRATION;
+                CmsCommonUtils.CMSResourceType = ResourceType.Calib;
                 string locale = string.Empty;
                 CmsCommonUtils.GetLocalDataModeList(locale, (ret, arr) =>
                 {
-                    if (ret == ResourceResult.Ok)
+                    if (ret == ResourceResult.OK)
                     {
                         // The list is cleared only on success, so a failed reload leaves the
                         // previous entries in place. A null item array yields an empty list but
@@ -137,7 +137,7 @@ namespace TalviTec.PPSP.JobProperty.Models
 
             ResourceProxy.GetCalibFileList(conditions, (result, arry) =>
             {
-                if (result == ResourceResult.Ok)
+                if (result == ResourceResult.OK)
                 {
                     _fileList.Clear();
                     if (arry.item != null)
@@ -172,7 +172,7 @@ namespace TalviTec.PPSP.JobProperty.Models
             // With no selection the user is warned, and passing false keeps the dialog open.
             if (SelectedItem == null)
             {
-                AsyncMessage.ShowWarningMessage(null, MessageButton.OK, "cmykInputProfile_notSelect");
+                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "cmykInputProfile_notSelect");
                 completed.Invoke(false);
                 return;
             }

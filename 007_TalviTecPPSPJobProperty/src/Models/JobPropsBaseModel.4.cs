@@ -311,7 +311,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                                 // This callback runs after the user answers, when the setter has
                                 // long since returned, so until then the store already holds the
                                 // new value.
-                                if (e.result == AsyncMessageResult.Positive)
+                                if (e.result == AsyncMessageResult.Yes)
                                 {
                                     // A positive answer keeps the new imposition value and removes
                                     // every special page, since special pages and imposition are
@@ -319,7 +319,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                                     DeleteAllSpecialPagesList();
                                 }
                                 // スペシャルページ削除しない場合 元の値へ戻す
-                                else if (e.result == AsyncMessageResult.Negative)
+                                else if (e.result == AsyncMessageResult.No)
                                 {
                                     // A negative answer writes the value read before the change
                                     // back through Set; any result other than positive or negative
@@ -345,14 +345,14 @@ namespace TalviTec.PPSP.JobProperty.Models
                             // すべてのスペシャルページの削除
                             AsyncMessage.ShowMessageQuestion((sender, e) =>
                                 {
-                                    if (e.result == AsyncMessageResult.Positive)
+                                    if (e.result == AsyncMessageResult.Yes)
                                     {
                                         // The second question is opened from inside the first
                                         // callback, so it appears only after the first answer was
                                         // positive, never at the same time.
                                         AsyncMessage.ShowMessageQuestion((sender2, e2) =>
                                         {
-                                            if (e2.result == AsyncMessageResult.Positive)
+                                            if (e2.result == AsyncMessageResult.Yes)
                                             {
                                                 // Special pages are removed before
                                                 // SetBuildJobImposition(true) is called, so the
@@ -361,7 +361,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                                                 DeleteAllSpecialPagesList();
                                                 SetBuildJobImposition(true);
                                             }
-                                            else if (e2.result == AsyncMessageResult.Negative)
+                                            else if (e2.result == AsyncMessageResult.No)
                                             {
                                                 // Declining the second question restores the old
                                                 // imposition value; because deletion only happens on
@@ -375,7 +375,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                                         
                                     }
                                     // スペシャルページ削除しない場合 元の値へ戻す
-                                    else if (e.result == AsyncMessageResult.Negative)
+                                    else if (e.result == AsyncMessageResult.No)
                                     {
                                         // Declining the first question restores the old value at
                                         // once and the second question is never shown.
@@ -391,7 +391,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                                     // Build job without special pages: only the rebuild question
                                     // is asked, using the same message key as the second step
                                     // above.
-                                    if (e.result == AsyncMessageResult.Positive)
+                                    if (e.result == AsyncMessageResult.Yes)
                                     {
                                         // Passing true switches the build job to imposition once
                                         // the user has agreed; the imposition value itself was
@@ -399,7 +399,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                                         SetBuildJobImposition(true);
                                     }
                                     // スペシャルページ削除しない場合 元の値へ戻す
-                                    else if (e.result == AsyncMessageResult.Negative)
+                                    else if (e.result == AsyncMessageResult.No)
                                     {
                                         // A negative answer puts back the value read before the
                                         // change; other results keep the new value without calling

@@ -740,7 +740,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                     // OK continues with deletion as (true, true); any other answer, such as
                     // Cancel, returns (false, true) so that the caller can stop.
                     var result = e.result;
-                    if (result == AsyncMessageResult.Ok)
+                    if (result == AsyncMessageResult.OK)
                     {
                         completed(true, true);
                         return;
@@ -806,7 +806,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                     var sameway = e.sameway;
                     var result = e.result;
 
-                    if (result == AsyncMessageResult.Ok)
+                    if (result == AsyncMessageResult.OK)
                     {
                         completed(true, true, false, sameway);
                         return;

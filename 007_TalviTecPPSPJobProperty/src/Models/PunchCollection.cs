@@ -15,6 +15,7 @@ using TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Portability;
 using System.Xml.Linq;
+using Messages = TalviTec.PPSP.Foundation.Resources.Messages;
 using BitmapImage = System.Windows.Media.Imaging.BitmapImage;
 using ss = TalviTec.PPSP.Controls.Helper.DependencyInjection;
 

@@ -73,7 +73,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                                         case 15:
                                         case 16:
                                         case 17:
-                                            if (SystemConfiguration.Current.MarketRegion == MarketRegionType.NthAmerica)
+                                            if (SystemConfiguration.Current.MarketRegion == MarketRegionType.US)
                                             {
                                                 csItem.Available = false;
                                             }

@@ -30,6 +30,14 @@ namespace TalviTec.PPSP.JobProperty.Summary {
         }
 
         /// <summary>
+        /// コールバックなしでのダイアログ表示はサポートされません。
+        /// </summary>
+        public override void ShowDialog()
+        {
+            throw new System.NotSupportedException();
+        }
+
+        /// <summary>
         /// ダイアログを表示します。
         /// </summary>
         /// <param name="callerback">完了時のコールバックです。</param>

@@ -2,6 +2,7 @@ using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.JobProperty.Models;
 using TalviTec.PPSP.JobProperty.ViewModels.Commands;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
+using CalibrationSelectModel = TalviTec.PPSP.JobProperty.Models.CalibrationSelectModel;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 

@@ -22,6 +22,7 @@ using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Services;
+using Messages = TalviTec.PPSP.Foundation.Resources.Messages;
 using JobPropertyStrings = TalviTec.PPSP.Foundation.Resources.Messages.JobProperty.JobPropertyStrings;
 
 

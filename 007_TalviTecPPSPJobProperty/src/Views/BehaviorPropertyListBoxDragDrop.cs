@@ -128,13 +128,13 @@ namespace TalviTec.PPSP.JobProperty.Views
         /// </summary>
         protected override void OnAttached()
         {
-            // The 'HarfInch12' pointing device gets no mouse drag handlers, so on that device the
+            // The Touch pointing device gets no mouse drag handlers, so on that device the
             // list can only be reordered through commands such as DownListCommand.
             base.OnAttached();
 
-            // HarfInch12の場合は、マウスイベントにはイベント処理を
+            // Touchの場合は、マウスイベントにはイベント処理を
             // 追加しないように変更を行う
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.HarfInch12)
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
             {
                 return;
             }
@@ -167,9 +167,9 @@ namespace TalviTec.PPSP.JobProperty.Views
         {
             base.OnDetaching();
 
-            // HarfInch12の場合は、マウスイベントにはイベント処理を
+            // Touchの場合は、マウスイベントにはイベント処理を
             // 追加しないように変更を行う
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.HarfInch12)
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
             {
                 return;
             }
@@ -208,7 +208,7 @@ namespace TalviTec.PPSP.JobProperty.Views
         {
             // A press on the scroll bar, including its thumb, must go to scrolling and must not
             // start an item drag.
-            var thumbOfScrollBar = e.HitTest<System.Windows.Controls.Primitives.ScrollBar>(this.AssociatedObject);
+            var thumbOfScrollBar = TalviTec.PPSP.Portability.Helper.VisualTreeHelper.HitTest<System.Windows.Controls.Primitives.ScrollBar>(e, this.AssociatedObject);
 
             // ListBox.ScrollBarのThumbをドラッグ中は以下の処理は実行しない
             if (thumbOfScrollBar != null)
@@ -216,7 +216,7 @@ namespace TalviTec.PPSP.JobProperty.Views
                 return;
             }
 
-            this.SelectedItem = e.HitTest<System.Windows.Controls.ListBoxItem>(this.AssociatedObject);
+            this.SelectedItem = TalviTec.PPSP.Portability.Helper.VisualTreeHelper.HitTest<System.Windows.Controls.ListBoxItem>(e, this.AssociatedObject);
 
             // If no ListBoxItem was hit, or on a double click, the drag is cancelled
             if ((this.SelectedItem == null) || (e.ClickCount > 1))
@@ -300,7 +300,7 @@ namespace TalviTec.PPSP.JobProperty.Views
                 return;
             }
 
-            ListBox listBox = e.HitTest<System.Windows.Controls.ListBox>(this.AssociatedObject);
+            ListBox listBox = TalviTec.PPSP.Portability.Helper.VisualTreeHelper.HitTest<System.Windows.Controls.ListBox>(e, this.AssociatedObject);
 
             // If the mouse position is not within the ListBox bail out. 
             if (listBox == null)
@@ -397,7 +397,7 @@ namespace TalviTec.PPSP.JobProperty.Views
             }
 
             // If the mouse pointer is not over the ListBox, stop here
-            if (e.HitTest<ListBox>(this.AssociatedObject) == null)
+            if (TalviTec.PPSP.Portability.Helper.VisualTreeHelper.HitTest<ListBox>(e, this.AssociatedObject) == null)
             {
                 // Outside the list box the old line has already been removed, so releasing there
                 // leaves no line and the drop is refused.
@@ -405,7 +405,7 @@ namespace TalviTec.PPSP.JobProperty.Views
             }
 
             // ListBoxItem under the mouse pointer
-            ListBoxItem listBoxItem = e.HitTest<System.Windows.Controls.ListBoxItem>(this.AssociatedObject);
+            ListBoxItem listBoxItem = TalviTec.PPSP.Portability.Helper.VisualTreeHelper.HitTest<System.Windows.Controls.ListBoxItem>(e, this.AssociatedObject);
 
             // Only when the mouse pointer is over a ListBoxItem
             if (listBoxItem != null)
@@ -518,7 +518,7 @@ namespace TalviTec.PPSP.JobProperty.Views
             this.ReleaseDrag();
 
             // ListBoxItem determined the drop begins
-            ListBoxItem to = e.HitTest<System.Windows.Controls.ListBoxItem>(this.AssociatedObject);
+            ListBoxItem to = TalviTec.PPSP.Portability.Helper.VisualTreeHelper.HitTest<System.Windows.Controls.ListBoxItem>(e, this.AssociatedObject);
 
             // The drop destination index specified if the playback of the contents item
             int toIndex = this.AssociatedObject.Items.Count - 1;
@@ -606,7 +606,7 @@ namespace TalviTec.PPSP.JobProperty.Views
             }
 
             // There is no processing of drop the mouse position within the ListBox so if the drop
-            ListBox listBox = e.HitTest<System.Windows.Controls.ListBox>(this.AssociatedObject);
+            ListBox listBox = TalviTec.PPSP.Portability.Helper.VisualTreeHelper.HitTest<System.Windows.Controls.ListBox>(e, this.AssociatedObject);
             if (listBox == null)
             {
                 return false;

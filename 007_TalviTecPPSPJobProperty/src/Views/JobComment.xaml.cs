@@ -25,8 +25,8 @@ namespace TalviTec.PPSP.JobProperty.Views
             ByteInputFilter byteInputFilter = new ByteInputFilter();
             byteInputFilter.AddTextChangedEventHander(this.UserCommentText);
 
-            // Finger input gets a box 170 high, and every other pointing device type gets 100.
-            this.UserCommentText.Height = TalviTec.PPSP.Framework.SystemConfiguration.Current.PointingDevice != TalviTec.PPSP.Framework.PointingDeviceType.Finger ? 100 : 170;
+            // Touch input gets a box 170 high, and every other pointing device type gets 100.
+            this.UserCommentText.Height = TalviTec.PPSP.Framework.SystemConfiguration.Current.PointingDevice != TalviTec.PPSP.Framework.PointingDeviceType.Touch ? 100 : 170;
         }
     }
 }

@@ -24,17 +24,17 @@ namespace TalviTec.PPSP.JobProperty.Views
             this.InitializeComponent();
 
             this.AuthJobUserId.MaxLength = 32;
-            var afAuthJobUserId = new AlphaNumericFilter(AlphaNumericFilter.TYPE.UserIdDefault, null);
+            var afAuthJobUserId = new AlphaNumericFilter(AlphaNumericFilter.TYPE.ALPHANUMERIC, null);
             afAuthJobUserId.AddTextChangedEventHander(this.AuthJobUserId);
 
             this.AuthJobUserId2.MaxLength = 32;
-            var afAuthJobUserId2 = new AlphaNumericFilter(AlphaNumericFilter.TYPE.UserIdDefault, null);
+            var afAuthJobUserId2 = new AlphaNumericFilter(AlphaNumericFilter.TYPE.ALPHANUMERIC, null);
             afAuthJobUserId2.AddTextChangedEventHander(this.AuthJobUserId2);
 
             this.AuthJobPassword.MaxLength = 12;
             
             this.AuthJobAccount.MaxLength = 32;
-            var afAuthJobAccount = new AlphaNumericFilter(AlphaNumericFilter.TYPE.UserIdDefault, null);
+            var afAuthJobAccount = new AlphaNumericFilter(AlphaNumericFilter.TYPE.ALPHANUMERIC, null);
             afAuthJobAccount.AddTextChangedEventHander(this.AuthJobAccount);
         }
     }

@@ -79,7 +79,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
         #endregion
 
-        #region Public Method
 
         /// <summary>
         /// ダイアログの表示（オーバーライド）

@@ -35,7 +35,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 			}
 		}
 
-		#region プロパティ
 
 		public int CurrentTime
 		{

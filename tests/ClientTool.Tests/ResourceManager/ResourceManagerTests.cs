@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Job;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
+using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Printer.Models;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Models;
 using Xunit;
@@ -55,6 +57,41 @@ namespace ClientTool.Tests.ResourceManager
 
             all.IsChecked = false;
             Assert.DoesNotContain(all.SubRestoreItems, x => x.IsChecked);
+        }
+        [Fact]
+        public void EveryBindingMethodBelongsToTheCategoryThatListsIt()
+        {
+            foreach (BookBindingEnum.Category category in Enum.GetValues(typeof(BookBindingEnum.Category)))
+                foreach (var method in category.GetMethods())
+                    Assert.True(method.CategoryOf(category));
+            Assert.Equal(12, BookBindingEnum.Method.Custom.GetNumber());
+            Assert.True(BookBindingEnumExtension.IsBookletBind((int)BookBindingEnum.Method.Catalog));
+            Assert.False(BookBindingEnumExtension.IsGangUpBookBind((int)BookBindingEnum.Method.ZFold));
+        }
+
+        [Fact]
+        public void ToEnumFallsBackToTheFirstMember()
+        {
+            Assert.Equal(DayOfWeek.Friday, ImpositionUtil.ToEnum<DayOfWeek>("Friday"));
+            Assert.Equal(DayOfWeek.Sunday, ImpositionUtil.ToEnum<DayOfWeek>("Someday"));
+            Assert.Equal(DayOfWeek.Sunday, ImpositionUtil.ToEnum<DayOfWeek>(null));
+        }
+
+        [Fact]
+        public void UserMarksShareANumberByNameAndFillFreeSlots()
+        {
+            var manager = new UserMarkFileManager("set");
+            Assert.Equal(1u, manager.GetNo("a.eps"));
+            Assert.Equal(2u, manager.GetNo("b.eps"));
+            Assert.Equal(1u, manager.GetNo("a.eps"));
+            Assert.True(manager.CanAddUserMark);
+            Assert.False(manager.OverCapacity);
+
+            var saved = manager.ToPropArray();
+            var reloaded = new UserMarkFileManager("set");
+            reloaded.Initialize(saved);
+            Assert.Equal(2u, reloaded.GetNo("b.eps"));
+            Assert.Equal(3u, reloaded.GetNo("c.eps"));
         }
     }
 }

@@ -103,7 +103,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
 				validator.ValidateMandatory(StockName, "JobProps_PaperTray_Stock_NoSelected");
 			}
 
-			if (validator.ShowResult() == ValidationResult.Abort)
+			if (validator.ShowResult() == ValidationResult.Error)
 			{
 				// On abort nothing is written to the base model.
 				completed.Invoke(false);

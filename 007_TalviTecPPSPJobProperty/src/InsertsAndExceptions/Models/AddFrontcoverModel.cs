@@ -74,7 +74,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                 validator.ValidateMandatory(StockName, "JobProps_PaperTray_Stock_NoSelected");
             }
 
-            if (validator.ShowResult() == ValidationResult.HasError)
+            if (validator.ShowResult() == ValidationResult.Error)
             {
                 completed(false);
                 return;

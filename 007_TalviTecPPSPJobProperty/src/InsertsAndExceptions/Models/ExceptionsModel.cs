@@ -17,6 +17,7 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.JobProperty.ViewModels;
 using TalviTec.PPSP.Framework.Printer.Models;
+using TalviTec.PPSP.Services;
 namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
 {
     public class ExceptionsModel : SpecialPagesCommonModel, ICustomStockModel
@@ -168,7 +169,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                 validator.ValidateMandatory(StockName, "JobProps_PaperTray_Stock_NoSelected");
             }
 
-            if (validator.ShowResult() == ValidationResult.Failed)
+            if (validator.ShowResult() == ValidationResult.Error)
             {
                 completed.Invoke(false);
                 return;
@@ -250,7 +251,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                     {
                         // The warning names the offending range text, and returning false stops
                         // Apply before any item is added.
-                        AsyncMessage.ShowWarningMessage(null, AsyncMessageType.Invalid, "specialPages_Exceptions_Create_Error", item.Value);                        
+                        AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "specialPages_Exceptions_Create_Error", item.Value);                        
                         return false;
                     }
                 }
@@ -419,7 +420,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                     // call stay in the list when a later one is rejected.
                     if (baseModel.SpecialPageItems.Count > SPECIALPAGES_MAX)
                     {
-                        AsyncMessage.ShowWarningMessage(null, AsyncMessageType.Invalid, "specialPages_Over_Max_Error");
+                        AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "specialPages_Over_Max_Error");
                         return false;
                     }
                     else

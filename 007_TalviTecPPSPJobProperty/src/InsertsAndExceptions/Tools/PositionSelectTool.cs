@@ -19,10 +19,10 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Tools
             string pos = string.Empty;
             switch (num)
             {
-                case ((int)COMM_SPECIAL_PAGE_POSITION.COMM_SPECIAL_PAGE_POSITION_BEFORE):
+                case ((int)ViewModels.AddInsertsCoverViewModel.SequenceBeforeOrAfter.Before):
                     pos = TalviTec.PPSP.Foundation.Resources.Messages.EnumStrings.XYZ_SPECIAL_PAGE_BEFORE;
                     break;
-                case ((int)COMM_SPECIAL_PAGE_POSITION.COMM_SPECIAL_PAGE_POSITION_AFTER):
+                case ((int)ViewModels.AddInsertsCoverViewModel.SequenceBeforeOrAfter.After):
                     pos = TalviTec.PPSP.Foundation.Resources.Messages.EnumStrings.XYZ_SPECIAL_PAGE_AFTER;
                     break;
             }

@@ -220,7 +220,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                             completed(true);
                             break;
 
-                        case AsyncMessageResult.CANCEL:
+                        case AsyncMessageResult.Cancel:
                             completed(false);
                             break;
                     }
@@ -244,7 +244,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                             completed(true);
                             break;
 
-                        case AsyncMessageResult.CANCEL:
+                        case AsyncMessageResult.Cancel:
                             completed(false);
                             break;
                     }

@@ -1,13 +1,5 @@
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
-    /// <summary>
-    /// CLUTGRIDTYPE
-    /// </summary>
-    public enum CLUTGRIDTYPE : uint
-    {
-        HIGHSPEED = 0,
-        STANDARD = 1,
-    }
 
     /// <summary>
     /// CREATEIMAGE_RESULT
@@ -31,74 +23,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
     }
 
     /// <summary>
-    /// CheckType
-    /// </summary>
-    public enum CheckType
-    {
-        Photo = 0,
-        Text = 1,
-        PhotoAndText = 2,
-    }
-
-    /// <summary>
     /// ClientPlatform
     /// </summary>
     public enum ClientPlatform
     {
         CLIENT_OS_32 = 0,
         CLIENT_OS_64 = 1,
-    }
-
-    /// <summary>
-    /// CmsShowFromPage
-    /// </summary>
-    public enum CmsShowFromPage
-    {
-        COLORMANAGER = 0,
-        RASTERIMAGEVIEWER = 1,
-        JOBPROPERTY = 2,
-        DEVICELINKPROFILE = 3,
-        OTHER = 4,
-    }
-
-    /// <summary>
-    /// ColorType
-    /// </summary>
-    public enum ColorType
-    {
-        /// <summary>
-        /// Numbering starts at 1, so default(ColorType) equals no named member.
-        /// </summary>
-        RGB = 1,
-        CMYK = 2,
-        Spot = 3,
-    }
-
-    /// <summary>
-    /// ColorTypeIndex
-    /// </summary>
-    public enum ColorTypeIndex
-    {
-        /// <summary>
-        /// Cyan to black occupy indexes 0 to 3 and red to blue 4 to 6, so the value can serve as a
-        /// seven-slot array index.
-        /// </summary>
-        c = 0,
-        m = 1,
-        y = 2,
-        k = 3,
-        r = 4,
-        g = 5,
-        b = 6,
-    }
-
-    /// <summary>
-    /// DEVICELINK_PROGRESS_TYPE
-    /// </summary>
-    public enum DEVICELINK_PROGRESS_TYPE : uint
-    {
-        DEVICELINKPROFILE = 0,
-        ADJUSTTARGET = 1,
     }
 
     /// <summary>
@@ -119,25 +49,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
     }
 
     /// <summary>
-    /// ErrorResult
-    /// </summary>
-    public enum ErrorResult
-    {
-        /// <summary>
-        /// The AllOf variants repeat the same choice for the items that follow.
-        /// </summary>
-        OK = 0,
-        Skip = 1,
-        AllofSkip = 2,
-        Overwrite = 3,
-        AllofOverwrite = 4,
-        Stop = 5,
-        Continue = 6,
-        AllofContinue = 7,
-        Error = 8,
-    }
-
-    /// <summary>
     /// FeedBackLoadResult
     /// </summary>
     public enum FeedBackLoadResult : uint
@@ -155,96 +66,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         UploadDataNotExist = 7,
         UploadExceptionUnauthorizedAccess = 8,
         UploadExceptionGeneralException = 9,
-    }
-
-    /// <summary>
-    /// IMAGEDECOMPOSITION_COLOR_TYPE
-    /// </summary>
-    public enum IMAGEDECOMPOSITION_COLOR_TYPE : uint
-    {
-        /// <summary>
-        /// CT follows the four process colours as index 4.
-        /// </summary>
-        CYAN = 0,
-        MAGENTA = 1,
-        YELLOW = 2,
-        BLACK = 3,
-        CT = 4,
-    }
-
-    /// <summary>
-    /// LAB_VALUE
-    /// </summary>
-    public enum LAB_VALUE
-    {
-        L = 0,
-        A = 1,
-        B = 2,
-    }
-
-    /// <summary>
-    /// LISTTYPE
-    /// </summary>
-    public enum LISTTYPE : uint
-    {
-        LISTTYPE_TARGET = 0,
-        LISTTYPE_SCAN = 1,
-        LISTTYPE_SCANNER = 2,
-    }
-
-    /// <summary>
-    /// LUT_1D3D_TYPE
-    /// </summary>
-    public enum LUT_1D3D_TYPE : uint
-    {
-        IS1DLUT = 0,
-        IS3DLUT = 1,
-    }
-
-    /// <summary>
-    /// PCFFILD_ID_KIND
-    /// </summary>
-    public enum PCFFILD_ID_KIND
-    {
-        /// <summary>
-        /// The extended kinds start at 10, leaving a gap after 2.
-        /// </summary>
-        KIND_ICC = 0,
-        KIND_MES = 1,
-        KIND_DEVICE = 2,
-        KIND_EXT_ICC = 10,
-        KIND_EXT_MES = 11,
-    }
-
-    /// <summary>
-    /// POINTNUM_TYPE
-    /// </summary>
-    public enum POINTNUM_TYPE : uint
-    {
-        /// <summary>
-        /// Numbering starts at 1, not 0.
-        /// </summary>
-        RED = 1,
-        YELLOW = 2,
-        GREEN = 3,
-        WATER = 4,
-        BLUE = 5,
-        PEACH = 6,
-        ORANGE = 7,
-        GRASS = 8,
-        PURPLE = 9,
-        ASH = 10,
-    }
-
-    /// <summary>
-    /// PRINTFILE_TYPE
-    /// </summary>
-    public enum PRINTFILE_TYPE : uint
-    {
-        LUT_COLORCHART = 0,
-        STARNDARD_COLORCHART = 1,
-        LUT_SAMPLEIMAGE = 2,
-        STARNDARD_SAMPLEIMAGE = 3,
     }
 
     /// <summary>
@@ -295,53 +116,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
     }
 
     /// <summary>
-    /// PROGRESS_STATUS
-    /// </summary>
-    public enum PROGRESS_STATUS
-    {
-        /// <summary>
-        /// A negative member appears alongside the sequential status values.
-        /// </summary>
-        CEP_PROFILE_CREATE_END = 0,
-        CEP_PROFILE_CREATE_RUN = 1,
-        CEP_PROFILE_CREATE_CANCEL = 2,
-        CEP_PROFILE_CREATE_CANCEL_FAIL = 3,
-        CEP_PROFILE_CREATE_ERROR = 4,
-        CEP_RSC_ERR_RSC_MAXENTRY = -13,
-    }
-
-    /// <summary>
-    /// PROGRESS_TYPE
-    /// </summary>
-    public enum PROGRESS_TYPE : uint
-    {
-        CREATION_START = 0,
-        CREATION_PRINT = 1,
-        CONFIRM_PRINT = 2,
-        FWACREATION_PRINT = 3,
-        FWACREATION_CREATRESULT = 4,
-        PLATENCREATION_PRINT = 5,
-        PLATENCREATION_CREATRESULT = 6,
-        PLATENTARGET_READ = 7,
-        FWASCAN_START = 8,
-        FWASCAN_PRINT = 9,
-        PLATENSCAN_START = 10,
-        PLATENSCAN_PRINT = 11,
-        SPOTREADCOLORIMETRYINFO = 12,
-        ACQSCREATION_PRINT = 13,
-        ACQSCREATION_CREATRESULT = 14,
-    }
-
-    /// <summary>
-    /// RGBTYPE
-    /// </summary>
-    public enum RGBTYPE : uint
-    {
-        SRGB = 0,
-        ADOBERGB = 1,
-    }
-
-    /// <summary>
     /// RIVCollectPage_Result
     /// </summary>
     public enum RIVCollectPage_Result
@@ -374,47 +148,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
     }
 
     /// <summary>
-    /// RIV_STATUS
-    /// </summary>
-    public enum RIV_STATUS
-    {
-        /// <summary>
-        /// Start stages run from 0 to 15, end results from 16 to 18, and change notices from 19 to
-        /// 20.
-        /// </summary>
-        RIV_START_OPENED = 0,
-        RIV_START_ERROR = 1,
-        RIV_START_CANCEL = 2,
-        RIV_START_LOCKJOB = 3,
-        RIV_START_RIVMODELLOAD = 4,
-        RIV_START_BEGINJOB = 5,
-        RIV_START_DOWNLOAD = 6,
-        RIV_START_UNZIPFILE = 7,
-        RIV_START_CREATMINI = 8,
-        RIV_START_CREATIMAGE = 9,
-        RIV_START_GETOUTPAGE = 10,
-        RIV_START_GETTRCINFO = 11,
-        RIV_START_GETJOBPROPS = 12,
-        RIV_START_GETTRCFILE = 13,
-        RIV_START_GETJOBPROPERTY = 14,
-        RIV_START_GETIMAGE = 15,
-        RIV_END_CHANGE = 16,
-        RIV_END_UNCHANGE = 17,
-        RIV_END_ERROR = 18,
-        RIV_CHANGED_PAGE = 19,
-        RIV_CHANGED_ENVIRONMENTSETTING = 20,
-    }
-
-    /// <summary>
-    /// SCANLIST_STARTERTYPE
-    /// </summary>
-    public enum SCANLIST_STARTERTYPE : uint
-    {
-        ALLLIST = 0,
-        FWACALIB = 1,
-    }
-
-    /// <summary>
     /// SaveTrcFileResult
     /// </summary>
     public enum SaveTrcFileResult
@@ -428,15 +161,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         SAVE_RESULT_EXCEPTION = 4,
         SAVE_RESULT_UACCESSEXCEPTION = 5,
         SAVE_RESULT_MINIFINISHERERROR = 6,
-    }
-
-    /// <summary>
-    /// SetPrinterMode
-    /// </summary>
-    public enum SetPrinterMode : uint
-    {
-        RSC_PURPOSE_PRINTER = 1,
-        RSC_PURPOSE_PRINTENV = 2,
     }
 
     /// <summary>
@@ -459,16 +183,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         SET_TRC_RESULT_ERR_MEMORY = -1004,
         SET_TRC_RESULT_ERR_FILE = -1005,
         SET_TRC_RESULT_ERR_API = -1006,
-    }
-
-    /// <summary>
-    /// TintTargetValue
-    /// </summary>
-    public enum TintTargetValue
-    {
-        TARGET_FIRST = 0,
-        TARGET_SECOND = 1,
-        TARGET_THIRD = 2,
     }
 
     /// <summary>

@@ -407,7 +407,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
         #endregion
 
-        #region Util method
 
         /// <summary>
         /// Create Tray list for Setting view

@@ -160,7 +160,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         RIV_START_GETIMAGE,                 // êkF
         RIV_END_CHANGE,                     // êkF
         RIV_END_UNCHANGE,                   // êkF
-        RIV_END_ERROR                       // êkF
+        RIV_END_ERROR,                       // êkF
+        RIV_CHANGED_PAGE = 19,
+        RIV_CHANGED_ENVIRONMENTSETTING = 20
     }
 
     public enum DEVICELINK_PROGRESS_TYPE : uint
@@ -198,6 +200,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         PLATENSCAN_START,       // ¬ Bvg«ß¥³Ú®u^ñæúÏX
         PLATENSCAN_PRINT,        // ¬ Bvg   PV¢IluXgm[Vwp
         SPOTREADCOLORIMETRYINFO,  // [XyNg®AÓQ´ªìÉçjÎß¢½C©sFXÌEBhE\¦
+        ACQSCREATION_PRINT = 13,
+        ACQSCREATION_CREATRESULT = 14
     }
 
     // NŽÊu
@@ -360,6 +364,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// TvWbvìÌêÝèÜ·
         /// </summary>
         public string ServicePath;
+        public RIVSourceType SourceType;
+        public ushort NumOfCopies;
+        public byte DuplexMode;
+        public byte PhysicalPageRangeMode;
+        public string PhysicalPageRange;
     }
 
     /// <summary>
@@ -438,7 +447,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
     {
         KIND_ICC = 0,
         KIND_MES,
-        KIND_DEVICE
+        KIND_DEVICE,
+        KIND_EXT_ICC = 10,
+        KIND_EXT_MES = 11
     }
 
     /// <summary>
@@ -505,7 +516,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// </summary>
         SPECTROPHOTOMETER = 0,			// XyNgtH[^[
         INLINE = 1,        				// CC
-        SCANNER = 2                     // Xg
+        SCANNER = 2,                     // Xg
+        INLINESP = 3,
+        SP_I1_PRO2_M0 = 5,
+        SP_I1_PRO2_M2 = 6,
+        SP_I1_I02 = 7,
+        SP_I1_I02_M0 = 8,
+        SP_I1_I02_M2 = 9
     }
     // Xboät | End BA15006 /**/
 
@@ -599,7 +616,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
     {
         EYEONE = 0,
         FWA,
-        PLATEN
+        PLATEN,
+        ACQS = 3
     }
 
     public enum EDITVIEW_TYPE : int
@@ -643,7 +661,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
         /// USERTRC is pinned at 0 and RASTERIMAGEVIEW follows as 1.
         /// </summary>
         USERTRC = 0,
-        RASTERIMAGEVIEW
+        RASTERIMAGEVIEW,
+        JOBPROPERTY = 2,
+        DENSITYADJUST = 3
     }
 }
 

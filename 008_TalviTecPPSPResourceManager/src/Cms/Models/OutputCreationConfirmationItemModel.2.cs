@@ -61,7 +61,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
         #endregion
 
-        #region Constructor
         /// <summary>
         /// Initializes a new instance of the OutputCreationConfirmationItemModel class.
         /// </summary>

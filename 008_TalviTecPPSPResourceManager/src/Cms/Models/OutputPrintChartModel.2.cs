@@ -445,7 +445,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
         #endregion
 
-        #region Private Methods
         /// <summary>
         /// Initialize The List Of Tray.
         /// </summary>

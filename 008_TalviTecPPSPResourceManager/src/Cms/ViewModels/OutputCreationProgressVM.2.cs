@@ -90,7 +90,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         #endregion
 
         // -------------------------------------------------------------------
-        #region - Methods -
         // -------------------------------------------------------------------
 
         /// <summary>

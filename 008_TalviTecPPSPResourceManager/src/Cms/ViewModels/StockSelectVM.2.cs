@@ -70,7 +70,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
         #endregion
 
-        #region コマンド
         public DelegateCommand<StockSelectVM> RedisplayCommand
         {
             get { return _redisplayCommand; }

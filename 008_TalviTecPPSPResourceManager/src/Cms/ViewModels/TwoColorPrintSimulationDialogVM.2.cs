@@ -293,7 +293,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
         #endregion
 
-        #region SELECT押下enabled
         /// <summary>
         /// spotselectbutton彰埒忖
         /// </summary>

@@ -9,7 +9,6 @@ using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {
-    #region ColorPatchPropVM
 
     /// <summary>
     /// Dialog view model for a colour-patch file: it picks where the file comes from, sets the

@@ -678,7 +678,6 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
         }
         #endregion
 
-        #region Validate
         /// <summary>
         /// Validate Paper Size Resource
         /// </summary>

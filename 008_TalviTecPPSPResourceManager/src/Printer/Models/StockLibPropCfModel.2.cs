@@ -1639,7 +1639,6 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
         #endregion
 
 
-        #region 状態を変更する操作
         /// <summary>
         /// 変更操作
         /// </summary>

@@ -1316,7 +1316,6 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 );
                 }
             }
-        #region getter / setter
         public Models.PaperSizeMgrListModel PaperSizeList
             { get { return _model.PaperSizeList; } set { _model.PaperSizeList = value; } }
 
@@ -1490,7 +1489,6 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
         public bool IsBtnExportPaperSize
             { get { return _model.IsBtnExportPaperSize; } set { _model.IsBtnExportPaperSize = value; } }
         #endregion Abilityチェック
-        #region ボタン表示／非表示制御
         public System.Windows.Visibility ButtonVisibility
             { get;set; }
         /// <summary>

@@ -443,7 +443,6 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
         public uint PageNumberVerPos { get { return GetValueByFace(Model.PageNumber_VerPos1, Model.PageNumber_VerPos2, Model.PageNumber_SameSide1); } }
         #endregion
 
-        #region ドット単位
 
         /// <summary>
         /// The attributes repeat those of RegistMarkHorPos, so a change to any input also refreshes
