@@ -27,6 +27,24 @@ namespace TalviTec.PPSP.Framework
             }
         }
 
+        /// <summary>
+        /// 製品ごとの設定。この製品では Current と同じもの。
+        /// </summary>
+        public static AppSettings Product
+        {
+            get { return Current; }
+        }
+
+        /// <summary>
+        /// マイ設定に表示する項目（クラス名のカンマ区切り）。未設定は "DefaultValue"。
+        /// </summary>
+        [DefaultValue("DefaultValue")]
+        public string MySettings
+        {
+            get { return (string)this["MySettings"]; }
+            set { this["MySettings"] = value; }
+        }
+
         public string CurrentLocale
         {
             get { return InternationalPreference.Current.CurrentLocale; }

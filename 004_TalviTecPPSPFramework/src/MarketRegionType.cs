@@ -10,6 +10,8 @@ namespace TalviTec.PPSP.Framework
         AP,
         US,
         EU,
-        OTHER
+        OTHER,
+        SA_OF,
+        MAIN
     }
 }

@@ -1293,7 +1293,34 @@ namespace TalviTec.PPSP.Services
             /// SIZE_TOLERANCE is fixed at 1021. It sits far above every size value, whose implicit
             /// numbering ends at SIZE_CUSTOM_WL_SWAP = 128.
             /// </summary>
-            SIZE_TOLERANCE=1021
+            SIZE_TOLERANCE=1021,
+            A3,
+            A4,
+            B4,
+            COMM_MEDIA_SIZE_SIZE_NOT_SET,
+            Folio,
+            MEDIA_SIZE_USER,
+            TABLOID,
+            b4,
+            b4Rotated,
+            b4Rotated270Rotation,
+            b5Invert270Rotation,
+            b5Rotated,
+            na10x8,
+            na8x10Rotated90Rotation,
+            naCSheet,
+            naGovernmentLetter,
+            naIndexCard5x8,
+            naIndexCard8x5RotatedMillimeter,
+            naIndexCardSize4x6,
+            naLedger,
+            naLetter,
+            naLetterRotated,
+            other,
+            ta3,
+            ta3Rotated,
+            ta3Rotated90Rotation,
+            ta5Rotated,
         };
 
         /// <summary>
@@ -1351,7 +1378,11 @@ namespace TalviTec.PPSP.Services
             G7,                                          /* G7 */
             G8,                                          /* G8 */
             G9,                                          /* G9 */
-            G10                                          /* G10 */
+            G10                                          /* G10 */,
+            CONTROLLED,
+            MEDIA_WEIGHT_USER_CURRENT,
+            NONE,
+            WITHOUT_WEIGHT,
         };
 
         /// <summary>
@@ -1485,6 +1516,26 @@ namespace TalviTec.PPSP.Services
             /// JOBSAME is pinned to 200. SBM, the last implicit member, is 21.
             /// </summary>
             JOBSAME = 200,                              /*COMM_OUTPUTTYPE_JOBSAME */
+            CARTON,
+            CT_PRT_FINISHER_MIDDLE,
+            CT_PRT_FINISHER_PS,
+            CT_PRT_LOWER,
+            CT_PRT_SHIFT,
+            CT_PRT_STITCH,
+            CT_PRT_UPPER,
+            HCS,
+            OUTPUTTYPE_BAG,
+            OUTPUTTYPE_BOOKLET,
+            OUTPUTTYPE_CUTTER,
+            OUTPUTTYPE_FOLDER,
+            OUTPUTTYPE_OUTTRAY,
+            OUTPUTTYPE_PRINTER,
+            OUTPUTTYPE_PUNCH,
+            OUTPUTTYPE_STAPLE,
+            OUTPUTTYPE_TRIMMER,
+            SADDLE,
+            TOPCOVER,
+            TYPE5TRAY,
         };
 
         /// <summary>
@@ -2424,7 +2475,44 @@ namespace TalviTec.PPSP.Services
             /// <summary>
             /// TRAY_CUSTOM is pinned to 200.
             /// </summary>
-            TRAY_CUSTOM = 200           /*  TRAY_CUSTOM */
+            TRAY_CUSTOM = 200           /*  TRAY_CUSTOM */,
+            AUTO_SELECT,
+            AUTO_TRAY,
+            BANNER,
+            BOOKLET_TRAY_BACK,
+            BOOKLET_TRAY_FRONT,
+            BYPASS_BOOKLET,
+            BYPASS_SLIP,
+            COMM_TRAY_ANY,
+            COMM_TRAY_ANY_ALTERNATE,
+            COMM_TRAY_COVER_AUTO,
+            COMM_TRAY_HCF_DIRECT_INSERTION_PAPER,
+            COMM_TRAY_INSERTER,
+            COMM_TRAY_MPTRAY,
+            COMM_TRAY_MULTI_SELECT_SOURCE,
+            COMM_TRAY_PORT1,
+            COMM_TRAY_SPECIAL,
+            COMM_TRAY_STACK2,
+            COVER,
+            FINISHER_TRAY,
+            HIGH_VOLUME_FEEDER_05,
+            HVC_TRAY,
+            LARGE_CAPACITY_FEEDER_05,
+            LIF,
+            LILTOP_TRAY,
+            MANUAL_TRAY,
+            NOMAL_TRAY_BACK,
+            NOMAL_TRAY_FRONT,
+            OPT_1,
+            PAPERLADDER_TRAY_LOWER,
+            PAPERLADDER_TRAY_UPPER,
+            RSI_FEEDER,
+            RSI_TRAY,
+            SECTION,
+            TI_TRAY_LOWER,
+            TI_TRAY_UPPER,
+            TRAY,
+            TRAY_5_MSI,
         };
 
         /// <summary>

@@ -5,6 +5,9 @@ namespace TalviTec.PPSP.Services
     /// </summary>
     public class UPRTStructuresEnum
     {
+        public enum DRVTYPE : uint { DRIVE_REMOVABLE = 2, DRIVE_REMOTE = 4 };
+        public enum UPD_VIRTUALPRINT : uint { UPD_VIRTUALPRINT_TEMPLATE };
+
         #pragma warning disable 1591
         /// <summary>
         /// Enum values are fixed wire codes; keep each explicit number unchanged when adding or
@@ -52,7 +55,20 @@ namespace TalviTec.PPSP.Services
             PRE =     (2),
             NEAR =    (3),
             POST =    (4),
-            LIFE =    (5)
+            LIFE =    (5),
+            UPD_CONS_LOW,
+            UPD_CONS_NEARLOW,
+            UPD_CONS_NEAR_FULL,
+            UPD_CONS_REMOVED,
+            UPD_CONS_REPLACE_REQ,
+            UPD_CONS_REPLACE_SOON,
+            UPD_CONS_STS_DISPOSAL,
+            UPD_CONS_STS_EMPTY,
+            UPD_CONS_STS_LIFEOVER,
+            UPD_CONS_STS_MAINTENANCE,
+            UPD_CONS_STS_NEARLY,
+            UPD_CONS_STS_NEARLYEMPTY,
+            UPD_CONS_STS_NEARLYLIFE,
         };
         /// <summary>
         /// Only RESERVE and TONER_FC carry explicit values; every later member counts on by one
@@ -102,7 +118,59 @@ namespace TalviTec.PPSP.Services
             /// NUM is pinned at 35, which equals MAINTENANCE + 1; a member added before NUM must
             /// come with a matching change here.
             /// </summary>
-            NUM = 35					/* ＣＳ？の数 */
+            NUM = 35					/* ＣＳ？の数 */,
+            UPD_COATING_LIQUID_C,
+            UPD_COATING_LIQUID_K,
+            UPD_COATING_LIQUID_KY,
+            UPD_COATING_LIQUID_KY_YMC,
+            UPD_COATING_LIQUID_M,
+            UPD_COATING_LIQUID_MC,
+            UPD_COATING_LIQUID_Y,
+            UPD_COATING_LIQUID_YC,
+            UPD_COATING_LIQUID_YM,
+            UPD_COATING_LIQUID_YMC,
+            UPD_CS_BLACK,
+            UPD_CS_BLACK_2,
+            UPD_CS_BRASS,
+            UPD_CS_CGOLD,
+            UPD_CS_CSILVER,
+            UPD_CS_CSTEEL,
+            UPD_CS_CYAN,
+            UPD_CS_DRUM_OUT_C,
+            UPD_CS_DRUM_OUT_K,
+            UPD_CS_DRUM_OUT_M,
+            UPD_CS_DRUM_OUT_S1,
+            UPD_CS_DRUM_OUT_S2,
+            UPD_CS_DRUM_OUT_Y,
+            UPD_CS_I_BLACK,
+            UPD_CS_I_CYAN,
+            UPD_CS_I_MAGENTA,
+            UPD_CS_I_SPOT_COLOR_1,
+            UPD_CS_I_SPOT_COLOR_2,
+            UPD_CS_I_YELLOW,
+            UPD_CS_LOW_GLOSS,
+            UPD_CS_LOW_GLOSS_PARTICLE,
+            UPD_CS_MAGENTA,
+            UPD_CS_ONESHOT_CLEARINK,
+            UPD_CS_OPC_BLACK,
+            UPD_CS_OPC_MAZENTA,
+            UPD_CS_OPC_ORRANGE,
+            UPD_CS_OPC_SYANAN,
+            UPD_CS_OPC_YELLOW,
+            UPD_CS_PARTICLE,
+            UPD_CS_SPOT_COLOR_1,
+            UPD_CS_SPOT_COLOR_2,
+            UPD_CS_TONER_C,
+            UPD_CS_TONER_K,
+            UPD_CS_TONER_M,
+            UPD_CS_TONER_S1,
+            UPD_CS_TONER_S2,
+            UPD_CS_TONER_Y,
+            UPD_CS_WIPER_CNT,
+            UPD_CS_YELLOW,
+            UPD_C_DRUM,
+            UPD_WASTE_TONER_BOTTLE,
+            UPD_WASTE_TONER_BOTTLE_2PC,
         };
         public enum UPD_DROP : uint
         {
@@ -114,7 +182,12 @@ namespace TalviTec.PPSP.Services
             READY =   (0),
             FULL =    (1),
             NOTREADY= (2),
-            NOT_POS = (3)
+            NOT_POS = (3),
+            UPD_DSTSTS_ERROR,
+            UPD_DSTSTS_FULLSTACK,
+            UPD_DSTSTS_INFO_MAX,
+            UPD_DSTSTS_INFO_MIN,
+            UPD_DSTSTS_WARNING,
         };
         /// <summary>
         /// Codes are not listed in numeric order: DFA is 16 yet sits before EXIT1 at 12, so do not
@@ -139,7 +212,23 @@ namespace TalviTec.PPSP.Services
 	        EXIT2 = (14),		/* EXIT2 */
 	        PF_BINDER = (15),		/* PERFECT BINDER_TOP */
 	        MAILBOX = (17),		/* POST MAIL BOX */
-	        DUP_TRAY = (18)		/* Duplex tray */
+	        DUP_TRAY = (18)		/* Duplex tray */,
+            UPD_DSTTYPE_FAX,
+            UPD_DSTTYPE_FAX_POSTSCRIPT_COLOR,
+            UPD_DSTTYPE_FAX_POSTSCRIPT_MONO,
+            UPD_DSTTYPE_FOLDER,
+            UPD_DSTTYPE_FOLDER2,
+            UPD_DSTTYPE_HOLE,
+            UPD_DSTTYPE_OTHERSTAPLE,
+            UPD_DSTTYPE_OUTTRAY,
+            UPD_DSTTYPE_STAPLE,
+            UPD_DSTTYPE_TRIMMER,
+            UPD_TYPE_FINISHER,
+            UPD_TYPE_MIDDLETRAY_R,
+            UPD_TYPE_PANDSFINISHER,
+            UPD_TYPE_ST_SHIFTSORT,
+            UPD_TYPE_ST_STITCH,
+            UPD_TYPE_UPPER,
         };
         /// <summary>
         /// Engine codes are sparse (1, 2, 98, 99, 101 to 107); casting an unlisted number gives an
@@ -158,7 +247,20 @@ namespace TalviTec.PPSP.Services
             SED = (104),
             DISN = (105),
             HOUH = (106),
-            HOUC = (107)
+            HOUC = (107),
+            UPD_ENGINE_BASIC,
+            UPD_ENGINE_BATIO,
+            UPD_ENGINE_CLIPPER,
+            UPD_ENGINE_DUAL_BLACK,
+            UPD_ENGINE_EXTENSION,
+            UPD_ENGINE_XCP,
+            UPD_ENGINE_XGP,
+            UPD_HEADER_LR_849x528_300_GS,
+            UPD_HEADER_LR_849x528_300_OS,
+            UPD_HEADER_LR_909x528_300_OS,
+            UPD_HEADER_LR_909x528_300_SED,
+            UPD_USL_AP_C1_COAT,
+            UPD_USL_AP_C_COAT,
         };
         public enum UPD_ERR : uint
         {
@@ -171,7 +273,8 @@ namespace TalviTec.PPSP.Services
         public enum UPD_FEED : uint
         {
             CONT =    (1),
-            CUT =     (2)
+            CUT =     (2),
+            UPD_FEED_Roll,
         };
         /// <summary>
         /// This enum is signed so that UNKNOWN and BROKEN can be negative; READY is 0.
@@ -186,7 +289,17 @@ namespace TalviTec.PPSP.Services
             LIFT_UP_NG =   (3),
             SIZE_SW_NG =   (4),
             NOT_POS =      (5),
-            PAPER_MIS =    (6)
+            PAPER_MIS =    (6),
+            InvalidCapacity,
+            InvalidPosition,
+            LastMedia,
+            Missing,
+            UPD_FEEDER_STS_INCOMP,
+            UPD_FEEDER_STS_INOP,
+            UPD_FEEDER_STS_LACK,
+            UPD_FEEDER_STS_MISWIRE,
+            UPD_FEEDER_STS_NONE,
+            UPD_FEEDER_STS_NOTRDY,
         };
         public enum UPD_HEAD : uint
         {

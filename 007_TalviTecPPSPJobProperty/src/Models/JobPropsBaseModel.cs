@@ -1145,7 +1145,7 @@ namespace TalviTec.PPSP.JobProperty.Models
         /// <summary>
         /// TagList(Read Only)
         /// </summary>
-        public ObservableCollection<string> TagList
+        public ObservableCollection<TalviTec.PPSP.Framework.Job.Models.JobTagListItemModel> TagList
         {
             get
             {

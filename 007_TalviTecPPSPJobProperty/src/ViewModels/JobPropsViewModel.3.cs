@@ -119,7 +119,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
         /// Getter only, returning the model's own collection, so items added or removed through it
         /// change the model's list.
         /// </summary>
-        public ObservableCollection<string> TagList
+        public ObservableCollection<TalviTec.PPSP.Framework.Job.Models.JobTagListItemModel> TagList
         {
             get
             {

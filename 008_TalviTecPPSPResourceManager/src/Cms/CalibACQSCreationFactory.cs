@@ -73,7 +73,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this._type = type;
 
             // Cancel is the only dialog button in every mode.
-            this.Buttons = DialogButtons.Cancel;
+            this.Buttons = (int)DialogViewButtons.Cancel;
             this._registColorDevice = registColorDevice;
         }
 

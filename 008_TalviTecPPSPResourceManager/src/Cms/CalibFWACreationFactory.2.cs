@@ -7,7 +7,6 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Services;
-using gadgetRes = TalviTec.PPSP.ResourceManager.Properties.Resources;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Portability.Controls;

@@ -8,6 +8,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Views;
 using Messages = TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -42,7 +43,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
             this.Width = DIALOG_WIDTH;
             this.Title = Messages.ApplicationStrings.calibration_properties_title;
-            this.Buttons = DialogButtons.Close;
+            this.Buttons = (int)DialogViewButtons.Close;
 
             // These are kept only to build the model when the dialog opens, not when the factory
             // is created.

@@ -6,6 +6,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using Messages = TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -22,7 +23,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this.Width = 800;
             this.Height = 500;
             this.Title = Messages.ApplicationStrings.colorRes_Calibration_txt_lbl;
-            this.Buttons = DialogButtons.Cancel | DialogButtons.Select;
+            this.Buttons = DialogViewButtons.Cancel | DialogButtons.Select;
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     this.Height = 612d;
                 }
             }
-            this.Buttons = (int)AsyncMessageButtons.Ok | (int)AsyncMessageButtons.Cancel;
+            this.Buttons = (int)DialogViewButtons.OK | (int)DialogViewButtons.Cancel;
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -53,10 +54,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             // Initialize UI
             this.Width = 400d;
             this.Height = 350d;
-            this.Buttons = (int)AsyncMessageButtons.Ok | (int)AsyncMessageButtons.Cancel;
+            this.Buttons = (int)DialogViewButtons.OK | (int)DialogViewButtons.Cancel;
             // The OK button starts the measurement, so it gets a start label.
-            this.CustomizedButtonLabels((int)AsyncMessageButtons.Ok, "common_start_btn");
-            this.CustomizedButtonLabels((int)AsyncMessageButtons.Cancel, "commonKey_cancel_btn");
+            this.CustomizedButtonLabels((int)DialogViewButtons.OK, "common_start_btn");
+            this.CustomizedButtonLabels((int)DialogViewButtons.Cancel, "commonKey_cancel_btn");
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -36,11 +37,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this.PageFrom = showFromPage;
             if (this.PageFrom == WHERE_FROM_ENUM.JOBPROPERTY)
             {
-                this.Buttons = DialogButtons.OK | DialogButtons.Cancel;
+                this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             }
             else
             {
-                this.Buttons = DialogButtons.OK | DialogButtons.Apply | DialogButtons.Cancel | DialogButtons.Help;
+                this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Apply | DialogViewButtons.Cancel | DialogViewButtons.Help);
             }
         }
 
@@ -58,11 +59,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this.PageFrom = showFromPage;
             if (this.PageFrom == WHERE_FROM_ENUM.JOBPROPERTY)
             {
-                this.Buttons = DialogButtons.OK | DialogButtons.Cancel;
+                this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             }
             else
             {
-                this.Buttons = DialogButtons.OK | DialogButtons.Apply | DialogButtons.Cancel | DialogButtons.Help;
+                this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Apply | DialogViewButtons.Cancel | DialogViewButtons.Help);
             }
             this._isLocalDataMode = isLocalDataMode; 
         }

@@ -6,6 +6,7 @@ using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -50,11 +51,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             // and Cancel.
             if (this.PageFrom == WHERE_FROM_ENUM.METER)
             {
-                this.Buttons = (int)ButtonType.Close;
+                this.Buttons = (int)DialogViewButtons.Close;
             }
             else
             {
-                this.Buttons = (int)(ButtonType.LeftRun | ButtonType.Cancel);
+                this.Buttons = (int)(ButtonType.LeftRun | DialogViewButtons.Cancel);
             }
         }
 
@@ -72,11 +73,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
             if (this.PageFrom == WHERE_FROM_ENUM.METER)
             {
-                this.Buttons = (int)ButtonType.Close;
+                this.Buttons = (int)DialogViewButtons.Close;
             }
             else
             {
-                this.Buttons = (int)(ButtonType.LeftRun | ButtonType.Cancel);
+                this.Buttons = (int)(ButtonType.LeftRun | DialogViewButtons.Cancel);
             }
 
             // The single-argument constructor leaves this false, so local data mode is only

@@ -10,6 +10,7 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework.Controls;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Portability.Controls;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -72,7 +73,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 this.Height = DenviceLinkConfirmNewPropsFactory.HEIGHT;
             }
             // Only Run and Cancel are offered. Button 1 gets the custom Run label.
-            this.Buttons = (int)(ButtonType.LeftRun | ButtonType.Cancel);
+            this.Buttons = (int)(ButtonType.LeftRun | DialogViewButtons.Cancel);
             this.CustomizedButtonLabels(1, "deviceLink_ConfirmNewProps_Run_btn");
             this.Title = ApplicationStrings.deviceLink_ConfirmNewProps_title;
         }

@@ -5,6 +5,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using System;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -32,7 +33,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this.Title = ApplicationStrings.deviceLink_FeedBack_ColorDataFileTitle;
             this.Width = 800;
             this.Height = 700;
-            this.Buttons = ButtonType.OK| ButtonType.Cancel;
+            this.Buttons = (int)(DialogViewButtons.OK| DialogViewButtons.Cancel);
             _iotId = iotId;
             _feedBackName = feedBackName;
             _feedBackPatch = feedBackPatch;

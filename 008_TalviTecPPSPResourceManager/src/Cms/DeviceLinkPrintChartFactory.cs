@@ -7,6 +7,7 @@ using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using System;
 using System.Linq;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -35,7 +36,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
 
             // The button flags are added together, so each value must be a separate bit.
-            this.Buttons = (int)OkCancelButtons.Close + (int)OkCancelButtons.ApplyAndPrinterCheck;
+            this.Buttons = (int)DialogViewButtons.Close + (int)OkCancelButtons.ApplyAndPrinterCheck;
         }
 
         /// <summary>

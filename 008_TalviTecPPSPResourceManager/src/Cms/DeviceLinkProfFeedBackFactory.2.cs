@@ -7,6 +7,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Views;
 using System;
 using System.Text;
 using System.Windows;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -115,7 +116,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
             // The ReTry button, relabelled as the final button, becomes the default button once
             // the view is made.
-            Buttons = ButtonType.Help | ButtonType.OK | ButtonType.Cancel | ButtonType.ReTry;
+            Buttons = DialogViewButtons.Help | DialogViewButtons.OK | DialogViewButtons.Cancel | ButtonType.ReTry;
             CustomizedButtonLabels(1, "deviceLink_FeedBack_FeedBackBtn");
             CustomizedButtonLabels(4, "deviceLink_FeedBack_FinalBtn");
             

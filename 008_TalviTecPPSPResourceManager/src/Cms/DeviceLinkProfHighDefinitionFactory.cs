@@ -4,6 +4,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using System;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -39,8 +40,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 this.Height = HEIGHT;
             }
 
-            this.Buttons = (int)OkCancelButtons.Close;
-            this.CustomizedButtonLabels((int)OkCancelButtons.Close, "common_close_btn");
+            this.Buttons = (int)DialogViewButtons.Close;
+            this.CustomizedButtonLabels((int)DialogViewButtons.Close, "common_close_btn");
             this.Title = Foundation.Resources.Messages.ApplicationStrings.deviceLink_highDefinition_title;
         }
 

@@ -5,6 +5,7 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using Resources = TalviTec.PPSP.Foundation.Resources;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -56,7 +57,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
 
             //共通ボタン+デフオルトボタン+閉じる
-            this.Buttons = (uint)DialogButtonType.Ok | (uint)DialogButtonType.Cancel;
+            this.Buttons = (uint)DialogViewButtons.OK | (uint)DialogViewButtons.Cancel;
         }
 
         /// <summary>
@@ -71,7 +72,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this.Title = Resources.Messages.ApplicationStrings.deviceLinkProp_Reference_title_lbl;
 
             //共通ボタン+デフオルトボタン+閉じる
-            this.Buttons = (uint)DialogButtonType.Ok | (uint)DialogButtonType.Cancel;
+            this.Buttons = (uint)DialogViewButtons.OK | (uint)DialogViewButtons.Cancel;
         }
 
         /// <summary>

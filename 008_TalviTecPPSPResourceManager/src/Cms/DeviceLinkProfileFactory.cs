@@ -10,6 +10,7 @@ using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -47,22 +48,22 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             if (_isFromJobProps)
             {
                 this.Title = ApplicationStrings.deviceLinkProfile_mgr_title;
-                this.Buttons = DialogButton.HELP | DialogButton.OK;
+                this.Buttons = (int)(DialogViewButtons.Help | DialogViewButtons.OK);
             }
             else if (isFromPrintChart)
             {
                 this.Title = ApplicationStrings.deviceLinkProfile_mgr_title;
-                this.Buttons = DialogButton.HELP | DialogButton.OK;
+                this.Buttons = (int)(DialogViewButtons.Help | DialogViewButtons.OK);
             }
             else if (isFromFeedBack)
             {
                 this.Title = ApplicationStrings.deviceLink_FeedBack_ProfileTitle;
-                this.Buttons = DialogButton.HELP | DialogButton.OK;
+                this.Buttons = (int)(DialogViewButtons.Help | DialogViewButtons.OK);
             }
             else if(isRasterImageView)
             {
                 this.Title = ApplicationStrings.deviceLinkProfile_mgr_title;
-                this.Buttons = DialogButton.HELP | DialogButton.OK;
+                this.Buttons = (int)(DialogViewButtons.Help | DialogViewButtons.OK);
             }
             else
             {
@@ -86,22 +87,22 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             if (_isFromJobProps)
             {
                 this.Title = ApplicationStrings.deviceLinkProfile_mgr_title;
-                this.Buttons = DialogButton.HELP | DialogButton.OK;
+                this.Buttons = (int)(DialogViewButtons.Help | DialogViewButtons.OK);
             }
             else if (isFromPrintChart)
             {
                 this.Title = ApplicationStrings.deviceLinkProfile_mgr_title;
-                this.Buttons = DialogButton.HELP | DialogButton.OK;
+                this.Buttons = (int)(DialogViewButtons.Help | DialogViewButtons.OK);
             }
             else if (isFromFeedBack)
             {
                 this.Title = ApplicationStrings.deviceLink_FeedBack_ProfileTitle;
-                this.Buttons = DialogButton.HELP | DialogButton.OK;
+                this.Buttons = (int)(DialogViewButtons.Help | DialogViewButtons.OK);
             }
             else if (isRasterImageView)
             {
                 this.Title = ApplicationStrings.deviceLinkProfile_mgr_title;
-                this.Buttons = DialogButton.HELP | DialogButton.OK;
+                this.Buttons = (int)(DialogViewButtons.Help | DialogViewButtons.OK);
             }
             else
             {

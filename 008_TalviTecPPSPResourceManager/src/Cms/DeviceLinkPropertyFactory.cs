@@ -71,7 +71,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
             // Any other data format leaves Width and Height unset, while the close-only buttons
             // are always applied.
-            this.Buttons = DialogButton.CloseOnly;
+            this.Buttons = (int)DialogViewButtons.Close;
         }
 
         /// <summary>

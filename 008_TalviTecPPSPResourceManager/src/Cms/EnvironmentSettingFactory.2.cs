@@ -5,6 +5,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using System.Windows;
+using TalviTec.PPSP.Framework.Views;
 
 
 namespace TalviTec.PPSP.ResourceManager.Cms
@@ -37,7 +38,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this.Height = HEIGTH;
             // Flags combined with a bitwise OR; the dialog base reads which buttons to show from
             // them.
-            this.Buttons = DialogButton.OK | DialogButton.ApplyClose | DialogButton.Cancel;
+            this.Buttons = DialogViewButtons.OK | DialogButton.ApplyClose | DialogViewButtons.Cancel;
         
         }
         #endregion

@@ -13,6 +13,7 @@ using System.Windows.Interactivity;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -37,7 +38,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 Width = 800;
             }
             Height = 768;
-            Buttons = ButtonType.Ok | ButtonType.Cancel;
+            Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         public override void ShowDialog(Action<string, object> callerback)

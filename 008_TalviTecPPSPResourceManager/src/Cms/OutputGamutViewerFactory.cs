@@ -6,6 +6,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -23,7 +24,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             // gamut viewer title.
             Title = SystemConfiguration.Current.PointingDevice == PointingDeviceType.Pen ? ApplicationStrings.outputGamutViewer_NoSpot_title : ApplicationStrings.outputGamutViewer_title;
             Height = 275;
-            Buttons = DialogButtonType.Close;
+            Buttons = (int)DialogViewButtons.Close;
         }
 
         public override void ShowDialog(Action<string, object> callerback)

@@ -16,6 +16,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -64,7 +65,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             _type = type;
             Title = SetTitle(type);
             // Without any mode flag the dialog offers only a Close button.
-            Buttons = ButtonType.Close;
+            Buttons = (int)DialogViewButtons.Close;
         }
 
         public override void ShowDialog()
@@ -188,20 +189,20 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             if (IsProfile)
             {
                 Title = ApplicationStrings.spotColorPreferences_Profile_title;
-                Buttons = ButtonType.Ok | ButtonType.Cancel;
+                Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
                 CustomizedButtonLabels(1, "spotColorPreferences_profile_btn");
             }
 
             if (IsFromDeviceLinkNew)
             {
                 Title = SetTitle(_type);
-                Buttons = ButtonType.Ok | ButtonType.Cancel;
+                Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             }
 
             if (IsFromJobProps)
             {
                 Title = SetTitle(_type);
-                Buttons = ButtonType.Ok | ButtonType.Cancel;
+                Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             }
         }
 

@@ -6,6 +6,7 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using Resources = TalviTec.PPSP.Foundation.Resources;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -39,10 +40,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             Width = WIDTH;
             Height = HEIGHT;
             //閉じるボタンのみ
-            Buttons = (uint)(DialogButtonType.Cancel);
+            Buttons = (uint)(DialogViewButtons.Cancel);
 
             // 「×」ボタンの文言「閉じる」表示にカスタマイする
-            this.CustomizedButtonLabels((uint)DialogButtonType.Cancel, "common_close_btn");
+            this.CustomizedButtonLabels((uint)DialogViewButtons.Cancel, "common_close_btn");
         }
 
         /// <summary>

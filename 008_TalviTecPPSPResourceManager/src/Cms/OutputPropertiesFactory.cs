@@ -7,6 +7,7 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using Resources = TalviTec.PPSP.Foundation.Resources;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -56,7 +57,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
 
             //OKと取消
-            Buttons = (uint)(DialogButtonType.Ok | DialogButtonType.Cancel);
+            Buttons = (uint)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         #endregion

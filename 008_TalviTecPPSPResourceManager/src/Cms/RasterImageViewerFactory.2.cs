@@ -96,7 +96,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                             return;
                         }
 
-                        if (lockJobResult == ServiceResult.SUCCESS)
+                        if (lockJobResult == ServiceResult.OK)
                         {
                             // The close handler is attached only after a successful lock, so
                             // closing the viewer unlocks only a job that this viewer locked.
@@ -318,7 +318,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 ServiceLocator.Job.UnlockJob(SystemConfiguration.Current.ClientUniqueID, JobId,
                     delegate(ServiceResult result)
                     {
-                        if (result == ServiceResult.SUCCESS)
+                        if (result == ServiceResult.OK)
                         {
                             Logger.Debug("Unlock Job id={0} success", JobId);
                         }

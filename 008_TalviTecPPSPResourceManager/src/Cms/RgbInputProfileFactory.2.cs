@@ -35,7 +35,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
             Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.rgbInputProfile_mgr_title;
 
-            Buttons = DialogButton.OK;
+            Buttons = (int)DialogViewButtons.OK;
         }
 
         public RgbInputProfileFactory(bool isLocalDataMode)
@@ -45,7 +45,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
             Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.rgbInputProfile_mgr_title;
 
-            Buttons = DialogButton.OK;
+            Buttons = (int)DialogViewButtons.OK;
 
             _isLocalDataMode = isLocalDataMode;
 
@@ -154,7 +154,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
         private void SetInputProfileDialog()
         {
-            this.Buttons = DialogButton.YES | DialogButton.CANCEL;
+            this.Buttons = DialogButton.YES | DialogViewButtons.Cancel;
         }
 
         public void SetJobPropRecSetName(string strRecSetName)

@@ -7,6 +7,7 @@ using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
+using TalviTec.PPSP.Framework.Views;
 #endregion
 
 namespace TalviTec.PPSP.ResourceManager.Cms
@@ -60,8 +61,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             Title = ApplicationStrings.deviceLinkProf_saveLocation_lbl;
             Width = 800;
             Height = 700;
-            Buttons = DialogButtons.OK | DialogButtons.CANCEL;
-            CustomizedButtonLabels(DialogButtons.CANCEL, "commonKey_cancel_btn");
+            Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
+            CustomizedButtonLabels(DialogViewButtons.Cancel, "commonKey_cancel_btn");
         }
         #endregion Constructor
 

@@ -34,7 +34,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
             this.Width      = 700;
             this.Height     = 560;
-            this.Buttons    = DialogButton.NEXT | DialogButton.CLOSE;
+            this.Buttons    = DialogButton.NEXT | DialogViewButtons.Close;
         }
 
         public override void ShowDialog(Action<string, object> callerback)

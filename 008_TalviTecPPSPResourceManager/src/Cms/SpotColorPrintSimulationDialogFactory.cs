@@ -73,7 +73,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
       Title = ApplicationStrings.SpotColorPrintSimulationDialog_Spot_Title;
       Width = WIDTH;
       Height = HEIGHT;
-      Buttons = DialogButtons.OK | DialogButtons.Cancel;
+      Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
     }
 
     /// <summary>

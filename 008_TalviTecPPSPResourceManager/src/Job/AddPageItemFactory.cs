@@ -3,6 +3,7 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Views;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
+using TalviTec.PPSP.Framework.Views;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job
@@ -17,7 +18,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             this.Title = ApplicationStrings.Imposition_addpage_title;
             // Apply-and-close is offered together with OK and Cancel.
-            this.Buttons = ButtonType.Ok | ButtonType.Cancel | ButtonType.ApplyAndClose;
+            this.Buttons = DialogViewButtons.OK | DialogViewButtons.Cancel | ButtonType.ApplyAndClose;
             _parameter = parameter;
         }
 

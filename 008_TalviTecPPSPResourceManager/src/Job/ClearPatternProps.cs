@@ -355,7 +355,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 						// On OK, the names captured before the message was shown are deleted
 						// through the model. On any other answer, the toolbar flags are reset:
 						// every button is enabled except copy, which is disabled.
-						if (AsyncMessageResult.Ok == e.result)
+						if (AsyncMessageResult.OK == e.result)
 						{
 							_clearModel.DeleteJobResourceList(names);
 						}

@@ -117,7 +117,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             // The operation is written first, so it is already set on the shared model while Init
             // runs and the dialog is shown.
-            _clearModel.JobRecOperate = (int)JobResourceOperation.NEW;
+            _clearModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.NEW;
             Init();
             dialogView.Title = ApplicationStrings.ClearPattern_ResourceSet_New_title;
             dialogView.Show();
@@ -129,7 +129,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             // With an existing dialog, an edit after a new keeps the same view and view model and
             // only retitles it.
-            _clearModel.JobRecOperate = (int)JobResourceOperation.EDIT;
+            _clearModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT;
             Init();
             dialogView.Title = ApplicationStrings.ClearPattern_ResourceSet_Edit_title;
             dialogView.Show();
@@ -157,7 +157,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         /// </summary>
         public void ShowCopy()
         {
-            _clearModel.JobRecOperate = (int)JobResourceOperation.COPY;
+            _clearModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.COPY;
             InitCopy();
             dialogView.Title = ApplicationStrings.ClearPattern_ResourceSet_Copy_title;
             dialogView.Show();

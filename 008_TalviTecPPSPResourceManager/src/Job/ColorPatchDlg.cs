@@ -49,7 +49,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             {
                 vm = new ColorPatchDlgRecSetVM(_colorpatchModel);
                 view = new ColorPatchDlgRecSetView();
-                dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                 dialogView.DialogContent = view;
                 dialogView.DataContext = vm;
                 dialogView.Height = DIALOG_HEIGHT;

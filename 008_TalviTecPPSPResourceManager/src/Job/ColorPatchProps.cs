@@ -7,6 +7,7 @@ using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {
@@ -327,7 +328,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
                 AsyncMessage.ShowWarningMessageForMultiSelection(delegate(object sender, AsyncMessageNotifyEventArgs e)
                 {
-                    if (e.result == AsyncMessageResult.Ok)
+                    if (e.result == AsyncMessageResult.OK)
                     {
                         // The delete runs only when the user confirms with Ok.
                         _colorpatchModel.DeleteJobResourceList((int)ResourceManager.Job.ResourceType.ColorPatch, names);

@@ -118,7 +118,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             // The operation is written first, so it is already set on the shared model while Init
             // runs and the dialog is shown.
-            _colorpatchModel.JobRecOperate = (int)JobResourceOperation.NEW;
+            _colorpatchModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.NEW;
             Init();
             dialogView.Title = ApplicationStrings.ColorPatch_ResourceSet_New_title;
             dialogView.Show();
@@ -130,7 +130,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             // With an existing dialog, an edit after a new keeps the same view and view model and
             // only retitles it.
-            _colorpatchModel.JobRecOperate = (int)JobResourceOperation.EDIT;
+            _colorpatchModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT;
             Init();
             dialogView.Title = ApplicationStrings.ColorPatch_ResourceSet_Edit_title;
             dialogView.Show();
@@ -158,7 +158,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         /// </summary>
         public void ShowCopy()
         {
-            _colorpatchModel.JobRecOperate = (int)JobResourceOperation.COPY;
+            _colorpatchModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.COPY;
             InitCopy();
             dialogView.Title = ApplicationStrings.ColorPatch_ResourceSet_Copy_title;
             dialogView.Show();

@@ -90,7 +90,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 model = new CustomNotePropModel(_item, _customnoteModel);
                 vm = new CustomNotePropVM(model);
                 new_view = new CustomNotePropNewView();
-                this.dialogView = new DialogView(DialogViewButtons.OkCancel);
+                this.dialogView = new DialogView(DialogViewButtons.OKCancel);
                 this.dialogView.DialogContent = new_view;
                 this.dialogView.DataContext = vm;
                 this.dialogView.Height = DIALOG_HEIGHT;
@@ -106,7 +106,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 model = new CustomNotePropModel(_item, _customnoteModel);
                 vm = new CustomNotePropVM(model);
                 view = new CustomNotePropView();
-                this.dialogView = new DialogView(DialogViewButtons.OkCancel);
+                this.dialogView = new DialogView(DialogViewButtons.OKCancel);
                 this.dialogView.DialogContent = view;
                 this.dialogView.DataContext = vm;
                 this.dialogView.Height = DIALOG_EDIT_HEIGHT;
@@ -122,7 +122,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 modelCopy = new CustomNoteCopyModel(_item, _customnoteModel); 
                 vmCopy = new CustomNoteCopyVM(modelCopy);
                 viewCopy = new CustomNoteCopyView(); 
-                this.dialogView = new DialogView(DialogViewButtons.OkCancel);
+                this.dialogView = new DialogView(DialogViewButtons.OKCancel);
                 this.dialogView.DialogContent = viewCopy;
                 this.dialogView.DataContext = vmCopy;
                 this.dialogView.Height = DIALOG_COPY_HEIGHT;
@@ -179,7 +179,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 vmExport.FolderSelection.InitialFolderPathServer = vmExport.FolderSelection.DefaultServerPath;
             }
             viewExport = new JobResExportCommonView(); 
-            this.dialogView = new DialogView(DialogViewButtons.OkCancel);
+            this.dialogView = new DialogView(DialogViewButtons.OKCancel);
             this.dialogView.DialogContent = viewExport;
             this.dialogView.DataContext = vmExport;
             this.dialogView.Height = DIALOG_EXPIMP_HEIGHT;
@@ -217,7 +217,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 vmImport.FileSelection.InitialFolderPathServer = vmImport.FileSelection.DefaultServerPath;
             }
             viewImport = new JobResImportCommonView(); 
-            this.dialogView = new DialogView(DialogViewButtons.OkCancel);
+            this.dialogView = new DialogView(DialogViewButtons.OKCancel);
             this.dialogView.DialogContent = viewImport;
             this.dialogView.DataContext = vmImport;
             this.dialogView.Height = DIALOG_EXPIMP_HEIGHT;

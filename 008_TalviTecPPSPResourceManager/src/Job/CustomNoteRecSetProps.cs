@@ -102,7 +102,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 this.view = new CustomNoteRecSetAddView();
 
                 // Window生成
-                this.dialogView = new DialogView(DialogViewButtons.OkCancel);
+                this.dialogView = new DialogView(DialogViewButtons.OKCancel);
                 this.dialogView.DialogContent = this.view;
                 this.dialogView.DataContext = this.vm;
                 this.dialogView.Height = DIALOG_EDIT_HEIGHT;
@@ -129,7 +129,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 this.viewCopy = new CustomNoteRecSetCopyView();
 
                 // Window生成
-                this.dialogView = new DialogView(DialogViewButtons.OkCancel);
+                this.dialogView = new DialogView(DialogViewButtons.OKCancel);
                 this.dialogView.DialogContent = this.viewCopy;
                 this.dialogView.DataContext = this.vmCopy;
                 this.dialogView.Height = DIALOG_COPY_HEIGHT;

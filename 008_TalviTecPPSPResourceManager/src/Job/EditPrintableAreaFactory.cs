@@ -3,6 +3,7 @@ using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Views;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {
@@ -20,7 +21,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         public EditPrintableAreaFactory(EditPrintableAreaParameter parameter)
         {
             Title = Foundation.Resources.Messages.ApplicationStrings.Imposition_printable_area_title;
-            Buttons = DialogButtons.OK | DialogButtons.Cancel;
+            Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
 
             // Touch layout is larger (580 x 450 against 340 x 360) to leave room for bigger
             // controls.

@@ -52,7 +52,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             {
                 vm = new ImpositionDlgRecSetVM(_impModel);
                 view = new ImpositionDlgRecSetView();
-                dialogView = new DialogView(DialogViewButtons.Ok);
+                dialogView = new DialogView(DialogViewButtons.OK);
                 dialogView.DialogContent = view;
                 dialogView.DataContext = vm;
                 dialogView.Height = DIALOG_HEIGHT;

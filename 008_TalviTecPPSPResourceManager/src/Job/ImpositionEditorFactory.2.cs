@@ -67,7 +67,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             _comment = comment;
             Height = DIALOG_HEIGHT;
             Width = DIALOG_WIDTH;
-            Buttons = DialogButtonType.Ok | DialogButtonType.Cancel;
+            Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                             {
                                 ImpositionEditorViewModel.Current = vm;
                             }
-                            if (JobRecOperation.EDIT == _mgrModel.JobRecOperate)//編集
+                            if ((int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT == _mgrModel.JobRecOperate)//編集
                             {
                                 // For edit, users without the editor authority get a read-only
                                 // editor.
@@ -222,7 +222,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         /// </summary>
         public void ShowNewDialog()
         {
-            _mgrModel.JobRecOperate = JobRecOperation.NEW;
+            _mgrModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.NEW;
             Title = ApplicationStrings.Imposition_Resource_New_title;
             ShowDialog();
         }
@@ -233,7 +233,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         /// </summary>
         public void ShowEditDialog(PropDict originalDict = null)
         {
-            _mgrModel.JobRecOperate = JobRecOperation.EDIT;
+            _mgrModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT;
             if (SystemState.LogonState.HasAuthority("ImpositionManagerView_Edit") == false)
             {
                 //割付けセレクト権限
@@ -293,7 +293,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             this._comment = comment;
             this.Height = ImpositionEditorFactory.DIALOG_HEIGHT;
             this.Width = ImpositionEditorFactory.DIALOG_WIDTH;
-            this.Buttons = DialogViewButtons.Ok | DialogViewButtons.Cancel;
+            this.Buttons = DialogViewButtons.OK | DialogViewButtons.Cancel;
         }
 
         public void ShowEditDialog()

@@ -47,11 +47,11 @@ namespace TalviTec.PPSP.ResourceManager.Job
             // dialog has only Close.
             if (isProp)
             {
-                Buttons = DialogButtons.OK | DialogButtons.Cancel;
+                Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             }
             else
             {
-                Buttons = DialogButtons.Close;
+                Buttons = (int)DialogViewButtons.Close;
             }
             Width = 900.0;
             Height = 600.0;

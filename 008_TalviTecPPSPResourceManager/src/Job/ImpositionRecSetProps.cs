@@ -69,7 +69,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 vm = new ImpositionRecSetPropVM(model);
                 view = new ImpositionRecSetAddView();
 
-                dialogView = new DialogView(DialogViewButtons.Close | DialogViewButtons.Help | DialogViewButtons.Ok);
+                dialogView = new DialogView(DialogViewButtons.Close | DialogViewButtons.Help | DialogViewButtons.OK);
                 dialogView.DialogContent = view;
                 dialogView.DataContext = vm;
                 dialogView.Height = DIALOG_EDIT_HEIGHT;
@@ -89,7 +89,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 vmCopy = new ImpositionRecSetPropVM(modelCopy);
                 viewCopy = new ImpositionRecSetCopyView();
 
-                dialogView = new DialogView(DialogViewButtons.Close | DialogViewButtons.Help | DialogViewButtons.Ok);
+                dialogView = new DialogView(DialogViewButtons.Close | DialogViewButtons.Help | DialogViewButtons.OK);
                 dialogView.DialogContent = viewCopy;
                 dialogView.DataContext = vmCopy;
                 dialogView.Height = DIALOG_COPY_HEIGHT;

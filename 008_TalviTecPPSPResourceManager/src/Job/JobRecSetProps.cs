@@ -89,7 +89,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                     {
                         this.vm = new JobRecSetPropVM(model);
                         this.view = new RecSetAddCommonView();
-                        this.dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel)
+                        this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel)
                         {
                             DialogContent = view,
                             DataContext = vm,
@@ -112,7 +112,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 				this.modelCopy = new JobResourceSetCommonPropModel(this._item, this._recsetModel);
 				this.vmCopy = new JobRecSetPropVM(modelCopy);
 				this.viewCopy = new RecSetCopyCommonView();
-				this.dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel)
+				this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel)
 				{
 					DialogContent = viewCopy,
 					DataContext = vmCopy,
@@ -133,7 +133,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 				this.modelBackup = new JobResourceSetCommonPropModel(this._item, this._recsetModel);
 				this.vmBackup = new JobRecSetPropVM(modelBackup);
 				this.viewBackup = new RecSetBackupView();
-				this.dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel)
+				this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel)
 				{
 					DialogContent = viewBackup,
 					DataContext = vmBackup,
@@ -155,7 +155,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 this.modelRestore = new JobResourceSetCommonPropModel(null, this._recsetModel);
                 this.vmRestore = new JobRecSetPropVM(modelRestore);
                 this.viewRestore = new RecSetRestoreView(vmRestore);
-                this.dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel)
+                this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel)
                 {
                     DialogContent = viewRestore,
                     DataContext = vmRestore,
@@ -171,7 +171,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             // The operation code is written before Init, so it is already in place on _recsetModel
             // when Init builds and loads the prop model from it.
-            _recsetModel.JobRecOperate = (int)EJobRecSetOperate.NEW;
+            _recsetModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.NEW;
 
 			Init();
             this.dialogView.Title = ApplicationStrings.ResourceSet_New_title;
@@ -181,7 +181,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         //Edit
         public void ShowEdit()
         {
-            _recsetModel.JobRecOperate = (int)EJobRecSetOperate.EDIT;
+            _recsetModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT;
 
             Init();
             this.dialogView.Title = ApplicationStrings.ResourceSet_Edit_title;
@@ -200,7 +200,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 {
                     AsyncMessageResult AKey = e.result;
                     // Only Ok deletes; any other answer leaves the set untouched.
-                    if (AKey == AsyncMessageResult.Ok)
+                    if (AKey == AsyncMessageResult.OK)
                     {
                         // No dialog closes on this path, so addDialog_Closed does not run and this
                         // class dispatches no JobPageListRefresh for a delete.
@@ -215,7 +215,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             // Copy, backup and restore follow the same order as ShowNew: record the operation,
             // build the dialog, then set the title and show it.
-            _recsetModel.JobRecOperate = (int)EJobRecSetOperate.COPY;
+            _recsetModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.COPY;
 
             InitCopy();
             this.dialogView.Title = ApplicationStrings.ResourceSet_Copy_title;
@@ -226,7 +226,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         //Backup
         public void ShowBackup()
         {
-            _recsetModel.JobRecOperate = (int)EJobRecSetOperate.BACKUP;
+            _recsetModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.BACKUP;
 
             InitBackup();
             this.dialogView.Title = ApplicationStrings.ResourceSet_Backup_title;
@@ -236,7 +236,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         //Restore
         public void ShowRestore()
         {
-            _recsetModel.JobRecOperate = (int)EJobRecSetOperate.RESTORE;
+            _recsetModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.RESTORE;
 
             InitRestore();
             this.dialogView.Title = ApplicationStrings.ResourceSet_Restore_title;

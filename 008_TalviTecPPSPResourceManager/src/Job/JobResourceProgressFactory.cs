@@ -5,6 +5,7 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Portability.Controls;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {
@@ -78,7 +79,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             this.Title = ApplicationStrings.deviceLink_Progress_Title;
             this.Width = WIDTH;
             this.Height = HEIGHT;
-            this.Buttons = DialogButtons.Cancel;
+            this.Buttons = (int)DialogViewButtons.Cancel;
 
             // モデルを初期化する
             this._model = new JobResourceProgressModel(this, type, iotId, JobRecName, totalCount);

@@ -8,6 +8,7 @@ using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {
@@ -19,7 +20,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         public NormalizerFactory()
         {
             Title = ApplicationStrings.normalizerSetting_title;
-            Buttons = DialogButtons.OK;
+            Buttons = (int)DialogViewButtons.OK;
             Width = 900;
             Height = 600;
         }

@@ -72,7 +72,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             vm = new NormalizerRecSetPropVM(model);
             view = new NormalizerRecSetAddView();
             // 適用ボタン追加
-            dialogView = new DialogView((DialogViewButtons.APPLY | DialogViewButtons.CANCEL | DialogViewButtons.OK));
+            dialogView = new DialogView((DialogViewButtons.Apply | DialogViewButtons.Cancel | DialogViewButtons.OK));
             dialogView.DialogContent = view;
             dialogView.DataContext = vm;
             dialogView.Height = DIALOG_EDIT_HEIGHT;
@@ -87,7 +87,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             modelCopy = new NormalizerRecSetPropModel(_item, _normalModel);
             vmCopy = new NormalizerRecSetPropVM(modelCopy);
             viewCopy = new NormalizerRecSetCopyView();
-            dialogView = new DialogView((DialogViewButtons.APPLY | DialogViewButtons.CANCEL | DialogViewButtons.OK));
+            dialogView = new DialogView((DialogViewButtons.Apply | DialogViewButtons.Cancel | DialogViewButtons.OK));
             dialogView.DialogContent = viewCopy;
             dialogView.DataContext = vmCopy;
             dialogView.Height = DIALOG_COPY_HEIGHT;

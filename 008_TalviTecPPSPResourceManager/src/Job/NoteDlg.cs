@@ -50,7 +50,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             {
                 vm = new NoteDlgRecSetVM(_noteModel);
                 view = new NoteDlgRecSetView();
-                dialogView = new DialogView(DialogViewButtons.Ok);
+                dialogView = new DialogView(DialogViewButtons.OK);
                 dialogView.DialogContent = view;
                 dialogView.DataContext = vm;
                 dialogView.Height = DIALOG_HEIGHT;

@@ -8,6 +8,7 @@ using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {
@@ -26,7 +27,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             : base()
 		{
             this.Title = ApplicationStrings.Note_Setting_title;
-            this.Buttons = DialogButtons.OK | DialogButtons.Cancel;
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
 
             this.Width = 900d;
             this.Height = 600d;
@@ -39,7 +40,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             _strRecSetName = "SYSTEM_DEFAULT";
             this.Title = ApplicationStrings.Note_Setting_title;
-            this.Buttons = isProp ? DialogButtons.Close : DialogButtons.OK | DialogButtons.Cancel;
+            this.Buttons = isProp ? DialogViewButtons.Close : DialogViewButtons.OK | DialogViewButtons.Cancel;
 
             this.Width = 900d;
             this.Height = 600d;

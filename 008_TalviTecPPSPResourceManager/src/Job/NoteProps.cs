@@ -105,7 +105,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                         vm = new NotePropVM(model);
 
                         view = new NotePropView();
-                        this.dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                        this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                         this.dialogView.DialogContent = view;
                         this.dialogView.DataContext = vm;
                         this.dialogView.Height = DIALOG_HEIGHT;
@@ -154,7 +154,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                                 vm = new NotePropVM(model);
 
                                 view = new NotePropView();
-                                this.dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                                this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                                 this.dialogView.DialogContent = view;
                                 this.dialogView.DataContext = vm;
                                 this.dialogView.Height = DIALOG_HEIGHT;
@@ -197,7 +197,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 this.vmCopy = new NoteCopyVM(this.modelCopy);
 
                 this.viewCopy = new NoteCopyView();
-                this.dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                 this.dialogView.DialogContent = viewCopy;
                 this.dialogView.DataContext = vmCopy;
                 this.dialogView.Height = DIALOG_COPY_HEIGHT;
@@ -266,7 +266,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             this.viewExport = new JobResExportCommonView();
             // A fresh dialog is built every time, replacing any earlier one in dialogView, so each
             // export reads the current selection and settings.
-            this.dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+            this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
             this.dialogView.DialogContent = this.viewExport;
             this.dialogView.DataContext = vmExport;
             this.dialogView.Height = DIALOG_EXPIMP_HEIGHT;
@@ -322,7 +322,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             this.viewImport = new JobResImportCommonView(this.vmImport);
 
             // Rebuilt on every call, as with export.
-            this.dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+            this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
             this.dialogView.DialogContent = this.viewImport;
             this.dialogView.DataContext = vmImport;
             this.dialogView.Height = DIALOG_EXPIMP_HEIGHT;

@@ -44,7 +44,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 vm = new PDFPreflightDlgRecSetVM(_pdfModel);
                 view = new PDFPreflightDlgRecSetView();
 
-                dialogView = new DialogView(DialogViewButtons.OkCancel);
+                dialogView = new DialogView(DialogViewButtons.OKCancel);
                 dialogView.DialogContent = view;
                 dialogView.DataContext = vm;
                 dialogView.Height = DIALOG_HEIGHT;

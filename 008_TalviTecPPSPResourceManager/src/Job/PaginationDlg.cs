@@ -87,7 +87,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 //MVVM Instantiation of the Pattern
                 vm = new PaginationDlgRecSetVM(_pageModel);
                 view = new PaginationDlgRecSetView();
-                dialogView = new DialogView(DialogViewButtons.OkCancel
+                dialogView = new DialogView(DialogViewButtons.OKCancel
                           );
                 dialogView.DialogContent = view;
                 dialogView.DataContext = vm;

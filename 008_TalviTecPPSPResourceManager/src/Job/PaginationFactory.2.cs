@@ -32,7 +32,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             this.Title = ApplicationStrings.paginationSetting_title;
             // A job property dialog offers only OK and Cancel; otherwise Apply Default is added as
             // well.
-            this.Buttons = isProp ? DialogButtons.OK_Cancel : DialogButtons.OK_Cancel | DialogButtons.APPLY_DEFAULT;
+            this.Buttons = isProp ? DialogViewButtons.OKCancel : DialogViewButtons.OKCancel | DialogButtons.APPLY_DEFAULT;
             this.Width = 950;
             this.Height = 600;
 

@@ -66,7 +66,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 vm = new PaginationRecSetPropVM(model);
                 view = new PaginationRecSetAddView();
 
-                dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                 dialogView.DialogContent = view;
                 dialogView.DataContext = vm;
                 dialogView.Height = DIALOG_EDIT_HEIGHT;
@@ -88,7 +88,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 vmCopy = new PaginationRecSetPropVM(modelCopy);
                 viewCopy = new PaginationRecSetCopyView();
 
-                dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                 dialogView.DialogContent = viewCopy;
                 dialogView.DataContext = vmCopy;
                 dialogView.Height = DIALOG_COPY_HEIGHT;

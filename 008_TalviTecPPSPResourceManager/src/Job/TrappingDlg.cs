@@ -83,7 +83,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 view = new TrappingDlgRecSetView();
                 // Only an OK button is offered, and the view model becomes the DataContext of the
                 // whole DialogView, so the content view inherits it.
-                dialogView = new DialogView(DialogViewButtons.Ok);
+                dialogView = new DialogView(DialogViewButtons.OK);
                 dialogView.DialogContent = view;
                 dialogView.DataContext = vm;
 

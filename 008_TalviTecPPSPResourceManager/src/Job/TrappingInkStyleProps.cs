@@ -51,7 +51,7 @@ namespace TalviTec.PPSP.ResourceManager.Job {
                 _inkModel = new TrappingInkStyleModel(_item, _trapModel);
                 vm = new TrappingPropInkStyleEditVM(_inkModel);
                 view = new TrappingPropInkStyleEditView();
-                dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                 dialogView.DialogContent = view;
                 dialogView.DataContext = vm;
 
@@ -103,7 +103,7 @@ namespace TalviTec.PPSP.ResourceManager.Job {
             AsyncMessage.ShowWarningMessage((sender, e) => {
                 AsyncMessageResult result = e.result;
 
-                if (result == AsyncMessageResult.Ok) {
+                if (result == AsyncMessageResult.OK) {
                     _trapModel.DeleteInkList(selNode);
                 }
             }, "jobRes_InkStyleList_Delete", selNode);

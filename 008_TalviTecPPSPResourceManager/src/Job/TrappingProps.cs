@@ -100,7 +100,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                     {
                         vm = new TrappingPropVM(model);
                         view = new TrappingPropView();
-                        dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                        dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                         dialogView.DialogContent = view;
                         dialogView.DataContext = vm;
 
@@ -134,7 +134,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 modelCopy = new TrappingCopyModel(_item, _trapModel);
                 vmCopy = new TrappingCopyVM(modelCopy);
                 viewCopy = new TrappingCopyView();
-                dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                 dialogView.DialogContent = viewCopy;
                 dialogView.DataContext = vmCopy;
 
@@ -155,7 +155,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 modelCopy = new TrappingCopyModel(_items, _trapModel);
                 vmCopy = new TrappingCopyVM(modelCopy);
                 viewCopy = new TrappingCopyView();
-                dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                 dialogView.DialogContent = viewCopy;
                 dialogView.DataContext = vmCopy;
 
@@ -228,7 +228,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             }
 
             viewExport = new JobResExportCommonView();
-            dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+            dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
             dialogView.DialogContent = viewExport;
             dialogView.DataContext = vmExport;
 
@@ -281,7 +281,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             }
 
             viewImport = new JobResImportCommonView(vmImport);
-            dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+            dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
             dialogView.DialogContent = viewImport;
             dialogView.DataContext = vmImport;
 

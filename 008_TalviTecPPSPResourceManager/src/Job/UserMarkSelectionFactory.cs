@@ -8,6 +8,7 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Views;
 using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {
@@ -28,7 +29,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             this.RscSetName = rscSetName;
             this.Execute = execute;
             this.Title = ApplicationStrings.Mark_UserMark_Title;
-            this.Buttons = DialogButtons.CloseButton;
+            this.Buttons = (int)DialogViewButtons.Close;
             this.Width = 800;
             this.Height = 600;
         }

@@ -284,7 +284,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                     {
                         // Any answer other than YES restores the toolbar buttons. Copy stays
                         // disabled, presumably because the selection held several items.
-                        if (e.result == AsyncMessageResult.YES)
+                        if (e.result == AsyncMessageResult.Yes)
                         {
                             _regmarkModel.DeleteJobResourceList((TalviTec.PPSP.Foundation.Storage.DataCategory.UserRegistmark), tmpList);
                         }

@@ -10,6 +10,7 @@ using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Portability.Controls;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {
@@ -31,7 +32,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         public WatermarkFactory()
         {
             Title = ApplicationStrings.watermarkSetting_title;
-            Buttons = DialogResponseButtons.OKCancelApply;
+            Buttons = (int)DialogViewButtons.OKCancelApply;
             Width = 900;
             Height = 600;
         }
@@ -48,11 +49,11 @@ namespace TalviTec.PPSP.ResourceManager.Job
             // offered.
             if (isProp)
             {
-                Buttons = DialogResponseButtons.OK | DialogResponseButtons.Cancel;
+                Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             }
             else
             {
-                Buttons = DialogResponseButtons.OKCancelApply;
+                Buttons = (int)DialogViewButtons.OKCancelApply;
             }
             Width = 900;
             Height = 600;

@@ -2,6 +2,7 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Models;
 using TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Views;
+using TalviTec.PPSP.Framework.Views;
 
 
 namespace TalviTec.PPSP.ResourceManager.ResourceSet
@@ -17,7 +18,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet
             this.Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.ResourceSet_copyresource_title;
             this.Width = 550;
             this.Height = 330;
-            this.Buttons = DialogButton.OK | DialogButton.Cancel;
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         public void ShowDialog(ResourceSetCopyModel model)

@@ -3,6 +3,7 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Models;
 using TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Views;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.ResourceSet
 {
@@ -20,7 +21,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet
             Width = 960;
             Height = 700;
             // A list dialog with no action to confirm offers only Close.
-            Buttons = DialogButtons.Close;
+            Buttons = (int)DialogViewButtons.Close;
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using TalviTec.PPSP.ResourceManager.ResourceSet.Models;
 using TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels;
 using TalviTec.PPSP.ResourceManager.ResourceSet.Views;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.ResourceSet
 {
@@ -28,7 +29,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet
             this.Title = ApplicationStrings.ResourceSet_import_title;
             this.Width = 800;
             this.Height = 750;
-            this.Buttons = DialogButtonType.Close | DialogButtonType.Import;
+            this.Buttons = DialogViewButtons.Close | DialogButtonType.Import;
         }
         #endregion
 

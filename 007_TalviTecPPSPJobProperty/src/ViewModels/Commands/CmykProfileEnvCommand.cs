@@ -1,5 +1,6 @@
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.JobProperty.Models;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
 {
@@ -24,7 +25,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
             {
                 // The profile type is stored as the decimal text of the enum's numeric value, so
                 // the comparison is against that string rather than the enum name.
-                if (_viewModel.Model.CmykColorCorrectionProfileType == ((uint)CMYKType.USER).ToString())
+                if (_viewModel.Model.CmykColorCorrectionProfileType == ((uint)CommonInfoEnum.COMM_COLOR_CORRECTION_PROFILE_TYPE.PROFILE).ToString())
                 {
                     return true;
                 }

@@ -30,7 +30,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
             {
                 // Profile types are stored as the enum's numeric value in string form, so compare
                 // against that form rather than the enum name.
-                if (_viewModel.Model.CmykColorCorrectionProfileType == ((uint)CommonInfoEnum.COMM_PRFILE_TYPE.CMYK).ToString())
+                if (_viewModel.Model.CmykColorCorrectionProfileType == ((uint)CommonInfoEnum.COMM_COLOR_CORRECTION_PROFILE_TYPE.PROFILE).ToString())
                 {
                     return true;
                 }
@@ -63,7 +63,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                     }
                     else
                     {
-                        _viewModel.CmykImageProfileType = ((uint)CommonInfoEnum.COMM_PRFILE_TYPE.CMYK).ToString();
+                        _viewModel.CmykImageProfileType = ((uint)CommonInfoEnum.COMM_COLOR_CORRECTION_PROFILE_TYPE.PROFILE).ToString();
                     }
                 }
             }, (CommonInfoEnum.COMM_PRFILE_TYPE)(Int32.Parse(_viewModel.CmykImageProfileType)), _viewModel.CmykImageProfileName);

@@ -863,11 +863,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // looked up in it.
             ServiceLocator.Cms.GetCalTargetList(queueInfo, (resultTarget, arry) =>
             {
-                if (resultTarget == ResourceResult.Success)
+                if (resultTarget == ResourceResult.OK)
                 {
                     ServiceLocator.Cms.GetCalibInitData(reqInfo, (result, dict) =>
                     {
-                        if (result == CmsResResult.Success)
+                        if (result == CmsResResult.OK)
                         {
                             if (dict.item != null)
                             {
@@ -1142,7 +1142,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             this._modifiedDict = this.GetModifiedDict();
             ResourceProxy.CalcUICalibLutPreCheck(this._modifiedDict, (preChecktResult, dict) =>
             {
-                if (preChecktResult == ResourceResult.Success)
+                if (preChecktResult == ResourceResult.OK)
                 {
                     if (dict.Contains("WarnList") && dict.Get<PropArray>("WarnList").Length > 0)
                     {
@@ -1169,7 +1169,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                             switch (result)
                             {
-                                case AsyncMessageResult.Ok:
+                                case AsyncMessageResult.OK:
                                     callback.Invoke(true);
                                     break;
                                 default:
@@ -1225,7 +1225,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     AsyncMessage.ShowErrorMessage(null, "calib_mesAlgoMismatchScanadj_error");
                     callback.Invoke(false);
                 }
-                else if (preChecktResult == ResourceResult.CalibResReadscannerfile)
+                else if (preChecktResult == ResourceResult.CalibResReadScannerFile)
                 {
                     Logger.Error("Calculation LUT CalibResReadScannerFile failed.");
                     AsyncMessage.ShowErrorMessage(null, "calib_readScannerfileFailed_error");
@@ -1261,7 +1261,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             this._modifiedDict.Set<string>("ColorimetryFilePath", path);
             ResourceProxy.CalibStartCalc(this._modifiedDict, (startResult, dict) =>
             {
-                if (startResult == ResourceResult.Success)
+                if (startResult == ResourceResult.OK)
                 {
                     if (progressFactory != null)
                     {
@@ -1428,7 +1428,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             ResourceProxy.GetUICalibLutInfo(props, (ResourceResult result, PropDict dict) =>
             {
-                if (result.Equals(ResourceResult.Success))
+                if (result.Equals(ResourceResult.OK))
                 {
                     if (dict != null)
                     {

@@ -135,7 +135,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 ResourceProxy.GetUICalibLutInfo(requestDictMes, (ret, dict) =>
                 {
                     // A null dictionary is treated the same as a failed call.
-                    if (ret == ResourceResult.Ok && dict != null)
+                    if (ret == ResourceResult.OK && dict != null)
                     {
                         MesDevice = dict.Get<int>("mesDeviceId");
 

@@ -789,7 +789,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         };
                         AsyncMessage.ShowErrorMessage(CoPaperSizeInvailNotifyChange, "calib_notUse_selectOtherTray");
                     }
-                    else if (result == ResourceResult.TIMEOUT)
+                    else if (result == ResourceResult.TimeOut)
                     {
                         Logger.Error("Calib confirm print chart timeout.");
 

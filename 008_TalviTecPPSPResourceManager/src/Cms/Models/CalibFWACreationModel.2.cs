@@ -687,9 +687,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
             // depending on the mode, either the saved table info or the scan-adjust list.
             // completed is called exactly once on every path through these steps.
             ServiceLocator.Cms.GetCalTargetList(reqTargetFileInfo, (resultTarget, arry) => {
-                if (ResourceResult.SUCCESS == resultTarget) {
+                if (ResourceResult.OK == resultTarget) {
                     ServiceLocator.Cms.GetCalibInitData(reqInfo, (result, dict) => {
-                        if (CmsResResult.SUCCESS == result) {
+                        if (CmsResResult.OK == result) {
                             if(dict.item != null) {
                                 // Default values come from the initial settings only when this is
                                 // not the target screen. The existence checks below run in every
@@ -835,7 +835,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                                         reqScanInfo.Add("TargetFileName", dict.Get<string>("TargetName"));
                                         reqScanInfo.Add("StarterType", (uint)CEP_CALIB_CALIBMODE.IOTNOLUTFILE);
                                         ServiceLocator.Cms.GetCalScanAdjustList(reqScanInfo, (resultScan, arryScan) => {
-                                            if (ResourceResult.SUCCESS == resultScan) {
+                                            if (ResourceResult.OK == resultScan) {
                                                 Logger.Info("Get calib init data success.");
                                                 if (arryScan.item != null) {
                                                     foreach (PropDict dictScanInfo in (object[])arryScan.item) {
@@ -884,7 +884,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                                                 reqScanInfo.Add("TargetFileName", OrgTargetFileName);
                                                 reqScanInfo.Add("StarterType", (uint)CEP_CALIB_CALIBMODE.IOTNOLUTFILE);
                                                 ServiceLocator.Cms.GetCalScanAdjustList(reqScanInfo, (resultScan, arryScan) => {
-                                                    if (ResourceResult.SUCCESS == resultScan) {
+                                                    if (ResourceResult.OK == resultScan) {
                                                         Logger.Info("Get calib init data success.");
                                                         if(arryScan.item != null) {
                                                             foreach (PropDict dictScanInfo in (object[])arryScan.item) {
@@ -957,7 +957,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
             // Call service
             ResourceProxy.CalcUICalibLutPreCheck(_modifiedDict, (preChecktResult, dict) => {
                 switch (preChecktResult) {
-                    case ResourceResult.SUCCESS:{
+                    case ResourceResult.OK:{
                             if (dict.Contains("WarnList") && dict.Get<PropArray>("WarnList").Length > 0) {
                                 PropArray warnList = dict.Get<PropArray>("WarnList");
                                 var targetFileMismatchArray = ((object[])warnList.item).Select(x => ((UInt32)x));
@@ -977,7 +977,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                                 // be changed first.
                                 AsyncMessage.ShowWarningMessage((send, e) => {
                                     AsyncMessageResult result = e.result;
-                                    if (result == AsyncMessageResult.YES) {
+                                    if (result == AsyncMessageResult.Yes) {
                                         callback(true);
                                     } else {
                                         Logger.Warn("Calculation LUT settings again.");
@@ -1056,7 +1056,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
             // Call service
             ResourceProxy.CalibStartCalc(_modifiedDict, (startResult, dict) => {
                 switch (startResult) {
-                    case ResourceResult.SUCCESS:
+                    case ResourceResult.OK:
                         // Setting IsAutoWindowClose before closing marks this close as one the
                         // program asked for, separate from the user closing the window.
                         if (progressFactory != null) {
@@ -1173,7 +1173,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
             // object.
             props.Set("StatMode", (uint)AppSettings.Current.CurrentStatMode);
             ResourceProxy.GetUICalibLutInfo(props, (result, dict) => {
-                if (result.Equals(ResourceResult.SUCCESS)) {
+                if (result.Equals(ResourceResult.OK)) {
                     if (dict != null) {
                         ScreenType = dict.Get<uint>("screenId").ToString();
                         Algorithm = dict.Get<uint>("CalibAlgoId").ToString();

@@ -726,7 +726,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
             // completed(false).
             ServiceLocator.Cms.GetCalTargetList(reqTargetInfo, delegate(ResourceResult resultTarget, PropArray arry)
             {
-                if (resultTarget == ResourceResult.FX_RM_SUCCESS)
+                if (resultTarget == ResourceResult.OK)
                 {
                     ServiceLocator.Cms.GetCalibInitData(reqInfo, delegate(CmsResResult result, PropDict dict)
                     {
@@ -735,7 +735,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                             reqScannerInfo.Add<uint>("IotId", IotId);
                             ResourceProxy.GetCalScannerAdjustList(reqScannerInfo, delegate(ResourceResult resultScanner, PropArray arryScanner)
                             {
-                                if (resultScanner == ResourceResult.FX_RM_SUCCESS)
+                                if (resultScanner == ResourceResult.OK)
                                 {
                                     if (dict.item != null)
                                     {
@@ -1006,7 +1006,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
             this._modifiedDict = this.GetModifiedDict();
             ResourceProxy.CalcUICalibLutPreCheck(this._modifiedDict, delegate(ResourceResult preChecktResult, PropDict dict)
             {
-                if (preChecktResult == ResourceResult.FX_RM_SUCCESS)
+                if (preChecktResult == ResourceResult.OK)
                 {
                     if (dict.Contains("WarnList"))
                     {
@@ -1108,7 +1108,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
 
             ResourceProxy.GetUICalibLutInfo(props, (result, dict) =>
             {
-                if (result.Equals(ResourceResult.FX_RM_SUCCESS))
+                if (result.Equals(ResourceResult.OK))
                 {
                     if (dict != null)
                     {

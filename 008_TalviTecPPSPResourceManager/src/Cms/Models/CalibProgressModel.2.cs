@@ -385,19 +385,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         PrintEnd(PROGRESS_RESULT.OK);
                         break;
                     // Error
-                    case JobStatus.JOBSTATUS_ERROR: // 16
+                    case JobStatus.Error: // 16
                         Logger.Error("Calib Print Error id={0}", JobId);
                         PrintEnd(PROGRESS_RESULT.ERROR);
                         break;
                     // Held
-                    case JobStatus.JOBSTATUS_HELD: // 15
+                    case JobStatus.Held: // 15
                         Logger.Error("Calib Print Held id={0}", JobId);
                         // Held and deleting are both treated as OTHER, not ERROR, so the factory
                         // can tell them apart from a real print failure.
                         PrintEnd(PROGRESS_RESULT.OTHER);
                         break;
                     // Deleting
-                    case JobStatus.JOBSTATUS_DELETING: // 14
+                    case JobStatus.Deleting: // 14
                         Logger.Error("Calib Print Deleting id={0}", JobId);
                         PrintEnd(PROGRESS_RESULT.OTHER);
                         break;
@@ -572,7 +572,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 IsAutoWindowClose = true;
                 // A failed end call overrides only a successful measurement. An error the device
                 // already reported is kept as it is, so the first cause is not lost.
-                if (endILSResult != CmsResResult.RES_OK && retType == PROGRESS_RESULT.OK)
+                if (endILSResult != CmsResResult.OK && retType == PROGRESS_RESULT.OK)
                 {
                     this._factory.SetFactoryProps(FilePath, PROGRESS_RESULT.ERROR);
                 }
@@ -873,7 +873,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
                 else
                 {
-                    if (endPlatenResult != CmsResResult.RES_OK && retType == PROGRESS_RESULT.OK)
+                    if (endPlatenResult != CmsResResult.OK && retType == PROGRESS_RESULT.OK)
                     {
                         this._factory.SetFactoryProps(FilePath, PROGRESS_RESULT.ERROR);
                     }
@@ -1135,7 +1135,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 IsAutoWindowClose = true;
                 // As with ILS, a failed end call turns only an OK result into ERROR. Errors the
                 // device reported are passed on unchanged.
-                if (endACQSResult != CmsResResult.RES_OK && retType == PROGRESS_RESULT.OK)
+                if (endACQSResult != CmsResResult.OK && retType == PROGRESS_RESULT.OK)
                 {
                     this._factory.SetFactoryProps(FilePath, PROGRESS_RESULT.ERROR);
                 }
@@ -1352,7 +1352,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     inputProps.Add<uint>("IotId", IotId);
                     ResourceProxy.CancelCalibILS(inputProps, ILSRet =>
                     {
-                        if (ILSRet == CmsResResult.RES_OK)
+                        if (ILSRet == CmsResResult.OK)
                         {
                             Logger.Info("Calib ILS cancel success.");
                             completed(true);
@@ -1376,7 +1376,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     inputProps.Add<uint>("IotId", IotId);
                     ResourceProxy.CancelCalibPlaten(inputProps, ILSRet =>
                     {
-                        if (ILSRet == CmsResResult.RES_OK)
+                        if (ILSRet == CmsResResult.OK)
                         {
                             Logger.Info("Calib Platen cancel success.");
                             completed(true);
@@ -1399,7 +1399,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     inputProps.Add<uint>("IotId", IotId);
                     ResourceProxy.CancelCalibACQS(inputProps, ACQSRet =>
                     {
-                        if (ACQSRet == CmsResResult.RES_OK)
+                        if (ACQSRet == CmsResResult.OK)
                         {
                             Logger.Info("Calib ACQS cancel success.");
                             completed(true);

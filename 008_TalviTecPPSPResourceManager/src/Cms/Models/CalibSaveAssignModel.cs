@@ -403,7 +403,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             props,
                                             (secondResult, secondDict) =>
                                             {
-                                                if (secondResult == CmsResResult.Success)
+                                                if (secondResult == CmsResResult.OK)
                                                 {
                                                     Logger.Debug("Save lut file succeeded from {0}", FileName);
 
@@ -438,7 +438,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                         this._factory.SetFactoryProps(null, FileName);
                                                     }
                                                 }
-                                                else if (secondResult == CmsResResult.ModifyNG)
+                                                else if (secondResult == CmsResResult.RscModifyNG)
                                                 {
                                                     Logger.Error("Save lut file failed by RscModifyNG from {0}", FileName);
                                                     AsyncMessage.ShowErrorMessage("jobRes_ResourceList_Modify_NG_Edit_Error", FileName);
@@ -487,7 +487,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 "clibSaveAssign_save_same_override");
                             break;
 
-                        case CmsResResult.Success:
+                        case CmsResResult.OK:
                             if (TrayCheck)
                             {
                                 AssignCalib(
@@ -517,7 +517,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
                             break;
 
-                        case CmsResResult.ModifyNG:
+                        case CmsResResult.RscModifyNG:
                             Logger.Error("Save lut file failed by Other from {0}", FileName);
                             // Completion is reported only when the dialog returns None; any other
                             // result leaves the caller's callback uncalled.
@@ -644,7 +644,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     args,
                     stockResult =>
                     {
-                        if (stockResult == CmsResResult.Success)
+                        if (stockResult == CmsResResult.OK)
                         {
                             AssignCalibToTray(args, ret =>
                             {
@@ -677,7 +677,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             ResourceProxy.AssignCalibToTray(args, result =>
             {
-                if (result == CmsResResult.Success)
+                if (result == CmsResResult.OK)
                 {
                     completed(true);
                 }

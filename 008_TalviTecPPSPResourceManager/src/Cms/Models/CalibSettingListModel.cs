@@ -214,7 +214,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     // The list is replaced only on Ok; on failure the previous entries are left in
                     // place.
-                    if (result == ResourceResult.Ok)
+                    if (result == ResourceResult.OK)
                     {
                         FileList.Clear();
                         // 校正標靶
@@ -258,7 +258,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             ServiceLocator.Cms.GetCalScanAdjustList(reqInfo, (result, arry) =>
                 {
-                    if (result == ResourceResult.Ok)
+                    if (result == ResourceResult.OK)
                     {
                         FileList.Clear();
                         // 校正图
@@ -295,7 +295,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             ResourceProxy.GetCalScannerAdjustList(reqInfo, (result, arry) =>
             {
-                if (result == ResourceResult.Ok)
+                if (result == ResourceResult.OK)
                 {
                     FileList.Clear();
                     // 串聯圖表(CCT)

@@ -810,7 +810,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 reqData,
                 (result, dict) =>
                 {
-                    if (result.Equals(ResourceResult.SUCCESS))
+                    if (result.Equals(ResourceResult.OK))
                     {
                         if (dict != null)
                         {
@@ -1252,7 +1252,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (result)
                 {
-                    case ResourceResult.SUCCESS:
+                    case ResourceResult.OK:
                         {
                             // completed runs before the factory is updated with the new name, so
                             // anything reacting to completed still sees the old factory
@@ -1272,7 +1272,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     props.Set<bool>("ForceFlag", true);
                                     ResourceProxy.RenameCalTarget(props, (usingRet) =>
                                     {
-                                        if (usingRet == ResourceResult.SUCCESS)
+                                        if (usingRet == ResourceResult.OK)
                                         {
                                             completed(true);
                                             factory.SetFactoryProps(null, FileName);
@@ -1320,7 +1320,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     props.Set<bool>("ForceFlag", true);
                                     ResourceProxy.RenameCalTarget(props, (existRet) =>
                                     {
-                                        if (existRet == ResourceResult.SUCCESS)
+                                        if (existRet == ResourceResult.OK)
                                         {
                                             completed(true);
                                             factory.SetFactoryProps(null, FileName);

@@ -490,7 +490,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         (sender, e) =>
                         {
                             Logger.Error("FileAccessor load failed. out list is null");
-                            callback(ResourceResult.READ, null);
+                            callback(ResourceResult.ReadError, null);
                         },
                         "printerDriverApplication_file_notFound_msg");
                 }
@@ -501,7 +501,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     (sender, e) =>
                     {
                         Logger.Error("FileAccessor load failed. {0} not exist", CMSResourceType.ToString());
-                        callback(ResourceResult.READ, null);
+                        callback(ResourceResult.ReadError, null);
                     },
                     "printerDriverApplication_file_notFound_msg");
             }

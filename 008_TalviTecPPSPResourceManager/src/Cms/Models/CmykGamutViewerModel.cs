@@ -224,7 +224,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // Two asynchronous steps: first the server resolves the resource, then the
                     // file is downloaded locally. completed(true) is called only after both
                     // succeed.
-                    if (result == ResourceResult.Success)
+                    if (result == ResourceResult.OK)
                     {
                         // This server path is replaced below by the local downloaded file name on
                         // success, and that local path is what is passed to GamutViewer.
@@ -237,7 +237,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                           null,
                (downLoadFileResult,fileName) =>
                {
-                   if (downLoadFileResult == ServiceResult.Success)
+                   if (downLoadFileResult == ServiceResult.OK)
                    {
                        _selectedFilePath = fileName;
                        completed(true);

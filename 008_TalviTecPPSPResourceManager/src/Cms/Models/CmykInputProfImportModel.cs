@@ -479,7 +479,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     switch (ImportResult)
                     {
-                        case ResourceResult.SUCCESS:
+                        case ResourceResult.OK:
                             this.finallyImportNameList.Add(name);
                             completed(true);
                             break;
@@ -562,7 +562,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 completed(false);
                             }, "jobRes_ResourceList_Modify_NG_Edit_Error", name);
                             break;
-                        case ResourceResult.DISK_FULL:
+                        case ResourceResult.DiskFull:
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                             {
                                 Logger.Error("Profile import failed by DiskFull from {0}", name);
@@ -606,7 +606,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     switch (ImportResult)
                     {
-                        case ResourceResult.SUCCESS:
+                        case ResourceResult.OK:
                             this.finallyImportNameList.Add(name);
                             completed(true);
                             break;
@@ -685,7 +685,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 completed(false);
                             }, "jobRes_ResourceList_Modify_NG_Edit_Error", name);
                             break;
-                        case ResourceResult.DISK_FULL:
+                        case ResourceResult.DiskFull:
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                             {
                                 Logger.Error("Profile import failed by DiskFull from {0}", name);
@@ -755,7 +755,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                 }, uploadFileResult =>
                 {
-                    if (uploadFileResult == ServiceResult.Success)
+                    if (uploadFileResult == ServiceResult.OK)
                     {
                         Logger.Debug("template file upload completed.");
 
@@ -852,7 +852,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             ResourceProxy.CheckSelectedFileType(props, (resultDict, result) =>
             {
-                if (result == ResourceResult.SUCCESS)
+                if (result == ResourceResult.OK)
                 {
                     // The checked file must report the same profile type as the dialog, ICC or
                     // measurement data. A file of the other kind is rejected with a type error

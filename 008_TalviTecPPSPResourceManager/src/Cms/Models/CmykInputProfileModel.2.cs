@@ -117,7 +117,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
         CmsCommonUtils.GetLocalDataModeList(oid, ((ret, arr) =>
         {
-          if (ret == ResourceResult.SUCCESS)
+          if (ret == ResourceResult.OK)
           {
             // Both collections are cleared only on success, so a failed reload keeps the previous
             // lists visible.
@@ -170,7 +170,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
       {
         ResourceProxy.GetCmykInputProfileResourceList(paramDictResourceSet, ((result, array) =>
         {
-          if (result == ResourceResult.SUCCESS)
+          if (result == ResourceResult.OK)
           {
             this.CollectionColorimetry.Clear();
             this.CollectionIcc.Clear();
@@ -547,7 +547,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
           paramDict,
             delegate(ResourceResult result)
             {
-              if (result == ResourceResult.SUCCESS)
+              if (result == ResourceResult.OK)
               {
                 names.RemoveAt(0);
                 types.RemoveAt(0);
@@ -588,11 +588,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         (sender, e) =>
                         {
                           var isSame = e.sameway;
-                          if (e.result == AsyncMessageResult.YES)
+                          if (e.result == AsyncMessageResult.Yes)
                           {
                             this.DeleteCmykInputProfileSelectedItems(names, types, true, isSame, unShowAskLock, unShowError, true);
                           }
-                          else if (e.result == AsyncMessageResult.NO)
+                          else if (e.result == AsyncMessageResult.No)
                           {
                             names.RemoveAt(0);
                             types.RemoveAt(0);
@@ -616,7 +616,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         (sender, e) =>
                         {
                           var isSame = e.sameway;
-                          if (e.result == AsyncMessageResult.YES)
+                          if (e.result == AsyncMessageResult.Yes)
                           {
                             this.DeleteCmykInputProfileSelectedItems(names, types, true, isSame, unShowAskLock, unShowError, true);
                           }

@@ -478,7 +478,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             {
                                 switch (e.result)
                                 {
-                                    case AsyncMessageResult.Ok:
+                                    case AsyncMessageResult.OK:
                                         {
                                             UpdateCmykInputProfile(true, isUpdate, Name, props, delegate(bool updateRet)
                                             {
@@ -497,13 +497,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }
                     // A profile in use also asks for confirmation, and the message names the
                     // stored old name.
-                    case ResourceResult.Using:
+                    case ResourceResult.RscUsing:
                         {
                             AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                             {
                                 switch (e.result)
                                 {
-                                    case AsyncMessageResult.Ok:
+                                    case AsyncMessageResult.OK:
                                         {
                                             UpdateCmykInputProfile(true, isUpdate, Name, props, delegate(bool updateRet)
                                             {
@@ -520,7 +520,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }, AsyncMessageShowMode.OkCancel, "profile_rename_using", new object[] { this._oldName });
                             break;
                         }
-                    case ResourceResult.Locked:
+                    case ResourceResult.RscLocked:
                         {
                             Logger.Error("CmykInputProfile edit failed by Other from {0}", this._oldName);
                             AsyncMessage.ShowErrorMessage(null, "profile_rename_locked", new object[] { this._oldName });

@@ -14,7 +14,6 @@ using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation;
 using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using System.Runtime.InteropServices;
-using Octets = TalviTec.PPSP.Framework.Octet;
 using TalviTec.PPSP.PrintService;
 using System.IO.Compression;
 using Telerik.Windows.Controls;
@@ -406,7 +405,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }
                     }, "");
                     break;
-                case ColorReaderReturnValue.INTERRUPTED:
+                case ColorReaderReturnValue.Interrupted:
                     Logger.Error("Interrupted.");
                     _applyCompleted(false);
                     break;

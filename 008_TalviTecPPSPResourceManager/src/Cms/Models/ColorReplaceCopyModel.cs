@@ -122,7 +122,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 AsyncMessage.ShowWarningMessage((sender, e) =>
                 {
-                    if (e.result == AsyncMessageResult.yes)
+                    if (e.result == AsyncMessageResult.Yes)
                     {
                         _info.Set<bool>("bForce", true);
                         // Validation runs after the overwrite prompt so a declined prompt makes no
@@ -187,7 +187,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (result)
                 {
-                    case ResourceResult.Ok:
+                    case ResourceResult.OK:
                         var setData = new PropDict();
                         setData.Add("Name", this.ProfileName);
                         setData.Add("Comment", this.Comment);
@@ -203,7 +203,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         AsyncMessage.ShowWarningMessage(
                             (sender, e) =>
                             {
-                                if (e.result == AsyncMessageResult.yes)
+                                if (e.result == AsyncMessageResult.Yes)
                                 {
                                     props.Set<bool>("bForce", true);
                                     this.UpdateColorReplaceProfileInfo(props, (updateRet) =>
@@ -219,11 +219,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             12,
                             MessageID.colorReplaceProp_sameName_notify);
                         break;
-                    case ResourceResult.MaxEntry:
+                    case ResourceResult.RscMaxEntry:
                         AsyncMessage.ShowWarningMessage(
                             (sender, e) =>
                             {
-                                if (e.result == AsyncMessageResult.yes)
+                                if (e.result == AsyncMessageResult.Yes)
                                 {
                                     props.Set<bool>("bForce", true);
                                     this.UpdateColorReplaceProfileInfo(props, (updateRet) =>
@@ -239,7 +239,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             12,
                             MessageID.file_rename_using, this._originalName);
                         break;
-                    case ResourceResult.Locked:
+                    case ResourceResult.RscLocked:
                         Logger.Error("ColorReplace saveAs failed by Other from {0}", this._originalName);
                         AsyncMessage.ShowErrorMessage(
                             null,
@@ -260,7 +260,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         AsyncMessage.ShowErrorMessage(
                             (sender, e) =>
                             {
-                                if (e.result == AsyncMessageResult.ok)
+                                if (e.result == AsyncMessageResult.OK)
                                 {
                                     callback.Invoke(false);
                                 }
@@ -272,7 +272,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         AsyncMessage.ShowErrorMessage(
                             (sender, e) =>
                             {
-                                if (e.result == AsyncMessageResult.ok)
+                                if (e.result == AsyncMessageResult.OK)
                                 {
                                     callback.Invoke(false);
                                 }
@@ -284,7 +284,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         AsyncMessage.ShowErrorMessage(
                             (sender, e) =>
                             {
-                                if (e.result == AsyncMessageResult.ok)
+                                if (e.result == AsyncMessageResult.OK)
                                 {
                                     callback.Invoke(false);
                                 }

@@ -75,7 +75,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 string searchLocalDatabaseWord = string.Empty;
                 CmsCommonUtils.GetLocalDataModeList(searchLocalDatabaseWord, (ret, arr) =>
                 {
-                    if (ret == ResourceResult.Success)
+                    if (ret == ResourceResult.OK)
                     {
                         // The collection is cleared and refilled in place, so bindings to the
                         // existing instance keep working; a null field is replaced first.
@@ -108,7 +108,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 // The server list is requested with no filter.
                 ResourceProxy.GetColorSubstListData(null, (result, array) =>
                 {
-                    if (result == ResourceResult.Success)
+                    if (result == ResourceResult.OK)
                     {
                         _colorReplaceCollection = _colorReplaceCollection ?? new ObservableCollection<ProFileItemModel>();
                         _colorReplaceCollection.Clear();

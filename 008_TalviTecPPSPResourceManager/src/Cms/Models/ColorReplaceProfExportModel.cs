@@ -621,7 +621,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     dict.Set<bool>("Overwrite", false);
                 }
 
-                if (result == ResourceResult.Succeed)
+                if (result == ResourceResult.OK)
                 {
                     // Only names the server actually exported are gathered here; skipped items do
                     // not appear in the list handed to the factory at the end.
@@ -729,7 +729,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     };
                     Action<ServiceResult, Stream> onCompleted = delegate(ServiceResult result, Stream inStream)
                     {
-                        if (result == ServiceResult.Succeed)
+                        if (result == ServiceResult.OK)
                         {
                             try
                             {

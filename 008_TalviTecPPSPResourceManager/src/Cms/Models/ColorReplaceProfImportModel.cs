@@ -12,7 +12,6 @@ using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 using ApplicationStrings = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings;
-using CmsStrings = TalviTec.PPSP.Foundation.Resources.Messages.CmsStrings;
 using ServiceResult = TalviTec.PPSP.PrintService.ServiceResult;
 using MessageStrings = TalviTec.PPSP.Foundation.Resources.Messages.MessageStrings;
 
@@ -426,13 +425,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     {
                         switch (importResult)
                         {
-                            case ResourceResult.RscOK:
+                            case ResourceResult.OK:
                                 finallyImportNameList.Add(propName);
                                 completed(true);
                                 break;
                             // Skipping an existing profile counts as success, so the batch goes on
                             // but the name is not added to the import list.
-                            case ResourceResult.Exist:
+                            case ResourceResult.RscExist:
                                 if (this._bNoOverwriteAll)
                                 {
                                     completed(true);
@@ -447,7 +446,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                 delegate(object send, AsyncMessageNotifyEventArgs e)
                                                 {
                                                     AsyncMessageResult res = e.result;
-                                                    if (res == AsyncMessageResult.YES)
+                                                    if (res == AsyncMessageResult.Yes)
                                                     {
                                                         // The same props are resent with force set, so the
                                                         // retry overwrites instead of returning Exist again.
@@ -470,7 +469,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                 delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                 {
                                                     bool sameway = e.sameway;
-                                                    if (e.result == AsyncMessageResult.YES)
+                                                    if (e.result == AsyncMessageResult.Yes)
                                                     {
                                                         this._bOverwriteAll = sameway;
                                                         props.Set(BFORCE, true);
@@ -518,7 +517,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 break;
 
 
-                            case ResourceResult.MaxEntry:
+                            case ResourceResult.RscMaxEntry:
                                 AsyncMessage.ShowErrorMessage(
                                         delegate(object s, AsyncMessageNotifyEventArgs ev)
                                         {

@@ -168,7 +168,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                 ResourceProxy.GetColorSubstLoadData(_props, (ResourceResult result, PropArray array) =>
                 {
-                    if (result == ResourceResult.NoError)
+                    if (result == ResourceResult.OK)
                     {
                         if (_replacements == null) _replacements = new ObservableCollection<ColorReplacementListItemModel>();
                         _replacements.Clear();
@@ -346,7 +346,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (result)
                 {
-                    case ResourceResult.NoError:
+                    case ResourceResult.OK:
                         _colorReplacePropFactory.SetFactoryProps(null, Name);
                         Logger.Debug("OutputProfile edit succeeded from {0}", Name);
                         callback(true);
@@ -406,7 +406,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         Logger.Error("OutputProfile edit failed by Other from {0}", Name);
                         AsyncMessage.ShowErrorMessage((sender, e) =>
                         {
-                            if (e.result == AsyncMessageResult.Ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 //End edit
                                 callback(false);
@@ -417,7 +417,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         Logger.Error("OutputProfile edit failed by Other from {0}", Name);
                         AsyncMessage.ShowErrorMessage((sender, e) =>
                         {
-                            if (e.result == AsyncMessageResult.Ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 //End edit
                                 callback(false);
@@ -428,7 +428,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         Logger.Error("OutputProfile edit failed by Other from {0}", Name);
                         AsyncMessage.ShowErrorMessage((sender, e) =>
                         {
-                            if (e.result == AsyncMessageResult.Ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 //End edit
                                 callback(false);

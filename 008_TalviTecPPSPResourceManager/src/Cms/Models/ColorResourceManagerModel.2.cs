@@ -93,7 +93,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 			}
 			this.serviceMethod(_resSet, (result, array) =>
 			{
-				if (result == ResourceResult.Normal)
+				if (result == ResourceResult.OK)
 				{
 					// The list is cleared only on success, so a failed reload leaves the previous
 					// rows visible.

@@ -134,7 +134,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             switch (e.result)
                             {
-                                case AsyncMessageResult.yes:
+                                case AsyncMessageResult.Yes:
                                     this.UpdateDensityAdjustProp((updateRet) =>
                                     {
                                         if (updateRet)
@@ -249,7 +249,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (result)
                 {
-                    case ResourceResult.Success:
+                    case ResourceResult.OK:
                         {
                             PropDict ret_props = new PropDict();
                             ret_props.Add<string>(NAME, this.ProfileName);
@@ -268,7 +268,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             {
                                 switch (e.result)
                                 {
-                                    case AsyncMessageResult.yes:
+                                    case AsyncMessageResult.Yes:
                                         // Set replaces the existing bForce entry, so the retry
                                         // sends the same set with only the force flag changed.
                                         props.Set<bool>(BFORCE, true);
@@ -292,7 +292,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             {
                                 switch (e.result)
                                 {
-                                    case AsyncMessageResult.yes:
+                                    case AsyncMessageResult.Yes:
                                         // A lock held elsewhere can likewise be overridden by
                                         // resending with force after the user agrees.
                                         props.Set<bool>(BFORCE, true);
@@ -330,18 +330,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             // These errors report false only when the message closes with OK; any
                             // other result leaves the callback uncalled.
-                            if (e.result == AsyncMessageResult.ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 callback(false);
                             }
                         }, "jobRes_ResourceList_Modify_NG_Edit_Error", this.ProfileName);
                         break;
 
-                    case ResourceResult.DiskFullError:
+                    case ResourceResult.DiskFull:
                         Logger.Error("OutputProfile edit failed by Other from {0}", this.ProfileName);
                         AsyncMessage.ShowErrorMessage((sender, e) =>
                         {
-                            if (e.result == AsyncMessageResult.ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 callback(false);
                             }

@@ -458,7 +458,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     AsyncMessage.ShowMessageQuestion((sender, args) =>
                     {
-                        if (args.result == AsyncMessageResult.Ok)
+                        if (args.result == AsyncMessageResult.OK)
                         {
                             try
                             {
@@ -491,7 +491,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     (sender, args) =>
                     {
                         bool isSame = args.sameway;
-                        if (args.result == AsyncMessageResult.Ok)
+                        if (args.result == AsyncMessageResult.OK)
                         {
                             // Ok means overwrite. When "same way" is ticked, later conflicts
                             // overwrite without asking.
@@ -742,7 +742,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     dict.Set<bool>("Overwrite", false);
                 }
 
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
                     // Only real successes are recorded in the list handed to the factory.
                     this.finallyExportNameList.Add(name);
@@ -767,7 +767,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         (sender, overwriteRet) =>
                         {
                             var ans = overwriteRet.result;
-                            if (ans == AsyncMessageResult.Ok)
+                            if (ans == AsyncMessageResult.OK)
                             {
                                 // Retrying with Overwrite=true sends the same request again, now
                                 // allowing the existing file to be replaced.
@@ -789,7 +789,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         (sender, ev) =>
                         {
                             bool isSame = ev.sameway;
-                            if (ev.result == AsyncMessageResult.Ok)
+                            if (ev.result == AsyncMessageResult.OK)
                             {
                                 this._bOverwriteAll = isSame;
                                 dict.Set<bool>("Overwrite", true);
@@ -886,7 +886,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 serverFilePath,
                 (progress, curr, total) => { },
                 (result, inStream) => {
-                    if (result == ServiceResult.Success)
+                    if (result == ServiceResult.OK)
                     {
                         try
                         {

@@ -208,7 +208,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
 				ResourceProxy.DeleteDensityAdjustProfile(paramDict, result =>
 				{
-					if (result == ResourceResult.Normal)
+					if (result == ResourceResult.OK)
 					{
 						names.RemoveAt(0);
 						// Force is reset for the next name so a forced retry never carries over to
@@ -311,7 +311,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 									AsyncMessage.ShowErrorMessageWithOption((sender, e) =>
 									{
 										bool sameway = e.sameway;
-										if (e.result == AsyncMessageResult.Ok)
+										if (e.result == AsyncMessageResult.OK)
 										{
 											names.RemoveAt(0);
 											DeleteFiles(names, false, unShowAskUsing, unShowAskMaybeUsing, sameway, unShowError, IsDeleteUsing, IsDeleteMaybeUsing);
@@ -355,7 +355,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 									AsyncMessage.ShowErrorMessageWithOption((sender, e) =>
 									{
 										bool sameway = e.sameway;
-										if (e.result == AsyncMessageResult.Ok)
+										if (e.result == AsyncMessageResult.OK)
 										{
 											names.RemoveAt(0);
 											DeleteFiles(names, false, unShowAskUsing, unShowAskMaybeUsing, unShowAskLock, sameway, IsDeleteUsing, IsDeleteMaybeUsing);
@@ -453,7 +453,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 paramDict.Add<string>(NAME, names[0]);
                 ResourceProxy.DeleteDensityAdjustProfile(paramDict, (result) =>
                 {
-                    if (result == ResourceResult.Success)
+                    if (result == ResourceResult.OK)
                     {
                         // Success drops the head and continues. For example, [A, B, C] with A
                         // deleted continues with [B, C].
@@ -468,7 +468,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     _names.Append(paramDict.Get<string>(NAME));
                     // The in-use and locked branches apply only to unforced requests; a forced
                     // retry that still fails goes on to the general error branch below.
-                    if (!force && result == ResourceResult.Using)
+                    if (!force && result == ResourceResult.RscUsing)
                     {
                         // unShowAskUsing means an earlier answer was remembered; IsDelete records
                         // whether that answer was Yes, meaning force the delete, or No, meaning
@@ -543,7 +543,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
                         }
                     }
-                    else if (!force && result == ResourceResult.Locked)
+                    else if (!force && result == ResourceResult.RscLocked)
                     {
                         // A remembered answer for locked files skips the head; this branch never
                         // retries a locked profile with force.

@@ -1507,7 +1507,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 param,
                 (resultDict, result) =>
                 {
-                    if (result == TalviTec.PPSP.PrintService.ResourceResult.RscSucceed)
+                    if (result == TalviTec.PPSP.PrintService.ResourceResult.OK)
                     {
                         //  成功获取FeedBack数据
                         this.SetFeedBackInfoData(resultDict);
@@ -1571,7 +1571,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                         {
                             deviceLinkProfileProgressFactory.DialogView.Close();
-                            if (AsyncMessageResult.YES == e.result)
+                            if (AsyncMessageResult.Yes == e.result)
                             {
                                 inData.Set<bool>("ForceFlag", true);
                                 // A new factory replaces the captured one, so the resubmitted
@@ -1586,7 +1586,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     inData,
                                     delegate(PropDict secondResultDict, ResourceResult secondresult)
                                     {
-                                        if (secondresult == ResourceResult.RscSucceed)
+                                        if (secondresult == ResourceResult.OK)
                                         {
                                             this._resourceName = secondResultDict.Get<string>("ResourceName");
                                             // The ticket id is read from the "TickedId" key of the
@@ -1600,7 +1600,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             Logger.Error("DeviceLinkProfile New failed by RscModifyNG from {0}", inData.Get<string>("ProfileName"));
                                             msgKey = "jobRes_ResourceList_Modify_NG_Edit_Error";
                                         }
-                                        else if (secondresult == ResourceResult.RscDiskFull)
+                                        else if (secondresult == ResourceResult.DiskFull)
                                         {
                                             Logger.Error("DeviceLinkProfile New failed by DiskFull from {0}", inData.Get<string>("ProfileName"));
                                             msgKey = "jobRes_ResourceList_DiskFull_Add_Error";
@@ -1644,7 +1644,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }, 12, "deviceLinkProf_New_override", inData.Get<string>("ProfileName"));
                         return;
                     }
-                    if (result == ResourceResult.RscSucceed)
+                    if (result == ResourceResult.OK)
                     {
                         this._resourceName = resultDict.Get<string>("ResourceName");
                         deviceLinkProfileProgressFactory.TicketId = resultDict.Get<uint>("TickedId");
@@ -1655,7 +1655,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         Logger.Error("DeviceLinkProfile New failed by RscModifyNG from {0}", inData.Get<string>("ProfileName"));
                         msgKey = "jobRes_ResourceList_Modify_NG_Edit_Error";
                     }
-                    else if (result == ResourceResult.RscDiskFull)
+                    else if (result == ResourceResult.DiskFull)
                     {
                         Logger.Error("DeviceLinkProfile New failed by DiskFull from {0}", inData.Get<string>("ProfileName"));
                         msgKey = "jobRes_ResourceList_DiskFull_Add_Error";
@@ -1745,7 +1745,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 inData,
                                 delegate(ResourceResult saveResult)
                                 {
-                                    if (saveResult == ResourceResult.RscSucceed)
+                                    if (saveResult == ResourceResult.OK)
                                     {
                                         completed(string.Empty, true);
                                     }
@@ -1893,7 +1893,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 param,
                 delegate(PropDict dict, ResourceResult result)
                 {
-                    if (result == ResourceResult.RscSucceed)
+                    if (result == ResourceResult.OK)
                     {
                         // The ticket id links the open progress dialog to the job. Progress
                         // reports follow only after it is set.
@@ -1999,7 +1999,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 paramDict,
                 delegate(PropDict dict, ResourceResult result)
                 {
-                    if (result == ResourceResult.RscSucceed)
+                    if (result == ResourceResult.OK)
                     {
                         // Same ticket linkage as the end-of-feedback request, here for the next
                         // feedback round.

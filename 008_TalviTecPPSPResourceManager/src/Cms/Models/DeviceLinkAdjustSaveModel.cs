@@ -124,7 +124,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     {
                         deviceLinkProfileProgressFactory.DialogView.Close();
                         var resultDiag = e.result;
-                        if (resultDiag == AsyncMessageResult.Ok)
+                        if (resultDiag == AsyncMessageResult.OK)
                         {
                             // The retry reuses the same dictionary with ForceFlag set to true and
                             // a new progress dialog; the old factory variable is replaced, so
@@ -140,7 +140,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             // instead of prompting again.
                             ResourceProxy.CreateAdjustCMYKTarget(_inData, (secondResultDict, secondresult) =>
                             {
-                                if (secondresult == ResourceResult.Success)
+                                if (secondresult == ResourceResult.OK)
                                 {
                                     // The key is read as "TickedId" and must match the key the
                                     // create reply uses.
@@ -187,7 +187,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }
                     }, (int)Framework.Views.AsyncMessageViewBase.PopupMessageType.OkCancel, "deviceLinkProf_New_override", Name);
                 }
-                else if (result == ResourceResult.Success)
+                else if (result == ResourceResult.OK)
                 {
                     deviceLinkProfileProgressFactory.TicketId = resultDict.Get<UInt32>("TickedId");
                 }

@@ -160,7 +160,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             // step or message.
                             inputStream.Dispose();
 
-                            if (result == ServiceResult.Success)
+                            if (result == ServiceResult.OK)
                             {
                                 Logger.Debug("upload completed {0} into {1}", fi.FullName, dirPath);
                                 // フィードバック差分作成
@@ -250,7 +250,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (result)
                 {
-                    case ResourceResult.Success:
+                    case ResourceResult.OK:
                         // The server's result dictionary is extended with the local selection so
                         // the factory sees one merged set.
                         resultDict.Add<string>("SelectedDeviceLinkFilePath", this._selectedDeviceLinkFilePath);

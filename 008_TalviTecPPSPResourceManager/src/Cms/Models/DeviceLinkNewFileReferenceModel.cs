@@ -355,7 +355,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 result =>
                 {
                     inputStream.Dispose();
-                    if (result == ServiceResult.Success)
+                    if (result == ServiceResult.OK)
                     {
                         Logger.Debug("Upload completed {0} into {1}", fi.FullName, path.ToString());
                         // The same file as seen on the server disk: UiTempDirOnServer + "/" +

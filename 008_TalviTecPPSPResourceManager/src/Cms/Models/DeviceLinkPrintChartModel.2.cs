@@ -239,7 +239,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             //Get CMSChartFileName
             ResourceProxy.GetCMSChartFileName(new PropDict(), (ret, dict) =>
             {
-                if (ret == ResourceResult.SUCCESS)
+                if (ret == ResourceResult.OK)
                 {
                     if (dict != null)
                     {
@@ -317,7 +317,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             CMSProgressFactory progressFactory = new CMSProgressFactory(IotId, PROGRESS_TYPE.CREATION_PRINT, 0, 8);
             progressFactory.ShowDialog((result, prop) =>
             {
-                if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.SUCCESS)
+                if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.OK)
                 {
                     // The chart choice is saved only after a successful print, so Load offers it
                     // next time.
@@ -386,7 +386,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // also call completed, so completed can run more than once.
             ResourceProxy.PrintDeviceLinkChart(dict, (ret, data) =>
             {
-                if (ret == ResourceResult.SUCCESS)
+                if (ret == ResourceResult.OK)
                 {
                     if (data != null)
                     {

@@ -426,7 +426,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     dict.Set<bool>("Overwrite", false);
                 }
 
-                if (ret == PrintService.ResourceResult.Success)
+                if (ret == PrintService.ResourceResult.OK)
                 {
                     finallyExportNameList.Add(dict.Get<string>("DeviceLinkProfName"));
                     // 処理成功
@@ -750,7 +750,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                     (result, inStream) =>
                     {
-                        if (result == ServiceResult.Success)
+                        if (result == ServiceResult.OK)
                         {
                             try
                             {

@@ -402,7 +402,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             {
                                 switch (res)
                                 {
-                                    case ResourceResult.Success:
+                                    case ResourceResult.OK:
                                         {
                                             this.IsPrintButtonClicked = false;
                                             this.IsStartButtonClicked = false;
@@ -436,7 +436,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             break;
                                         }
                                     case ResourceResult.Error:
-                                    case ResourceResult.NotExist:
+                                    case ResourceResult.RscNotExist:
                                         {
                                             AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_ColorDataNotExist");
                                             Logger.Error("Apply FeedBack Color Data Is Not Exist.");
@@ -578,7 +578,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             // The stream stays open until the upload callback runs, so it is
                             // disposed here and not in a using block.
                             inputStream.Dispose();
-                            if (result == ServiceResult.Success)
+                            if (result == ServiceResult.OK)
                             {
                                 Logger.Debug("upload completed {0} into {1}", fi.FullName, dirPath);
                                 MakeFBDifference(
@@ -691,7 +691,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     switch (result)
                     {
-                        case ResourceResult.Success:
+                        case ResourceResult.OK:
                             ColorDifferenceThisTime = resultDict.Get<double>("m_now").ToString(DOUBLE_FORMAT);
                             ColorDifferenceLastTime = resultDict.Get<double>("m_old").ToString(DOUBLE_FORMAT);
                             ColorDifferenceTimeBeforeLast = resultDict.Get<double>("m_older").ToString(DOUBLE_FORMAT);
@@ -710,7 +710,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             completed(true);
                             break;
                         case ResourceResult.Error:
-                        case ResourceResult.NotExist:
+                        case ResourceResult.RscNotExist:
                             if (isLoadMethodFlag)
                             {
                                 _factory.LoadResult = FeedBackLoadResult.MakeFBDifferenceErrorOrRscNotExist;
@@ -759,7 +759,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (result)
                 {
-                    case ResourceResult.Success:
+                    case ResourceResult.OK:
                         {
                             bool feedbackStatus = resultDict.Get<bool>("FeedBackStatus");
                             if (feedbackStatus)
@@ -777,7 +777,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
                         }
                         break;
-                    case ResourceResult.NotExist:
+                    case ResourceResult.RscNotExist:
                         _factory.LoadResult = FeedBackLoadResult.GetPatchRscNotExist;
                         Logger.Error("DeviceLinkProfile's GetFeedBackProfileList Error");
                         completed(false);

@@ -619,7 +619,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     (progress, curr, total) => { },
               (result) =>
               {
-                  if (result == ServiceResult.Success)
+                  if (result == ServiceResult.OK)
                   {
                       Logger.Debug("template file upload completed.");
                       // The callback runs once per uploaded file. The caller is signalled only

@@ -963,7 +963,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             ResourceProxy.GetDeviceLinkProfileInitData(driverProps, new Action<CmsResResult, PropDict>(delegate(CmsResResult result, PropDict dict)
             {
                 // If Succeeded
-                if (result == CmsResResult.Succeeded)
+                if (result == CmsResResult.OK)
                 {
                     // Get DeviceLinkProfileProperty
                     this.GetDeviceLinkProfileProperty(dict);
@@ -1094,7 +1094,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             ResourceProxy.GetOutputProfilePCFPath(props, new Action<ResourceResult, PropDict>((result, dict) =>
             {
                 // Store into PM
-                if (result == ResourceResult.Succeeded)
+                if (result == ResourceResult.OK)
                 {
                     if(dict.Contains("TonerLimit"))
                         {
@@ -1197,7 +1197,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             driverProps.Set<uint>("Type", OutputFileKind);
             ResourceProxy.GetPrinterMesTonerInfo(driverProps, new Action<ResourceResult, PropDict>((result, dict) =>
             {
-                if (result == ResourceResult.Succeeded)
+                if (result == ResourceResult.OK)
                 {
                     if (dict.Contains("TonerCtrlRadio"))
                     {

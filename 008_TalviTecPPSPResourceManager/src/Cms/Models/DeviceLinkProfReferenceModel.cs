@@ -411,7 +411,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // either branch, and on failure the properties keep their previous values.
             ResourceProxy.GetDeviceLinkProfileInitData(properties, (result, dict) =>
             {
-                if (result == CmsResResult.SUCCESS)
+                if (result == CmsResResult.OK)
                 {
                     this.PrinterConfigFileName = dict.Get<string>("PrinterConfigFileName");
                     // The item array is cast to object[] and every element to string, so an
@@ -457,7 +457,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     dictPCF.Set("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
                     ResourceProxy.GetOutputProfilePCFPath(dictPCF, (result1, dict1) =>
                         {
-                            if (result1 == ResourceResult.SUCCESS)
+                            if (result1 == ResourceResult.OK)
                             {
                                 this.PrinterConfigFileTonerLimitMax = dict1.Get<uint>("TonerLimit");
                             }
@@ -498,7 +498,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     switch (f.result)
                     {
-                        case AsyncMessageResult.YES:
+                        case AsyncMessageResult.Yes:
                             {
                                 // Unlike the branch without confirmation, this path does not add
                                 // RsName.
@@ -524,7 +524,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_New_error");
                                             completed(false);
                                             break;
-                                        case CmsResResult.SUCCESS:
+                                        case CmsResResult.OK:
                                             Logger.Debug("DeviceLinkProfile Reference Saving Data  succeeded");
                                             completed(true);
                                             break;
@@ -565,7 +565,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_New_error");
                             completed(false);
                             break;
-                        case CmsResResult.SUCCESS:
+                        case CmsResResult.OK:
                             Logger.Debug("DeviceLinkProfile Reference Saving Data  succeeded");
                             completed(true);
                             break;
@@ -680,7 +680,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             ResourceProxy.GetDeviceLinkProfileDefaultData(properties, (result, dict) =>
             {
-                if (result == ResourceResult.SUCCESS)
+                if (result == ResourceResult.OK)
                 {
                     ResetDeviceLinkProfReference(dict);
                     completed(true);

@@ -1338,7 +1338,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 				sendDict,
 				(result, dict) =>
 					{
-						if (result == CmsResDlpAdjustResult.Success)
+						if (result == CmsResDlpAdjustResult.OK)
 						{
 							// The original dictionary is stored before the LUTs are parsed, so the
 							// Get-based properties such as InputFileName read from this response.
@@ -1504,7 +1504,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 					// The name is read from the request because the result dictionary may not
 					// carry it on failure.
 					string name = sendDict.Get<string>("Name");
-					if (result == CmsResDlpAdjustResult.Success)
+					if (result == CmsResDlpAdjustResult.OK)
 					{
 						completed(true);
 						return;
@@ -1602,7 +1602,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 				sendDict,
 				(result, dict) =>
 				{
-					if (result == CmsResDlpAdjustResult.Success)
+					if (result == CmsResDlpAdjustResult.OK)
 					{
 						byte inputC = dict.Get<byte>("InputCyan");
 						byte inputM = dict.Get<byte>("InputMagenta");
@@ -1684,7 +1684,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 				sendDict,
 				(result, dict) =>
 				{
-					if (result == CmsResDlpAdjustResult.Success)
+					if (result == CmsResDlpAdjustResult.OK)
 					{
 						byte outputC = dict.Get<byte>("OutputCyan");
 						byte outputM = dict.Get<byte>("OutputMagenta");
@@ -1839,7 +1839,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 				sendDict,
 				(result, dict) =>
 				{
-					if (result == CmsResDlpAdjustResult.Success)
+					if (result == CmsResDlpAdjustResult.OK)
 					{
 						// 結果取得
 						PropDict uacLut = dict.Get<PropDict>("UacLut");
@@ -1889,7 +1889,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 				sendDict,
 				(result, dict) =>
 				{
-					if (result == CmsResDlpAdjustResult.Success)
+					if (result == CmsResDlpAdjustResult.OK)
 					{
 						// 結果取得
 						PropDict uacLut = dict.Get<PropDict>("OutLut");
@@ -1965,7 +1965,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 				sendDict,
 				(result, dict) =>
 				{
-					if (result == CmsResDlpAdjustResult.Success)
+					if (result == CmsResDlpAdjustResult.OK)
 					{
 						// オリジナルデータの更新
 						this.SetOriginalDict(dict);
@@ -2003,7 +2003,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 												{
 													// These assignments change the captured result
 													// variable inside asynchronous callbacks.
-													result = CmsResDlpAdjustResult.Success;
+													result = CmsResDlpAdjustResult.OK;
 												}
 												else
 												{
@@ -2048,7 +2048,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 				sendDict,
 				(result, dict) =>
 				{
-					if (result == CmsResDlpAdjustResult.Success)
+					if (result == CmsResDlpAdjustResult.OK)
 					{
 						this.GetKeepPureColor(dict);
 						this.GetInLut(dict.Get<PropDict>("InLut"));
@@ -2080,7 +2080,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 										{
 											if (getImageDataResult)
 											{
-												result = CmsResDlpAdjustResult.Success;
+												result = CmsResDlpAdjustResult.OK;
 											}
 											else
 											{
@@ -2122,7 +2122,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 				sendDict,
 				(result, dict) =>
 				{
-					if (result == CmsResDlpAdjustResult.Success)
+					if (result == CmsResDlpAdjustResult.OK)
 					{
 						this.GetKeepPureColor(dict);
 						this.GetInLut(dict.Get<PropDict>("InLut"));
@@ -2153,7 +2153,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 										{
 											if (getImageDataResult)
 											{
-												result = CmsResDlpAdjustResult.Success;
+												result = CmsResDlpAdjustResult.OK;
 											}
 											else
 											{
@@ -2200,7 +2200,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 				sendDict,
 				(result, dict) =>
 				{
-					if (result == CmsResDlpAdjustResult.Success)
+					if (result == CmsResDlpAdjustResult.OK)
 					{
 						if (isApply)
 						{
@@ -2230,7 +2230,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 												{
 													if (getImageDataResult)
 													{
-														result = CmsResDlpAdjustResult.Success;
+														result = CmsResDlpAdjustResult.OK;
 													}
 													else
 													{

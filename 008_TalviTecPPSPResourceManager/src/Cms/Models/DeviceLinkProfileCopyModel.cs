@@ -183,7 +183,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                   switch (result)
                   {
                       // An existing name ends the update with no message shown.
-                      case CmsResResult.Exist:
+                      case CmsResResult.RscExist:
                           completed(false);
                           break;
 
@@ -199,7 +199,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                           completed(false);
                           break;
 
-                      case CmsResResult.Diskfull:
+                      case CmsResResult.DiskFull:
                           Logger.Error("OutputProfile edit DiskFull by other from {0}", ProfileName);
                           AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", ProfileName);
                           completed(false);
@@ -207,7 +207,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                       // On success the selected item takes the new name and comment before the
                       // parent model saves.
-                      case CmsResResult.Success:
+                      case CmsResResult.OK:
                           var type = SelectedItem;
                           if (type != null)
                           {
@@ -253,7 +253,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     // If the user agrees, the copy is resent with force set; one more prompt can
                     // follow if the forced call fails again.
-                    case CmsResResult.Exist:
+                    case CmsResResult.RscExist:
                         AsyncMessage.ShowWarningMessage((object sender, AsyncMessageNotifyEventArgs e) =>
                         {
                             AsyncMessageResult res = e.result;
@@ -308,7 +308,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_New_error");
                         completed(false);
                         break;
-                    case CmsResResult.Success:
+                    case CmsResResult.OK:
                         var type = SelectedItem;
                         if (type != null)
                         {
@@ -332,7 +332,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
                         }, "jobRes_ResourceList_Modify_NG_Edit_Error", ProfileName);
                         break;
-                    case CmsResResult.Diskfull:
+                    case CmsResResult.DiskFull:
                         Logger.Error("OutputProfile edit failed by Other from {0}", ProfileName);
                         AsyncMessage.ShowErrorMessage((object sender, AsyncMessageNotifyEventArgs e) =>
                         {

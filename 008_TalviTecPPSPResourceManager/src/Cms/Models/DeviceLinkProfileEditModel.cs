@@ -127,7 +127,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // reports false; completed is called exactly once on each path.
             ResourceProxy.GetDeviceLinkProfileAttribute(attr, (result, resinfo) =>
             {
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     _profileName = resinfo.Get<string>(NAME);
                     _comment = resinfo.Get<string>(COMMENT);
@@ -191,7 +191,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                  // rather than CmsResResult.
                                  ResourceProxy.UpdateOutputProfile(true, true, ProfileName, props, secondresult =>
                                  {
-                                     if (secondresult == ResourceResult.Success)
+                                     if (secondresult == ResourceResult.OK)
                                      {
                                          // The factory is given the new name so the caller can
                                          // find or select the renamed profile.
@@ -201,14 +201,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                          Logger.Debug("OutputProfile edit succeeded from {0}", result);
                                          completed(true);
                                      }
-                                     else if (secondresult == ResourceResult.Locked)
+                                     else if (secondresult == ResourceResult.RscLocked)
                                      {
                                          //RscModifyNGのエラー表示
                                          Logger.Error("OutputProfile edit failed by RscModifyNG from {0}", result);
                                          AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", ProfileName);
                                          completed(false);
                                      }
-                                     else if (secondresult == ResourceResult.Disk_Full)
+                                     else if (secondresult == ResourceResult.DiskFull)
                                      {
                                          Logger.Error("OutputProfile edit failed by DiskFull from {0}", result);
                                          AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", ProfileName);
@@ -245,12 +245,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", ProfileName);
                         completed(false);
                         break;
-                    case CmsResResult.Disk_Full:
+                    case CmsResResult.DiskFull:
                         Logger.Error("OutputProfile edit DiskFull by other from {0}", ProfileName);
                         AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", ProfileName);
                         completed(false);
                         break;
-                    case CmsResResult.Success:
+                    case CmsResResult.OK:
                         // Success on the first try updates the factory the same way as a confirmed
                         // overwrite.
                         _factory.SetFactoryProps(null, ProfileName);

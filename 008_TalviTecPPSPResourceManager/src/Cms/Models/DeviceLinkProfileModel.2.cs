@@ -242,7 +242,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 paramDict.Add("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
                 ResourceProxy.DeleteSingleDeviceLinkProfile(paramDict, result =>
                 {
-                    if (result == ResourceResult.Success)
+                    if (result == ResourceResult.OK)
                     {
                         names.RemoveAt(0);
                         types.RemoveAt(0);
@@ -443,7 +443,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 string ruleText = string.Empty;
                 CmsCommonUtils.GetLocalDataModeList(ruleText, (ret, arr) =>
                 {
-                    if (ret == ResourceResult.Success)
+                    if (ret == ResourceResult.OK)
                     {
                         _CmykFiles = _CmykFiles ?? new ObservableCollection<DeviceLinkProfileItemModel>();
                         _CmykFiles.Clear();
@@ -487,7 +487,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 ResourceProxy.GetDeviceLinkProfileResourceList(paramDict, (result, array) =>
                 {
-                    if (result == CmsResResult.Success)
+                    if (result == CmsResResult.OK)
                     {
                         _CmykFiles = _CmykFiles ?? new ObservableCollection<DeviceLinkProfileItemModel>();
                         _CmykFiles.Clear();
@@ -590,7 +590,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (result)
                 {
-                    case ResourceResult.Success:
+                    case ResourceResult.OK:
                         bool status = resultDict.Get<bool>("FeedBackStatus");
                         if (IsFromJobProps)
                         {
@@ -662,7 +662,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
                         }
                         break;
-                    case ResourceResult.NotExist:
+                    case ResourceResult.RscNotExist:
                         AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_NotExist");
                         Logger.Error("DeviceLinkProfile's GetFeedBackProfileList Error");
                         completed(false);

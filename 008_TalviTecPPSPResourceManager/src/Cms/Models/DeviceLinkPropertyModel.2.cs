@@ -271,7 +271,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             ResourceProxy.GetDeviceLinkProfileAttribute(dict,
                 (result, resinfo) =>
                 {
-                    if (result == ServiceResult.NoError)
+                    if (result == ServiceResult.OK)
                     {
                         // The locale-specific name and comment are taken from the attribute reply
                         // and written back into the reply. Because of this, orgName and
@@ -1103,7 +1103,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (result)
                 {
-                    case ResourceResult.NoError:
+                    case ResourceResult.OK:
                         Logger.Debug("DeviceLinkProfile edit succeeded from {0}", ProfileName);
                         callback(true);
                         break;
@@ -1114,7 +1114,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     case ResourceResult.ErrorDuplicationWithSameName:
                         AsyncMessageViewBase.NotifyEventHandler dupNameHandler = (sender, e) =>
                         {
-                            if (e.result == AsyncMessageResult.YES)
+                            if (e.result == AsyncMessageResult.Yes)
                             {
                                 //FORCEFLAG
                                 propertyDict.Set<bool>("ForceFlag", true);
@@ -1134,7 +1134,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     case ResourceResult.ErrorUsingNow:
                         AsyncMessageViewBase.NotifyEventHandler useNowHandler = (sender, e) =>
                         {
-                            if (e.result == AsyncMessageResult.YES)
+                            if (e.result == AsyncMessageResult.Yes)
                             {
                                 //FORCEFLAG
                                 propertyDict.Set<bool>("ForceFlag", true);

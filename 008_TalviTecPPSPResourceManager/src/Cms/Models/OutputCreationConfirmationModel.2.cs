@@ -455,7 +455,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                 Logger.Error("SaveOutputProfCreationParam failed by DiskFull : Name = {0}", _outputCreationModel.ResourceName);
                                                 msgKey = "jobRes_ResourceList_DiskFull_Add_Error";
                                                 break;
-                                            case ResourceResult.RSC_UNMATCH_PATCH:
+                                            case ResourceResult.UnmatchPatch:
                                                 Logger.Error("SaveOutputProfCreationParam failed by UnmatchPatch : Name = {0}", _outputCreationModel.ResourceName);
                                                 msgKey = "profile_import_unmatchPatch";
                                                 break;
@@ -504,7 +504,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         Logger.Error("SaveOutputProfCreationParam failed by PatternNotExist : Name = {0}", _outputCreationModel.ResourceName);
                         msgKey = "OutputCreationConfirmation_NoPattern";
                         break;
-                    case ResourceResult.RSC_UNMATCH_PATCH:
+                    case ResourceResult.UnmatchPatch:
                         // Pattern is changed. Cannot be ignored.
                         Logger.Error("SaveOutputProfCreationParam failed by UnmatchPatch : Name = {0}", _outputCreationModel.ResourceName);
                         msgKey = "profile_import_unmatchPatch";

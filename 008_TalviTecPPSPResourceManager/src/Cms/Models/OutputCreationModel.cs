@@ -291,7 +291,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // value it checks comes from the service, not the default.
             ResourceProxy.GetOutputProfCreationParam(propDict, (result, resinfo) =>
             {
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
                     GetProperties(resinfo);
                     // Passes ResourceName as the PCF name, unlike the PrinterConfigurationFile
@@ -405,7 +405,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             ResourceProxy.GetOutputProfilePCFPath(propDicta,
                 (ret, dict) =>
                 {
-                    if (ret == ResourceResult.Success)
+                    if (ret == ResourceResult.OK)
                     {
                         if (dict.Contains("TonerLimit"))
                         {

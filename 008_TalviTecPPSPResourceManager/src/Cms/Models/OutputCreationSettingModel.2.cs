@@ -131,7 +131,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             ResourceProxy.GetCreationSettingInfo(paramDict, new Action<ResourceResult, PropDict>((result, resinfo) =>
             {
-                if (result == ResourceResult.success)
+                if (result == ResourceResult.OK)
                 {
                     if (resinfo != null)
                     {

@@ -761,7 +761,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             serverFilePath, (progress, curr, total) => { },
                             delegate(TalviTec.PPSP.PrintService.ServiceResult result, Stream inStream)
                             {
-                                if (result == TalviTec.PPSP.PrintService.ServiceResult.Success)
+                                if (result == TalviTec.PPSP.PrintService.ServiceResult.OK)
                                 {
                                     FileStream targetStream = null;
                                     int length;

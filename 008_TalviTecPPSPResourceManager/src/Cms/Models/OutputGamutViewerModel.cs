@@ -216,7 +216,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             ResourceProxy.GetOutputProfilePath(reqProp, (result, resinfo) =>
             {
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
                     _selectedFilePath = resinfo.Get<string>(PATH);
                     string fileName = resinfo.Get<string>("FileName");
@@ -225,7 +225,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // fileName1 is the local path that replaces the server path.
                     ServiceLocator.File.GetCMYKProfile(true, TEMPDir, fileName, null, (downLoadFileResult, fileName1) =>
                     {
-                        if (downLoadFileResult == ServiceResult.Success)
+                        if (downLoadFileResult == ServiceResult.OK)
                         {
                             _selectedFilePath = fileName1;
                             completed(true);

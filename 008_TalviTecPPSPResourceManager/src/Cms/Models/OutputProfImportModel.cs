@@ -334,7 +334,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             ResourceProxy.GetPrintProfileData(param, (result, dict) =>
             {
-                if (result == CmsResResult.Success)
+                if (result == CmsResResult.OK)
                 {
                     GetPrintProfileProperty(dict);
                     GetOutputProfilePCF((pcfresult) =>
@@ -443,7 +443,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             ResourceProxy.GetOutputProfilePCFPath(param, (result, dict) =>
             {
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
                     if (dict.Contains("TonerLimit"))
                     {
@@ -706,7 +706,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (importResult)
                 {
-                    case ResourceResult.Success:
+                    case ResourceResult.OK:
                         // record imported successful profile name
                         finallyImportNameList.Add(name);
                         completed(true);
@@ -862,7 +862,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     (progress, curr, total) => { },
                     (result) =>
                     {
-                        if (result == PortService.ServiceResult.Success)
+                        if (result == PortService.ServiceResult.OK)
                         {
                             Logger.Debug("template file upload completed.");
                             // On a failure, counter equals the number of files uploaded so far, so
@@ -962,7 +962,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             intputProps.Add<string>("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
             ResourceProxy.CheckSelectedFileType(intputProps, (resultDict, result) =>
             {
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
                     var jobType = (Framework.Helpers.JobType)resultDict.Get<int>(TYPE);
                     if ((Framework.Helpers.JobType)this.ProfileType != jobType)

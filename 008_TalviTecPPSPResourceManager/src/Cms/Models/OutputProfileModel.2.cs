@@ -141,7 +141,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 ///////Get output profile list in local data
                 CmsCommonUtils.GetLocalDataModeList(resources, new Action<ResourceResult, PropArray>((ret, arr) =>
                     {
-                        if (ret == ResourceResult.success)
+                        if (ret == ResourceResult.OK)
                         {
                             // Both lists are cleared before the empty check, so an empty result
                             // leaves both lists empty and completed(true) is still called.
@@ -218,7 +218,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 ResourceProxy.GetOutputProfileResourceList(paramDict, new Action<ResourceResult, PropArray>((result, array) =>
                 {
-                    if (result == ResourceResult.success)
+                    if (result == ResourceResult.OK)
                     {
                         ColorimetryFiles.Clear();
                         IccFiles.Clear();
@@ -673,11 +673,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     AsyncMessage.ShowWarningMessageWithOption(new AsyncMessageViewBase.NotifyEventHandler((sender, e) =>
                                     {
                                         bool _sameWayAgree = e.sameway;
-                                          if(e.result == AsyncMessageResult.yes)
+                                          if(e.result == AsyncMessageResult.Yes)
                                         {
                                             DeleteOutputProfileSelectedItems(names, types, true, _sameWayAgree, unShowAskLock, unShowError, true);
                                         }
-                                        else if (e.result == AsyncMessageResult.no) {
+                                        else if (e.result == AsyncMessageResult.No) {
                                             names.RemoveAt(0);
                                             types.RemoveAt(0);
                                             DeleteOutputProfileSelectedItems(names, types, false, _sameWayAgree, unShowAskLock, unShowError, false);
@@ -695,7 +695,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     AsyncMessage.ShowWarningMessage(new AsyncMessageViewBase.NotifyEventHandler((sender, e) =>
                                     {
                                         bool _sameWayAgree = e.sameway;
-                                        if (e.result == AsyncMessageResult.yes)
+                                        if (e.result == AsyncMessageResult.Yes)
                                         {
                                              //Profile is in use dialog,didn't check "do not show this message" check box.delete selected profile. 
                                             DeleteOutputProfileSelectedItems(names, types, true, _sameWayAgree, unShowAskLock, unShowError, true);
@@ -727,7 +727,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     AsyncMessage.ShowErrorMessageWithOption(new AsyncMessageViewBase.NotifyEventHandler((sender, e) =>
                                     {
                                         bool _sameWayAgree = e.sameway;
-                                        if (e.result == AsyncMessageResult.ok)
+                                        if (e.result == AsyncMessageResult.OK)
                                         {
                                             names.RemoveAt(0);
                                             types.RemoveAt(0);
@@ -771,7 +771,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     AsyncMessage.ShowErrorMessageWithOption(new AsyncMessageViewBase.NotifyEventHandler((sender, e) =>
                                     {
                                         bool _sameWayAgree = e.sameway;
-                                        if (e.result == AsyncMessageResult.ok)
+                                        if (e.result == AsyncMessageResult.OK)
                                         {
                                             names.RemoveAt(0);
                                             types.RemoveAt(0);

@@ -492,7 +492,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             ResourceProxy.GetOutputProperties(setInfo, (result, resinfo) =>
             {
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
                     if (resinfo.item != null)
                     {
@@ -647,7 +647,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             setInfo.Set<string>("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
             ResourceProxy.GetOutputProfilePCFPath(setInfo, (result, dict) =>
             {
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
                     if (dict.Contains("TonerLimit"))
                     {
@@ -832,7 +832,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         // The stream is released in the upload completion, before
                                         // the result is checked, so it is closed on both success
                                         // and failure.
-                                        if (result == ServiceResult.Success)
+                                        if (result == ServiceResult.OK)
                                         {
                                             Logger.Debug("upload completed {0} into {1}", fi.FullName, dirPath);
                                             var props = new PropDict();
@@ -955,12 +955,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         // messages.
                                         switch (secondResult)
                                         {
-                                            case ResourceResult.Success:
+                                            case ResourceResult.OK:
                                                 Logger.Debug("Profile import succeeded from {0}", this.SelectedItem.Name);
                                                 this._factory.SetFactoryProps(null, this.SelectedItem.Name);
                                                 callback(true);
                                                 break;
-                                            case ResourceResult.RscModifyNGError:
+                                            case ResourceResult.RscModifyNG:
                                                 Logger.Error("Profile import failed by RscModifyNG from {0}", this.SelectedItem.Name);
                                                 AsyncMessage.ShowWarningMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", this.SelectedItem.Name);
                                                 callback(false);
@@ -986,7 +986,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                             AsyncMessage.ShowMessageQuestion(OverwriteConfirmation, "outputProfile_edit_same_override");
                             break;
-                        case ResourceResult.Success:
+                        case ResourceResult.OK:
                             this._factory.SetFactoryProps(null, this.SelectedItem.Name);
                             callback(true);
                             break;
@@ -995,7 +995,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             AsyncMessage.ShowWarningMessage(null, "profile_import_error", this.SelectedItem.Name);
                             callback(false);
                             break;
-                        case ResourceResult.RscModifyNGError:
+                        case ResourceResult.RscModifyNG:
                             Logger.Error("Profile import failed by RscModifyNG from {0}", this.SelectedItem.Name);
                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", this.SelectedItem.Name);
                             callback(false);
@@ -1042,7 +1042,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 ResourceProxy.EditOutputProperties(setInfo, (result, resultDict) =>
                 {
-                    if (result == ResourceResult.Success)
+                    if (result == ResourceResult.OK)
                     {
                         callback.Invoke(true);
                     }
@@ -1065,7 +1065,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 });
                 ResourceProxy.EditOutputProperties(setInfo, (result, resultDict) =>
                 {
-                    if (result == ResourceResult.Success)
+                    if (result == ResourceResult.OK)
                     {
                         // The ticket from the reply links the already open progress dialog to the
                         // controller job.
@@ -1168,7 +1168,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (result)
                 {
-                    case ResourceResult.Success:
+                    case ResourceResult.OK:
                         Logger.Debug("OutputProfile edit succeeded from {0}", Name);
                         callback.Invoke(true);
                         break;
@@ -1211,13 +1211,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         AsyncMessage.ShowErrorMessage(null, "profile_rename_locked", _oldName);
                         callback.Invoke(false);
                         break;
-                    case ResourceResult.RscModifyNGError:
+                    case ResourceResult.RscModifyNG:
                         Logger.Error("OutputProfile edit failed by Other from {0}", _oldName);
                         NotifyEventHandler ret7 = (sender, e) =>
                         {
                             // Completion is reported only when the message is closed with Ok. Any
                             // other close leaves the callback uninvoked.
-                            if (e.result == AsyncMessageResult.Ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 callback.Invoke(false);
                             }
@@ -1228,7 +1228,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         Logger.Error("OutputProfile edit failed by Other from {0}", _oldName);
                         NotifyEventHandler ret11 = (sender, e) =>
                         {
-                            if (e.result == AsyncMessageResult.Ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 callback.Invoke(false);
                             }

@@ -254,7 +254,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 dict,
                 (result, d) =>
                 {
-                    if (result == ResourceResult.Success)
+                    if (result == ResourceResult.OK)
                     {
                         if (d.Contains("TonerLimit"))
                         {

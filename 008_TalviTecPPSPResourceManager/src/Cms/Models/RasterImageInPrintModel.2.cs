@@ -331,7 +331,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // Removes the readied job on the server. The callback gets true only for CMS_SUCCESS.
             ResourceProxy.RivDeletePrintJob(this._outJobId, (result) =>
             {
-                deleteRivPrintResult.Invoke(result == CmsResResult.CMS_SUCCESS);
+                deleteRivPrintResult.Invoke(result == CmsResResult.OK);
                 });
         }
 
@@ -407,7 +407,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // The stream is closed only in the completion callback, because the upload
                     // runs after this method returns.
                     fs.Dispose();
-                    if (result == ServiceResult.SERVICE_SUCCESS)
+                    if (result == ServiceResult.OK)
                     {
                         upLoadResult.Invoke(true, (this._servicePath + ("/" + fInfo.Name)));
                         return;
@@ -477,7 +477,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             ResourceProxy.RivPrint(this._outJobId, (result) =>
             {
-                rivPrintResult.Invoke(result == CmsResResult.CMS_SUCCESS);
+                rivPrintResult.Invoke(result == CmsResResult.OK);
             });
         }
 

@@ -308,7 +308,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 validator.ValidatePageRange(this.PhysicalPageRange, this.PageCount, errMsg);
                 validator.ValidatePageRangeFormat(this.PhysicalPageRange, "PhygicalPageRange_range_err_msg");
 
-                if (validator.ShowResult() == ValidationResult.Ok)
+                if (validator.ShowResult() == ValidationResult.OK)
                 {
                     checkResult = true;
                 }

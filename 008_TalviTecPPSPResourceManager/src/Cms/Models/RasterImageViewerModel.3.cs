@@ -144,7 +144,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
                 // The page archive is downloaded only when collection succeeded; every other
                 // result goes to the final else branch.
-                if (collectPageInfoResult == CmsResResult.NonError)
+                if (collectPageInfoResult == CmsResResult.OK)
                 {
                     //下载当期页面的Zip文件
                     ServiceLocator.File.GetProfile(_jobInfoDict, null, (downLoadFileResult, fileName) =>
@@ -159,7 +159,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }
                         // On success the downloaded archive is unzipped before the preview image
                         // is built, so the image step can read the unpacked page data.
-                        if (downLoadFileResult == ServiceResult.NonError)
+                        if (downLoadFileResult == ServiceResult.OK)
                         {
                             //解压当期页面的Zip文件
                             if (UnZipFile(fileName))
@@ -200,7 +200,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         // error and ends the viewer with FINALIZE_MINIFINISHER,
                                         // because the preview image has already been built at this
                                         // point.
-                                        if (ret == ResourceResult.NonError)
+                                        if (ret == ResourceResult.OK)
                                         {
                                             // Zip文件解压成功，生成贴图后改变当期页面
                                             pageNo = (int)dict.Get<UInt32>("OutputPageNo");
@@ -250,7 +250,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                     // On success the same TRCInfoDict is passed to the
                                                     // file download, so the download uses the job, page
                                                     // and base directory just set.
-                                                    if (getTrcFileResult == ResourceResult.NonError)
+                                                    if (getTrcFileResult == ResourceResult.OK)
                                                     {
                                                         ServiceLocator.File.GetProfile(TRCInfoDict, null, (downLoadProFileResult, proFileName) =>
                                                         {
@@ -259,7 +259,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                 completed.Invoke(false);
                                                                 return;
                                                             }
-                                                            if (downLoadProFileResult == ServiceResult.NonError)
+                                                            if (downLoadProFileResult == ServiceResult.OK)
                                                             {
                                                                 // The curve archive must be unzipped before
                                                                 // SetTrcProperty runs, and SetTrcProperty must run
@@ -708,14 +708,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // same dictionary that the lookup received.
             ResourceProxy.GetProfilePathInfo(_jobInfoDict, (getProfilePathInfoResult, propDict) =>
             {
-                if (getProfilePathInfoResult == ResourceResult.NonError)
+                if (getProfilePathInfoResult == ResourceResult.OK)
                 {
                     // The download follows the same result rules as in Reload: success leads to an
                     // unzip, and the errors are sorted by lock, named error or other.
                     ServiceLocator.File.GetProfile(_jobInfoDict, null, (downLoadFileResult, fileName) =>
                     {
                         // true is reported only when both the download and the unzip succeed.
-                        if (downLoadFileResult == ServiceResult.NonError)
+                        if (downLoadFileResult == ServiceResult.OK)
                         {
                             if (UnZipFile(fileName))
                             {

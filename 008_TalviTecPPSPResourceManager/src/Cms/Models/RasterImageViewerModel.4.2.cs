@@ -28,7 +28,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // hold the output page.
             ResourceProxy.GetRivOutputPageNumber(_pageInfoDict, (dict, ret) =>
             {
-                if (ret == ResourceResult.SUCCESS)
+                if (ret == ResourceResult.OK)
                 {
                     _trcInfoStruct.physicalNo = dict.Get<uint>("OutputPageNo");
                     _trcInfoStruct.imgUacApply                                                           = Convert.ToByte(IsUserAdjustmentPhotoChecked);
@@ -112,7 +112,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             _pageInfoDict.Add("RivPageNo", (uint)pageNo);
             ResourceProxy.GetRivOutputPageNumber(_pageInfoDict, (dict, ret) =>
             {
-                if (ret == ResourceResult.SUCCESS)
+                if (ret == ResourceResult.OK)
                 {
                     _trcInfoStruct.physicalNo = dict.Get<uint>("OutputPageNo");
                     _trcInfoStruct.imgUacApply = Convert.ToByte(IsUserAdjustmentPhotoChecked);
@@ -228,7 +228,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             else
             {
                 Logger.Debug("SaveBuildJobPropsStart all completed");
-                completeCallback(JobPropServiceResult.Success);
+                completeCallback(JobPropServiceResult.OK);
             }
            
         }
@@ -248,8 +248,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 SaveBuildJobProps(buildArray, (result => {                    
                     switch (result)
                     {
-                        case JobPropServiceResult.Success:
-                            saveResult(JobPropServiceResult.Success);
+                        case JobPropServiceResult.OK:
+                            saveResult(JobPropServiceResult.OK);
                             break;
                         case JobPropServiceResult.NeedRasterDelete:
                             saveResult(JobPropServiceResult.NeedRasterDelete);
@@ -313,7 +313,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                         {
                                                                             switch (msg_e.result)
                                                                             {
-                                                                                case AsyncMessageResult.RETRY:
+                                                                                case AsyncMessageResult.Retry:
                                                                                     // Mode 2 sends the same property dictionary again,
                                                                                     // this time with permission to delete the rasters.
                                                                                     ServiceLocator.Job.SetJobProps(
@@ -324,10 +324,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                                         2,
                                                                                         (complete) =>
                                                                                         {
-                                                                                            if (complete == JobPropServiceResult.Success)
+                                                                                            if (complete == JobPropServiceResult.OK)
                                                                                             {
                                                                                                 Logger.Debug("Delete Raster Is Sucess.");
-                                                                                                saveResult(JobPropServiceResult.Success);
+                                                                                                saveResult(JobPropServiceResult.OK);
 
                                                                                                 return;
                                                                                             }
@@ -347,9 +347,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                             }
                                                                         }, 12, "jobProps_setJobProps_DeleteRaster");
                                                                }
-                                                               else if(setJobPropsResult == JobPropServiceResult.Success)
+                                                               else if(setJobPropsResult == JobPropServiceResult.OK)
                                                                {
-                                                                   saveResult(JobPropServiceResult.Success);
+                                                                   saveResult(JobPropServiceResult.OK);
                                                                }
                                                                else if(setJobPropsResult == JobPropServiceResult.DeleteRun)
                                                                {
@@ -357,7 +357,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                                                     {
                                                                                                         switch (e.result)
                                                                                                         {
-                                                                                                            case AsyncMessageResult.RETRY:
+                                                                                                            case AsyncMessageResult.Retry:
                                                                                                                 // The dialog is closed before the run is deleted.
                                                                                                                 // The saveResult callback still fires later, from
                                                                                                                 // the SetJobProps completion.
@@ -375,10 +375,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                                                                                                         1,
                                                                                                                                                         (complete) =>
                                                                                                                                                         {
-                                                                                                                                                             if (complete == JobPropServiceResult.Success)
+                                                                                                                                                             if (complete == JobPropServiceResult.OK)
                                                                                                                                                              {
                                                                                                                                                                  Logger.Debug("Delete Run Is Success.");
-                                                                                                                                                                 saveResult(JobPropServiceResult.Success);
+                                                                                                                                                                 saveResult(JobPropServiceResult.OK);
 
                                                                                                                                                                  return;
                                                                                                                                                              }
@@ -406,7 +406,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     }
                     else
                     {
-                        saveResult(JobPropServiceResult.Success);
+                        saveResult(JobPropServiceResult.OK);
                     }
                 }
                 else
@@ -550,7 +550,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     completed(false);
                     return;
                 }
-                if (beginPageInfoResult != CmsResResult.SUCCESS)
+                if (beginPageInfoResult != CmsResResult.OK)
                 {
                     // A reported page count of zero or less is recorded as its own creation result
                     // before the viewer ends.

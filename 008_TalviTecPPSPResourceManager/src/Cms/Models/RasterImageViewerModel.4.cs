@@ -216,7 +216,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     (result) =>
                     {
                         file.Dispose();
-                        if (result == ServiceResult.Success)
+                        if (result == ServiceResult.OK)
                         {
                             // On success the callback receives only the uploaded file name, not
                             // the local path.
@@ -726,7 +726,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     ServiceLocator.File.GetProfile(TRCInfoDict,
                                         null, (downLoadProFileResult, proFileName) =>
                                         {
-                                            if (downLoadProFileResult == ServiceResult.Success)
+                                            if (downLoadProFileResult == ServiceResult.OK)
                                             {
                                                 if (UnZipFile(proFileName))
                                                 {

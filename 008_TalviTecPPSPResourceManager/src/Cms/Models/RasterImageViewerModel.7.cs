@@ -293,7 +293,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             ResourceProxy.GetBuildMemberListInfo(
                 this._jobInfoDict, (array, result) =>
                 {
-                    if (result == ServiceResult.SERVICE_SUCCESS)
+                    if (result == ServiceResult.OK)
                     {
                         this._buildMemberArray = array;
 
@@ -414,7 +414,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     ResourceProxy.GetBuildMemberListInfo(
                         this._jobInfoDict, (array, result) =>
                         {
-                            if (result == ServiceResult.SERVICE_SUCCESS)
+                            if (result == ServiceResult.OK)
                             {
                                 this._buildMemberArray = array;
 

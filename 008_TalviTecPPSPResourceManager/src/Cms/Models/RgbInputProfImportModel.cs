@@ -595,7 +595,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     switch (importResult)
                     {
                         // success
-                        case ResourceResult.Success:
+                        case ResourceResult.OK:
                             // Only profiles the server actually accepts are recorded. Files that
                             // were skipped or failed do not reach the factory's name list.
                             this.finallyImportNameList.Add(name);
@@ -783,7 +783,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     (progress, curr, total) => { },
                     (result) =>
                     {
-                        if (result == ServiceResult.Success)
+                        if (result == ServiceResult.OK)
                         {
                             // upload success
                             Logger.Debug("template file upload completed.");
@@ -931,7 +931,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 // コントローラーを呼び出して、ファイルをチェックする
                 ResourceProxy.CheckSelectedFileType(param, (resultDict, result) =>
                 {
-                    if (result == ResourceResult.Success)
+                    if (result == ResourceResult.OK)
                     {
                         // パラメータチェック成功
                         int resultType = resultDict.Get<int>(TYPE);

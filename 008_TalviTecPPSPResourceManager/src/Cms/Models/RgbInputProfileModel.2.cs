@@ -124,7 +124,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 string contextJson = string.Empty;
                 CmsCommonUtils.GetLocalDataModeList(contextJson, (ret, arr) =>
                 {
-                    if (ret == ResourceResult.Success)
+                    if (ret == ResourceResult.OK)
                     {
                         this.IccFiles.Clear();
                         if (arr.Length > 0)
@@ -158,7 +158,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 ResourceProxy.GetRgbInputProfileResourceList(paramDict, (result, array) =>
                 {
-                    if (result == ResourceResult.Success)
+                    if (result == ResourceResult.OK)
                     {
                         this.IccFiles.Clear();
                         if (array.Length > 0)
@@ -370,7 +370,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 
                 ResourceProxy.DeleteSingleRgbInputProfile(paramDict, result =>
                 {
-                    if (result == ResourceResult.Success)
+                    if (result == ResourceResult.OK)
                     {
                         names.RemoveAt(0);
                         // After a success the next item is tried unforced, whatever the previous
@@ -407,7 +407,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 bool useChk = e.sameway;
                                 switch (e.result)
                                 {
-                                    case AsyncMessageResult.Ok:
+                                    case AsyncMessageResult.OK:
                                         // Ok retries the same head item forced. The same-way
                                         // choice is then stored with IsDelete true, so later
                                         // in-use items are force-deleted without asking.
@@ -435,7 +435,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 bool useChk = e.sameway;
                                 switch (e.result)
                                 {
-                                    case AsyncMessageResult.Ok:
+                                    case AsyncMessageResult.OK:
                                         DeleteRgbInputProfileSelectedItems(names, true, useChk, unShowAskLock, unShowError, true);
                                         break;
                                     default:

@@ -92,7 +92,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             paramDict.Add("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
             ResourceProxy.GetRgbInputProperties(paramDict, (result, resinfo) =>
             {
-                if (ResourceResult.Success == result)
+                if (ResourceResult.OK == result)
                 {
                     if (resinfo.item != null)
                     {
@@ -214,7 +214,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (result)
                 {
-                    case ResourceResult.Success:
+                    case ResourceResult.OK:
                         // Hands the possibly new name back to the factory only after the server
                         // accepted the update.
                         this._factory.SetFactoryProps(null, this.Name);
@@ -226,7 +226,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             switch (e.result)
                             {
-                                case AsyncMessageResult.Ok:
+                                case AsyncMessageResult.OK:
                                     UpdateRgbInputProfileInfo(true, isUpdate, Name, props, updateRet => {
                                         callback.Invoke(updateRet);
                                     });
@@ -242,7 +242,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             switch (e.result)
                             {
-                                case AsyncMessageResult.Ok:
+                                case AsyncMessageResult.OK:
                                     UpdateRgbInputProfileInfo(true, isUpdate, Name, props, updateRet => {
                                         callback.Invoke(updateRet);
                                     });

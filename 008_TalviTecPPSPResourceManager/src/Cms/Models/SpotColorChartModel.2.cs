@@ -118,7 +118,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     int _count =SpotColorChartAllCollection.Count();
                     ResourceProxy.GetCmsSpotGetAllListData(info, delegate(ServiceResult result, PropArray aryOrigin)
                     {
-                        if (result == ServiceResult.NoError)
+                        if (result == ServiceResult.OK)
                         {
 
                             var ary = aryOrigin;
@@ -182,7 +182,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     // filters the lists the same way as the first attempt.
                                     ResourceProxy.GetCmsSpotGetAllListData(info, (ret, arry) =>
                                     {
-                                        if (ret == ServiceResult.NoError)
+                                        if (ret == ServiceResult.OK)
                                         {
 
                                             string tintCurveName = ((PropDict)arry.item[0]).Get<string>("TintCurveName");
@@ -436,7 +436,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             ResourceProxy.GetCmsSpotGetAllListData(info, delegate(ServiceResult result, PropArray aryOrigin)
             {
-                if (result == ServiceResult.NoError)
+                if (result == ServiceResult.OK)
                 {
                     var ary = aryOrigin;
                     string tintCurveName = ((PropDict)ary.item[0]).Get<string>("TintCurveName");
@@ -499,7 +499,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             ResourceProxy.GetCmsSpotGetAllListData(info, (ret, arry) =>
                             {
-                                if (ret == ServiceResult.NoError)
+                                if (ret == ServiceResult.OK)
                                 {
 
                                     string tintCurveName = ((PropDict)arry.item[0]).Get<string>("TintCurveName");
@@ -667,7 +667,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                         ResourceProxy.SpotPrintColorChart(info, (result) =>
                         {
-                            if (result == CmsResResult.NoError)
+                            if (result == CmsResResult.OK)
                             {
                                 completed.Invoke(true);
                             }

@@ -913,7 +913,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // Get
             ResourceProxy.GetCmsSpotSingleData(dict, (result, resultdic) =>
             {
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     // Set single property values to Model
                     this.GetCmsSpotSingleData(resultdic);
@@ -939,7 +939,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                     AsyncMessageViewBase.NotifyEventHandler handler = delegate(object sender, AsyncMessageNotifyEventArgs erg)
                     {
-                        if (erg.result == AsyncMessageResult.Ok)
+                        if (erg.result == AsyncMessageResult.OK)
                         {
                             this.IsRscNotExist = true;  //Set flg of not exist
                             // completed(false) only runs after OK is pressed, so the caller waits
@@ -1365,7 +1365,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // a new one.
                     SameSpotColorNameExist(categoryList, (ret) =>
                     {
-                        if (ret == ServiceResult.Success)
+                        if (ret == ServiceResult.OK)
                         {
                             // Exist same name and to new name and add  
                             AsyncMessageViewBase.NotifyEventHandler notifyEventHandler = delegate(object send, AsyncMessageNotifyEventArgs e)
@@ -1465,7 +1465,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         ObservableCollection<SpotColorCategoryItemModel> categoryList = this.SpotColorCategoryAllInfo;
                         SameSpotColorNameExist(categoryList, (ret) =>
                         {
-                            if (ret == ServiceResult.Success)
+                            if (ret == ServiceResult.OK)
                             {
                                 // Exist same name and to new name and update
                                 AsyncMessageViewBase.NotifyEventHandler notifyEventHandler = delegate(object send, AsyncMessageNotifyEventArgs e)
@@ -1539,9 +1539,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             IEnumerator<SpotColorCategoryItemModel> categoryEnumerator = categoryList.GetEnumerator();
             this.GetSingleDataByCategory(SpotColorName, categoryEnumerator, (ret) =>
             {
-                if (ret == ServiceResult.Success)
+                if (ret == ServiceResult.OK)
                 {
-                    completed(ServiceResult.Success);
+                    completed(ServiceResult.OK);
                 }
                 else if (ret == ServiceResult.ObjectIsNotExist)
                 {
@@ -1586,7 +1586,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 // Get
                 ResourceProxy.GetCmsSpotSingleData(dict, (result, resultdic) =>
                 {
-                    if (result == ServiceResult.Success)
+                    if (result == ServiceResult.OK)
                     {
                         // The found record's category, name, ink type, type and order replace the
                         // current ones, so a later update targets the existing colour rather than
@@ -1609,14 +1609,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             _order = resultdic.Get<ushort>("Order");
                         }
-                        completed(ServiceResult.Success);
+                        completed(ServiceResult.OK);
                     }
                     else if (result == ServiceResult.ObjectIsNotExist)
                     {
                         Logger.Error(@"GetCmsSpotSingleData error from {0}", result);
                         AsyncMessageViewBase.NotifyEventHandler handler = delegate(object sender, AsyncMessageNotifyEventArgs erg)
                         {
-                            if (erg.result == AsyncMessageResult.Ok)
+                            if (erg.result == AsyncMessageResult.OK)
                             {
                                 completed(ServiceResult.ObjectIsNotExist);//Cancel update
                             }
@@ -1729,7 +1729,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // create MCS
             ResourceProxy.CreateCmsSpotData(dict, (result) =>
             {
-                if (result == CmsResResult.Success)
+                if (result == CmsResResult.OK)
                 {
                     _spotColorEditFactory.SetFactoryProps(null, newProp);
                     Logger.Debug(@"CmsSpot Insert succeeded from {0}", result);
@@ -1750,7 +1750,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     Logger.Error(@"CmsSpot Insert failed by Other from {0}", result);
                     AsyncMessageViewBase.NotifyEventHandler handler = delegate(object sender, AsyncMessageNotifyEventArgs e)
                     {
-                        if (e.result == AsyncMessageResult.Ok)
+                        if (e.result == AsyncMessageResult.OK)
                         {
                             completed(false);
                         }
@@ -1762,7 +1762,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     Logger.Error(@"CmsSpot Insert failed by Other from {0}", result);
                     AsyncMessageViewBase.NotifyEventHandler handler = delegate(object sender, AsyncMessageNotifyEventArgs e)
                     {
-                        if (e.result == AsyncMessageResult.Ok)
+                        if (e.result == AsyncMessageResult.OK)
                         {
                             completed(false);
                         }
@@ -1881,7 +1881,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // create MCS
             ResourceProxy.UpdateCmsSpotData(dict, (result) =>
             {
-                if (result == CmsResResult.Success)
+                if (result == CmsResResult.OK)
                 {
                     // The factory receives the category and name only after the service reports
                     // success.
@@ -2042,7 +2042,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // Get deltaE
             ResourceProxy.GetDeltaE(dict, (result, resultdic) =>
             {
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
                     // A successful call without a difference value is still treated as a failure,
                     // and completed(false) runs after the message.

@@ -138,7 +138,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // The request has no filters, so every user tint curve is listed.
             ResourceProxy.GetSpotColorUserTintListData(requestAttrs, delegate(ResourceResult result, PropArray array)
             {
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
                     // The field is set when declared, so this only guards against a later
                     // reassignment to null.

@@ -508,7 +508,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             // ended before Load completes. A SpotEnd failure is only logged.
                             ResourceProxy.SpotEnd(resultDictTemp, (result, resultDict) =>
                             {
-                                if (result != ResourceResult.Success)
+                                if (result != ResourceResult.OK)
                                 {
                                     Logger.Error("SpotEnd failed.");
                                 }
@@ -1005,7 +1005,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // 参数
             ResourceProxy.SpotGetCMYKColorInfo(inputDict, (result, resultDict) =>
             {
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
                     resultFlag = true;
                     double c = 0.0;

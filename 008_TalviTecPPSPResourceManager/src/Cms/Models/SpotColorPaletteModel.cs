@@ -404,7 +404,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (result)
                 {
-                    case ServiceResult.Success:
+                    case ServiceResult.OK:
                         this.SpotColorName = dict.Get<string>("SpotName");
                         // Remembers the loaded name so Apply can skip name validation when the
                         // user leaves it unchanged.
@@ -442,7 +442,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             {
                                 // completed(false) runs only after the user acknowledges the
                                 // warning with Ok; no other button result calls it.
-                                case AsyncMessageResult.Ok:
+                                case AsyncMessageResult.OK:
                                     this.IsRscNotExist = true;
                                     completed(false);
                                     break;
@@ -561,7 +561,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         ((Window)_spotColorPaletteFactory.DialogView).Close();
                                     }, "spotColor_preference_notExist_notContinue_error");
                                     break;
-                                case CmsResResult.Ok:
+                                case CmsResResult.OK:
                                     Logger.Debug("CmsSpot Create succeeded from {0}", result);
                                     completed(true);
                                     ((Window)_spotColorPaletteFactory.DialogView).Close();
@@ -577,7 +577,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
                         });
                         break;
-                    case CmsResResult.Ok:
+                    case CmsResResult.OK:
                         Logger.Debug("CmsSpot Update succeeded from {0}", resultUpdate);
                         completed(true);
                         ((Window)_spotColorPaletteFactory.DialogView).Close();
@@ -616,7 +616,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                     ((Window)_spotColorPaletteFactory.DialogView).Close();
                                                 }, "spotColor_preference_notExist_notContinue_error");
                                                 break;
-                                            case CmsResResult.Ok:
+                                            case CmsResResult.OK:
                                                 Logger.Debug("CmsSpot Update succeeded from {0}", result);
                                                 completed(true);
                                                 ((Window)_spotColorPaletteFactory.DialogView).Close();

@@ -380,7 +380,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     }
                     callback(true);
                 }
-                else if (result == ResourceResult.NOT_EXIST)
+                else if (result == ResourceResult.RscNotExist)
                 {
                     // The requested profile no longer exists, so the user is asked whether to fall
                     // back to the default profile.
@@ -392,7 +392,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             // Only CANCEL is handled; any other answer never invokes callback, so
                             // Load's completion does not fire on that path.
-                            case AsyncMessageResult.CANCEL:
+                            case AsyncMessageResult.Cancel:
                                 /// Change Setting: ProfileName, ProfileType  to default
                                 AppSettings.Current.PreferencesProfileText = string.Empty;
                                 // Persisting the default makes later lookups skip the missing

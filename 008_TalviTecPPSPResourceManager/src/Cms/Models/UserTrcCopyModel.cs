@@ -110,7 +110,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                 // with nothing sent.
                 if (this.ProfileName == PropModel.OldName) {
                     AsyncMessage.ShowWarningMessage((sender, e) => {
-                        if (e.result == AsyncMessageResult.YES) {
+                        if (e.result == AsyncMessageResult.Yes) {
                             // This dictionary carries only the name and comment; the rest of the
                             // request is assembled in UpdateUserTrcProfile.
                             var dict = new PropDict();
@@ -229,20 +229,20 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
             ResourceProxy.UpdateUserTrcProfile(props,
                 delegate(ResourceResult result) {
                     switch (result) {
-                        case ResourceResult.SUCCESS:
+                        case ResourceResult.OK:
                             // The props go to the factory before the callback runs, so the factory
                             // already holds the saved values when the caller continues.
                             this.Factory.SetFactoryProps(null, props);
                             Logger.Debug("UserTrcProfile edit succeeded from {0}", props.Get<String>(NAME));
                             callback.Invoke(true);
                             break;
-                        case ResourceResult.EXIST:
+                        case ResourceResult.RscExist:
                             // When the name already exists, a YES answer resends the same props
                             // with isExist and BFORCE set to true. The retry is recursive and
                             // reuses this dictionary, so the flags stay set for any later result,
                             // and a second EXIST would prompt again.
                             AsyncMessage.ShowWarningMessage((sender, e) => {
-                                if (e.result == AsyncMessageResult.YES) {
+                                if (e.result == AsyncMessageResult.Yes) {
                                     props.Set<Boolean>("isExist", true);
                                     props.Set<Boolean>(BFORCE, true);
                                     UpdateUserTrcProfileInfo(props,
@@ -263,7 +263,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                             // set; isExist keeps whatever value it had. The message names OldName,
                             // not the new name.
                             AsyncMessage.ShowWarningMessage((sender, e) => {
-                                if (e.result == AsyncMessageResult.YES) {
+                                if (e.result == AsyncMessageResult.Yes) {
                                     props.Set<Boolean>(BFORCE, true);
                                     UpdateUserTrcProfileInfo(props,
                                         (updateRet) => {

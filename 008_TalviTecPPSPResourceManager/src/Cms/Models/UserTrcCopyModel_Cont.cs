@@ -115,7 +115,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                 switch ( result )
                 {
-                    case ResourceResult.RESULT_OK:   // 正常
+                    case ResourceResult.OK:   // 正常
                         // 正常終了(画面を閉じる)
                         completed.Invoke( true );
                         break;
@@ -136,7 +136,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         // The forced copy cannot return ALREADY_EXIST or
                                         // MAXENTRY_OVER in a distinct way; both fall to the
                                         // generic error.
-                                        case ResourceResult.RESULT_OK:   // 正常
+                                        case ResourceResult.OK:   // 正常
                                             // 正常終了(画面を閉じる)
                                             Logger.Debug( "UserTrcProfile copy succeeded from {0}", result1 );
                                             completed.Invoke( true );

@@ -590,7 +590,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     dict.Set<bool>("Overwrite", false);
                 }
-                if (result == TalviTec.PPSP.PrintService.ResourceResult.Success)
+                if (result == TalviTec.PPSP.PrintService.ResourceResult.OK)
                 {
                     finallyExportNameList.Add(name);
                     Logger.Info("Save UserTrcProf Succeeded.");

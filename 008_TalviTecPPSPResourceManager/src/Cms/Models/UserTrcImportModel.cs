@@ -382,7 +382,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (importResult)
                 {
-                    case ResourceResult.SUCCESS:
+                    case ResourceResult.OK:
                         // Only imports the server accepts are recorded; this list goes to the
                         // factory on both success and failure, so a partial run still reports what
                         // was added.
@@ -464,7 +464,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         },
                         "jobRes_ResourceList_MaxEntry_Import_Error", propName);
                         break;
-                    case ResourceResult.RSCMODIFYNG:
+                    case ResourceResult.RscModifyNG:
                         AsyncMessage.ShowErrorMessage((s, ev) =>
                         {
                             Logger.Error("Profile import failed by RscModifyNG from {0}", propName);
@@ -472,7 +472,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         },
                         "jobRes_ResourceList_Modify_NG_Edit_Error", propName);
                         break;
-                    case ResourceResult.DISKFULL:
+                    case ResourceResult.DiskFull:
                         AsyncMessage.ShowErrorMessage((s, ev) =>
                         {
                             Logger.Error("Profile import failed by DiskFull from {0}", propName);

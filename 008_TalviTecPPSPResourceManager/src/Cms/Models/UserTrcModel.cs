@@ -115,12 +115,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             return;
                         };
                     }
-                    AsyncMessage.ShowWarningMessage(callerback, AsyncMessageButtons.OK, "deviceLinkAjst_file_not_select");
+                    AsyncMessage.ShowWarningMessage(callerback, DialogViewButtons.OK, "deviceLinkAjst_file_not_select");
 
                 }
                 else
                 {
-                    AsyncMessage.ShowWarningMessage(null, AsyncMessageButtons.OK,
+                    AsyncMessage.ShowWarningMessage(null, DialogViewButtons.OK,
                         "userTrcMgr_SelectNon");
                     completed.Invoke(false);
                 }
@@ -262,7 +262,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 return;
                             };
                             AsyncMessage.ShowWarningMessage(callerbackOne,
-                                 AsyncMessageButtons.OK_CANCEL, "file_delete_using", profileNames.ToString());
+                                 DialogViewButtons.OKCancel, "file_delete_using", profileNames.ToString());
                         }
 
                         #endregion File is being used in the printer.
@@ -288,7 +288,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 // YES skips the locked name and continues; sameway becomes
                                 // unShowAskLock, so later locked names are skipped without a
                                 // prompt.
-                                if (e.result == AsyncMessageResult.YES)
+                                if (e.result == AsyncMessageResult.Yes)
                                 {
                                     names.RemoveAt(0);
                                     this.DeleteColorResourceSelectedItems(names, false, unShowAskUsing, sameway, unShowError, IsDelete);
@@ -337,7 +337,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 AsyncMessageViewBase.NotifyEventHandler callerbacks = (sender, e) =>
                                 {
                                     bool sameway = e.sameway;
-                                    if (e.result == AsyncMessageResult.YES)
+                                    if (e.result == AsyncMessageResult.Yes)
                                     {
                                         names.RemoveAt(0);
                                         this.DeleteColorResourceSelectedItems(names, false, unShowAskUsing, unShowAskLock, sameway, IsDelete);

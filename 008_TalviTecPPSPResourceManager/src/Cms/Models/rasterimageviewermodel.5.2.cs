@@ -114,7 +114,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         private void onConfirmComplete(object sender, AsyncMessageNotifyEventArgs e)
         {
             //If Yes
-            if (e.result == AsyncMessageResult.YES)
+            if (e.result == AsyncMessageResult.Yes)
             {
                 //If Viewer Dialog Alive
                 if (this.factory.DialogView != null)
@@ -129,10 +129,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     // Any status other than Success is reported as Failure, so the caller never
                     // sees the service's own failure code.
-                    if (complete == JobPropServiceResult.Success)
+                    if (complete == JobPropServiceResult.OK)
                     {
                         Logger.Debug("Delete Run Is Success.");
-                        this.completeCallback(JobPropServiceResult.Success);
+                        this.completeCallback(JobPropServiceResult.OK);
                     }
                     else
                     {
@@ -158,10 +158,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             // Any status other than Success is collapsed into Failure before it reaches
             // completeCallback.
-            if (complete == JobPropServiceResult.Success)
+            if (complete == JobPropServiceResult.OK)
             {
                 Logger.Debug("Delete Raster Is Sucess.");
-                completeCallback(JobPropServiceResult.Success);
+                completeCallback(JobPropServiceResult.OK);
             }
             else
             {
@@ -177,10 +177,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             // Same mapping as deleteRunCallback, logged with the run message instead of the raster
             // one.
-            if (complete == JobPropServiceResult.Success)
+            if (complete == JobPropServiceResult.OK)
             {
                 Logger.Debug("Delete Run Is Success.");
-                this.completeCallback(JobPropServiceResult.Success);
+                this.completeCallback(JobPropServiceResult.OK);
             }
             else
             {

@@ -10,7 +10,6 @@ using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 
-using UDTStructures = TalviTec.PPSP.Services.UDTStructures;
 
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels

@@ -1193,7 +1193,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     ResourceProxy.CalibPrintChartStart(dict, (printResult, printDict) =>
                     {
                         string messageKey = "calibCreation_print_error";
-                        if (printResult == CmsResResult.CmsResResult_Success)
+                        if (printResult == CmsResResult.OK)
                         {
                             // The job ID is stored so that the open progress dialog can follow or
                             // cancel this print job.
@@ -1233,7 +1233,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             Logger.Error("Calib print chart paper size invalid.");
                             messageKey = "calib_notUse_selectOtherTray";
                         }
-                        else if (printResult == CmsResResult.CmsResResult_Timeout)
+                        else if (printResult == CmsResResult.TimeOut)
                         {
                             Logger.Error("Calib print chart timeout.");
                             messageKey = "calib_printTimeOut_error";
@@ -1849,7 +1849,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                             // Only YES continues. Any other answer reports false, and the caller
                             // then does nothing further.
-                            if (AsyncMessageResult.YES == result)
+                            if (AsyncMessageResult.Yes == result)
                             {
                                 callback.Invoke(true);
                             }
@@ -2286,7 +2286,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                                // callback, because the upload is asynchronous and
                                                // still reads from it after Upload returns.
                                                inputStream.Dispose();
-                                               if (result == ServiceResult.SUCCESS)
+                                               if (result == ServiceResult.OK)
                                                {
                                                    Logger.Debug("Upload completed {0} into {1}", fi.FullName, path.ToString());
                                                    // This server-side path, not the upload path, is
@@ -2416,7 +2416,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     // from eoa.FilePath, and assigning ColorimetryFilePath starts the calculation.
                     ea.UploadFile(clientUrl, (path,result,FullName) =>
                     {
-                        if (result == CEP_FSTREAM_EXCEPTION.SUCCESS)
+                        if (result == CEP_FSTREAM_EXCEPTION.OK)
                         {
                             this.ColorimetryFilePath = eoa.FilePath;
                         }
@@ -2454,7 +2454,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_badAppPath_error");
                     Logger.Error("Please check i1Reader is whether the module has been installed correctly.");
                     break;
-                case EyeOneReaderReturnValue.Unsupported:
+                case EyeOneReaderReturnValue.UnSupported:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unSupported_error");
                     Logger.Error("Colorimetric i1Reader in SilverLight is not supported yet.");
                     break;
@@ -2516,7 +2516,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     // The upload is asynchronous and reads from the stream until it finishes, so
                     // the stream is disposed only in the completion callback.
                     inputStream.Dispose();
-                    if (result == ServiceResult.Success)
+                    if (result == ServiceResult.OK)
                     {
                         Logger.Debug("Upload completed {0} into {1}",
                             new object[] { fi.FullName, path.ToString() });
@@ -2531,7 +2531,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         uploadPath.Append(this.colorimetryFileName);
                         uploadResult(uploadPath.ToString(),//return server path
                         true/**upload Success*/,
-                        CEP_FSTREAM_EXCEPTION.SUCCESS/**Success*/,
+                        CEP_FSTREAM_EXCEPTION.OK/**Success*/,
                         null /** full name dose not need when Success*/);
                     }
                     else

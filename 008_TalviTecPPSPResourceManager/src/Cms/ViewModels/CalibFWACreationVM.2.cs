@@ -926,7 +926,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         // errorMsg fall through to the shared message at the end.
                         string errorMsg = "calibCreation_print_error";
                         // 印刷失敗、キャンセル、印刷中止中の場合はファイルパスがブランクが返却される。
-                        if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.SUCCESS)
+                        if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.OK)
                         {
                             // パス格納
                             _model.CalibFilePath = path;

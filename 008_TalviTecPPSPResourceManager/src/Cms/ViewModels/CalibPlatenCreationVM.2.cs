@@ -645,7 +645,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     ResourceProxy.CalibPrintChartStart(PrintChartDict, ((printResult, printDict) =>
                     {
                         string errorMesId = "calibCreation_print_error";
-                        if (printResult == CmsResResult.CMS_RESULT_OK)
+                        if (printResult == CmsResResult.OK)
                         {
                             progressFactory.JobId = printDict.Get<uint>("JobId");
                             return;
@@ -1034,7 +1034,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                         startPlatenDict.Set<string>("Category", "Calibration");
                                         ResourceProxy.CalibPlatenPrintChartStart(startPlatenDict, ((printResult, platenDict) =>
                                         {
-                                            if (printResult == CmsResResult.CMS_RESULT_OK)
+                                            if (printResult == CmsResResult.OK)
                                             {
                                                 // On success the progress dialog's ILSType is set,
                                                 // and StartLUTFile later changes it to a second
@@ -1181,7 +1181,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             startPlatenDict.Set<string>("Category", "Calibration");
                             ResourceProxy.CalibPlatenPrintChartStart(startPlatenDict, ((printResult, platenDict) =>
                             {
-                                if (printResult == CmsResResult.CMS_RESULT_OK)
+                                if (printResult == CmsResResult.OK)
                                 {
                                     startProgressFactory.ILSType = 52690961u;
                                 }

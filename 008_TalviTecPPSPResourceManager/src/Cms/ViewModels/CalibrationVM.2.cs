@@ -78,7 +78,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
       }
     }
 
-    public CalibTrayListModel TrayList {
+    public FeederTrayListModel TrayList {
       get {
         return Model.TrayList;
       }
@@ -235,9 +235,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
       // dialog applies or the master lookup fails. If Stop fails, nothing was stopped, so nothing
       // is restarted.
       ServiceLocator.Cms.StopCalibSchedule(pros, (res) => {
-        if (res.Equals(ServiceResult.SUCCESS)) {
+        if (res.Equals(ServiceResult.OK)) {
           ServiceLocator.Cms.GetNotifyCalibrationMaster(pros, (result, dict) => {
-            if (result.Equals(CmsResResult.SUCCESS)) {
+            if (result.Equals(CmsResResult.OK)) {
               // When the master reply lacks this key, no colour device is treated as registered,
               // and the reader-selection dialog is shown instead of a creation dialog.
               bool RegistColorDevice = false;
@@ -311,7 +311,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // No dialog matched, so scheduling is restarted right away. Otherwise it would
                 // stay stopped.
                 ServiceLocator.Cms.StartCalibSchedule(pros, (ret) => {
-                  if (!ret.Equals(ServiceResult.SUCCESS)) {
+                  if (!ret.Equals(ServiceResult.OK)) {
                     AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
                   }
                 });
@@ -321,7 +321,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
               // Scheduling is restarted only after the operator closes the error message.
               AsyncMessage.ShowErrorMessage(async: (sender, e) => {
                 ServiceLocator.Cms.StartCalibSchedule(pros, (ret) => {
-                  if (!ret.Equals(ServiceResult.SUCCESS)) {
+                  if (!ret.Equals(ServiceResult.OK)) {
                     AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
                   }
                 });
@@ -351,7 +351,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
           PitchOnSelectedItem((string)fileName);
         }
         ServiceLocator.Cms.StartCalibSchedule(pros, (ret) => {
-          if (!ret.Equals(ServiceResult.SUCCESS)) {
+          if (!ret.Equals(ServiceResult.OK)) {
             AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
           }
         });
@@ -375,14 +375,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
       pros.Add<String>("Category", "Calibration");
 
       ServiceLocator.Cms.StopCalibSchedule(pros, (res) => {
-        if (res.Equals(ServiceResult.SUCCESS)) {
+        if (res.Equals(ServiceResult.OK)) {
           Int32 MesDevice = 0;
           // The LUT name and stat mode are added to the same dictionary that is later passed to
           // StartCalibSchedule.
           pros.Add<string>("lutName", SelectedItem.FileName);
           pros.Set<uint>("StatMode", (UInt32)AppSettings.Current.CurrentStatMode);
           ResourceProxy.GetUICalibLutInfo(pros, (resu, dict) => {
-            if (resu.Equals(ResourceResult.SUCCESS) &&
+            if (resu.Equals(ResourceResult.OK) &&
               null != dict) {
               MesDevice = dict.Get<Int32>("mesDeviceId");
               // The measuring device recorded in the LUT decides which renewal dialog edits it:
@@ -397,7 +397,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                       PitchOnSelectedItem((string)fileName);
                     }
                     ServiceLocator.Cms.StartCalibSchedule(pros, (ret) => {
-                      if (!ret.Equals(ServiceResult.SUCCESS)) {
+                      if (!ret.Equals(ServiceResult.OK)) {
                         AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
                       }
                     });
@@ -416,7 +416,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                       PitchOnSelectedItem((string)fileName);
                     }
                     ServiceLocator.Cms.StartCalibSchedule(pros, (ret) => {
-                      if (!ret.Equals(ServiceResult.SUCCESS)) {
+                      if (!ret.Equals(ServiceResult.OK)) {
                         AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
                       }
                     });
@@ -434,7 +434,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                       PitchOnSelectedItem((string)fileName);
                     }
                     ServiceLocator.Cms.StartCalibSchedule(pros, (ret) => {
-                      if (!ret.Equals(ServiceResult.SUCCESS)) {
+                      if (!ret.Equals(ServiceResult.OK)) {
                         AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
                       }
                     });
@@ -451,7 +451,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                       PitchOnSelectedItem((string)fileName);
                     }
                     ServiceLocator.Cms.StartCalibSchedule(pros, (ret) => {
-                      if (!ret.Equals(ServiceResult.SUCCESS)) {
+                      if (!ret.Equals(ServiceResult.OK)) {
                         AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
                       }
                     });
@@ -510,16 +510,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
       pros.Add<Int32>("ClientUniqueID", SystemConfiguration.Current.ClientUniqueID);
 
       ServiceLocator.Cms.StopCalibSchedule(pros, (res) => {
-        if (res.Equals(ServiceResult.SUCCESS)) {
+        if (res.Equals(ServiceResult.OK)) {
           // The restore runs only on YES. It uses SelectedItem as it is when the answer arrives.
           AsyncMessage.ShowMessageQuestion(async: (sender, e) => {
             AsyncMessageResult result = e.result;
-            if (result.Equals(AsyncMessageResult.YES)) {
+            if (result.Equals(AsyncMessageResult.Yes)) {
               PropDict props = new PropDict();
               props.Add<UInt32>("IotId", this._model.IotId);
               props.Add<String>("FileName", SelectedItem.FileName);
               ResourceProxy.RestoreCalibLutFile(props, (ret, dict) => {
-                if (ret.Equals(CmsResResult.SUCCESS)) {
+                if (ret.Equals(CmsResResult.OK)) {
                   Logger.Debug("Restore calib lut file succeeded.");
                   // データ再取得
                   _model.Load((completed) => {
@@ -540,7 +540,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
           // 始めたStopしていた場合はStartにもどす。
 
           ServiceLocator.Cms.StartCalibSchedule(pros, (resu) => {
-            if (!resu.Equals(ServiceResult.SUCCESS)) {
+            if (!resu.Equals(ServiceResult.OK)) {
               AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
             }
           });
@@ -638,7 +638,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         string ProgressText = (sb.ToString(0, sb.Length - 2));
         AsyncMessage.ShowMessageQuestion(async: (sender, Result) => {
           AsyncMessageResult dialogResult = Result.result;
-          if (dialogResult.Equals(AsyncMessageResult.YES)) {
+          if (dialogResult.Equals(AsyncMessageResult.Yes)) {
             // ユーザーログにログ出力
             string TrayName = CmsCommonUtils.SetConsoleLogTrayNames(names);
             // The log entry and the assignment both run only after YES, and they use SelectedItem
@@ -711,7 +711,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CALIB_FILE_DELETE, new string[] { Calib });
         AsyncMessage.ShowWarningMessageForMultiSelection(async: (sender, e) => {
           AsyncMessageResult result = e.result;
-          if (result.Equals(AsyncMessageResult.YES)) {
+          if (result.Equals(AsyncMessageResult.Yes)) {
             // ロック中メッセージ表示用
             IsBusyState = true;
             DeletecalibrationSelectedItems(names, false, false, false, false, false);
@@ -739,7 +739,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         paramDict.Add<string>("Name", names[0]);
 
         ResourceProxy.DelCalibLutInfo(paramDict, async: result => {
-          if (result.Equals(ResourceResult.SUCCESS)) {
+          if (result.Equals(ResourceResult.OK)) {
             // A successful delete drops the head. Force is reset to false, so the next file is
             // first tried without forcing.
             names.RemoveAt(0);
@@ -768,11 +768,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 if (names.Count > 1) {
                   AsyncMessage.ShowWarningMessageWithOption(async: (sender, e) => {
                     bool sameway = e.sameway;
-                    if (e.result == AsyncMessageResult.YES) {
+                    if (e.result == AsyncMessageResult.Yes) {
                       // YES keeps the head and retries it forced, passing IsDelete = true so that
                       // later in-use files can follow the same choice when sameway is set.
                       this.DeletecalibrationSelectedItems(names, true, sameway, unShowAskLock, unShowError, true);
-                    } else if (e.result == AsyncMessageResult.NO) {
+                    } else if (e.result == AsyncMessageResult.No) {
                       names.RemoveAt(0);
                       // NO skips this file. IsDelete is left at its default of false, so later
                       // in-use files are skipped rather than forced.
@@ -789,7 +789,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 else {
                   AsyncMessage.ShowWarningMessage(async: (sender, e) => {
                     bool sameway = e.sameway;
-                    if (e.result == AsyncMessageResult.YES) {
+                    if (e.result == AsyncMessageResult.Yes) {
                       this.DeletecalibrationSelectedItems(names, true, sameway, unShowAskLock, unShowError, true);
                     } else {
                       this.Load(completed => {
@@ -894,7 +894,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
       pros.Add<UInt32>("IotId", this._model.IotId);
       pros.Add<Int32>("ClientUniqueID", SystemConfiguration.Current.ClientUniqueID);
       ServiceLocator.Cms.StopCalibSchedule(pros, (res) => {
-        if (res.Equals(ServiceResult.SUCCESS)) {
+        if (res.Equals(ServiceResult.OK)) {
           // Scheduling stays stopped while the confirm dialog is open. It restarts only after the
           // list has been reloaded.
           CalibConfirmFactory factory = new CalibConfirmFactory(
@@ -906,7 +906,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 PitchOnSelectedItem((string)fileName);
               }
               ServiceLocator.Cms.StartCalibSchedule(pros, (ret) => {
-                if (!ret.Equals(ServiceResult.SUCCESS)) {
+                if (!ret.Equals(ServiceResult.OK)) {
                   AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
                 }
               });
@@ -1036,7 +1036,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
         AsyncMessage.ShowMessageQuestion(async: (sender, Result) => {
           AsyncMessageResult dialogResult = Result.result;
-          if (dialogResult.Equals(AsyncMessageResult.YES)) {
+          if (dialogResult.Equals(AsyncMessageResult.Yes)) {
             // A null file makes AssignCalib send an empty CalibName to every listed tray.
             AssignCalib(null, list);
           }
@@ -1066,7 +1066,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
     /// </summary>
     private void AssignCalibToTray(PropDict args, string shortDisplayName, CalibFileItemModel file, List<FeederTrayItemModel> list) {
       ResourceProxy.AssignCalibToTray(args, result => {
-        if (result == CmsResResult.SUCCESS) {
+        if (result == CmsResResult.OK) {
           list.RemoveAt(0);
           if (list.Count > 0) {
             this.AssignCalib(file, list);
@@ -1108,7 +1108,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
           args.Set<string>("StockName", stockName);
 
           ResourceProxy.AssignCalibToStock(args, stockResult => {
-            if (stockResult == CmsResResult.SUCCESS) {
+            if (stockResult == CmsResResult.OK) {
               this.AssignCalibToTray(args, shortDisplayName, file, list);
             } else {
               Logger.Error("Assign Calibration failed by {0}", item.StockName);

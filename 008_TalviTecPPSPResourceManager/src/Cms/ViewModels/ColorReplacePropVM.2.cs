@@ -231,7 +231,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // Deletion runs only after the user answers YES to the warning.
             AsyncMessage.ShowWarningMessage((sender, e) =>
                                          {
-                                             if (e.result == AsyncMessageResult.YES)
+                                             if (e.result == AsyncMessageResult.Yes)
                                              {
                                                  DeleteSelectedReplacementItem();
                                              }
@@ -286,7 +286,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             {
                                 messageHandler = (_Sender, _Arg) =>
                                 {
-                                    if (_Arg.result == AsyncMessageResult.YES)
+                                    if (_Arg.result == AsyncMessageResult.Yes)
                                     {
                                         this.Replacements[iLoopCount] = newItem;
                                         this.SelectedItem = newItem;
@@ -379,7 +379,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 // is removed, merging both into one.
                                 messageHandler = (_Sender, _Arg) =>
                                 {
-                                    if (_Arg.result == AsyncMessageResult.YES)
+                                    if (_Arg.result == AsyncMessageResult.Yes)
                                     {
                                         this.Replacements[iLoopCount] = newItem;
                                         this.SelectedItem = newItem;

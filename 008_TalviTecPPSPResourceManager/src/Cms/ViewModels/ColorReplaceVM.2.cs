@@ -494,7 +494,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 AsyncMessage.ShowWarningMessageForMultiSelection(
                     delegate(object sender, AsyncMessageNotifyEventArgs e)
                     {
-                        if (e.result == AsyncMessageResult.YES)
+                        if (e.result == AsyncMessageResult.Yes)
                         {
                             args.IsBusyState = true;
                             var NameList = CmsCommonUtils.SetConsoleLogNames(names);
@@ -538,7 +538,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         {
                             StringBuilder sb = new StringBuilder();
                             sb.Append("\n" + paramDict.Get<string>("Name"));
-                            if (!force && result == ResourceResult.RSC_USING)
+                            if (!force && result == ResourceResult.RscUsing)
                             {
                                 if (unShowAskUsing)
                                 {
@@ -560,11 +560,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                             delegate(object sender, AsyncMessageNotifyEventArgs e)
                                             {
                                                 bool sameway = e.sameway;
-                                                if (e.result == AsyncMessageResult.YES)
+                                                if (e.result == AsyncMessageResult.Yes)
                                                 {
                                                     this.DeleteColorReplaces(names, true, sameway, unShowAskLock, unShowError, true);
                                                 }
-                                                else if (e.result == AsyncMessageResult.NO)
+                                                else if (e.result == AsyncMessageResult.No)
                                                 {
                                                     names.RemoveAt(0);
                                                     this.DeleteColorReplaces(names, false, sameway, unShowAskLock, unShowError);
@@ -584,7 +584,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                             delegate(object sender, AsyncMessageNotifyEventArgs e)
                                             {
                                                 bool sameway = e.sameway;
-                                                if (e.result == AsyncMessageResult.YES)
+                                                if (e.result == AsyncMessageResult.Yes)
                                                 {
                                                     this.DeleteColorReplaces(names, true, sameway, unShowAskLock, unShowError, true);
                                                 }
@@ -599,7 +599,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                     }
                                 }
                             }
-                            else if (!force && result == ResourceResult.RSC_LOCKED)
+                            else if (!force && result == ResourceResult.RscLocked)
                             {
                                 if (unShowAskLock)
                                 {
@@ -824,7 +824,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 //copy once
                                 this.CopySingleFile(enumerator, completeCallback);
                                 break;
-                            case ResourceResult.RETRY:
+                            case ResourceResult.RetryError:
                                 props.Set<bool>("bForce", true);
                                 ResourceProxy.CopyColorSubstData(props, delegate(ResourceResult result1)
                                 {
@@ -837,13 +837,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                             //copy once
                                             this.CopySingleFile(enumerator, completeCallback);
                                             break;
-                                        case ResourceResult.RSC_MODIFY_NG:
+                                        case ResourceResult.RscModifyNG:
                                             Logger.Error("ColorSubst copy failed by RscModifyNG from {0}", result);
                                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error",
                                                     this.CopyName);
                                             completeCallback(ServiceResult.FAILED);
                                             break;
-                                        case ResourceResult.DISK_FULL:
+                                        case ResourceResult.DiskFull:
                                             Logger.Error("ColorSubst copy failed by DiskFull from {0}", result);
                                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error",
                                                 this.CopyName);
@@ -859,19 +859,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 });
 
                                 break;
-                            case ResourceResult.RSC_MODIFY_NG:
+                            case ResourceResult.RscModifyNG:
                                 Logger.Error("ColorSubst copy failed by RscModifyNG from {0}", result);
                                 AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error",
                                         this.CopyName);
                                 completeCallback(ServiceResult.FAILED);
                                 break;
-                            case ResourceResult.DISK_FULL:
+                            case ResourceResult.DiskFull:
                                 Logger.Error("ColorSubst copy failed by DiskFull from {0}", result);
                                 AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error",
                                         this.CopyName);
                                 completeCallback(ServiceResult.FAILED);
                                 break;
-                            case ResourceResult.MAX_ENTRY:
+                            case ResourceResult.RscMaxEntry:
                                 Logger.Error("ColorSubst copy failed by Other from {0}", result);
                                 //ColorSubst object limit value was exceeded.
                                 AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_MaxEntry_Copy_Error",

@@ -418,7 +418,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             
             this.CopyFiles(_copyList, (ServiceResult result) =>
             {
-                if (ServiceResult.Success == result)
+                if (ServiceResult.OK == result)
                 {
                     this.Model.Load((completed) =>
                     {
@@ -521,7 +521,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     {
                         switch (result)
                         {
-                            case ResourceResult.Success:
+                            case ResourceResult.OK:
                                 // On success, the same method is called again to move on to the
                                 // next item.
                                 this._CopySingleFile(enumerator, completeCallback);
@@ -530,13 +530,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             // If the target already exists, the same request is sent again with
                             // BFORCE set to true, so the existing profile is overwritten instead
                             // of the copy failing.
-                            case ResourceResult.Exist:
+                            case ResourceResult.RscExist:
                                 props.Set(BFORCE, true);
                                 ResourceProxy.CopyDensityAdjustProfile(props, result1 =>
                                 {
                                     switch (result1)
                                     {
-                                        case ResourceResult.Success:
+                                        case ResourceResult.OK:
                                             Logger.Debug("DensityAdjustProfile copy succeeded from {0}", result1);
                                             this._CopySingleFile(enumerator, completeCallback);
                                             break;
@@ -577,7 +577,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 completeCallback.Invoke(ServiceResult.NegativeDeviceResult);
                                 break;
 
-                            case ResourceResult.MaxEntry:
+                            case ResourceResult.RscMaxEntry:
                                 Logger.Error("DensityAdjustProfile copy failed by Other from {0}", result);
                                 AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_MaxEntry_Copy_Error", this.CopyName);
                                 completeCallback.Invoke(ServiceResult.NegativeDeviceResult);
@@ -594,7 +594,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             else
             {
                 Logger.Debug("all copy completed");
-                completeCallback.Invoke(ServiceResult.Success);
+                completeCallback.Invoke(ServiceResult.OK);
             }
         }
 

@@ -366,7 +366,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 				posVal,
 				(result, resInfoDict) =>
 				{
-					if (result == ResourceResult.SUCCESSFUL)
+					if (result == ResourceResult.OK)
 					{
 						// The list is cleared only on success, so a failed request leaves the
 						// previous entries in place.
@@ -407,7 +407,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
 			ResourceProxy.GetCreationSettingInfo(posVal, (result, resinfo) =>
 			{
-				if (result == ResourceResult.SUCCESSFUL)
+				if (result == ResourceResult.OK)
 				{
 					if (null != resinfo)
 					{

@@ -64,7 +64,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 this.Model.RequestCalcInputOutputCMYK(completed =>
                 {
-                    if (completed != CmsResDlpAdjustResult.SUCCESS)
+                    if (completed != CmsResDlpAdjustResult.OK)
                     {
                         AsyncMessage.ShowErrorMessage(null, "deviceLinkAjst_calc_inoutcmyk_error");
                     }
@@ -75,7 +75,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 //byCMYK的時候不需要獲取Grid id
                 this.Model.RequestCalcOutputCMYK(completed =>
                 {
-                    if (completed != CmsResDlpAdjustResult.SUCCESS)
+                    if (completed != CmsResDlpAdjustResult.OK)
                     {
                         AsyncMessage.ShowErrorMessage(null, "deviceLinkAjst_calc_outcmyk_error");
                     }
@@ -709,11 +709,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // Applyボタンを押したら、作業を終了します。よろしいでしょうか。
             AsyncMessage.ShowMessageQuestion(e =>
             {
-                if (e.result == AsyncMessageResult.YES)
+                if (e.result == AsyncMessageResult.Yes)
                 {
                     Model.RequestEndModifierDeviceLinkProfile(true, completed: result =>
                     {
-                        if (result == CmsResDlpAdjustResult.SUCCESS)
+                        if (result == CmsResDlpAdjustResult.OK)
                         {
                             // IsInit is set only after the save succeeds. A failed save reports
                             // false, so the dialog stays open.
@@ -745,14 +745,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // Cancelボタンを押したら、作業を終了します。よろしいでしょうか。
             AsyncMessage.ShowMessageQuestion(e =>
             {
-                if (e.result == AsyncMessageResult.YES)
+                if (e.result == AsyncMessageResult.Yes)
                 {
                     Model.RequestEndModifierDeviceLinkProfile(false, completed: result =>
                     {
                         // A failed discard still reports true, but only after the user
                         // acknowledges the error with OK. The dialog closes anyway rather than
                         // staying open over a working state that has already ended.
-                        if (result != CmsResDlpAdjustResult.SUCCESS)
+                        if (result != CmsResDlpAdjustResult.OK)
                         {
                             // ワーキング行列の削除処理に失敗しました。
                             AsyncMessage.ShowErrorMessage(completed: ev =>
@@ -928,7 +928,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 {
                     vm.Model.RequestCalcInputOutputCMYK(completed =>
                     {
-                        if (completed == CmsResDlpAdjustResult.SUCCESS)
+                        if (completed == CmsResDlpAdjustResult.OK)
                         {
                             // IsDecided is set only after a successful calculation. On failure,
                             // the earlier decided state is left as it was.
@@ -944,7 +944,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 {
                     vm.Model.RequestCalcOutputCMYK(completed =>
                     {
-                        if (completed == CmsResDlpAdjustResult.SUCCESS)
+                        if (completed == CmsResDlpAdjustResult.OK)
                         {
                             vm.IsDecided = true;
                         }
@@ -995,7 +995,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 {
                     vm.Model.RequestAdjustDeviceLinkProfileByGrid(completed =>
                     {
-                        if (completed == CmsResDlpAdjustResult.SUCCESS)
+                        if (completed == CmsResDlpAdjustResult.OK)
                         {
                             AsyncMessage.ShowMessage(completed: e =>
                             {
@@ -1023,7 +1023,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 {
                     vm.Model.RequestAdjustDeviceLinkProfileByCMYK(completed =>
                     {
-                        if (completed == CmsResDlpAdjustResult.SUCCESS)
+                        if (completed == CmsResDlpAdjustResult.OK)
                         {
                             AsyncMessage.ShowMessage(completed: e =>
                             {
@@ -1080,7 +1080,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // 「更新」ボタンを押すと次の動作が出ます。よろしいですか？
                 AsyncMessage.ShowMessageQuestion(e =>
                     {
-                        if (e.result == AsyncMessageResult.YES)
+                        if (e.result == AsyncMessageResult.Yes)
                         {
                             // 調整結果を保存して、ダイアログを閉じる
                             DeviceLinkProfileAdjustProfVM vm = (DeviceLinkProfileAdjustProfVM)parameter;
@@ -1089,7 +1089,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             // callback.
                             vm.Model.RequestEndModifierDeviceLinkProfile(true, (result) =>
                             {
-                                if (result == CmsResDlpAdjustResult.SUCCESS)
+                                if (result == CmsResDlpAdjustResult.OK)
                                 {
                                     vm.Model.IsInit = true;
                                     // Destroy is marshalled to the dialog's dispatcher, because
@@ -1137,7 +1137,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 AsyncMessage.ShowMessageQuestion(e =>
                     {
                         // プロセス中に強制的に終了するのは危険です。作業を終了しますか？
-                        if (e.result == AsyncMessageResult.YES)
+                        if (e.result == AsyncMessageResult.Yes)
                         {
                             // 調整結果を破棄して、ダイアログを閉じる
                             DeviceLinkProfileAdjustProfVM vm = (DeviceLinkProfileAdjustProfVM)parameter;
@@ -1146,7 +1146,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             // message is closed with OK.
                             vm.Model.RequestEndModifierDeviceLinkProfile(false, (result) =>
                             {
-                                if (result != CmsResDlpAdjustResult.SUCCESS)
+                                if (result != CmsResDlpAdjustResult.OK)
                                 {
                                     // ワーキング行列の削除処理に失敗しました。
                                     AsyncMessage.ShowErrorMessage(completed: ev =>

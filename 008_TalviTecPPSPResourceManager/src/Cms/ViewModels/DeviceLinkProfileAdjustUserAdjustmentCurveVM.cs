@@ -94,7 +94,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             {
                                 // Any result other than SUCCESS counts as a failure, and the read
                                 // is not retried.
-                                if (completed != PrintService.CmsResDlpAdjustResult.SUCCESS)
+                                if (completed != PrintService.CmsResDlpAdjustResult.OK)
                                 {
                                     AsyncMessage.ShowErrorMessage(null, "deviceLinkAjst_read_uac_error");
                                     return;
@@ -152,14 +152,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             Model.RequestCompositeUserAdjustmentCurve(req =>
             {
                 // Request 正常
-                if (req == PrintService.CmsResDlpAdjustResult.SUCCESS)
+                if (req == PrintService.CmsResDlpAdjustResult.OK)
                 {
                     // Applyボタン
                     Model.RequestEndModifierDeviceLinkProfile(true, result =>
                     {
                             // IsInit is set only on this path, and it is set before
                             // completed(true) is reported.
-                            if (result == PrintService.CmsResDlpAdjustResult.SUCCESS)
+                            if (result == PrintService.CmsResDlpAdjustResult.OK)
                             {
                                 // 初期値設定
                                 Model.IsInit = true;
@@ -191,7 +191,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // ﾕｰｻﾞｰ調整ｶｰﾌﾞ画面で復元するのはType1のプロファイルのﾕｰｻﾞｰ調整ｶｰﾌﾞLutを再編集前の状態に戻す必要があるため
             Model.RequestEndModifierDeviceLinkProfile(false, result =>
             {
-                if (result == PrintService.CmsResDlpAdjustResult.SUCCESS)
+                if (result == PrintService.CmsResDlpAdjustResult.OK)
                 {
                     completed(true);
                     return;

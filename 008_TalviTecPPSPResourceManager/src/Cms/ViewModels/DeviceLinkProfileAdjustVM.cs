@@ -386,7 +386,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // the view.
                 _model.RequestReloadDeviceLinkProfile((completed) =>
                 {
-                    if (completed != CmsResDlpAdjustResult.CMSRESDLPADJUST_RESULT_OK)
+                    if (completed != CmsResDlpAdjustResult.OK)
                     {
                         // The first argument is passed as null, and the second is a message key,
                         // not display text.
@@ -450,7 +450,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // left to the model's IsUndo and IsRedo notifications.
                 _model.RequestUndoDeviceLinkProfileModified((completed) =>
                 {
-                    if (completed != CmsResDlpAdjustResult.CMSRESDLPADJUST_RESULT_OK)
+                    if (completed != CmsResDlpAdjustResult.OK)
                     {
                         AsyncMessage.ShowErrorMessage(null, "deviceLinkAjst_undo_error");
                     }
@@ -512,7 +512,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // key.
                 _model.RequestRedoDeviceLinkProfileModified((completed) =>
                 {
-                    if (completed != CmsResDlpAdjustResult.CMSRESDLPADJUST_RESULT_OK)
+                    if (completed != CmsResDlpAdjustResult.OK)
                     {
                         AsyncMessage.ShowErrorMessage(null, "deviceLinkAjst_redo_error");
                     }

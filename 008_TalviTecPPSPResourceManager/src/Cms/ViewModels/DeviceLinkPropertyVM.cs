@@ -92,7 +92,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             get
             {
                 //マウスの場合
-                if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.MOUSE)
+                if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
                 {
                     return 80;
                 }

@@ -112,7 +112,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // through the factory status.
                 completed.Invoke(true);
                 PROGRESS_STATUS status;
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
                     // 動的出力プロファイル作成処理のキャンセル完了
                     status = PROGRESS_STATUS.CEP_PROFILE_CREATE_CANCEL;

@@ -16,7 +16,6 @@ using TalviTec.PPSP.Services;
 using Telerik.Windows.Controls;
 using System.Windows.Controls;
 using TalviTec.PPSP.Framework.Views;
-using ZipClass = TalviTec.PPSP.Foundation.ZipClass;
 
 // Add your own using directives above this point only.
 

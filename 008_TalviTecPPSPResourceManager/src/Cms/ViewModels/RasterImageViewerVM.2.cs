@@ -463,7 +463,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // Every outcome resets the cursor, which ends the wait state for the save chain.
             Model.SaveJobProps(delegate(JobPropServiceResult setJobPropsResult)
             {
-                if (setJobPropsResult == JobPropServiceResult.ERROR)
+                if (setJobPropsResult == JobPropServiceResult.Error)
                 {
                     RIVPageCursor = Cursors.Arrow;
                     // ERROR logs without a dialog. Only unrecognised results below also show the
@@ -472,7 +472,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     completed(false);
                     return;
                 }
-                else if (setJobPropsResult == JobPropServiceResult.SUCCESS)
+                else if (setJobPropsResult == JobPropServiceResult.OK)
                 {
                     RIVPageCursor = Cursors.Arrow;
                     completed(true);

@@ -529,7 +529,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         // The handler runs after the setter has returned, so the binding has
                         // already read back the old value. The device-link commands are refreshed
                         // here so their enabled state follows the value that was actually stored.
-                        if (evt.result == AsyncMessageResult.YES)
+                        if (evt.result == AsyncMessageResult.Yes)
                         {
                             DeleteRegisterPointList(this);
                             Model.IsCMYKColorCorrectionChecked = value;

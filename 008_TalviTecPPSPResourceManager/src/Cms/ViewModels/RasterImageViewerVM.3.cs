@@ -479,7 +479,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             return;
                         }
                         // 取得ができた場合
-                        if (_ret.Equals(ResourceResult.Success))
+                        if (_ret.Equals(ResourceResult.OK))
                         {
                             // ページ番号カウントの引継ぎ
                             preparedNumber = (int)outputDict.Get<uint>("OutputPageNo");

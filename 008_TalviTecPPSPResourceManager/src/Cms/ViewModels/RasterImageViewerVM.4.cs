@@ -227,7 +227,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                        {
                            // Only a successful download goes on to the unzip step. Any other
                            // ServiceResult is logged and reported as false.
-                           if (downLoadProFileResult == ServiceResult.Success)
+                           if (downLoadProFileResult == ServiceResult.OK)
                            {
                                // UnZipFile reports success as a bool. A false result is logged and
                                // the page move is abandoned.

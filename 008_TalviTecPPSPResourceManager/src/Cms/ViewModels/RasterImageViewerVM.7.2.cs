@@ -70,7 +70,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             AsyncMessage.ShowMessageQuestion((msg_sender, msg_e) =>
                             {
                                 AsyncMessageResult msg_result = msg_e.result;
-                                if (msg_result == AsyncMessageResult.yes)
+                                if (msg_result == AsyncMessageResult.Yes)
                                 {
                                     // implement discard operation.
                                     base.Model.SetDefaultTrcProperty();

@@ -190,7 +190,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                   // Three outcomes are possible. With Success, processing continues. With
                   // ResourceNotFound, the user is asked whether to go on with default curves. Any
                   // other result ends the move with false.
-                  if (getTrcFileResult == PrintService.ResourceResult.Success)
+                  if (getTrcFileResult == PrintService.ResourceResult.OK)
                   {
                       // カールが見つかった場合の処理
                       if (_model.SourceType == RIVSourceType.Server)

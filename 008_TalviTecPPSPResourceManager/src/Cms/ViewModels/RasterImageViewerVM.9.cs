@@ -58,7 +58,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 // The question's answer arrives in a second callback, so the reset
                                 // below happens only after the user closes the message.
                                 AsyncMessageResult msg_result = msg_e.result;
-                                if (msg_result == AsyncMessageResult.YES)
+                                if (msg_result == AsyncMessageResult.Yes)
                                 {
                                    
                                     // The curve properties are reset before the point dictionary,

@@ -1007,7 +1007,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 dict.Add("FullPath", value);
                 ResourceProxy.ReadColorimetryInfo(dict, (readRet, dict1) =>
                 {
-                    if (readRet == ResourceResult.Success)
+                    if (readRet == ResourceResult.OK)
                     {
                         (progressFactory.DialogView as Window).Close();
                         this.SpotColorLValue = Math.Round(dict1.Get<double>("LabData0"), 2);
@@ -1254,7 +1254,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             ResourceProxy.SpotGetCMYKColorInfo(dict, (result, resultDict) =>
             {
                 // result flag is returned even if it is 0
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
                     resultFlag = true;
                     double spotCMYKC = resultDict.Get<double>("SpotColorCValue");
@@ -1658,7 +1658,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             dict.Add("ClientUniqueID", SystemConfiguration.Current.ClientUniqueID);
             ResourceProxy.SpotEnd(dict, (result, resultDict) =>
             {
-                if (result != ResourceResult.Success)
+                if (result != ResourceResult.OK)
                 {
                     Logger.Error("SpotEnd failed.");
                 }
@@ -1854,7 +1854,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     dlg.Close();
 
 
-                    if (readRet == ResourceResult.Success)
+                    if (readRet == ResourceResult.OK)
                     {
                         SpotColorLValue = Math.Round(dict1.Get<double>("LabData0"), 2);
                         SpotColorAValue = Math.Round(dict1.Get<double>("LabData1"), 2);
@@ -1940,7 +1940,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 dict,
                 delegate(ResourceResult result, PropDict resultDict)
                 {
-                    if (result == ResourceResult.Success)
+                    if (result == ResourceResult.OK)
                     {
                         var tempCValue = resultDict.Get<double>("SpotColorCValue");
                         var tempMValue = resultDict.Get<double>("SpotColorMValue");

@@ -365,7 +365,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     ResourceProxy.GetCmsSpotGetAllListData(prop, (result, aryOrigin) =>
                     {
                         // 取得成功时
-                        if (result == ServiceResult.SUCCESS)
+                        if (result == ServiceResult.OK)
                         {
                             // 从0开始的第一个数据存储TintCurveName。
                             string tintCurveName = ((PropDict)((object[])aryOrigin.item)[0]).Get<string>("TintCurveName");
@@ -409,7 +409,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                     case AsyncMessageResult.OK:
                                         ResourceProxy.GetCmsSpotGetAllListData(prop, (ret, arry) =>
                                         {
-                                            if (ret == ServiceResult.SUCCESS)
+                                            if (ret == ServiceResult.OK)
                                             {
                                                 // 从0开始的第一个数据存储TintCurveName。
                                                 string tintCurveName = ((PropDict)((object[])arry.item)[0]).Get<string>("TintCurveName");
@@ -764,7 +764,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             //数据初始化
             ResourceProxy.GetSpotColorAllInfoListData(prop, (result, array) =>
             {
-                if (result == ResourceResult.SUCCESS)
+                if (result == ResourceResult.OK)
                 {
                     SpotColorCategoryAllInfo.Clear();
                     // With an empty reply, no "all" entry is added and no list is loaded.

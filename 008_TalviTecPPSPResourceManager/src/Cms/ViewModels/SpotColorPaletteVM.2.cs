@@ -299,7 +299,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
             // On success the last element of the result array is the job id and every element
             // before it is one patch entry, so a result of n elements gives n - 1 patches.
             ResourceProxy.SpotPrintValiationChart(request, (ServiceResult result, PropArray arySpotOut) => {
-                if (result == ServiceResult.Success) {
+                if (result == ServiceResult.OK) {
                     SpotOutList.Clear();
 
                     if (arySpotOut.item != null) {
@@ -345,8 +345,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
                     // These statuses leave the handler subscribed and Print disabled, so a later
                     // status event for the same job can still finish the wait.
                     case JobStatus.TimedOut:
-                    case JobStatus.Aborted:
-                    case JobStatus.Canceled:
+                    case JobStatus.ABORTED:
+                    case JobStatus.CANCELED:
                     case JobStatus.PartiallyCompleted:
                         break;
 

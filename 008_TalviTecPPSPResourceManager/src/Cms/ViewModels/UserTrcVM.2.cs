@@ -378,7 +378,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             _model.NameList.Clear();
             CopyFiles(copyList,result =>
             {
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     base.Model.Load(
                         completed =>
@@ -442,7 +442,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 {
                     if (((ChildWindow)factory.DialogView).DialogResult == true)
                     {
-                        completeCallback.Invoke(ServiceResult.Success);
+                        completeCallback.Invoke(ServiceResult.OK);
                     }
                 }
             };
@@ -481,7 +481,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             switch (result)
                             {
 
-                                case ResourceResult.Success:
+                                case ResourceResult.OK:
                                     _CopySingleFile_Cut(enumerator, completeCallback);
                                     break;
 
@@ -494,16 +494,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                         switch (result1)
                                         {
 
-                                            case ResourceResult.Success:
+                                            case ResourceResult.OK:
                                                 Logger.Debug("UserTrcProfile copy succeeded from {0}", result1);
                                                 _CopySingleFile_Cut(enumerator, completeCallback);
                                                 break;
-                                            case ResourceResult.ModifyNGError:
+                                            case ResourceResult.RscModifyNG:
                                                 Logger.Error("UserTrcProfile copy failed by RscModifyNG from {0}", result);
                                                 AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
                                                 completeCallback.Invoke(ServiceResult.Failure);
                                                 break;
-                                            case ResourceResult.DiskFullError:
+                                            case ResourceResult.DiskFull:
                                                 Logger.Error("UserTrcProfile copy failed by DiskFull from {0}", result);
                                                 AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
                                                 completeCallback.Invoke(ServiceResult.Failure);
@@ -516,18 +516,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                         }
                                     });
                                     break;
-                                case ResourceResult.ModifyNGError:
+                                case ResourceResult.RscModifyNG:
                                     Logger.Error("UserTrcProfile copy failed by RscModifyNG from {0}", result);
                                     AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
                                     completeCallback.Invoke(ServiceResult.Failure);
                                     break;
-                                case ResourceResult.DiskFullError:
+                                case ResourceResult.DiskFull:
                                     Logger.Error("UserTrcProfile copy failed by DiskFull from {0}", result);
                                     AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
                                     completeCallback.Invoke(ServiceResult.Failure);
                                     break;
 
-                                case ResourceResult.MaxEntryError:
+                                case ResourceResult.RscMaxEntry:
                                     Logger.Error("UserTrcProfile copy failed by Other from {0}", result);
                                     AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_MaxEntry_Copy_Error", CopyName);
                                     // A full profile table is reported as ProfileNumError rather
@@ -548,7 +548,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             else
             {
                 Logger.Debug("all copy completed");
-                completeCallback.Invoke(ServiceResult.Success);
+                completeCallback.Invoke(ServiceResult.OK);
             }
         }
        
@@ -791,7 +791,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 {
                     switch (result)
                     {
-                        case PrintService.ResourceResult.Success:
+                        case PrintService.ResourceResult.OK:
                             _CopySingleFile(enumerator, completeCallback);
                             break;
                         // The server reports the target name as taken even though FindName found
@@ -803,7 +803,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             {
                                 switch (result1)
                                 {
-                                    case PrintService.ResourceResult.Success:
+                                    case PrintService.ResourceResult.OK:
                                         Logger.Debug("UserTrcProfile copy succeeded from {0}", result1);
                                         _CopySingleFile(enumerator, completeCallback);
                                         break;
@@ -850,7 +850,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             else
             {
                 Logger.Debug("all copy completed");
-                completeCallback(PrintService.ServiceResult.Success);
+                completeCallback(PrintService.ServiceResult.OK);
             }
         }
     }

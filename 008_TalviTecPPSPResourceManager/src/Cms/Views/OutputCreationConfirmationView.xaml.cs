@@ -6,9 +6,6 @@ using Microsoft.Win32;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CepsSender;
-using TalviTec.PPSP.UXC.Data;
-using TalviTec.PPSP.ResourceManager.Cms.CepsSender;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using System.Xml.Serialization;
 

@@ -2,7 +2,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
     using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
     using Controls = TalviTec.PPSP.Controls;
-    using Msg = TalviTec.PPSP.Resources.ResourceStrings;
 
     /// <summary>
     /// OutputIccProfileTouchView

@@ -1,4 +1,3 @@
-using Msg = TalviTec.PPSP.Resources.ResourceStrings;
 using System.Windows.Controls;
 
 using TalviTec.PPSP.Foundation;

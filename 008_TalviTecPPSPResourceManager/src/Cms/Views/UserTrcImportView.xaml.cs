@@ -9,7 +9,6 @@ using TalviTec.PPSP.Framework.Controls;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 
-using i18n = TalviTec.PPSP.ResourceManager.Cms.Resources.I18n;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 namespace TalviTec.PPSP.ResourceManager.Cms.Views

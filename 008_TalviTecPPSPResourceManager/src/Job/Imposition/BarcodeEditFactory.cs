@@ -5,6 +5,7 @@ using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Views;
 using System.Linq.Expressions;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition
 {
@@ -20,7 +21,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
             Title = Foundation.Resources.Messages.ApplicationStrings.BarcodeEdit_title;
             Width = 780;
             Height = 750;
-            Buttons = DialogButton.OKCancel;
+            Buttons = (int)DialogViewButtons.OKCancel;
             this.model = Model;
         }
 

@@ -53,7 +53,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
             var requestData = new PropDict();
             requestData.Add("ClientUniqueID", Framework.SystemConfiguration.Current.ClientUniqueID);
             requestData.Add("JobID", jobid);
-            ResourceProxy.IsReadyGetLayout(requestData, (result, resp) => callback(result == PrintService.ServiceResult.NoError));
+            ResourceProxy.IsReadyGetLayout(requestData, (result, resp) => callback(result == PrintService.ServiceResult.OK));
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
                 // is ignored.
                 ResourceProxy.IsReadyGetLayout(req, (result, resp) => 
                 {
-                    callback(result == ServiceResult.Success);
+                    callback(result == ServiceResult.OK);
                 });
 
             }

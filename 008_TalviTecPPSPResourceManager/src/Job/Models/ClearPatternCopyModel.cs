@@ -19,7 +19,6 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Services;
-using C = TalviTec.PPSP.ResourceManager.Job.Models.Constants;
 using AMessage = TalviTec.PPSP.Framework.AsyncMessage;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
@@ -206,7 +205,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 AMessage.ShowWarningMessage((sender, e) =>
                                 {
                                     AsyncMessageResult result2 = e.result;
-                                    if (result2 == AsyncMessageResult.YES)
+                                    if (result2 == AsyncMessageResult.Yes)
                                     {
                                         ServiceLocator.Job.JobResourceListCopy(nType, srcSetName, srcName, distSetName, distName, true, force_result =>
                                         {

@@ -4,9 +4,7 @@
  * are never set here.
  */
 using TalviTec.PPSP.PrintService;
-using _ClearPatternModels = TalviTec.PPSP.ResourceManager.Resource.ClearPattern.Models;
 
-using ControlButtonModel = TalviTec.PPSP.Controls.Common.ButtonModel;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models

@@ -226,7 +226,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                      AsyncMessage.ShowErrorMessage((sender, e) =>
                                      {
                                          var result_message = e.result;
-                                         if (result_message == AsyncMessageResult.Ok)
+                                         if (result_message == AsyncMessageResult.OK)
                                          {
                                              bRet = true;
                                              _clearModel.JobRscListSelect = _clearOldItem;
@@ -239,7 +239,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                      AsyncMessage.ShowErrorMessage((sender, e) =>
                                      {
                                          var result_message = e.result;
-                                         if (result_message == AsyncMessageResult.Ok)
+                                         if (result_message == AsyncMessageResult.OK)
                                          {
                                              bRet = true;
                                              _clearModel.JobRscListSelect = _clearOldItem;
@@ -253,7 +253,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                      AsyncMessage.ShowErrorMessage((sender, e) =>
                                      {
                                          var result_message = e.result;
-                                         if (result_message == AsyncMessageResult.Ok)
+                                         if (result_message == AsyncMessageResult.OK)
                                          {
                                              bRet = true;
                                              _clearModel.JobRscListSelect = _clearOldItem;
@@ -266,7 +266,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                      AsyncMessage.ShowErrorMessage((sender, e) =>
                                      {
                                          var result_message = e.result;
-                                         if (result_message == AsyncMessageResult.Ok)
+                                         if (result_message == AsyncMessageResult.OK)
                                          {
                                              bRet = true;
                                              _clearModel.JobRscListSelect = _clearOldItem;
@@ -279,7 +279,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                      AsyncMessage.ShowErrorMessage((sender, e) =>
                                      {
                                          var result_message = e.result;
-                                         if (result_message == AsyncMessageResult.Ok)
+                                         if (result_message == AsyncMessageResult.OK)
                                          {
                                              bRet = true;
                                              _clearModel.JobRscListSelect = _clearOldItem;
@@ -293,7 +293,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                      AsyncMessage.ShowErrorMessage((sender, e) =>
                                      {
                                          var result_message = e.result;
-                                         if (result_message == AsyncMessageResult.Ok)
+                                         if (result_message == AsyncMessageResult.OK)
                                          {
                                              bRet = true;
                                              _clearModel.JobRscListSelect = _clearOldItem;
@@ -362,7 +362,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowWarningMessage((sender, e) =>
                                         {
                                             var result_message = e.result;
-                                            if (result_message == AsyncMessageResult.Ok)
+                                            if (result_message == AsyncMessageResult.OK)
                                             {
                                                 // The retry passes the same new dictionary, with
                                                 // _originalDict as the old state, the model's
@@ -386,7 +386,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
                                                                     var result_force_message = e_force.result;
-                                                                    if (result_force_message == AsyncMessageResult.Ok)
+                                                                    if (result_force_message == AsyncMessageResult.OK)
                                                                     {
                                                                         bRet = true;
                                                                         _clearModel.JobRscListSelect = _clearOldItem;
@@ -400,7 +400,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
                                                                     var result_force_message = e_force.result;
-                                                                    if (result_force_message == AsyncMessageResult.Ok)
+                                                                    if (result_force_message == AsyncMessageResult.OK)
                                                                     {
                                                                         bRet = true;
                                                                         _clearModel.JobRscListSelect = _clearOldItem;
@@ -413,7 +413,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
                                                                     var result_force_message = e_force.result;
-                                                                    if (result_force_message == AsyncMessageResult.Ok)
+                                                                    if (result_force_message == AsyncMessageResult.OK)
                                                                     {
                                                                         bRet = true;
                                                                         _clearModel.JobRscListSelect = _clearOldItem;
@@ -429,7 +429,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
                                                                     var result_force_message = e_force.result;
-                                                                    if (result_force_message == AsyncMessageResult.Ok)
+                                                                    if (result_force_message == AsyncMessageResult.OK)
                                                                     {
                                                                         bRet = true;
                                                                         _clearModel.JobRscListSelect = _clearOldItem;
@@ -442,7 +442,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
                                                                     var result_force_message = e.result;
-                                                                    if (result_message == AsyncMessageResult.Ok)
+                                                                    if (result_message == AsyncMessageResult.OK)
                                                                     {
                                                                         bRet = true;
                                                                         _clearModel.JobRscListSelect = _clearOldItem;
@@ -458,7 +458,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
                                                                     var result_force_message = e_force.result;
-                                                                    if (result_force_message == AsyncMessageResult.Ok)
+                                                                    if (result_force_message == AsyncMessageResult.OK)
                                                                     {
                                                                         bRet = true;
                                                                         _clearModel.JobRscListSelect = _clearOldItem;
@@ -490,7 +490,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowErrorMessage((sender, e) =>
                                         {
                                             var result_message = e.result;
-                                            if (result_message == AsyncMessageResult.Ok)
+                                            if (result_message == AsyncMessageResult.OK)
                                             {
                                                 _clearModel.JobRscListSelect = _clearOldItem;
                                             }
@@ -503,7 +503,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowErrorMessage((sender, e) =>
                                         {
                                             var result_message = e.result;
-                                            if (result_message == AsyncMessageResult.Ok)
+                                            if (result_message == AsyncMessageResult.OK)
                                             {
                                                 bRet = true;
                                                 _clearModel.JobRscListSelect = _clearOldItem;

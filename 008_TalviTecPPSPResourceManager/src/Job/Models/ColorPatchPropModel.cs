@@ -275,7 +275,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 // Only a successful upload goes on to registration.
                                                 // The file name passed on is the one used inside the
                                                 // upload folder.
-                                                if (result_upload == PS.ServiceResult.Success)
+                                                if (result_upload == PS.ServiceResult.OK)
                                                 {
                                                     // プリントサーバにファイルがあった場合
                                                     SaveResource(type, list, FileSelection.SourceType, fi.Name, (saveResult) =>
@@ -300,7 +300,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     // プリントサーバへのアップロードができなければエラー表示
                                                     AsyncMessage.ShowErrorMessage((sender, e) =>
                                                     {
-                                                        if (e.result == AsyncMessageResult.Ok)
+                                                        if (e.result == AsyncMessageResult.OK)
                                                         {
                                                             // OkButtonクリック
                                                             bRet = true;
@@ -403,7 +403,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                         {
                                                             AsyncMessageResult result_message = e.result;
 
-                                                            if (result_message == AsyncMessageResult.Ok)
+                                                            if (result_message == AsyncMessageResult.OK)
                                                             {
                                                                 // The retry uses identical lists and differs only in
                                                                 // passing true for the force flag.
@@ -428,7 +428,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                         {
                                                                                             AsyncMessageResult result_force = e_force.result;
 
-                                                                                            if (result_message == AsyncMessageResult.Ok)
+                                                                                            if (result_message == AsyncMessageResult.OK)
                                                                                             {
                                                                                                 completed(bRet);
                                                                                             }
@@ -446,7 +446,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                         AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                                         {
                                                                                             AsyncMessageResult result_force = e_force.result;
-                                                                                            if (result_force == AsyncMessageResult.Ok)
+                                                                                            if (result_force == AsyncMessageResult.OK)
                                                                                             {
                                                                                                 // 表示項目を元に戻す
                                                                                                 _colorpatchModel.JobRscListSelect.JobRecListName = list_src.Get<string>("JobRecListName");
@@ -493,7 +493,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                         {
                                                             AsyncMessageResult result_message = e.result;
 
-                                                            if (result_message == AsyncMessageResult.Ok)
+                                                            if (result_message == AsyncMessageResult.OK)
                                                             {
                                                                 completed(bRet);
                                                             }
@@ -533,7 +533,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                         AsyncMessage.ShowWarningMessage((sender_force, e_force) =>
                                                                                         {
                                                                                             AsyncMessageResult result_force = e_force.result;
-                                                                                            if (result_force == AsyncMessageResult.Ok)
+                                                                                            if (result_force == AsyncMessageResult.OK)
                                                                                             {
                                                                                                 completed(bRet);
                                                                                             }
@@ -549,7 +549,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                         AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                                         {
                                                                                             AsyncMessageResult result_force = e_force.result;
-                                                                                            if (result_force == AsyncMessageResult.Ok)
+                                                                                            if (result_force == AsyncMessageResult.OK)
                                                                                             {
                                                                                                 // 表示項目を元に戻す
                                                                                                 _colorpatchModel.JobRscListSelect.JobRecListName = list_src.Get<string>("JobRecListName");
@@ -591,7 +591,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                         AsyncMessage.ShowErrorMessage((sender, e) =>
                                                         {
                                                             AsyncMessageResult result_message = e.result;
-                                                            if (result_message == AsyncMessageResult.Ok)
+                                                            if (result_message == AsyncMessageResult.OK)
                                                             {
                                                                 completed(bRet);
                                                             }
@@ -608,7 +608,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                         AsyncMessage.ShowErrorMessage((sender, e) =>
                                                         {
                                                             AsyncMessageResult result_message = e.result;
-                                                            if (result_message == AsyncMessageResult.Ok)
+                                                            if (result_message == AsyncMessageResult.OK)
                                                             {
                                                                 // 表示項目を元に戻す
                                                                 _colorpatchModel.JobRscListSelect.JobRecListName = list_src.Get<string>("JobRecListName");
@@ -704,7 +704,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         AsyncMessage.ShowErrorMessage((sender2, e2) =>
                         {
                             AsyncMessageResult result_message = e2.result;
-                            if (result_message == AsyncMessageResult.Ok)
+                            if (result_message == AsyncMessageResult.OK)
                             {
                                 callback(false);
                             }
@@ -716,7 +716,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         AsyncMessage.ShowInformationMessage((sender2, e2) =>
                         {
                             AsyncMessageResult result_message = e2.result;
-                            if (result_message == AsyncMessageResult.Ok)
+                            if (result_message == AsyncMessageResult.OK)
                             {
                                 callback(false);
                             }
@@ -730,7 +730,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             AsyncMessageResult result_message = e2.result;
 
-                            if (result_message == AsyncMessageResult.Ok)
+                            if (result_message == AsyncMessageResult.OK)
                             {
                                 callback(false);
                             }
@@ -742,7 +742,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         AsyncMessage.ShowErrorMessage((sender2, e2) =>
                         {
                             AsyncMessageResult result_message = e2.result;
-                            if (result_message == AsyncMessageResult.Ok)
+                            if (result_message == AsyncMessageResult.OK)
                             {
                                 callback(false);
                             }
@@ -798,7 +798,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                             // 「メディアリストセットに失敗しました メディアリスト 
                                             AsyncMessageResult result_message = e.result;
-                                            if (result_message == AsyncMessageResult.Ok)
+                                            if (result_message == AsyncMessageResult.OK)
                                             {
                                                 callback(bRet);
                                             }
@@ -826,7 +826,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         {
                                             // 「 XXXXX は既に存在しています。」
                                             AsyncMessageResult result_message = e.result;
-                                            if (result_message == AsyncMessageResult.Ok)
+                                            if (result_message == AsyncMessageResult.OK)
                                             {
                                                 // 上書きで再登録する
                                                 ProgressShow(jobresProgressFactory, (showResult) =>
@@ -848,7 +848,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             // プリントサーバのディスク空き容量不足
                                                             AsyncMessage.ShowErrorMessage((sender2, e2) =>
                                                             {
-                                                                if (e2.result == AsyncMessageResult.Ok)
+                                                                if (e2.result == AsyncMessageResult.OK)
                                                                 {
                                                                     callback(false);
                                                                 }
@@ -859,7 +859,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             // 一般的なエラー
                                                             AsyncMessage.ShowErrorMessage((sender2, e2) =>
                                                             {
-                                                                if (e2.result == AsyncMessageResult.Ok)
+                                                                if (e2.result == AsyncMessageResult.OK)
                                                                 {
                                                                     callback(false);
                                                                 }
@@ -907,7 +907,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                     // リソース使用中
                                                                     AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                     {
-                                                                        if (e_force.result == AsyncMessageResult.Ok)
+                                                                        if (e_force.result == AsyncMessageResult.OK)
                                                                         {
                                                                             callback(bRet);
                                                                         }
@@ -917,7 +917,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                     // リソースＩＤが最大値をオーバー
                                                                     AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                     {
-                                                                        if (e_force.result == AsyncMessageResult.Ok)
+                                                                        if (e_force.result == AsyncMessageResult.OK)
                                                                         {
                                                                             callback(bRet);
                                                                         }
@@ -927,7 +927,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                     // リソースセットが存在しない
                                                                     AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                     {
-                                                                        if (e_force.result == AsyncMessageResult.Ok)
+                                                                        if (e_force.result == AsyncMessageResult.OK)
                                                                         {
                                                                             callback(bRet);
                                                                         }
@@ -937,7 +937,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                     // 一般的なエラー処理
                                                                     AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                     {
-                                                                        if (e_force.result == AsyncMessageResult.Ok)
+                                                                        if (e_force.result == AsyncMessageResult.OK)
                                                                         {
                                                                             callback(bRet);
                                                                         }
@@ -967,7 +967,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 ServiceLocator.Job.CancelCreateJobResource(type, job_ret,
                                                                     (cancelRes) =>
                                                                     {
-                                                                        if (cancelRes == PPSP.PrintService.ResourceResult.Success)
+                                                                        if (cancelRes == PPSP.PrintService.ResourceResult.OK)
                                                                         {
                                                                             jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
                                                                         }
@@ -1004,7 +1004,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         {
                                             // 「新しいメディアリストを追加するとメディアリストＩＤが最大値をオーバーします。」
                                             AsyncMessageResult result_message = e.result;
-                                            if (result_message == AsyncMessageResult.Ok)
+                                            if (result_message == AsyncMessageResult.OK)
                                             {
                                                 callback(bRet);
                                             }
@@ -1029,7 +1029,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // 「プリントサーバの空き容量が不足しています。」
                                         AsyncMessageResult result_message = e.result;
 
-                                        if (result_message == AsyncMessageResult.Ok)
+                                        if (result_message == AsyncMessageResult.OK)
                                         {
                                             callback(bRet);
                                         }
@@ -1051,7 +1051,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // 新規登録に失敗しました。
                                         AsyncMessageResult result_message = e.result;
 
-                                        if (result_message == AsyncMessageResult.Ok)
+                                        if (result_message == AsyncMessageResult.OK)
                                         {
                                             callback(bRet);
                                         }
@@ -1076,7 +1076,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 ServiceLocator.Job.CancelCreateJobResource(type, job_ret,
                                     (cancelRes) =>
                                     {
-                                        if (cancelRes == PPSP.PrintService.ResourceResult.Success)
+                                        if (cancelRes == PPSP.PrintService.ResourceResult.OK)
                                         {
                                             // 正常にキャンセルできた場合
                                             jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
@@ -1142,7 +1142,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowErrorMessage((sender, e) =>
                                         {
                                             AsyncMessageResult result_message = e.result;
-                                            if (result_message == AsyncMessageResult.Ok)
+                                            if (result_message == AsyncMessageResult.OK)
                                             {
                                                 callback(bRet);
                                             }
@@ -1167,7 +1167,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             // 「 XXXXX は既に存在しています。」
                                             AsyncMessageResult result_message = e.result;
 
-                                            if (result_message == AsyncMessageResult.Ok)
+                                            if (result_message == AsyncMessageResult.OK)
                                             {
                                                 // 上書きで再登録する
                                                 ProgressShow(jobresProgressFactory, (showResult) =>
@@ -1186,7 +1186,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             // プリントサーバのディスク空き容量不足
                                                             AsyncMessage.ShowErrorMessage((sender2, e2) =>
                                                             {
-                                                                if (e2.result == AsyncMessageResult.Ok)
+                                                                if (e2.result == AsyncMessageResult.OK)
                                                                 {
                                                                     callback(false);
                                                                 }
@@ -1197,7 +1197,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             // 一般的なエラー
                                                             AsyncMessage.ShowErrorMessage((sender2, e2) =>
                                                             {
-                                                                if (e2.result == AsyncMessageResult.Ok)
+                                                                if (e2.result == AsyncMessageResult.OK)
                                                                 {
                                                                     callback(false);
                                                                 }
@@ -1237,7 +1237,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 // リソース使用中
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
-                                                                    if (e_force.result == AsyncMessageResult.Ok)
+                                                                    if (e_force.result == AsyncMessageResult.OK)
                                                                     {
                                                                         callback(bRet);
                                                                     }
@@ -1247,7 +1247,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 // リソースＩＤが最大値をオーバー
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
-                                                                    if (e_force.result == AsyncMessageResult.Ok)
+                                                                    if (e_force.result == AsyncMessageResult.OK)
                                                                     {
                                                                         callback(bRet);
                                                                     }
@@ -1257,7 +1257,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 // リソースセットが存在しない
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
-                                                                    if (e_force.result == AsyncMessageResult.Ok)
+                                                                    if (e_force.result == AsyncMessageResult.OK)
                                                                     {
                                                                         callback(bRet);
                                                                     }
@@ -1267,7 +1267,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 // 一般的なエラー処理
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
-                                                                    if (e_force.result == AsyncMessageResult.Ok)
+                                                                    if (e_force.result == AsyncMessageResult.OK)
                                                                     {
                                                                         callback(bRet);
                                                                     }
@@ -1291,7 +1291,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             ServiceLocator.Job.CancelCreateJobResource(type, job_ret,
                                                                 (cancelRes) =>
                                                                 {
-                                                                    if (cancelRes == PPSP.PrintService.ResourceResult.Success)
+                                                                    if (cancelRes == PPSP.PrintService.ResourceResult.OK)
                                                                     {
                                                                         jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
                                                                     }
@@ -1336,7 +1336,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             // 「新しいリソースを追加するとリソースＩＤが最大値をオーバーします。」
                                             AsyncMessageResult result_message = e.result;
 
-                                            if (result_message == AsyncMessageResult.Ok)
+                                            if (result_message == AsyncMessageResult.OK)
                                             {
                                                 callback(bRet);
                                             }
@@ -1359,7 +1359,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // 「プリントサーバの空き容量が不足しています」
                                         AsyncMessageResult result_message = e.result;
 
-                                        if (result_message == AsyncMessageResult.Ok)
+                                        if (result_message == AsyncMessageResult.OK)
                                         {
                                             callback(bRet);
                                         }
@@ -1380,7 +1380,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         // 新規登録に失敗しました。
                                         AsyncMessageResult result_message = e.result;
-                                        if (result_message == AsyncMessageResult.Ok)
+                                        if (result_message == AsyncMessageResult.OK)
                                         {
                                             callback(bRet);
                                         }
@@ -1407,7 +1407,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 ServiceLocator.Job.CancelCreateJobResource(type, job_ret,
                                     (cancelRes) =>
                                     {
-                                        if (cancelRes == PPSP.PrintService.ResourceResult.Success)
+                                        if (cancelRes == PPSP.PrintService.ResourceResult.OK)
                                         {
                                             // 正常にキャンセルできた場合
                                             jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);

@@ -50,7 +50,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             // Both constructors register the refresh handlers, and the handlers filter events by
             // this type.
-            this.JobRecType = (int)ResourceType.CUSTOM_NOTE;
+            this.JobRecType = (int)ResourceType.CustomNote;
             if (this.customnoteModel == null)
             {
                 // The list is created here only in this constructor. The factory constructor
@@ -69,7 +69,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <param name="bMode">編集モード　＝　true</param>
         public CustomNoteModel(CustomNoteFactory customNoteFactory, bool bMode = false)
         {
-            this.JobRecType = (int)ResourceType.CUSTOM_NOTE;
+            this.JobRecType = (int)ResourceType.CustomNote;
 
             this._customNoteFactory = customNoteFactory;
             this.IsLocalDataMode = bMode;
@@ -137,7 +137,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             PropArray recList = new PropArray();
 
             // This reads the COLOR_PATCH entry from storage, not a custom note entry.
-            var result = FileAccessor.Load(ResourceType.COLOR_PATCH, out propobject);
+            var result = FileAccessor.Load(ResourceType.ColorPatch, out propobject);
             // Any nonzero result counts as failure, and the current list is left untouched.
             if (result != 0)
             {   //エラーの場合
@@ -205,7 +205,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                     // ストレージにデータが格納されているかを確認する
                     // ※格納されていない場合は、処理しない ⇒ デフォルト値の表示となる
-                    if (FileAccessor.Exists(ResourceType.COLOR_PATCH))
+                    if (FileAccessor.Exists(ResourceType.ColorPatch))
                     {
                         GetLocalResourceList((result) =>
                         {
@@ -365,7 +365,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // is not refreshed here.
                         if (this.customnoteModel == null)
                         {
-                            if (FileAccessor.Exists(ResourceType.COLOR_PATCH))
+                            if (FileAccessor.Exists(ResourceType.ColorPatch))
                             {
                                 // 件数メッセージ
                                 GetLocalResourceList((result) =>
@@ -382,7 +382,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     {
                         if (this.customnoteModel == null)
                         {
-                            if (FileAccessor.Exists(ResourceType.COLOR_PATCH))
+                            if (FileAccessor.Exists(ResourceType.ColorPatch))
                             {
                                 // 件数メッセージ
                                 GetLocalResourceList((result) =>

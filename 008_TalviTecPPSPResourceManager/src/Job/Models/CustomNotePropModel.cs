@@ -293,7 +293,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                              // has finished either way; it must stay open until
                                                                              // then.
                                                                              stream.Dispose();
-                                                                             if (result_upload == TalviTec.PPSP.PrintService.ServiceResult.SUCCESS)
+                                                                             if (result_upload == TalviTec.PPSP.PrintService.ServiceResult.OK)
                                                                              {
                                                                                  // SaveResource receives info.Name, the same bare
                                                                                  // name used in the upload path, together with the

@@ -7,7 +7,6 @@ using System;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.PrintService;
-using RE = TalviTec.PPSP.ResourceManager.Resources.Resources;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Queue.Models;

@@ -374,7 +374,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 , result_upload =>
                                                 {
                                                     fs.Dispose();
-                                                    if (result_upload == ServiceResult.SUCCESS)
+                                                    if (result_upload == ServiceResult.OK)
                                                     {
                                                         // ステータスバー表示.​
                                                         SaveResource(type, list, FileSelection.SourceType, fi.Name
@@ -400,7 +400,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             (sender, e) =>
                                                             {
                                                                 AsyncMessageResult result = e.result;
-                                                                if (result == AsyncMessageResult.Ok)
+                                                                if (result == AsyncMessageResult.OK)
                                                                 {
                                                                     // 終了時に戻る.
                                                                     bRet = true;
@@ -492,7 +492,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     (sender, e) =>
                                                     {
                                                         AsyncMessageResult result_message = e.result;
-                                                        if (result_message == AsyncMessageResult.Ok)
+                                                        if (result_message == AsyncMessageResult.OK)
                                                         {
                                                             //log
                                                             ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JOB_RESOURCE_EDIT, _formItem.JobRecListName);
@@ -522,7 +522,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                     // This tests the outer prompt's result, which is
                                                                                     // always Ok on this path, so completed(false) runs
                                                                                     // once the message is dismissed.
-                                                                                    if (result_message == AsyncMessageResult.Ok)
+                                                                                    if (result_message == AsyncMessageResult.OK)
                                                                                     {
                                                                                         completed(bRet);
                                                                                     }
@@ -537,7 +537,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                 (sender_force, e_force) =>
                                                                                 {
                                                                                     AsyncMessageResult result_error = e_force.result;
-                                                                                    if (result_error == AsyncMessageResult.Ok)
+                                                                                    if (result_error == AsyncMessageResult.OK)
                                                                                     {
                                                                                         // 画面更新(source)
                                                                                         _model.JobRscListSelect.JobRecListName = _originalDict.Get<string>(UIPropConst.JobRecListName);
@@ -568,7 +568,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     (sender, e) =>
                                                     {
                                                         AsyncMessageResult result_message = e.result;
-                                                        if (result_message == AsyncMessageResult.Ok)
+                                                        if (result_message == AsyncMessageResult.OK)
                                                         {
                                                             completed(bRet);
                                                         }
@@ -618,7 +618,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                 (sender_force, e_force) =>
                                                                                 {
                                                                                     AsyncMessageResult result_error = e_force.result;
-                                                                                    if (result_error == AsyncMessageResult.Ok)
+                                                                                    if (result_error == AsyncMessageResult.OK)
                                                                                     {
                                                                                         completed(bRet);
                                                                                     }
@@ -633,7 +633,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                 (sender_force, e_force) =>
                                                                                 {
                                                                                     AsyncMessageResult result_error = e_force.result;
-                                                                                    if (result_error == AsyncMessageResult.Ok)
+                                                                                    if (result_error == AsyncMessageResult.OK)
                                                                                     {
                                                                                         completed(bRet);
                                                                                     }
@@ -663,7 +663,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     (sender, e) =>
                                                     {
                                                         AsyncMessageResult result_message = e.result;
-                                                        if (result_message == AsyncMessageResult.Ok)
+                                                        if (result_message == AsyncMessageResult.OK)
                                                             completed(bRet);
                                                     }
                                                     , MessageIdDict.Id.jobRes_ResourceList_Locked_Edit_Error
@@ -676,7 +676,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     (sender, e) =>
                                                     {
                                                         AsyncMessageResult result_message = e.result;
-                                                        if (result_message == AsyncMessageResult.Ok)
+                                                        if (result_message == AsyncMessageResult.OK)
                                                         {
                                                             // For any other error, the original name and comment
                                                             // are put back on the selected row before the dialog
@@ -762,7 +762,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 							(sender, e) =>
 							{
 								AsyncMessageResult result = e.result;
-								if (result == AsyncMessageResult.Ok)
+								if (result == AsyncMessageResult.OK)
 								{
 									callback(false);
 								}
@@ -776,7 +776,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 							(sender, e) =>
 							{
 								AsyncMessageResult result = e.result;
-								if (result == AsyncMessageResult.Ok)
+								if (result == AsyncMessageResult.OK)
 								{
 									callback(false);
 								}
@@ -790,7 +790,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 							(sender, e) =>
 							{
 								AsyncMessageResult result = e.result;
-								if (result == AsyncMessageResult.Ok)
+								if (result == AsyncMessageResult.OK)
 								{
 									callback(false);
 								}
@@ -804,7 +804,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 							(sender, e) =>
 							{
 								AsyncMessageResult result = e.result;
-								if (result == AsyncMessageResult.Ok)
+								if (result == AsyncMessageResult.OK)
 								{
 									callback(false);
 								}
@@ -818,7 +818,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 							(sender, e) =>
 							{
 								AsyncMessageResult result = e.result;
-								if (result == AsyncMessageResult.Ok)
+								if (result == AsyncMessageResult.OK)
 								{
 									callback(false);
 								}
@@ -832,7 +832,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 							(sender, e) =>
 							{
 								AsyncMessageResult result = e.result;
-								if (result == AsyncMessageResult.Ok)
+								if (result == AsyncMessageResult.OK)
 								{
 									callback(false);
 								}
@@ -846,7 +846,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 							(sender, e) =>
 							{
 								AsyncMessageResult result = e.result;
-								if (result == AsyncMessageResult.Ok)
+								if (result == AsyncMessageResult.OK)
 								{
 									callback(false);
 								}
@@ -883,7 +883,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 										jobresProgressFactory.AutoClose = true;
 										jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
 										AsyncMessageResult result_message = e.result;
-										if (result_message == AsyncMessageResult.Ok)
+										if (result_message == AsyncMessageResult.OK)
 										{
 											callback(false);
 										}
@@ -901,7 +901,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 									(sender, e) =>
 									{
 										AsyncMessageResult result_message = e.result;
-										if (result_message == AsyncMessageResult.Ok)
+										if (result_message == AsyncMessageResult.OK)
 										{
 											callback(false);
 										}
@@ -921,7 +921,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 									(sender, e) =>
 									{
 										AsyncMessageResult result_message = e.result;
-										if (result_message == AsyncMessageResult.Ok)
+										if (result_message == AsyncMessageResult.OK)
 										{
 											// A new ProgressShow is registered because the first
 											// dialog was closed above. Its callback decides the
@@ -940,7 +940,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 															(sender2, e2) =>
 															{
 																AsyncMessageResult result2 = e2.result;
-																if (result2 == AsyncMessageResult.Ok)
+																if (result2 == AsyncMessageResult.OK)
 																{
 																	callback(false);
 																}
@@ -954,7 +954,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 															(sender2, e2) =>
 															{
 																AsyncMessageResult result2 = e2.result;
-																if (result2 == AsyncMessageResult.Ok)
+																if (result2 == AsyncMessageResult.OK)
 																{
 																	callback(false);
 																}
@@ -968,7 +968,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 															(sender2, e2) =>
 															{
 																AsyncMessageResult result2 = e2.result;
-																if (result2 == AsyncMessageResult.Ok)
+																if (result2 == AsyncMessageResult.OK)
 																{
 																	callback(false);
 																}
@@ -982,7 +982,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 															(sender2, e2) =>
 															{
 																AsyncMessageResult result2 = e2.result;
-																if (result2 == AsyncMessageResult.Ok)
+																if (result2 == AsyncMessageResult.OK)
 																{
 																	callback(false);
 																}
@@ -1015,7 +1015,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 																(sender_force, e_force) =>
 																{
 																	AsyncMessageResult result_force = e_force.result;
-																	if (result_force == AsyncMessageResult.Ok)
+																	if (result_force == AsyncMessageResult.OK)
 																	{
 																		callback(false);
 																	}
@@ -1032,7 +1032,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 																(sender_force, e_force) =>
 																{
 																	AsyncMessageResult result_force = e_force.result;
-																	if (result_force == AsyncMessageResult.Ok)
+																	if (result_force == AsyncMessageResult.OK)
 																	{
 																		callback(false);
 																	}
@@ -1049,7 +1049,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 																(sender_force, e_force) =>
 																{
 																	AsyncMessageResult result_force = e_force.result;
-																	if (result_force == AsyncMessageResult.Ok)
+																	if (result_force == AsyncMessageResult.OK)
 																	{
 																		callback(false);
 																	}
@@ -1066,7 +1066,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 																(sender_force, e_force) =>
 																{
 																	AsyncMessageResult result_force = e_force.result;
-																	if (result_force == AsyncMessageResult.Ok)
+																	if (result_force == AsyncMessageResult.OK)
 																	{
 																		callback(false);
 																	}
@@ -1098,7 +1098,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
 														ServiceLocator.Job.CancelCreateJobResource(type, cancelInfo, (cancelRes) =>
 														{
-															if (cancelRes == ResourceResult.SUCCESS)
+															if (cancelRes == ResourceResult.OK)
 															{
 																jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
 															}
@@ -1129,7 +1129,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 									(sender, e) =>
 									{
 										AsyncMessageResult result_message = e.result;
-										if (result_message == AsyncMessageResult.Ok)
+										if (result_message == AsyncMessageResult.OK)
 										{
 											callback(bRet);
 										}
@@ -1145,7 +1145,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 									(sender, e) =>
 									{
 										AsyncMessageResult result_message = e.result;
-										if (result_message == AsyncMessageResult.Ok)
+										if (result_message == AsyncMessageResult.OK)
 										{
 											callback(bRet);
 										}
@@ -1170,7 +1170,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
 							ServiceLocator.Job.CancelCreateJobResource(type, cancelInfo, (cancelRes) =>
 							{
-								if (cancelRes == ResourceResult.SUCCESS)
+								if (cancelRes == ResourceResult.OK)
 								{
 									jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
 								}
@@ -1222,7 +1222,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 									(sender, e) =>
 									{
 										AsyncMessageResult result_message = e.result;
-										if (result_message == AsyncMessageResult.Ok)
+										if (result_message == AsyncMessageResult.OK)
 										{
 											callback(bRet);
 										}
@@ -1242,7 +1242,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 									(sender, e) =>
 									{
 										AsyncMessageResult result_message = e.result;
-										if (result_message == AsyncMessageResult.Ok)
+										if (result_message == AsyncMessageResult.OK)
 										{
 											ProgressShow(jobresProgressFactory, (showResult) =>
 											{
@@ -1258,7 +1258,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 															(sender2, e2) =>
 															{
 																AsyncMessageResult result2 = e2.result;
-																if (result2 == AsyncMessageResult.Ok)
+																if (result2 == AsyncMessageResult.OK)
 																{
 																	callback(false);
 																}
@@ -1272,7 +1272,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 															(sender2, e2) =>
 															{
 																AsyncMessageResult result2 = e2.result;
-																if (result2 == AsyncMessageResult.Ok)
+																if (result2 == AsyncMessageResult.OK)
 																{
 																	callback(false);
 																}
@@ -1286,7 +1286,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 															(sender2, e2) =>
 															{
 																AsyncMessageResult result2 = e2.result;
-																if (result2 == AsyncMessageResult.Ok)
+																if (result2 == AsyncMessageResult.OK)
 																{
 																	callback(false);
 																}
@@ -1300,7 +1300,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 															(sender2, e2) =>
 															{
 																AsyncMessageResult result2 = e2.result;
-																if (result2 == AsyncMessageResult.Ok)
+																if (result2 == AsyncMessageResult.OK)
 																{
 																	callback(false);
 																}
@@ -1334,7 +1334,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 																(sender_force, e_force) =>
 																{
 																	AsyncMessageResult result_force = e_force.result;
-																	if (result_force == AsyncMessageResult.Ok)
+																	if (result_force == AsyncMessageResult.OK)
 																	{
 																		callback(bRet);
 																	}
@@ -1351,7 +1351,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 																(sender_force, e_force) =>
 																{
 																	AsyncMessageResult result_force = e_force.result;
-																	if (result_force == AsyncMessageResult.Ok)
+																	if (result_force == AsyncMessageResult.OK)
 																	{
 																		callback(bRet);
 																	}
@@ -1368,7 +1368,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 																(sender_force, e_force) =>
 																{
 																	AsyncMessageResult result_force = e_force.result;
-																	if (result_force == AsyncMessageResult.Ok)
+																	if (result_force == AsyncMessageResult.OK)
 																	{
 																		callback(bRet);
 																	}
@@ -1385,7 +1385,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 																(sender_force, e_force) =>
 																{
 																	AsyncMessageResult result_force = e_force.result;
-																	if (result_force == AsyncMessageResult.Ok)
+																	if (result_force == AsyncMessageResult.OK)
 																	{
 																		callback(bRet);
 																	}
@@ -1407,7 +1407,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
 														ServiceLocator.Job.CancelCreateJobResource(type, cancelInfo, (cancelRes) =>
 														{
-															if (cancelRes == ResourceResult.SUCCESS)
+															if (cancelRes == ResourceResult.OK)
 															{
 																jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
 															}
@@ -1448,7 +1448,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 									(sender, e) =>
 									{
 										AsyncMessageResult result_message = e.result;
-										if (result_message == AsyncMessageResult.Ok)
+										if (result_message == AsyncMessageResult.OK)
 										{
 											callback(bRet);
 										}
@@ -1465,7 +1465,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 									(sender, e) =>
 									{
 										AsyncMessageResult result_message = e.result;
-										if (result_message == AsyncMessageResult.Ok)
+										if (result_message == AsyncMessageResult.OK)
 										{
 											callback(bRet);
 										}
@@ -1481,7 +1481,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 									(sender, e) =>
 									{
 										AsyncMessageResult result_message = e.result;
-										if (result_message == AsyncMessageResult.Ok)
+										if (result_message == AsyncMessageResult.OK)
 										{
 											callback(bRet);
 										}
@@ -1505,7 +1505,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
 							ServiceLocator.Job.CancelCreateJobResource(type, cancelInfo, (cancelRes) =>
 							{
-								if (cancelRes == ResourceResult.SUCCESS)
+								if (cancelRes == ResourceResult.OK)
 								{
 									jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
 								}

@@ -161,7 +161,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowWarningMessage(
                                            (sender, e) =>
                                            {
-                                               if (e.result == AsyncMessageResult.Ok)
+                                               if (e.result == AsyncMessageResult.OK)
                                                {
                                                    // Uses the same arguments as the first call except
                                                    // the fourth, which is now true. It sends the same
@@ -193,7 +193,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                        AsyncMessage.ShowErrorMessage(
                                                                            (sender_force, e_force) =>
                                                                            {
-                                                                               if (e_force.result == AsyncMessageResult.Ok)
+                                                                               if (e_force.result == AsyncMessageResult.OK)
                                                                                {
                                                                                    // Once the error is acknowledged, bRet is set to
                                                                                    // true and the parent's selection is rebuilt from
@@ -217,7 +217,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                        AsyncMessage.ShowErrorMessage(
                                                                            (sender_force, e_force) =>
                                                                            {
-                                                                               if (e_force.result == AsyncMessageResult.Ok)
+                                                                               if (e_force.result == AsyncMessageResult.OK)
                                                                                {
                                                                                    bRet = true;
                                                                                    _impModel.JobRscListSelect = new ImpositionListItemModel(_originalDict);
@@ -236,7 +236,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                        AsyncMessage.ShowErrorMessage(
                                                                            (sender_force, e_force) =>
                                                                            {
-                                                                               if (e_force.result == AsyncMessageResult.Ok)
+                                                                               if (e_force.result == AsyncMessageResult.OK)
                                                                                {
                                                                                    bRet = true;
                                                                                    _impModel.JobRscListSelect = new ImpositionListItemModel(_originalDict);
@@ -254,7 +254,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                        AsyncMessage.ShowErrorMessage(
                                                                            (sender_force, e_force) =>
                                                                            {
-                                                                               if (e_force.result == AsyncMessageResult.Ok)
+                                                                               if (e_force.result == AsyncMessageResult.OK)
                                                                                {
                                                                                    bRet = true;
                                                                                    _impModel.JobRscListSelect = new ImpositionListItemModel(_originalDict);
@@ -296,7 +296,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowErrorMessage(
                                            (sender, e) =>
                                            {
-                                               if (e.result == AsyncMessageResult.Ok)
+                                               if (e.result == AsyncMessageResult.OK)
                                                {
                                                    bRet = true;
                                                    _impModel.JobRscListSelect = new ImpositionListItemModel(_originalDict);
@@ -314,7 +314,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowErrorMessage(
                                            (sender, e) =>
                                            {
-                                               if (e.result == AsyncMessageResult.Ok)
+                                               if (e.result == AsyncMessageResult.OK)
                                                {
                                                    bRet = true;
                                                    _impModel.JobRscListSelect = new ImpositionListItemModel(_originalDict);
@@ -333,7 +333,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowErrorMessage(
                                            (sender, e) =>
                                            {
-                                               if (e.result == AsyncMessageResult.Ok)
+                                               if (e.result == AsyncMessageResult.OK)
                                                {
                                                    bRet = true;
                                                    _impModel.JobRscListSelect = new ImpositionListItemModel(_originalDict);
@@ -352,7 +352,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowErrorMessage(
                                            (sender, e) =>
                                            {
-                                               if (e.result == AsyncMessageResult.Ok)
+                                               if (e.result == AsyncMessageResult.OK)
                                                {
                                                    bRet = true;
                                                    _impModel.JobRscListSelect = new ImpositionListItemModel(_originalDict);
@@ -459,7 +459,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowWarningMessage(
                                         (sender, e) =>
                                         {
-                                            if (e.result == AsyncMessageResult.Ok)
+                                            if (e.result == AsyncMessageResult.OK)
                                             {
                                                 ServiceLocator.Job.EditJobResourceList(type,
                                                     _impModel.JobRecSetSelect.JobRecSetName,
@@ -481,7 +481,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             AsyncMessage.ShowErrorMessage(
                                                                 (sender_force, e_force) =>
                                                                 {
-                                                                    if (e_force.result == AsyncMessageResult.Ok)
+                                                                    if (e_force.result == AsyncMessageResult.OK)
                                                                     {
                                                                         bRet = true;
                                                                         _impModel.JobRscListSelect = new ImpositionListItemModel(_originalDict);
@@ -522,7 +522,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         (sender, e) =>
                                         {
                                             AsyncMessageResult result_message = e.result;
-                                            if (result_message == AsyncMessageResult.Ok)
+                                            if (result_message == AsyncMessageResult.OK)
                                             {
                                                 ServiceLocator.Job.EditJobResourceList(type,
                                                     _impModel.JobRecSetSelect.JobRecSetName,
@@ -543,7 +543,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                     AsyncMessage.ShowErrorMessage(
                                                                         (sender_force, e_force) =>
                                                                         {
-                                                                            if (result_message == AsyncMessageResult.Ok)
+                                                                            if (result_message == AsyncMessageResult.OK)
                                                                             {
                                                                                 completed(bRet);
                                                                             }
@@ -560,7 +560,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                     AsyncMessage.ShowErrorMessage(
                                                                         (sender_force, e_force) =>
                                                                         {
-                                                                            if (e_force.result == AsyncMessageResult.Ok)
+                                                                            if (e_force.result == AsyncMessageResult.OK)
                                                                             {
                                                                                 bRet = true;
                                                                                 _impModel.JobRscListSelect = new ImpositionListItemModel(_originalDict);
@@ -600,7 +600,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowErrorMessage(
                                             (sender, e) =>
                                             {
-                                                if (e.result == AsyncMessageResult.Ok)
+                                                if (e.result == AsyncMessageResult.OK)
                                                 {
                                                     bRet = true;
                                                     _impModel.JobRscListSelect = new ImpositionListItemModel(_originalDict);

@@ -47,7 +47,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:1の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[0];
                                                 dpreviewSheetLeft = 95.0;
@@ -73,7 +73,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                         case 2:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[1];
                                                 dpreviewSheetLeft = 56.50;
@@ -112,7 +112,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 3:
                                         default:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
                                                 {
@@ -272,7 +272,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:2の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
                                                 {
@@ -336,7 +336,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 2:
                                         default:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -451,7 +451,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:3の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
                                                 {
@@ -515,7 +515,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 2:
                                         default:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -630,7 +630,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:4の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -665,7 +665,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,y:4の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -780,7 +780,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[4];
                                                 dpreviewSheetLeft = 7.00;
@@ -825,7 +825,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,y:5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
                                                 {
@@ -962,7 +962,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:1の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[1];
                                                 dpreviewSheetLeft = 56.50;
@@ -993,7 +993,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:1の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1028,7 +1028,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1056,7 +1056,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1090,7 +1090,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:3の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[2];
                                                 dpreviewSheetLeft = 36.00;
@@ -1120,7 +1120,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1154,7 +1154,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:4の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 36.00;
@@ -1185,7 +1185,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1219,7 +1219,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[4];
                                                 dpreviewSheetLeft = 7.00;
@@ -1250,7 +1250,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1290,7 +1290,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:1の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1321,7 +1321,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1356,7 +1356,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1384,7 +1384,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1418,7 +1418,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1449,7 +1449,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1483,7 +1483,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1514,7 +1514,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1548,7 +1548,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[4];
                                                 dpreviewSheetLeft = 7.00;
@@ -1579,7 +1579,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1619,7 +1619,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:1の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1650,7 +1650,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1685,7 +1685,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1716,7 +1716,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1750,7 +1750,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:3,4,5 温存の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1781,7 +1781,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1815,7 +1815,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1846,7 +1846,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1880,7 +1880,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[4];
                                                 dpreviewSheetLeft = 7.00;
@@ -1911,7 +1911,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -1951,7 +1951,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:1の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[1];
                                                 dpreviewSheetLeft = 56.50;
@@ -1982,7 +1982,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:1の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -2017,7 +2017,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -2048,7 +2048,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -2082,7 +2082,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -2113,7 +2113,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -2147,7 +2147,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -2178,7 +2178,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -2212,7 +2212,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[4];
                                                 dpreviewSheetLeft = 7.00;
@@ -2243,7 +2243,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -2283,7 +2283,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:1の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[1];
                                                 dpreviewSheetLeft = 56.50;
@@ -2314,7 +2314,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:1の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -2349,7 +2349,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:2の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[1];
                                                 dpreviewSheetLeft = 56.50;
@@ -2385,7 +2385,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                                     case 3:
                                                 {
-                                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                     {
                                                         strPreview_Sheet = _sheet_port[2];
                                                         dpreviewSheetLeft = 36.00;
@@ -2411,7 +2411,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                                     case 4:
                                                 {
-                                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                     {
                                                         strPreview_Sheet = _sheet_port[3];
                                                         dpreviewSheetLeft = 7.00;
@@ -2437,7 +2437,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                                     case 5:
                                                 {
-                                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                     {
                                                         strPreview_Sheet = _sheet_port[4];
                                                         dpreviewSheetLeft = 7.00;
@@ -2472,7 +2472,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -2538,7 +2538,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:3の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[2];
                                                 dpreviewSheetLeft = 36.00;
@@ -2580,7 +2580,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                                     case 4:
                                                 {
-                                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                     {
                                                         strPreview_Sheet = _sheet_port[3];
                                                         dpreviewSheetLeft = 7.00;
@@ -2606,7 +2606,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                                     case 5:
                                                 {
-                                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                     {
                                                         strPreview_Sheet = _sheet_port[4];
                                                         dpreviewSheetLeft = 7.00;
@@ -2641,7 +2641,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -2707,7 +2707,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:4の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -2755,7 +2755,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                                 case 5:
                                                 {
-                                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                     {
                                                         strPreview_Sheet = _sheet_port[4];
                                                         dpreviewSheetLeft = 7.00;
@@ -2790,7 +2790,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -2856,7 +2856,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[4];
                                                 dpreviewSheetLeft = 7.00;
@@ -2918,7 +2918,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[4];
                                                 dpreviewSheetLeft = 7.00;
@@ -2991,7 +2991,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:1の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[1];
                                                 dpreviewSheetLeft = 56.50;
@@ -3022,7 +3022,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:1の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3057,7 +3057,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3088,7 +3088,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3122,7 +3122,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3153,7 +3153,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3187,7 +3187,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3218,7 +3218,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3252,7 +3252,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x1,y:5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[4];
                                                 dpreviewSheetLeft = 7.00;
@@ -3283,7 +3283,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3323,7 +3323,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:1の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3354,7 +3354,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:1の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3389,7 +3389,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3419,7 +3419,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3453,7 +3453,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3484,7 +3484,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3518,7 +3518,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3549,7 +3549,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3583,7 +3583,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 1:
                                         {
                                             //面付けタグ情報x:1,y:5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[4];
                                                 dpreviewSheetLeft = 7.00;
@@ -3614,7 +3614,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         default:
                                         {
                                             //面付けタグ情報x:2,3,4,5,y:2,3,4,5の場合
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -3656,7 +3656,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             //現行のままx:3,4,5
                             //LAYOUT_REPEAT_Y:3,4,5
-                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                             {
                                 strPreview_Sheet = _sheet_port[3];
                                 dpreviewSheetLeft = 7.00;
@@ -3706,7 +3706,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 default:
                                 {
                                     //層ごとの場合
-                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                     {
                                         strPreview_Sheet = _sheet_port[4];
                                         dpreviewSheetLeft = 7.00;
@@ -3737,7 +3737,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         case "1":
                         case "3":
                         {
-                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                             {
                                 strPreview_Sheet = _sheet_port[2];
                                 dpreviewSheetLeft = 36.00;
@@ -3781,7 +3781,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     //現行のままx:4
                                     //LAYOUT_REPEAT_Y:3,4,5
-                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                     {
                                         strPreview_Sheet = _sheet_port[3];
                                         dpreviewSheetLeft = 7.00;
@@ -3809,7 +3809,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 default:
                                 {
                                     //層ごとの場合
-                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                     {
                                         strPreview_Sheet = _sheet_port[4];
                                         dpreviewSheetLeft = 7.00;
@@ -3854,7 +3854,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     case 1:
                                     {
                                         //面付けタグ情報x:1,y:1の場合
-                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                         {
                                             strPreview_Sheet = _sheet_port[0];
                                             dpreviewSheetLeft = 95.0;
@@ -3880,7 +3880,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                     case 2:
                                     {
-                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                         {
                                             strPreview_Sheet = _sheet_port[1];
                                             dpreviewSheetLeft = 56.50;
@@ -3917,7 +3917,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                             case 3:
                                             {
-                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                 {
                                                     strPreview_Sheet = _sheet_port[2];
                                                     dpreviewSheetLeft = 36.00;
@@ -3943,7 +3943,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                             case 4:
                                             {
-                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                 {
                                                     strPreview_Sheet = _sheet_port[3];
                                                     dpreviewSheetLeft = 7.00;
@@ -3970,7 +3970,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             case 5:
                                             default:
                                             {
-                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                 {
                                                     strPreview_Sheet = _sheet_port[4];
                                                     dpreviewSheetLeft = 7.00;
@@ -4000,7 +4000,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                     case 3:
                                     {
-                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                         {
                                             strPreview_Sheet = _sheet_port[2];
                                             dpreviewSheetLeft = 36.00;
@@ -4042,7 +4042,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                             case 4:
                                             {
-                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                 {
                                                     strPreview_Sheet = _sheet_port[3];
                                                     dpreviewSheetLeft = 7.00;
@@ -4069,7 +4069,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             case 5:
                                             default:
                                             {
-                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                 {
                                                     strPreview_Sheet = _sheet_port[4];
                                                     dpreviewSheetLeft = 7.00;
@@ -4099,7 +4099,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                     case 4:
                                     {
-                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                         {
                                             strPreview_Sheet = _sheet_port[3];
                                             dpreviewSheetLeft = 7.00;
@@ -4148,7 +4148,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             case 5:
                                             default:
                                             {
-                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                 {
                                                     strPreview_Sheet = _sheet_port[4];
                                                     dpreviewSheetLeft = 7.00;
@@ -4179,7 +4179,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     case 5:
                                     default:
                                     {
-                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                         {
                                             strPreview_Sheet = _sheet_port[4];
                                             dpreviewSheetLeft = 7.00;
@@ -4244,7 +4244,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     case 1:
                                     {
-                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                         {
                                             strPreview_Sheet = _sheet_port[0];
                                             dpreviewSheetLeft = 95.0;
@@ -4303,7 +4303,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                     case 2:
                                     {
-                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                         {
                                             strPreview_Sheet = _sheet_port[1];
                                             dpreviewSheetLeft = 56.50;
@@ -4362,7 +4362,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                     case 3:
                                     {
-                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                         {
                                             strPreview_Sheet = _sheet_port[2];
                                             dpreviewSheetLeft = 36.00;
@@ -4404,7 +4404,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                             case 4:
                                             {
-                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                 {
                                                     strPreview_Sheet = _sheet_port[3];
                                                     dpreviewSheetLeft = 7.00;
@@ -4431,7 +4431,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             case 5:
                                             default:
                                             {
-                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                 {
                                                     strPreview_Sheet = _sheet_port[4];
                                                     dpreviewSheetLeft = 7.00;
@@ -4461,7 +4461,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                     case 4:
                                     {
-                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                         {
                                             strPreview_Sheet = _sheet_port[1];
                                             dpreviewSheetLeft = 56.50;
@@ -4510,7 +4510,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             case 5:
                                             default:
                                             {
-                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                                 {
                                                     strPreview_Sheet = _sheet_port[4];
                                                     dpreviewSheetLeft = 7.00;
@@ -4541,7 +4541,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     case 5:
                                     default:
                                     {
-                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                        if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                         {
                                             strPreview_Sheet = _sheet_port[4];
                                             dpreviewSheetLeft = 7.00;
@@ -4633,7 +4633,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         case 1:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[0];
                                                 dpreviewSheetLeft = 95.0;
@@ -4659,7 +4659,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                         case 2:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[1];
                                                 dpreviewSheetLeft = 56.50;
@@ -4685,7 +4685,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                         case 3:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[2];
                                                 dpreviewSheetLeft = 36.00;
@@ -4711,7 +4711,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                         case 4:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -4738,7 +4738,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 5:
                                         default:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[4];
                                                 dpreviewSheetLeft = 7.00;
@@ -4769,7 +4769,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 case 2:
                                 {
                                     //面付けタグ情報x:1,y:2の場合
-                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                     {
                                         strPreview_Sheet = _sheet_port[1];
                                         dpreviewSheetLeft = 56.50;
@@ -4805,7 +4805,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                         case 3:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[2];
                                                 dpreviewSheetLeft = 36.00;
@@ -4831,7 +4831,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                         case 4:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -4858,7 +4858,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 5:
                                         default:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[4];
                                                 dpreviewSheetLeft = 7.00;
@@ -4888,7 +4888,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 case 3:
                                 {
-                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                     {
                                         strPreview_Sheet = _sheet_port[2];
                                         dpreviewSheetLeft = 36.00;
@@ -4928,7 +4928,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                         case 4:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[3];
                                                 dpreviewSheetLeft = 7.00;
@@ -4955,7 +4955,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 5:
                                         default:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[4];
                                                 dpreviewSheetLeft = 7.00;
@@ -4985,7 +4985,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 case 4:
                                 {
-                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                     {
                                         strPreview_Sheet = _sheet_port[3];
                                         dpreviewSheetLeft = 7.00;
@@ -5034,7 +5034,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case 5:
                                         default:
                                         {
-                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                            if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
                                                 strPreview_Sheet = _sheet_port[4];
                                                 dpreviewSheetLeft = 7.00;
@@ -5065,7 +5065,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 case 5:
                                 default:
                                 {
-                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.Vertical)
+                                    if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                     {
                                         strPreview_Sheet = _sheet_port[4];
                                         dpreviewSheetLeft = 7.00;

@@ -508,7 +508,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         {
                                         }, (result_download, stream_download) =>
                                         {
-                                            if (result_download == ServiceResult.Ok)
+                                            if (result_download == ServiceResult.OK)
                                             {
                                                 // The destination is SelectedFilePath plus "/name"
                                                 // plus the type suffix. This is built from
@@ -811,7 +811,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         {
                                         }, (result_download, stream_download) =>
                                         {
-                                            if (result_download == ServiceResult.Ok)
+                                            if (result_download == ServiceResult.OK)
                                             {
                                                 string destinationFile = this.FolderSelection.SelectedFilePath + strFile + ChangeSufix[_type];
 
@@ -1064,7 +1064,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                         }, (result_download, stream_download) =>
                         {
-                            if (result_download == ServiceResult.Ok)
+                            if (result_download == ServiceResult.OK)
                             {
                                 string destinationFile = this.FolderSelection.SelectedFilePath + strFile + ChangeSufix[_type];
 

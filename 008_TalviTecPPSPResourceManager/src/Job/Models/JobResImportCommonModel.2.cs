@@ -284,7 +284,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                     AsyncMessage.ShowErrorMessage((sender, e) =>
                     {
-                        if (e.result == AsyncMessageResult.Ok)
+                        if (e.result == AsyncMessageResult.OK)
                         {
                             completed.Invoke(false);
                         }
@@ -445,7 +445,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 ServiceLocator.SystemSetting.CheckDBCSLeadByteEx(
                     codepage, strResName, (result, isDBCS, noSuport) =>
                         {
-                            if (result == ServiceResult.Succeeded)
+                            if (result == ServiceResult.OK)
                             {
                                 // SJIS文字コード以外の文字列が使われているかどうかで判断
                                 if (noSuport)
@@ -466,7 +466,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
                                                        
                             // 文字列数、禁止文字チェックでエラー？
-                            if (validator.ShowResult() != ValidationResult.Succeeded)
+                            if (validator.ShowResult() != ValidationResult.OK)
                             {
                                 bResult = false;
 
@@ -510,7 +510,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _jobresProgressFactory.Canceled = false;
                 AsyncMessage.ShowInformationMessage((sender, e) =>
                 {
-                    if (e.result == AsyncMessageResult.Ok)
+                    if (e.result == AsyncMessageResult.OK)
                     {
                         completed.Invoke(false);
                     }
@@ -602,7 +602,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _jobresProgressFactory.Canceled = false;
                 AsyncMessage.ShowInformationMessage((sender, e) =>
                 {
-                    if (e.result == AsyncMessageResult.Ok)
+                    if (e.result == AsyncMessageResult.OK)
                     {
                         completed.Invoke(false);
                         if (_lastImportedResource != "")
@@ -633,14 +633,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     // ファイルストリームクローズ
                     fs.Dispose();
 
-                    if (result_upload == ServiceResult.Succeeded)
+                    if (result_upload == ServiceResult.OK)
                     {
                         //キャンセルCheck
                         if ((_jobresProgressFactory != null) && (_jobresProgressFactory.Canceled == true))
                         {
                             AsyncMessage.ShowInformationMessage((sender, e) =>
                             {
-                                if (e.result == AsyncMessageResult.Ok)
+                                if (e.result == AsyncMessageResult.OK)
                                 {
                                     completed.Invoke(false);
                                     if (_lastImportedResource != "")
@@ -710,7 +710,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         _jobresProgressFactory.Canceled = false;
                                         AsyncMessage.ShowInformationMessage((sender, e) =>
                                         {
-                                            if (e.result == AsyncMessageResult.Ok)
+                                            if (e.result == AsyncMessageResult.OK)
                                             {
                                                 completed.Invoke(false);
                                             }
@@ -802,22 +802,22 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 });
                                 if (showResult.Get<int>("nReason") == 36)
                                 {
-                                    AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.Ok) { callback.Invoke(false); } }, "jobRes_ResourceList_DiskFull_Import_Error", _jobresProgressFactory.ResName);
+                                    AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.OK) { callback.Invoke(false); } }, "jobRes_ResourceList_DiskFull_Import_Error", _jobresProgressFactory.ResName);
                                 }
                                 else
                                     if (showResult.Get<int>("nReason") == 55)
                                 {
-                                    AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.Ok) { callback.Invoke(false); } }, "jobRes_ResourceList_OutOfPage_Import_Error", _jobresProgressFactory.ResName);
+                                    AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.OK) { callback.Invoke(false); } }, "jobRes_ResourceList_OutOfPage_Import_Error", _jobresProgressFactory.ResName);
                                 }
                                 else
                                     if (showResult.Get<int>("nReason") == 56)
                                 {
-                                    AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.Ok) { callback.Invoke(false); } }, "jobRes_ResourceList_NoPage_Import_Error", _jobresProgressFactory.ResName);
+                                    AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.OK) { callback.Invoke(false); } }, "jobRes_ResourceList_NoPage_Import_Error", _jobresProgressFactory.ResName);
                                 }
                                 else
                                     if (showResult.Get<int>("nReason") == 2)
                                 {
-                                    AsyncMessage.ShowInformationMessage((sender, e) => { if (e.result == AsyncMessageResult.Ok) { callback.Invoke(false); } }, "jobRes_ResourceList_Cancel_Import", _jobresProgressFactory.ResName);
+                                    AsyncMessage.ShowInformationMessage((sender, e) => { if (e.result == AsyncMessageResult.OK) { callback.Invoke(false); } }, "jobRes_ResourceList_Cancel_Import", _jobresProgressFactory.ResName);
                                 }
                                 else
                                     if (showResult.Get<int>("nReason") == 3)
@@ -826,13 +826,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // actually pressed cancel.
                                     if (_jobresProgressFactory.Canceled == true)
                                     {
-                                        AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.Ok) { callback.Invoke(false); } }, "jobRes_ResourceList_Cancel_Import_Error", _jobresProgressFactory.ResName);
+                                        AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.OK) { callback.Invoke(false); } }, "jobRes_ResourceList_Cancel_Import_Error", _jobresProgressFactory.ResName);
 
                                     }
                                 }
                                 else
                                 {
-                                    AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.Ok) { callback.Invoke(false); } }, "jobRes_Resource_Import_Regist_Error", _jobresProgressFactory.ResName);
+                                    AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.OK) { callback.Invoke(false); } }, "jobRes_Resource_Import_Regist_Error", _jobresProgressFactory.ResName);
                                 }
                             }
                             else
@@ -877,7 +877,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     _jobresProgressFactory.AutoClose = false;
                                 });
                                 
-                                AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.Ok) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Recset_NotExist_Import_Error", _JobRecSetName, resName);
+                                AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.OK) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Recset_NotExist_Import_Error", _JobRecSetName, resName);
 
                                 break;
 
@@ -928,7 +928,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 {
                                                                     _jobresProgressFactory.AutoClose = false;
                                                                 });
-                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.Ok) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Recset_NotExist_Import_Error", _JobRecSetName, resName);
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.OK) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Recset_NotExist_Import_Error", _JobRecSetName, resName);
                                                                 break;
 
                                                             case RSC_STATUS_MODIFY_NG:
@@ -937,7 +937,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 {
                                                                     _jobresProgressFactory.AutoClose = false;
                                                                 });
-                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.Ok) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Modify_NG_Import_Error", resName);
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.OK) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Modify_NG_Import_Error", resName);
                                                                 break;
 
                                                             case RSC_STATUS_ENTRY_LOCK:
@@ -946,7 +946,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 {
                                                                     _jobresProgressFactory.AutoClose = false;
                                                                 });
-                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.Ok) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_RscLocked_Import_Error", resName);
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.OK) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_RscLocked_Import_Error", resName);
                                                                 break;
 
                                                             default:
@@ -955,7 +955,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 {
                                                                     _jobresProgressFactory.AutoClose = false;
                                                                 });
-                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.Ok) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Import_Error", resName);
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.OK) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Import_Error", resName);
                                                                 break;
                                                         }
                                                     }
@@ -975,7 +975,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             message_Cancel.Add("TicketId", (uint)nRet);
                                                             ServiceLocator.Job.CancelCreateJobResource(nRecType, message_Cancel, cancelRes =>
                                                             {
-                                                                if (cancelRes == ResourceResult.Succeeded)
+                                                                if (cancelRes == ResourceResult.OK)
                                                                 {
                                                                     _jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
                                                                 }
@@ -1042,7 +1042,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 {
                                                                     _jobresProgressFactory.AutoClose = false;
                                                                 });
-                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.Ok) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Recset_NotExist_Import_Error", _JobRecSetName, resName);
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.OK) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Recset_NotExist_Import_Error", _JobRecSetName, resName);
                                                                 break;
 
                                                             case RSC_STATUS_MODIFY_NG:
@@ -1051,7 +1051,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 {
                                                                     _jobresProgressFactory.AutoClose = false;
                                                                 });
-                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.Ok) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Modify_NG_Import_Error", resName);
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.OK) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Modify_NG_Import_Error", resName);
                                                                 break;
 
                                                             case RSC_STATUS_ENTRY_LOCK:
@@ -1060,7 +1060,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 {
                                                                     _jobresProgressFactory.AutoClose = false;
                                                                 });
-                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.Ok) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_RscLocked_Import_Error", resName);
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.OK) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_RscLocked_Import_Error", resName);
                                                                 break;
 
                                                             default:
@@ -1069,7 +1069,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 {
                                                                     _jobresProgressFactory.AutoClose = false;
                                                                 });
-                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.Ok) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Import_Error", resName);
+                                                                AsyncMessage.ShowErrorMessage((sender_force, e_force) => { if (e_force.result == AsyncMessageResult.OK) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Import_Error", resName);
                                                                 break;
                                                         }
                                                     }
@@ -1086,7 +1086,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             message_Cancel.Add("TicketId", (uint)nRet);
                                                             ServiceLocator.Job.CancelCreateJobResource(nRecType, message_Cancel, cancelRes =>
                                                             {
-                                                                if (cancelRes == ResourceResult.Succeeded)
+                                                                if (cancelRes == ResourceResult.OK)
                                                                 {
                                                                     _jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
                                                                 }
@@ -1137,7 +1137,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     _jobresProgressFactory.AutoClose = false;
                                 });
-                                AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.Ok) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_MaxEntry_Import_Error", resName);
+                                AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.OK) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_MaxEntry_Import_Error", resName);
                                 break;
 
                             case RSC_STATUS_DISK_FULL:
@@ -1146,7 +1146,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     _jobresProgressFactory.AutoClose = false;
                                 });
-                                AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.Ok) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_DiskFull_Import_Error", resName);
+                                AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.OK) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_DiskFull_Import_Error", resName);
                                 break;
 
                             case RSC_STATUS_MISSMATCH_VER:
@@ -1155,7 +1155,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     _jobresProgressFactory.AutoClose = false;
                                 });
-                                AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.Ok) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_MissMatchVersion_Import_Error", resName);
+                                AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.OK) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_MissMatchVersion_Import_Error", resName);
                                 break;
 
                             default:
@@ -1165,7 +1165,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     _jobresProgressFactory.AutoClose = false;
                                 });
 
-                                AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.Ok) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Import_Error", resName);
+                                AsyncMessage.ShowErrorMessage((sender, e) => { if (e.result == AsyncMessageResult.OK) { bRet = false; callback.Invoke(bRet); } }, "jobRes_ResourceList_Import_Error", resName);
 
                                 break;
                         }
@@ -1185,7 +1185,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             message_Cancel.Add("TicketId", (uint)nRet);
                             ServiceLocator.Job.CancelCreateJobResource(nRecType, message_Cancel, cancelRes =>
                             {
-                                if (cancelRes == ResourceResult.Succeeded)
+                                if (cancelRes == ResourceResult.OK)
                                 {
                                     _jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
                                 }

@@ -33,6 +33,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
     using TalviTec.PPSP.Services;
     using TalviTec.PPSP.Framework.Printer;
     using TalviTec.PPSP.Foundation.Attrs;
+    using static TalviTec.PPSP.Services.CommonInfoEnum;
 
     /// <summary>
     /// Settings model for one job's layout. The undo members further down (CanUndo, CanRedo, Undo,
@@ -1724,7 +1725,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             ResourceProxy.GetLayoutPropsData(jobId, (result, dict) =>
             {
-                if (result != ServiceResult.NoError)
+                if (result != ServiceResult.OK)
                 {
                     TemplateNotExist = (dict.Contains("TemplateNotExist"))
                                         ? dict.Get<bool>("TemplateNotExist")
@@ -1850,7 +1851,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 ServiceLocator.Job.SetJobPrintOptionProps(SystemConfiguration.Current.ClientUniqueID, _jobId, dict, option, (res) =>
                 {
                     SaveLayoutPropsResult = res;
-                    if (res == JobPropServiceResult.NoError)
+                    if (res == JobPropServiceResult.OK)
                     {
                         // Changed marks are cleared only after a successful save.
                         ResetSettingItemListChanged();
@@ -1864,7 +1865,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     {
                         AsyncMessage.ShowWarningMessage((sender, e) =>
                         {
-                            if (e.result == AsyncMessageResult.Ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 SaveLayoutProps(1, completed);
                             }
@@ -1880,7 +1881,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     {
                         AsyncMessage.ShowWarningMessage((sender, e) =>
                         {
-                            if (e.result == AsyncMessageResult.Ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 SaveLayoutProps(3, completed);
                             }
@@ -1896,7 +1897,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     {
                         AsyncMessage.ShowWarningMessage((sender, e) =>
                         {
-                            if (e.result == AsyncMessageResult.Ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 SaveLayoutProps(4, completed);
                             }
@@ -3337,7 +3338,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 OnPropertyChanged("SelectedFittingMethod");
                 FittingMethod = value;
 
-                if (value != COMM_FITTING.None)
+                if (value != COMM_FITTING.NONE)
                 {
                     Fitting = true;
                 }
@@ -3369,7 +3370,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // on failure nothing in the model is changed.
             ServiceLocator.Job.GetFinishedSize(args, (ret, props) =>
             {
-                if (ret == PrintService.ServiceResult.Success)
+                if (ret == PrintService.ServiceResult.OK)
                 {
                     uint width = props.Get<uint>("FinishedSizeWidth");
                     uint height = props.Get<uint>("FinishedSizeHeight");
@@ -3420,7 +3421,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     OnPropertyChanged("FinishedSizeWidth");
                     OnPropertyChanged("FinishedSizeHeight");
                 }
-                completed(ret == ServiceResult.Success);
+                completed(ret == ServiceResult.OK);
             });
         }
 
@@ -3589,7 +3590,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 args.Add("IotId", DeviceInfo.Items[0].Id);
                 ServiceLocator.Job.GetUserDefinitionSize(args, (result, res) =>
                 {
-                    if (result != ServiceResult.Success)
+                    if (result != ServiceResult.OK)
                     {
                         AsyncMessage.ShowErrorMessage(null, "getUserDefinitionSize_AutoCalcRepeat_Error");
                         return;
@@ -3972,7 +3973,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public bool CheckImpositionTemplate()
         {
-            if (ImpositionMode.Is(COMM_SETTING_TEMPLATE_MODE.Template) && ImpositionTemplate == "")
+            if (ImpositionMode.Is(COMM_SETTING_TEMPLATE_MODE.TEMPLATE) && ImpositionTemplate == "")
             {
                 AsyncMessage.ShowWarningMessage(null, 1, "imposition_template_not_selected_error");
                 return false;
@@ -3988,7 +3989,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             if (!Fitting)
             {
-                _originalDict.Set("FittingMethod", COMM_FITTING.None);
+                _originalDict.Set("FittingMethod", COMM_FITTING.NONE);
                 _modifiedDict.Remove("FittingMethod");
             }
             _selectedFittingMethod = FittingMethod;
@@ -4003,7 +4004,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                _selectedFittingMethod = COMM_FITTING.None;
+                _selectedFittingMethod = COMM_FITTING.NONE;
             }
             OnPropertyChanged("SelectedFittingMethod");
         }

@@ -97,7 +97,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         public static COMM_SHEET_DIRECTION GetDirectionBy(uint height, uint width, uint rotate)
         {
             var direction = GetDirectionBy(height, width);
-            if (!direction.Is(COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_HORIZONTAL))
+            if (!direction.Is(COMM_SHEET_DIRECTION.LANDSCAPE))
             {
                 return VerticalDirection(rotate);
             }
@@ -112,11 +112,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // A square sheet counts as horizontal.
             if (height <= width)
             {
-                return COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_HORIZONTAL;
+                return COMM_SHEET_DIRECTION.LANDSCAPE;
             }
             else
             {
-                return COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_VERTICAL;
+                return COMM_SHEET_DIRECTION.PORTRAIT;
             }
         }
 
@@ -126,9 +126,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 case 0:
                 case 180:
-                    return COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_VERTICAL;
+                    return COMM_SHEET_DIRECTION.PORTRAIT;
                 default:
-                    return COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_HORIZONTAL;
+                    return COMM_SHEET_DIRECTION.LANDSCAPE;
             }
         }
 
@@ -138,9 +138,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 case 0:
                 case 180:
-                    return COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_HORIZONTAL;
+                    return COMM_SHEET_DIRECTION.LANDSCAPE;
                 default:
-                    return COMM_SHEET_DIRECTION.COMM_SHEET_DIRECTION_VERTICAL;
+                    return COMM_SHEET_DIRECTION.PORTRAIT;
             }
         }
 

@@ -1657,7 +1657,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
 
             // Any remaining validator state is shown here, and only Success counts as valid.
-            return validator.ShowResult() == ValidationResult.Success;     // 未入力のメッセージ表示
+            return validator.ShowResult() == ValidationResult.OK;     // 未入力のメッセージ表示
         }
 
         /// <summary>

@@ -755,11 +755,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowWarningMessageWithOption((sender, e) =>
                                         {
                                             bool sameway = e.sameway;
-                                            if (e.result == AsyncMessageResult.YES)
+                                            if (e.result == AsyncMessageResult.Yes)
                                             {
                                                 DeleteJobResource(type, recSet, selNodes, true, sameway, unShowError, true);
                                             }
-                                            else if (e.result == AsyncMessageResult.NO)
+                                            else if (e.result == AsyncMessageResult.No)
                                             {
                                                 selNodes.RemoveAt(0);
                                                 DeleteJobResource(type, recSet, selNodes, false, sameway, unShowError);
@@ -779,7 +779,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowWarningMessage((sender, e) =>
                                         {
                                             bool sameway = e.sameway;
-                                            if (e.result == AsyncMessageResult.YES)
+                                            if (e.result == AsyncMessageResult.Yes)
                                             {
                                                 DeleteJobResource(type, recSet, selNodes, true, sameway, unShowError, true);
                                             }
@@ -844,11 +844,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     AsyncMessage.ShowWarningMessageWithOption((sender, e) =>
                                     {
                                         bool sameway = e.sameway;
-                                        if (e.result == AsyncMessageResult.YES)
+                                        if (e.result == AsyncMessageResult.Yes)
                                         {
                                             DeleteJobResource(type, recSet, selNodes, true, sameway, unShowError);
                                         }
-                                        else if (e.result == AsyncMessageResult.NO)
+                                        else if (e.result == AsyncMessageResult.No)
                                         {
                                             selNodes.RemoveAt(0);
                                             DeleteJobResource(type, recSet, selNodes, false, sameway, unShowError);

@@ -412,7 +412,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         info,
                         (result2, aryOrigin) =>
                         {
-                            if (result2 == ServiceResult.Success)
+                            if (result2 == ServiceResult.OK)
                             {
                                 // 取得成功
                                 int nLengthArray = aryOrigin.Length;
@@ -542,7 +542,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 conditions,
                 (resultList, arrayList) =>
                 {
-                    if (resultList == ResourceResult.Success)
+                    if (resultList == ResourceResult.OK)
                     {
                         // カテゴリ名リストをキャッシュしておく
                         var collection = from x in (object[])arrayList.item
@@ -700,7 +700,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 info,
                                 (result2, aryOrigin) =>
                                 {
-                                    if (result2 == ServiceResult.Success)
+                                    if (result2 == ServiceResult.OK)
                                     {
                                         // 取得成功
                                         int nLengthArray = aryOrigin.Length;
@@ -783,7 +783,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 dict,
                 (ret, arry) =>
                 {
-                    if (ret == ServiceResult.Success)
+                    if (ret == ServiceResult.OK)
                     {
                         // 取得成功
                         int nLengthArray = arry.Length;

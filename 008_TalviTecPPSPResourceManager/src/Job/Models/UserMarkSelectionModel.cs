@@ -68,7 +68,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             ServiceLocator.Job.GetPrintMarkProperty(this._rscSetName, this.SelectedMarkItem.ResourceName, (res, props) =>
             {
-                if (res != PrintService.ServiceResult.Success)
+                if (res != PrintService.ServiceResult.OK)
                 {
                     // The completion runs from the message box callback, so the dialog stays open
                     // until the user closes the error.

@@ -308,7 +308,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                             {
                                                 AsyncMessageResult result_message = e.result;
-                                                if (result_message == AsyncMessageResult.Okay)
+                                                if (result_message == AsyncMessageResult.OK)
                                                 {
                                                     bRet = true;
                                                     completed.Invoke(bRet);
@@ -326,7 +326,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                     {
                                         AsyncMessageResult result_message = e.result;
-                                        if (result_message == AsyncMessageResult.Okay)
+                                        if (result_message == AsyncMessageResult.OK)
                                         {
                                             bRet = true;
                                             completed.Invoke(bRet);
@@ -339,7 +339,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                     {
                                         AsyncMessageResult result_message = e.result;
-                                        if (result_message == AsyncMessageResult.Okay)
+                                        if (result_message == AsyncMessageResult.OK)
                                         {
                                             bRet = true;
                                             completed.Invoke(bRet);
@@ -397,7 +397,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                         {
                                             AsyncMessageResult result_message = e.result;
-                                            if (result_message == AsyncMessageResult.Okay)
+                                            if (result_message == AsyncMessageResult.OK)
                                             {
                                                 ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JobResEdit, this._regmarkItem.JobRecListName);
                                                 ServiceLocator.Job.EditJobResourceList(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, list_src, list_dist, true, SystemConfiguration.Current.ClientUniqueID, delegate(PropDict force_result)
@@ -413,7 +413,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                 {
                                                                     AsyncMessageResult last_message = e_force.result;
-                                                                    if (last_message == AsyncMessageResult.Okay)
+                                                                    if (last_message == AsyncMessageResult.OK)
                                                                     {
                                                                         completed.Invoke(bRet);
                                                                     }
@@ -423,7 +423,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                 {
                                                                     AsyncMessageResult last_message = e_force.result;
-                                                                    if (last_message == AsyncMessageResult.Okay)
+                                                                    if (last_message == AsyncMessageResult.OK)
                                                                     {
                                                                         bRet = true;
                                                                         this._model.JobRscListSelect.JobRecListName = this._originalDict.Get<string>("JobRecListName");
@@ -480,7 +480,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                 {
                                                                     AsyncMessageResult last_message = e_force.result;
-                                                                    if (last_message == AsyncMessageResult.Okay)
+                                                                    if (last_message == AsyncMessageResult.OK)
                                                                     {
                                                                         completed.Invoke(bRet);
                                                                     }
@@ -490,7 +490,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                 {
                                                                     AsyncMessageResult last_message = e_force.result;
-                                                                    if (last_message == AsyncMessageResult.Okay)
+                                                                    if (last_message == AsyncMessageResult.OK)
                                                                     {
                                                                         bRet = true;
                                                                         this._model.JobRscListSelect.JobRecListName = this._originalDict.Get<string>("JobRecListName");
@@ -522,7 +522,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                         {
                                             AsyncMessageResult result_message = e.result;
-                                            if (result_message == AsyncMessageResult.Okay)
+                                            if (result_message == AsyncMessageResult.OK)
                                             {
                                                 completed.Invoke(bRet);
                                             }
@@ -533,7 +533,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                         {
                                             AsyncMessageResult result_message = e.result;
-                                            if (result_message == AsyncMessageResult.Okay)
+                                            if (result_message == AsyncMessageResult.OK)
                                             {
                                                 completed.Invoke(bRet);
                                             }
@@ -547,7 +547,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                         {
                                             AsyncMessageResult result_message = e.result;
-                                            if (result_message == AsyncMessageResult.Okay)
+                                            if (result_message == AsyncMessageResult.OK)
                                             {
                                                 bRet = true;
                                                 this._model.JobRscListSelect.JobRecListName = this._originalDict.Get<string>("JobRecListName");
@@ -611,7 +611,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         AsyncMessage.ShowErrorMessage(delegate (object sender2, AsyncMessageNotifyEventArgs e2)
                         {
                             AsyncMessageResult result = e2.result;
-                            if (result == AsyncMessageResult.Okay)
+                            if (result == AsyncMessageResult.OK)
                             {
                                 callback.Invoke(false);
                             }
@@ -622,7 +622,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         AsyncMessage.ShowInformationMessage(delegate (object sender2, AsyncMessageNotifyEventArgs e2)
                         {
                             AsyncMessageResult result = e2.result;
-                            if (result == AsyncMessageResult.Okay)
+                            if (result == AsyncMessageResult.OK)
                             {
                                 callback.Invoke(false);
                             }
@@ -633,7 +633,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         AsyncMessage.ShowErrorMessage(delegate (object sender2, AsyncMessageNotifyEventArgs e2)
                         {
                             AsyncMessageResult result = e2.result;
-                            if (result == AsyncMessageResult.Okay)
+                            if (result == AsyncMessageResult.OK)
                             {
                                 callback.Invoke(false);
                             }
@@ -644,7 +644,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e)
                         {
                             AsyncMessageResult result = e.result;
-                            if (result == AsyncMessageResult.Okay)
+                            if (result == AsyncMessageResult.OK)
                             {
                                 callback.Invoke(false);
                             }
@@ -686,7 +686,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
 
                                         AsyncMessageResult result_message = e.result;
-                                        if (result_message == AsyncMessageResult.Okay)
+                                        if (result_message == AsyncMessageResult.OK)
                                         {
                                             bRet = true;
                                             callback.Invoke(bRet);
@@ -704,7 +704,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     AsyncMessage.ShowWarningMessage(delegate (object sender, AsyncMessageNotifyEventArgs e)
                                     {
                                         AsyncMessageResult result_message = e.result;
-                                        if (result_message == AsyncMessageResult.Okay)
+                                        if (result_message == AsyncMessageResult.OK)
                                         {
                                             ProgressShow(jobresProgressFactory, delegate (PropDict showResult)
                                             {
@@ -718,7 +718,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                         AsyncMessage.ShowErrorMessage(delegate (object sender2, AsyncMessageNotifyEventArgs e2)
                                                         {
                                                             AsyncMessageResult result2 = e2.result;
-                                                            if (result2 == AsyncMessageResult.Okay)
+                                                            if (result2 == AsyncMessageResult.OK)
                                                             {
                                                                 callback.Invoke(false);
                                                             }
@@ -729,7 +729,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                         AsyncMessage.ShowErrorMessage(delegate (object sender2, AsyncMessageNotifyEventArgs e2)
                                                         {
                                                             AsyncMessageResult result2 = e2.result;
-                                                            if (result2 == AsyncMessageResult.Okay)
+                                                            if (result2 == AsyncMessageResult.OK)
                                                             {
                                                                 callback.Invoke(false);
                                                             }
@@ -760,7 +760,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                     AsyncMessage.ShowErrorMessage(delegate (object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                     {
                                                                         AsyncMessageResult last_message = e_force.result;
-                                                                        if (last_message == AsyncMessageResult.Okay)
+                                                                        if (last_message == AsyncMessageResult.OK)
                                                                         {
                                                                             callback.Invoke(bRet);
                                                                         }
@@ -773,7 +773,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                     AsyncMessage.ShowErrorMessage(delegate (object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                     {
                                                                         AsyncMessageResult last_message = e_force.result;
-                                                                        if (last_message == AsyncMessageResult.Okay)
+                                                                        if (last_message == AsyncMessageResult.OK)
                                                                         {
                                                                             callback.Invoke(bRet);
                                                                         }
@@ -787,7 +787,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                     AsyncMessage.ShowErrorMessage(delegate (object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                     {
                                                                         AsyncMessageResult last_message = e_force.result;
-                                                                        if (last_message == AsyncMessageResult.Okay)
+                                                                        if (last_message == AsyncMessageResult.OK)
                                                                         {
                                                                             callback.Invoke(bRet);
                                                                         }
@@ -800,7 +800,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                     AsyncMessage.ShowErrorMessage(delegate (object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                     {
                                                                         AsyncMessageResult last_message = e_force.result;
-                                                                        if (last_message == AsyncMessageResult.Okay)
+                                                                        if (last_message == AsyncMessageResult.OK)
                                                                         {
                                                                             callback.Invoke(bRet);
                                                                         }
@@ -823,7 +823,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             ServiceLocator.Job.CancelCreateJobResource(type, NativeScanData,
                                                                 (cancelRes) =>
                                                                 {
-                                                                    if (cancelRes == ResourceResult.Success)
+                                                                    if (cancelRes == ResourceResult.OK)
                                                                     {
                                                                         jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
                                                                     }
@@ -849,7 +849,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e)
                                     {
                                         AsyncMessageResult result_message = e.result;
-                                        if (result_message == AsyncMessageResult.Okay)
+                                        if (result_message == AsyncMessageResult.OK)
                                         {
                                             callback.Invoke(bRet);
                                         }
@@ -862,7 +862,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e)
                                     {
                                         AsyncMessageResult result_message = e.result;
-                                        if (result_message == AsyncMessageResult.Okay)
+                                        if (result_message == AsyncMessageResult.OK)
                                         {
                                             callback.Invoke(bRet);
                                         }
@@ -875,7 +875,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e)
                                     {
                                         AsyncMessageResult result_message = e.result;
-                                        if (result_message == AsyncMessageResult.Okay)
+                                        if (result_message == AsyncMessageResult.OK)
                                         {
                                             callback.Invoke(bRet);
                                         }
@@ -898,7 +898,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             ServiceLocator.Job.CancelCreateJobResource(type, NativeScanData,
                                 (cancelRes) =>
                                 {
-                                    if (cancelRes == ResourceResult.Success)
+                                    if (cancelRes == ResourceResult.OK)
                                     {
                                         jobresProgressFactory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
                                     }
@@ -945,7 +945,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e)
                                 {
                                     AsyncMessageResult result_message = e.result;
-                                    if (result_message == AsyncMessageResult.Okay)
+                                    if (result_message == AsyncMessageResult.OK)
                                     {
                                         callback.Invoke(bRet);
                                     }
@@ -960,7 +960,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 AsyncMessage.ShowWarningMessage(delegate (object sender, AsyncMessageNotifyEventArgs e)
                                 {
                                     AsyncMessageResult result_message = e.result;
-                                    if (result_message == AsyncMessageResult.Okay)
+                                    if (result_message == AsyncMessageResult.OK)
                                     {
                                         ProgressShow(jobresProgressFactory, delegate (PropDict showResult)
                                         {
@@ -974,7 +974,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     AsyncMessage.ShowErrorMessage(delegate (object sender2, AsyncMessageNotifyEventArgs e2)
                                                     {
                                                         AsyncMessageResult result2 = e2.result;
-                                                        if (result2 == AsyncMessageResult.Okay)
+                                                        if (result2 == AsyncMessageResult.OK)
                                                         {
                                                             callback.Invoke(false);
                                                         }
@@ -985,7 +985,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     AsyncMessage.ShowErrorMessage(delegate (object sender2, AsyncMessageNotifyEventArgs e2)
                                                     {
                                                         AsyncMessageResult result2 = e2.result;
-                                                        if (result2 == AsyncMessageResult.Okay)
+                                                        if (result2 == AsyncMessageResult.OK)
                                                         {
                                                             callback.Invoke(false);
                                                         }
@@ -1014,7 +1014,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             AsyncMessage.ShowErrorMessage(delegate (object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                             {
                                                                 AsyncMessageResult last_message = e_force.result;
-                                                                if (last_message == AsyncMessageResult.Okay)
+                                                                if (last_message == AsyncMessageResult.OK)
                                                                 {
                                                                     callback.Invoke(bRet);
                                                                 }
@@ -1027,7 +1027,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             AsyncMessage.ShowErrorMessage(delegate (object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                             {
                                                                 AsyncMessageResult last_message = e_force.result;
-                                                                if (last_message == AsyncMessageResult.Okay)
+                                                                if (last_message == AsyncMessageResult.OK)
                                                                 {
                                                                     callback.Invoke(bRet);
                                                                 }
@@ -1040,7 +1040,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             AsyncMessage.ShowErrorMessage(delegate (object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                             {
                                                                 AsyncMessageResult last_message = e_force.result;
-                                                                if (last_message == AsyncMessageResult.Okay)
+                                                                if (last_message == AsyncMessageResult.OK)
                                                                 {
                                                                     callback.Invoke(bRet);
                                                                 }
@@ -1054,7 +1054,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             AsyncMessage.ShowErrorMessage(delegate (object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                             {
                                                                 AsyncMessageResult last_message = e_force.result;
-                                                                if (last_message == AsyncMessageResult.Okay)
+                                                                if (last_message == AsyncMessageResult.OK)
                                                                 {
                                                                     callback.Invoke(bRet);
                                                                 }
@@ -1087,7 +1087,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e)
                                 {
                                     AsyncMessageResult result_message = e.result;
-                                    if (result_message == AsyncMessageResult.Okay)
+                                    if (result_message == AsyncMessageResult.OK)
                                     {
                                         callback.Invoke(bRet);
                                     }
@@ -1100,7 +1100,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e)
                                 {
                                     AsyncMessageResult result_message = e.result;
-                                    if (result_message == AsyncMessageResult.Okay)
+                                    if (result_message == AsyncMessageResult.OK)
                                     {
                                         callback.Invoke(bRet);
                                     }
@@ -1113,7 +1113,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e)
                                 {
                                     AsyncMessageResult result_message = e.result;
-                                    if (result_message == AsyncMessageResult.Okay)
+                                    if (result_message == AsyncMessageResult.OK)
                                     {
                                         callback.Invoke(bRet);
                                     }

@@ -369,7 +369,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                 {
                                                     AsyncMessageResult result_message = e.result;
-                                                    if (result_message == AsyncMessageResult.YES)
+                                                    if (result_message == AsyncMessageResult.Yes)
                                                     {
                                                         // A failed upload ends the dialog with true after
                                                         // the user confirms the error.
@@ -389,7 +389,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                         {
                                             AsyncMessageResult result_message = e.result;
-                                            if (result_message == AsyncMessageResult.YES)
+                                            if (result_message == AsyncMessageResult.Yes)
                                             {
                                                 bRet = true;
                                                 completed(bRet);
@@ -404,7 +404,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                         {
                                             AsyncMessageResult result_message = e.result;
-                                            if (result_message == AsyncMessageResult.YES)
+                                            if (result_message == AsyncMessageResult.Yes)
                                             {
                                                 bRet = true;
                                                 completed(bRet);
@@ -525,7 +525,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                                     AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                                                                                                     {
                                                                                                                                                         AsyncMessageResult result_force = e_force.result;
-                                                                                                                                                        if (result_force == AsyncMessageResult.YES)
+                                                                                                                                                        if (result_force == AsyncMessageResult.Yes)
                                                                                                                                                         {
                                                                                                                                                             completed(bRet);
                                                                                                                                                         }
@@ -535,7 +535,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                                     AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                                                                                                     {
                                                                                                                                                         AsyncMessageResult result_force = e_force.result;
-                                                                                                                                                        if (result_force == AsyncMessageResult.YES)
+                                                                                                                                                        if (result_force == AsyncMessageResult.Yes)
                                                                                                                                                         {
                                                                                                                                                             // On a failed forced edit, the selected list entry
                                                                                                                                                             // goes back to its original name and comment.
@@ -561,7 +561,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                    AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                                    {
                                                                                        AsyncMessageResult result_message = e.result;
-                                                                                       if (result_message == AsyncMessageResult.YES)
+                                                                                       if (result_message == AsyncMessageResult.Yes)
                                                                                        {
                                                                                            completed(bRet);
                                                                                        }
@@ -573,7 +573,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                    AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                                    {
                                                                                        AsyncMessageResult result_message = e.result;
-                                                                                       if (result_message == AsyncMessageResult.YES)
+                                                                                       if (result_message == AsyncMessageResult.Yes)
                                                                                        {
                                                                                            completed(bRet);
                                                                                        }
@@ -586,7 +586,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                    AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                                      {
                                                                                          AsyncMessageResult result_message = e.result;
-                                                                                         if (result_message == AsyncMessageResult.YES)
+                                                                                         if (result_message == AsyncMessageResult.Yes)
                                                                                          {
                                                                                              ConsoleLogGenerator.Current.AddLog(ConsoleLogType.USER_UPDATE_JOBRES_LIST, _waterItem.JobRecListName);
                                                                                              ServiceLocator.Job.EditJobResourceList(type,
@@ -617,7 +617,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                                     AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                                                                                                     {
                                                                                                                                                         AsyncMessageResult result_force = e_force.result;
-                                                                                                                                                        if (result_force == AsyncMessageResult.YES)
+                                                                                                                                                        if (result_force == AsyncMessageResult.Yes)
                                                                                                                                                         {
                                                                                                                                                             completed(bRet);
                                                                                                                                                         }
@@ -627,7 +627,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                                     AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                                                                                                     {
                                                                                                                                                         AsyncMessageResult result_force = e_force.result;
-                                                                                                                                                        if (result_force == AsyncMessageResult.YES)
+                                                                                                                                                        if (result_force == AsyncMessageResult.Yes)
                                                                                                                                                         {
                                                                                                                                                             // Here a YES answer reports true, and the selected
                                                                                                                                                             // entry is restored with its extension removed. In
@@ -662,7 +662,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                    AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                                    {
                                                                                        AsyncMessageResult result_message = e.result;
-                                                                                       if (result_message == AsyncMessageResult.YES)
+                                                                                       if (result_message == AsyncMessageResult.Yes)
                                                                                        {
                                                                                            // The selected entry is restored to its original
                                                                                            // values. The name has its extension cut, for
@@ -737,7 +737,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         AsyncMessage.ShowErrorMessage(delegate(object sender2, AsyncMessageNotifyEventArgs e2)
                         {
                             AsyncMessageResult result_message = e2.result;
-                            if (result_message == AsyncMessageResult.YES)
+                            if (result_message == AsyncMessageResult.Yes)
                             {
                                 callback(false);
                             }
@@ -748,7 +748,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         AsyncMessage.ShowErrorMessage(delegate(object sender2, AsyncMessageNotifyEventArgs e2)
                         {
                             AsyncMessageResult result_message = e2.result;
-                            if (result_message == AsyncMessageResult.YES)
+                            if (result_message == AsyncMessageResult.Yes)
                             {
                                 callback(false);
                             }
@@ -759,7 +759,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         AsyncMessage.ShowInformationMessage(delegate(object sender2, AsyncMessageNotifyEventArgs e2)
                         {
                             AsyncMessageResult result_message = e2.result;
-                            if (result_message == AsyncMessageResult.YES)
+                            if (result_message == AsyncMessageResult.Yes)
                             {
                                 callback(false);
                             }
@@ -770,7 +770,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         AsyncMessage.ShowErrorMessage(delegate(object sender2, AsyncMessageNotifyEventArgs e2)
                         {
                             AsyncMessageResult result_message = e2.result;
-                            if (result_message == AsyncMessageResult.YES)
+                            if (result_message == AsyncMessageResult.Yes)
                             {
                                 callback(false);
                             }
@@ -781,7 +781,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         AsyncMessage.ShowErrorMessage(delegate(object sender2, AsyncMessageNotifyEventArgs e2)
                         {
                             AsyncMessageResult result_message = e2.result;
-                            if (result_message == AsyncMessageResult.YES)
+                            if (result_message == AsyncMessageResult.Yes)
                             {
                                 callback(false);
                             }
@@ -832,7 +832,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                          AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                          {
                                                                              AsyncMessageResult result_message = e.result;
-                                                                             if (result_message == AsyncMessageResult.YES)
+                                                                             if (result_message == AsyncMessageResult.Yes)
                                                                              {
                                                                                  callback(bRet);
                                                                              }
@@ -848,7 +848,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                              jobresProgressFactory.AutoClose = true;
                                                                              jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
                                                                              AsyncMessageResult result_message = e.result;
-                                                                             if (result_message == AsyncMessageResult.YES)
+                                                                             if (result_message == AsyncMessageResult.Yes)
                                                                              {
                                                                                  callback(bRet);
                                                                              }
@@ -864,7 +864,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                          AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                          {
                                                                              AsyncMessageResult result_message = e.result;
-                                                                             if (result_message == AsyncMessageResult.YES)
+                                                                             if (result_message == AsyncMessageResult.Yes)
                                                                              {
                                                                                  // The same factory is shown again for the retry. Its
                                                                                  // new completion callback replaces the outcome of
@@ -881,7 +881,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                              AsyncMessage.ShowErrorMessage(delegate(object sender2, AsyncMessageNotifyEventArgs e2)
                                                                                              {
                                                                                                  AsyncMessageResult result_show = e2.result;
-                                                                                                 if (result_show == AsyncMessageResult.YES)
+                                                                                                 if (result_show == AsyncMessageResult.Yes)
                                                                                                  {
                                                                                                      callback(false);
                                                                                                  }
@@ -892,7 +892,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                              AsyncMessage.ShowErrorMessage(delegate(object sender2, AsyncMessageNotifyEventArgs e2)
                                                                                              {
                                                                                                  AsyncMessageResult result_show = e2.result;
-                                                                                                 if (result_show == AsyncMessageResult.YES)
+                                                                                                 if (result_show == AsyncMessageResult.Yes)
                                                                                                  {
                                                                                                      callback(false);
                                                                                                  }
@@ -903,7 +903,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                              AsyncMessage.ShowErrorMessage(delegate(object sender2, AsyncMessageNotifyEventArgs e2)
                                                                                              {
                                                                                                  AsyncMessageResult result_show = e2.result;
-                                                                                                 if (result_show == AsyncMessageResult.YES)
+                                                                                                 if (result_show == AsyncMessageResult.Yes)
                                                                                                  {
                                                                                                      callback(false);
                                                                                                  }
@@ -943,7 +943,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                  AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                                                                                  {
                                                                                                                                      AsyncMessageResult result_force = e_force.result;
-                                                                                                                                     if (result_force == AsyncMessageResult.YES)
+                                                                                                                                     if (result_force == AsyncMessageResult.Yes)
                                                                                                                                      {
                                                                                                                                          callback(bRet);
                                                                                                                                      }
@@ -955,7 +955,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                  AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                                                                                  {
                                                                                                                                      AsyncMessageResult result_force = e_force.result;
-                                                                                                                                     if (result_force == AsyncMessageResult.YES)
+                                                                                                                                     if (result_force == AsyncMessageResult.Yes)
                                                                                                                                      {
                                                                                                                                          callback(bRet);
                                                                                                                                      }
@@ -967,7 +967,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                  AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                                                                                  {
                                                                                                                                      AsyncMessageResult result_force = e_force.result;
-                                                                                                                                     if (result_force == AsyncMessageResult.YES)
+                                                                                                                                     if (result_force == AsyncMessageResult.Yes)
                                                                                                                                      {
                                                                                                                                          callback(bRet);
                                                                                                                                      }
@@ -979,7 +979,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                  AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                                                                                  {
                                                                                                                                      AsyncMessageResult result_force = e_force.result;
-                                                                                                                                     if (result_force == AsyncMessageResult.YES)
+                                                                                                                                     if (result_force == AsyncMessageResult.Yes)
                                                                                                                                      {
                                                                                                                                          callback(bRet);
                                                                                                                                      }
@@ -1037,7 +1037,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                          AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                          {
                                                                              AsyncMessageResult result_message = e.result;
-                                                                             if (result_message == AsyncMessageResult.YES)
+                                                                             if (result_message == AsyncMessageResult.Yes)
                                                                              {
                                                                                  callback(bRet);
                                                                              }
@@ -1050,7 +1050,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                          AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                          {
                                                                              AsyncMessageResult result_message = e.result;
-                                                                             if (result_message == AsyncMessageResult.YES)
+                                                                             if (result_message == AsyncMessageResult.Yes)
                                                                              {
                                                                                  callback(bRet);
                                                                              }
@@ -1133,7 +1133,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                       AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                       {
                                                                           AsyncMessageResult result_message = e.result;
-                                                                          if (result_message == AsyncMessageResult.YES)
+                                                                          if (result_message == AsyncMessageResult.Yes)
                                                                           {
                                                                               callback(bRet);
                                                                           }
@@ -1146,7 +1146,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                       AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                       {
                                                                           AsyncMessageResult result_message = e.result;
-                                                                          if (result_message == AsyncMessageResult.YES)
+                                                                          if (result_message == AsyncMessageResult.Yes)
                                                                           {
                                                                               callback(bRet);
                                                                           }
@@ -1162,7 +1162,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                       AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                       {
                                                                           AsyncMessageResult result_message = e.result;
-                                                                          if (result_message == AsyncMessageResult.YES)
+                                                                          if (result_message == AsyncMessageResult.Yes)
                                                                           {
                                                                               // The progress dialog is shown again for the forced
                                                                               // request, using the same factory and the same
@@ -1179,7 +1179,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                           AsyncMessage.ShowErrorMessage(delegate(object sender2, AsyncMessageNotifyEventArgs e2)
                                                                                           {
                                                                                               AsyncMessageResult result_show = e2.result;
-                                                                                              if (result_show == AsyncMessageResult.YES)
+                                                                                              if (result_show == AsyncMessageResult.Yes)
                                                                                               {
                                                                                                   callback(false);
                                                                                               }
@@ -1190,7 +1190,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                           AsyncMessage.ShowErrorMessage(delegate(object sender2, AsyncMessageNotifyEventArgs e2)
                                                                                           {
                                                                                               AsyncMessageResult result_show = e2.result;
-                                                                                              if (result_show == AsyncMessageResult.YES)
+                                                                                              if (result_show == AsyncMessageResult.Yes)
                                                                                               {
                                                                                                   callback(false);
                                                                                               }
@@ -1201,7 +1201,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                           AsyncMessage.ShowErrorMessage(delegate(object sender2, AsyncMessageNotifyEventArgs e2)
                                                                                           {
                                                                                               AsyncMessageResult result_show = e2.result;
-                                                                                              if (result_show == AsyncMessageResult.YES)
+                                                                                              if (result_show == AsyncMessageResult.Yes)
                                                                                               {
                                                                                                   callback(false);
                                                                                               }
@@ -1234,7 +1234,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                     AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                                                                                     {
                                                                                                                                         AsyncMessageResult result_force = e_force.result;
-                                                                                                                                        if (result_force == AsyncMessageResult.YES)
+                                                                                                                                        if (result_force == AsyncMessageResult.Yes)
                                                                                                                                         {
                                                                                                                                             callback(bRet);
                                                                                                                                         }
@@ -1246,7 +1246,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                     AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                                                                                     {
                                                                                                                                         AsyncMessageResult result_force = e_force.result;
-                                                                                                                                        if (result_force == AsyncMessageResult.YES)
+                                                                                                                                        if (result_force == AsyncMessageResult.Yes)
                                                                                                                                         {
                                                                                                                                             callback(bRet);
                                                                                                                                         }
@@ -1258,7 +1258,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                     AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                                                                                     {
                                                                                                                                         AsyncMessageResult result_force = e_force.result;
-                                                                                                                                        if (result_force == AsyncMessageResult.YES)
+                                                                                                                                        if (result_force == AsyncMessageResult.Yes)
                                                                                                                                         {
                                                                                                                                             // For this code, a YES answer reports success even
                                                                                                                                             // though the forced save failed.
@@ -1273,7 +1273,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                     AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                                                                                     {
                                                                                                                                         AsyncMessageResult result_force = e_force.result;
-                                                                                                                                        if (result_force == AsyncMessageResult.YES)
+                                                                                                                                        if (result_force == AsyncMessageResult.Yes)
                                                                                                                                         {
                                                                                                                                             callback(bRet);
                                                                                                                                         }
@@ -1326,7 +1326,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                       AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                       {
                                                                           AsyncMessageResult result_message = e.result;
-                                                                          if (result_message == AsyncMessageResult.YES)
+                                                                          if (result_message == AsyncMessageResult.Yes)
                                                                           {
                                                                               callback(bRet);
                                                                           }
@@ -1339,7 +1339,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                       AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                       {
                                                                           AsyncMessageResult result_message = e.result;
-                                                                          if (result_message == AsyncMessageResult.YES)
+                                                                          if (result_message == AsyncMessageResult.Yes)
                                                                           {
                                                                               callback(bRet);
                                                                           }

@@ -22,7 +22,6 @@ using TalviTec.PPSP.Foundation.Attrs;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Services;
-using RE = TalviTec.PPSP.ResourceManager.Resources.Resources;
 using System.Windows.Media.Animation;
 using TalviTec.PPSP.Framework.Job;
 using TalviTec.PPSP.PrintService;

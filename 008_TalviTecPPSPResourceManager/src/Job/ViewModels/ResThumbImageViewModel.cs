@@ -508,7 +508,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                                                            null,
                                                            (result, page, bmp) =>
                                                            {
-                                                               if (ServiceResult.Succeeded == result)
+                                                               if (ServiceResult.OK == result)
                                                                {
                                                                     //成功
                                                                     Items[index].Image = bmp.Image;

@@ -8,8 +8,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
     using TalviTec.PPSP.Framework.ResourceSet;
     using TalviTec.PPSP.Framework.Views;
     using TalviTec.PPSP.PrintService;
-    using SettingsManager = ResourceManager.Framework.SettingsManager;
-    using ResourceCommonPropUtility = ResourceManager.Framework.ResourceCommonPropUtility;
 
     /// <summary>フォーム画像コピー画面クラス</summary>
     public class FormCopyView : JobResCopyCommonView

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.Framework;
 
-using des = TalviTec.PPSP.DataEntryServices;
 using s = System;
 using c = System.Collections;
 

@@ -9,7 +9,6 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.Services;
-using Constants = TalviTec.PPSP.Framework.Constants;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {

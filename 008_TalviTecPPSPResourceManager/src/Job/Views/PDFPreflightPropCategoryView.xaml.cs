@@ -10,8 +10,6 @@ using System.Windows.Media.Animation;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Controls;
-using z = TalviTec.PPSP.ResourceManager.Templates.ViewModels.Settings;
-using pr = TalviTec.PPSP.ResourceManager.Properties;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {

@@ -379,7 +379,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                             exist = (sender, e) =>
                             {
                                 AsyncMessageResult ret = e.result;
-                                if (ret == AsyncMessageResult.YES)
+                                if (ret == AsyncMessageResult.Yes)
                                 {
                                     try
                                     {
@@ -424,7 +424,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                         {
                             exists = (sender, e) =>
                             {
-                                if (e.result == AsyncMessageResult.YES)
+                                if (e.result == AsyncMessageResult.Yes)
                                 {
                                     // e.sameway holds the apply-to-all choice, so later existing
                                     // files are overwritten without asking.
@@ -450,7 +450,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                     });
 
                                 }
-                                else if (e.result == AsyncMessageResult.NO)
+                                else if (e.result == AsyncMessageResult.No)
                                 {
                                     // Skipping removes the head item here, because no download
                                     // will remove it.
@@ -664,7 +664,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
 
                 switch (result)
                 {
-                    case ResourceResult.SUCCESS:
+                    case ResourceResult.OK:
                         finallyExportNameList.Add(name);
                         Logger.Info(@"Move papersize succeeded.");
                         completed(PROGRESS_RESULT.OK);
@@ -688,7 +688,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                     exist = (sender, e) =>
                                     {
                                         AsyncMessageResult ret = e.result;
-                                        if (ret == AsyncMessageResult.YES)
+                                        if (ret == AsyncMessageResult.Yes)
                                         {
                                             // On Yes, the same move is retried with force set to
                                             // true.
@@ -716,7 +716,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                     exists = (sender, e) =>
                                     {
                                         bool _boverwriteAll = e.sameway;
-                                        if (e.result == AsyncMessageResult.YES)
+                                        if (e.result == AsyncMessageResult.Yes)
                                         {
                                             this._bOverwriteAll = _boverwriteAll;
                                             this.MoveFile(strPath, strExportPath, true, (downRet) =>
@@ -724,7 +724,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                 completed(downRet);
                                             });
                                         }
-                                        else if (e.result == AsyncMessageResult.NO)
+                                        else if (e.result == AsyncMessageResult.No)
                                         {
                                             // Skipping reports OK, so the caller removes the item
                                             // and goes on to the next one.
@@ -799,7 +799,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
 
                     }, (result, inStream) =>
                     {
-                        if (result == ServiceResult.SUCCESS)
+                        if (result == ServiceResult.OK)
                         {
                             //保存文件到目录
                             PROGRESS_RESULT tryResult = PROGRESS_RESULT.ERROR;
@@ -912,7 +912,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
 
             }, (result, inStream) =>
             {
-                if (result == ServiceResult.SUCCESS)
+                if (result == ServiceResult.OK)
                 {
                     //保存文件到目录
                     bool bError = false;

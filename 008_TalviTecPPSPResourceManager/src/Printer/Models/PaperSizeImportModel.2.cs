@@ -542,7 +542,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                         }, delegate(ServiceResult result_upload)
                         {
                             fs.Dispose();
-                            if (result_upload == ServiceResult.Success)
+                            if (result_upload == ServiceResult.OK)
                             {
                                 Logger.Debug("template file upload completed.");
                                 // Unlike uploadPath, the import path has no "/UI/" prefix, so the
@@ -720,7 +720,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             ServiceLocator.SystemSetting.CheckDBCSLeadByteEx(codepage, name,
             
             delegate(ServiceResult result2, bool isDBCS, bool noSuport){
-                        if (result2 == ServiceResult.Success)
+                        if (result2 == ServiceResult.OK)
                         {
                             // Treated as an error: the name holds characters the server code page
                             // does not support.
@@ -732,7 +732,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                             // If the check service itself fails, import is refused.
                             validator.AddErrorString(@"pszRes_Resource_Regist_Error");
                         }
-                        if (validator.ShowResult() == ValidationResult.Success)
+                        if (validator.ShowResult() == ValidationResult.OK)
                         {
                             result(true);
                         }

@@ -606,7 +606,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                             // is also the only prompt that passes the extra 12,
                                                             // 8 arguments, so the dialog's button set differs
                                                             // from the other warnings.
-                                                            if (e.result == AsyncMessageResult.YES)
+                                                            if (e.result == AsyncMessageResult.Yes)
                                                             {
                                                                 // ConsoleLog
                                                                 ConsoleLogGenerator.Current.AddLog(ConsoleLogType.PAPER_SIZE_EDIT,

@@ -590,7 +590,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                 finally {
                                     inStream.Close();
                                 }
-                            } else if (result == ServiceResult.DISK_FULL) {
+                            } else if (result == ServiceResult.DiskFull) {
                                 AsyncMessage.ShowErrorMessage((s, ev) => {
                                     Logger.Error("Download error code is {0}", result);
                                     completed(PROGRESS_RESULT.ERROR);

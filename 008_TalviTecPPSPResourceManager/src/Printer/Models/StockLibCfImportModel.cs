@@ -581,7 +581,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                         {
                             // completed is called only when the dialog returns Ok. Any other close
                             // result leaves the chain unfinished.
-                            if (e.result == AsyncMessageResult.Ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 Logger.Error("Profile import failed by DiskFull from {0}", propName);
                                 bRet = false;
@@ -593,7 +593,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                     case (int)ResourceListRet.ResourceRegistResult_MaxEntry:
                         AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                         {
-                            if (e.result == AsyncMessageResult.Ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 Logger.Error("Profile import failed by RscMaxEntry from {0}", propName);
                                 bRet = false;
@@ -605,7 +605,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                     case (int)ResourceListRet.ResourceRegistResult_MissMatchVersion:
                         AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                         {
-                            if (e.result == AsyncMessageResult.Ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 Logger.Error("Profile import failed by MissMatchVersion from {0}", propName);
                                 bRet = false;
@@ -667,7 +667,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                     default:
                         AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                         {
-                            if (e.result == AsyncMessageResult.Ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 Logger.Error("Profile import failed by Error from {0}", propName);
                                 bRet = false;
@@ -771,7 +771,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                 // upload. For these, no temporary folder is removed.
                 AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                 {
-                    if (e.result == AsyncMessageResult.Ok)
+                    if (e.result == AsyncMessageResult.OK)
                     {
                         Logger.Error("UnauthorizedAccessException.");
                         uploadResult(string.Empty, false);
@@ -782,7 +782,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             {
                 AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                 {
-                    if (e.result == AsyncMessageResult.Ok)
+                    if (e.result == AsyncMessageResult.OK)
                     {
                         Logger.Error(ex.StackTrace);
                         uploadResult(string.Empty, false);

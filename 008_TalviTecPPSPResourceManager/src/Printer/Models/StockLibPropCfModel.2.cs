@@ -1763,7 +1763,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                     AsyncMessage.ShowErrorMessage(
                         (sender, e) =>
                         {
-                            if (e.result == AsyncMessageResult.Ok)
+                            if (e.result == AsyncMessageResult.OK)
                             {
                                 completed(false);
                             }
@@ -1796,7 +1796,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                 AsyncMessage.ShowErrorMessage(
                                     (sender, e) =>
                                     {
-                                        if (e.result == AsyncMessageResult.Ok)
+                                        if (e.result == AsyncMessageResult.OK)
                                         {
                                             bOperate = true;
                                             OnPropertyChanged("StockListIndex");
@@ -1831,7 +1831,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                         // has nothing to resume.
                         ServiceLocator.Iot.stopIotJobProcessing(result_check =>
                         {
-                            if (result_check != ServiceResult.Ok)
+                            if (result_check != ServiceResult.OK)
                             {
                                 AsyncMessage.ShowErrorMessage(null, "positionAdjust_Job_no_change");
                                 bRet = false;
@@ -1865,7 +1865,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                 AsyncMessage.ShowErrorMessage(
                                                 (sender, e) =>
                                                 {
-                                                    if (e.result == AsyncMessageResult.Ok)
+                                                    if (e.result == AsyncMessageResult.OK)
                                                     {
                                                         // ストック設定失敗
                                                         bRet = false;
@@ -1932,7 +1932,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                         AsyncMessage.ShowErrorMessage(
                             (sender, e) =>
                             {
-                                if (e.result == AsyncMessageResult.Ok)
+                                if (e.result == AsyncMessageResult.OK)
                                 {
                                     completed(false);
                                 }
@@ -1976,7 +1976,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                 AsyncMessage.ShowWarningMessage(
                                                             (sender, e) =>
                                                             {
-                                                                if (e.result == AsyncMessageResult.Ok)
+                                                                if (e.result == AsyncMessageResult.OK)
                                                                 {
                                                                     ConsoleLogGenerator.Current.AddLog(ConsoleLogType.MAINTENANCE_PRINTER_STOCK_CREATE, list.Get<string>("StockName"));
 
@@ -2001,7 +2001,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                                                     AsyncMessage.ShowErrorMessage(
                                                                                             (sender_force, e_force) =>
                                                                                             {
-                                                                                                if (e_force.result == AsyncMessageResult.Ok)
+                                                                                                if (e_force.result == AsyncMessageResult.OK)
                                                                                                 {
                                                                                                     bRet = false;
                                                                                                     completed(bRet);
@@ -2015,7 +2015,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                                                     AsyncMessage.ShowErrorMessage(
                                                                                     (sender_force, e_force) =>
                                                                                     {
-                                                                                        if (e.result == AsyncMessageResult.Ok)
+                                                                                        if (e.result == AsyncMessageResult.OK)
                                                                                         {
                                                                                             bRet = false;
                                                                                             completed(bRet);
@@ -2029,7 +2029,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                                                     AsyncMessage.ShowErrorMessage(
                                                                                     (sender_force, e_force) =>
                                                                                     {
-                                                                                        if (e_force.result == AsyncMessageResult.Ok)
+                                                                                        if (e_force.result == AsyncMessageResult.OK)
                                                                                         {
                                                                                             bRet = false;
                                                                                             completed(bRet);
@@ -2060,7 +2060,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                 AsyncMessage.ShowErrorMessage(
                                                 (sender, e) =>
                                                 {
-                                                    if (e.result == AsyncMessageResult.Ok)
+                                                    if (e.result == AsyncMessageResult.OK)
                                                     {
                                                         bRet = false;
                                                         completed(bRet);
@@ -2074,7 +2074,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                 AsyncMessage.ShowErrorMessage(
                                                 (sender, e) =>
                                                 {
-                                                    if (e.result == AsyncMessageResult.Ok)
+                                                    if (e.result == AsyncMessageResult.OK)
                                                     {
                                                         bRet = false;
                                                         completed(bRet);
@@ -2088,7 +2088,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                 AsyncMessage.ShowErrorMessage(
                                                 (sender, e) =>
                                                 {
-                                                    if (e.result == AsyncMessageResult.Ok)
+                                                    if (e.result == AsyncMessageResult.OK)
                                                     {
                                                         bRet = false;
                                                         completed(bRet);
@@ -2102,7 +2102,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                 AsyncMessage.ShowErrorMessage(
                                                 (sender, e) =>
                                                 {
-                                                    if (e.result == AsyncMessageResult.Ok)
+                                                    if (e.result == AsyncMessageResult.OK)
                                                     {
                                                         completed(bRet);
                                                     }
@@ -2115,7 +2115,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                 AsyncMessage.ShowErrorMessage(
                                                 (sender, e) =>
                                                 {
-                                                    if (e.result == AsyncMessageResult.Ok)
+                                                    if (e.result == AsyncMessageResult.OK)
                                                     {
                                                         bRet = false;
                                                         completed(bRet);
@@ -2195,7 +2195,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                     AsyncMessage.ShowWarningMessage(
                                                 (sender, e) =>
                                                 {
-                                                    if (e.result == AsyncMessageResult.Ok)
+                                                    if (e.result == AsyncMessageResult.OK)
                                                     {
                                                         ConsoleLogGenerator.Current.AddLog(ConsoleLogType.MAINTENANCE_PRINTER_STOCK_EDIT, list_dist.Get<string>("StockName"));
 
@@ -2218,7 +2218,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                                         AsyncMessage.ShowErrorMessage(
                                                                                 (sender_force, e_force) =>
                                                                                 {
-                                                                                    if (e_force.result == AsyncMessageResult.Ok)
+                                                                                    if (e_force.result == AsyncMessageResult.OK)
                                                                                     {
                                                                                         bRet = false;
                                                                                         callback(bRet);
@@ -2232,7 +2232,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                                         AsyncMessage.ShowErrorMessage(
                                                                         (sender_force, e_force) =>
                                                                         {
-                                                                            if (e.result == AsyncMessageResult.Ok)
+                                                                            if (e.result == AsyncMessageResult.OK)
                                                                             {
                                                                                 bRet = false;
                                                                                 callback(bRet);
@@ -2246,7 +2246,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                                         AsyncMessage.ShowErrorMessage(
                                                                         (sender_force, e_force) =>
                                                                         {
-                                                                            if (e_force.result == AsyncMessageResult.Ok)
+                                                                            if (e_force.result == AsyncMessageResult.OK)
                                                                             {
                                                                                 bRet = false;
                                                                                 callback(bRet);
@@ -2279,7 +2279,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                             AsyncMessage.ShowErrorMessage(
                                     (sender, e) =>
                                     {
-                                        if (e.result == AsyncMessageResult.Ok)
+                                        if (e.result == AsyncMessageResult.OK)
                                         {
                                             bRet = false;
                                             callback(bRet);
@@ -2293,7 +2293,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                             AsyncMessage.ShowErrorMessage(
                                     (sender, e) =>
                                     {
-                                        if (e.result == AsyncMessageResult.Ok)
+                                        if (e.result == AsyncMessageResult.OK)
                                         {
                                             bRet = false;
                                             callback(bRet);
@@ -2307,7 +2307,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                             AsyncMessage.ShowErrorMessage(
                             (sender, e) =>
                             {
-                                if (e.result == AsyncMessageResult.Ok)
+                                if (e.result == AsyncMessageResult.OK)
                                 {
                                     bRet = false;
                                     callback(bRet);
@@ -2321,7 +2321,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                             AsyncMessage.ShowErrorMessage(
                             (sender, e) =>
                             {
-                                if (e.result == AsyncMessageResult.Ok)
+                                if (e.result == AsyncMessageResult.OK)
                                 {
                                     bRet = false;
                                     callback(bRet);
@@ -2335,7 +2335,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                             AsyncMessage.ShowErrorMessage(
                             (sender, e) =>
                             {
-                                if (e.result == AsyncMessageResult.Ok)
+                                if (e.result == AsyncMessageResult.OK)
                                 {
                                     bRet = false;
                                     callback(bRet);
@@ -2349,7 +2349,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                             AsyncMessage.ShowErrorMessage(
                             (sender, e) =>
                             {
-                                if (e.result == AsyncMessageResult.Ok)
+                                if (e.result == AsyncMessageResult.OK)
                                 {
                                     bRet = false;
                                     callback(bRet);
@@ -2419,7 +2419,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
 
             ServiceLocator.SystemSetting.CheckDBCSLeadByteEx((uint)idepageInfo, name, (result2, isDBCS, noSuport) =>
             {
-                if (result2 != ServiceResult.Ok)
+                if (result2 != ServiceResult.OK)
                 {
                     validator.AddErrorString("stkRes_Resource_Regist_Error");
                 }
@@ -2433,7 +2433,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
 
                 // Every collected error is shown together, and the overall result is Ok only if
                 // none were added.
-                result(validator.ShowResult() == ValidationResult.Ok);
+                result(validator.ShowResult() == ValidationResult.OK);
             });
         }
 

@@ -314,7 +314,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                         // shown. Any other answer stops and reloads.
                                         AsyncMessage.ShowErrorMessageWithOption((show_sender, show_e) =>
                                             {
-                                            if (show_e.result == AsyncMessageResult.Ok)
+                                            if (show_e.result == AsyncMessageResult.OK)
                                                 {
                                                 selNodes.RemoveAt(0);
                                                 if (unShowAsk)
@@ -364,7 +364,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                         {
                                         AsyncMessage.ShowErrorMessageWithOption((show_sender, show_e) =>
                                             {
-                                            if (show_e.result == AsyncMessageResult.Ok)
+                                            if (show_e.result == AsyncMessageResult.OK)
                                                 {
                                                 selNodes.RemoveAt(0);
                                                 if (unShowAsk)
@@ -412,7 +412,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                         {
                                         AsyncMessage.ShowErrorMessageWithOption((show_sender, show_e) =>
                                             {
-                                            if (show_e.result == AsyncMessageResult.Ok)
+                                            if (show_e.result == AsyncMessageResult.OK)
                                                 {
                                                 selNodes.RemoveAt(0);
                                                 if (unShowAsk)
@@ -957,7 +957,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             sCopyResMessage += sResMessage;
                             AsyncMessage.ShowWarningMessage(( show_sender, show_e ) =>
                                 {
-                                if (show_e.result == AsyncMessageResult.Ok)
+                                if (show_e.result == AsyncMessageResult.OK)
                                     {
                                     GetPaperSizeListReload();
                                     }
@@ -968,7 +968,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             sCopyResMessage += sResMessage;
                             AsyncMessage.ShowWarningMessage(( show_sender, show_e ) =>
                                 {
-                                if (show_e.result == AsyncMessageResult.Ok)
+                                if (show_e.result == AsyncMessageResult.OK)
                                     {
                                     GetPaperSizeListReload();
                                     }
@@ -1295,7 +1295,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             sSetResMessage += sResMessage;
                             AsyncMessage.ShowErrorMessage( ( show_sender, show_e ) =>
                                 {
-                                if (show_e.result == AsyncMessageResult.Ok)
+                                if (show_e.result == AsyncMessageResult.OK)
                                     {
                                     GetPaperSizeListReload();
                                     }
@@ -1306,7 +1306,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             sSetResMessage += sResMessage;
                             AsyncMessage.ShowWarningMessage(( show_sender, show_e ) =>
                                 {
-                                if (show_e.result == AsyncMessageResult.Ok)
+                                if (show_e.result == AsyncMessageResult.OK)
                                     {
                                     GetPaperSizeListReload();
                                     }

@@ -1812,7 +1812,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             // The tray is set only if pausing succeeded. Otherwise processing is
                             // resumed anyway and stock_assign_active_job_error is shown, where OK
                             // skips this tray.
-                            if (result_check == ServiceResult.Success)
+                            if (result_check == ServiceResult.OK)
                             {
                                 assignDelegate(_iotid, arys, args,
                                     (result) =>

@@ -623,7 +623,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
         {
             ServiceLocator.Printer.GetPrePostDeviceList(_iotId, delegate(PropDict props, ServiceResult result)
             {
-                if (result == ServiceResult.SUCCESS && props != null && props.item != null)
+                if (result == ServiceResult.OK && props != null && props.item != null)
                 {
                     uint preDev = props.Get<uint>("preDev");
                     // Bits of preDev: 0x1 HCF35, 0x2 A2, 0x4 HCF20, 0x8 HCF31; any other bit is

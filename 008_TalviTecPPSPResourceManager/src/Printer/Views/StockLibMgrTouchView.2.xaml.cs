@@ -161,7 +161,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Views
                         // PropVMはここで取得しないとただの空っぽの変数で、かつparentが再設定されない。
                         _propVM = new StockLibPropVM(_propModel);
 
-                        dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                        dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                         _propView = new StockLibPropView();
                         dialogView.DialogContent = _propView;
                         dialogView.DataContext = _propVM;
@@ -215,7 +215,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Views
                         }
                         else
                         {
-                            dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                            dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                             dialogView.Title = ApplicationStrings.StockLib_Resource_Edit_Title;
                         }
                         dialogView.DialogContent = _propView;

@@ -191,7 +191,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                             {
                                 // If the cancel request fails, the handler is released and the
                                 // caller gets false once the error message is dismissed.
-                                if (cancelResult != ServiceResult.SUCCESS)
+                                if (cancelResult != ServiceResult.OK)
                                 {
                                     release();
                                     AsyncMessage.ShowErrorMessageString((senderr, arg) =>

@@ -84,7 +84,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                         bool isUsbBackup = this.SourceType == FileSelectionSourceType.USB_MEMORY;
                         s.EndBackup(isUsbBackup, (endResult) =>
                         {
-                            if (endResult != ServiceResult.Success)
+                            if (endResult != ServiceResult.OK)
                             {
                                 _pDlg.Close();
                                 this.DefaultErrorDialog();
@@ -102,13 +102,13 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                         // if that fails the backup is cancelled instead of being left waiting.
                         s.ContinueBackup((contResult) =>
                         {
-                            if (contResult != ServiceResult.Success)
+                            if (contResult != ServiceResult.OK)
                             {
                                 ISystemSettingService s2 = ServiceLocator.SystemSetting;
                                 s2.CancelBackup((cancelRes) =>
                                 {
                                     Logger.Error("RscSet Backup Cancel Request");
-                                    if (cancelRes != ServiceResult.Success)
+                                    if (cancelRes != ServiceResult.OK)
                                     {
                                         _pDlg.Close();
                                         this.DefaultErrorDialog();
@@ -134,7 +134,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                     ISystemSettingService s = ServiceLocator.SystemSetting;
                     s.CancelBackup((cancelRes) =>
                     {
-                        if (cancelRes != ServiceResult.Success)
+                        if (cancelRes != ServiceResult.OK)
                         {
                             this.Status = StatusType.UnExecute;
                         }
@@ -263,7 +263,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                             Action<ServiceResult> resultDownloadAction = null;
                             resultDownloadAction = (result_download) =>
                             {
-                                if (result_download == ServiceResult.Success)
+                                if (result_download == ServiceResult.OK)
                                 {
                                     Logger.Info("Download Success");
                                     EventHandler closedHandler = (s, e1) =>
@@ -403,7 +403,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
             // device does not stay in backup mode.
             s.EndBackup(false, (endResult) =>
             {
-                if (endResult != ServiceResult.Success)
+                if (endResult != ServiceResult.OK)
                 {
                     _pDlg.Close();
                     this.DefaultErrorDialog();
@@ -437,7 +437,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                 ISystemSettingService ss = ServiceLocator.SystemSetting;
                 ss.EndBackup(false, (endResult) =>
                 {
-                    if (endResult != ServiceResult.Success)
+                    if (endResult != ServiceResult.OK)
                     {
                         _pDlg.Close();
                         this.DefaultErrorDialog();
@@ -455,7 +455,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
             // export of the same name.
             ServiceLocator.SystemSetting.StartBackup(ToPropDict(true, isForce), (result) =>  // #4963 MODIFY
             {
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     this.Status = StatusType.Execute;
 
@@ -475,7 +475,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                         // #2530 #1222 start
                         ServiceLocator.SystemSetting.CancelBackup(cancelResult =>
                         {
-                            if (cancelResult != ServiceResult.Success)
+                            if (cancelResult != ServiceResult.OK)
                             {
                                 this.DefaultErrorDialog();
                                 completed(false);

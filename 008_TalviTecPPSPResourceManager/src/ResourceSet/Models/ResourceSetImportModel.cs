@@ -166,7 +166,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
             {
                 ServiceLocator.SystemSetting.GetRestoreFiles(filePath, (getFilesResult, ary) =>
                 {
-                    if (getFilesResult != ServiceResult.Ok)
+                    if (getFilesResult != ServiceResult.OK)
                     {
                         Logger.Error("GetRestoreFiles Error");
                         AsyncMessage.ShowWarningMessage(null, 1, "resourceset_notexist_restore_error", this.SelectedFile.Name);
@@ -305,7 +305,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                                         // The entry stream is disposed inside the upload callback,
                                         // because the upload reads it asynchronously.
                                         st.Dispose();
-                                        if (upResult == ServiceResult.Ok)
+                                        if (upResult == ServiceResult.OK)
                                         {
                                             UploadRestoreFile(completed, fileZip);
                                         }
@@ -345,7 +345,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
             int getProgress = e.args.Get<int>("Result");
             int errorCode = e.args.Get<int>("ErrorCode");
             Logger.Info("Restore Progress : {0}", getProgress);
-            if (getProgress == (int)ServiceResult.Ok)
+            if (getProgress == (int)ServiceResult.OK)
             {
                 _restoreCount++;
                 if (pDlg != null)
@@ -358,7 +358,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                         Status = StatusType.Completed;
                         ServiceLocator.SystemSetting.EndRestore((endResult) =>
                         {
-                            if (endResult != ServiceResult.Ok)
+                            if (endResult != ServiceResult.OK)
                             {
                                 pDlg.Close();
                                 ShowErrorDialog();
@@ -384,11 +384,11 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                             Logger.Info("Restore File : {0}", _restoreFiles[_restoreCount]);
                             ServiceLocator.SystemSetting.ContinueRestore(_restoreFiles[_restoreCount], (contResult) =>
                             {
-                                if (contResult != ServiceResult.Ok)
+                                if (contResult != ServiceResult.OK)
                                 {
                                     ServiceLocator.SystemSetting.CancelRestore((endResult) =>
                                     {
-                                        if (endResult != ServiceResult.Ok)
+                                        if (endResult != ServiceResult.OK)
                                         {
                                             pDlg.Close();
                                             ShowErrorDialog();
@@ -427,16 +427,16 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                                                     {
                                                         zipFileStream.Dispose();
 
-                                                        if (upResult == ServiceResult.Ok)
+                                                        if (upResult == ServiceResult.OK)
                                                         {
                                                             Logger.Info("Restore File : {0}", _restoreFiles[_restoreCount]);
                                                             ServiceLocator.SystemSetting.ContinueRestore(_restoreFiles[_restoreCount], (contResult) =>
                                                             {
-                                                                if (contResult != ServiceResult.Ok)
+                                                                if (contResult != ServiceResult.OK)
                                                                 {
                                                                     ServiceLocator.SystemSetting.CancelRestore((endResult) =>
                                                                     {
-                                                                        if (endResult != ServiceResult.Ok)
+                                                                        if (endResult != ServiceResult.OK)
                                                                         {
                                                                             pDlg.Close();
                                                                             ShowErrorDialog();
@@ -450,7 +450,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                                                             Logger.Error("Upload Failed:{0}", _restoreFiles[0]);
                                                             ServiceLocator.SystemSetting.CancelRestore((endResult) =>
                                                             {
-                                                                if (endResult != ServiceResult.Ok)
+                                                                if (endResult != ServiceResult.OK)
                                                                 {
                                                                     pDlg.Close();
                                                                     ShowErrorDialog();
@@ -468,7 +468,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                                         Logger.Error("Zip Open Error : {0} ", SelectedFolder.FullName + "/" + SelectedFile.Name);
                                         ServiceLocator.SystemSetting.CancelRestore((endResult) =>
                                         {
-                                            if (endResult != ServiceResult.Ok)
+                                            if (endResult != ServiceResult.OK)
                                             {
                                                 pDlg.Close();
                                                 ShowErrorDialog();
@@ -482,7 +482,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                                 Logger.Error("fileOpen Error : {0} : {1}", SelectedFolder.FullName + "/" + SelectedFile.Name, ex.Message);
                                 ServiceLocator.SystemSetting.CancelRestore((endResult) =>
                                 {
-                                    if (endResult != ServiceResult.Ok)
+                                    if (endResult != ServiceResult.OK)
                                     {
                                         pDlg.Close();
                                         ShowErrorDialog();
@@ -522,7 +522,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                     // RestoreEnd and RestoreCancel events are ignored.
                     ServiceLocator.SystemSetting.CancelRestore((endResult) =>
                     {
-                        if (endResult != ServiceResult.Ok)
+                        if (endResult != ServiceResult.OK)
                         {
                             Status = StatusType.UnExecute;
                         }
@@ -590,7 +590,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
 
             ServiceLocator.SystemSetting.EndRestore((endResult) =>
             {
-                if (endResult != ServiceResult.Ok)
+                if (endResult != ServiceResult.OK)
                 {
                     pDlg.Close();
                     ShowErrorDialog();
@@ -630,7 +630,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
             {
                 ServiceLocator.SystemSetting.EndRestore((endResult) =>
                 {
-                    if (endResult != ServiceResult.Ok)
+                    if (endResult != ServiceResult.OK)
                     {
                         pDlg.Close();
                         ShowErrorDialog();
@@ -648,7 +648,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
         {
             ServiceLocator.SystemSetting.StartRestore(RscInfoToPropDict(filePath), (startResult) =>
             {
-                if (startResult == ServiceResult.Ok)
+                if (startResult == ServiceResult.OK)
                 {
                     Status = StatusType.Execute;
                     pDlg = new ProgressDialogFactory();
@@ -668,7 +668,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                         pDlg.CancelButtonsVisibility(false);
                         ServiceLocator.SystemSetting.CancelRestore((cancelResult) =>
                         {
-                            if (cancelResult != ServiceResult.Ok)
+                            if (cancelResult != ServiceResult.OK)
                             {
                                 AsyncMessage.ShowErrorMessageString(null, MessageStrings.resourceset_importerror);
                                 completed(false);
@@ -724,7 +724,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                         (upResult) =>
                         {
                             stream.Dispose();
-                            if (upResult == ServiceResult.Ok)
+                            if (upResult == ServiceResult.OK)
                             {
                                 // StartRestore is called with no archive path, because the files
                                 // arrive by upload into the per-client restore folder.
@@ -763,7 +763,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                 case (int)ServiceResult.RestoreLocked:
                     AsyncMessage.ShowErrorMessageString(null, string.Format(MessageStrings.resourceset_locked_restoreerror, this.ResourceSetName));
                     break;
-                case (int)ServiceResult.Ok:
+                case (int)ServiceResult.OK:
                     break;
                 default:
                     AsyncMessage.ShowErrorMessageString(null, MessageStrings.resourceset_importerror);

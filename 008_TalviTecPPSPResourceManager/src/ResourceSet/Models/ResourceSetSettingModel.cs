@@ -333,7 +333,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                     // forceSet true.
                     AsyncMessage.ShowWarningMessage((s, e) =>
                     {
-                        if (e.result == AsyncMessageResult.YES)
+                        if (e.result == AsyncMessageResult.Yes)
                         {
                             // レソースセットの参照するフィルタを削除せずにレソースセットを再構築
                             EditResourceSet(recSetSrc, recSetDist, true, completed);

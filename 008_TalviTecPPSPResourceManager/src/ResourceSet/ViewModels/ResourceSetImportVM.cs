@@ -230,7 +230,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels
                 // 同名の資源セットが存在する場合はメッセージを表示し、選択によって動作を切替る。
                 AsyncMessageViewBase.NotifyEventHandler notify = (s, e) =>
                 {
-                    if (e.result == AsyncMessageResult.Ok)
+                    if (e.result == AsyncMessageResult.OK)
                     {
                         // Ok means overwrite: the import runs under the existing name. Any other
                         // answer cancels it.

@@ -435,7 +435,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
 
                 ResourceProxy.GetDensityAdjustProfile(propDict, (result, dict) =>
                 {
-                    if (result == ResourceResult.SUCCESSFUL)
+                    if (result == ResourceResult.OK)
                     {
                         if (dict.item != null)
                         {
@@ -795,7 +795,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
             {
                 switch (result)
                 {
-                    case ResourceResult.SUCCESSFUL:
+                    case ResourceResult.OK:
                         // After a successful save the factory is told the new name so that the
                         // resource list can select it.
                         Factory.SetFactoryProps(null, Name);
@@ -805,7 +805,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
                     case ResourceResult.SAMENAME_EXIST:
                         AsyncMessage.ShowWarningMessage((s, e) =>
                         {
-                            if (e.result == AsyncMessageResult.YES)
+                            if (e.result == AsyncMessageResult.Yes)
                             {
                                 // The same dictionary is reused, so the forced retry carries
                                 // exactly the same data with only bForce changed.
@@ -824,7 +824,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
                     case ResourceResult.JOB_USING:
                         AsyncMessage.ShowWarningMessage((s, e) =>
                         {
-                            if (e.result == AsyncMessageResult.YES)
+                            if (e.result == AsyncMessageResult.Yes)
                             {
                                 props.Set(BFORCE, true);
                                 this.UpdateDensityAdjustPropInfo(props, (flg) =>
@@ -861,7 +861,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
                             }
                         }, "jobRes_ResourceList_Modify_NG_Edit_Error", Name);
                         break;
-                    case ResourceResult.DISK_FULL:
+                    case ResourceResult.DiskFull:
                         Logger.Error("OutputProfile edit failed by Other from {0}", Name);
                         AsyncMessage.ShowErrorMessage((ee, ww) =>
                         {

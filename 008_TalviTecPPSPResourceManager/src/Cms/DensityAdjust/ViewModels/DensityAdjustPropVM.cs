@@ -546,7 +546,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
                         {
                             this.EditTypeNoAlert = ret.sameway;
 
-                            if (ret.result == AsyncMessageResult.YES)
+                            if (ret.result == AsyncMessageResult.Yes)
                             {
                                 this.SetEditType(value);
                             }

@@ -8,7 +8,6 @@
 using System;
 using System.Linq;
 using TalviTec.PPSP.Framework.Models;
-using DelegateCommand = TalviTec.PPSP.Framework.DelegateCommand;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using System.Windows.Interactivity;

@@ -343,7 +343,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
 
             ResourceProxy.GetReadTintCurveList(dict, delegate(ResourceResult result, PropArray array, PropDict resultDict)
             {
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
                     if (this.isEdit == true)
                     {
@@ -506,7 +506,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
                         break;
 
                     // リネーム操作
-                    case ResourceResult.Using:
+                    case ResourceResult.RscUsing:
                         AsyncMessage.ShowWarningMessage((e) =>
                         {
                             if (e.result == AsyncMessageResult.OK)
@@ -532,7 +532,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
                         completed(false);
                         break;
 
-                    case ResourceResult.Success:
+                    case ResourceResult.OK:
                         // The factory gets the current display name, not the raw stored name that
                         // was sent.
                         this._factory.SetFactoryProps(null, this.Name);

@@ -553,7 +553,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
                 {
                     switch (result)
                     {
-                        case PrintService.ResourceResult.Success:
+                        case PrintService.ResourceResult.OK:
                             // A successful call with no items is reported as a failed load, and no
                             // field of the model is changed.
                             if (dict.item == null)
@@ -813,7 +813,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
                 {
                     switch (result)
                     {
-                        case PrintService.ResourceResult.Success:
+                        case PrintService.ResourceResult.OK:
                             //Save後にUserTrcPropを閉じるフラグ
                             this.CloseFlag = true;
                             if (this.RivModel != null)
@@ -903,7 +903,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
                             // other result leaves the caller waiting.
                             AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                 {
-                                    if (e.result == AsyncMessageResult.Ok)
+                                    if (e.result == AsyncMessageResult.OK)
                                     {
                                         callback(false);
                                     }
@@ -928,7 +928,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
                             Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
                             AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                 {
-                                    if (e.result == AsyncMessageResult.Ok)
+                                    if (e.result == AsyncMessageResult.OK)
                                     {
                                         callback(false);
                                     }
@@ -940,7 +940,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
                             Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
                             AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                 {
-                                    if (e.result == AsyncMessageResult.Ok)
+                                    if (e.result == AsyncMessageResult.OK)
                                     {
                                         callback(false);
                                     }
@@ -989,7 +989,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
             // them, keeps its old value.
             ResourceProxy.GetUserTrcPropertyList(this.Name, (result, dict) =>
             {
-            if (result == PrintService.ServiceResult.Success)
+            if (result == PrintService.ServiceResult.OK)
             {
             this.SetOriginalDict(dict);
             foreach (PrintService.PropKeyValue p in dict.item)

@@ -480,7 +480,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels
                             Callback = (sender, ret) =>
                             {
                                 this.EditTypeNoAlert = ret.sameway;
-                                if (ret.result == AsyncMessageResult.YES)
+                                if (ret.result == AsyncMessageResult.Yes)
                                 {
                                     // The wait cursor is cleared only if it is still the one set
                                     // here, so a cursor set meanwhile by other code is left in

@@ -17,6 +17,7 @@ using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 using TalviTec.PPSP.ResourceManager.Job.Models;
+using static TalviTec.PPSP.ResourceManager.Job.Models.SettingCommonModel;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models;
 using System.Windows.Media.Imaging;
@@ -214,7 +215,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 
 		public bool RunTouchUI
 		{
-			get { return SystemConfiguration.Current.PointingDevice == PointingDeviceType.TOUCH; }
+			get { return SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch; }
 		}
 
 		public bool IsTemplateMode
@@ -292,7 +293,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
             ServiceLocator.Job.GetHaveSheetBreakPage(SelectJobId, (res, dict) =>
             {
                 // service is invalid.Server respond error. 
-                if (res != ServiceResult.SERVICE_SUCCESS)
+                if (res != ServiceResult.OK)
                 {
                     Logger.Error("GetHaveSheetBreakPage is failed. id:{0}", jobId);
                     completed(false);
@@ -708,7 +709,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 			ResourceProxy.GetImpositionTemplateJobId(
 				(result, resp) =>
 				{
-					if (result == ServiceResult.SERVICE_SUCCESS)
+					if (result == ServiceResult.OK)
 					{
 						JobId = resp.Get<uint>("ImpositionTemplateJobId");
 						completed(true);
@@ -806,7 +807,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 
 			GetImpositionLayout(JobId, request, (result, resp) =>
 			{
-				if (result == ServiceResult.SERVICE_SUCCESS)
+				if (result == ServiceResult.OK)
 				{
 					// The preview list is rebuilt from scratch, so pages from an earlier layout
 					// never mix with the new array.
@@ -920,7 +921,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
             ImpositionProcess.GetImpositionLayout(jobid, req,
                 (result, isTimeout, resp) =>
                 {
-                    if (result != ServiceResult.SERVICE_SUCCESS)
+                    if (result != ServiceResult.OK)
                     {
                         // Only a timeout shows a message. When the user confirms it with Ok,
                         // ReqDialogClose asks the owner to close the dialog.
@@ -928,7 +929,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
                         {
                             AsyncMessage.ShowErrorMessage((s, e) =>
                             {
-                                if (e.result == AsyncMessageResult.Ok)
+                                if (e.result == AsyncMessageResult.OK)
                                 {
                                     if (ReqDialogClose != null)
                                     {
@@ -1065,7 +1066,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 
             ServiceLocator.SystemSetting.CheckDBCSLeadByteEx(codePage, this.JobRecListName, (result2, isDBCS, noSuport) =>
             {
-                if (result2 == ServiceResult.SERVICE_SUCCESS)
+                if (result2 == ServiceResult.OK)
                 {
                     if (noSuport)
                     {
@@ -1079,7 +1080,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 
                 // Only ERROR blocks the save. The check waits for the server's lead-byte check so
                 // that its errors are added before the result is shown.
-                result(validator.ShowResult() != ValidationResult.ERROR);
+                result(validator.ShowResult() != ValidationResult.Error);
             });
 
 		}
@@ -1463,7 +1464,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 		private void ShowWarningMessage(Action<bool> completed, string msgResource, params object[] args)
 		{
 			// Only Ok counts as consent. Any other answer completes with false.
-			AsyncMessage.ShowWarningMessage((sender, e) => completed(e.result == AsyncMessageResult.Ok), msgResource, args);
+			AsyncMessage.ShowWarningMessage((sender, e) => completed(e.result == AsyncMessageResult.OK), msgResource, args);
 		}
 
 		public override void Reset()
@@ -1845,7 +1846,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 			PrintableAreaError = false;
 
 			//エラー発生時のみ面付完了予定の表示から品質設定サイズ調整エリアの表示に切り替えます
-			if (result == ServiceResult.SERVICE_SUCCESS && resp.Get<int>("ErrorCode") == (int)ImpositionProcess.LayoutResult.SUCCESS)
+			if (result == ServiceResult.OK && resp.Get<int>("ErrorCode") == (int)ImpositionProcess.LayoutResult.SUCCESS)
 			{
 				MsgType = ImpositionEditorModel.MessageType.None;
 				InfoOrWarning = "";
@@ -1998,7 +1999,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
                         req.Add<bool>("HaveSheetBreakPage", false);
                         ServiceLocator.Job.RemoveSheetBreakPage(SystemConfiguration.Current.ClientUniqueID, req, res =>
                         {
-                            if (res != ServiceResult.SERVICE_SUCCESS)
+                            if (res != ServiceResult.OK)
                             {
                                 Logger.Error("RemoveSheetBreakPage failed.");
                             }
@@ -2031,7 +2032,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
             // Only touch UI on continuous-sheet devices refuses templates with CutStack or
             // SaddleStitch binding.
             if (Printer.DeviceInfo.Items[0].IsContinuousSheet &&
-                SystemConfiguration.Current.PointingDevice == PointingDeviceType.TOUCH)
+                SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
             {
                 ServiceLocator.Job.GetSelectJobResourcList(ImpositionResourceId, RscSetName, rscName, res =>
                 {
@@ -2099,7 +2100,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 
             ServiceLocator.General.GetJobSettingInfo((ret, p) =>
             {
-                if (ret == ServiceResult.SERVICE_SUCCESS)
+                if (ret == ServiceResult.OK)
                 {
                     if (p.Contains("AutoCalcImposition"))
                     {

@@ -6,7 +6,6 @@ using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Framework;
 
-using des = TalviTec.PPSP.PrintService._CPS_DES_REPLY;
 using System.Diagnostics.Contracts;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views

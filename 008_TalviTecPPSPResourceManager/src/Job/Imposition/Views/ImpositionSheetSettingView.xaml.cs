@@ -6,7 +6,6 @@ using TalviTec.PPSP.Services;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Controls;
-using AppResources = TalviTec.PPSP.ResourceManager.Resources;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {

@@ -5,10 +5,7 @@ using System.Windows.Markup;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
-using ViewResources = TalviTec.PPSP.ResourceManager.Job.Resources.Views;
-using HelpResources = TalviTec.PPSP.ResourceManager.Resources.Help;
 using LayoutResources = TalviTec.PPSP.ResourceManager.Job.Imposition;
-using CommonResources = TalviTec.PPSP.ResourceManager.Resources.Common.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {

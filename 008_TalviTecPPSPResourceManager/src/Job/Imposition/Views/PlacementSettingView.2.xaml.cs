@@ -1,5 +1,4 @@
 using TalviTec.PPSP.Controls;
-using ScaleType = TalviTec.PPSP.ResourceManager.Job.Imposition.ImpositionEnum.ScaleType;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {

@@ -16,7 +16,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
             InitializeComponent();
 
             // リロードボタンのスタイルはポインティングデバイスによって変更
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.TOUCH)
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
             {
                 // The style is looked up by key in this control's own resources, so the key must
                 // stay defined there.

@@ -363,7 +363,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 
             ServiceLocator.Job.GetImpositionSpecialPages(dict, (result, res) =>
             {
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     _originalDict.Merge(res);
                     OnPropertyChanged(null);
@@ -420,7 +420,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
             // confirmation, and any other failure completes with false.
             ServiceLocator.Job.SetImpositionSpecialPages(req, (result, dict) =>
             {
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     completed(true);
                     return;
@@ -508,7 +508,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
             // reply contents.
             ServiceLocator.Job.DeleteImpositionSpecialPages(req, (result, res) =>
             {
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     completed(true);
                     return;
@@ -530,7 +530,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
             ServiceLocator.Job.SaveImpositionSpecialPages(req, (result, res) =>
             {
                 bool imposition = res.Get<bool>("ImpositionExceptionPage");
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     completed(true, imposition);
                     return;
@@ -549,7 +549,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
             req.Add<int>("ClientId", SystemConfiguration.Current.ClientUniqueID);
             ServiceLocator.Job.GetImpositionSpecialPageList(req, (result, res) =>
             {
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     completed(true, res);
                     return;
@@ -570,7 +570,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
             req.Add<PropArray>("SpecialPageList", ary);
             ServiceLocator.Job.SetImpositionSpecialPageList(req, (result, res) =>
             {
-                if (result == ServiceResult.Success)
+                if (result == ServiceResult.OK)
                 {
                     completed(true);
                     return;
@@ -967,7 +967,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
                 {
                     AsyncMessageViewBase.NotifyEventHandler asyncMessageBoxClosed = (sender, e) =>
                     {
-                        if (e.result == AsyncMessageResult.YES)
+                        if (e.result == AsyncMessageResult.Yes)
                         {
                             req.Set<bool>("Force", true);
                             SetImpositionSpecialPages(index, true, completed);

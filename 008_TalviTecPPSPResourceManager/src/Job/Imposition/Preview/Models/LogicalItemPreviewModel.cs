@@ -741,16 +741,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 				    result = true;
                     break;
 				case LogicalItemTypes.PARTS_TYPE_TOMBO_MARK:
-					switch ((PartsNos)PartsNo)
+					switch ((CommonPartsEnum.COMM_PARTS_REGI)PartsNo)
 					{
-						case PartsNos.PARTS_REGI_CROP_MRNG_HORIZ:
-						case PartsNos.PARTS_REGI_CROP_MRNG_VERT:
-						case PartsNos.PARTS_REGI_CROP_REPEAT_HORIZ:
-						case PartsNos.PARTS_REGI_CROP_REPEAT_VERT:
-						case PartsNos.PARTS_REGI_FOLD_HORIZ:
-						case PartsNos.PARTS_REGI_FOLD_VERT:
-						case PartsNos.PARTS_REGI_REPEAT_HORIZ:
-						case PartsNos.PARTS_REGI_REPEAT_VERT:
+						case CommonPartsEnum.COMM_PARTS_REGI.CROP_MRNG_HORIZ:
+						case CommonPartsEnum.COMM_PARTS_REGI.CROP_MRNG_VERT:
+						case CommonPartsEnum.COMM_PARTS_REGI.CROP_REPEAT_HORIZ:
+						case CommonPartsEnum.COMM_PARTS_REGI.CROP_REPEAT_VERT:
+						case CommonPartsEnum.COMM_PARTS_REGI.FOLD_HORIZ:
+						case CommonPartsEnum.COMM_PARTS_REGI.FOLD_VERT:
+						case CommonPartsEnum.COMM_PARTS_REGI.REPEAT_HORIZ:
+						case CommonPartsEnum.COMM_PARTS_REGI.REPEAT_VERT:
 							result = true;
 							break;
 					}
@@ -1197,33 +1197,33 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 			switch (ItemType)
 			{
 				case LogicalItemTypes.PARTS_TYPE_TOMBO_MARK:
-					switch ((PartsNos)PartsNo)
+					switch ((CommonPartsEnum.COMM_PARTS_REGI)PartsNo)
 					{
-						case PartsNos.PARTS_REGI_CROP_CORNER_LT:
-						case PartsNos.PARTS_REGI_CROP_CORNER_RT:
-						case PartsNos.PARTS_REGI_CROP_CORNER_LB:
-						case PartsNos.PARTS_REGI_CROP_CORNER_RB:
+						case CommonPartsEnum.COMM_PARTS_REGI.CROP_CORNER_LT:
+						case CommonPartsEnum.COMM_PARTS_REGI.CROP_CORNER_RT:
+						case CommonPartsEnum.COMM_PARTS_REGI.CROP_CORNER_LB:
+						case CommonPartsEnum.COMM_PARTS_REGI.CROP_CORNER_RB:
 							//2018.04.17 QMS56313 レジマーク外形 ↓
-							image = GetRegiCropCornerMarkImagePath(cropRegiMarkType, (PartsNos)PartsNo);
+							image = GetRegiCropCornerMarkImagePath(cropRegiMarkType, (CommonPartsEnum.COMM_PARTS_REGI)PartsNo);
 							//2018.04.17 QMS56313 レジマーク外形 ↑
 							break;
-						case PartsNos.PARTS_REGI_CROP_CENTER_HORIZ:
+						case CommonPartsEnum.COMM_PARTS_REGI.CROP_CENTER_HORIZ:
 							image = "/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/crop_regi_mark_center_top.png";
 							break;
-						case PartsNos.PARTS_REGI_CROP_CENTER_VERT:
+						case CommonPartsEnum.COMM_PARTS_REGI.CROP_CENTER_VERT:
 							image = "/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/crop_regi_mark_center_left.png";
 							break;
 						// ここから
-						case PartsNos.PARTS_REGI_CROP_MRNG_HORIZ:
-						case PartsNos.PARTS_REGI_CROP_MRNG_VERT:
-						case PartsNos.PARTS_REGI_CROP_REPEAT_HORIZ:
-						case PartsNos.PARTS_REGI_CROP_REPEAT_VERT:
+						case CommonPartsEnum.COMM_PARTS_REGI.CROP_MRNG_HORIZ:
+						case CommonPartsEnum.COMM_PARTS_REGI.CROP_MRNG_VERT:
+						case CommonPartsEnum.COMM_PARTS_REGI.CROP_REPEAT_HORIZ:
+						case CommonPartsEnum.COMM_PARTS_REGI.CROP_REPEAT_VERT:
 							image = "/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/crop_regi_mark_black_rectangle.png";
 
 							// Vertical bar marks are fixed to a 560 high strip and horizontal ones
 							// to a 560 wide strip; the image size is copied from the item so both
 							// stay equal.
-							if (PartsNo == (int)PartsNos.PARTS_REGI_CROP_MRNG_VERT || PartsNo == (int)PartsNos.PARTS_REGI_CROP_REPEAT_VERT)
+							if (PartsNo == (int)CommonPartsEnum.COMM_PARTS_REGI.CROP_MRNG_VERT || PartsNo == (int)CommonPartsEnum.COMM_PARTS_REGI.CROP_REPEAT_VERT)
 							{
 								Set<int>("Height", (int)to14400(10, 10).Width);
 								Set<int>("ImageHeight", Get<int>("Height"));
@@ -1235,25 +1235,25 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 							}
 							break;
 						// ここまで
-						case PartsNos.PARTS_REGI_POSI_CORNER_LT:
-						case PartsNos.PARTS_REGI_POSI_CORNER_RT:
-						case PartsNos.PARTS_REGI_POSI_CORNER_LB:
-						case PartsNos.PARTS_REGI_POSI_CORNER_RB:
-							image = GetRegiPosiCornerMarkImagePath((PartsNos)PartsNo);
+						case CommonPartsEnum.COMM_PARTS_REGI.POSI_CORNER_LT:
+						case CommonPartsEnum.COMM_PARTS_REGI.POSI_CORNER_RT:
+						case CommonPartsEnum.COMM_PARTS_REGI.POSI_CORNER_LB:
+						case CommonPartsEnum.COMM_PARTS_REGI.POSI_CORNER_RB:
+							image = GetRegiPosiCornerMarkImagePath((CommonPartsEnum.COMM_PARTS_REGI)PartsNo);
 							break;
-						case PartsNos.PARTS_REGI_POSI_CENTER_HORIZ:
+						case CommonPartsEnum.COMM_PARTS_REGI.POSI_CENTER_HORIZ:
 							image = "/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/posi_regi_mark_center_top.png";
 							break;
-						case PartsNos.PARTS_REGI_POSI_CENTER_VERT:
+						case CommonPartsEnum.COMM_PARTS_REGI.POSI_CENTER_VERT:
 							image = "/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/posi_regi_mark_center_left.png";
 							break;
-						case PartsNos.PARTS_REGI_FOLD_HORIZ:
-						case PartsNos.PARTS_REGI_FOLD_VERT:
-						case PartsNos.PARTS_REGI_REPEAT_HORIZ:
-						case PartsNos.PARTS_REGI_REPEAT_VERT:
+						case CommonPartsEnum.COMM_PARTS_REGI.FOLD_HORIZ:
+						case CommonPartsEnum.COMM_PARTS_REGI.FOLD_VERT:
+						case CommonPartsEnum.COMM_PARTS_REGI.REPEAT_HORIZ:
+						case CommonPartsEnum.COMM_PARTS_REGI.REPEAT_VERT:
 							image = "/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/crop_regi_mark_black_rectangle.png";
 
-							if (PartsNo == (int)PartsNos.PARTS_REGI_FOLD_VERT || PartsNo == (int)PartsNos.PARTS_REGI_REPEAT_VERT)
+							if (PartsNo == (int)CommonPartsEnum.COMM_PARTS_REGI.FOLD_VERT || PartsNo == (int)CommonPartsEnum.COMM_PARTS_REGI.REPEAT_VERT)
 							{
 								Set<int>("Height", (int)to14400(10, 10).Width);
 								Set<int>("ImageHeight", Get<int>("Height"));
@@ -1347,7 +1347,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 		/// </summary>
 		/// <param name="PartsNo"></param>
 		/// <returns></returns>
-		private string GetRegiCropCornerMarkImagePath(CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE type, PartsNos PartsNo)
+		private string GetRegiCropCornerMarkImagePath(CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE type, CommonPartsEnum.COMM_PARTS_REGI PartsNo)
 		{
 			string PartsPath = string.Empty;
 			string strImageType;
@@ -1374,10 +1374,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 			strImagePos = string.Empty;
 			switch (PartsNo)
 			{
-				case PartsNos.PARTS_REGI_CROP_CORNER_LT:
-				case PartsNos.PARTS_REGI_CROP_CORNER_RT:
-				case PartsNos.PARTS_REGI_CROP_CORNER_LB:
-				case PartsNos.PARTS_REGI_CROP_CORNER_RB:
+				case CommonPartsEnum.COMM_PARTS_REGI.CROP_CORNER_LT:
+				case CommonPartsEnum.COMM_PARTS_REGI.CROP_CORNER_RT:
+				case CommonPartsEnum.COMM_PARTS_REGI.CROP_CORNER_LB:
+				case CommonPartsEnum.COMM_PARTS_REGI.CROP_CORNER_RB:
 					// Corner part number plus one gives the file suffix, so the enum order LT, RT,
 					// LB, RB must match the numbered image files.
 					strImagePos = string.Format("{0}", ((int)PartsNo + 1));
@@ -1397,7 +1397,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 		/// </summary>
 		/// <param name="PartsNo"></param>
 		/// <returns></returns>
-		private string GetRegiPosiCornerMarkImagePath(PartsNos PartsNo)
+		private string GetRegiPosiCornerMarkImagePath(CommonPartsEnum.COMM_PARTS_REGI PartsNo)
 		{
 			string PartsPath = string.Empty;
 			string strImagePos;
@@ -1406,10 +1406,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 			strImagePos = string.Empty;
 			switch (PartsNo)
 			{
-				case PartsNos.PARTS_REGI_POSI_CORNER_LT:			/* 部品No 左上 */
-				case PartsNos.PARTS_REGI_POSI_CORNER_RT:			/* 部品No 右上 */
-				case PartsNos.PARTS_REGI_POSI_CORNER_LB:			/* 部品No 左下 */
-				case PartsNos.PARTS_REGI_POSI_CORNER_RB:			/* 部品No 右下 */
+				case CommonPartsEnum.COMM_PARTS_REGI.POSI_CORNER_LT:			/* 部品No 左上 */
+				case CommonPartsEnum.COMM_PARTS_REGI.POSI_CORNER_RT:			/* 部品No 右上 */
+				case CommonPartsEnum.COMM_PARTS_REGI.POSI_CORNER_LB:			/* 部品No 左下 */
+				case CommonPartsEnum.COMM_PARTS_REGI.POSI_CORNER_RB:			/* 部品No 右下 */
 					// Position corner part numbers start ten above the crop corner ones, so LT..RB
 					// map to suffixes starting at 1; this holds only while the enum keeps that
 					// offset.

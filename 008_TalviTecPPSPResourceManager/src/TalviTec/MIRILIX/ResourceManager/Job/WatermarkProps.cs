@@ -6,6 +6,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
     using TalviTec.PPSP.ResourceManager.Job.Models;
     using TalviTec.PPSP.ResourceManager.Job.ViewModels;
     using TalviTec.PPSP.ResourceManager.Job.Views;
+    using TalviTec.PPSP.Framework.Views;
 
     /// <summary>
     /// 透かし編集ダイアログ作成クラス.
@@ -126,7 +127,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 this._addview = new WatermarkPropAddView();
 
                 // モデル、VM、Viewの割り当て
-                this.dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                 this.dialogView.DialogContent = this._addview;
                 this.dialogView.DataContext = this._editvm;
 
@@ -157,7 +158,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                         this._editview = new WatermarkPropEditView();
 
                         // モデル、VM、Viewの割り当て
-                        this.dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                        this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                         this.dialogView.DialogContent = this._editview;
                         this.dialogView.DataContext = this._editvm;
 
@@ -183,7 +184,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 viewCopy = new WatermarkCopyView();
 
                 // モデル、VM、Viewの割り当て
-                this.dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+                this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
                 this.dialogView.DialogContent = this.viewCopy;
                 this.dialogView.DataContext = this.vmCopy;
 
@@ -251,7 +252,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             viewExport = new JobResExportCommonView();
 
             // モデル、VM、Viewの割り当て
-            dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+            dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
             // Unlike Init, this replaces dialogView on every call without checking for an existing
             // one, so each export gets a new dialog.
             dialogView.DialogContent = this.viewExport;
@@ -309,7 +310,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             viewImport = new JobResImportCommonView();
 
             // モデル、VM、Viewの割り当て
-            dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
+            dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
             // Like export, this builds a new dialog on every call.
             dialogView.DialogContent = this.viewImport;
             dialogView.DataContext = this.vmImport;

@@ -7,6 +7,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Portability.Controls;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.ResourceManager.PPSP.Cms
 {
@@ -28,7 +29,7 @@ namespace TalviTec.ResourceManager.PPSP.Cms
         /// </summary>
         private uint _iotId = DeviceInfo.Items[0].Id;
 
-        public CMSProgressFactory(uint iotId, PROGRESS_TYPE startSource = PROGRESS_TYPE.CREATION_START, uint deviceType = 0, int buttons = DialogButton.Cancel)
+        public CMSProgressFactory(uint iotId, PROGRESS_TYPE startSource = PROGRESS_TYPE.CREATION_START, uint deviceType = 0, int buttons = (int)DialogViewButtons.Cancel)
         {
             this.Title = ApplicationStrings.calibProcessing_title;
             Width = 250;
@@ -152,7 +153,7 @@ namespace TalviTec.ResourceManager.PPSP.Cms
             if (_dialogView != null)
             {
                 
-                _dialogView.EnableButton(DialogButton.Cancel, isEnable);
+                _dialogView.EnableButton(DialogViewButtons.Cancel, isEnable);
             }
         }
     }

@@ -10,7 +10,6 @@ using TalviTec.PPSP.Services;
 using System.Windows.Resources;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation;
-using gadgetRes = TalviTec.PPSP.ResourceManager.Properties.Resources;
 
 namespace TalviTec.ResourceManager.PPSP.Cms
 {

@@ -1,0 +1,96 @@
+/*
+ * 出力プロファイル一覧 (測色ファイルと ICC プロファイルの 2 タブ) の ViewModel。
+ * 一覧と選択は OutputProfileModel が持ち、ここはタブの切り替え、ICC 一覧の絞り込み、
+ * 選択の通知とプロパティダイアログの表示を受け持つ。
+ */
+using System;
+using System.Collections.ObjectModel;
+using TalviTec.PPSP.Foundation.Collections;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.Framework.Models.FileSelection;
+
+namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
+{
+    public class OutputProfileVM : PropsDialogViewModel<OutputProfileModel>
+    {
+        private int _tabSelectedIndex;
+
+        public OutputProfileVM(OutputProfileModel model)
+            : base(model)
+        {
+            IccFilteredList = new FilteredCollection<ProFileItemModel>(model.IccFiles);
+            IccFilteredList.FilterAction = (item, kwd) =>
+            {
+                return string.IsNullOrEmpty(kwd) ||
+                    item.Name.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1 ||
+                    (item.Comment != null && item.Comment.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1);
+            };
+        }
+
+        /// <summary>
+        /// 0: 測色ファイル, 1: ICC プロファイル
+        /// </summary>
+        public int TabSelectedIndex
+        {
+            get { return _tabSelectedIndex; }
+            set
+            {
+                _tabSelectedIndex = value;
+                OnPropertyChanged("TabSelectedIndex");
+            }
+        }
+
+        public ObservableCollection<ProFileItemModel> ColorimetryFiles
+        {
+            get { return Model.ColorimetryFiles; }
+        }
+
+        public ObservableCollection<ProFileItemModel> IccFiles
+        {
+            get { return Model.IccFiles; }
+        }
+
+        public FilteredCollection<ProFileItemModel> IccFilteredList { get; private set; }
+
+        public ItemModel SelectedItemColorimetry
+        {
+            get { return Model.SelectedItemColorimetry; }
+            set
+            {
+                Model.SelectedItemColorimetry = value;
+                OnPropertyChanged("SelectedItemColorimetry");
+            }
+        }
+
+        public ItemModel SelectedItemICC
+        {
+            get { return Model.SelectedItemICC; }
+            set
+            {
+                Model.SelectedItemICC = value;
+                OnPropertyChanged("SelectedItemICC");
+            }
+        }
+
+        public event EventHandler<Job.Imposition.LayoutItemOrderChangedEventArgs> OnSelectedItemsChanged = new EventHandler<Job.Imposition.LayoutItemOrderChangedEventArgs>(delegate { });
+
+        /// <summary>
+        /// 選択中のタブの選択項目のプロパティダイアログを開き、閉じたら一覧を読み直す。
+        /// </summary>
+        public void ShowPropDialog()
+        {
+            var item = (TabSelectedIndex == 0 ? SelectedItemColorimetry : SelectedItemICC) as ProFileItemModel;
+            if (item == null)
+            {
+                return;
+            }
+            OutputPropertiesFactory frm = new OutputPropertiesFactory(item, StartMode.PROPBUTTON, FileSelectionSourceType.Server);
+            frm.ShowDialog(delegate (string result, object dict)
+            {
+                Model.Load(delegate (bool completed) { });
+            });
+        }
+    }
+}

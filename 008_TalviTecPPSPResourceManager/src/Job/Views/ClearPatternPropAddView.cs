@@ -1,0 +1,9 @@
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    public class ClearPatternPropAddView : JobResAddCommonWithTempView
+    {
+        public ClearPatternPropAddView()
+        {
+        }
+    }
+}

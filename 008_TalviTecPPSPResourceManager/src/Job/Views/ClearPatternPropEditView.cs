@@ -1,0 +1,9 @@
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    public class ClearPatternPropEditView : JobResEditCommonWithTempView
+    {
+        public ClearPatternPropEditView()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    /// <summary>
+    /// ClearPatternRecSetCopyView
+    /// </summary>
+    public class ClearPatternRecSetCopyView : RecSetCopyCommonView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    /// <summary>
+    /// CustomNoteRecSetCopyView
+    /// </summary>
+    public class CustomNoteRecSetCopyView : RecSetCopyCommonView
+    {
+    }
+}

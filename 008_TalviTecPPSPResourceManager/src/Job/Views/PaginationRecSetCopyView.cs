@@ -1,0 +1,9 @@
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    /// <summary>
+    /// PaginationRecSetCopyView
+    /// </summary>
+    public class PaginationRecSetCopyView : RecSetCopyCommonView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    /// <summary>
+    /// TrappingRecSetAddView
+    /// </summary>
+    public class TrappingRecSetAddView : RecSetAddCommonView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    /// <summary>
+    /// TrappingRecSetCopyView
+    /// </summary>
+    public class TrappingRecSetCopyView : RecSetCopyCommonView
+    {
+    }
+}

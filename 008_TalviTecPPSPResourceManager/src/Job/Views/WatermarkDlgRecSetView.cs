@@ -1,0 +1,9 @@
+namespace TalviTec.PPSP.ResourceManager.Job.Views
+{
+    /// <summary>
+    /// WatermarkDlgRecSetView
+    /// </summary>
+    public class WatermarkDlgRecSetView : RecSetCommonView
+    {
+    }
+}
