@@ -3,6 +3,7 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Foundation.States;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
 using System;
 using System.Text;
 
@@ -183,6 +184,23 @@ namespace TalviTec.PPSP.Framework
                 // kept as is. AllowRebootAll below comes from the "AllowChecked" key, not from a
                 // key of its own name.
                 AutoLogonLevel = (LogonLevel)dict.Get<int>("AutoLogonLevel");
+                if (AutoLogonEnabled)
+                {
+                    // The user name comes from AutoLoginUserName, which maps Administrator,
+                    // Operator and User only. The logon state changes only when the service
+                    // reports OK, at the level the service returns.
+                    string autoLogonUserName = SystemState.LogonState.AutoLoginUserName[AutoLogonLevel];
+                    ServiceLocator.General.AutoLogon(autoLogonUserName, (s, auth) =>
+                    {
+                        if (s == ServiceResult.OK)
+                        {
+                            SystemState.LogonState.CurrentLevel = (LogonLevel)auth;
+                            SystemState.LogonState.CurrentUserName = autoLogonUserName;
+                            SystemState.LogonState.IsLogon = true;
+                            ChangeStatMode(SystemState.LogonState.CurrentLevel);
+                        }
+                    });
+                }
                 //Allow_Reboot_All対応
                 AllowRebootAll = dict.Get<bool>("AllowChecked");
 
@@ -319,6 +337,25 @@ namespace TalviTec.PPSP.Framework
             
             return true;
         }
+        /// <summary>
+        /// Only CustomerAdmin gets the stored CEStatMode and a visible mode selector. Every other
+        /// level uses mode 1 with the selector collapsed.
+        /// </summary>
+        private void ChangeStatMode(LogonLevel currentLevel)
+        {
+            switch (currentLevel)
+            {
+                case LogonLevel.CustomerAdmin:
+                    AppSettings.Current.CurrentStatMode = AppSettings.Current.CEStatMode;
+                    AppSettings.Current.IsShowStatMode = System.Windows.Visibility.Visible;
+                    break;
+                default:
+                    AppSettings.Current.CurrentStatMode = 1;
+                    AppSettings.Current.IsShowStatMode = System.Windows.Visibility.Collapsed;
+                    break;
+            }
+        }
+
         System.Text.Encoding _serverEncoding;
         /// <summary>
         /// Built once from the ANSI code page of ServerLocale and then cached; for "ja-JP" that is

@@ -109,7 +109,7 @@ namespace TalviTec.ClientTool
 
         /// <summary>
         /// Empty until device information arrives; StartServerConnection sets it from the print
-        /// engine's EngineType and ShowPropDialog hands it to the PropFactory.
+        /// engine's StringEngineType and ShowPropDialog hands it to the PropFactory.
         /// </summary>
         public string CurrentEngineType { get; set; }
 
@@ -409,7 +409,7 @@ namespace TalviTec.ClientTool
                     }
 
                     // 現在のエンジン種別を文字列にして、変数として扱えるようにしておく
-                    CurrentEngineType = DeviceInfo.FindDeviceById((uint)DeviceKindKey.PRINT_ENGINE).EngineType.ToString();
+                    CurrentEngineType = DeviceInfo.FindDeviceById((uint)DeviceKindKey.PRINT_ENGINE).StringEngineType;
 
                     // ジョブ実行リソース情報を取得する
                     GetResourceInfo((result5) =>

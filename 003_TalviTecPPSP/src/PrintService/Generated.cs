@@ -152,6 +152,7 @@ namespace TalviTec.PPSP.PrintService
         
         /// <remarks/>
         DiskFull,
+        OUT_OF_RANGE,
     }
     
     /// <remarks/>
@@ -207,6 +208,7 @@ namespace TalviTec.PPSP.PrintService
         
         /// <remarks/>
         CalibPrtPapsizeTooLarge,
+        NgtMemoryFull,
     }
     
     /// <remarks/>
@@ -271,6 +273,7 @@ namespace TalviTec.PPSP.PrintService
         /// <remarks/>
         InvalidAutoStartTime,
         Error_SettingOfJobAttributeValueIsNotEstablished,
+        Cancel,
     }
     
     /// <remarks/>
@@ -363,5 +366,13 @@ namespace TalviTec.PPSP.PrintService
         /// <remarks/>
         Printed,
         Processing,
+        ABORTED,
+        CANCELED,
+        CompletedWithWarning,
+        PartiallyCompleted,
+        TimedOut,
+        PENDING,
+        PENDINGHELD,
+        POOLED,
     }
 }

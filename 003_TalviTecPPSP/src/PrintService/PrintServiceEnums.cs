@@ -33,6 +33,8 @@ namespace TalviTec.PPSP.PrintService
         PostProcessingIdle = 21,
         PostProcessingPaused = 22,
         DiagTestPrinting = 23,
+        CsPaperJam = 24,
+        CsCoverOpen = 25,
     }
 
     [Serializable]
@@ -126,6 +128,14 @@ namespace TalviTec.PPSP.PrintService
         PapSizeTooLarge = 66,
         PapSizeTooSmall = 67,
         CalibPrtMsiFeed = 68,
+        DestEquOriginal = 69,
+        NotExistFBProfile = 70,
+        NotExistDLPFBProfile = 71,
+        PAPERSIZEINVAL = 72,
+        PAPERSIZEINVALCHG = 73,
+        PP_RL_RENZOKUDETYOURYOU = 74,
+        RscContinue = 75,
+        notPreset = 76,
     }
 
     [Serializable]
@@ -254,6 +264,23 @@ namespace TalviTec.PPSP.PrintService
         RestoreException = 51,
         Error = 52,
         CommunicationError = 53,
+        SvcRC_GACCT_INVALID = 54,
+        Cancelled = 55,
+        COMMON_FILE_GENERAL_EXCEPTION = 56,
+        JOBINFO_RESULT_NOT_SELECTED = 57,
+        JPI_INVALID_NUMBER = 58,
+        DownloadExceeded = 59,
+        DownloadFileIsFail = 60,
+        WarningSetAcsParam = 61,
+        Error_SCLib = 62,
+        ProfileNumError = 63,
+        ObjectIsNotExist = 64,
+        ProfileNotExist = 65,
+        Fail_AlreadyExist = 66,
+        StartRestoreJobImportError = 67,
+        RestoreLocked = 68,
+        RestoreResourceKeyFull = 69,
+        RestoreResourceSetKeyFull = 70,
     }
 
     [Serializable]
@@ -285,6 +312,7 @@ namespace TalviTec.PPSP.PrintService
         PrintStart = 21,
         Calibration = 22,
         SysError = 23,
+        Normal = 24,
     }
 
     [Serializable]

@@ -115,6 +115,9 @@ namespace TalviTec.PPSP.Services
             IMAGE_SHIFT,
             JOB_INFO_JOB_TYPE_SAMPLE,
             JOB_INFO_JOB_TYPE_LOCAL,
+            JOB_TYPE_LARGE,
+            JOBTYPE_READONLY,
+            ProductProof,
         }
         /// <summary>
         /// ページ属性情報生成ステータス.

@@ -341,6 +341,7 @@ namespace TalviTec.PPSP.Services
             FULL_COLOR,
             DEVICE_COLOR,
             COLOR_MODE_NO_SETTING,
+            AUTO,
         };
 
         /// <summary>
@@ -357,7 +358,13 @@ namespace TalviTec.PPSP.Services
             Y,                 /* yellow */
             O,                 /* orange */
             V,                 /* violet */
-            ALL                /* all color */
+            ALL,                /* all color */
+            RED,
+            GREEN,
+            COMM_COLOR_TYPE_INOUT,
+            RGB,
+            Spot,
+            B_INPUT_OUTPUT,
         };
 
         /// <summary>
@@ -429,7 +436,11 @@ namespace TalviTec.PPSP.Services
             INDEX,                                        /* musTableI */
             INDEXEMBOSS,                                  /* musTableIE */
             CAST_COATED,                                  /* musTableCK */
-            MATTE_COATED
+            MATTE_COATED,
+            COMM_MEDIA_CONV_PLAIN,
+            CUSTOM1,
+            PLAIN,
+            COMM_CONV_MEDIA_TYPE_NONE,
         };
 
         /// <summary>
@@ -553,7 +564,10 @@ namespace TalviTec.PPSP.Services
         {
             TYPE_1,                                    /*  COMM_CROP_REGI_MARK_TYPE_1 */
             TYPE_2,                                    /*  COMM_CROP_REGI_MARK_TYPE_2 */
-            TYPE_3                                     /*  COMM_CROP_REGI_MARK_TYPE_3 */
+            TYPE_3,                                     /*  COMM_CROP_REGI_MARK_TYPE_3 */
+            COMM_CROP_REGI_MARK_TYPE_NONE,
+            CUSTOM_MARK,
+            INVALID,
         };
 
         /// <summary>
@@ -707,7 +721,12 @@ namespace TalviTec.PPSP.Services
             /// </summary>
             NONE = 0x01,                          /*  FASICLE_NONE */
             MANUAL = 0x02,                          /*  FASICLE_MANUAL */
-            AUTO = 0x03                           /*  FASICLE_AUTO */
+            AUTO = 0x03,                           /*  FASICLE_AUTO */
+            COMM_FASICLE_MODE_ON,
+            SUBSET,
+            MAX_SHEET_SUBSET,
+            NUMBER_OF_FASCICLE,
+            MAX_NUMBER_OF_FASCICLE,
         };
 
         /// <summary>
@@ -784,7 +803,8 @@ namespace TalviTec.PPSP.Services
             /// NONE is 3, not 0. The default value of 0 means FIT_TO_FINISHED_PAGE.
             /// </summary>
             NONE,                    /* FITTING_NONE */
-            FIT_TO_CUSTOM            /* FIT_TO_CUSTOM */
+            FIT_TO_CUSTOM,            /* FIT_TO_CUSTOM */
+            PHYSICAL,
         };
 
         /// <summary>
@@ -798,7 +818,12 @@ namespace TalviTec.PPSP.Services
             /// AFTER_EACH_PAGE_CHANGED is pinned to 3, so value 2 has no name. The staple and punch
             /// enums follow the same pattern.
             /// </summary>
-            AFTER_EACH_PAGE_CHANGED = 3 /* FOLD_AFTER_EACH_PAGE_CHANGED */
+            AFTER_EACH_PAGE_CHANGED = 3, /* FOLD_AFTER_EACH_PAGE_CHANGED */
+            COMM_FOLD_BIOUTSEIGAKI,
+            COMM_FOLD_CSAPPEND,
+            COMM_FOLD_ZFOLD_INWARD,
+            COMM_FOLD_ZFOLD_OUTWARD,
+            COMM_STAPLE_ZFOLD,
         };
 
         /// <summary>
@@ -934,7 +959,8 @@ namespace TalviTec.PPSP.Services
         {
             ADVANCED,                                   /*  COMM_IMP_MODE_ADVANCED */
             NUP,                                        /*  COMM_IMP_MODE_NUP */
-            BOOKLET                                     /*  COMM_IMP_MDOE_BOOKLET */
+            BOOKLET,                                     /*  COMM_IMP_MDOE_BOOKLET */
+            NONE,
         };
 
         /// <summary>
@@ -1321,6 +1347,18 @@ namespace TalviTec.PPSP.Services
             ta3Rotated,
             ta3Rotated90Rotation,
             ta5Rotated,
+            _DEFAULT,
+            SIZE_UNKNOWN,
+            AUTO_B_5_ISO,
+            XRX_MEDIA_ARB,
+            XRX_MEDIA_RAISED_A3_SEF,
+            XRX_MEDIA_SIGHT,
+            XRX_MEDIA_SRA3,
+            CS,
+            CS0297X0420,
+            CS_Screen_image_pg_bounds,
+            DEVICE,
+            INVALID,
         };
 
         /// <summary>
@@ -1331,7 +1369,10 @@ namespace TalviTec.PPSP.Services
             OFF,                    /* TABBED_OFF */
             PRECUT,                 /* TABBED_PRECUT */
             FULL_CUT,               /* TABBED_FULL_CUT */
-            SEQUENCED               /* TABBED_SEQUENCED */
+            SEQUENCED,               /* TABBED_SEQUENCED */
+            COMM_MEDIA_TABBED_PLAN,
+            COMM_MEDIA_TABBED_INSERT_SHEET,
+            COMM_MEDIA_TABBED_CUT_INS,
         };
 
         /// <summary>
@@ -1355,7 +1396,16 @@ namespace TalviTec.PPSP.Services
             TRANSFER_PAPER,                               /* MTS_TRANSFER_PAPER */
             CUSTOM,                                       /* MTS_CUSTOM */
             CFF_CARD_BOARD,                               /* MTS_CFF_CARD_BOARD */
-            CFF_CARD_FORM                                 /* MTS_CFF_CARD_FORM */
+            CFF_CARD_FORM,                                 /* MTS_CFF_CARD_FORM */
+            COMM_MEDIA_TYPE_CARDSTOCK,
+            COMM_MEDIA_TYPE_GLOSS_COAT,
+            COMM_MEDIA_TYPE_OHP,
+            COMM_MEDIA_TYPE_PLAIN4,
+            COMM_MEDIA_TYPE_PRECOATED,
+            COMM_MEDIA_TYPE_PRECOATED_G_CARD,
+            COMM_MEDIA_TYPE_THICK1,
+            COMM_MEDIA_TYPE_TRANS,
+            CUSTOM1,
         };
 
         /// <summary>
@@ -1452,7 +1502,8 @@ namespace TalviTec.PPSP.Services
         {
             NO,                                       /* OFFSET_NO */
             PER_COPY,                                 /* OFFSET_PER_COPY */
-            PER_JOB                                   /* OFFSET_PER_JOB */
+            PER_JOB,                                   /* OFFSET_PER_JOB */
+            COMM_OFFSET_SHIPTED_SHIFT,
         };
 
         /// <summary>
@@ -1698,8 +1749,13 @@ namespace TalviTec.PPSP.Services
             /// EXT_ICC and EXT_MEASUREMENT are pinned to 10 and 11. Values 3 to 9 are unused.
             /// </summary>
             EXT_ICC = 10,           /* PRFILE_TYPE_EXT_ICC*/
-            EXT_MEASUREMENT = 11    /* PRFILE_TYPE_EXT_MARUMENT*/
-
+            EXT_MEASUREMENT = 11,    /* PRFILE_TYPE_EXT_MARUMENT*/
+            COMM_PROFILE_NAME,
+            COPRF_TYPE_DSN,
+            RGB,
+            UPD_PROFILE_DEDECT,
+            CMYK_INPUT_PROFILE,
+            CMYK_PROFILE,
         };
 
         /// <summary>
@@ -1866,7 +1922,8 @@ namespace TalviTec.PPSP.Services
         {
             OFF,                                         /* RECORD_DIV_OFF */
             NUM_OF_PAGES,                                /* RECORD_DIV_NUM_OF_PAGES */
-            INPUT_FILE                                   /* RECORD_DIV_INPUT_FILE */
+            INPUT_FILE,                                   /* RECORD_DIV_INPUT_FILE */
+            COMM_RECORD_DIV_CHAPTER,
         };
 
         /// <summary>
@@ -2114,7 +2171,15 @@ namespace TalviTec.PPSP.Services
             OFF,                       /*  MODE_OFF */
             TEMPLATE,                  /*  MODE_TEMPLATE */
             JOB,                       /*  MODE_JOB */
-            PDL                        /*  MODE_PDL */
+            PDL,                        /*  MODE_PDL */
+            DEFAULT,
+            IMPOSITION_MODE,
+            ADVANCED,
+            ENABLE_AND_READ_FILE,
+            ENABLE_AND_WRITE_FILE,
+            LAYOUT_EDIT,
+            NotSave,
+            STANDARD,
         };
 
         /// <summary>
@@ -2153,7 +2218,10 @@ namespace TalviTec.PPSP.Services
         public enum COMM_SHEET_DIRECTION : uint
         {
             PORTRAIT,                                  /*  SHEET_DIR_PORTRAIT */
-            LANDSCAPE                                  /*  SHEET_DIR_LANDSCAPE */
+            LANDSCAPE,                                  /*  SHEET_DIR_LANDSCAPE */
+            LONG_EDGE,
+            SHORT_EDGE,
+            UPPERLEFT,
         };
 
         /// <summary>
@@ -2513,6 +2581,23 @@ namespace TalviTec.PPSP.Services
             TI_TRAY_UPPER,
             TRAY,
             TRAY_5_MSI,
+            BY_NONE,
+            COMM_SPECIAL_TRAY,
+            COMM_TRAY_FEEDER,
+            COMM_TRAY_OUTPUTTRAY_LARGE_A4_CROSS_SINGLEFOLDON_OPTGRP,
+            CUSTOM_PARAMETER,
+            OTHER_TRAY_1,
+            STOCKLIB_BYPASS,
+            TRAY_BYPASS,
+            COMMTRAY_FD_STOCK_TRAY,
+            ONTRAY,
+            HORIZONTAL_TRAY,
+            HORIZONTAL_REAR_TRAY,
+            EjectSheet,
+            FuserSheet,
+            Hcf_2nd,
+            TRAY_11,
+            TRAY_12,
         };
 
         /// <summary>
@@ -2604,6 +2689,43 @@ namespace TalviTec.PPSP.Services
         public enum PPSP_DETAIL_INFO
         {
             NONE,
+        }
+
+        public enum JOB_PROP_OBJECT_TYPE
+        {
+            JOB_PROP_OBJECT_TYPE_USER_TEMPLATE,
+        }
+
+        public enum COMM_AUTO_TRAP_SELECTION
+        {
+            COMM_AUTO_TRAP_ON_SELECTION,
+        }
+
+        public enum COMM_PAGE_SELECTION
+        {
+            COMM_PAGE_SELECTION_ALL_PAGES,
+            COMM_PAGE_SELECTION_CURRENT,
+            COMM_PAGE_SELECTION_NUMBER,
+        }
+
+        public enum COMM_PAGINATION_MODE
+        {
+            CMON_PAGINATION_CUSTOM_SETTING,
+        }
+
+        public enum COMM_PGREGION_MODE
+        {
+            COMM_PGREGION_USER_SPECIFIED_PAGE,
+        }
+
+        public enum COMM_PRINT_PROTOCOL
+        {
+            COMM_PRINT_JDF_IPP,
+        }
+
+        public enum COMM_BOOK_BIND
+        {
+            COMM_BOOK_BIND_LEFT,
         }
     }
 }

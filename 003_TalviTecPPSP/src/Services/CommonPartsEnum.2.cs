@@ -153,6 +153,7 @@ namespace TalviTec.PPSP.Services
             PAGE_FRAME = 0x3009,                //	ページ枠
             USER_CUSTOM_MARK = 0x4001,          //	ユーザーカスタムマーク
             BLANK = 0xFFFF,                     //	空白
+            OVERLAY,
         }
 
         /// <summary>

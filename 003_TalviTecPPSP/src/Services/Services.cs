@@ -18,6 +18,11 @@ namespace TalviTec.PPSP.Services
             InkType_Spot_Pantone,
             InkType_Spot_User,
             InkType_Spot_All,
+            SB2000,
+            SB500,
+            MB,
+            Work,
+            SC,
         };
     }
 

@@ -261,6 +261,42 @@ namespace TalviTec.PPSP.Services
             UPD_HEADER_LR_909x528_300_SED,
             UPD_USL_AP_C1_COAT,
             UPD_USL_AP_C_COAT,
+            DXIII,
+            PS_ENGINE,
+            UPD3STHISPEED,
+            UPD_ENGINE_DIA,
+            UPD_ENGINE_UTAX,
+            X,
+            FM_ENGINE,
+            HC_ENGINE,
+            UPD_ENGINE_DC540,
+            UPD_ENGINE_MONO,
+            FWA,
+            PLATEN,
+            TRIMPRESS_DP,
+            UPD_ENGINE_APPE,
+            UPD_ENGINE_EA,
+            UPD_PX_501,
+            UPD_PX_502,
+            UPD_PX_503,
+            CHARISMA,
+            COLOR,
+            DIGIT1,
+            DIGIT2,
+            DIGIT2PLUS,
+            ENG_DCSNX,
+            INTERNAL,
+            OPTION_ENGINE_TYPE,
+            Rev3,
+            UPD_CITRUS_ENGINE,
+            UPD_ENGINE_LEXMARK,
+            UPD_ENGINE_PDL,
+            UPD_ENGINE_ROLL,
+            UPD_ENGINE_UI,
+            UPD_OFFAX_455A,
+            UPD_OFFAX_600AB,
+            UPD_OFFAX_900A,
+            VALIANT,
         };
         public enum UPD_ERR : uint
         {
@@ -275,6 +311,7 @@ namespace TalviTec.PPSP.Services
             CONT =    (1),
             CUT =     (2),
             UPD_FEED_Roll,
+            PostScript,
         };
         /// <summary>
         /// This enum is signed so that UNKNOWN and BROKEN can be negative; READY is 0.
@@ -524,6 +561,27 @@ namespace TalviTec.PPSP.Services
             UPD_WEIGHT_METHOD_NONE = 3
         }
         #pragma warning restore
+
+        public enum CmndOption_Sharpness
+        {
+            SHARPNESS_OFF,
+            SHARPNESS_ON,
+        }
+
+        public enum CmndOption_Profile_Selector
+        {
+            PROFILE_SELECTOR_CUSTOM,
+        }
+
+        public enum CmndOption_ColorEmulationType
+        {
+            COLOR_EMULATION_TYPE_CUSTOM,
+        }
+
+        public enum UPD_PRINTER
+        {
+            LBP,
+        }
     }
 
 }

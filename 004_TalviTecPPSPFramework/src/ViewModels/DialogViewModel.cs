@@ -12,10 +12,15 @@ namespace TalviTec.PPSP.Framework.ViewModels
     {
         private Visibility _IsVisibleNormal = Visibility.Collapsed;
 
+        private readonly ICommand _thirdExtraCmd = new DelegateCommand(() => { });
+
         /// <summary>
-        /// 3 つ目の追加ボタンのコマンド。FirstExtraCommand と同様に、設定されるまでは null。
+        /// 3 つ目の追加ボタンのコマンド。DialogView は常にこれを実行するが、設定する呼び出し元はないので何もしない。
         /// </summary>
-        public ICommand ThirdExtraCommand { get; protected set; }
+        public ICommand ThirdExtraCommand
+        {
+            get { return _thirdExtraCmd; }
+        }
 
         /// <summary>
         /// タイトルが指定された時に表示される通常表示

@@ -243,9 +243,9 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 				ServiceLocator.Event.AddEventHandler("Initialized", p =>
 					Refresh(result => { }));
 
-				// The immediate refresh runs only in the Energysave mode. Otherwise the state
+				// The immediate refresh runs only on the touch panel. Otherwise the state
 				// stays at its defaults until a status event or Initialized arrives.
-				if (SystemConfiguration.Current.PointingDevice == DeviceSwitch.PrinterOperationMode.Energysave)
+				if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
 				{
 					Refresh(result => { });
 				}
