@@ -68,7 +68,7 @@ namespace TalviTec.PPSP.JobProperty.Models
 
             // Only the first device's engine type picks the branch, here and again in Apply, so
             // the UI code format chosen now matches the one Apply parses.
-            if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_103)
+            if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.RIS1)
             {
                 // This starting value is overwritten by the out parameter of the conversion.
                 CommonInfoEnum.COMM_CONV_MEDIA_TYPE paperTypeUi = CommonInfoEnum.COMM_CONV_MEDIA_TYPE.COMM_MEDIA_CONV_PLAIN;
@@ -82,7 +82,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                     Preprinted = (CommonInfoEnum.COMM_MEDIA_PREPRINTED)int.Parse(model.MediaTypePreprintedBypass),
                     Drilled = (CommonInfoEnum.COMM_MEDIA_DRILLED)int.Parse(model.MediaTypeDrilledBypass)
                 };
-                MediaTypeInfoConverter.ConvertMediaTypeInfoToEnum(mediaModel, out paperTypeUi, UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_103);
+                MediaTypeInfoConverter.ConvertMediaTypeInfoToEnum(mediaModel, out paperTypeUi, UPRTStructuresEnum.UPD_ENGINE.RIS1);
                 // A custom result gets the custom number appended. For example, number 3 gives the
                 // custom enum value followed by "_3", the same form the custom list items use.
                 if (paperTypeUi == CommonInfoEnum.COMM_CONV_MEDIA_TYPE.CUSTOM)
@@ -471,7 +471,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                 // factory as they are.
                 if (this._modifiedDict.Contains("PaperTypeBypassUI"))
                 {
-                    if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_103)
+                    if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.RIS1)
                     {
                         MediaTypeInfoItemModel MTModel = new MediaTypeInfoItemModel();
                         // The first part is the converted media type enum; the second part, which

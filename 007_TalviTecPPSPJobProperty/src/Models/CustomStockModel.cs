@@ -249,7 +249,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                     this.StockPaperSizeWidth = InternationalPreference.Current.ConvertUiToCep(value.PaperSizeWidth);
                     this.StockPaperSizeLength = InternationalPreference.Current.ConvertUiToCep(value.PaperSizeHeight);
                 }
-                else if (old.IsSplitPaper && value.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.UserDefined && value.nPaperSizeType == 0) {
+                else if (old.IsSplitPaper && value.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM && value.nPaperSizeType == 0) {
                     this.StockPaperSizeWidth /= 2;
                 }
 
@@ -623,7 +623,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                 {
                     if (this.StockPaperSizeType == 20)
                     {
-                        if (item.PaperSizeName == EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.UserDefined))
+                        if (item.PaperSizeName == EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM))
                         {
                             this._selectedPaperSizeItem = item;
                             found = true;
@@ -644,7 +644,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                 // if not found, fall back to the user defined paper size
                 foreach (var item in this._paperSizeCollection)
                 {
-                    if (item.PaperSizeName == EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.UserDefined))
+                    if (item.PaperSizeName == EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM))
                     {
                         this._selectedPaperSizeItem = item;
                         break;

@@ -81,7 +81,17 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
         /// <summary>
         /// First Tray.
         /// </summary>
-        FirstTray
+        FirstTray,
+
+        /// <summary>
+        /// 用紙トレイ(イメージと同じ).
+        /// </summary>
+        PaperTray = Normal,
+
+        /// <summary>
+        /// メイントレイ(イメージと同じ).
+        /// </summary>
+        MainTray = Normal
     }
 
     /// <summary>

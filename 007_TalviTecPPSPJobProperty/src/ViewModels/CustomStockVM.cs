@@ -137,9 +137,9 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
             get
             {
                 // True when some size is selected and its name differs from the string for
-                // COMM_MEDIA_SIZE.unspecified; a null selection gives false.
+                // COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_NOT_SET; a null selection gives false.
                 return SelectedPaperSizeItem != null && 
-                       SelectedPaperSizeItem.PaperSizeName != EnumUtility.GetString(COMM_MEDIA_SIZE.unspecified);
+                       SelectedPaperSizeItem.PaperSizeName != EnumUtility.GetString(COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_NOT_SET);
             }
         }
 
@@ -152,9 +152,9 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
             get
             {
                 // Editing of width and length is allowed only when the selected item's name equals
-                // the string for COMM_MEDIA_SIZE.custom.
+                // the string for COMM_MEDIA_SIZE.SIZE_CUSTOM.
                 return SelectedPaperSizeItem != null && 
-                       SelectedPaperSizeItem.PaperSizeName == EnumUtility.GetString(COMM_MEDIA_SIZE.custom);
+                       SelectedPaperSizeItem.PaperSizeName == EnumUtility.GetString(COMM_MEDIA_SIZE.SIZE_CUSTOM);
             }
         }
 

@@ -161,7 +161,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                 }
 
                 return SelectedPaperSizeItem != null
-                    && SelectedPaperSizeItem.PaperSizeName == EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_CUSTOM); 
+                    && SelectedPaperSizeItem.PaperSizeName == EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM); 
             } 
         }
         /// <summary>

@@ -99,7 +99,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                                 // A4 is preferred when it is in the list. Otherwise the first
                                 // user-defined entry with size type 0 is selected and given the A4
                                 // width and height.
-                                PaperSizeItemModel model = _viewModel.PaperSizeCollection.FirstOrDefault(item => item.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE._A4);
+                                PaperSizeItemModel model = _viewModel.PaperSizeCollection.FirstOrDefault(item => item.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.A4);
                                 if (model != null)
                                 {
                                     _viewModel.SelectedPaperSizeItem = model;
@@ -108,8 +108,8 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                                 {
                                     // This lookup is assumed to find A4. If it returns null,
                                     // reading its width below throws an exception.
-                                    model = PaperSizeInfo.Current.AllPaperSizes.FirstOrDefault(item => item.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE._A4);
-                                    _viewModel.SelectedPaperSizeItem = _viewModel.PaperSizeCollection.FirstOrDefault((PaperSizeItemModel item) => (item.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE._USERDEF_PAPER && item.nPaperSizeType == 0));
+                                    model = PaperSizeInfo.Current.AllPaperSizes.FirstOrDefault(item => item.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.A4);
+                                    _viewModel.SelectedPaperSizeItem = _viewModel.PaperSizeCollection.FirstOrDefault((PaperSizeItemModel item) => (item.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM && item.nPaperSizeType == 0));
                                     _viewModel.Model.ChgPrintPaperSizeWidth = InternationalPreference.Current.ConvertUiToCep(model.PaperSizeWidth);
                                     _viewModel.Model.ChgPrintPaperSizeLength = InternationalPreference.Current.ConvertUiToCep(model.PaperSizeHeight);
                                 }
@@ -172,7 +172,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                     // The paper size shows up in both lists: the current value under cancel, and
                     // A4 as the value to change to under OK.
                     cancelConditions += string.Format("[{0}] : [{1}]\n", _viewModel.Model.GetKeyString("ChgPrintPaperSizeType"), _viewModel.Model.GetKeyValueString("ChgPrintPaperSizeType", _viewModel.Model.ChgPrintPaperSizeType));
-                    okConditions   += string.Format("[{0}] : [{1}]\n", _viewModel.Model.GetKeyString("ChgPrintPaperSizeType"), _viewModel.Model.GetKeyValueString("ChgPrintPaperSizeType", (int)CommonInfoEnum.COMM_MEDIA_SIZE._A4));
+                    okConditions   += string.Format("[{0}] : [{1}]\n", _viewModel.Model.GetKeyString("ChgPrintPaperSizeType"), _viewModel.Model.GetKeyValueString("ChgPrintPaperSizeType", (int)CommonInfoEnum.COMM_MEDIA_SIZE.A4));
                 }
                 // Width and length appear only under cancel, because the OK path does not change
                 // them directly.

@@ -39,9 +39,9 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
             // changes, whatever the dialog returns.
             if (parameter != null)
             {
-                // PhotoEnabled selects the image curve, and every other enum value selects the
+                // Photo selects the image curve, and every other enum value selects the
                 // text curve; the callback repeats the same choice.
-                if ((PhotoTextEnum)parameter == PhotoTextEnum.PhotoEnabled)
+                if ((PhotoTextEnum)parameter == PhotoTextEnum.Photo)
                 {
                     name = _viewModel.Model.ImageTonerCurveName;
                 }
@@ -58,7 +58,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                     // alone makes CanExecute report the command as disabled afterwards.
                     if (parameter != null)
                     {
-                        if ((PhotoTextEnum)parameter == PhotoTextEnum.PhotoEnabled)
+                        if ((PhotoTextEnum)parameter == PhotoTextEnum.Photo)
                         {
                             _viewModel.Model.ImageTonerCurve = false;
                             _viewModel.Model.ImageTonerCurveName = "";
@@ -74,7 +74,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                 {//OK
                     if (parameter != null)
                     {
-                        if ((PhotoTextEnum)parameter == PhotoTextEnum.PhotoEnabled)
+                        if ((PhotoTextEnum)parameter == PhotoTextEnum.Photo)
                         {
                             // The returned object is cast to string and becomes the curve name;
                             // the curve's on/off flag stays as it was.

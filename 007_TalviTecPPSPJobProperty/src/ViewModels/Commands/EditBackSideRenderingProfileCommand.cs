@@ -81,7 +81,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                         }
                         else
                         {
-                            _viewModel.BackSideRenderingProfileType = ((int)Services.CommonInfoEnum.COMM_PRFILE_TYPE.DS).ToString();
+                            _viewModel.BackSideRenderingProfileType = ((int)Services.CommonInfoEnum.COMM_PRFILE_TYPE.COPRF_TYPE_DSN).ToString();
                         }
                     }
                 }

@@ -69,11 +69,11 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                 {
                     _viewModel.RenderingProfileName = getOutputName[0];
                     // For example, a result of ["Name", "ICC"] stores "Name" and the integer of
-                    // COPRF_TYPE_ICC as text. Any other second entry stores the integer of
+                    // ICC as text. Any other second entry stores the integer of
                     // COPRF_TYPE_DSN.
                     if (OUTPUT_PROFILE_TYPE_ICC.Equals(getOutputName[1]))
                     {
-                        _viewModel.RenderingProfileType = ((int)CommonInfoEnum.COMM_PRFILE_TYPE.COPRF_TYPE_ICC).ToString();
+                        _viewModel.RenderingProfileType = ((int)CommonInfoEnum.COMM_PRFILE_TYPE.ICC).ToString();
                     }
                     else
                     {

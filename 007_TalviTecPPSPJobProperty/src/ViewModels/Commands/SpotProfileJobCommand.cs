@@ -47,10 +47,10 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                     switch (temp[1])
                     {
                         case "ICC":
-                            _viewModel.SpotColorCorrectionProfileType = (int)COMM_PRFILE_TYPE.KIND_ICC;
+                            _viewModel.SpotColorCorrectionProfileType = (int)COMM_PRFILE_TYPE.ICC;
                             break;
                         case "Colorimetry":
-                            _viewModel.SpotColorCorrectionProfileType = (int)COMM_PRFILE_TYPE.KIND_COLORIMETRY;
+                            _viewModel.SpotColorCorrectionProfileType = (int)COMM_PRFILE_TYPE.MEASUREMENT;
                             break;
                     }
                 }

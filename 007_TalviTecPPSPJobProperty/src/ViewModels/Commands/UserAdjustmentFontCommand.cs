@@ -46,8 +46,8 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
             string strFilename = null;
             if (null != parameter)
             {
-                // Any value other than IMAGE is handled as text.
-                if ((PhotoTextEnum)parameter == PhotoTextEnum.IMAGE)
+                // Any value other than Photo is handled as text.
+                if ((PhotoTextEnum)parameter == PhotoTextEnum.Photo)
                 {
                     strFilename = this._viewModel.Model.ImageUserAdjustName;
                 }
@@ -58,13 +58,13 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
             }
             uf.ShowDialog((result, dic) =>
             {
-                // A null result means no choice was made; for example, with IMAGE, ImageUserAdjust
+                // A null result means no choice was made; for example, with Photo, ImageUserAdjust
                 // becomes false and ImageUserAdjustName becomes empty.
                 if (null == dic)
                 {
                     if (null != parameter)
                     {
-                        if ((PhotoTextEnum)parameter == PhotoTextEnum.IMAGE)
+                        if ((PhotoTextEnum)parameter == PhotoTextEnum.Photo)
                         {
                             this._viewModel.Model.ImageUserAdjust = false;
                             this._viewModel.Model.ImageUserAdjustName = "";
@@ -79,7 +79,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                 }
                 if (null != parameter)
                 {
-                    if ((PhotoTextEnum)parameter == PhotoTextEnum.IMAGE)
+                    if ((PhotoTextEnum)parameter == PhotoTextEnum.Photo)
                     {
                         // The result is cast to string, so any other object type throws
                         // InvalidCastException here.

@@ -68,7 +68,7 @@ public class AddPageItemModel : DefaultDialogModel
 		get; set;
 	}
 
-	[DefaultValue( CommonInfo.COMM_MEDIA_SIZE.MEDIA_NA_LETTER )]
+	[DefaultValue( CommonInfo.COMM_MEDIA_SIZE.naLetter )]
 	public CommonInfo.COMM_MEDIA_SIZE PageSize {
 		get; set;
 	}

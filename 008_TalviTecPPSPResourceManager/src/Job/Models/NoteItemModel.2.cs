@@ -3,6 +3,7 @@ using System.ComponentModel;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Queue.Models;
 using TalviTec.PPSP.PrintService;
+using PrintServiceNS = TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -28,6 +28,7 @@ using System.Linq;
 using System.Windows.Controls;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework.Controls;
+using CEP = TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {

@@ -18,7 +18,7 @@ using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
-    public partial class ClearPatternPropView : UserControl
+    public partial class ClearPatternPropView
     {
 
         #region CONSTRUCTORS

@@ -14,7 +14,7 @@ using TalviTec.PPSP.Portability.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
-    public partial class RecSetAddCommonView : UserControl
+    public partial class RecSetAddCommonView
     {
         /// <summary>
         /// Platform key codes compared with KeyHelper.GetPlatformKeyCode, only for keys that WPF

@@ -1358,7 +1358,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 			// タイプ格納
 			switch (type)
 			{
-				case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.COMM_CROP_REGI_MARK_TYPE_1:
+				case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.TYPE_1:
 				case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.COMM_CROP_REGI_MARK_TYPE_2:
 				case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.COMM_CROP_REGI_MARK_TYPE_3:
 					// The mark type enum is zero based while the image files are named from type1,
@@ -1424,7 +1424,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 			return PartsPath;
 		}
 
-		public LogicalItemPreviewModel(PropDict dict, int bookBind, CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE cropRegiMarkType = CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.COMM_CROP_REGI_MARK_TYPE_1)
+		public LogicalItemPreviewModel(PropDict dict, int bookBind, CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE cropRegiMarkType = CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.TYPE_1)
 			: base(dict)
 		{
 			// Only mark-like parts get an image and a clip here; logical pages, blanks, forms and

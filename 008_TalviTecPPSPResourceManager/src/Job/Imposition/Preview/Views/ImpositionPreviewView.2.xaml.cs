@@ -20,7 +20,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Views
     ///  highest resolution  INTERVAL_MSEC msec .
     /// </summary>
 
-    public partial class ImpositionPreviewView : UserControl
+    public partial class ImpositionPreviewView
     {
         const int INTERVAL_MSEC = 800; 
         DispatcherTimer _timer;
