@@ -21,7 +21,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         /// when the caller omits it.
         /// </summary>
         private bool _isTarget = false;
-        private CEP_CALIB_CALIBMODE _command = CEP_CALIB_CALIBMODE.CEP_CALIB_NEWCALIB; //CALIBコマンド
+        private CEP_CALIB_CALIBMODE _command = CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT; //CALIBコマンド
         private uint _iotId = 1;
         private string _lutName = string.Empty;
         private string _printer = string.Empty;
@@ -57,13 +57,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this.Width = 650;
             switch (this._command)
             {
-                case CEP_CALIB_CALIBMODE.CEP_CALIB_NEWCALIB:
+                case CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT:
                     this.Title = ApplicationStrings.calibFWACreation_newCalib_title;
                     break;
-                case CEP_CALIB_CALIBMODE.CEP_CALIB_UPDATECALIB:
+                case CEP_CALIB_CALIBMODE.CEP_SOLMOD_RENEW:
                     this.Title = ApplicationStrings.calibCreation_updateCalib_title;
                     break;
-                case CEP_CALIB_CALIBMODE.CEP_CALIB_CONFIRMPRINTCALIB:
+                case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ:
                     this.Title = ApplicationStrings.calibCreation_confirmPrintCalib_title;
                     break;
                 default:
@@ -127,7 +127,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
                     switch (this._command)
                     {
-                        case CEP_CALIB_CALIBMODE.CEP_CALIB_NEWCALIB:
+                        case CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT:
                             AsyncMessageViewBase.NotifyEventHandler func = (s, e) =>
                             {
                                 // Only a new registration reports back on a load failure, and it
@@ -141,7 +141,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                             AsyncMessage.ShowErrorMessage(func, "calib_creation_error");
 
                             break;
-                        case CEP_CALIB_CALIBMODE.CEP_CALIB_UPDATECALIB:
+                        case CEP_CALIB_CALIBMODE.CEP_SOLMOD_RENEW:
 
                             // When the target file check fails, the error names the missing target
                             // file and the action that needed it, here the update button.
@@ -155,7 +155,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                             }
 
                             break;
-                        case CEP_CALIB_CALIBMODE.CEP_CALIB_CONFIRMPRINTCALIB:
+                        case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ:
 
                             // Same check as the update case, but the error names the print
                             // confirmation screen instead.

@@ -40,7 +40,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         /// CEP_CALIB_CALIBMODE_UPDATE：During print (preset paper registration)
         /// CEP_CALIB_CALIBMODE_PRINT：Run (smart copy and so on)
         /// -----------------------------------
-        private CEP_CALIB_CALIBMODE _command = CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NEW;
+        private CEP_CALIB_CALIBMODE _command = CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT;
         private string _lutName = string.Empty;
         private string _printer = string.Empty;
 
@@ -69,15 +69,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             // Unknown modes fall back to the new-calibration title.
             switch (_command)
             {
-                case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NEW:
+                case CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT:
                     this.Title = ApplicationStrings.calibCreation_newCalib_title;
                     break;
 
-                case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_UPDATE:
+                case CEP_CALIB_CALIBMODE.CEP_SOLMOD_RENEW:
                     this.Title = ApplicationStrings.calibCreation_updateCalib_title;
                     break;
 
-                case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRINT:
+                case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ:
                     this.Title = ApplicationStrings.calibCreation_confirmPrintCalib_title;
                     break;
                 default:
@@ -128,7 +128,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     AsyncMessageViewBase.NotifyEventHandler OkAction = null;
                     switch (_command)
                     {
-                        case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NEW:
+                        case CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT:
                             // OkAction is always null here, so this assignment always runs.
                             if (OkAction == null)
                                 // Load処理に関しては、値がnullである時NGとなり、提示を行わないと処理に影響が出る為、
@@ -140,7 +140,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                             AsyncMessage.ShowErrorMessage(OkAction, "calib_creation_error");
                             break;
 
-                        case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_UPDATE:
+                        case CEP_CALIB_CALIBMODE.CEP_SOLMOD_RENEW:
                             // Update screen
                             if (!model.isConTargetFile)
                             {
@@ -156,7 +156,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                             }
                             break;
 
-                        case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRINT:
+                        case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ:
                             if (!model.isConTargetFile)
                             {
                                 // Same rule for print mode, naming the confirm-print screen.

@@ -20,7 +20,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
     public class CalibFWACreationFactory : DialogFactory<CalibFWACreationModel, CalibFWACreationVM, CalibFWACreationView>
     {
         private bool _isTarget;
-        private CEPCalibSeqStructures.CEP_CALIB_CALIBMODE _command = CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CREATION;
+        private CEPCalibSeqStructures.CEP_CALIB_CALIBMODE _command = CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT;
         private ViewModels.CALIB_TYPE _type = ViewModels.CALIB_TYPE.FWA;
         private string _lutName = string.Empty;
         private string _printer = string.Empty;
@@ -42,13 +42,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             // Unrecognised commands fall back to the new-calibration title.
             switch (this._command)
             {
-                case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CREATION:
+                case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT:
                     this.Title = ApplicationStrings.calibFWACreation_newCalib_title;
                     break;
-                case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.UPDATE:
+                case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_SOLMOD_RENEW:
                     this.Title = ApplicationStrings.calibCreation_updateCalib_title;
                     break;
-                case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CONFIRM_PRINT:
+                case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ:
                     this.Title = ApplicationStrings.calibCreation_confirmPrintCalib_title;
                     break;
                 default:
@@ -90,7 +90,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
                     switch (this._command)
                     {
-                        case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CREATION:
+                        case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT:
                             if (callback == null)
                             {
                                 callback = delegate(object s, AsyncMessageNotifyEventArgs e)
@@ -108,7 +108,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                             break;
 
                         
-                        case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.UPDATE:
+                        case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_SOLMOD_RENEW:
                             // Update and confirm-print report the first missing input: target file
                             // before scan adjustment file, otherwise the generic creation error.
                             if (!model.isConTargetFile)
@@ -124,7 +124,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                                 AsyncMessage.ShowErrorMessage(null, "calib_creation_error");
                             }
                             break;
-                        case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CONFIRM_PRINT:
+                        case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ:
                             if (!model.isConTargetFile)
                             {
                                 AsyncMessage.ShowErrorMessage(null, "calib_oneInfoNotExist_run_error", ApplicationStrings.targetFile, ApplicationStrings.confirmPrint_title);
@@ -175,13 +175,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             Height = 570;
             switch (this._command)
             {
-                case CEP_CALIB_CALIBMODE.CEP_CALIB_NEW:
+                case CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT:
                     Title = ApplicationStrings.calibFWACreation_newCalib_title;
                     break;
-                case CEP_CALIB_CALIBMODE.CEP_CALIB_UPDATE:
+                case CEP_CALIB_CALIBMODE.CEP_SOLMOD_RENEW:
                     Title = ApplicationStrings.calibCreation_updateCalib_title;
                     break;
-                case CEP_CALIB_CALIBMODE.CEP_CALIB_CONFIRM:
+                case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ:
                     Title = ApplicationStrings.calibCreation_confirmPrintCalib_title;
                     break;
                 // Any command other than NEW, UPDATE or CONFIRM falls back to the new-calibration

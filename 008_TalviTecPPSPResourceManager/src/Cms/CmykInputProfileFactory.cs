@@ -158,7 +158,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         public override void ShowDialog(Action<string, object> callerback)
         {
             // Default value  is Colorimetry Image
-            ShowDialog(callerback, CommonInfoEnum.COMM_PRFILE_TYPE.COLORIMETRY_IMAGE, null);
+            ShowDialog(callerback, CommonInfoEnum.COMM_PRFILE_TYPE.MEASUREMENT, null);
         }
 
         public void ShowDialog(Action<string, object> callerback, CommonInfoEnum.COMM_PRFILE_TYPE selectType, string selectName)
@@ -212,7 +212,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                         // one stays selected.
                         if (selectName != null && selectName != "")
                         {
-                            if (selectType == CommonInfoEnum.COMM_PRFILE_TYPE.COLORIMETRY_IMAGE)
+                            if (selectType == CommonInfoEnum.COMM_PRFILE_TYPE.MEASUREMENT)
                             {
                                 vm.TabSelectedIndex = 0;
                                 foreach (var mod in vm.CollectionColorimetry)

@@ -57,6 +57,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             set { _isFromJobProps = value; }
         }
 
+        private bool _isLocalDataMode;
+
+        public OutputProfileFactory(bool isLocalDataMode, OUTPUTPROFILE_TYPE type)
+            : this(type)
+        {
+            _isLocalDataMode = isLocalDataMode;
+        }
+
         public OutputProfileFactory(OUTPUTPROFILE_TYPE type = OUTPUTPROFILE_TYPE.OUTPUT)
         {
             Width = 800;
@@ -102,7 +110,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         public override void ShowDialog(Action<string, object> callerback)
         {
             // Passes no name, so no item is preselected.
-            ShowDialog(callerback, CommonInfoEnum.COMM_PRFILE_TYPE.COMM_PRFILE_COLOR_INFO, null);
+            ShowDialog(callerback, CommonInfoEnum.COMM_PRFILE_TYPE.MEASUREMENT, null);
         }
 
         public void ShowDialog(Action<string, object> callerback, CommonInfoEnum.COMM_PRFILE_TYPE selectType, string selectName)
@@ -114,7 +122,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
             SetOutputProfileDialog();
 
-            OutputProfileModel model = new OutputProfileModel(this);
+            OutputProfileModel model = new OutputProfileModel(_isLocalDataMode, this);
             // Each flag is copied only when true, leaving the model's own default otherwise.
             if (IsProfile)
             {
@@ -143,7 +151,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     {
                         if (selectName != null && selectName != "")
                         {
-                            if (selectType == CommonInfoEnum.COMM_PRFILE_TYPE.COMM_PRFILE_COLOR_INFO)
+                            if (selectType == CommonInfoEnum.COMM_PRFILE_TYPE.MEASUREMENT)
                             {
                                 vm.TabSelectedIndex = 0;
                                 foreach (var item in vm.ColorimetryFiles)

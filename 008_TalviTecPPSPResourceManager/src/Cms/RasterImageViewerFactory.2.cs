@@ -123,7 +123,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
                             Logger.Error("Lock Job id={0} failed, return={1}", JobId, lockJobResult);
 
-                            if (lockJobResult == ServiceResult.COMMON_CHK_LOCK)
+                            if (lockJobResult == ServiceResult.JobLockError)
                             {
                                 // Every failure message calls back with "StartOK" once it is
                                 // dismissed, so the caller continues the same way whether or not
@@ -134,7 +134,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                             {
                                 AsyncMessage.ShowErrorMessage((sender, e) => callerback("StartOK", null), "jobList_no_selected_job_error");
                             }
-                            else if (lockJobResult == ServiceResult.COMMON_CHK_JOB)
+                            else if (lockJobResult == ServiceResult.InvalidJobStatus)
                             {
                                 AsyncMessage.ShowErrorMessage((sender, e) => callerback("StartOK", null), "jobList_invalid_status_error", JobId, JobName);
                             }
@@ -253,7 +253,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                         
                         UnlockJob();
                     }
-                    else if (_model.DownLoadProFileResult == ServiceResult.COMMON_FILE_FILE_PATH_NOT_FOUND_ERROR)
+                    else if (_model.DownLoadProFileResult == ServiceResult.FileNotFound)
                     {
                         AsyncMessage.ShowErrorMessage((sender, e) => { callerback("StartOK", null); UnlockJob(); }, "common_file_unauthorizedAccess", _model.FileName);
                     }

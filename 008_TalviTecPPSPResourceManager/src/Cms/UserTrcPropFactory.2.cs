@@ -67,7 +67,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         private string _strRecSetName = "SYSTEM_DEFAULT";
 
         // TRCデフォルトのコンストラクタ
-        public UserTrcPropFactory(ShowPageKind showPageKind, PageFrom pageFrom, string name, ColorResourceListItemModel selectedItem, object rivModel, bool isModeless = false)
+        public UserTrcPropFactory(ShowPageKind showPageKind, PageFrom pageFrom, string name, ColorResourceListItemModel selectedItem, object rivModel = null, bool isModeless = false)
         {
             this._pageFrom = pageFrom;
             this._pageKind = showPageKind;
@@ -306,60 +306,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                         userTrcPropFactory.SetFactoryProps(null, props);
                     }
                 });
-            }
-        }
-
-        /// <summary>
-        /// Constructor UserTrcPropFactory.
-        /// </summary>
-        /// <param name="showPageKind">New or edit choice.</param>
-        /// <param name="pageFrom">interrupt from the source information.The top of the user</param>
-        /// <param name="name">Name to be edited</param>
-        /// <param name="selectedItem">Color TRCList item for the selected Item.New time,Output resource information, etc new.</param>
-        /// <param name="rivModel">RIV model.</param>
-        /// <param name="isModeless">Displayed as a modeless. true:display as a modeless。false:Display as a modal.</param>
-        public UserTrcPropFactory(UserTrcPropModel.ShowPageKind showPageKind, PageFrom pageFrom, string name, ColorResourceListItemModel selectedItem, Object rivModel,bool isModeless =false)
-        {
-            this._pageFrom = pageFrom;
-            this._pageKind = showPageKind;
-            this._name = name;
-            this._selectedItem = selectedItem;
-
-            // Title choice: EDIT without the "UserTrcManagerView_Edit" authority gets the
-            // reference title, EDIT with it gets the edit title, and every other page kind gets
-            // the new-resource title.
-            if (this._pageKind == UserTrcPropModel.ShowPageKind.EDIT)
-            {
-                // edit
-                if (!SystemState.LogonState.HasAuthority("UserTrcManagerView_Edit"))
-                {
-                    this.Title = ApplicationStrings.UserTrcProp_Ref_Title;
-                }
-                else
-                {
-                    this.Title = ApplicationStrings.UserTrcProp_Title;
-                }
-            }
-            else
-            {
-                // new
-                this.Title = ApplicationStrings.userTrcProp_new_title;
-            }
-
-			this._rivModel = rivModel;
-		    this._isModeless = isModeless;
-
-            // Touch devices get a wider, shorter window (990 x 768) than other pointing devices
-            // (790 x 820).
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
-            {
-                Width = 990;
-                Height = 768;
-            }
-            else
-            {
-                Width = 790;
-                Height = 820;
             }
         }
     }

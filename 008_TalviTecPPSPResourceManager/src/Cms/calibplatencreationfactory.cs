@@ -27,7 +27,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         /// Overwritten by the constructor, so these initial values only matter before it runs.
         /// </summary>
         private uint _iotId = 1;
-        private CEP_CALIB_CALIBMODE _command = CEP_CALIB_CALIBMODE.NEW_CALIB;
+        private CEP_CALIB_CALIBMODE _command = CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT;
         private CALIB_TYPE _type = CALIB_TYPE.FWA;
         private string _lutName = string.Empty;
         private string _printer = string.Empty;
@@ -58,13 +58,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             // Unknown modes fall back to the new-calibration title, the same as NEW_CALIB.
             switch (this._command)
             {
-                case CEP_CALIB_CALIBMODE.NEW_CALIB:
+                case CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT:
                     Title = ApplicationStrings.calibCreation_newCalib_title;
                     break;
-                case CEP_CALIB_CALIBMODE.UPDATE_CALIB:
+                case CEP_CALIB_CALIBMODE.CEP_SOLMOD_RENEW:
                     Title = ApplicationStrings.calibCreation_updateCalib_title;
                     break;
-                case CEP_CALIB_CALIBMODE.CONF_PRINT:
+                case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ:
                     Title = ApplicationStrings.calibCreation_confirmPrintCalib_title;
                     break;
                 default:
@@ -113,7 +113,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     AsyncMessageViewBase.NotifyEventHandler node = null;
                     switch (this._command)
                     {
-                        case CEP_CALIB_CALIBMODE.NEW_CALIB:
+                        case CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT:
                             // The caller is called back with nulls only when the
                             // registered-printer view flag was set; otherwise the failure is
                             // silent to the caller.
@@ -126,7 +126,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                             };
                             AsyncMessage.ShowErrorMessage(node, "calib_creation_error");
                             break;
-                        case CEP_CALIB_CALIBMODE.UPDATE_CALIB:
+                        case CEP_CALIB_CALIBMODE.CEP_SOLMOD_RENEW:
                             // Missing target file and missing scanner are checked together first,
                             // so both names appear in one message before the single-item cases.
                             if (model.isConTargetFile == false && model.isConScanner == false)
@@ -148,7 +148,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                                 AsyncMessage.ShowErrorMessage(node, "calib_creation_error");
                             }
                             break;
-                        case CEP_CALIB_CALIBMODE.CONF_PRINT:
+                        case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ:
                             if (model.isConTargetFile == false && model.isConScanner == false)
                             {
                                 // Same checks as UPDATE_CALIB, but the action label is the

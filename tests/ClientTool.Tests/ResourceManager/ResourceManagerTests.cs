@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Job;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
@@ -92,6 +93,22 @@ namespace ClientTool.Tests.ResourceManager
             reloaded.Initialize(saved);
             Assert.Equal(2u, reloaded.GetNo("b.eps"));
             Assert.Equal(3u, reloaded.GetNo("c.eps"));
+        }
+        [Fact]
+        public void PreflightItemReadsItsKeysAndEpochDate()
+        {
+            var props = new PropDict();
+            props.Set<string>("JobRecListName", "pf");
+            props.Set<int>("JobRecListDateTimeValue", 86400);
+            props.Set<bool>("bCheck_PDFX", true);
+            props.Set<bool>("Check_Text", true);
+
+            var item = new PDFPreflightItemModel(props);
+
+            Assert.Equal("pf", item.JobRecListName);
+            Assert.Equal(new DateTime(1970, 1, 2, 0, 0, 0, DateTimeKind.Utc), item.LastUpdate.ToUniversalTime());
+            Assert.True(item.bCheck_PDFX);
+            Assert.False(item.bCheck_Text);
         }
     }
 }

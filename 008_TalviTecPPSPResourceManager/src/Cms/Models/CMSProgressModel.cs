@@ -181,18 +181,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 var status = e.args.Get<JobStatus>("Status");
                 switch (status)
                 {
-                    case JobStatus.JOB_STATUS_COMPLETED:
+                    case JobStatus.Completed:
                         PrintEnd(PROGRESS_RESULT.OK);
                         break;
                     case JobStatus.JOB_STATUS_ABORTED:
                         Logger.Error("Calib Print Error id={0}", JobId);
                         PrintEnd(PROGRESS_RESULT.ERROR);
                         break;
-                    case JobStatus.JOB_STATUS_HELD:
+                    case JobStatus.Held:
                         Logger.Error("Calib Print Held id={0}", JobId);
                         PrintEnd(PROGRESS_RESULT.OTHER);
                         break;
-                    case JobStatus.JOB_STATUS_DELETING:
+                    case JobStatus.Deleting:
                         Logger.Error("Calib Print Deleting id={0}", JobId);
                         PrintEnd(PROGRESS_RESULT.OTHER);
                         break;

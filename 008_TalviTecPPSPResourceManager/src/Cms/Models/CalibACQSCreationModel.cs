@@ -1189,19 +1189,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         callback.Invoke(true);
                     }
                 }
-                else if (preChecktResult == ResourceResult.CalibReadTargetFile)
+                else if (preChecktResult == ResourceResult.CalibResReadTagetFile)
                 {
                     Logger.Error("Calculation LUT precheck failed.");
                     AsyncMessage.ShowErrorMessage(null, "calib_readTargetFileFailed_error");
                     callback.Invoke(false);
                 }
-                else if (preChecktResult == ResourceResult.CalibCalcDevice)
+                else if (preChecktResult == ResourceResult.CalibCalcIotInfoInvalid)
                 {
                     Logger.Error("Calculation LUT precheck failed.");
                     AsyncMessage.ShowErrorMessage(null, "calib_gettingInfoFailed_error");
                     callback.Invoke(false);
                 }
-                else if (preChecktResult == ResourceResult.CalibCalcLensCorrcet)
+                else if (preChecktResult == ResourceResult.CalibCalcMesdeviceInvalid)
                 {
                     Logger.Error("Calculation LUT precheck failed.");
                     AsyncMessage.ShowErrorMessage(null, "calib_colorMeasurementNotClear");
@@ -1520,7 +1520,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 // The HCF and manual sheet trays are left out of the choices the operator sees.
                 // The default selection below still takes the first tray of the full list.
-                if (COMM_TRAY.COMM_TRAY_UD2_HCF != tray.SourceType && COMM_TRAY.COMM_TRAY_MANUAL_SHEET != tray.SourceType)
+                if (COMM_TRAY.TRAY_HCF != tray.SourceType && COMM_TRAY.TRAY_MSI != tray.SourceType)
                 {
                     this.TrayCollection.Add(tray);
                 }

@@ -408,7 +408,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             // closing. Other failures close without setting it,
                                             // after their own error message has been shown in
                                             // StartPrinting.
-                                            if (dict.Get<int>("Result") == (int)ResourceResult.PAPERSIZETOOSMALL)
+                                            if (dict.Get<int>("Result") == (int)ResourceResult.PapSizeTooSmall)
                                             {
                                                 progressFactory.IsAutoWindowClose = true;
                                                 progressFactory.DialogView.Close();
@@ -450,7 +450,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         }
                                         else
                                         {
-                                            if (dict.Get<int>("Result") == (int)ResourceResult.PAPERSIZETOOSMALL)
+                                            if (dict.Get<int>("Result") == (int)ResourceResult.PapSizeTooSmall)
                                             {
                                                 progressFactory.IsAutoWindowClose = true;
                                                 progressFactory.DialogView.Close();
@@ -485,7 +485,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         }
                                         else
                                         {
-                                            if (dict.Get<int>("Result") == (int)ResourceResult.PAPERSIZETOOSMALL)
+                                            if (dict.Get<int>("Result") == (int)ResourceResult.PapSizeTooSmall)
                                             {
                                                 progressFactory.IsAutoWindowClose = true;
                                                 progressFactory.DialogView.Close();
@@ -561,7 +561,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
                             else
                             {
-                                if (dict.Get<int>("Result") == (int)ResourceResult.PAPERSIZETOOSMALL)
+                                if (dict.Get<int>("Result") == (int)ResourceResult.PapSizeTooSmall)
                                 {
                                     progressFactory.IsAutoWindowClose = true;
                                     progressFactory.DialogView.Close();
@@ -752,7 +752,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                         callback(true, printProps);
                     }
-                    else if (result == ResourceResult.PAPERSIZETOOSMALL)
+                    else if (result == ResourceResult.PapSizeTooSmall)
                     {
                         Logger.Error("Calib print Papsize Too Small.");
                         var printProps = new PropDict();
@@ -760,7 +760,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // carries Result so that callers can tell the two paper-size errors apart.
                         ShowPapSizeTooSmallError((bool ret) =>
                         {
-                            printProps.Add("Result", (int)ResourceResult.PAPERSIZETOOSMALL);
+                            printProps.Add("Result", (int)ResourceResult.PapSizeTooSmall);
                             callback(false, printProps);
                         });
                     }

@@ -989,25 +989,25 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                             }
                             break;
                         }
-                    case ResourceResult.CalibCalcHeDeviceError: {
+                    case ResourceResult.CalibResReadTagetFile: {
                             Logger.Error($"Calculation LUT precheck failed.");
                             AsyncMessage.ShowErrorMessage(null, "calib_readTargetFileFailed_error");
                             callback(false);
                             break;
                         }
-                    case ResourceResult.CalibCalcHeKindError:{
+                    case ResourceResult.CalibCalcIotInfoInvalid:{
                             Logger.Error($"Calculation LUT precheck failed.");
                             AsyncMessage.ShowErrorMessage(null, "calib_gettingInfoFailed_error");
                             callback(false);
                             break;
                         }
-                    case ResourceResult.CalibCalcHeColorMeasureJudgmentNG:{
+                    case ResourceResult.CalibCalcMesdeviceInvalid:{
                             Logger.Error($"Calculation LUT precheck failed.");
                             AsyncMessage.ShowErrorMessage(null, "calib_colorMeasurementNotClear");
                             callback(false);
                             break;
                         }
-                    case ResourceResult.CalibCalcHeIgnoreScanAdjustFile:{
+                    case ResourceResult.CalibResReadScanAdjustFile:{
                             Logger.Error($"Calculation LUT precheck failed.");
                             AsyncMessage.ShowErrorMessage(null, "calib_scanAdjustFileFailed_error");
                             callback(false);
@@ -1261,7 +1261,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
             // MSI and inserter trays are not offered for calibration printing. This loop runs
             // before the null check below, so it expects FeederTray to be non-null.
             foreach (FeederTrayItemModel trayItem in FeederTray) {
-                if (COMM_TRAY.T09MSITRAY != trayItem.SourceType && COMM_TRAY.T13INSERTERTRAY != trayItem.SourceType) { // MSI, Inserter
+                if (COMM_TRAY.TRAY_MSI != trayItem.SourceType && COMM_TRAY.TRAY_INTERPOSER_2 != trayItem.SourceType) { // MSI, Inserter
                     TrayCollection.Add(trayItem);
                 }
             }

@@ -527,10 +527,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 MediaTypeInfoItemModel convertTarget = new MediaTypeInfoItemModel
                 {
                     PaperType = (CommonInfoEnum.COMM_MEDIA_TYPE)(int)this.PaperTypeId, 
-                    Tabbed = CommonInfoEnum.COMM_MEDIA_TABBED.COMM_MEDIA_TABBED_STANDARD, 
+                    Tabbed = CommonInfoEnum.COMM_MEDIA_TABBED.OFF, 
                     CoatingMaterial = (CommonInfoEnum.COMM_MEDIA_COATING_MATERIAL)(int)this._paperCoatId, 
-                    Preprinted = CommonInfoEnum.COMM_MEDIA_PREPRINTED.COMM_MEDIA_PREPRINTED_STANDARD, 
-                    Drilled = CommonInfoEnum.COMM_MEDIA_DRILLED.COMM_MEDIA_DRILLED_STANDARD
+                    Preprinted = CommonInfoEnum.COMM_MEDIA_PREPRINTED.OFF, 
+                    Drilled = CommonInfoEnum.COMM_MEDIA_DRILLED.DRILLED_NONE
                 };
                 // The conversion always uses the EA engine, whatever the device's real engine is.
                 // If nothing matches, convertType stays at NONE.

@@ -730,7 +730,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                 {
                     ServiceLocator.Cms.GetCalibInitData(reqInfo, delegate(CmsResResult result, PropDict dict)
                     {
-                        if (result == CmsResResult.FX_CMS_SUCCESS)
+                        if (result == CmsResResult.OK)
                         {
                             reqScannerInfo.Add<uint>("IotId", IotId);
                             ResourceProxy.GetCalScannerAdjustList(reqScannerInfo, delegate(ResourceResult resultScanner, PropArray arryScanner)
@@ -1228,7 +1228,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
             // defaults to the first feeder tray, which may be one of those left out.
             foreach (FeederTrayItemModel item in this.FeederTray)
             {
-                if (COMM_TRAY.COMM_TRAY_BYPASS != item.SourceType && COMM_TRAY.COMM_TRAY_MSI != item.SourceType)
+                if (COMM_TRAY.TRAY_BYPASS != item.SourceType && COMM_TRAY.TRAY_MSI != item.SourceType)
                 {
                     this.TrayCollection.Add(item);
                 }

@@ -381,7 +381,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 switch (status)
                 {
                     // Complete
-                    case JobStatus.JOBSTATUS_COMPLETED: // 12
+                    case JobStatus.Completed: // 12
                         PrintEnd(PROGRESS_RESULT.OK);
                         break;
                     // Error

@@ -391,7 +391,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     {
                         // Only reached on an unforced save; after OK the same props are resent
                         // with Force set to true.
-                        case CmsResResult.SameLutFileExistance:
+                        case CmsResResult.RscExist:
                             AsyncMessage.ShowWarningMessage(
                                 (send, f) =>
                                 {
@@ -450,7 +450,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                     AsyncMessage.ShowErrorMessage("jobRes_ResourceList_DiskFull_Add_Error", FileName);
                                                     completed(false);
                                                 }
-                                                else if (secondResult == CmsResResult.InLocked)
+                                                else if (secondResult == CmsResResult.RscLocked)
                                                 {
                                                     Logger.Error("Save lut file failed by DiskFull from {0}", FileName);
                                                     AsyncMessage.ShowErrorMessage(
@@ -460,7 +460,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                         },
                                                         "stockRes_ResourceList_Locked_Edit_Error", FileName);
                                                 }
-                                                else if (secondResult == CmsResResult.FileMax)
+                                                else if (secondResult == CmsResResult.RscMaxEntry)
                                                 {
                                                     Logger.Error("Save lut file failed by DiskFull from {0}", FileName);
                                                     AsyncMessage.ShowErrorMessage(
@@ -549,7 +549,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                FileName);
                             break;
 
-                        case CmsResResult.InLocked:
+                        case CmsResResult.RscLocked:
                             Logger.Error("Save lut file failed by Other from {0}", FileName);
                             AsyncMessage.ShowErrorMessage(
                                (sender, e) =>
@@ -564,7 +564,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                FileName);
                             break;
 
-                        case CmsResResult.FileMax:
+                        case CmsResResult.RscMaxEntry:
                             Logger.Error("Save lut file failed by Other from {0}", FileName);
                             AsyncMessage.ShowErrorMessage(
                                (sender, e) =>

@@ -1261,7 +1261,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             factory.SetFactoryProps(null, FileName);
                             break;
                         }
-                    case ResourceResult.REG_IN_USED:
+                    case ResourceResult.RscUsing:
                         {
                             AsyncMessage.ShowWarningMessage((sender, ex) =>
                             {
@@ -1277,13 +1277,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             completed(true);
                                             factory.SetFactoryProps(null, FileName);
                                         }
-                                        else if (usingRet == ResourceResult.MODIFY_NO_PERMISSON)
+                                        else if (usingRet == ResourceResult.RscModifyNG)
                                         {
                                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", FileName);
                                             Logger.Error("RscModifyNG to change ui calib lut file.");
                                             completed(false);
                                         }
-                                        else if (usingRet == ResourceResult.FULL_FAULTCODE)
+                                        else if (usingRet == ResourceResult.DiskFull)
                                         {
                                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", FileName);
                                             Logger.Error("DiskFull to change ui calib lut file.");
@@ -1304,14 +1304,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }, AsyncMessageButton.OKCancel, "calibration_rename_using_comfirm", new object[] { this.nameBefore });
                             break;
                         }
-                    case ResourceResult.TARGET_LOCKED:
+                    case ResourceResult.RscLocked:
                         {
                             AsyncMessage.ShowErrorMessage(null, "calib_rename_locked_error", this.nameBefore);
                             Logger.Error("Failed to change ui calib lut file.");
                             completed(false);
                             break;
                         }
-                    case ResourceResult.EXIST_SUCH_NAME_FILE:
+                    case ResourceResult.RscExist:
                         {
                             AsyncMessage.ShowWarningMessage((sender, ex) =>
                             {
@@ -1325,13 +1325,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             completed(true);
                                             factory.SetFactoryProps(null, FileName);
                                         }
-                                        else if (existRet == ResourceResult.MODIFY_NO_PERMISSON)
+                                        else if (existRet == ResourceResult.RscModifyNG)
                                         {
                                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", FileName);
                                             Logger.Error("RscModifyNG to change ui calib lut file.");
                                             completed(false);
                                         }
-                                        else if (existRet == ResourceResult.FULL_FAULTCODE)
+                                        else if (existRet == ResourceResult.DiskFull)
                                         {
                                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", FileName);
                                             Logger.Error("DiskFull to change ui calib lut file.");
@@ -1354,7 +1354,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }
                     // Here completed(false) is called from the message-box callback, and only when
                     // that callback reports a None result. Other branches call it directly.
-                    case ResourceResult.MODIFY_NO_PERMISSON:
+                    case ResourceResult.RscModifyNG:
                         {
                             Logger.Error("Failed to change ui calib lut file.");
                             AsyncMessage.ShowErrorMessage((sender, e) =>
@@ -1367,7 +1367,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }, "jobRes_ResourceList_Modify_NG_Edit_Error", this.FileName);
                             break;
                         }
-                    case ResourceResult.FULL_FAULTCODE:
+                    case ResourceResult.DiskFull:
                         {
                             Logger.Error("Failed to change ui calib lut file.");
                             AsyncMessage.ShowErrorMessage((sender, e) =>

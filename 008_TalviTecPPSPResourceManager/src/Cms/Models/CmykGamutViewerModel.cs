@@ -246,13 +246,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                    }
 
                    //ダウンロード中にエラー発生時の処理
-                   else if (downLoadFileResult == ServiceResult.ErrorConnection)
+                   else if (downLoadFileResult == ServiceResult.CommunicationError)
                    {
                        Logger.Error("Failed to get Cmyk input profile path {0}", downLoadFileResult);
                      
                        completed(false);
                    }
-                   else if (downLoadFileResult == ServiceResult.ErrorCommunication)
+                   else if (downLoadFileResult == ServiceResult.CommunicationError)
                    {
                        Logger.Error("Failed to get Cmyk input profile path {0}", downLoadFileResult);
                        completed(false);

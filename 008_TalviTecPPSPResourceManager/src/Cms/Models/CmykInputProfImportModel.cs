@@ -38,7 +38,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
         private FileSelectionSourceType _sourceType = FileSelectionSourceType.Client;
         private string _uploadProfileName = string.Empty;
-        private CommonInfoEnum.COMM_PRFILE_TYPE _profileType = CommonInfoEnum.COMM_PRFILE_TYPE.Mes;
+        private CommonInfoEnum.COMM_PRFILE_TYPE _profileType = CommonInfoEnum.COMM_PRFILE_TYPE.MEASUREMENT;
         private string _fullPath;
         private ObservableCollection<FileItem> _fileItems = new ObservableCollection<FileItem>();
         private string _busyStateText = ApplicationStrings.dialogView_busyIndicator_wait_lbl;
@@ -67,7 +67,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
             else
             {
-                ProfileType = CommonInfoEnum.COMM_PRFILE_TYPE.Mes;
+                ProfileType = CommonInfoEnum.COMM_PRFILE_TYPE.MEASUREMENT;
             }
         }
 
@@ -483,7 +483,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             this.finallyImportNameList.Add(name);
                             completed(true);
                             break;
-                        case ResourceResult.RES_ENTRY_EXIST:
+                        case ResourceResult.RscExist:
                             // After the user chose to skip all existing entries, an existing entry
                             // counts as a success, so the run moves on to the next file without
                             // importing this one.
@@ -546,7 +546,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 }, "common_resource_import_already_exist", name);
                             }
                             break;
-                        case ResourceResult.RES_ENTRY_NOTSELECTED:
+                        case ResourceResult.RscModifyNG:
                             // In the ICC branch, a missing pattern selection is reported with its
                             // own message, separate from the generic failure.
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
@@ -555,7 +555,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 completed(false);
                             }, "profile_import_pattern_notSelect");
                             break;
-                        case ResourceResult.OPERATING_FAULT:
+                        case ResourceResult.RscModifyNG:
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                             {
                                 Logger.Error("Profile import failed by RscModifyNG from {0}", name);
@@ -572,7 +572,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             break;
                         // FAILURE and unknown results show the same generic message, which
                         // includes the dialog title and the profile name.
-                        case ResourceResult.FAILURE:
+                        case ResourceResult.Error:
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                             {
                                 Logger.Error("Profile import failed by Other from {0}", name);
@@ -580,7 +580,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }, "profile_import_fail", ApplicationStrings.cmykInputProfile_mgr_title, name);
 
                             break;
-                        case ResourceResult.RES_ENTRY_MAX:
+                        case ResourceResult.RscMaxEntry:
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                             {
                                 Logger.Error("Profile import failed by RscMaxEntry from {0}", name);
@@ -610,7 +610,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             this.finallyImportNameList.Add(name);
                             completed(true);
                             break;
-                        case ResourceResult.RES_ENTRY_EXIST:
+                        case ResourceResult.RscExist:
                             if (this._bNoOverwriteAll == true)
                             {
                                 completed(true);
@@ -662,7 +662,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 }, "common_resource_import_already_exist", name);
                             }
                             break;
-                        case ResourceResult.RES_ENTRY_NOTSELECTED:
+                        case ResourceResult.RscModifyNG:
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                             {
                                 Logger.Error("Profile import pattern not select", name);
@@ -671,14 +671,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             break;
                         // A measurement file whose patches do not match the selected pattern is
                         // rejected here, and the run stops.
-                        case ResourceResult.RES_ENTRY_INVALID:
+                        case ResourceResult.UnmatchPatch:
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                             {
                                 Logger.Error("Profile import unmatch patch", name);
                                 completed(false);
                             }, "profile_import_unmatchPatch");
                             break;
-                        case ResourceResult.OPERATING_FAULT:
+                        case ResourceResult.RscModifyNG:
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                             {
                                 Logger.Error("Profile import failed by RscModifyNG from {0}", name);
@@ -693,7 +693,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }, "jobRes_ResourceList_DiskFull_Add_Error", name);
 
                             break;
-                        case ResourceResult.FAILURE:
+                        case ResourceResult.Error:
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                             {
                                 Logger.Error("Profile import failed by Other from {0}", name);
@@ -701,7 +701,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }, "profile_import_fail", ApplicationStrings.cmykInputProfile_mgr_title, name);
 
                             break;
-                        case ResourceResult.RES_ENTRY_MAX:
+                        case ResourceResult.RscMaxEntry:
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                             {
                                 Logger.Error("Profile import failed by RscMaxEntry from {0}", name);
@@ -782,7 +782,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }
 
                     }
-                    else if (uploadFileResult == ServiceResult.FileNotFoundFault)
+                    else if (uploadFileResult == ServiceResult.FileNotFound)
                     {
                         AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                         {
@@ -794,7 +794,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // uploaded in this run are removed from the temporary folder.
                         ServiceLocator.File.RemoveTempFolder(_uploadProfileFullPath.ToString(), res =>{});
                     }
-                    else if (uploadFileResult == ServiceResult.FileLockFault)
+                    else if (uploadFileResult == ServiceResult.FileLockError)
                     {
                         AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                         {

@@ -561,7 +561,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 erroname.Append(paramDict.Get<string>("Name"));
                 // In-use and locked are treated as prompts only when not already forcing. A forced
                 // attempt that still fails drops into the general error branch.
-                if (!force && result == ResourceResult.PP_NGCATUSINGYES)
+                if (!force && result == ResourceResult.RscUsing)
                 {
                   if (unShowAskUsing)
                   {

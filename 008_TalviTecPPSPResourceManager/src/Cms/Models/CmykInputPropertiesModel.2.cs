@@ -472,7 +472,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }
                     // A duplicate name asks whether to overwrite it. Choosing OK sends the update
                     // again with force set, and any other answer reports false.
-                    case ResourceResult.DuplicateName:
+                    case ResourceResult.RscExist:
                         {
                             AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                             {
@@ -530,7 +530,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // For NotFound and SpindleFull, the callback runs only when the dialog result
                     // is None. If the message gives any other result, completion is never
                     // reported.
-                    case ResourceResult.NotFound:
+                    case ResourceResult.RscNotExist:
                         {
                             Logger.Error("CmykInputProfile edit failed by Other from {0}", this._oldName);
                             AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
@@ -543,7 +543,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             break;
                         }
 
-                    case ResourceResult.SpindleFull:
+                    case ResourceResult.DiskFull:
                         {
                             Logger.Error("CmykInputProfile edit failed by Other from {0}", this._oldName);
                             AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
@@ -557,7 +557,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }
 
                     // Fail and any result not listed above share a single generic error.
-                    case ResourceResult.Fail:
+                    case ResourceResult.Error:
                     default:
                         {
                             Logger.Error("CmykInputProfile edit failed by Other from {0}", this._oldName);

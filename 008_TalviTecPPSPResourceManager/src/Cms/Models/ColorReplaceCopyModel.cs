@@ -199,7 +199,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         break;
                     // On name clash or entry limit the user may confirm; the same props are resent
                     // with bForce set, recursing until another result or a refusal.
-                    case ResourceResult.RouteSet_Exist:
+                    case ResourceResult.RscExist:
                         AsyncMessage.ShowWarningMessage(
                             (sender, e) =>
                             {
@@ -246,14 +246,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             MessageID.file_rename_locked, this._originalName);
                         callback.Invoke(false);
                         break;
-                    case ResourceResult.NG:
+                    case ResourceResult.Error:
                         AsyncMessage.ShowErrorMessage(
                             null,
                             MessageID.colorReplaceProp_Update_error);
                         Logger.Error("ColorReplace saveAs failed by Other from {0}", this.ProfileName);
                         callback.Invoke(false);
                         break;
-                    case ResourceResult.RouteSet_MaxEntry:
+                    case ResourceResult.RscMaxEntry:
                         Logger.Error("ColorReplace saveAs failed by Other from {0}", this.ProfileName);
                         // For these three results callback is invoked only when the user answers
                         // ok; any other answer leaves the caller's completion pending.
@@ -267,7 +267,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             },
                             MessageID.jobRes_ResourceList_MaxEntry_Add_Error, this.ProfileName);
                         break;
-                    case ResourceResult.CmNgEdit:
+                    case ResourceResult.RscModifyNG:
                         Logger.Error("ColorReplace saveAs failed by Other from {0}", this.ProfileName);
                         AsyncMessage.ShowErrorMessage(
                             (sender, e) =>
@@ -279,7 +279,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             },
                             MessageID.jobRes_ResourceList_Modify_NG_Edit_Error, this.ProfileName);
                         break;
-                    case ResourceResult.CmNgAdd:
+                    case ResourceResult.Error:
                         Logger.Error("ColorReplace saveAs failed by Other from {0}", this.ProfileName);
                         AsyncMessage.ShowErrorMessage(
                             (sender, e) =>

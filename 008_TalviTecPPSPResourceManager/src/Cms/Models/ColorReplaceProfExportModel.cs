@@ -629,7 +629,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     TalviTec.PPSP.Foundation.Logger.Info("Save ColorReplaceProf Succeeded.");
                     completed(PROGRESS_RESULT.OK);
                 }
-                else if (result == ResourceResult.Fail_AlreadyExist)
+                else if (result == ResourceResult.RscExist)
                 {
                     // Once the user has chosen "same way" for either answer, an already-existing
                     // target counts as done without asking again; for overwrite-all the request
@@ -685,7 +685,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }, "common_resource_export_already_exist", this.SelectedPath + name + CSB);
                     }
                 }
-                else if (result == ResourceResult.Fail_RscClientLimitOver)
+                else if (result == ResourceResult.RscMaxEntry)
                 {
                     AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                     {
@@ -693,7 +693,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         completed(PROGRESS_RESULT.ERROR);
                     }, "jobRes_ResourceList_Modify_NG_Edit_Error", name);
                 }
-                else if (result == ResourceResult.Fail_FileSystemFull)
+                else if (result == ResourceResult.DiskFull)
                 {
                     AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                     {
@@ -776,7 +776,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 inStream.Close();
                             }
                         }
-                        else if (result == ServiceResult.Fail_FileSystemFull)
+                        else if (result == ServiceResult.DiskFull)
                         {
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                             {

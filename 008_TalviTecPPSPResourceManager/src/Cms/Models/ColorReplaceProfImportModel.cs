@@ -528,7 +528,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         propName);
                                 break;
 
-                            case ResourceResult.MissMatchVersion:
+                            case ResourceResult.RscVersion:
                                 AsyncMessage.ShowErrorMessage(
                                         delegate(object s, AsyncMessageNotifyEventArgs ev)
                                         {

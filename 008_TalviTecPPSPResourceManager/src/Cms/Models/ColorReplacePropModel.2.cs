@@ -194,7 +194,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                         completed(true);
                     }
-                    else if (result == ResourceResult.ResourceDestIdNotFound)
+                    else if (result == ResourceResult.RscNotExist)
                     {
                         // A set deleted on the server gets a different message depending on
                         // whether the dialog was opened from job properties.
@@ -353,7 +353,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         break;
                     // A duplicate name or a resource in use asks the user first. Yes resends the
                     // same props with bForce set. No ends the save with false.
-                    case ResourceResult.DataNameDuplication:
+                    case ResourceResult.RscExist:
                         AsyncMessage.ShowWarningMessage((sender, e) =>
                         {
                             if (e.result == AsyncMessageResult.Yes)
@@ -372,7 +372,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
                         }, (int)CustomMessageBoxButton.YesNo, "colorReplaceProp_sameName_notify");
                         break;
-                    case ResourceResult.UseResourceId:
+                    case ResourceResult.RscMaybeUsing:
                         AsyncMessage.ShowWarningMessage((sender, e) =>
                         {
                             if (e.result == AsyncMessageResult.Yes)
@@ -389,12 +389,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
                         }, (int)CustomMessageBoxButton.YesNo, "file_rename_using", _originalName);
                         break;
-                    case ResourceResult.FileLoadError:
+                    case ResourceResult.ReadError:
                         Logger.Error("CmykInputProfile edit failed by Other from {0}", _originalName);
                         AsyncMessage.ShowErrorMessage(null, "file_rename_locked", _originalName);
                         callback(false);
                         break;
-                    case ResourceResult.Other:
+                    case ResourceResult.Error:
                         AsyncMessage.ShowErrorMessage(null, "colorReplaceProp_Update_error");
                         Logger.Error("OutputProfile edit failed by Other from {0}", Name);
                         callback(false);
@@ -402,7 +402,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                     // In these three cases the callback runs only when the message is closed with
                     // OK. With any other result, the caller is never told that the save ended.
-                    case ResourceResult.RscOverMaxCount:
+                    case ResourceResult.RscMaxEntry:
                         Logger.Error("OutputProfile edit failed by Other from {0}", Name);
                         AsyncMessage.ShowErrorMessage((sender, e) =>
                         {

@@ -262,7 +262,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             break;
                         }
 
-                    case ResourceResult.NameDuplicationError:
+                    case ResourceResult.RscExist:
                         AsyncMessage.ShowWarningMessage(
                             (sender, e) =>
                             {
@@ -286,7 +286,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             , stringKey: "densityAdjust_sameName_notify");
                         break;
 
-                    case ResourceResult.AlreadyLocked:
+                    case ResourceResult.RscLocked:
                         AsyncMessage.ShowWarningMessage(
                             (sender, e) =>
                             {
@@ -312,19 +312,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             , messageArgs: this._origName);
                         break;
 
-                    case ResourceResult.LockFail:
+                    case ResourceResult.RscLocked:
                         Logger.Error("DensityAdjustProp edit failed by Other from {0}", this._origName);
                         // A lock failure is not offered a forced retry; it reports false once the
                         // message is closed.
                         AsyncMessage.ShowErrorMessage((sender, e) => { callback(false); }, "file_rename_locked", this._origName);
                         break;
 
-                    case ResourceResult.OtherError:
+                    case ResourceResult.Error:
                         Logger.Error("DensityAdjustProp edit failed by Other from {0}", this.ProfileName);
                         AsyncMessage.ShowErrorMessage((snder, e) => { callback(false); }, "jobRes_ResourceList_MaxEntry_Add_Error", this.ProfileName);
                         break;
 
-                    case ResourceResult.InvalidDataError:
+                    case ResourceResult.IllegalData:
                         Logger.Error("OutputProfile edit failed by Other from {0}", this.ProfileName);
                         AsyncMessage.ShowErrorMessage((sender, e) =>
                         {

@@ -750,7 +750,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     completed(PROGRESS_RESULT.OK);
                     return;
                 }
-                else if (result == ResourceResult.Duplicate)
+                else if (result == ResourceResult.RscExist)
                 {
                     // An "apply to all" answer already exists. Overwrite-all would have sent
                     // Overwrite=true, so a Duplicate here is treated as a skip and reported as OK.
@@ -819,7 +819,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // retry, so nothing more runs here.
                     return;
                 }
-                else if (result == ResourceResult.RscModifyNGEditError)
+                else if (result == ResourceResult.RscModifyNG)
                 {
                     AsyncMessage.ShowErrorMessage(
                     (s, e) =>
@@ -833,7 +833,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     "jobRes_ResourceList_Modify_NG_Edit_Error",
                     name);
                 }
-                else if (result == ResourceResult.RscModifyNGDiskFull)
+                else if (result == ResourceResult.DiskFull)
                 {
                     AsyncMessage.ShowErrorMessage(
                     (s, e) =>
@@ -946,7 +946,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             inStream.Close();
                         }
                     }
-                    else if (result == ServiceResult.ServerStorageFull)
+                    else if (result == ServiceResult.DiskFull)
                     {
                         AsyncMessage.ShowErrorMessage(
                         (s, ev) =>

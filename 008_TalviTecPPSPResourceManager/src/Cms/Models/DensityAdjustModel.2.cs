@@ -223,7 +223,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 		
 						// The !force check keeps a forced retry that still fails from prompting
 						// again; it falls to the generic error branch instead.
-						if (!force && result == ResourceResult.UpdDenAdjPrfUsed)
+						if (!force && result == ResourceResult.RscUsing)
 						{
 							if (unShowAskUsing)
 							{
@@ -297,7 +297,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 								}
 							}
 						}
-						else if (!force && result == ResourceResult.UpdLocked)
+						else if (!force && result == ResourceResult.RscLocked)
 						{
 							if (unShowAskLock)
 							{

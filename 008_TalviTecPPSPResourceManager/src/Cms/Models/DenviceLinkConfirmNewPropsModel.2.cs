@@ -1605,12 +1605,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             Logger.Error("DeviceLinkProfile New failed by DiskFull from {0}", inData.Get<string>("ProfileName"));
                                             msgKey = "jobRes_ResourceList_DiskFull_Add_Error";
                                         }
-                                        else if (secondresult == ResourceResult.CmsPressXYZError)
+                                        else if (secondresult == ResourceResult.PressXYZError)
                                         {
                                             Logger.Error("DeviceLinkProfile New failed by PressXYZError from {0}", inData.Get<string>("ProfileName"));
                                             msgKey = "deviceLinkProf_PressXYZ_Error";
                                         }
-                                        else if (secondresult == ResourceResult.CmsPrinterXYZError)
+                                        else if (secondresult == ResourceResult.PrinterXYZError)
                                         {
                                             Logger.Error("DeviceLinkProfile New failed by PrinterXYZError from {0}", inData.Get<string>("ProfileName"));
                                             msgKey = "deviceLinkProf_PrinterXYZ_Error";
@@ -1660,12 +1660,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         Logger.Error("DeviceLinkProfile New failed by DiskFull from {0}", inData.Get<string>("ProfileName"));
                         msgKey = "jobRes_ResourceList_DiskFull_Add_Error";
                     }
-                    else if (result == ResourceResult.CmsPressXYZError)
+                    else if (result == ResourceResult.PressXYZError)
                     {
                         Logger.Error("DeviceLinkProfile New failed by PressXYZError from {0}", inData.Get<string>("ProfileName"));
                         msgKey = "deviceLinkProf_PressXYZ_Error";
                     }
-                    else if (result == ResourceResult.CmsPrinterXYZError)
+                    else if (result == ResourceResult.PrinterXYZError)
                     {
                         Logger.Error("DeviceLinkProfile New failed by PrinterXYZError from {0}", inData.Get<string>("ProfileName"));
                         msgKey = "deviceLinkProf_PrinterXYZ_Error";
@@ -1675,22 +1675,22 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         Logger.Error("DeviceLinkProfile New failed by RscMaxEntry from {0}", this._progressProfileName);
                         msgKey = "jobRes_ResourceList_MaxEntry_Add_Error";
                     }
-                    else if (result == ResourceResult.CmsPatternNotExist)
+                    else if (result == ResourceResult.PatternNotExist)
                     {
                         Logger.Error("DeviceLinkProfile New failed by PatternNotExist from {0}", inData.Get<string>("ProfileName"));
                         msgKey = "deviceLinkProf_needMesPattern_error";
                     }
-                    else if (result == ResourceResult.CmsUnMatchPatch)
+                    else if (result == ResourceResult.UnmatchPatch)
                     {
                         Logger.Error("DeviceLinkProfile New failed by UnmatchPatch from {0}", inData.Get<string>("ProfileName"));
                         msgKey = "deviceLinkProf_unMatchPatch_error";
                     }
-                    else if (result == ResourceResult.CmsOutPatternNotExist)
+                    else if (result == ResourceResult.OutPatternNotExist)
                     {
                         Logger.Error("DeviceLinkProfile New failed by OutPatternNotExist from {0}", inData.Get<string>("ProfileName"));
                         msgKey = "deviceLinkProf_outNeedMesPattern_error";
                     }
-                    else if (result == ResourceResult.CmsOutUnMatchPatch)
+                    else if (result == ResourceResult.OutUnmatchPatch)
                     {
                         Logger.Error("DeviceLinkProfile New failed by OutUnmatchPatch from {0}", inData.Get<string>("ProfileName"));
                         msgKey = "deviceLinkProf_outUnMatchPatch_error";

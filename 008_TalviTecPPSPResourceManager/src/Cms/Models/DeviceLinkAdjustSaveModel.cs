@@ -118,7 +118,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             ResourceProxy.CreateAdjustCMYKTarget(_inData, (resultDict, result) =>
             {
                 // ResultがResourceListFullの場合は、OK/Cancelのメッセージ表示
-                if (result == ResourceResult.ResourceListFull)
+                if (result == ResourceResult.RscMaxEntry)
                 {
                     AsyncMessage.ShowWarningMessage((sender, e) =>
                     {

@@ -433,7 +433,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     Logger.Info("SaveDeviceLinkProf Succeeded.");
                     completed(PROGRESS_RESULT.OK);
                 }
-                else if (ret == PrintService.ResourceResult.AlreadyExist)
+                else if (ret == PrintService.ResourceResult.RscExist)
                 {
                     // すべてのファイルを対象とする場合は
                     if (_bOverwriteAll == true || _bNoOverwriteAll == true)

@@ -472,7 +472,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (importResult)
                 {
-                    case CmsResResult.CmsResSuccess:
+                    case CmsResResult.OK:
                         // Only profiles that were actually written are recorded. The list is
                         // passed to the factory whenever the run ends, whether it succeeded or
                         // failed.
@@ -481,7 +481,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         break;
                     // The answer "No, same for all" sets _bNoOverwriteAll. Every later clash then
                     // counts as handled, and that file is skipped without asking again.
-                    case CmsResResult.CmsExist:
+                    case CmsResResult.RscExist:
                         if (_bNoOverwriteAll)
                         {
                             completed(true);
@@ -541,7 +541,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }
 
                         break;
-                    case CmsResResult.CmsOtherFailure:
+                    case CmsResResult.Error:
                         AsyncMessage.ShowErrorMessage(
                             (s, ev) =>
                             {
@@ -550,7 +550,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }, 
                             "profile_import_fail", ApplicationStrings.deviceLinkProfile_mgr_title, name);
                         break;
-                    case CmsResResult.CmsRscModifyNG:
+                    case CmsResResult.RscModifyNG:
                         AsyncMessage.ShowErrorMessage(
                             (s, ev) =>
                             {
@@ -559,7 +559,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }, 
                             "jobRes_ResourceList_Modify_NG_Edit_Error", name);
                         break;
-                    case CmsResResult.CmsDiskFull:
+                    case CmsResResult.DiskFull:
                         AsyncMessage.ShowErrorMessage(
                             (s, ev) =>
                             {
@@ -568,7 +568,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             },
                             "jobRes_ResourceList_DiskFull_Add_Error", name);
                         break;
-                    case CmsResResult.CmsMaxEntry:
+                    case CmsResResult.RscMaxEntry:
                         AsyncMessage.ShowErrorMessage(
                             (s, ev) =>
                             {

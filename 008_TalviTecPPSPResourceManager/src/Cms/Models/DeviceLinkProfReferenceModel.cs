@@ -519,7 +519,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     // handled as a failure with an error message.
                                     switch (result)
                                     {
-                                        case CmsResResult.FAILURE:
+                                        case CmsResResult.Error:
                                             Logger.Error("DeviceLinkProfile Reference Saving Data failed");
                                             AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_New_error");
                                             completed(false);
@@ -560,7 +560,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     switch (result)
                     {
-                        case CmsResResult.FAILURE:
+                        case CmsResResult.Error:
                             Logger.Error("DeviceLinkProfile Reference Saving Data failed");
                             AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_New_error");
                             completed(false);

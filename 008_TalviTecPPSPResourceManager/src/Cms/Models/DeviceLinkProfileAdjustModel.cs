@@ -1527,7 +1527,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 								dict.Get<string>("ResourceSetName"),
 								name);
 						}
-						else if (result == CmsResDlpAdjustResult.ErrorModifyNG)
+						else if (result == CmsResDlpAdjustResult.RscModifyNG)
 						{
 							AsyncMessage.ShowErrorMessage(
 								null,
@@ -1535,7 +1535,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 								name);
 							completed(false);
 						}
-						else if (result == CmsResDlpAdjustResult.ErrorLocked) 
+						else if (result == CmsResDlpAdjustResult.Locked) 
 						{
 							AsyncMessage.ShowErrorMessage(
 								null,
@@ -1543,7 +1543,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 								name);
 							completed(false);
 						}
-						else if (result == CmsResDlpAdjustResult.ErrorMaxEntry)
+						else if (result == CmsResDlpAdjustResult.RscMaxEntry)
 						{
 							AsyncMessage.ShowErrorMessage(
 								null,
@@ -1551,7 +1551,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 								name);
 							completed(false);
 						}
-						else if (result == CmsResDlpAdjustResult.ErrorDiskFull)
+						else if (result == CmsResDlpAdjustResult.DiskFull)
 						{
 							AsyncMessage.ShowErrorMessage(
 								null,
@@ -1862,10 +1862,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
 						Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, ObservableCollectionWithSort<byte>> lut = new Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, ObservableCollectionWithSort<byte>>();
 
-						lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_C] = cyanLut;
-						lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_M] = magentaLut;
-						lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_Y] = yellowLut;
-						lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_K] = keyPlateLut;
+						lut[CommonInfoEnum.COMM_COLOR_TYPE.C] = cyanLut;
+						lut[CommonInfoEnum.COMM_COLOR_TYPE.M] = magentaLut;
+						lut[CommonInfoEnum.COMM_COLOR_TYPE.Y] = yellowLut;
+						lut[CommonInfoEnum.COMM_COLOR_TYPE.K] = keyPlateLut;
 
 						// Assigning a new dictionary instance raises change notifications for the
 						// LUT and for every polyline visibility and point property.
@@ -1911,10 +1911,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
 						Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, ObservableCollectionWithSort<byte>> lut = new Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, ObservableCollectionWithSort<byte>>();
 
-						lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_C] = cyanLut;
-						lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_M] = magentaLut;
-						lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_Y] = yellowLut;
-						lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_K] = keyPlateLut;
+						lut[CommonInfoEnum.COMM_COLOR_TYPE.C] = cyanLut;
+						lut[CommonInfoEnum.COMM_COLOR_TYPE.M] = magentaLut;
+						lut[CommonInfoEnum.COMM_COLOR_TYPE.Y] = yellowLut;
+						lut[CommonInfoEnum.COMM_COLOR_TYPE.K] = keyPlateLut;
 
 						// The composited curve replaces the output LUT, and the input LUT is left
 						// unchanged.
@@ -2303,10 +2303,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
 			Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, ObservableCollectionWithSort<byte>> lut = new Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, ObservableCollectionWithSort<byte>>();
 
-			lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_C] = cyanLut;
-			lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_M] = magentaLut;
-			lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_Y] = yellowLut;
-			lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_K] = keyPlateLut;
+			lut[CommonInfoEnum.COMM_COLOR_TYPE.C] = cyanLut;
+			lut[CommonInfoEnum.COMM_COLOR_TYPE.M] = magentaLut;
+			lut[CommonInfoEnum.COMM_COLOR_TYPE.Y] = yellowLut;
+			lut[CommonInfoEnum.COMM_COLOR_TYPE.K] = keyPlateLut;
 
 			// A fresh dictionary is always built, so the reference check in the setter always
 			// passes and bindings are notified.
@@ -2334,10 +2334,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
 			Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, ObservableCollectionWithSort<byte>> lut = new Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, ObservableCollectionWithSort<byte>>();
 
-			lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_C] = cyanLut;
-			lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_M] = magentaLut;
-			lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_Y] = yellowLut;
-			lut[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_K] = keyPlateLut;
+			lut[CommonInfoEnum.COMM_COLOR_TYPE.C] = cyanLut;
+			lut[CommonInfoEnum.COMM_COLOR_TYPE.M] = magentaLut;
+			lut[CommonInfoEnum.COMM_COLOR_TYPE.Y] = yellowLut;
+			lut[CommonInfoEnum.COMM_COLOR_TYPE.K] = keyPlateLut;
 
 			// SelectedLut is not updated here. If it pointed at the previous OutLut instance, it
 			// keeps the old curves.

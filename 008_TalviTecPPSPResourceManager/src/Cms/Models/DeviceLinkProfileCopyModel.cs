@@ -187,7 +187,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                           completed(false);
                           break;
 
-                      case CmsResResult.Fail:
+                      case CmsResResult.Error:
                           Logger.Error("OutputProfile edit failed by Other from {0}", ProfileName);
                           AsyncMessage.ShowErrorMessage(null, "outputProf_Import_error");
                           completed(false);
@@ -270,7 +270,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
                         }, AsyncMessageViewButton.YesNo, "deviceLinkProf_New_override", ProfileName);
                         break;
-                    case CmsResResult.UsingName:
+                    case CmsResResult.RscExist:
                         AsyncMessage.ShowWarningMessage((object sender, AsyncMessageNotifyEventArgs e) =>
                         {
                             AsyncMessageResult res = e.result;
@@ -289,21 +289,21 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         break;
                     // For lock and entry-limit errors, completed(false) runs only once the message
                     // is dismissed.
-                    case CmsResResult.Lock:
+                    case CmsResResult.RscLocked:
                         Logger.Error("OutputProfile edit failed by Other from {0}", ProfileName);
                         AsyncMessage.ShowErrorMessage((object sender, AsyncMessageNotifyEventArgs e) =>
                         {
                             completed(false);
                         }, "profile_copyname_locked", ProfileName);
                         break;
-                    case CmsResResult.RscMaxEntryOver:
+                    case CmsResResult.RscMaxEntry:
                         Logger.Error("OutputProfile edit failed by Other from {0}", ProfileName);
                         AsyncMessage.ShowErrorMessage((object sender, AsyncMessageNotifyEventArgs e) =>
                         {
                             completed(false);
                         }, "jobRes_ResourceList_MaxEntry_Copy_Error", ProfileName);
                         break;
-                    case CmsResResult.Fail:
+                    case CmsResResult.Error:
                         Logger.Error("OutputProfile edit failed by Other from {0}", ProfileName);
                         AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_New_error");
                         completed(false);

@@ -181,7 +181,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                  {
                      // Override means another profile already has the target name; the user must
                      // answer Yes before anything is replaced.
-                     case CmsResResult.Override:
+                     case CmsResResult.RscExist:
                          AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                          {
                              if (e.result == AsyncMessageResult.Yes)

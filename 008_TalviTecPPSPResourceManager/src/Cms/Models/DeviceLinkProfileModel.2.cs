@@ -261,7 +261,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // The in-use and locked prompts apply only to a non-forced attempt. A
                         // forced attempt that fails falls through to the generic error handling
                         // below.
-                        if (force == false && result == ResourceResult.HasUsingAttribute)
+                        if (force == false && result == ResourceResult.RscUsing)
                         {
                             if (unShowAskUsing)
                             {
@@ -329,7 +329,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 }, BtnShow.YesNo, "profile_delete_using", sb.ToString());
                             }
                         }
-                        else if (force == false && result == ResourceResult.IsLocked)
+                        else if (force == false && result == ResourceResult.RscLocked)
                         {
                             // A locked profile is never force-deleted. It is skipped, either
                             // silently or after the user acknowledges the message.
@@ -667,7 +667,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         Logger.Error("DeviceLinkProfile's GetFeedBackProfileList Error");
                         completed(false);
                         break;
-                    case ResourceResult.Failed:
+                    case ResourceResult.Error:
                         AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_Error");
                         Logger.Error("DeviceLinkProfile's GetFeedBackProfileList Error");
                         completed(false);

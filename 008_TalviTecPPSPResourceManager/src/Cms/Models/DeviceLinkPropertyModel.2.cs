@@ -1111,7 +1111,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // A same-name conflict asks the user first. If the user answers Yes, the same
                     // dict is sent again with ForceFlag set. If the user answers anything else,
                     // the result is failure.
-                    case ResourceResult.ErrorDuplicationWithSameName:
+                    case ResourceResult.RscExist:
                         AsyncMessageViewBase.NotifyEventHandler dupNameHandler = (sender, e) =>
                         {
                             if (e.result == AsyncMessageResult.Yes)
@@ -1131,7 +1131,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                     // A profile that is in use is handled the same way. The user confirms, and the
                     // request is then retried with force.
-                    case ResourceResult.ErrorUsingNow:
+                    case ResourceResult.RscUsing:
                         AsyncMessageViewBase.NotifyEventHandler useNowHandler = (sender, e) =>
                         {
                             if (e.result == AsyncMessageResult.Yes)
@@ -1149,13 +1149,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(useNowHandler, 12, "profile_rename_using", new object[] { oldProfileName });
                         break;
 
-                    case ResourceResult.ErrorFileLocked:
+                    case ResourceResult.RscLocked:
                         Logger.Error("DeviceLinkProfile edit failed by Other from {0}", oldProfileName);
                         TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(null, "profile_rename_locked", new object[] { oldProfileName });
                         callback(false);
                         break;
 
-                    case ResourceResult.ErrorDevice:
+                    case ResourceResult.Error:
                         Logger.Error("DeviceLinkProfProps's EditDeviceLinkProfileProperty Error");
                         AsyncMessageViewBase.NotifyEventHandler deviceErrHandle = (sender, e) =>
                         {
@@ -1170,7 +1170,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(deviceErrHandle, "jobRes_ResourceList_Modify_NG_Edit_Error", new object[] { oldProfileName });
                         break;
 
-                    case ResourceResult.ErrorDiskFull:
+                    case ResourceResult.DiskFull:
                         Logger.Error("DeviceLinkProfProps's EditDeviceLinkProfileProperty Error");
                         AsyncMessageViewBase.NotifyEventHandler diskFullErrHandle = (sender, e) =>
                         {

@@ -410,7 +410,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 var msgKey = "deviceLinkProf_New_error";
                 switch (serverResult)
                 {
-                    case ResourceResult.RSC_OVERWRITE:
+                    case ResourceResult.RscExist:
                            AsyncMessage.ShowMessageQuestion((send, args) =>
                             {
                                 // AutoClose is raised around every programmatic Close and lowered
@@ -443,15 +443,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                 // cannot be followed.
                                                 outputCreationProgressFactory.TicketId = secondResultDict.Get<uint>("TicketId");
                                                 return;
-                                            case ResourceResult.PRF_RSC_ERR_PAT_NO_EXIST:
+                                            case ResourceResult.PatternNotExist:
                                                 Logger.Error("SaveOutputProfCreationParam failed by PatternNotExist : Name = {0}", _outputCreationModel.ResourceName);
                                                 msgKey = "OutputCreationConfirmation_NoPattern";
                                                 break;
-                                            case ResourceResult.PRF_RSC_ERR_RSC_MODIFYNG:
+                                            case ResourceResult.RscModifyNG:
                                                 Logger.Error("SaveOutputProfCreationParam failed by RscModifyNG : Name = {0}", _outputCreationModel.ResourceName);
                                                 msgKey = "jobRes_ResourceList_Modify_NG_Edit_Error";
                                                 break;
-                                            case ResourceResult.PRF_RSC_ERR_DISKFULL:
+                                            case ResourceResult.DiskFull:
                                                 Logger.Error("SaveOutputProfCreationParam failed by DiskFull : Name = {0}", _outputCreationModel.ResourceName);
                                                 msgKey = "jobRes_ResourceList_DiskFull_Add_Error";
                                                 break;
@@ -499,7 +499,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     case ResourceResult.OK:
                         outputCreationProgressFactory.TicketId = resultDict.Get<uint>("TicketId");
                         return;
-                    case ResourceResult.PRF_RSC_ERR_PAT_NO_EXIST:
+                    case ResourceResult.PatternNotExist:
                         // Pattern has been deleted. Cannot be ignored.
                         Logger.Error("SaveOutputProfCreationParam failed by PatternNotExist : Name = {0}", _outputCreationModel.ResourceName);
                         msgKey = "OutputCreationConfirmation_NoPattern";
@@ -510,17 +510,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         msgKey = "profile_import_unmatchPatch";
                         break;
 
-                    case ResourceResult.PRF_RSC_ERR_RSC_MODIFYNG:
+                    case ResourceResult.RscModifyNG:
                         Logger.Error("SaveOutputProfCreationParam failed by RscModifyNG : Name = {0}", _outputCreationModel.ResourceName);
                         msgKey = "jobRes_ResourceList_Modify_NG_Edit_Error";
                         break;
-                    case ResourceResult.PRF_RSC_ERR_DISKFULL:
+                    case ResourceResult.DiskFull:
                         Logger.Error("SaveOutputProfCreationParam failed by DiskFull : Name = {0}", _outputCreationModel.ResourceName);
                         msgKey = "jobRes_ResourceList_DiskFull_Add_Error";
                         break;
                     // Max entry is handled only on the first request; on the forced retry it falls
                     // to the default branch.
-                    case ResourceResult.PRF_RSC_ERR_RSC_MAXENTRY:
+                    case ResourceResult.RscMaxEntry:
                         Logger.Error("SaveOutputProfCreationParam failed by RscMaxEntry : Name = {0}", _outputCreationModel.ResourceName);
                         msgKey = "jobRes_ResourceList_MaxEntry_Add_Error";
                         break;

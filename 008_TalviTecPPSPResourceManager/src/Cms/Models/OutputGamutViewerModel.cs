@@ -230,7 +230,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             _selectedFilePath = fileName1;
                             completed(true);
                         } 
-                        else if (downLoadFileResult == ServiceResult.ServiceCallThreadError)
+                        else if (downLoadFileResult == ServiceResult.CommunicationError)
                         {
                             Logger.Error("Failed to get Cmyk input profile path {0}", downLoadFileResult);
                             completed(false);

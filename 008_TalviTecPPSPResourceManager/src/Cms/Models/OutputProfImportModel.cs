@@ -714,7 +714,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // A name clash either stops to ask the user or follows an earlier "same way"
                     // choice. Once "skip all" is set, later clashes count as success without being
                     // imported, so the loop keeps going.
-                    case ResourceResult.NameDuplication:
+                    case ResourceResult.RscExist:
                         if (this._bNoOverwriteAll)
                         {
                             completed(true);
@@ -779,7 +779,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }
 
                         break;
-                    case ResourceResult.ProfileErrorOther:
+                    case ResourceResult.Error:
                         AsyncMessage.ShowErrorMessage(
                             (s, ev) =>
                             {

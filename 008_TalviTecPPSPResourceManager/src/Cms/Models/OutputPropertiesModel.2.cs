@@ -942,7 +942,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // The profile already exists. After the user answers Yes, the same props
                         // are resent with bForce set to true. Any other answer completes with
                         // false.
-                        case ResourceResult.Already:
+                        case ResourceResult.RscExist:
                             NotifyEventHandler OverwriteConfirmation = new NotifyEventHandler(delegate(object send, AsyncMessageNotifyEventArgs f)
                             {
                                 if (f.result == AsyncMessageResult.Yes)
@@ -990,7 +990,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             this._factory.SetFactoryProps(null, this.SelectedItem.Name);
                             callback(true);
                             break;
-                        case ResourceResult.Failed:
+                        case ResourceResult.Error:
                             Logger.Error("Profile import failed by Other from {0}", this.SelectedItem.Name);
                             AsyncMessage.ShowWarningMessage(null, "profile_import_error", this.SelectedItem.Name);
                             callback(false);
@@ -1172,7 +1172,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         Logger.Debug("OutputProfile edit succeeded from {0}", Name);
                         callback.Invoke(true);
                         break;
-                    case ResourceResult.Already:
+                    case ResourceResult.RscExist:
                         NotifyEventHandler retForce5 = (sender, e) =>
                         {
                             if (e.result == AsyncMessageResult.Yes)
@@ -1189,7 +1189,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         };
                         AsyncMessage.ShowWarningMessage(retForce5, 12, "outputProfile_edit_same_override");
                         break;
-                    case ResourceResult.Inuse:
+                    case ResourceResult.RscUsing:
                         NotifyEventHandler retForce8 = (sender, e) =>
                         {
                             if (e.result == AsyncMessageResult.Yes)
@@ -1206,7 +1206,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         };
                         AsyncMessage.ShowWarningMessage(retForce8, 12, "profile_rename_using", _oldName);
                         break;
-                    case ResourceResult.ConverionTableLocked:
+                    case ResourceResult.RscLocked:
                         Logger.Error("OutputProfile edit failed by Other from {0}", _oldName);
                         AsyncMessage.ShowErrorMessage(null, "profile_rename_locked", _oldName);
                         callback.Invoke(false);

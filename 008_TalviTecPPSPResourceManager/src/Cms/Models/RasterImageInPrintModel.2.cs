@@ -303,7 +303,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             if (jobid == this._outJobId)
             {
                 var statusVal = (JobStatus)e.args.Get<JobStatus>("Status");
-                if (statusVal == JobStatus.JOB_STATUS_COMPLETED)
+                if (statusVal == JobStatus.Completed)
                 {
                     // Set before Close so that RasterImageInPrintWindowClose, if reached from the
                     // close, only unsubscribes and does not delete the job.
@@ -312,7 +312,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     this.Factory.SetFactoryProps(string.Empty, true);
                     ServiceLocator.Event.RemoveEventHandler("JobStatus", this.JobStatusEventReceived);
                 }
-                else if (statusVal == JobStatus.JOB_STATUS_FAILED)
+                else if (statusVal == JobStatus.Error)
                 {
                     this.IsAutoWindowClose = true;
                     ((Window)this.Factory.DialogView).Close();

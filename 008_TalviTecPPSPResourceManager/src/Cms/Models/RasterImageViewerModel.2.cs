@@ -775,7 +775,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             _currentRIVImageResolution = TalviTec.PPSP.Framework.AppSettings.Current.RIVImageResolution;
             _oldRIVImageResolution = TalviTec.PPSP.Framework.AppSettings.Current.RIVImageResolution;
             _selectedColorItem = new ColorConcentrationItemModel(new PropDict());
-            _downLoadProFileResult = ServiceResult.SR_FileDownloadError;
+            _downLoadProFileResult = ServiceResult.DownloadFileIsFail;
             _fileName = string.Empty;
             _printerMode = string.Empty;
         }
@@ -831,7 +831,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             _currentRIVImageResolution = TalviTec.PPSP.Framework.AppSettings.Current.RIVImageResolution;
             _oldRIVImageResolution = TalviTec.PPSP.Framework.AppSettings.Current.RIVImageResolution;
             _selectedColorItem = new ColorConcentrationItemModel(new PropDict());
-            _downLoadProFileResult = TalviTec.PPSP.PrintService.ServiceResult.SR_FileDownloadError;
+            _downLoadProFileResult = TalviTec.PPSP.PrintService.ServiceResult.DownloadFileIsFail;
             _fileName = string.Empty;
             _printerMode = string.Empty;
 
@@ -887,7 +887,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     TalviTec.PPSP.Services.ServiceLocator.Job.GetJobList(
                             (ServiceResult result, PropArray ary) =>
                             {
-                                if (result == ServiceResult.SR_SUCCESS)
+                                if (result == ServiceResult.OK)
                                 {
                                     if (ary.item != null)
                                     {
@@ -956,7 +956,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 TalviTec.PPSP.Services.ServiceLocator.Job.GetJobList(
                         (ServiceResult result, PropArray ary) =>
                         {
-                            if (result == ServiceResult.SR_SUCCESS)
+                            if (result == ServiceResult.OK)
                             {
                                 if (ary.item != null)
                                 {

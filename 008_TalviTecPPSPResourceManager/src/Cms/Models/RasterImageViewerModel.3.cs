@@ -332,7 +332,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                                                         });
                                                     }
-                                                    else if (getTrcFileResult == ResourceResult.TRCNotExist)
+                                                    else if (getTrcFileResult == ResourceResult.RscNotExist)
                                                     {
                                                         // GetNotExistCurveName derives the missing curve
                                                         // name from the TRC result so that it can be shown

@@ -238,7 +238,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // For build jobs, each member is saved by report number, and raster or run deletion
             // prompts are never shown. The mapping below passes on only Success and
             // NeedRasterDelete; every other result becomes Failed.
-            if (JobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.BUILD_JOB)
+            if (JobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.BUILD)
             {
                 var buildArray = new List<ushort>();
                 for (int i = 0; i < _buildMemberArray.Length; i++)
@@ -255,7 +255,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             saveResult(JobPropServiceResult.NeedRasterDelete);
                             break;
                         default:
-                            saveResult(JobPropServiceResult.Failed);
+                            saveResult(JobPropServiceResult.Error);
                             break;
                     }
                 }));
@@ -332,7 +332,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                                                 return;
                                                                                             }
                                                                                             Logger.Error("Delete Raster Is Failed.");
-                                                                                            saveResult(JobPropServiceResult.Failed);
+                                                                                            saveResult(JobPropServiceResult.Error);
 
                                                                                         }
                                                                                     );
@@ -351,7 +351,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                {
                                                                    saveResult(JobPropServiceResult.OK);
                                                                }
-                                                               else if(setJobPropsResult == JobPropServiceResult.DeleteRun)
+                                                               else if(setJobPropsResult == JobPropServiceResult.NeedRunDelete)
                                                                {
                                                                      AsyncMessage.ShowWarningMessage((sender, e) =>
                                                                                                     {
@@ -383,7 +383,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                                                                                                                  return;
                                                                                                                                                              }
                                                                                                                                                              Logger.Error("Delete Run Is Failed.");
-                                                                                                                                                             saveResult(JobPropServiceResult.Failed);
+                                                                                                                                                             saveResult(JobPropServiceResult.Error);
                                                                                                                                                         }
                                                                                                                                                     );
                                                                                                                 break;
@@ -399,7 +399,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                else 
                                                                {
                                                                    Logger.Error("SetJobProps failed: JobId={0}", JobId);
-                                                                   saveResult(JobPropServiceResult.Failed);
+                                                                   saveResult(JobPropServiceResult.Error);
                                                                }
                                                             }
                                                        );
@@ -416,13 +416,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     {
                         AsyncMessage.ShowErrorMessage((sendr, ex) => 
                         { 
-                            saveResult(JobPropServiceResult.Failed); 
+                            saveResult(JobPropServiceResult.Error); 
                             factory.DialogView.Close(); 
                         }, "RasterImageViewer_ImageData_Error");
                     }
                     else
                     {
-                        saveResult(JobPropServiceResult.Failed);
+                        saveResult(JobPropServiceResult.Error);
                     }
                 }
             }

@@ -261,7 +261,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // other result becomes false.
             ResourceProxy.SavePageTrcInfo(_jobInfoDict, (saveResult) =>
             {
-                if (saveResult == CmsResResult.CRS_NOERROR)
+                if (saveResult == CmsResResult.OK)
                 {
                     savePageTrcInfoResult(true);
                 }
@@ -426,7 +426,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     editPointItemList = ColorAdjustmentData.Where(cad => cad.PointNum == key && cad.Page.Equals(PageNo.ToString())).ToList();
                 }
-                else if (JobType == Services.CepJobInformationEnum.JOB_INFO_JOB_TYPE.JOB_INFO_TYPE_NORMAL)
+                else if (JobType == Services.CepJobInformationEnum.JOB_INFO_JOB_TYPE.NORMAL)
                 {
                     // For normal jobs the search depends on the attribute kind and on the
                     // overwrite flags.
@@ -655,7 +655,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 // On a server error the message is shown without a close handler, so the dialog
                 // stays open and no curve data is reloaded.
-                if (ret != ResourceResult.CMS_NOERROR)
+                if (ret != ResourceResult.OK)
                 {
                     Logger.Error("GetRivOutputPageNumber Result Error");
                     AsyncMessage.ShowErrorMessage(null, "RIV_getOutputPageNumber_failed");
@@ -721,7 +721,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             // without a message to the operator.
                             ResourceProxy.GetTrcFile(TRCInfoDict, (getTrcFileResult, TrcFileInfo) =>
                             {
-                                if (getTrcFileResult == ResourceResult.CMS_NOERROR)
+                                if (getTrcFileResult == ResourceResult.OK)
                                 {
                                     ServiceLocator.File.GetProfile(TRCInfoDict,
                                         null, (downLoadProFileResult, proFileName) =>

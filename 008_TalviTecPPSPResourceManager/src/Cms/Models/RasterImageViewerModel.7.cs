@@ -246,7 +246,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             props.Add<Int32>(CLINETUNIQUEID_KEY, this._clientUniqueID);
             ResourceProxy.EndPageInfo(props, result =>
             {
-                if (result != CmsResResult.CMS_RESULT_SUCC)
+                if (result != CmsResResult.OK)
                 {
                     Logger.Error("EndPageInfo failed");
                 }
@@ -408,7 +408,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 // A build job checks every member report plus report 0 through the service, in the
                 // same way as BuildJobChangeOption. Every other job type checks report 0 only,
                 // with no service call.
-                if (this.JobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.JOB_TYPE_BUILD_JOB)
+                if (this.JobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.BUILD)
                 {
                     /// Build job get build job member list info.
                     ResourceProxy.GetBuildMemberListInfo(

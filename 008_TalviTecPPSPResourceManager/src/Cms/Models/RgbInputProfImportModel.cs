@@ -601,7 +601,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             this.finallyImportNameList.Add(name);
                             completed(true);
                             break;
-                        case ResourceResult.AlreadyExist:
+                        case ResourceResult.RscExist:
                             // After the user answers "no to all", each existing profile is skipped
                             // and reported as success, so the loop moves on to the next file.
                             if (this._bNoOverwriteAll == true)

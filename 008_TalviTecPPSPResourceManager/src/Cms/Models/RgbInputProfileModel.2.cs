@@ -385,7 +385,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     sb.Append(paramDict.Get<string>("Name"));
                     // The in-use prompt appears only on an unforced attempt. A forced attempt that
                     // still fails falls through to the generic error branches below.
-                    if (!force && result == ResourceResult.UsingApl)
+                    if (!force && result == ResourceResult.RscUsing)
                     {
                         if (unShowAskUsing)
                         {
@@ -445,7 +445,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }, AsyncMessageKind.OkCancel, "profile_delete_using", sb.ToString());
                         }
                     }
-                    else if (!force && result == ResourceResult.LockByOther)
+                    else if (!force && result == ResourceResult.RscLocked)
                     {
                         if (unShowAskLock)
                         {

@@ -221,7 +221,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         Logger.Debug("RGBProfile edit succeeded from {0}", Name);
                         callback.Invoke(true);
                         break;
-                    case ResourceResult.AlreadyExist:
+                    case ResourceResult.RscExist:
                         AsyncMessage.ShowWarningMessage((sender, e) =>
                         {
                             switch (e.result)
@@ -237,7 +237,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
                         }, AsyncMessageKind.OkCancel, "rgbInputProfile_edit_same_override");
                         break;
-                    case ResourceResult.UsingApl:
+                    case ResourceResult.RscUsing:
                         AsyncMessage.ShowWarningMessage((sender, e) =>
                         {
                             switch (e.result)
@@ -253,17 +253,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
                         }, AsyncMessageKind.OkCancel, "profile_rename_using", this._oldName);
                         break;
-                    case ResourceResult.LockByOther:
+                    case ResourceResult.RscLocked:
                         Logger.Error("RGBInputProfile edit failed by Other from {0}", this._oldName);
                         AsyncMessage.ShowErrorMessage(null, "profile_rename_locked", this._oldName);
                         callback.Invoke(false);
                         break;
-                    case ResourceResult.Failure:
+                    case ResourceResult.Error:
                         Logger.Error("RGBProfile edit failed by Other from {0}", this._oldName);
                         AsyncMessage.ShowErrorMessage(null, "profile_edit_error");
                         callback.Invoke(false);
                         break;
-                    case ResourceResult.Authentication_error:
+                    case ResourceResult.Error:
                         Logger.Error("RGBProfile edit failed by Other from {0}", this._oldName);
                         AsyncMessage.ShowErrorMessage((sender, e) =>
                         {

@@ -1735,7 +1735,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     Logger.Debug(@"CmsSpot Insert succeeded from {0}", result);
                     completed(true);
                 }
-                else if (result == CmsResResult.CmsNotExist)
+                else if (result == CmsResResult.RscNotExist)
                 {
                     Logger.Error(@"CmsSpot Insert failed by Other from {0}", result);
                     AsyncMessageViewBase.NotifyEventHandler handler = delegate(object sender, AsyncMessageNotifyEventArgs e)
@@ -1745,7 +1745,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                     AsyncMessage.ShowErrorMessage(handler, "spotColor_preference_notExist_notContinue_error");
                 }
-                else if (result == CmsResResult.CmsInUse)
+                else if (result == CmsResResult.RscUsing)
                 {
                     Logger.Error(@"CmsSpot Insert failed by Other from {0}", result);
                     AsyncMessageViewBase.NotifyEventHandler handler = delegate(object sender, AsyncMessageNotifyEventArgs e)
@@ -1757,7 +1757,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     };
                     AsyncMessage.ShowErrorMessage(handler, "jobRes_ResourceList_Modify_NG_Edit_Error", this.SpotColorName);
                 }
-                else if (result == CmsResResult.CmsStgFull)
+                else if (result == CmsResResult.DiskFull)
                 {
                     Logger.Error(@"CmsSpot Insert failed by Other from {0}", result);
                     AsyncMessageViewBase.NotifyEventHandler handler = delegate(object sender, AsyncMessageNotifyEventArgs e)
@@ -1889,7 +1889,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     Logger.Debug(@"CmsSpot Update succeeded from {0}", result);
                     completed(true);
                 }
-                else if (result == CmsResResult.CmsNotExist)
+                else if (result == CmsResResult.RscNotExist)
                 {
                     Logger.Error(@"CmsSpot Update failed by Other from {0}", result);
                     AsyncMessageViewBase.NotifyEventHandler handler = delegate(object sender, AsyncMessageNotifyEventArgs erg)
@@ -2060,7 +2060,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         AsyncMessage.ShowErrorMessage(handler, "spotColor_getColorDiff_fail");
                     }
                 }
-                else if (result == ResourceResult.ObjectIsNotExist)
+                else if (result == ResourceResult.RscNotExist)
                 {
                     Logger.Error(@"GetDeltaE failed by Other from {0}", result);
                     AsyncMessageViewBase.NotifyEventHandler handler = delegate(object sender, AsyncMessageNotifyEventArgs erg)

@@ -1070,7 +1070,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 else
                 {
                     // The PPSP is not exist.
-                    if (result == ResourceResult.Other)
+                    if (result == ResourceResult.Error)
                     {
                         Logger.Error("SpotGetCMYKColorInfo failed by Other from {0}", result);
                         _isRscNotExistFlg = true;

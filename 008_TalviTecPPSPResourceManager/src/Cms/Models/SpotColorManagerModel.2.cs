@@ -266,7 +266,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 completed(true);
                             }
                         }
-                        else if (result == ServiceResult.CMS_REFERENCE_PROFILE_NOTFOUND)
+                        else if (result == ServiceResult.ProfileNotExist)
                         {
                             // The saved profile preference is cleared and its value set to
                             // "DEFAULT", so the next load does not request the missing profile

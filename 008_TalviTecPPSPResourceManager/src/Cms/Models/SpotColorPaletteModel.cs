@@ -432,7 +432,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         break;
                     // A missing resource resets the stored profile preference to DEFAULT before
                     // warning the user.
-                    case ServiceResult.ObjectNotFound://rsc not exist
+                    case ServiceResult.ObjectIsNotExist://rsc not exist
                         AppSettings.Current.PreferencesProfileText = string.Empty;
                         AppSettings.Current.PreferencesProfileValue = "DEFAULT";
                         Logger.Error("GetCmsSpotSingleData failed by Other from {0}", result);
@@ -521,7 +521,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 switch (resultUpdate)
                 {
-                    case CmsResResult.NgServiceCall:
+                    case CmsResResult.Error:
                         AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                         {
                             Logger.Error("CmsSpot Update failed by Other from {0}", resultUpdate);
@@ -539,21 +539,21 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         break;
                     // When the service reports that the palette already exists, the same info is
                     // sent to CreatePaletteData instead of being updated.
-                    case CmsResResult.NgPaletteAlreadyExist:
+                    case CmsResResult.RscExist:
                         Logger.Error("CmsSpot Update failed by Other from {0}", resultUpdate);
                         var info1 = info;
                         ResourceProxy.CreatePaletteData(info1, delegate(CmsResResult result)
                         {
                             switch (result)
                             {
-                                case CmsResResult.NgServiceCall:
+                                case CmsResResult.Error:
                                     AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                                     {
                                         Logger.Error("CmsSpot Create failed by Other from {0}", result);
                                         completed(false);
                                     }, "cmsSpot_Insert_error");
                                     break;
-                                case CmsResResult.NgPaletteAlreadyExist:
+                                case CmsResResult.RscExist:
                                     Logger.Error("CmsSpot Create failed by Other from {0}", result);
                                     AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                                     {
@@ -586,7 +586,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                     // Another palette already has this name; the user is asked whether to
                     // overwrite it.
-                    case CmsResResult.NgPaletteNameExist:
+                    case CmsResResult.RscExist:
                         AsyncMessage.ShowMessageQuestion(delegate(object sendSame, AsyncMessageNotifyEventArgs eSame)
                         {
                             AsyncMessageResult asyncResult = eSame.result;
@@ -601,7 +601,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     {
                                         switch (result)
                                         {
-                                            case CmsResResult.NgServiceCall:
+                                            case CmsResResult.Error:
                                                 AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                                                 {
                                                     Logger.Error("CmsSpot Update failed by Other from {0}", result);

@@ -117,7 +117,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             ConsoleLogGenerator.Current.AddLog(ConsoleLogType.SPOTCOLOR_PREFERENCES_SET);
 
             // 個別指定のプロファイルで名前が未入力の場合はエラー
-            if (ProfileValue == CommonInfoEnum.COMM_MEDIA_TYPE.COMMMEDIA_TYPE_CUSTOM.ToString() && string.IsNullOrEmpty(ProfileText))
+            if (ProfileValue == CommonInfoEnum.COMM_MEDIA_TYPE.CUSTOM.ToString() && string.IsNullOrEmpty(ProfileText))
             {
                 AsyncMessage.ShowErrorMessage(null, "spotColor_preference_name_isnull_fail");
                 completed.Invoke(false);

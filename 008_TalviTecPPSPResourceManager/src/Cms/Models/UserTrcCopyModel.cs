@@ -258,7 +258,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                             "userTrc_sameName_notify");
 
                             break;
-                        case ResourceResult.RSCMODIFYNG_BINDER:
+                        case ResourceResult.RscModifyNG:
                             // When the profile is in use, a YES answer retries with only BFORCE
                             // set; isExist keeps whatever value it had. The message names OldName,
                             // not the new name.
@@ -281,14 +281,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                             break;
                         // A locked profile is not retried; the error names OldName and the save
                         // fails.
-                        case ResourceResult.RSCMODIFYNG_PRINTINGNG_DEVFILE:
+                        case ResourceResult.RscModifyNG:
                             Logger.Error("UserTrcProfile edit failed by Other from {0}", this.PropModel.OldName);
                             AsyncMessage.ShowErrorMessage(null,
                                 "file_rename_locked",
                                 this.PropModel.OldName);
                             callback.Invoke(false);
                             break;
-                        case ResourceResult.MAXOVER:
+                        case ResourceResult.RscMaxEntry:
                             // Here the log entry and the callback run inside the message's close
                             // handler, so completion waits until the error is dismissed, unlike
                             // the other error cases, which report false right away.
@@ -299,14 +299,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                             "jobRes_ResourceList_MaxEntry_Add_Error",
                             props.Get<String>(NAME));
                             break;
-                        case ResourceResult.FUDA_RSCMODIFYNG:
+                        case ResourceResult.RscModifyNG:
                             Logger.Error("UserTrcProfile edit failed by RscModifyNG from {0}", props.Get<String>(NAME));
                             AsyncMessage.ShowErrorMessage(null,
                                 "jobRes_ResourceList_Modify_NG_Edit_Error",
                                 props.Get<String>(NAME));
                             callback.Invoke(false);
                             break;
-                        case ResourceResult.FUDA_DISKFULL:
+                        case ResourceResult.DiskFull:
                             Logger.Error("UserTrcProfile edit failed by DiskFull from {0}", props.Get<String>(NAME));
                             AsyncMessage.ShowErrorMessage(null,
                                 "jobRes_ResourceList_DiskFull_Add_Error",

@@ -119,7 +119,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // 正常終了(画面を閉じる)
                         completed.Invoke( true );
                         break;
-                    case ResourceResult.RESULT_ALREADY_EXIST:    // 登録済み
+                    case ResourceResult.RscExist:    // 登録済み
                         // On Yes, the same props are sent again with bForce set to true; on No,
                         // the copy ends with false.
                         if( dataReplaceCheck == null )
@@ -141,25 +141,25 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             Logger.Debug( "UserTrcProfile copy succeeded from {0}", result1 );
                                             completed.Invoke( true );
                                             break;
-                                        case ResourceResult.RESULT_ERR_RESOURCE_MODIFY:    // 変更不可
+                                        case ResourceResult.RscModifyNG:    // 変更不可
                                             Logger.Error( "UserTrcProfile copy failed by RscModifyNG from {0}", result1 );
                                             // %sは編集中のため変更、削除できません。
                                             AsyncMessage.ShowErrorMessage( null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName );
                                             completed.Invoke( false );
                                             break;
-                                        case ResourceResult.RESULT_ERR_DISKFULL: // 規定数以上登録(本体の容量を超過した時)
+                                        case ResourceResult.DiskFull: // 規定数以上登録(本体の容量を超過した時)
                                             Logger.Error( "UserTrcProfile copy failed by DiskFull from {0}", result1 );
                                             // リソース記憶領域の空きが足りないため、%sを登録できません。不要なリソースを削除してください。
                                             AsyncMessage.ShowErrorMessage( null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName );
                                             completed.Invoke( false );
                                             break;
-                                        case ResourceResult.RESULT_ERR_RESOURCE_NO_EXISTS:   // リソース存在しない(コピー元リソースが存在しない)
+                                        case ResourceResult.RscNotExist:   // リソース存在しない(コピー元リソースが存在しない)
                                             Logger.Error( "UserTrcProfile copy failed by RscNotExist from {0}", result1 );
                                             // %sは存在しないため、リソースをコピーできません。
                                             AsyncMessage.ShowErrorMessage( null, "jobRes_ResourceList_Copy_Error", Name );
                                             completed.Invoke( false );
                                             break;
-                                        case ResourceResult.RESULT_ERR_RESOURCE_LOCKED:  // リソース使用中(ロック中)
+                                        case ResourceResult.RscLocked:  // リソース使用中(ロック中)
                                             Logger.Error( "UserTrcProfile copy failed by RscLocked from {0}", result1 );
                                             // %sは別の操作で変更されています。コピー先に選択できません。
                                             AsyncMessage.ShowErrorMessage( null, "jobRes_ResourceList_Locked_Copy_Error", CopyName );
@@ -185,19 +185,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // The dialog closes only after the prompt is answered, because completed
                         // is called from the handler.
                         break;
-                    case ResourceResult.RESULT_ERR_RESOURCE_MODIFY:    // 変更不可
+                    case ResourceResult.RscModifyNG:    // 変更不可
                         Logger.Error( "UserTrcProfile copy failed by RscModifyNG from {0}", result );
                         // %sは編集中のため変更、削除できません。
                         AsyncMessage.ShowErrorMessage( null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName );
                         completed.Invoke( false );
                         break;
-                    case ResourceResult.RESULT_ERR_DISKFULL: // 規定数以上登録(本体の容量を超過した時)
+                    case ResourceResult.DiskFull: // 規定数以上登録(本体の容量を超過した時)
                         Logger.Error( "UserTrcProfile copy failed by DiskFull from {0}", result );
                         // リソース記憶領域の空きが足りないため、%sを登録できません。不要なリソースを削除してください。
                         AsyncMessage.ShowErrorMessage( null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName );
                         completed.Invoke( false );
                         break;
-                    case ResourceResult.RESULT_ERR_MAXENTRY_OVER: // 規定数以上登録(ユーザートーン情報の登録最大数を超過した時)
+                    case ResourceResult.RscMaxEntry: // 規定数以上登録(ユーザートーン情報の登録最大数を超過した時)
                         // Logged as "Other" although it has its own max-entry message.
                         Logger.Error( "UserTrcProfile copy failed by Other from {0}", result );
                         // コピーの上限値を超えたため、%sをコピーできません。
@@ -206,13 +206,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         break;
                     // This message is filled with the source name, unlike the others, which use
                     // the destination name.
-                    case ResourceResult.RESULT_ERR_RESOURCE_NO_EXISTS:   // リソース存在しない(コピー元リソースが存在しない)
+                    case ResourceResult.RscNotExist:   // リソース存在しない(コピー元リソースが存在しない)
                         Logger.Error( "UserTrcProfile copy failed by RscNotExist from {0}", result );
                         // %sは存在しないため、リソースをコピーできません。
                         AsyncMessage.ShowErrorMessage( null, "jobRes_ResourceList_Copy_Error", Name );
                         completed.Invoke( false );
                         break;
-                    case ResourceResult.RESULT_ERR_RESOURCE_LOCKED:  // リソース使用中(ロック中)
+                    case ResourceResult.RscLocked:  // リソース使用中(ロック中)
                         Logger.Error( "UserTrcProfile copy failed by RscLocked from {0}", result );
                         // %sは別の操作で変更されています。コピー先に選択できません。
                         AsyncMessage.ShowErrorMessage( null, "jobRes_ResourceList_Locked_Copy_Error", CopyName );

@@ -596,7 +596,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     Logger.Info("Save UserTrcProf Succeeded.");
                     completed(PROGRESS_RESULT.OK);
                 }
-                else if (result == TalviTec.PPSP.PrintService.ResourceResult.AlreadyExist)
+                else if (result == TalviTec.PPSP.PrintService.ResourceResult.RscExist)
                 {
                     // With a "same for all" choice already made, an existing file counts as done
                     // and the item is reported as OK without asking again.

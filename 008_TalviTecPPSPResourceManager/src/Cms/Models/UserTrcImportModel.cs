@@ -389,7 +389,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         finallyImportNameList.Add(propName);
                         completed.Invoke(true);
                         break;
-                    case ResourceResult.IMPORT_EXIST:
+                    case ResourceResult.RscExist:
                         // Once "no to all" is chosen, every later name conflict is skipped
                         // silently and counted as success so the remaining files still import.
                         if (_bNoOverwriteAll)
@@ -448,7 +448,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }, "common_resource_import_already_exist", propName);
                         }
                         break;
-                    case ResourceResult.INVALID:
+                    case ResourceResult.Error:
                         AsyncMessage.ShowErrorMessage((s, ev) =>
                         {
                             Logger.Error("Profile import failed by Other from {0}", propName);
@@ -456,7 +456,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         },
                         "profile_import_fail", ApplicationStrings.userTrc_mgr_title, propName);
                         break;
-                    case ResourceResult.OVER_ENTRY:
+                    case ResourceResult.RscMaxEntry:
                         AsyncMessage.ShowErrorMessage((s, ev) =>
                         {
                             Logger.Error("Profile import failed by Other from {0}", propName);
@@ -533,7 +533,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 uploadResult.Invoke(_uploadProfileFullPath.ToString(), true);
                             }
                         }
-                        else if (result == ServiceResult.UPLOAD_COMMONFILE_NOT_FOUND)
+                        else if (result == ServiceResult.FileNotFound)
                         {
                             AsyncMessage.ShowErrorMessage((s, ev) =>
                             {
@@ -542,7 +542,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 ServiceLocator.File.RemoveTempFolder(_uploadProfileFullPath.ToString(), res => { });
                             }, "common_import_upload_fail", ApplicationStrings.userTrc_mgr_title, FolderPath + fileItems[counter].Name);
                         }
-                        else if (result == ServiceResult.UPLOAD_COMMONFILE_LOCK_ERROR)
+                        else if (result == ServiceResult.FileLockError)
                         {
                             AsyncMessage.ShowErrorMessage((s, ev) =>
                             {

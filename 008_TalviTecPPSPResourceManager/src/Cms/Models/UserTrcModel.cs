@@ -185,7 +185,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                     // The in-use and locked prompts apply only to an unforced attempt. A forced
                     // retry that still fails falls through to the general error branch.
-                    if (!force && (result == ResourceResult.SERVER_ERROR_FILE_USING))
+                    if (!force && (result == ResourceResult.RscUsing))
                     {
                         #region File is being used in the printer.
 
@@ -268,7 +268,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         #endregion File is being used in the printer.
 
                     }
-                    else if (!force && (result == ResourceResult.SERVER_FILE_LOCKED))
+                    else if (!force && (result == ResourceResult.RscLocked))
                     {
                         #region File is locked.
 

@@ -137,7 +137,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     else
                     {
                         Logger.Error("Delete Run Is Failed.");
-                        this.completeCallback(JobPropServiceResult.Failure);
+                        this.completeCallback(JobPropServiceResult.Error);
                     }
                 });
             }
@@ -166,7 +166,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             else
             {
                 Logger.Error("Delete Raster Is Failed.");
-                completeCallback(JobPropServiceResult.Failure);
+                completeCallback(JobPropServiceResult.Error);
             }
         }
         /// <summary>
@@ -185,7 +185,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             else
             {
                 Logger.Error("Delete Run Is Failed.");
-                this.completeCallback(JobPropServiceResult.Failure);
+                this.completeCallback(JobPropServiceResult.Error);
             }
         }
 

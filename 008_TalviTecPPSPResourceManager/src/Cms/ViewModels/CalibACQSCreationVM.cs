@@ -574,7 +574,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CALIB_ACQS_EXECUTE_PRINT);
             ServiceLocator.Cms.GetCalTargetList(getTargetProp, delegate(ResourceResult resultTarget, PropArray arry)
             {
-                if (resultTarget == ResourceResult.TALVITEC_NON_ERROR)
+                if (resultTarget == ResourceResult.OK)
                 {
                     if ((object[])arry.item != null)
                     {
@@ -772,11 +772,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     // the error is shown.
                     ResourceProxy.CalibACQSPrintChartStart(printDict, delegate(CmsResResult printResult, PropDict printDict2)
                     {
-                        if (printResult == CmsResResult.TALVITEC_NON_ERROR)
+                        if (printResult == CmsResResult.OK)
                         {
                             this._model.progressFactory.ILSType = 52691025;
                         }
-                        else if (printResult == CmsResResult.INF_TIME_OUT)
+                        else if (printResult == CmsResResult.TimeOut)
                         {
                             TalviTec.PPSP.Foundation.Logger.Error("Calib ACQS print chart timeout.");
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs e)

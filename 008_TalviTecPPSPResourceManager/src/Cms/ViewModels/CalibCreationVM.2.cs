@@ -1200,7 +1200,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             progressFactory.JobId = printDict.Get<uint>("JobId");
                             return;
                         }
-                        else if (printResult == CmsResResult.CmsResResult_PaperSizeTooSmall)
+                        else if (printResult == CmsResResult.CalibPrtPapsizeTooSmall)
                         {
                             Logger.Error("Calib print chart paper size too small.");
 
@@ -1215,7 +1215,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             this.ShowPapSizeTooSmallError(completed);
                             return;
                         }
-                        else if (printResult == CmsResResult.CmsResResult_PaperSizeTooLarge)
+                        else if (printResult == CmsResResult.CalibPrtPapsizeTooLarge)
                         {
                             Logger.Error("Calib print chart paper size too large.");
 
@@ -1228,7 +1228,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             AsyncMessage.ShowErrorMessage(closeWindowAction, "calib_maxPaperSizeInval_error", CmsCommonUtils.GetCurrentUnitCepValue(276662), InternationalPreference.Current.CurrentUnit);
                             return;
                         }
-                        else if (printResult == CmsResResult.CmsResResult_PaperSizeInvalid)
+                        else if (printResult == CmsResResult.CalibPrtInvalidPaper)
                         {
                             Logger.Error("Calib print chart paper size invalid.");
                             messageKey = "calib_notUse_selectOtherTray";
@@ -1522,7 +1522,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 /// Target file existence check.
                 ServiceLocator.Cms.GetCalTargetList(targetDict, (resultTarget, arry) =>
                 {
-                    if (resultTarget == ResourceResult.RSRC_OK)
+                    if (resultTarget == ResourceResult.OK)
                     {
                         // A null item list is treated as having no targets, so the existence check
                         // below fails.
@@ -1818,7 +1818,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             
             ResourceProxy.CalcUICalibLutPreCheck(modifiedDict, (preChecktResult, dict) =>
             {
-                if (preChecktResult == ResourceResult.RSRC_OK)
+                if (preChecktResult == ResourceResult.OK)
                 {
                     // Warnings do not stop the flow. The operator sees every mismatch in one
                     // message and chooses whether to continue.
@@ -1867,43 +1867,43 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         callback.Invoke(true);
                     }
                 }
-                else if (preChecktResult == ResourceResult.RSRC_PARAM_RANGE)
+                else if (preChecktResult == ResourceResult.CalibResReadTagetFile)
                 {
                     Logger.Error("Calculation LUT precheck failed.");
                     AsyncMessage.ShowErrorMessage(null, "calib_readTargetFileFailed_error");
                     callback.Invoke(false);
                 }
-                else if (preChecktResult == ResourceResult.RSRC_PARAM_TYPECHECK)
+                else if (preChecktResult == ResourceResult.CalibCalcIotInfoInvalid)
                 {
                     Logger.Error("Calculation LUT precheck failed.");
                     AsyncMessage.ShowErrorMessage(null, "calib_gettingInfoFailed_error");
                     callback.Invoke(false);
                 }
-                else if (preChecktResult == ResourceResult.RSRC_INTERNAL_ERROR)
+                else if (preChecktResult == ResourceResult.CalibCalcMesdeviceInvalid)
                 {
                     Logger.Error("Calculation LUT precheck failed.");
                     AsyncMessage.ShowErrorMessage(null, "calib_colorMeasurementNotClear");
                     callback.Invoke(false);
                 }
-                else if (preChecktResult == ResourceResult.RSRC_AB_SCANNER_FILE)
+                else if (preChecktResult == ResourceResult.CalibResReadScanAdjustFile)
                 {
                     Logger.Error("Calculation LUT precheck failed.");
                     AsyncMessage.ShowErrorMessage(null, "calib_scanAdjustFileFailed_error");
                     callback.Invoke(false);
                 }
-                else if (preChecktResult == ResourceResult.RSRC_TARGET_MISMATCH)
+                else if (preChecktResult == ResourceResult.CalibCalcTargetMismatch)
                 {
                     Logger.Error("Calculation LUT CalibCalcTargetMismatch failed.");
                     AsyncMessage.ShowErrorMessage(null, "calib_targetMismatch_error");
                     callback.Invoke(false);
                 }
-                else if (preChecktResult == ResourceResult.RSRC_MEASURE_ALGORITHM_MISMATCH)
+                else if (preChecktResult == ResourceResult.CalibMesAlgoMidmatchScanadj)
                 {
                     Logger.Error("Calculation LUT CalibMesAlgoMidmatchScanadj failed.");
                     AsyncMessage.ShowErrorMessage(null, "calib_mesAlgoMismatchScanadj_error");
                     callback.Invoke(false);
                 }
-                else if (preChecktResult == ResourceResult.RSRC_FILE_READ)
+                else if (preChecktResult == ResourceResult.CalibResReadScannerFile)
                 {
                     Logger.Error("Calculation LUT CalibResReadScannerFile failed.");
                     AsyncMessage.ShowErrorMessage(null, "calib_readScannerfileFailed_error");
@@ -1944,7 +1944,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
             ResourceProxy.CalibStartCalc(modifiedDict, (startResult, dict) =>
             {
-                if (startResult == ResourceResult.RSRC_OK)
+                if (startResult == ResourceResult.OK)
                 {
                     if (progressFactory != null)
                     {

@@ -17,6 +17,7 @@ using TalviTec.PPSP.Services;
 using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using TalviTec.PPSP.Foundation;
 using System.Windows.Media;
+using TalviTec.PPSP.Framework.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {

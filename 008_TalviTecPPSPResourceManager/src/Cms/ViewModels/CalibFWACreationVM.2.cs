@@ -1052,13 +1052,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     // 印刷要求発行
                     ResourceProxy.CalibFWAPrintChartStart(reqInfo, (printResult, printDict) =>
                     {
-                        if (printResult == CmsResResult.PRINTING_SUCCEEDED)
+                        if (printResult == CmsResResult.OK)
                         {
                             // On a successful start, only the progress ILS type is set. The
                             // outcome arrives through the progress dialog callback.
                             _model.progressFactory.ILSType = 52690945u;
                         }
-                        else if (printResult == CmsResResult.PRINTING_UI_ERROR_TIMEOUT)
+                        else if (printResult == CmsResResult.TimeOut)
                         {
                             Logger.Error("Calib FWA print chart timeout.");
                             AsyncMessage.ShowErrorMessage((s, e) =>

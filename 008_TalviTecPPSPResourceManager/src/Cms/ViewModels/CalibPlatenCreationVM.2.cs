@@ -650,7 +650,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             progressFactory.JobId = printDict.Get<uint>("JobId");
                             return;
                         }
-                        else if (printResult == CmsResResult.CMS_RESULT_PAPERSIZETOOSMALL)
+                        else if (printResult == CmsResResult.CalibPrtPapsizeTooSmall)
                         {
                             Logger.Error("Calib print chart paper size too small.");
                             // Too-small paper shows the chart's Width and Height in the user's
@@ -662,7 +662,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             });
                             return;
                         }
-                        else if (printResult == CmsResResult.CMS_RESULT_PAPERSIZETOOLARGE)
+                        else if (printResult == CmsResResult.CalibPrtPapsizeTooLarge)
                         {
                             Logger.Error("Calib print chart paper size too large.");
                             AsyncMessage.ShowErrorMessage((obj, e) =>
@@ -675,12 +675,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             InternationalPreference.Current.CurrentUnit);
                             return;
                         }
-                        else if (printResult == CmsResResult.CMS_RESULT_ILLEGALMEDIA)
+                        else if (printResult == CmsResResult.CalibPrtInvalidPaper)
                         {
                             Logger.Error("Calib print chart paper type invalid.");
                             errorMesId = "calib_notUse_selectOtherTray";
                         }
-                        else if (printResult == CmsResResult.CMS_RESULT_TIMEOUT)
+                        else if (printResult == CmsResResult.TimeOut)
                         {
                             Logger.Error("Calib print chart timeout.");
                             errorMesId = "calib_printTimeOut_error";
@@ -1041,7 +1041,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                                 // value once the calculation replies.
                                                 startProgressFactory.ILSType = 52690961u;
                                             }
-                                            else if (printResult == CmsResResult.CMS_RESULT_TIMEOUT)
+                                            else if (printResult == CmsResResult.TimeOut)
                                             {
                                                 Logger.Error("Calib Platen print chart timeout.");
                                                 AsyncMessage.ShowErrorMessage((s, e) =>
@@ -1185,7 +1185,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 {
                                     startProgressFactory.ILSType = 52690961u;
                                 }
-                                else if (printResult == CmsResResult.CMS_RESULT_TIMEOUT)
+                                else if (printResult == CmsResResult.TimeOut)
                                 {
                                     Logger.Error("Calib Platen print chart timeout.");
                                     AsyncMessage.ShowErrorMessage((s, e) =>

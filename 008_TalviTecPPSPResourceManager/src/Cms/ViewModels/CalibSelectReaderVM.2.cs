@@ -84,7 +84,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                 // Reads only the first device entry; throws if DeviceInfo.Items is empty. The FWA
                 // button shows only for an FWA engine.
-                if ((UPD_ENGINE)DeviceInfo.Items[0].EngineType == UPD_ENGINE.FWA_ENGINE) return Visibility.Visible;
+                if ((UPD_ENGINE)DeviceInfo.Items[0].EngineType == UPD_ENGINE.FWA) return Visibility.Visible;
                 else return Visibility.Collapsed;
             }
         }
@@ -96,7 +96,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             get
             {
                 // Same first-entry rule as the FWA button; visible only for a platen engine.
-                if ((UPD_ENGINE)DeviceInfo.Items[0].EngineType == UPD_ENGINE.PLATEN_ENGINE) return Visibility.Visible;
+                if ((UPD_ENGINE)DeviceInfo.Items[0].EngineType == UPD_ENGINE.PLATEN) return Visibility.Visible;
                 else return Visibility.Collapsed;
             }
         }
@@ -143,7 +143,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             // Always starts a new calibration (NEW mode, not a LUT target) for the model's
             // printer.
-            CalibCreationFactory factory = new CalibCreationFactory(false, CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NEW, this._model.IotId, this._model.Printer);
+            CalibCreationFactory factory = new CalibCreationFactory(false, CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT, this._model.IotId, this._model.Printer);
             factory.ShowDialog((result, fileName) =>
             {
                 // Set before Close so the window-close handler sees it and skips its own null
@@ -182,7 +182,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             // FWA creation also passes CALIB_TYPE.FWA; the completion path matches the Eye-One
             // command.
-            CalibFWACreationFactory factory = new CalibFWACreationFactory(false, CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NEW, this._model.IotId, this._model.Printer, CALIB_TYPE.FWA);
+            CalibFWACreationFactory factory = new CalibFWACreationFactory(false, CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT, this._model.IotId, this._model.Printer, CALIB_TYPE.FWA);
             factory.ShowDialog((result, fileName) =>
             {
                 BoolClose = true;
@@ -215,7 +215,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         public void PlatenNewExecute(object parameter)
         {
             // Platen creation passes CALIB_TYPE.PLATEN; same close-then-report order.
-            CalibPlatenCreationFactory factory = new CalibPlatenCreationFactory(false, CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NEW, this._model.IotId, this._model.Printer, CALIB_TYPE.PLATEN);
+            CalibPlatenCreationFactory factory = new CalibPlatenCreationFactory(false, CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT, this._model.IotId, this._model.Printer, CALIB_TYPE.PLATEN);
             factory.ShowDialog((result, fileName) =>
             {
                 BoolClose = true;
@@ -248,7 +248,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         public void ACQSNewExecute(object parameter)
         {
             // ACQS creation passes CALIB_TYPE.ACQS; same close-then-report order.
-            CalibACQSCreationFactory factory = new CalibACQSCreationFactory(false, CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NEW, this._model.IotId, this._model.Printer, CALIB_TYPE.ACQS);
+            CalibACQSCreationFactory factory = new CalibACQSCreationFactory(false, CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT, this._model.IotId, this._model.Printer, CALIB_TYPE.ACQS);
             factory.ShowDialog((result, fileName) =>
             {
                 BoolClose = true;

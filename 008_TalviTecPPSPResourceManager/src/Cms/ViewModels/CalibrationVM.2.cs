@@ -328,10 +328,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
               }, "calibNote_getValue_error");
             }
           });
-        } else if (res.Equals(ServiceResult.CALIB_SCHEDULING_HAS_JOBS)) {
+        } else if (res.Equals(ServiceResult.ScheduleOperationError)) {
           Logger.Error("Calib stopScheduling jobs exist failed: result={0}", res);
           AsyncMessage.ShowErrorMessage(null, "calib_stopScheduling_jobs_exist_fail");
-        } else if (res.Equals(ServiceResult.CM_UPRTLIB_PRM)) {
+        } else if (res.Equals(ServiceResult.ScheduleColorManagementError)) {
           Logger.Error("Calib stopScheduling ColorManagement failed: result={0}", res);
           AsyncMessage.ShowErrorMessage(null, "calib_stopModeCalibration_error");
         } else {
@@ -466,10 +466,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
               AsyncMessage.ShowErrorMessage(null, "calib_creation_error");
             }
           });
-        } else if (res.Equals(ServiceResult.CALIB_SCHEDULING_HAS_JOBS)) {
+        } else if (res.Equals(ServiceResult.ScheduleOperationError)) {
           Logger.Error("Calib stopScheduling jobs exist failed: result={0}", res);
           AsyncMessage.ShowErrorMessage(null, "calib_stopScheduling_jobs_exist_fail");
-        } else if (res.Equals(ServiceResult.CM_UPRTLIB_PRM)) {
+        } else if (res.Equals(ServiceResult.ScheduleColorManagementError)) {
           Logger.Error("Calib stopScheduling ColorManagement failed: result={0}", res);
           AsyncMessage.ShowErrorMessage(null, "calib_stopModeCalibration_error");
         } else {
@@ -527,7 +527,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     // SelectedItem.
                     PitchOnSelectedItem(props.Get<string>("FileName"));
                   });
-                } else if (ret.Equals(CmsResResult.PROFILE_NOT_EXIST)) {
+                } else if (ret.Equals(CmsResResult.RscNotExist)) {
                   Logger.Error("Restore calib lut file is not exist.");
                   AsyncMessage.ShowErrorMessage(null, "calibUpdateRestore_undo_notexist_error");
                 } else {
@@ -544,10 +544,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
               AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
             }
           });
-        } else if (res.Equals(ServiceResult.CALIB_SCHEDULING_HAS_JOBS)) {
+        } else if (res.Equals(ServiceResult.ScheduleOperationError)) {
           Logger.Error("Calib stopScheduling jobs exist failed: result={0}", res);
           AsyncMessage.ShowErrorMessage(null, "calib_stopScheduling_jobs_exist_fail");
-        } else if (res.Equals(ServiceResult.CM_UPRTLIB_PRM)) {
+        } else if (res.Equals(ServiceResult.ScheduleColorManagementError)) {
           Logger.Error("Calib stopScheduling ColorManagement failed: result={0}", res);
           AsyncMessage.ShowErrorMessage(null, "calib_stopModeCalibration_error");
         } else {
@@ -612,7 +612,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         foreach (FeederTrayItemModel tray in TraySelectedItems) {
           // Bypass and auto trays cannot take a calibration. The first one found aborts the whole
           // request before anything is asked or assigned.
-          if (COMM_TRAY.BYPASS == tray.SourceType || COMM_TRAY.AUTO == tray.SourceType) {
+          if (COMM_TRAY.TRAY_BYPASS == tray.SourceType || COMM_TRAY.TRAY_AUTO == tray.SourceType) {
             AsyncMessage.ShowErrorMessage(null, "calibration_assign_tray_Error", tray.ShortDisplayName);
             return;
           }
@@ -750,7 +750,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             msg.Append(paramDict.Get<String>("Name"));
             // Only an unforced attempt can reach the in-use or locked prompts. A forced attempt
             // that still fails falls through to the generic error branch below.
-            if (!force && result.Equals(ResourceResult.ProfileInUse)) {
+            if (!force && result.Equals(ResourceResult.RscUsing)) {
               if (unShowAskUsing) {
                 // IsDelete records that the operator already chose to force in-use deletes for the
                 // rest. In that case the same head is retried with force instead of being skipped.
@@ -799,7 +799,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                   }, 12, "calibration_using_delete_Comfirm", msg.ToString());
                 }
               }
-            } else if (!force && result.Equals(ResourceResult.ProfileLocked)) {
+            } else if (!force && result.Equals(ResourceResult.RscLocked)) {
               // A locked file is never forced. The operator can only skip it or stop.
               if (unShowAskLock) {
                 names.RemoveAt(0);
@@ -912,10 +912,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
               });
             });
           });
-        } else if (res.Equals(ServiceResult.CALIB_SCHEDULING_HAS_JOBS)) {
+        } else if (res.Equals(ServiceResult.ScheduleOperationError)) {
           Logger.Error("Calib stopScheduling jobs exist failed: result={0}", res);
           AsyncMessage.ShowErrorMessage(null, "calib_stopScheduling_jobs_exist_fail");
-        } else if (res.Equals(ServiceResult.CM_UPRTLIB_PRM)) {
+        } else if (res.Equals(ServiceResult.ScheduleColorManagementError)) {
           Logger.Error("Calib stopScheduling ColorManagement failed: result={0}", res);
           AsyncMessage.ShowErrorMessage(null, "calib_stopModeCalibration_error");
         } else {
@@ -1008,7 +1008,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         // This uses the same bypass/auto rejection as allocation, so a deassign request that
         // includes such a tray does nothing.
         foreach (FeederTrayItemModel tray in TraySelectedItems) {
-          if (COMM_TRAY.BYPASS == tray.SourceType || COMM_TRAY.AUTO == tray.SourceType) {
+          if (COMM_TRAY.TRAY_BYPASS == tray.SourceType || COMM_TRAY.TRAY_AUTO == tray.SourceType) {
             AsyncMessage.ShowErrorMessage(null, "calibration_assign_tray_Error", tray.ShortDisplayName);
             return;
           }

@@ -91,7 +91,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // profiles first, then an all-files entry. The constants carry the separators, so the
             // labels must not.
             string filter = string.Empty;
-            if (this.Model.ProfileType == CommonInfoEnum.COMM_PRFILE_TYPE.COMM_PRFILE_TYPE_MEASUREDATA)
+            if (this.Model.ProfileType == CommonInfoEnum.COMM_PRFILE_TYPE.MEASUREMENT)
             {
                 filter = ApplicationStrings.profileImport_filterType_mes + IT8MESTXTFXC + ApplicationStrings.template_import_fileSelect_all + ALL_TYPE;
             }

@@ -811,7 +811,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 CmsCommonUtils.IsValidForCopy(this.CopyName, delegate(bool result_data)
                 {
                     if (!result_data)                    {
-                        completeCallback(ServiceResult.FAILED);
+                        completeCallback(ServiceResult.Error);
                         return;
                     }
                     ResourceProxy.CopyColorSubstData(props, delegate(ResourceResult result)
@@ -841,19 +841,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                             Logger.Error("ColorSubst copy failed by RscModifyNG from {0}", result);
                                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error",
                                                     this.CopyName);
-                                            completeCallback(ServiceResult.FAILED);
+                                            completeCallback(ServiceResult.Error);
                                             break;
                                         case ResourceResult.DiskFull:
                                             Logger.Error("ColorSubst copy failed by DiskFull from {0}", result);
                                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error",
                                                 this.CopyName);
-                                            completeCallback(ServiceResult.FAILED);
+                                            completeCallback(ServiceResult.Error);
                                             break;
                                         default:
                                             Logger.Error("ColorSubst copy failed by Other from {0}", result1);
                                             //Error message
                                             AsyncMessage.ShowErrorMessage(null, "colorReplace_Copy_error");
-                                            completeCallback(ServiceResult.FAILED);
+                                            completeCallback(ServiceResult.Error);
                                             break;
                                     }
                                 });
@@ -863,26 +863,26 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 Logger.Error("ColorSubst copy failed by RscModifyNG from {0}", result);
                                 AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error",
                                         this.CopyName);
-                                completeCallback(ServiceResult.FAILED);
+                                completeCallback(ServiceResult.Error);
                                 break;
                             case ResourceResult.DiskFull:
                                 Logger.Error("ColorSubst copy failed by DiskFull from {0}", result);
                                 AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error",
                                         this.CopyName);
-                                completeCallback(ServiceResult.FAILED);
+                                completeCallback(ServiceResult.Error);
                                 break;
                             case ResourceResult.RscMaxEntry:
                                 Logger.Error("ColorSubst copy failed by Other from {0}", result);
                                 //ColorSubst object limit value was exceeded.
                                 AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_MaxEntry_Copy_Error",
                                         this.CopyName);
-                                completeCallback(ServiceResult.INVALID_OPERATION);
+                                completeCallback(ServiceResult.Error);
                                 break;
                             default:
                                 Logger.Error("ColorSubst copy failed by Other from {0}", result);
                                 //Error message
                                 AsyncMessage.ShowErrorMessage(null, "colorReplace_Copy_error");
-                                completeCallback(ServiceResult.FAILED);
+                                completeCallback(ServiceResult.Error);
                                 break;
                         }
                     });

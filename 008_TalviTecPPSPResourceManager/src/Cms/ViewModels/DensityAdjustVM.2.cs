@@ -513,7 +513,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 {
                     if (!result_data)
                     {
-                        completeCallback.Invoke(ServiceResult.Fail);
+                        completeCallback.Invoke(ServiceResult.Error);
                         return;
                     }
 
@@ -544,19 +544,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                         case ResourceResult.RscModifyNG:
                                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", this.CopyName);
                                             Logger.Error("Profile import failed by RscModifyNG from {0}", result1);
-                                            completeCallback.Invoke(ServiceResult.Fail);
+                                            completeCallback.Invoke(ServiceResult.Error);
                                             break;
 
                                         case ResourceResult.DiskFull:
                                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", this.CopyName);
                                             Logger.Error("Profile import failed by DiskFull from {0}", result1);
-                                            completeCallback.Invoke(ServiceResult.Fail);
+                                            completeCallback.Invoke(ServiceResult.Error);
                                             break;
 
                                         default:
                                             Logger.Error("DensityAdjustProfile copy failed by Other from {0}", result1);
                                             AsyncMessage.ShowErrorMessage(null, "colorReplace_Copy_error");
-                                            completeCallback.Invoke(ServiceResult.Fail);
+                                            completeCallback.Invoke(ServiceResult.Error);
                                             break;
                                     }
                                 });
@@ -568,24 +568,24 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 // Device-side refusals report NegativeDeviceResult rather than
                                 // Fail. CopyExecute only acts on Success, so it treats both the
                                 // same.
-                                completeCallback.Invoke(ServiceResult.NegativeDeviceResult);
+                                completeCallback.Invoke(ServiceResult.Error);
                                 break;
 
                             case ResourceResult.DiskFull:
                                 AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", this.CopyName);
                                 Logger.Error("DensityAdjustProfile copy failed by DiskFull from {0}", result);
-                                completeCallback.Invoke(ServiceResult.NegativeDeviceResult);
+                                completeCallback.Invoke(ServiceResult.Error);
                                 break;
 
                             case ResourceResult.RscMaxEntry:
                                 Logger.Error("DensityAdjustProfile copy failed by Other from {0}", result);
                                 AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_MaxEntry_Copy_Error", this.CopyName);
-                                completeCallback.Invoke(ServiceResult.NegativeDeviceResult);
+                                completeCallback.Invoke(ServiceResult.Error);
                                 break;
                             default:
                                 Logger.Error("DensityAdjustProfile copy failed by Other from {0}", result);
                                 AsyncMessage.ShowErrorMessage(null, "colorReplace_Copy_error");
-                                completeCallback.Invoke(ServiceResult.Fail);
+                                completeCallback.Invoke(ServiceResult.Error);
                                 break;
                         }
                     });

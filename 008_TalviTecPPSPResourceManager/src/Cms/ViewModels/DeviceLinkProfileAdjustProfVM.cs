@@ -1039,7 +1039,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 // {0}の値が適用値及び調整値の範囲外です。(toolbyte(0) or lessthaninput(入力値以下))
                                 AsyncMessage.ShowErrorMessage(messageId: "deviceLinkAjst_range_or_weight_outofrange");
                             }
-                            else if (completed == CmsResDlpAdjustResult.CMYK_NEARWHITE)
+                            else if (completed == CmsResDlpAdjustResult.NearWhite)
                             {
                                 // 印刷色に紙色に近い色があるので、調整できません。
                                 AsyncMessage.ShowErrorMessage(messageId: "deviceLinkAjst_cmyk_nearwhite");

@@ -210,7 +210,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // cancel make profile always complete.
                 completed.Invoke(true);
 
-                if (result == ResourceResult.RESOURCE_RESULT_SUCCESS)
+                if (result == ResourceResult.OK)
                 {
                     // cancel devicelink profile creation complete.
                     Model._factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_PROFILE_CREATE_CANCEL);
@@ -238,7 +238,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // to the callback built in Cancel.
             ResourceProxy.CancelAdjustCMYKTarget(parm, delegate(ResourceResult result)
             {
-                if (result == ResourceResult.RESOURCE_RESULT_SUCCESS)
+                if (result == ResourceResult.OK)
                 {
                     // always return complete.
                     completed.Invoke(true);

@@ -59,7 +59,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                             || ApplicationStrings.RasterImageViewer_Color_PixlInformation_Text.Equals(cad.Attribute))).ToList();
             }
             //ビルドの場合 ビルドメンバIDが同一かつ対象属性 ※最大1つ
-            else if (_model.JobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.JOB_INFO_IS_BUILD)
+            else if (_model.JobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.BUILD)
             {
                 // Build jobs go straight to FindBuildJobListForPhotoChecked, so
                 // IsUserAdjustmentPhotoAndTextChecked is not tested here; it is consulted only
@@ -221,7 +221,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                             .ToList();
             }
             //ビルドの場合 ビルドメンバIDが同一かつ対象属性 ※最大1つ
-            else if (_model.JobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.JOB_INFO_IS_BUILD)
+            else if (_model.JobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.BUILD)
             {
                 // Shares FindBuildJobListForTextChecked with the text-only path, so both paths
                 // pick the same build entry.
@@ -345,7 +345,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                             .ToList();
             }
             //ビルドの場合 ビルドメンバIDが同一かつ対象属性 ※最大1つ
-            else if (_model.JobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.JOB_INFO_IS_BUILD)
+            else if (_model.JobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.BUILD)
             {
                 // Build jobs defer to the overwrite-aware text lookup.
                 resultCollection = FindBuildJobListForTextChecked(key);

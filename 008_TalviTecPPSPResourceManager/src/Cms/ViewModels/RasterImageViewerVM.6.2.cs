@@ -491,7 +491,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 {
                     // Every result except NotFound, including other failures, is treated as the
                     // profile being present.
-                    if (getProfilePathInfoResult != ResourceResult.NotFound)
+                    if (getProfilePathInfoResult != ResourceResult.RscNotExist)
                     {
                         //OK
                         //数値点群に色情報が取得できない場合があるかもしれないから、再取得する。

@@ -324,7 +324,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 return;
             }
             _model._orgColorAdjustDic.Remove(PageNo);
-            if (CepJobInformationEnum.JOB_INFO_JOB_TYPE.Value == _model.JobType)
+            if (CepJobInformationEnum.JOB_INFO_JOB_TYPE.BUILD == _model.JobType)
             {
                 if (_model._orgColorAdjustDic.ContainsKey(PageNo))
                 {
@@ -361,7 +361,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         // For the build job type, the snapshot is tagged with the current build
                         // member, so that RemoveNotAdjustPerPage can later pick out this member's
                         // entries.
-                        if (CepJobInformationEnum.JOB_INFO_JOB_TYPE.Value == _model.JobType)
+                        if (CepJobInformationEnum.JOB_INFO_JOB_TYPE.BUILD == _model.JobType)
                         {
                             orgColorAdjust.memberID = BuildMemberId;
                         }
@@ -400,7 +400,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         private bool RemoveNotAdjustPerPage()
         {
             bool isRemove = false;
-            if (CepJobInformationEnum.JOB_INFO_JOB_TYPE.Value == _model.JobType)
+            if (CepJobInformationEnum.JOB_INFO_JOB_TYPE.BUILD == _model.JobType)
             {
                 if (!IsPageAdjustmentChecked)
                 {

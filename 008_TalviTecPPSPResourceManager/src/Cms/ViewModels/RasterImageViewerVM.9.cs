@@ -51,7 +51,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 					{
 						// Only this single result code leads to the question. Every other code
 						// falls through to the else branch, just as success does.
-						if (getProfilePathInfoResult == ResourceResult.ERROR_PROFILE_NOT_FOUND)
+						if (getProfilePathInfoResult == ResourceResult.RscNotExist)
 						{
 							AsyncMessageViewBase.NotifyEventHandler callback = (msg_sender, msg_e) =>
 							{

@@ -1304,7 +1304,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         );                      
                     }
                 }
-                else if (result == ResourceResult.OtherErrors)
+                else if (result == ResourceResult.Error)
                 {
                     Logger.Error("SpotGetCMYKColorInfo failed by Other from {0}", result);
                     resultFlag = false;

@@ -392,7 +392,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             // 设定spot色的个数
                             this.SpotColorFileCount = string.Format(ApplicationStrings.qwert_name_nums, this.model.SpotColorCurrentCollection.Count.ToString());
                         }
-                        else if (result == ServiceResult.FAILED_COLORPROFILE_MODEL_NOT_EXIST)
+                        else if (result == ServiceResult.ProfileNotExist)
                         {
                             // 初始化默认配置文件
                             AppSettings.Current.PreferencesProfileText = string.Empty;

@@ -472,7 +472,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 {
                     if (!result_data)
                     {
-                        completeCallback.Invoke(ServiceResult.Failure);
+                        completeCallback.Invoke(ServiceResult.Error);
                     }
                     else
                     {
@@ -487,7 +487,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                                 // A same-name conflict is retried once with bForce set to true,
                                 // which asks for the existing profile to be overwritten.
-                                case ResourceResult.SameNameError:
+                                case ResourceResult.RscExist:
                                     props.Set(BFORCE, true);
                                     ResourceProxy.CopyUserTrcProfile(props, result1 =>
                                     {
@@ -501,17 +501,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                             case ResourceResult.RscModifyNG:
                                                 Logger.Error("UserTrcProfile copy failed by RscModifyNG from {0}", result);
                                                 AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
-                                                completeCallback.Invoke(ServiceResult.Failure);
+                                                completeCallback.Invoke(ServiceResult.Error);
                                                 break;
                                             case ResourceResult.DiskFull:
                                                 Logger.Error("UserTrcProfile copy failed by DiskFull from {0}", result);
                                                 AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
-                                                completeCallback.Invoke(ServiceResult.Failure);
+                                                completeCallback.Invoke(ServiceResult.Error);
                                                 break;
                                             default:
                                                 Logger.Error("UserTrcProfile copy failed by Other from {0}", result1);
                                                 AsyncMessage.ShowErrorMessage(null, "colorReplace_Copy_error");
-                                                completeCallback.Invoke(ServiceResult.Failure);
+                                                completeCallback.Invoke(ServiceResult.Error);
                                                 break;
                                         }
                                     });
@@ -519,12 +519,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 case ResourceResult.RscModifyNG:
                                     Logger.Error("UserTrcProfile copy failed by RscModifyNG from {0}", result);
                                     AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
-                                    completeCallback.Invoke(ServiceResult.Failure);
+                                    completeCallback.Invoke(ServiceResult.Error);
                                     break;
                                 case ResourceResult.DiskFull:
                                     Logger.Error("UserTrcProfile copy failed by DiskFull from {0}", result);
                                     AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
-                                    completeCallback.Invoke(ServiceResult.Failure);
+                                    completeCallback.Invoke(ServiceResult.Error);
                                     break;
 
                                 case ResourceResult.RscMaxEntry:
@@ -538,7 +538,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 default:
                                     Logger.Error("UserTrcProfile copy failed by Other from {0}", result);
                                     AsyncMessage.ShowErrorMessage(null, "colorReplace_Copy_error");
-                                    completeCallback.Invoke(ServiceResult.Failure);
+                                    completeCallback.Invoke(ServiceResult.Error);
                                     break;
                             }
                         });
@@ -817,7 +817,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                         AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
                                         completeCallback(PrintService.ServiceResult.CopyFilesFailed);
                                         break;
-                                    case PrintService.ResourceResult.Failed:
+                                    case PrintService.ResourceResult.Error:
                                         Logger.Error("UserTrcProfile copy failed by Other from {0}", result1);
                                         completeCallback(PrintService.ServiceResult.CopyFilesFailed);
                                         break;
@@ -834,7 +834,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
                             completeCallback(PrintService.ServiceResult.CopyFilesFailed);
                             break;
-                        case PrintService.ResourceResult.Failed:
+                        case PrintService.ResourceResult.Error:
                             Logger.Error("UserTrcProfile copy failed by Other from {0}", result);
                             completeCallback(PrintService.ServiceResult.CopyFilesFailed);
                             break;

@@ -259,15 +259,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
             Color updateColor = default(Color);
             switch (colorKind)
             {
-                case COMM_COLOR_TYPE.COMM_CYAN:
+                case COMM_COLOR_TYPE.C:
                     updateColor = Colors.Cyan;
                     break;
 
-                case COMM_COLOR_TYPE.COMM_MAGENTA:
+                case COMM_COLOR_TYPE.M:
                     updateColor = Colors.Magenta;
                     break;
 
-                case COMM_COLOR_TYPE.COMM_YELLOW:
+                case COMM_COLOR_TYPE.Y:
                     updateColor = Colors.Yellow;
                     break;
 

@@ -389,22 +389,22 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views {
 
             switch (colorKind)
             {
-                case Services.CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_BLACK:
+                case Services.CommonInfoEnum.COMM_COLOR_TYPE.K:
                     rectColor = Color.FromArgb(255, 0, 0, 0);
                     break;
-                case Services.CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_CYAN:
+                case Services.CommonInfoEnum.COMM_COLOR_TYPE.C:
                     rectColor = Color.FromArgb(255, 0, 124, 255);
                     break;
-                case Services.CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_MAGENTA:
+                case Services.CommonInfoEnum.COMM_COLOR_TYPE.M:
                     rectColor = Color.FromArgb(255, 212, 98, 146);
                     break;
-                case Services.CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_YELLOW:
+                case Services.CommonInfoEnum.COMM_COLOR_TYPE.Y:
                     rectColor = Color.FromArgb(255, 255, 255, 0);
                     break;
-                case Services.CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_RED:
+                case Services.CommonInfoEnum.COMM_COLOR_TYPE.RED:
                     rectColor = Colors.Orange;
                     break;
-                case Services.CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_GREEN:
+                case Services.CommonInfoEnum.COMM_COLOR_TYPE.GREEN:
                     rectColor = Rect_Violet_Color;
                     break;
                 case Services.CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_INOUT:

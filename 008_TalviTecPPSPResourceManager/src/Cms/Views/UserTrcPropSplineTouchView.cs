@@ -154,25 +154,25 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
                     // outside the four channels leave the row colours as they are.
                     switch (int.Parse(vm.SelectedColorValue))
                     {
-                        case (int)CommonInfoEnum.COMM_COLOR_TYPE._CYAN:
+                        case (int)CommonInfoEnum.COMM_COLOR_TYPE.C:
                             {
                                 e.Row.Background = new SolidColorBrush(Colors.Cyan);
                                 e.Row.Foreground = new SolidColorBrush(Colors.Black);
                                 break;
                             }
-                        case (int)CommonInfoEnum.COMM_COLOR_TYPE._MAGENTA:
+                        case (int)CommonInfoEnum.COMM_COLOR_TYPE.M:
                             {
                                 e.Row.Background = new SolidColorBrush(Colors.Magenta);
                                 e.Row.Foreground = new SolidColorBrush(Colors.Black);
                                 break;
                             }
-                        case (int)CommonInfoEnum.COMM_COLOR_TYPE._YELLOW:
+                        case (int)CommonInfoEnum.COMM_COLOR_TYPE.Y:
                             {
                                 e.Row.Background = new SolidColorBrush(Colors.Yellow);
                                 e.Row.Foreground = new SolidColorBrush(Colors.Black);
                                 break;
                             }
-                        case (int)CommonInfoEnum.COMM_COLOR_TYPE._BLACK:
+                        case (int)CommonInfoEnum.COMM_COLOR_TYPE.K:
                             {
                                 e.Row.Background = new SolidColorBrush(Colors.Black);
                                 e.Row.Foreground = new SolidColorBrush(Colors.White);

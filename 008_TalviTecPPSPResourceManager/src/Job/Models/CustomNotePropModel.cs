@@ -106,9 +106,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // date-time copied above is not part of it. Apply's edit-failure handlers read the
                 // name and comment back from this dictionary to restore the selected list entry.
                 var listdic = new PrintService.PropDict();
-                listdic.Add(PrintService.JobSchema.JobRecListName, _customnoteItem.JobRecListName);
-                listdic.Add(PrintService.JobSchema.JobRecListComment, _customnoteItem.JobRecListComment);
-                listdic.Add(PrintService.JobSchema.CustomNoteFileName, _customnoteItem.CustomNoteFileName);
+                listdic.Add(UIPropConst.JobRecListName, _customnoteItem.JobRecListName);
+                listdic.Add(UIPropConst.JobRecListComment, _customnoteItem.JobRecListComment);
+                listdic.Add(UIPropConst.CustomNoteFileName, _customnoteItem.CustomNoteFileName);
 
                 _originalDict = listdic;
                 // The modified dictionary starts empty here, as it does in CustomNoteItemInit.
@@ -147,9 +147,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             PrintService.PropDict listdic = new PrintService.PropDict();
             if (props == null)
             {
-                listdic.Add(PrintService.JobSchema.JobRecListName, _customnoteItem.JobRecListName);
-                listdic.Add(PrintService.JobSchema.JobRecListComment, _customnoteItem.JobRecListComment);
-                listdic.Add(PrintService.JobSchema.CustomNoteFileName, _customnoteItem.CustomNoteFileName);
+                listdic.Add(UIPropConst.JobRecListName, _customnoteItem.JobRecListName);
+                listdic.Add(UIPropConst.JobRecListComment, _customnoteItem.JobRecListComment);
+                listdic.Add(UIPropConst.CustomNoteFileName, _customnoteItem.CustomNoteFileName);
             }
             else
             {
@@ -330,7 +330,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                                                                  // The message names the resource with the untrimmed
                                                                                  // name from list.
-                                                                                 Framework.AsyncMessage.ShowErrorMessage(notify, "jobRes_ResourceList_Add_Error", list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                 Framework.AsyncMessage.ShowErrorMessage(notify, "jobRes_ResourceList_Add_Error", list.Get<String>(UIPropConst.JobRecListName));
                                                                              }
                                                                          },
                                                                          0L,
@@ -382,7 +382,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                   // When the name is unchanged, the first request is already sent
                                   // with force set. For example, "Memo" to "Memo" gives true,
                                   // while renaming "Memo" to "Memo2" gives false.
-                                  if (list_src.Get<string>(PrintService.JobSchema.JobRecListName).Equals(list_dist.Get<string>(PrintService.JobSchema.JobRecListName)))
+                                  if (list_src.Get<string>(UIPropConst.JobRecListName).Equals(list_dist.Get<string>(UIPropConst.JobRecListName)))
                                   {
                                       force = true;
                                   }
@@ -409,10 +409,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                           // "memo.txt" gives "memo", "a.b.txt" gives "a.b",
                                                                                           // and ".memo" stays as it is because a dot at index
                                                                                           // 0 fails nPos > 0.
-                                                                                          nPos = list_dist.Get<string>(PrintService.JobSchema.JobRecListName).LastIndexOf(".");
+                                                                                          nPos = list_dist.Get<string>(UIPropConst.JobRecListName).LastIndexOf(".");
                                                                                           if (nPos > 0)
                                                                                           {
-                                                                                              list.Set<string>(PrintService.JobSchema.JobRecListName, list_dist.Get<string>(PrintService.JobSchema.JobRecListName).Substring(0, nPos));
+                                                                                              list.Set<string>(UIPropConst.JobRecListName, list_dist.Get<string>(UIPropConst.JobRecListName).Substring(0, nPos));
                                                                                           }
                                                                                           // Each case shows one message and calls completed
                                                                                           // from its handler. Only the -29 and -16 cases first
@@ -431,7 +431,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                           completed(bRet);
                                                                                                       }
                                                                                                   });
-                                                                                                  Framework.AsyncMessage.ShowErrorMessage(errorLocked, "jobRes_ResourceList_Locked_Edit_Error", list_src.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                  Framework.AsyncMessage.ShowErrorMessage(errorLocked, "jobRes_ResourceList_Locked_Edit_Error", list_src.Get<String>(UIPropConst.JobRecListName));
 
                                                                                                   break;
                                                                                               // -29 shows a warning asking whether to force the
@@ -473,7 +473,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                                                               completed(bRet);
                                                                                                                                                                           }
                                                                                                                                                                       });
-                                                                                                                                                                      Framework.AsyncMessage.ShowWarningMessage(forceResultMessage1, 1, "jobRes_ResourceList_Locked_Edit_Error", list_src.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                                                                                      Framework.AsyncMessage.ShowWarningMessage(forceResultMessage1, 1, "jobRes_ResourceList_Locked_Edit_Error", list_src.Get<String>(UIPropConst.JobRecListName));
                                                                                                                                                                   }
                                                                                                                                                                   else
                                                                                                                                                                   {
@@ -487,12 +487,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                                                               // name and comment from _originalDict. The name is
                                                                                                                                                                               // restored with its extension kept, whereas the -16
                                                                                                                                                                               // and default paths cut it off.
-                                                                                                                                                                              _customnoteModel.JobRscListSelect.JobRecListName = _originalDict.Get<string>(PrintService.JobSchema.JobRecListName);
-                                                                                                                                                                              _customnoteModel.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(PrintService.JobSchema.JobRecListComment);
+                                                                                                                                                                              _customnoteModel.JobRscListSelect.JobRecListName = _originalDict.Get<string>(UIPropConst.JobRecListName);
+                                                                                                                                                                              _customnoteModel.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(UIPropConst.JobRecListComment);
                                                                                                                                                                               completed(bRet);
                                                                                                                                                                           }
                                                                                                                                                                       });
-                                                                                                                                                                      Framework.AsyncMessage.ShowErrorMessage(forceResultMessage2, "jobRes_ResourceList_Edit_Error", list_src.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                                                                                      Framework.AsyncMessage.ShowErrorMessage(forceResultMessage2, "jobRes_ResourceList_Edit_Error", list_src.Get<String>(UIPropConst.JobRecListName));
                                                                                                                                                                   }
                                                                                                                                                               }
                                                                                                                                                               else
@@ -501,8 +501,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                                                   // new name and comment from list, becomes the
                                                                                                                                                                   // model's orgSelItem, and the list is refreshed
                                                                                                                                                                   // before completed(true).
-                                                                                                                                                                  _customnoteItem.JobRecListName = list.Get<String>(PrintService.JobSchema.JobRecListName);
-                                                                                                                                                                  _customnoteItem.JobRecListComment = list.Get<String>(PrintService.JobSchema.JobRecListComment);
+                                                                                                                                                                  _customnoteItem.JobRecListName = list.Get<String>(UIPropConst.JobRecListName);
+                                                                                                                                                                  _customnoteItem.JobRecListComment = list.Get<String>(UIPropConst.JobRecListComment);
                                                                                                                                                                   _customnoteModel.orgSelItem = _customnoteItem;
                                                                                                                                                                   _customnoteModel.JobResourceListRefresh(false, null);
                                                                                                                                                                   completed(bRet);
@@ -516,7 +516,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                           completed(bRet);
                                                                                                       }
                                                                                                   });
-                                                                                                  Framework.AsyncMessage.ShowWarningMessage(forceEdit, 12, 8, "jobRes_ResourceList_RscUsing_Force_Edit", list_src.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                  Framework.AsyncMessage.ShowWarningMessage(forceEdit, 12, 8, "jobRes_ResourceList_RscUsing_Force_Edit", list_src.Get<String>(UIPropConst.JobRecListName));
 
                                                                                                   break;
                                                                                               // -19 shows the modify-not-allowed error with the
@@ -530,7 +530,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                           completed(bRet);
                                                                                                       }
                                                                                                   });
-                                                                                                  Framework.AsyncMessage.ShowErrorMessage(modifyNg, "jobRes_ResourceList_Modify_NG_Edit_Error", list_dist.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                  Framework.AsyncMessage.ShowErrorMessage(modifyNg, "jobRes_ResourceList_Modify_NG_Edit_Error", list_dist.Get<String>(UIPropConst.JobRecListName));
 
                                                                                                   break;
                                                                                               // -16 shows the already-exists warning. OK repeats
@@ -569,7 +569,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                                                               completed(bRet);
                                                                                                                                                                           }
                                                                                                                                                                       });
-                                                                                                                                                                      Framework.AsyncMessage.ShowErrorMessage(forceResultMessage1, "jobRes_ResourceList_Locked_Edit_Error", list_src.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                                                                                      Framework.AsyncMessage.ShowErrorMessage(forceResultMessage1, "jobRes_ResourceList_Locked_Edit_Error", list_src.Get<String>(UIPropConst.JobRecListName));
                                                                                                                                                                   }
                                                                                                                                                                   else
                                                                                                                                                                   {
@@ -583,17 +583,17 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                                                               // from _originalDict and then cut at its last dot,
                                                                                                                                                                               // the same way as in the default case, before the
                                                                                                                                                                               // comment is restored.
-                                                                                                                                                                              _customnoteModel.JobRscListSelect.JobRecListName = _originalDict.Get<string>(PrintService.JobSchema.JobRecListName);
+                                                                                                                                                                              _customnoteModel.JobRscListSelect.JobRecListName = _originalDict.Get<string>(UIPropConst.JobRecListName);
                                                                                                                                                                               nPos = _customnoteModel.JobRscListSelect.JobRecListName.LastIndexOf(".");
                                                                                                                                                                               if (nPos > 0)
                                                                                                                                                                               {
                                                                                                                                                                                   _customnoteModel.JobRscListSelect.JobRecListName = _customnoteModel.JobRscListSelect.JobRecListName.Substring(0, nPos);
                                                                                                                                                                               }
-                                                                                                                                                                              _customnoteModel.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(PrintService.JobSchema.JobRecListComment);
+                                                                                                                                                                              _customnoteModel.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(UIPropConst.JobRecListComment);
                                                                                                                                                                               completed(bRet);
                                                                                                                                                                           }
                                                                                                                                                                       });
-                                                                                                                                                                      Framework.AsyncMessage.ShowErrorMessage(forceResultMessage2, "jobRes_ResourceList_Edit_Error", list_src.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                                                                                      Framework.AsyncMessage.ShowErrorMessage(forceResultMessage2, "jobRes_ResourceList_Edit_Error", list_src.Get<String>(UIPropConst.JobRecListName));
                                                                                                                                                                   }
                                                                                                                                                               }
                                                                                                                                                               else
@@ -601,8 +601,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                                                   // Success after overwriting updates _customnoteItem
                                                                                                                                                                   // and refreshes the list, but unlike the other edit
                                                                                                                                                                   // success paths it does not assign orgSelItem.
-                                                                                                                                                                  _customnoteItem.JobRecListName = list.Get<String>(PrintService.JobSchema.JobRecListName);
-                                                                                                                                                                  _customnoteItem.JobRecListComment = list.Get<String>(PrintService.JobSchema.JobRecListComment);
+                                                                                                                                                                  _customnoteItem.JobRecListName = list.Get<String>(UIPropConst.JobRecListName);
+                                                                                                                                                                  _customnoteItem.JobRecListComment = list.Get<String>(UIPropConst.JobRecListComment);
                                                                                                                                                                   _customnoteModel.JobResourceListRefresh(false, null);
                                                                                                                                                                   completed(bRet);
                                                                                                                                                               }
@@ -617,7 +617,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                   });
                                                                                                   // The warning names the resource by list, whose name
                                                                                                   // has already had its extension removed.
-                                                                                                  Framework.AsyncMessage.ShowWarningMessage(overWriteward, "jobRes_ResourceList_Already", list.Get<string>(PrintService.JobSchema.JobRecListName));
+                                                                                                  Framework.AsyncMessage.ShowWarningMessage(overWriteward, "jobRes_ResourceList_Already", list.Get<string>(UIPropConst.JobRecListName));
 
                                                                                                   break;
                                                                                               // Any other code shows the general edit error with
@@ -633,17 +633,17 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                           // For example, an original name of "note.txt" puts
                                                                                                           // "note" back into the selected entry; a name
                                                                                                           // without a dot is restored unchanged.
-                                                                                                          _customnoteModel.JobRscListSelect.JobRecListName = _originalDict.Get<string>(PrintService.JobSchema.JobRecListName);
+                                                                                                          _customnoteModel.JobRscListSelect.JobRecListName = _originalDict.Get<string>(UIPropConst.JobRecListName);
                                                                                                           nPos = _customnoteModel.JobRscListSelect.JobRecListName.LastIndexOf(".");
                                                                                                           if (nPos > 0)
                                                                                                           {
                                                                                                               _customnoteModel.JobRscListSelect.JobRecListName = _customnoteModel.JobRscListSelect.JobRecListName.Substring(0, nPos);
                                                                                                           }
-                                                                                                          _customnoteModel.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(PrintService.JobSchema.JobRecListComment);
+                                                                                                          _customnoteModel.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(UIPropConst.JobRecListComment);
                                                                                                           completed(bRet);
                                                                                                       }
                                                                                                   });
-                                                                                                  Framework.AsyncMessage.ShowErrorMessage(errorEvent, "jobRes_ResourceList_Edit_Error", list_src.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                  Framework.AsyncMessage.ShowErrorMessage(errorEvent, "jobRes_ResourceList_Edit_Error", list_src.Get<String>(UIPropConst.JobRecListName));
 
                                                                                                   break;
                                                                                           }
@@ -656,8 +656,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                           // refreshed, and Apply completes with true. The file
                                                                                           // name in _customnoteItem is not updated on this
                                                                                           // path.
-                                                                                          _customnoteItem.JobRecListName = list.Get<String>(PrintService.JobSchema.JobRecListName);
-                                                                                          _customnoteItem.JobRecListComment = list.Get<String>(PrintService.JobSchema.JobRecListComment);
+                                                                                          _customnoteItem.JobRecListName = list.Get<String>(UIPropConst.JobRecListName);
+                                                                                          _customnoteItem.JobRecListComment = list.Get<String>(UIPropConst.JobRecListComment);
                                                                                           _customnoteModel.orgSelItem = _customnoteItem;
                                                                                           _customnoteModel.JobResourceListRefresh(false, null);
                                                                                           completed(bRet);
@@ -770,7 +770,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                     callback(bRet);
                                                                                                                 }
                                                                                                             });
-                                                                                                            Framework.AsyncMessage.ShowErrorMessage(forceResultMessage1, "jobRes_ResourceList_RscUsing_Edit_Error", list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                            Framework.AsyncMessage.ShowErrorMessage(forceResultMessage1, "jobRes_ResourceList_RscUsing_Edit_Error", list.Get<String>(UIPropConst.JobRecListName));
 
                                                                                                             break;
                                                                                                         case -19:
@@ -782,7 +782,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                     callback(bRet);
                                                                                                                 }
                                                                                                             });
-                                                                                                            Framework.AsyncMessage.ShowErrorMessage(forceResultMessage4, "jobRes_ResourceList_Modify_NG_Edit_Error", list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                            Framework.AsyncMessage.ShowErrorMessage(forceResultMessage4, "jobRes_ResourceList_Modify_NG_Edit_Error", list.Get<String>(UIPropConst.JobRecListName));
 
                                                                                                             break;
                                                                                                         case -15:
@@ -795,7 +795,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                     callback(bRet);
                                                                                                                 }
                                                                                                             });
-                                                                                                            Framework.AsyncMessage.ShowErrorMessage(forceResultMessage2, "jobRes_ResourceList_Recset_NotExist_Edit_Error", _customnoteModel.JobRecSetSelect.JobRecSetName, list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                            Framework.AsyncMessage.ShowErrorMessage(forceResultMessage2, "jobRes_ResourceList_Recset_NotExist_Edit_Error", _customnoteModel.JobRecSetSelect.JobRecSetName, list.Get<String>(UIPropConst.JobRecListName));
 
                                                                                                             break;
                                                                                                         default:
@@ -808,7 +808,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                     callback(bRet);
                                                                                                                 }
                                                                                                             });
-                                                                                                            Framework.AsyncMessage.ShowErrorMessage(forceResultMessage3, "jobRes_ResourceList_Edit_Error", list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                            Framework.AsyncMessage.ShowErrorMessage(forceResultMessage3, "jobRes_ResourceList_Edit_Error", list.Get<String>(UIPropConst.JobRecListName));
                                                                                                             break;
                                                                                                     }
                                                                                                 }
@@ -842,7 +842,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             callback(bRet);
                                         }
                                     });
-                                    Framework.AsyncMessage.ShowErrorMessage(notifyEvent5, "jobRes_ResourceList_MaxEntry_Add_Error", list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                    Framework.AsyncMessage.ShowErrorMessage(notifyEvent5, "jobRes_ResourceList_MaxEntry_Add_Error", list.Get<String>(UIPropConst.JobRecListName));
 
                                     break;
                                 case -36:
@@ -853,7 +853,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             callback(bRet);
                                         }
                                     });
-                                    Framework.AsyncMessage.ShowErrorMessage(notifyEvent6, "jobRes_ResourceList_DiskFull_Add_Error", list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                    Framework.AsyncMessage.ShowErrorMessage(notifyEvent6, "jobRes_ResourceList_DiskFull_Add_Error", list.Get<String>(UIPropConst.JobRecListName));
 
                                     break;
                                 default:
@@ -864,7 +864,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             callback(bRet);
                                         }
                                     });
-                                    Framework.AsyncMessage.ShowErrorMessage(notifyEvent7, "jobRes_ResourceList_Add_Error", list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                    Framework.AsyncMessage.ShowErrorMessage(notifyEvent7, "jobRes_ResourceList_Add_Error", list.Get<String>(UIPropConst.JobRecListName));
 
                                     break;
                             }
@@ -873,9 +873,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             // First-try success: _customnoteItem takes name, comment and file name
                             // from list and becomes orgSelItem before callback(true).
-                            _customnoteItem.JobRecListName = list.Get<String>(PrintService.JobSchema.JobRecListName);
-                            _customnoteItem.JobRecListComment = list.Get<String>(PrintService.JobSchema.JobRecListComment);
-                            _customnoteItem.CustomNoteFileName = list.Get<String>(PrintService.JobSchema.CustomNoteFileName);
+                            _customnoteItem.JobRecListName = list.Get<String>(UIPropConst.JobRecListName);
+                            _customnoteItem.JobRecListComment = list.Get<String>(UIPropConst.JobRecListComment);
+                            _customnoteItem.CustomNoteFileName = list.Get<String>(UIPropConst.CustomNoteFileName);
                             _customnoteModel.orgSelItem = _customnoteItem;
 
                             callback(bRet);
@@ -900,10 +900,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // As in Apply's edit path, the extension is cut from the name for
                                 // the messages, so "note.txt" becomes "note". Here list itself is
                                 // changed, and the -16 retry below sends that changed list.
-                                nPos = list.Get<string>(PrintService.JobSchema.JobRecListName).LastIndexOf(".");
+                                nPos = list.Get<string>(UIPropConst.JobRecListName).LastIndexOf(".");
                                 if (nPos > 0)
                                 {
-                                    list.Set<string>(PrintService.JobSchema.JobRecListName, list.Get<string>(PrintService.JobSchema.JobRecListName).Substring(0, nPos));
+                                    list.Set<string>(UIPropConst.JobRecListName, list.Get<string>(UIPropConst.JobRecListName).Substring(0, nPos));
                                 }
                                 switch (nRet)
                                 {
@@ -918,7 +918,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 callback(bRet);
                                             }
                                         });
-                                        Framework.AsyncMessage.ShowErrorMessage(notifyEvent1, "jobRes_ResourceList_Recset_NotExist_Add_Error", _customnoteModel.JobRecSetSelect.JobRecSetName, list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                        Framework.AsyncMessage.ShowErrorMessage(notifyEvent1, "jobRes_ResourceList_Recset_NotExist_Add_Error", _customnoteModel.JobRecSetSelect.JobRecSetName, list.Get<String>(UIPropConst.JobRecListName));
 
                                         break;
                                     // -16 shows the already-exists warning. OK repeats
@@ -958,7 +958,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                        callback(bRet);
                                                                                                                    }
                                                                                                                });
-                                                                                                               Framework.AsyncMessage.ShowErrorMessage(forceResultMessage1, "jobRes_ResourceList_RscUsing_Edit_Error", list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                               Framework.AsyncMessage.ShowErrorMessage(forceResultMessage1, "jobRes_ResourceList_RscUsing_Edit_Error", list.Get<String>(UIPropConst.JobRecListName));
 
                                                                                                                break;
                                                                                                            case -19:
@@ -970,7 +970,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                        callback(bRet);
                                                                                                                    }
                                                                                                                });
-                                                                                                               Framework.AsyncMessage.ShowErrorMessage(forceResultMessage4, "jobRes_ResourceList_Modify_NG_Edit_Error", list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                               Framework.AsyncMessage.ShowErrorMessage(forceResultMessage4, "jobRes_ResourceList_Modify_NG_Edit_Error", list.Get<String>(UIPropConst.JobRecListName));
 
                                                                                                                break;
                                                                                                            case -15:
@@ -983,7 +983,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                        callback(bRet);
                                                                                                                    }
                                                                                                                });
-                                                                                                               Framework.AsyncMessage.ShowErrorMessage(forceResultMessage2, "jobRes_ResourceList_Recset_NotExist_Edit_Error", _customnoteModel.JobRecSetSelect.JobRecSetName, list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                               Framework.AsyncMessage.ShowErrorMessage(forceResultMessage2, "jobRes_ResourceList_Recset_NotExist_Edit_Error", _customnoteModel.JobRecSetSelect.JobRecSetName, list.Get<String>(UIPropConst.JobRecListName));
 
                                                                                                                break;
                                                                                                            default:
@@ -996,7 +996,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                        callback(bRet);
                                                                                                                    }
                                                                                                                });
-                                                                                                               Framework.AsyncMessage.ShowErrorMessage(forceResultMessage3, "jobRes_ResourceList_Edit_Error", list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                                                                                               Framework.AsyncMessage.ShowErrorMessage(forceResultMessage3, "jobRes_ResourceList_Edit_Error", list.Get<String>(UIPropConst.JobRecListName));
                                                                                                                break;
                                                                                                        }
                                                                                                    }
@@ -1005,9 +1005,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                        // Retry success copies values from list into
                                                                                                        // _customnoteItem, so the stored name is the trimmed
                                                                                                        // one. orgSelItem is not reassigned on this path.
-                                                                                                       _customnoteItem.JobRecListName = list.Get<String>(PrintService.JobSchema.JobRecListName);
-                                                                                                       _customnoteItem.JobRecListComment = list.Get<String>(PrintService.JobSchema.JobRecListComment);
-                                                                                                       _customnoteItem.CustomNoteFileName = list.Get<String>(PrintService.JobSchema.CustomNoteFileName);
+                                                                                                       _customnoteItem.JobRecListName = list.Get<String>(UIPropConst.JobRecListName);
+                                                                                                       _customnoteItem.JobRecListComment = list.Get<String>(UIPropConst.JobRecListComment);
+                                                                                                       _customnoteItem.CustomNoteFileName = list.Get<String>(UIPropConst.CustomNoteFileName);
                                                                                                        callback(true);
                                                                                                    }
                                                                                                });
@@ -1018,7 +1018,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 callback(false);
                                             }
                                         });
-                                        Framework.AsyncMessage.ShowWarningMessage(overWriteward, "jobRes_ResourceList_Already", list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                        Framework.AsyncMessage.ShowWarningMessage(overWriteward, "jobRes_ResourceList_Already", list.Get<String>(UIPropConst.JobRecListName));
 
                                         break;
                                     // -13, -36 and the default case show the max-entry, disk-full
@@ -1031,7 +1031,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 callback(bRet);
                                             }
                                         });
-                                        Framework.AsyncMessage.ShowErrorMessage(notifyEvent5, "jobRes_ResourceList_MaxEntry_Add_Error", list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                        Framework.AsyncMessage.ShowErrorMessage(notifyEvent5, "jobRes_ResourceList_MaxEntry_Add_Error", list.Get<String>(UIPropConst.JobRecListName));
 
                                         break;
                                     case -36:
@@ -1042,7 +1042,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 callback(bRet);
                                             }
                                         });
-                                        Framework.AsyncMessage.ShowErrorMessage(notifyEvent6, "jobRes_ResourceList_DiskFull_Add_Error", list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                        Framework.AsyncMessage.ShowErrorMessage(notifyEvent6, "jobRes_ResourceList_DiskFull_Add_Error", list.Get<String>(UIPropConst.JobRecListName));
 
                                         break;
                                     default:
@@ -1053,7 +1053,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 callback(bRet);
                                             }
                                         });
-                                        Framework.AsyncMessage.ShowErrorMessage(notifyEvent7, "jobRes_ResourceList_Add_Error", list.Get<String>(PrintService.JobSchema.JobRecListName));
+                                        Framework.AsyncMessage.ShowErrorMessage(notifyEvent7, "jobRes_ResourceList_Add_Error", list.Get<String>(UIPropConst.JobRecListName));
 
                                         break;
                                 }
@@ -1063,9 +1063,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // First-try success: list still holds the untrimmed name, because
                                 // trimming happens only on failure. _customnoteItem is updated
                                 // from it and becomes orgSelItem.
-                                _customnoteItem.JobRecListName = list.Get<String>(PrintService.JobSchema.JobRecListName);
-                                _customnoteItem.JobRecListComment = list.Get<String>(PrintService.JobSchema.JobRecListComment);
-                                _customnoteItem.CustomNoteFileName = list.Get<String>(PrintService.JobSchema.CustomNoteFileName);
+                                _customnoteItem.JobRecListName = list.Get<String>(UIPropConst.JobRecListName);
+                                _customnoteItem.JobRecListComment = list.Get<String>(UIPropConst.JobRecListComment);
+                                _customnoteItem.CustomNoteFileName = list.Get<String>(UIPropConst.CustomNoteFileName);
                                 _customnoteModel.orgSelItem = _customnoteItem;
 
                                 callback(true);
@@ -1082,9 +1082,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         private PrintService.PropDict ChangeListItem(CustomNoteItemModel listItem)
         {
             var list = new PrintService.PropDict();
-            list.Add(PrintService.JobSchema.JobRecListName, listItem.JobRecListName);
-            list.Add(PrintService.JobSchema.JobRecListComment, listItem.JobRecListComment);
-            list.Add(PrintService.JobSchema.CustomNoteFileName, listItem.CustomNoteFileName);
+            list.Add(UIPropConst.JobRecListName, listItem.JobRecListName);
+            list.Add(UIPropConst.JobRecListComment, listItem.JobRecListComment);
+            list.Add(UIPropConst.CustomNoteFileName, listItem.CustomNoteFileName);
             return list;
         }
 

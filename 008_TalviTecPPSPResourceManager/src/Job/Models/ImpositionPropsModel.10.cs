@@ -55,7 +55,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             // Picks the orientation entry for the single page from the sheet direction and the
             // finished rotation.
-            if ((CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION)Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.COMM_FINISH_SHEET_DIRECTION_1)
+            if ((CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION)Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate").Equals("1"))
                 {
@@ -71,7 +71,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // For any sheet direction other than COMM_FINISH_SHEET_DIRECTION_1, rotation
                 // COMM_FINISH_ROTATE_0 takes _page_orient[1] and any other rotation takes
                 // _page_orient[0].
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     strDirection = _page_orient[1];
                 }
@@ -124,7 +124,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     case "4":
                     case "6":
                     case "7":
-                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             pageNum[0] = _page_num01[num1];
                         }
@@ -215,7 +215,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Template "1" uses _page_num02 with key 0 for rotation
                                 // COMM_FINISH_ROTATE_0 and key 270 otherwise. For example, a
                                 // non-zero rotation gives _page_num02[270].
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num02[num1];
                                 }
@@ -227,7 +227,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 // Template "2" uses key 180 for rotation COMM_FINISH_ROTATE_0 and
                                 // key 90 otherwise.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num02[num3];
                                 }
@@ -250,7 +250,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
                             case "1":
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num02[num1];
                                 }
@@ -262,7 +262,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "3":
                                 // For example, template "3" with a non-zero rotation gives
                                 // _page_num02[90].
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num02[num3];
                                 }
@@ -324,9 +324,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // Both sheet directions test for COMM_FINISH_ROTATE_0, so the choice works as an
             // exclusive-or. Direction 1 with rotation 0, or any other direction with a non-zero
             // rotation, gives _page_orient[0]; the other two combinations give _page_orient[1].
-            if ((CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION)Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.COMM_FINISH_SHEET_DIRECTION_1)
+            if ((CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION)Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     strDirection = _page_orient[0];
                 }
@@ -337,7 +337,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     strDirection = _page_orient[1];
                 }
@@ -391,7 +391,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                     case "0":
                     case "2":
-                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             // With two slots, i % 2 is 0 and then 1. Slot 0 takes _page_num04 and
                             // slot 1 takes _page_num01, with key 0 for rotation
@@ -484,7 +484,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                         // Both slots get the same _page_num01 entry, with key 0 or 90 depending on
                         // the rotation.
-                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             for (int i = 0; i < 2; i++)
                             {
@@ -508,7 +508,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "0":
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num01[num1];
                                     pageNum[1] = _page_num02[num1];
@@ -535,7 +535,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
                             case "2":
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num01[num1];
                                     pageNum[1] = _page_num03[num1];
@@ -569,7 +569,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "0":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num01[num1];
                                     pageNum[1] = _page_num02[num1];
@@ -583,7 +583,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                             case "2":
 
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num01[num1];
                                     pageNum[1] = _page_num03[num1];
@@ -676,7 +676,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 _Preview_Side2_JobInfo = _JobInfo[0];
                                 break;
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 2; i++)
                                     {
@@ -692,7 +692,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 2; i++)
                                     {
@@ -716,7 +716,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // "1", and _page_num02 with _page_num04 for templates "2" and "3". The
                             // key is 0 for rotation COMM_FINISH_ROTATE_0 and 270 otherwise.
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num03[num1];
                                     pageNum[1] = _page_num04[num1];
@@ -744,7 +744,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
                             case "2":
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num02[num1];
                                     pageNum[1] = _page_num04[num1];
@@ -775,7 +775,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num02[num1];
                                     pageNum[1] = _page_num04[num1];
@@ -787,7 +787,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num02[num3];
                                     pageNum[1] = _page_num04[num3];

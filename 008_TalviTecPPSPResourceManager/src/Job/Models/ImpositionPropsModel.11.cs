@@ -68,9 +68,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // Direction and rotation combine like an exclusive-or. HORIZONTAL with LANDSCAPE, or
             // any other direction with a non-LANDSCAPE rotate, gives _page_orient[0]; the two
             // mixed combinations give _page_orient[1].
-            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.HORIZONTAL)
+            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.LANDSCAPE)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     pgOrient = _page_orient[0];
                 }
@@ -81,7 +81,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.LANDSCAPE)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     pgOrient = _page_orient[1];
                 }
@@ -174,7 +174,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // Print type "4" puts the same number image, _page_num01, on all three
                         // pages. Only its orientation changes: LEFT for landscape, RIGHT
                         // otherwise.
-                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.LANDSCAPE)
+                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             for (int i = 0; i < 3; i++)
                             {
@@ -219,7 +219,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "0":
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.LANDSCAPE)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     ptPagePosNumber[0] = _page_num01[ORIENT_LEFT];
                                     ptPagePosNumber[1] = _page_num02[ORIENT_LEFT];
@@ -252,7 +252,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // give 1, 3, 5 and the DOWN layouts give 5, 3, 1, all with RIGHT.
                             case "2":
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.LANDSCAPE)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     ptPagePosNumber[0] = _page_num01[ORIENT_LEFT];
                                     ptPagePosNumber[1] = _page_num03[ORIENT_LEFT];
@@ -286,7 +286,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "0":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.LANDSCAPE)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     ptPagePosNumber[0] = _page_num01[ORIENT_LEFT];
                                     ptPagePosNumber[1] = _page_num02[ORIENT_LEFT];
@@ -302,7 +302,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                             case "1":
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.LANDSCAPE)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     ptPagePosNumber[0] = _page_num01[ORIENT_LEFT];
                                     ptPagePosNumber[1] = _page_num03[ORIENT_LEFT];
@@ -372,7 +372,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // landscape, UP otherwise. Template "2" below uses DOWN and RIGHT
                             // instead.
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.LANDSCAPE)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 3; i++)
                                     {
@@ -389,7 +389,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.LANDSCAPE)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 3; i++)
                                     {
@@ -434,7 +434,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.LANDSCAPE)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     ptPagePosNumber[0] = _page_num04[ORIENT_LEFT];
                                     ptPagePosNumber[1] = _page_num05[ORIENT_LEFT];
@@ -466,7 +466,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // DOWN layouts reverse it to 6, 4, 2.
                             case "2":
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.LANDSCAPE)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     ptPagePosNumber[0] = _page_num02[ORIENT_LEFT];
                                     ptPagePosNumber[1] = _page_num04[ORIENT_LEFT];
@@ -502,7 +502,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.LANDSCAPE)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     ptPagePosNumber[0] = _page_num02[ORIENT_LEFT];
                                     ptPagePosNumber[1] = _page_num04[ORIENT_LEFT];
@@ -517,7 +517,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.LANDSCAPE)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     ptPagePosNumber[0] = _page_num02[ORIENT_DOWN];
                                     ptPagePosNumber[1] = _page_num04[ORIENT_DOWN];

@@ -57,9 +57,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // Direction and rotation decide the orientation together, and turning rotation on
             // swaps the choice. For example, LSEF with rotate OFF gives _page_orient[0] and LSEF
             // with rotate ON gives [1]. Any other direction gives [1] when OFF and [0] when ON.
-            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.COMM_FINISH_SHEET_DIRECTION_LSEF)
+            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     oritation = _page_orient[0];
                 }
@@ -70,7 +70,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     oritation = _page_orient[1];
                 }
@@ -122,7 +122,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))     //imposition Templates
                         {
                             case "0": //"Bookfold with 2up and print in Z-fold
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Alternates two entries down the column: rows 0 and 2 get
                                     // _page_num04 and rows 1 and 3 get _page_num01. Index 0 is
@@ -209,7 +209,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // CFold does not switch on template for numbers, so every template shows
                         // the same _page_num01 entry on all four rows. Rotation picks index 0 or
                         // 90.
-                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             for (int i = 0; i < 4; i++)
                                 pageNum[i] = _page_num01[page_pos0];
@@ -252,7 +252,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "0": //"1x4(Z-Z)(8-1-2-7)"
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num01[page_pos0];
                                     pageNum[1] = _page_num02[page_pos0];
@@ -290,7 +290,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // 03, 05 and 07. It is used unrotated at index 0 when rotation is off.
                             case "2": //"OceanFun(Z-Z)(1-3-5-7)"
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num01[page_pos0];
                                     pageNum[1] = _page_num03[page_pos0];
@@ -331,7 +331,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             // Template "0" shows _page_num01 to _page_num04 top to bottom.
                             case "0": //"Bookalbum 1x4(Z-Back)(8-1-2-3)"
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num01[page_pos0];
                                     pageNum[1] = _page_num02[page_pos0];
@@ -350,7 +350,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // front. They differ only on the back.
                             case "1": //"Bookalbum 1x4(Z-Y-Back)(7-6-5-4)"
                             case "2": //"Bookalbum 1x4(Z-Y-Back)(7-1-3-5)"
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNum[0] = _page_num01[page_pos0];
                                     pageNum[1] = _page_num03[page_pos0];
@@ -464,7 +464,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // All four rows show the same _page_num02 entry, at index 0 with rotation
                         // off and 270 with it on.
                         case "1": //"Zfold"
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 for (int i = 0; i < 4; i++)
                                     pageNum[i] = _page_num02[page_pos0];
@@ -478,7 +478,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // Same entry as template "1", with each index turned by 180: 180 when
                         // rotation is off and 90 when it is on.
                         case "2": //"Zfold-2"
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 for (int i = 0; i < 4; i++)
                                     pageNum[i] = _page_num02[page_pos180];
@@ -517,7 +517,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     switch (Get<string>("Templates"))     //imposition Templates
                     {
                         case "1":
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 // With rotation off the back rows run 05 to 08 at index 0,
                                 // continuing after the front's 01 to 04.
@@ -554,7 +554,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // Template "2" uses the even entries 02, 04, 06 and 08, at index 0 when
                         // unrotated.
                         case "2": //"OceanFun(Z-Z)(2-4-6-8)"
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 pageNum[0] = _page_num02[page_pos0];
                                 pageNum[1] = _page_num04[page_pos0];
@@ -588,7 +588,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // Template "3" uses the same even entries as "2", with every index turned
                         // by 180: 180 when unrotated and 90 under both rotated layouts.
                         case "3":
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 pageNum[0] = _page_num02[page_pos180];
                                 pageNum[1] = _page_num04[page_pos180];
@@ -629,7 +629,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     {
                         case "1": //"Bookalbum 1x4(Z-Y-Back)(7-6-5-4)"
                             // Template "1" takes index 0 when unrotated and 270 when rotated.
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 pageNum[0] = _page_num02[page_pos0];
                                 pageNum[1] = _page_num04[page_pos0];
@@ -647,7 +647,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         case "2": //"Bookalbum 1x4(Z-Y-Back)(7-1-3-5)"
                             // Template "2" turns each index of template "1" by 180: 180 when
                             // unrotated and 90 when rotated.
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 pageNum[0] = _page_num02[page_pos180];
                                 pageNum[1] = _page_num04[page_pos180];

@@ -55,14 +55,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             // ********  頁面の向きを変更（向き無し:0 ／ 幅狭:90 ／ 幅広:270）　　********
             if (this.Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection")
-                == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.SHORT_EDGE_BIND)
+                == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
                 // The choice between _page_orient[0] and [1] works as an exclusive-or. Short edge
                 // bind with same-direction rotation gives entry 0, and short edge bind with any
                 // other rotation gives entry 1. Every other bind direction flips this: same
                 // direction gives entry 1 and anything else gives entry 0.
                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     strOrient = _page_orient[0];
                 }
@@ -74,7 +74,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             else
             {
                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     strOrient = _page_orient[1];
                 }
@@ -156,7 +156,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
 
                             if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 // In the custom fold all five slots show the same page 1 image.
                                 // They differ only by rotation: Portrait (index 0) when the finish
@@ -183,7 +183,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             this._Preview_Side1_ColorPatch = this._ColorPatch[0];
                             this._Preview_Side1_JobInfo = this._JobInfo[0];
                             if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 for (i = 0; i < 5; i++)
                                 {
@@ -210,7 +210,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1": //♯1-1
                                 //Page1でのプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Same-direction finish fills the slots top to bottom in
                                     // reading order: slot 0 gets page 1 and slot 4 gets page 5,
@@ -262,7 +262,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "3": //♯3-1
                                 //Page1でのプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Templates "2" and "3" put only the odd pages on the front,
                                     // so slot i gets page 2i + 1. For example, slot 2 gets page 5
@@ -318,7 +318,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "0": //♯1
                                 //Page1でのプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     _page[0] = this._page_num01[Portrait];
                                     _page[1] = this._page_num02[Portrait];
@@ -344,7 +344,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 //Page1でのプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     _page[0] = this._page_num01[Portrait];
                                     _page[1] = this._page_num03[Portrait];
@@ -424,7 +424,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1": //♯1-1
                                 //Page2,4,6,8,10でのプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "1" uses Portrait (index 0) for a same-direction
                                     // finish and Landscape (index 270) otherwise. On the front the
@@ -447,7 +447,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 //Page2,4,6,8,10でのプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "2" uses LandscapeReverse (index 180) for a
                                     // same-direction finish and PortraitReverse (index 90)
@@ -480,7 +480,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 //Page6のプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "1" continues from the front's pages 1 to 5 with
                                     // pages 6 to 10, in order top to bottom, at Portrait.
@@ -529,7 +529,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 //Page2のプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Templates "2" and "3" put the even pages on the back, so
                                     // slot i gets page 2i + 2. Slot 0 shows page 2 and slot 4
@@ -574,7 +574,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 //Page2のプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "3" differs from "2" only in rotation index:
                                     // LandscapeReverse (180) when the finish is the same direction
@@ -630,7 +630,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 //Page2のプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "1" uses Portrait for a same-direction finish and
                                     // Landscape when rotated, and the page order never changes.
@@ -654,7 +654,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 //Page2のプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "2" uses LandscapeReverse for a same-direction
                                     // finish and PortraitReverse when rotated. This is the same
@@ -736,13 +736,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             // ********  頁面の向きを変更（向き無し:0 ／ 幅狭:90 ／ 幅広:270）　　********
             if (this.Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection")
-                == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.SHORT_EDGE_BIND)
+                == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
                 // Same exclusive-or orientation choice as the 1 by 5 layout. Short edge bind with
                 // same-direction rotation gives _page_orient[0], and each change of one condition
                 // flips it to [1].
                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     strOrient = _page_orient[0];
                 }
@@ -754,7 +754,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             else
             {
                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                   == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                   == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     strOrient = _page_orient[1];
                 }
@@ -872,7 +872,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
 
                             if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 // Both slots show page 1, at Portrait when the finish rotates in
                                 // the same direction and at PortraitReverse (90) otherwise.
@@ -897,7 +897,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             this._Preview_Side1_ColorPatch = this._ColorPatch[0];
                             this._Preview_Side1_JobInfo = this._JobInfo[0];
                             if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 for (i = 0; i < 2; i++)
                                 {
@@ -924,7 +924,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 //Page1でのプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Portrait layouts put page 1 on the left and page 2 on the
                                     // right, and landscape layouts swap them. Any other layout
@@ -961,7 +961,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 //Page1でのプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Templates "2" and "3" pair pages 1 and 3 on the front: 1
                                     // then 3 for portrait layouts, and 3 then 1 for landscape
@@ -1006,7 +1006,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 //Page1でのプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "0": pages 1 and 2 left to right when not rotated,
                                     // and swapped to 2 and 1 at PortraitReverse when rotated.
@@ -1025,7 +1025,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 //Page1でのプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Templates "1" and "2": pages 1 and 3 when not rotated, and 3
                                     // and 1 at PortraitReverse when rotated.
@@ -1133,7 +1133,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1": //♯1-1
                                 //Page2のプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (i = 0; i < 2; i++)
                                     {
@@ -1154,7 +1154,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2": //♯2-1
                                 //Page2のプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (i = 0; i < 2; i++)
                                     {
@@ -1182,7 +1182,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "1": //♯1-1
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "1" continues after the front's pages 1 and 2 with
                                     // pages 3 and 4. Portrait layouts show 3 then 4, and landscape
@@ -1218,7 +1218,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2": //♯2-1
                                 //Page2のプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Templates "2" and "3" carry the even pages 2 and 4. Portrait
                                     // layouts show 4 then 2 and landscape layouts show 2 then 4,
@@ -1255,7 +1255,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "3":	//♯3-1
                                 //Page2のプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "3" uses the same page orders as "2" but at
                                     // LandscapeReverse. When rotated it uses PortraitReverse
@@ -1297,7 +1297,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1": //♯1とスライド
                                 //Page2のプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "1": page 4 then page 2 at Portrait when not
                                     // rotated, and page 2 then page 4 at Landscape when rotated.
@@ -1314,7 +1314,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2": //♯2とスライド
                                 //Page2のプレビュー
                                 if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate")
-                                    == CommonInfoEnum.COMM_FINISH_ROTATE.SAME_DIRECTION)
+                                    == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "2": page 4 then page 2 at LandscapeReverse when
                                     // not rotated, and page 2 then page 4 at PortraitReverse when

@@ -72,7 +72,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
       // Determine position
       if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.
-            COMM_FINISH_SHEET_DIRECTION.COMM_FINISH_SHEET_DIRECTION_V_L)
+            COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
       {
         // The orientation index is 0 when both tests agree and 1 when they differ. V_L with CCW0
         // gives 0, V_L with any other rotation gives 1, another direction with CCW0 gives 1, and
@@ -171,7 +171,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
               case "0":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   // With CCW0 the tables are split by column: i % 2 == 0 picks slots 0 and 2, the
                   // left column, for _page_num04, and slots 1 and 3 get _page_num01. Both are read
@@ -208,7 +208,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 break;
               case "1":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   // Here the top row is read at the fixed index 180 and the bottom row at the
                   // RotationAngle index, so changing RotationAngle moves only slots 2 and 3.
@@ -229,7 +229,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 break;
               case "4":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   // Template "4" reads four different tables, with all slots at the RotationAngle
                   // index under CCW0 and all at 90 otherwise. The two branches also differ in
@@ -263,7 +263,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
               case "0":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   for (int i = 0; i < 4; i++)
                   {
@@ -294,7 +294,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 break;
               case "1":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   // Compared with cases "0" and "2", the rows swap indices: the top row now
                   // follows RotationAngle and the bottom row is fixed at 180.
@@ -315,7 +315,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 break;
               case "4":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   // Template "4" here ignores RotationAngle entirely, using 180 under CCW0 and 270
                   // otherwise. It also places the four tables in a different order from cases "0"
@@ -373,7 +373,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // The numbers here do not depend on Templates. All four slots show _page_num01, at the
             // RotationAngle index under CCW0 and at 90 otherwise.
             if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                  COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                  COMM_FINISH_ROTATE.UP)
             {
               for (int i = 0; i < 4; i++)
               {
@@ -399,7 +399,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
               case "0":
               case "1":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   // The enum is cast to uint and then to text, so the cases match its underlying
                   // number, "1" to "4", not its name. A layout outside that range matches no case
@@ -481,7 +481,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // stands where 02 stood, 05 where 03 stood and 07 where 04 stood, so CCW0 layout
                 // "1" runs 01, 03, 05, 07 row by row.
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   switch (((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                   {
@@ -555,7 +555,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
               case "0":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   strPaper_Preview_Number[0] = _page_num01[nRotationAngle];
                   strPaper_Preview_Number[1] = _page_num02[nRotationAngle];
@@ -573,7 +573,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
               case "1":
               case "2":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   strPaper_Preview_Number[0] = _page_num01[nRotationAngle];
                   strPaper_Preview_Number[1] = _page_num03[nRotationAngle];
@@ -642,7 +642,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
               case "0":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   for (int i = 0; i < 4; i++)
                   {
@@ -677,7 +677,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 break;
               case "1":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   // As on the front, the top row is fixed at 180 and the bottom row follows
                   // RotationAngle. The rotated branch uses 90 for slots 0 and 2 and 270 for slots
@@ -697,7 +697,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 break;
               case "4":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   // Template "4" follows RotationAngle under CCW0 but is fixed at 270 otherwise,
                   // where the front side's matching branch uses 90.
@@ -726,7 +726,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
               case "0":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   for (int i = 0; i < 4; i++)
                   {
@@ -757,7 +757,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 break;
               case "1":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   // Here the top row follows RotationAngle and the bottom row is fixed at 180. The
                   // rotated branch gives slots 0 and 2 index 270 and slots 1 and 3 index 90.
@@ -776,7 +776,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 break;
               case "4":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   // Template "4" ignores RotationAngle: every slot reads 180 under CCW0 and 90
                   // otherwise.
@@ -809,7 +809,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 break;
               case "1":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   // Template "1" follows RotationAngle under CCW0 and is fixed at 270 otherwise;
                   // template "2" below uses 180 and 90 instead.
@@ -828,7 +828,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 break;
               case "2":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   for (int i = 0; i < 4; i++)
                   {
@@ -856,7 +856,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
               // Z-Fold length/short edge
               case "1":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   switch (((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                   {
@@ -927,7 +927,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
               // C-Fold length/short edge
               case "2":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   switch (((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                   {
@@ -995,7 +995,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
               // S-Fold length/short edge
               case "3":
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   switch (((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                   {
@@ -1072,7 +1072,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
               case "1":
                 // Template "1" follows RotationAngle under CCW0 and is fixed at 270 otherwise.
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
 
                   strPaper_Preview_Number[0] = _page_num04[nRotationAngle];
@@ -1096,7 +1096,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // Template "2" keeps the same table order but ignores RotationAngle, using 180
                 // under CCW0 and 90 otherwise.
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.
-                      COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_CCW0)
+                      COMM_FINISH_ROTATE.UP)
                 {
                   //Rotate+180, CW:90
                   strPaper_Preview_Number[0] = _page_num04[iFor_99_90];

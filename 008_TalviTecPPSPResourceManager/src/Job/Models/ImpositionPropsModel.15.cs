@@ -77,7 +77,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
                 //縦平綴じ
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     next = _page_orient[0];
                 }
@@ -88,7 +88,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     next = _page_orient[1];
                 }
@@ -228,7 +228,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                             // All six slots get the same label, _page_num01. Only the index
                             // changes: vNeighbor without rotation and rNeighbor with any rotation.
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 for (int i = 0; i < 6; ++i)
                                 {
@@ -251,7 +251,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             _Preview_Side1_ColorPatch = this._ColorPatch[0];
                             _Preview_Side1_JobInfo = this._JobInfo[0];
 
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 for (int i = 0; i < 6; ++i)
                                 {
@@ -315,7 +315,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Without rotation the labels use vNeighbor and NupLayout picks
                                 // one of four orders. With rotation they use rNeighbor and a
                                 // different set of four orders.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {	//裏面回転
                                     // The layout enum is cast to its integer value and turned into
                                     // a string so it can be matched against "1" to "4". Any other
@@ -427,7 +427,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Uses the same eight arrangements as templates "0" and "1", with
                                 // each page n replaced by page 2n - 1. For example, unrotated
                                 // layout "2" turns rows 1 4, 2 5, 3 6 into rows 1 7, 3 9, 5 11.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {	//裏面回転
                                     switch (((Int32)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -529,7 +529,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             //本(上下)(2up)
                             case "0":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {	//裏面回転
                                     // Without rotation, pages run row by row, 1 2 / 3 4 / 5 6, at
                                     // index vNeighbor.
@@ -556,7 +556,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             //本(上下)(2次折)
                             case "1":
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {	//裏面回転
                                     // Odd-page forms of the template-0 orders: rows 1 3, 5 7, 9 11
                                     // without rotation, and rows 7 1, 9 3, 11 5 with it.
@@ -665,7 +665,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 // Template "1" gives every slot _page_num02, at vNeighbor without
                                 // rotation and at upSide with rotation.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 6; ++i)
                                     {
@@ -685,7 +685,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Template "2" also puts _page_num02 in every slot but with the
                                 // indices swapped: fromBack without rotation and rNeighbor with
                                 // it.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 6; ++i)
                                     {
@@ -749,7 +749,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Without rotation the index is vNeighbor and with rotation it is
                                 // upSide; each NupLayout value maps to a different order in the
                                 // two branches.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {	//裏面回転
                                     switch (((Int32)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -846,7 +846,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 // Template "2" places the even pages, at vNeighbor without
                                 // rotation and at upSide with rotation.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {	//裏面回転
                                     switch (((Int32)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -947,7 +947,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // layout and branch for branch. Only the index differs: fromBack
                             // without rotation and rNeighbor with it.
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {	//裏面回転
                                     switch (((Int32)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -1041,7 +1041,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             //17天上下とじ本文ページ順序 ポストカード2*3UP
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {	//裏面回転
                                     // Without rotation the rows are 4 2, 8 6, 12 10 at vNeighbor;
                                     // with rotation they are 2 8, 4 10, 6 12 at upSide.
@@ -1068,7 +1068,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Template "2" repeats template "1"'s two orders with the indices
                                 // changed to fromBack and rNeighbor, the same swap as between
                                 // side-binding templates "2" and "3".
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NO_ROTATION)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {	//裏面回転
                                     rn[0] = _page_num04[fromBack];
                                     rn[1] = _page_num02[fromBack];

@@ -69,11 +69,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
              // direction with ORIGINAL gives _page_orient[1], and any other direction with another
              // rotation gives _page_orient[0]. Changing either setting alone therefore flips the
              // chosen entry.
-             if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.LEFT_SIDE)
+             if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
              {
                  // FinishedRotate is read again in each branch below instead of once into a local,
                  // so every test sees the value Get returns at that moment.
-                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                      page_rotate = _page_orient[0];
                  else
                      page_rotate = _page_orient[1];
@@ -82,7 +82,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
              {
                  // Any direction other than LEFT_SIDE lands here, with the entries reversed from
                  // the LEFT_SIDE branch.
-                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                      page_rotate = _page_orient[1];
                  else
                      page_rotate = _page_orient[0];
@@ -151,7 +151,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // where i is even, shows _page_num04 and the right column shows
                                 // _page_num01, both read at vert. For example i = 3 is odd, so it
                                 // gets _page_num01[0].
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 8; i++)
                                     {
@@ -181,7 +181,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // In the loops below each pass writes a block of two rows: i = 0
                                 // fills cells 0 to 3 and i = 1 fills cells 4 to 7. The lower half
                                 // of the sheet therefore repeats the upper half exactly.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 2; i++)
                                     {
@@ -240,7 +240,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                  // Template "4" uses the same four tables as template "3" but
                                  // fills them per row pair through i * 4, with the ORIGINAL and
                                  // rotated branches placing them differently.
-                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                  {
                                     for (int i = 0; i < 2; i++)
                                     {
@@ -308,7 +308,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "0":
                                 // ORIGINAL: same even and odd split as fold type "0" template "0",
                                 // but every cell reads at norm instead of vert.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 8; i++)
                                     {
@@ -332,7 +332,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // ORIGINAL: the first row of each block now reads at vert and
                                     // the second at norm, the reverse of the fold "0" and "2"
@@ -385,7 +385,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Template "4" here both reorders the tables and changes the
                                 // index, so it cannot be derived from the fold "0" version by
                                 // swapping index values alone.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 2; i++)
                                     {
@@ -457,7 +457,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         }
                         // Fold type "4" ignores the template for labels: all eight cells show
                         // _page_num01, read at vert for ORIGINAL and at edge otherwise.
-                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             for (int i = 0; i < 8; i++)
                                 page_number[i] = _page_num01[vert];
@@ -517,7 +517,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "0":
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // The enum is cast to its numeric value and turned into a
                                     // string so it can be matched against "1" to "4". A NupLayout
@@ -644,7 +644,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // _page_num05, so here it uses _page_num09.
                             case "2":
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -766,7 +766,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Template "0" matches fold "6" templates "0" and "1" with N_UP-1:
                                 // row-major 01 to 08 at vert when ORIGINAL, and the
                                 // right-then-left column order at edge when rotated.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     page_number[0] = _page_num01[vert];
                                     page_number[1] = _page_num02[vert];
@@ -794,7 +794,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Templates "1" and "2" match fold "6" templates "2" and "3" with
                                 // N_UP-1: odd tables 01 to 15 row-major at vert when ORIGINAL, and
                                 // 09, 01, 11, 03 and onward at edge when rotated.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     page_number[0] = _page_num01[vert];
                                     page_number[1] = _page_num03[vert];
@@ -857,7 +857,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // right column _page_num03, at vert. Rotated: rows 0 and 2 show
                                 // _page_num03 and rows 1 and 3 _page_num02 at edg2, whereas the
                                 // front used edge here.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 8; i++)
                                     {
@@ -882,7 +882,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // ORIGINAL: each block's first row shows _page_num03, _page_num06
                                 // at norm and its second row _page_num02, _page_num07 at vert,
                                 // repeated for both halves.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 2; i++)
                                     {
@@ -934,7 +934,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // ORIGINAL: each block shows _page_num03, _page_num05 then
                                 // _page_num04, _page_num06 at vert. Rotated: _page_num05,
                                 // _page_num06 then _page_num03, _page_num04 at edg2.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 2; i++)
                                     {
@@ -994,7 +994,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // ORIGINAL reads _page_num02 and _page_num03 at norm; rotated
                                 // gives rows 0 and 2 _page_num03 and rows 1 and 3 _page_num02 at
                                 // edge.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 8; i++)
                                     {
@@ -1019,7 +1019,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Same tables as fold "0" template "1" on the back, with the first
                                 // row of each block at vert and the second at norm, and the
                                 // rotated columns at edg2 then edge.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 2; i++)
                                     {
@@ -1067,7 +1067,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // ORIGINAL: each block shows _page_num04, _page_num06 then
                                 // _page_num03, _page_num05 at norm. Rotated: _page_num06,
                                 // _page_num05 then _page_num04, _page_num03 at edge.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 2; i++)
                                     {
@@ -1128,7 +1128,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 // Template "1": _page_num02 read at vert for ORIGINAL and at edg2
                                 // otherwise.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 8; i++)
                                         page_number[i] = _page_num02[vert];
@@ -1142,7 +1142,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 // Template "2": _page_num02 read at norm for ORIGINAL and at edge
                                 // otherwise.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 8; i++)
                                         page_number[i] = _page_num02[norm];
@@ -1193,7 +1193,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "1" uses _page_num09 to _page_num16. With ORIGINAL
                                     // the four NupLayout values give the same cell orders as the
@@ -1313,7 +1313,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 // Template "2" uses the even tables _page_num02 to _page_num16, at
                                 // vert when ORIGINAL and at edg2 otherwise.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -1426,7 +1426,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Template "3" places the same tables in the same cells as
                                 // template "2" for every NupLayout and rotation, but reads at norm
                                 // instead of vert and at edge instead of edg2.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -1533,7 +1533,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // right-to-left rows of even tables at vert, or the
                                 // left-column-first order 02, 10, 04, 12 and onward at edg2 when
                                 // rotated.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     page_number[0] = _page_num04[vert];
                                     page_number[1] = _page_num02[vert];
@@ -1559,7 +1559,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 // Template "2" uses the same cells as template "1" but reads at
                                 // norm and edge, matching fold "6" template "3" with N_UP-1.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ORIGINAL)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     page_number[0] = _page_num04[norm];
                                     page_number[1] = _page_num02[norm];

@@ -74,14 +74,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // With SHORTSIDE, rotation OFF gives _page_orient[0] and any other rotation gives [1].
             // With any other direction the pair is swapped. Changing either setting on its own
             // therefore flips the orientation, while changing both keeps it.
-            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.SHORTSIDE)
+            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                     port = _page_orient[0];
                 else
                     port = _page_orient[1];
             }
-            else if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+            else if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 port = _page_orient[1];
             else
                 port = _page_orient[0];
@@ -186,7 +186,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                         // With rotation OFF, all ten slots show _page_num01[0]; with any other
                         // rotation, all show _page_num01[90].
-                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             for (int i = 0; i < 10; i++)
                                 num[i] = _page_num01[cnt];
@@ -210,7 +210,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // With rotation OFF, element 0 is read and pages are arranged by
                                 // the n-up layout. Any other rotation reads index 90 and uses the
                                 // different arrangements in the else branch.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // NupLayout is converted to its integer value and then to a
                                     // string, so only enum members numbered 1 to 4 match. Any
@@ -352,7 +352,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // and "1", but the nth page of each order comes from table 2n − 1,
                                 // so only the odd tables 01 to 19 appear. Example: in layout 1,
                                 // slot 5 holds the sixth page, which becomes _page_num11.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -491,7 +491,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "0":
                                 // With rotation OFF, element 0 of tables 01 to 10 is read row by
                                 // row, left to right.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     num[0] = _page_num01[cnt];
                                     num[1] = _page_num02[cnt];
@@ -524,7 +524,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 // With rotation OFF, the odd tables 01 to 19 are read row by row
                                 // at element 0.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     num[0] = _page_num01[cnt];
                                     num[1] = _page_num03[cnt];
@@ -624,7 +624,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 // Template "1": element 0 when rotation is OFF, index 270
                                 // otherwise.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 10; i++)
                                         num[i] = _page_num02[cnt];
@@ -637,7 +637,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
                             // Template "2": index 180 when rotation is OFF, index 90 otherwise.
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 10; i++)
                                         num[i] = _page_num02[PAGE_ROTATE_BACKWARD];
@@ -658,7 +658,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -785,7 +785,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -916,7 +916,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Template "3" repeats the page orders of template "2" exactly.
                                 // Only the index differs: 180 with rotation OFF and 90 with
                                 // rotation on.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -1039,7 +1039,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 // With rotation OFF, the even tables are read row by row with each
                                 // row reversed, so row 0 is 04 | 02.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     num[0] = _page_num04[cnt];
                                     num[1] = _page_num02[cnt];
@@ -1071,7 +1071,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 // Template "2" uses the same two orders as template "1", read at
                                 // index 180 when rotation is OFF and 90 otherwise.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     num[0] = _page_num04[PAGE_ROTATE_BACKWARD];
                                     num[1] = _page_num02[PAGE_ROTATE_BACKWARD];

@@ -58,7 +58,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // other direction with a rotation other than ROTATE_0, gives _page_orient[0]. The
                 // two mixed cases give _page_orient[1]. Any rotation that is not ROTATE_0 counts
                 // as rotated.
-                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     wBindFold_Orientation = _page_orient[0];
                 }
@@ -69,7 +69,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     wBindFold_Orientation = _page_orient[1];
                 }
@@ -156,7 +156,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                         // Here all three slots show the same number. It comes from _page_num01 at
                         // index w00A when unrotated and at index w90A for any other rotation.
-                        if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                        if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {    // Rotate:0[Deg]
                             for (int iLp = 0; iLp < THREE; iLp++)
                             {
@@ -201,7 +201,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "0":    // Outer Z Fold
                             case "1":    // Inner Z Fold
-                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Rotate:0[Deg]
                                     switch ((uint)base.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
@@ -239,7 +239,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Same structure as the case above, but stepping through the odd
                                 // tables. The plain and _R layouts give 01, 03, 05. The _Z
                                 // layouts, and any rotation other than ROTATE_0, give 05, 03, 01.
-                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Rotate:0[Deg]
                                     switch ((uint)base.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
@@ -276,7 +276,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "0":          //Z-fold
 
-                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {    // Rotate:0[Deg]
                                     wNumber[0] = _page_num01[w00A];  //Page Number
                                     wNumber[1] = _page_num02[w00A];
@@ -297,7 +297,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":          //C-fold
                             case "2":
 
-                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {    // Rotate:0[Deg]
                                     wNumber[0] = _page_num01[w00A];  //Page Number
                                     wNumber[1] = _page_num03[w00A];
@@ -373,7 +373,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "1":   //Half Fold
-                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {    // Rotate:0[Deg]
                                     for (int iLp = 0; iLp < THREE; iLp++)
                                     {
@@ -390,7 +390,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "2":         //Z Fold
-                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {    // Rotate:0[Deg]
                                     for (int iLp = 0; iLp < THREE; iLp++)
                                     {
@@ -440,7 +440,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // order. Any rotation other than ROTATE_0 gives ascending order at
                             // index w270A.
                             case "1":    // Inner Z Fold
-                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Rotate:0[Deg]
                                     switch ((uint)base.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
@@ -471,7 +471,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // layouts give 02, 04, 06. Rotated, the order is always 02, 04, 06 at
                             // index w270A.
                             case "2":    //Swing Out Book
-                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Rotate:0[Deg]
                                     switch ((uint)base.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
@@ -502,7 +502,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // and w90A when rotated, so only the chosen entries of each table
                             // differ.
                             case "3":    //Swing Out Z-Image
-                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Rotate:0[Deg]
                                     switch ((uint)base.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
@@ -540,7 +540,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "1":
 
-                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {    // Rotate:0[Deg]
                                     // Example: with template "1" and ROTATE_0, slot 0 at Left 69
                                     // shows _page_num06[0] on side 2, where side 1 shows
@@ -560,7 +560,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                             case "2":
 
-                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {    // Rotate:0[Deg]
                                     wNumber[0] = _page_num06[w180A];  //Page Number
                                     wNumber[1] = _page_num04[w180A];

@@ -72,9 +72,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // _page_orient[0] and any other rotation takes _page_orient[1]. With any other
             // direction the pairing is reversed, so a non-width direction with an upright rotation
             // takes _page_orient[1].
-            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.NPUP_FINISH_SHEET_WIDTH)
+            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     sPage = _page_orient[0];
                 }
@@ -85,7 +85,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     sPage = _page_orient[1];
                 }
@@ -258,7 +258,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
 
                             // テンプレート(6PUP 横3回折り W)
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 // Fold type "4" puts page 1 in all six slots whatever the
                                 // template. An upright finish rotation uses index 0, and any other
@@ -315,7 +315,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "0":
                             case "1":
                                 // テンプレート(6PUP L_TOP)
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // ToString("D") turns the enum into its underlying integer
                                     // written as a decimal string. The cases "1" to "4" therefore
@@ -419,7 +419,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                             case "3":
                                 // テンプレート(6PUP L置き左とじ上向き L_BOTTOM)
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Templates "2" and "3" repeat the arrangements of templates
                                     // "0" and "1", for both rotations, with each page k replaced
@@ -518,7 +518,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "0":
                                 // テンプレート(6PUP 3つ折り Tab両面出力 L_TOP)
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     page_num[0] = _page_num01[0];
                                     page_num[1] = _page_num02[0];
@@ -541,7 +541,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                             case "1":
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Upright, templates "1" and "2" give a top row of 1, 3, 5 and
                                     // a bottom row of 7, 9, 11 at index 0. Otherwise they give 9,
@@ -623,7 +623,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         else if (("1".Equals(Get<string>("Templates"))))
                         {
                             // テンプレート(6PUP 2つ折り 3:3 小冊子-BW)
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 // Unlike the front's BW case, the back checks the finish rotation.
                                 // Upright places pages 3 and 6 at index 180, then 2 and 7 at index
@@ -668,7 +668,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         else if (("1".Equals(Get<string>("Templates"))))
                         {
                             // テンプレート(6PUP 3つ折り 3:3 小冊子-BW)
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 // Uses the same pages as the two-fold BW back, with the indices
                                 // swapped. Upright uses 0, 0, 180, 180 instead of 180, 180, 0, 0.
@@ -702,7 +702,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "1" puts page 2 in every slot, at index 0 when
                                     // upright and at index 270 otherwise. Template "2" below uses
@@ -723,7 +723,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (i = 0; i < 6; i++)
                                     {
@@ -775,7 +775,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "1":
                                 // テンプレート(6PUP 両面 横4Up)
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout").ToString("D"))
                                     {
@@ -871,7 +871,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout").ToString("D"))
                                     {
@@ -967,7 +967,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "3" places exactly the same pages as template "2"
                                     // for every rotation and layout. It differs only in the index:
@@ -1066,7 +1066,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "1":
                                 // テンプレート(6PUP 3つ折り Tab両面出力 L_TOP)
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     page_num[0] = _page_num06[0];
                                     page_num[1] = _page_num04[0];
@@ -1087,7 +1087,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NPUP_FINISH_UPRIGHT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "2" repeats template "1"'s page order, at index 180
                                     // when upright and at index 90 otherwise, instead of 0 and

@@ -59,13 +59,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
 
             //仕上がり向きにより面付けプレビューの回転する方向を決定する。
-            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.Vertical)
+            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
                 // Two settings pick the orientation. A vertical finish with rotation off, or a
                 // non-vertical finish with rotation on, gives _page_orient[0]; the other two
                 // combinations give _page_orient[1]. Any FinishedRotate value other than Off
                 // counts as rotated, and any direction other than Vertical counts as non-vertical.
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     TempOrientation = _page_orient[0];
                 }
@@ -76,7 +76,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     // The indices are swapped relative to the vertical branch. Turning rotation on
                     // or changing the direction flips the orientation, and doing both flips it
@@ -172,7 +172,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
                         }
                         //ページ番号
-                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             // With rotation off, _page_num01 is read at key Page0; with rotation
                             // on, at key Page1. This runs for every template of type "4", not only
@@ -197,7 +197,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Rotation off: each row j gets the same three labels from
                                     // left to right, writing cells j*3, j*3+1 and j*3+2. With j =
@@ -230,7 +230,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // of _page_num03. The other two labels and the rotation handling are
                             // the same.
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int j = 0; j < 3; j++)
                                     {
@@ -265,7 +265,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "0":
                             case "1":
                                 //ページ番号
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Unrotated reading orders, all at key Page0, where the k-th
                                     // label is _page_numk. North_East runs left to right, top row
@@ -409,7 +409,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                             case "3":
                                 //ページ番号
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch ((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
@@ -538,7 +538,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "0":
                                 //ページ番号
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     DummyNumber[0] = _page_num01[Page0];
                                     DummyNumber[1] = _page_num02[Page0];
@@ -569,7 +569,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                             case "2":
                                 //ページ番号
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     DummyNumber[0] = _page_num01[Page0];
                                     DummyNumber[1] = _page_num03[Page0];
@@ -663,7 +663,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             break;
                         case "1":
                             //ページ番号
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 for (int j = 0; j < 9; j++)
                                 {
@@ -682,7 +682,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             break;
                         case "2":
                             //ページ番号
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 for (int j = 0; j < 9; j++)
                                 {
@@ -711,7 +711,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     switch (Get<string>("Templates"))
                     {
                         case "1":
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 for (int j = 0; j < 3; j++)
                                 {
@@ -736,7 +736,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
                             break;
                         case "3":
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 for (int j = 0; j < 3; j++)
                                 {
@@ -767,7 +767,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     {
                         case "1":
                             //ページ番号
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 // Template "1" unrotated uses the side-1 reading orders, starting
                                 // from _page_num10. North_East goes row by row from the top left,
@@ -883,7 +883,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             break;
                         case "2":
                             //ページ番号
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 // Even labels unrotated, key Page0. Each order is the side-1 order
                                 // of the layout with North and South exchanged. North_East here
@@ -1005,7 +1005,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // Page3 rotated.
                         case "3":
                             //ページ番号
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 switch ((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                 {
@@ -1118,7 +1118,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     {
                         case "1":
                             //ページ番号
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 DummyNumber[0] = _page_num06[Page0];
                                 DummyNumber[1] = _page_num04[Page0];
@@ -1147,7 +1147,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             break;
                         case "2":
                             //ページ番号
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.Off)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 // These are the same cells as template "1", read at key Page2
                                 // unrotated; the rotated table below uses key Page1.

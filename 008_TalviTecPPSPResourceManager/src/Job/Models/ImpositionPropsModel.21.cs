@@ -69,9 +69,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // exclusive-or. SHORT_EDGE with rotation OFF gives slot 0, and SHORT_EDGE with any
             // other rotation gives slot 1. Any other direction with rotation OFF gives slot 1, and
             // with any other rotation gives slot 0.
-            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.SHORT_EDGE)
+            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     // Slot 0 is used only for SHORT_EDGE with OFF in this branch.
                     strArtDir = _page_orient[(int)0];
@@ -86,7 +86,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // Every direction value other than SHORT_EDGE lands here, so the slot choice is
                 // the inverse of the branch above. Swapping the two branches would turn every
                 // cell's orientation the other way.
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     strArtDir = _page_orient[(int)1];
                 }
@@ -271,7 +271,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         }
                         // All twelve cells show page 01. FinishedRotate OFF selects the portrait
                         // key, and any other value selects the landscape key.
-                        if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF )
+                        if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP )
                         {
                             for( int i = 0; i < 12; i++ )
                             {
@@ -370,7 +370,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "0":
                             case "1":
                                 // With rotation OFF, every label takes the portrait key.
-                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF )
+                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP )
                                 {
                                     // The enum value is cast to int and then uint, and its decimal
                                     // text is matched against "1".."4". Any other value, including
@@ -540,7 +540,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // above put page 06 in cell 5, this puts page 11.
                             case "2":
                             case "3":
-                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF )
+                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP )
                                 {
                                     // Portrait key. NupLayout picks the order, and unmatched
                                     // values leave labels empty.
@@ -708,7 +708,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // booklet layout "1". Otherwise the landscape key is used with the
                                 // right-column-first order, the same as booklet rotated layout
                                 // "1".
-                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF )
+                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP )
                                 {
                                     strPageNumber[0] = _page_num01[portrait];
                                     strPageNumber[1] = _page_num02[portrait];
@@ -745,7 +745,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Odd pages. OFF gives cell i page 2i + 1 with the portrait key.
                                 // Otherwise the landscape key is used with the right-column-first
                                 // order. Example: cell 2 gets 01 and cell 0 gets 17.
-                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF )
+                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP )
                                 {
                                     strPageNumber[0] = _page_num01[portrait];
                                     strPageNumber[1] = _page_num03[portrait];
@@ -902,7 +902,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 // Template "1" uses the portrait key when rotation is OFF and
                                 // landscapeInverted otherwise.
-                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF )
+                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP )
                                 {
                                     for( int i = 0; i < 12; i++ )
                                     {
@@ -921,7 +921,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 // Template "2" uses portraitInverted when OFF and landscape
                                 // otherwise, the other key of each pair used by template "1".
-                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF )
+                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP )
                                 {
                                     for( int i = 0; i < 12; i++ )
                                     {
@@ -1002,7 +1002,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch ( Get<string>("Templates") )
                         {
                             case "1":
-                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF )
+                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP )
                                 {
                                     // The NupLayout text selects the order, and values outside
                                     // "1".."4" leave labels empty.
@@ -1162,7 +1162,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "2" uses even pages, with the portrait key when rotation is
                             // OFF.
                             case "2":
-                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF )
+                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP )
                                 {
                                     uint uPageLayout = (uint)(int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout");
                                     switch( uPageLayout.ToString() )
@@ -1323,7 +1323,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // layout. Only the keys change: portraitInverted when OFF and
                             // landscape when rotated, the other key of each pair.
                             case "3":
-                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF )
+                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP )
                                 {
                                     uint uPageLayout = (uint)(int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout");
                                     switch( uPageLayout.ToString() )
@@ -1473,7 +1473,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // OFF gives rows right to left with even pages and the portrait
                                 // key. Otherwise it gives column-major even pages with
                                 // landscapeInverted.
-                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF )
+                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP )
                                 {
                                     strPageNumber[0] = _page_num06[portrait];
                                     strPageNumber[1] = _page_num04[portrait];
@@ -1508,7 +1508,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 // Same page orders as template "1", with portraitInverted when OFF
                                 // and landscape when rotated.
-                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OFF )
+                                if( Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP )
                                 {
                                     strPageNumber[0] = _page_num06[portraitInverted];
                                     strPageNumber[1] = _page_num04[portraitInverted];

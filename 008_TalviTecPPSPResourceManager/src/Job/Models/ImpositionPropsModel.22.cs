@@ -76,9 +76,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // neither holds. _page_orient[1] is used when exactly one of them holds. For example,
             // direction OBREFEN_1 with a non-zero rotation gives [1], and any other direction with
             // that same rotation gives [0].
-            if (this.Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.OBREFEN_1)
+            if (this.Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
-                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OBREFEN_0)
+                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     // Direction OBREFEN_1 with rotation OBREFEN_0: entry 0.
                     _page_orient0 = _page_orient[0];
@@ -93,7 +93,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // The direction is anything other than OBREFEN_1, so the two entries swap relative
                 // to the branch above.
-                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OBREFEN_0)
+                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     // Other direction with rotation OBREFEN_0: entry 1.
                     _page_orient0 = _page_orient[1];
@@ -197,7 +197,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         }
                         // Both sides are cast to int before comparing. That gives the same outcome
                         // as the direct enum comparison used elsewhere in this method.
-                        if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.OBREFEN_0)
+                        if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             // Unrotated: every slot gets the _page_num01 entry at key 0.
                             for (int i = 0; i < 15; i++)
@@ -258,7 +258,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 // Key 0 is used for every lookup when FinishedRotate is OBREFEN_0;
                                 // the else branch reads the same lookups at key 90.
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OBREFEN_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // wk[k] is _page_num(k + 1) at key 0, so wk[0] is _page_num01
                                     // and wk[14] is _page_num15. The list is built fresh on each
@@ -435,7 +435,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // odd-numbered _page_num(2k + 1): wk[0] is _page_num01, wk[7] is
                                 // _page_num15 and wk[14] is _page_num29. The even lookups are left
                                 // to the back side.
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OBREFEN_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Key 0 here; the else branch reads the same odd lookups at
                                     // key 90.
@@ -596,7 +596,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "0":
                                 // Key 0 when FinishedRotate is OBREFEN_0, key 90 otherwise.
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OBREFEN_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] _page_num_wk = new string[15] { 
                                         _page_num01[_Book_Normal], 
@@ -656,7 +656,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 // Templates 1 and 2 share the odd-lookup list, with the same key
                                 // rule as template 0.
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.OBREFEN_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] _page_num_wk = new string[15] { 
                                         _page_num01[_Book_Normal], 
@@ -764,7 +764,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
                             case "1":
                                 // Template 1: key 0 when unrotated, key 270 otherwise.
-                                if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.OBREFEN_0)
+                                if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 15; i++)
                                     {
@@ -781,7 +781,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
                             case "2":
                                 // Template 2: key 180 when unrotated, key 90 otherwise.
-                                if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.OBREFEN_0)
+                                if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 15; i++)
                                     {
@@ -832,7 +832,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 // Template 1 uses _page_num16 to _page_num30, with key 0 when
                                 // unrotated and key 270 otherwise.
-                                if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.OBREFEN_0)
+                                if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // wk[k] is _page_num(k + 16): wk[0] is _page_num16 and wk[14]
                                     // is _page_num30.
@@ -982,7 +982,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Template 2 uses the even lookups, wk[k] = _page_num(2k + 2), so
                                 // wk[0] is _page_num02 and wk[14] is _page_num30. The key is 0
                                 // when unrotated and 270 otherwise.
-                                if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.OBREFEN_0)
+                                if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] _page_num_wk = new string[15] { 
                                         _page_num02[_Book_Normal], 
@@ -1120,7 +1120,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template 3 repeats template 2 permutation for permutation. It reads
                             // the even lookups at key 180 when unrotated and at key 90 otherwise.
                             case "3":
-                                if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.OBREFEN_0)
+                                if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] _page_num_wk = new string[15] { 
                                         _page_num02[_Book_Normal_Tumble], 
@@ -1260,7 +1260,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 // Template 1: key 0 and mirrored rows when unrotated, key 270 and
                                 // column-major order otherwise.
-                                if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.OBREFEN_0)
+                                if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] _page_num_wk = new string[15] { 
                                         _page_num02[_Book_Normal], 
@@ -1324,7 +1324,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 // Template 2 uses the same two orders as template 1, at key 180
                                 // when unrotated and key 90 otherwise.
-                                if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.OBREFEN_0)
+                                if ((int)this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == (int)CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] _page_num_wk = new string[15] { 
                                         _page_num02[_Book_Normal_Tumble], 

@@ -77,9 +77,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // Landscape with no rotation picks entry 0 and landscape with any other rotation picks
             // entry 1. Any other sheet direction reverses this: 0° gives entry 1 and any other
             // rotation gives entry 0.
-            if (this.Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.LandscapeDirection)
+            if (this.Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
-                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATED_0)
+                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     orien = _page_orient[0];
                 }
@@ -92,7 +92,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // For a non-landscape sheet the same rotation test picks the opposite entry from
                 // the landscape branch.
-                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATED_0)
+                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     orien = _page_orient[1];
                 }
@@ -239,7 +239,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // All four slots show the same `_page_num01` image. At 0° it is the
                         // unrotated entry; at any other rotation it is the entry at key 90. This
                         // part runs for every template of type "4".
-                        if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATED_0)
+                        if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             for (int i = 0; i < 4; i++)
                             {
@@ -291,7 +291,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "0":
                             case "1":
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATED_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // The layout enum is cast to int and turned into a string
                                     // before it is compared. Values 1 and 2 keep the ascending
@@ -332,7 +332,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // using tables 01, 03, 05 and 07 in place of 01 to 04.
                             case "2":
                             case "3":
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATED_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch (((int)this.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -370,7 +370,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (this.Get<string>("Templates"))
                         {
                             case "0":
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATED_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNumber[0] = _page_num01[netPrintIndex];
                                     pageNumber[1] = _page_num02[netPrintIndex];
@@ -390,7 +390,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // 05, 07 unrotated; otherwise they read 07, 05, 03, 01 at key 90.
                             case "1":
                             case "2":
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATED_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNumber[0] = _page_num01[netPrintIndex];
                                     pageNumber[1] = _page_num03[netPrintIndex];
@@ -506,7 +506,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // For template "1", 0° uses the unrotated entry and any other rotation
                             // uses key 270. Template "2" below uses keys 180 and 90 instead.
                             case "1":
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATED_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 4; i++)
                                     {
@@ -525,7 +525,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "2" uses key 180 at 0° and key 90 for any other rotation.
                             // Both keys differ from template "1" for the same rotation.
                             case "2":
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATED_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 4; i++)
                                     {
@@ -574,7 +574,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // descending order. Any other rotation keeps ascending order at key
                             // 270 and ignores the N-up layout.
                             case "1":
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATED_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch (((int)this.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -608,7 +608,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // gives ascending order. This is the reverse of template "1". Non-zero
                             // rotations use ascending order at key 270.
                             case "2":
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATED_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch (((int)this.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -641,7 +641,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // This uses the same order rules as template "2", but 0° reads key 180
                             // and any other rotation reads key 90 instead of 270.
                             case "3":
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATED_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch (((int)this.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -681,7 +681,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // At 0° the even tables are read in descending order and unrotated.
                             // Any other rotation reads them in ascending order at key 270.
                             case "1":
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATED_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNumber[0] = _page_num08[netPrintIndex];
                                     pageNumber[1] = _page_num06[netPrintIndex];
@@ -700,7 +700,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "2" uses the same order as template "1" but shifts the
                             // keys. 0° reads at 180 and any other rotation reads at 90.
                             case "2":
-                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.COMM_FINISH_ROTATED_0)
+                                if (this.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     pageNumber[0] = _page_num08[rotate180];
                                     pageNumber[1] = _page_num06[rotate180];

@@ -74,9 +74,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // or a non-portrait direction with a non-zero rotation, selects _page_orient[0]. The
             // two mixed combinations select _page_orient[1]. Any rotation value other than
             // ROTATE_0 counts as rotated here.
-            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.SHEET_PORTRAIT)
+            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     rotateString = _page_orient[0];
                 }
@@ -87,7 +87,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     rotateString = _page_orient[1];
                 }
@@ -247,7 +247,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         }
                         // All twelve cells show the same _page_num01 label: slot 0 for rotation 0,
                         // slot 90 otherwise. The template does not change the labels in this case.
-                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             for (int i = 0; i < 12; i++)
                             {
@@ -335,7 +335,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "0":
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // buff holds the labels in order, so buff[k] is the k-th
                                     // label. The NupLayout cases below only permute where each
@@ -481,7 +481,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // 23. So buff[5] is _page_num11.
                             case "2":
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] buff = { _page_num01[index_0],
                                                       _page_num03[index_0],
@@ -600,7 +600,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "0":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] buff = { _page_num01[index_0],
                                                       _page_num02[index_0],
@@ -650,7 +650,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // arrays 01 to 23.
                             case "1":
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] buff = { _page_num01[index_0],
                                                       _page_num03[index_0],
@@ -821,7 +821,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template 1 chooses slot 0 at rotation 0 and slot 270 otherwise.
                             // Template 2 below uses slots 180 and 90. In both, every cell gets the
                             // same label.
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 for (int i = 0; i < 12; i++)
                                 {
@@ -838,7 +838,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             break;
                         case "2":
 
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 for (int i = 0; i < 12; i++)
                                 {
@@ -913,7 +913,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     switch (Get<string>("Templates"))
                     {
                         case "1":
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 string[] buff = { _page_num13[index_0],
                                                   _page_num14[index_0],
@@ -1035,7 +1035,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // At rotation 0, template 2 shifts every layout one step compared with
                             // template 1. Layout 1 reads rows right to left, layout 2 columns
                             // right to left, layout 3 plain rows and layout 4 plain columns.
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 string[] buff = { _page_num02[index_0],
                                                   _page_num04[index_0],
@@ -1150,7 +1150,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // slot 180 at rotation 0 and slot 90 otherwise.
                         case "3":
 
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 string[] buff = { _page_num02[index_180],
                                                   _page_num04[index_180],
@@ -1259,7 +1259,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     switch (Get<string>("Templates"))
                     {
                         case "1":
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 string[] buff = { _page_num02[index_0],
                                                   _page_num04[index_0],
@@ -1311,7 +1311,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // Template 2 repeats template 1's placements, using slot 180 at rotation 0
                         // and slot 90 otherwise.
                         case "2":
-                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.ROTATE_0)
+                            if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                             {
                                 string[] buff = { _page_num02[index_180],
                                                   _page_num04[index_180],

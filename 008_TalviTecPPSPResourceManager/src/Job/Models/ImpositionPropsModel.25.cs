@@ -71,13 +71,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             //================================
             // 仕上り見開き関連処理
             //================================
-            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.TATE)
+            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
                 // The orientation depends on the direction and the rotation together. With
                 // FinishSheetDirection TATE, FinishedRotate AS_IS picks _page_orient[0] and any
                 // other rotation value picks [1]. With any other direction the two are swapped.
                 // Changing both settings at once therefore gives back the same orientation.
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     pageOrient = _page_orient[0];
                 }
@@ -91,7 +91,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // Non-TATE direction: the mapping is the mirror image of the TATE branch, so AS_IS
                 // here selects _page_orient[1] and every other FinishedRotate value selects
                 // _page_orient[0].
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     pageOrient = _page_orient[1];
                 }
@@ -170,7 +170,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // With AS_IS, template "0" alternates two labels along each row.
                                 // Even cells get _page_num04[p0] and odd cells get
                                 // _page_num01[p0], so every row reads 04, 01, 04, 01.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 16; i++)
                                     {
@@ -205,7 +205,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // With AS_IS, template "1" fills two row pairs with the same
                                     // eight labels: i = 0 writes cells 0–7 and i = 1 writes cells
@@ -245,7 +245,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // With AS_IS, template "2" uses eight different labels per row
                                     // pair, repeated for rows 0–1 and rows 2–3. The upper row
@@ -285,7 +285,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // With AS_IS, template "3" repeats one row in all four rows:
                                     // 07, 08, 01, 02 at key 0. Here i picks the row and i * 4 is
@@ -313,7 +313,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "4":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "4" places the same 2 by 2 block (07, 01 over 08,
                                     // 02) four times. Even i writes cells i*4, i*4+1, i*4+4 and
@@ -365,7 +365,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "5":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // With AS_IS, template "5" repeats one row pair in rows 0–1
                                     // and rows 2–3: 13, 15, 01, 03 above 14, 16, 02, 04, all at
@@ -401,7 +401,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "6":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // With AS_IS, template "6" uses the same eight labels as
                                     // template "5" in a different order: 13, 14, 01, 02 above 15,
@@ -455,7 +455,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "0":
                                 // Template "0" keeps the 04, 01 alternation along each row, but
                                 // reads the key-180 entries.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 16; i++)
                                     {
@@ -489,7 +489,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Here template "1" builds 2 by 2 blocks. With i < 2 it fills
                                     // the top half (i = 0 gives cells 0, 1, 4, 5 and i = 1 gives
@@ -541,7 +541,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "2" here uses the same labels as in type "0", but
                                     // puts key 0 on the upper row and key 180 on the lower: 05,
@@ -579,7 +579,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // With AS_IS, template "3" repeats 07, 08, 01, 02 along every
                                     // row at key 180.
@@ -606,7 +606,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "4":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "4" uses the same block indexing as template "1"
                                     // above. Each block holds 08, 02 over 07, 01, all at key 180.
@@ -653,7 +653,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "5":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // With AS_IS, template "5" repeats 14, 16, 02, 04 over 13, 15,
                                     // 01, 03 in rows 0–1 and rows 2–3, all at key 180.
@@ -689,7 +689,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "6":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 2; i++)
                                     {
@@ -765,7 +765,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                         // All sixteen cells get the same label, _page_num01: at key 0 for AS_IS,
                         // or at key 90 for any other rotation.
-                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             for (int i = 0; i < 16; i++)
                             {
@@ -789,7 +789,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "0":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "0": each row reads 03, 08, 01, 02 at key 0.
                                     for (int i = 0; i < 4; i++)
@@ -814,7 +814,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 4; i++)
                                     {
@@ -839,7 +839,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "4":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 4; i++)
                                     {
@@ -877,7 +877,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "0":
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // AS_IS source: index k holds label k + 1 at key 0. C_1_UP
                                     // below copies it in grid order, so 01 lands top-left and 16
@@ -1008,7 +1008,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
                             case "2":
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Templates "2" and "3" build the source from odd labels only,
                                     // so index k holds label 2k + 1, from 01 to 31. The
@@ -1133,7 +1133,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "0":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] arrayPageFormat = new string[16]
                                     {
@@ -1167,7 +1167,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
                             case "1":
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] arrayPageFormat = new string[16]
                                     {
@@ -1254,7 +1254,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "0":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "0": even cells get 02 and odd cells get 03, both
                                     // at key 0.
@@ -1288,7 +1288,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "1": each row pair has 03, 06 at key 180 above 02,
                                     // 07 at key 0, each pair of labels repeated twice along its
@@ -1324,7 +1324,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "2": 07, 10, 11, 06 at key 180 above 02, 15, 14, 03
                                     // at key 0, in both row pairs.
@@ -1371,7 +1371,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "4":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "4" uses the same quadrant indexing as side 1's
                                     // template "4". Even i fills cells i*4, +1, +4 and +5, and odd
@@ -1420,7 +1420,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "5":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "5": 05, 07, 09, 11 over 06, 08, 10, 12, in both
                                     // row pairs, at key 0.
@@ -1455,7 +1455,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "6":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "6": 05, 06, 09, 10 over 07, 08, 11, 12, in both
                                     // row pairs, at key 0.
@@ -1499,7 +1499,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "0":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "0": 02 on even cells and 03 on odd cells, at key
                                     // 180.
@@ -1534,7 +1534,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "1" uses the i < 2 / i >= 2 block indexing, with
                                     // blocks at cells 0,1,4,5; 2,3,6,7; 8,9,12,13; and
@@ -1583,7 +1583,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "2": 07, 10, 11, 06 at key 0 over 02, 15, 14, 03 at
                                     // key 180. These are the same labels as side-2 type "0", with
@@ -1620,7 +1620,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "3": every row reads 03, 04, 05, 06 at key 180.
                                     for (int i = 0; i < 4; i++)
@@ -1646,7 +1646,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "4":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "4": blocks of 04, 06 over 03, 05 at key 180,
                                     // indexed as in template "1".
@@ -1693,7 +1693,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "5":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "5": 06, 08, 10, 12 over 05, 07, 09, 11 in each row
                                     // pair, at key 180.
@@ -1728,7 +1728,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             case "6":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "6": 07, 08, 11, 12 over 05, 06, 09, 10 in each row
                                     // pair, at key 180.
@@ -1782,7 +1782,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 // Template "1": every cell shows 02, at key 0 for AS_IS and at key
                                 // 270 otherwise.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 16; i++)
                                     {
@@ -1800,7 +1800,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 // Template "2": every cell shows 02, at key 180 for AS_IS and at
                                 // key 90 otherwise.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 16; i++)
                                     {
@@ -1828,7 +1828,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "0":
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // AS_IS: each row reads 04, 05, 06, 07 at key 0.
                                     for (int i = 0; i < 4; i++)
@@ -1853,7 +1853,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "4":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "4": each row reads 02, 03, 04, 05 at key 0. The
                                     // rotated fill below puts 05, 04, 03 and 02 in rows 0 to 3 at
@@ -1891,7 +1891,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Source index k holds label k + 17 at key 0.
                                     string[] arrayPageFormat = new string[16]
@@ -2005,7 +2005,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "2": source index k holds the even label 2k + 2 at
                                     // key 0, from 02 to 32.
@@ -2116,7 +2116,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "3" matches template "2" cell for cell, except that
                                     // AS_IS reads the key-180 entries and the rotated case reads
@@ -2232,7 +2232,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] arrayPageFormat = new string[16]
                                     {
@@ -2270,7 +2270,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.AS_IS)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "2" places labels exactly as template "1", but
                                     // reads key 180 for AS_IS.

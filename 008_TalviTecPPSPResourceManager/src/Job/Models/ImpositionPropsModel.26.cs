@@ -67,12 +67,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
 
             //Page Orient
-            if(Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.FLIP_SIDE_TO_SIDE)
+            if(Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
                 // This branch is reached for side-to-side flipping: no rotation picks entry 0 and
                 // any other rotation value picks entry 1. The else branch swaps the two, so the
                 // result works like an exclusive or of the two settings.
-                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NONE)
+                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     _Page_Orient = _page_orient[0];
                 }
@@ -85,7 +85,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // Any sheet direction other than side to side reverses the choice made above: no
                 // rotation now gives entry 1.
-                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NONE)
+                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     _Page_Orient = _page_orient[1];
                 }
@@ -186,7 +186,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     case "4":
                         // Type "4" shows page 1's label in all five slots; rotation only changes
                         // the orientation index, 0 or 90.
-                        if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NONE)
+                        if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             for (int i=0; i < 5; i++)
                             {
@@ -209,7 +209,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "0":
                             case "1":
-                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NONE)
+                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // The enum is cast to UInt32 and turned into text to match the
                                     // string case labels; for example, a layout whose value is 3
@@ -257,7 +257,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // the same ordering rules as templates "0" and "1".
                             case "2":
                             case "3":
-                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NONE)
+                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch(((UInt32)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -304,7 +304,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch(Get<String>("Templates"))
                         {
                             case "0":
-                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NONE)
+                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "0" shows pages 1 to 5 in order when not rotated.
                                     _Number[0] = _page_num01[PAGE_ORIENT_PAGE1];
@@ -326,7 +326,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
                             case "1":
                             case "2":
-                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NONE)
+                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Templates "1" and "2" use the odd pages, ascending from 1 to
                                     // 9 when not rotated.
@@ -404,7 +404,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 // Type "4" template "1" repeats page 2's label in all five slots,
                                 // at index 0, or 270 when rotated.
-                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NONE)
+                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i=0; i < 5; i++)
                                     {
@@ -423,7 +423,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Template "2" also repeats page 2, but at index 180 unrotated and
                                 // 90 rotated. Each is half a turn from template "1"'s choice in
                                 // the same case.
-                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NONE)
+                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i=0; i < 5; i++)
                                     {
@@ -449,7 +449,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // For type "6", template "1" numbers the back with pages 6 to 10.
                                 // Layouts 1 and 2 ascend, layouts 3 and 4 descend, and the rotated
                                 // case always ascends at index 270.
-                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NONE)
+                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch(((UInt32)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -489,7 +489,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 // Template "2" uses the even pages. Here layouts 1 and 2 run 10
                                 // down to 2, and layouts 3 and 4 run 2 up to 10.
-                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NONE)
+                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch(((UInt32)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -527,7 +527,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "3":
                                 // Template "3" keeps template "2"'s even-page order but uses index
                                 // 180. When rotated it uses index 90 instead of 270.
-                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NONE)
+                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     switch(((UInt32)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                                     {
@@ -570,7 +570,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // For type "7", template "1" uses the even pages: 10 down to 2 at
                             // index 0, or 2 up to 10 at index 270 when rotated.
                             case "1":
-                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NONE)
+                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     _Number[0] = _page_num10[PAGE_ORIENT_PAGE1];
                                     _Number[1] = _page_num08[PAGE_ORIENT_PAGE1];
@@ -590,7 +590,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "2" uses the same page orders as template "1", but at index
                             // 180 unrotated and index 90 rotated.
                             case "2":
-                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NONE)
+                                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     _Number[0] = _page_num10[PAGE_ORIENT_PAGE3];
                                     _Number[1] = _page_num08[PAGE_ORIENT_PAGE3];

@@ -68,9 +68,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // The orientation is the exclusive-or of two settings. LONG with FinishedRotate NON
             // picks _page_orient[0], and LONG with any other rotation picks _page_orient[1]. For
             // example, LONG plus a rotation gives _page_orient[1].
-            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.LONG)
+            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
-                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NON)
+                if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     portrait = _page_orient[0];
                 }
@@ -83,7 +83,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // For any direction other than LONG the choice is inverted, so NON gives
                 // _page_orient[1] and a rotation turns it back to _page_orient[0].
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NON)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     portrait = _page_orient[1];
                 }
@@ -228,7 +228,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         }
 
                         // Finished
-                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NON)
+                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             // All ten slots show one value, decided without regard to the
                             // template: _page_num01 at kB4L when FinishedRotate is NON, or at kA3L
@@ -262,7 +262,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Templates "0" and "1" share one path. NON reads the list at kB4L
                                 // and any other rotation at kA3L, and each rotation has its own
                                 // set of four arrangements.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NON)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // strNum holds the pages in list order. Each NupLayout case
                                     // below maps grid slots to positions in this list, where slot
@@ -415,7 +415,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // _page_num array numbered 2k + 1. For example, layout 2 places
                                 // entry 3, which is _page_num07, in slot 6, column 1 of the bottom
                                 // row.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NON)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] strNum = new string[] {
                                         _page_num01[kB4L],
@@ -538,7 +538,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             // All Page Print
                             case "0":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NON)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] strNum = new string[] {
                                         _page_num01[kB4L],
@@ -592,7 +592,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Templates "1" and "2" share this path and apply the same two
                                 // arrangements as template "0" to the odd-numbered list. For
                                 // example, rotated slot 0 reads entry 8, which is _page_num17.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NON)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] strNum = new string[] {
                                         _page_num01[kB4L],
@@ -719,7 +719,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 // Template "1" reads _page_num02 at kB4L without rotation and at
                                 // kA4L with any rotation.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NON)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 10; i++)
                                     {
@@ -739,7 +739,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Template "2" reads at kA3R without rotation and at kA3L with
                                 // one. kA3R is read only on side 2: here, in case "6" template "3"
                                 // and in case "7" template "2".
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NON)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 10; i++)
                                     {
@@ -769,7 +769,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             // All Side
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NON)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Unrotated template "1" uses the same four arrangements as
                                     // unrotated side 1: row by row, column pairs, mirrored rows
@@ -895,7 +895,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                         // Duplex Front Only
                         case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NON)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "2" lists even-numbered pages, so list entry k is
                                     // the _page_num array numbered 2k + 2 and entry 9 is
@@ -1020,7 +1020,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // unrotated and rotated. It reads the even pages at kA3R without
                             // rotation and at kA3L with one, instead of kB4L and kA4L.
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NON)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] strNum = new string[] {
                                         _page_num02[kA3R],
@@ -1143,7 +1143,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             // Duplex Front Only
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NON)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] strNum = new string[] {
                                         _page_num02[kB4L],
@@ -1195,7 +1195,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                             // Opposite Duplex
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.NON)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] strNum = new string[] {
                                         _page_num02[kA3R],

@@ -64,9 +64,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // LongEdge with NonRotate gives Portrait, and LongEdge rotated gives Landscape.
             // ShortEdge with NonRotate gives Landscape, and ShortEdge rotated gives Portrait. Any
             // direction value other than LongEdge takes the ShortEdge branch.
-            if (base.Get<COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == COMM_FINISH_SHEET_DIRECTION.LongEdge)//LongEdge
+            if (base.Get<COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == COMM_FINISH_SHEET_DIRECTION.PORTRAIT)//LongEdge
             {
-                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.NonRotate)
+                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                 {
                     dir = _page_orient[(int)COMM_PAGE_DIRECTION.Portrait];
                 }
@@ -79,7 +79,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // A short-edge finish inverts the long-edge choice: unrotated shows landscape,
                 // rotated shows portrait.
-                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.NonRotate)
+                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                 {
                     dir = _page_orient[(int)COMM_PAGE_DIRECTION.Landscape];
                 }
@@ -158,7 +158,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // In case "4" every cell shows the same entry, _page_num01. Rotation only
                         // changes its angle key from 0 to 90; the cell positions still come from
                         // the grid loop above.
-                        if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.NonRotate)
+                        if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                         {
                             for (int i = 0; i < 15; i++)
                             {
@@ -213,7 +213,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // _page_num15.
                             case "0":
                             case "1":
-                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.NonRotate)
+                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                 {
                                     // str[k] holds the (k+1)-th entry at angle 0. The placements
                                     // below only permute indexes 0 to 14, so every cell gets
@@ -349,7 +349,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // 03, 05, 07, 09.
                             case "2":
                             case "3":
-                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.NonRotate)
+                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] str = new string[15]{
                                         _page_num01[intOrient0],_page_num03[intOrient0],_page_num05[intOrient0],
@@ -460,7 +460,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "0" uses the consecutive entries _page_num01 to
                             // _page_num15.
                             case "0":
-                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.NonRotate)
+                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] str = new string[15]{ 
                                         _page_num01[intOrient0],_page_num02[intOrient0],_page_num03[intOrient0],
@@ -502,7 +502,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // with the same two placements as template "0".
                             case "1":
                             case "2":
-                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.NonRotate)
+                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] str = new string[15]{ 
                                         _page_num01[intOrient0],_page_num03[intOrient0],_page_num05[intOrient0],
@@ -571,7 +571,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "1": every cell shows _page_num02, at key 0 when unrotated
                             // or 270 when rotated.
                             case "1":
-                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.NonRotate)
+                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 15; i++)
                                     {
@@ -590,7 +590,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // rotated. Templates other than "0", "1" and "2" keep the mark
                             // settings chosen above but show no labels.
                             case "2":
-                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.NonRotate)
+                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 15; i++)
                                     {
@@ -643,7 +643,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "1" shows the consecutive entries _page_num16 to
                             // _page_num30, so str[0] is _page_num16.
                             case "1":
-                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.NonRotate)
+                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] str = new string[15]{ 
                                         _page_num16[intOrient0],_page_num17[intOrient0],_page_num18[intOrient0],
@@ -753,7 +753,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // unrotated placements are the front's unrotated placements for the
                             // same layout code, mirrored left to right.
                             case "2":
-                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.NonRotate)
+                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] str = new string[15]{ 
                                         _page_num02[intOrient0],_page_num04[intOrient0],_page_num06[intOrient0],
@@ -868,7 +868,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "3" repeats template "2" index for index. Only the angle
                             // keys change: 180 unrotated and 90 rotated, instead of 0 and 270.
                             case "3":
-                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.NonRotate)
+                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] str = new string[15]{ 
                                         _page_num02[intOrient180],_page_num04[intOrient180],_page_num06[intOrient180],
@@ -967,7 +967,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "1" uses the even entries: at key 0 when unrotated and at
                             // key 270 when rotated.
                             case "1":
-                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.NonRotate)
+                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] str = new string[15]{ 
                                         _page_num02[intOrient0],_page_num04[intOrient0],_page_num06[intOrient0],
@@ -1011,7 +1011,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "2" repeats template "1" placement for placement, with the
                             // 180 key unrotated and 90 rotated.
                             case "2":
-                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.NonRotate)
+                                if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] str = new string[15]{ 
                                         _page_num02[intOrient180],_page_num04[intOrient180],_page_num06[intOrient180],

@@ -58,10 +58,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
 
             //面付け用紙の向きで、ミラー反転を取得
-            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.LongSideOrientation)
+            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
                 //長辺方向
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.REGULAR)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     // Long-side direction with regular rotation takes entry 0, and long side with
                     // any other rotation takes entry 1. The short-side branches below invert this,
@@ -74,7 +74,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     strMirror = _page_orient[1];
                 }
             }
-            else if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.REGULAR)
+            else if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
             {
                 //短辺方向
                 strMirror = _page_orient[1];
@@ -257,7 +257,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // Every cell of type "4" shows the same entry, _page_num01. It uses no
                         // rotation when the finish is regular and the 90 key otherwise. The
                         // template has no effect on the numbers here.
-                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.REGULAR)
+                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             //順
                             for (int i = 0; i < 20; i++)
@@ -324,7 +324,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Templates "0" and "1" list the tables 01 to 20 in order.
                                 // Templates "2" and "3" further down list only the odd-suffixed
                                 // tables 01 to 39.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.REGULAR)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     //順
                                     string[] tempPage1_1 = new string[20] { 
@@ -470,7 +470,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // templates "0" and "1".
                             case "2":
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.REGULAR)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     //順
                                     string[] tempPage2_1 = new string[20] { 
@@ -588,7 +588,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "0":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.REGULAR)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "0" lists the tables 01 to 20 into the shared
                                     // tempPage array, which is then copied unchanged in row order.
@@ -627,7 +627,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // same two placements as template "0".
                             case "1":
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.REGULAR)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     tempPage = new string[20] { 
                                         _page_num01[nNormal], _page_num03[nNormal], _page_num05[nNormal], _page_num07[nNormal], _page_num09[nNormal],
@@ -785,7 +785,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "1": every cell shows _page_num02, with no rotation for a
                             // regular finish and the 270 key otherwise.
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.REGULAR)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     //順
                                     for (int i = 0; i < 20; i++)
@@ -805,7 +805,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "2": every cell shows _page_num02, with the 180 key for a
                             // regular finish and the 90 key otherwise.
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.REGULAR)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     //順
                                     for (int i = 0; i < 20; i++)
@@ -860,7 +860,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Template "1" lists the tables 21 to 40 in order. For a regular
                                 // finish, its four placements are the same ones the front side
                                 // uses.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.REGULAR)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     //順
                                     string[] tempPage2_1 = new string[20] { 
@@ -979,7 +979,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "2" lists only the even-suffixed tables 02 to 40, so list
                             // entry k comes from the table with suffix 2k + 2.
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.REGULAR)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     //順
                                     string[] tempPage2_3 = new string[20] { 
@@ -1097,7 +1097,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // as template "2". Only the keys differ: 180 for a regular finish and
                             // 90 otherwise.
                             case "3":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.REGULAR)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     //順
                                     string[] tempPage3_1 = new string[20] { 
@@ -1207,7 +1207,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))
                         {
                             case "1":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.REGULAR)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     //順
                                     string[] tempPage2_5 = new string[20] { 
@@ -1266,7 +1266,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "2": a regular finish reads the 180 key and mirrors each
                             // row. Any other finish reads the 90 key and fills down the columns.
                             case "2":
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.REGULAR)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     //順
                                     string[] tempPage2_7 = new string[20] { 

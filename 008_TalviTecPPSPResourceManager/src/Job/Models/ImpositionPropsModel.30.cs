@@ -72,9 +72,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // The choice works like an exclusive-or of two settings. With LEFTBOTTOM, a PORTRAIT
             // finish gives _page_orient[0]. Any other direction flips the result. A FinishedRotate
             // value other than PORTRAIT is treated as the opposite case, not as an error.
-            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.LEFTBOTTOM)
+            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.PORTRAIT)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     direction = _page_orient[0];    // Portrait
                 }
@@ -87,7 +87,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // Here the sheet direction is not LEFTBOTTOM, so the mapping is inverted. PORTRAIT
                 // yields _page_orient[1] and every other rotation yields _page_orient[0].
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.PORTRAIT)
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     direction = _page_orient[1];    // Landscape
                 }
@@ -207,7 +207,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // Every front cell gets _page_num01, read with portraitA for a PORTRAIT
                         // finish and landscapeA for anything else. Templates only affects the
                         // indicators, not the labels.
-                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.PORTRAIT)
+                        if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             for (int i = 0; i < 25; i++)
                             {
@@ -241,7 +241,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // A PORTRAIT finish selects the portraitA labels and the portrait
                                 // orderings. Any other value selects landscapeA and a second set
                                 // of orderings for the same NupLayout value.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.PORTRAIT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     #region 6-N_Top/Bottom_Portrait
                                     // Source block: entry k holds _page_num(k + 1), read as a 5 ×
@@ -469,7 +469,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2": // Left
                             case "3": // Right
                                 #region 6-N_Left/Right
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.PORTRAIT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     #region 6-N_Left/Right_Portrait
                                     // Odd pages only: entry k is _page_num(2k + 1), so the cells
@@ -692,7 +692,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 #region 7-N_Tablet-1
                                 // PORTRAIT selects the portraitA labels in source order. Any other
                                 // rotation selects landscapeA with a quarter-turn order.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.PORTRAIT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     #region 7-N_Tablet-1_Portrait
                                     // Consecutive pages 1–25 in row order, the same source the 6-N
@@ -790,7 +790,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1": // Portrait
                             case "2": // Landscape
                                 #region 7-N_Portrait/Landscape
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.PORTRAIT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     #region 7-N_Portrait/Landscape_Portrait
                                     // Odd pages 1, 3, …, 49 with portraitA. They are copied in
@@ -951,7 +951,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 #region 4-N_Inside Top
                                 // Inside Top reads _page_num02 with portraitA for a PORTRAIT
                                 // finish and with landscapeB otherwise, in every cell.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.PORTRAIT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 25; i++)
                                     {
@@ -972,7 +972,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Compared with Inside Top, each key moves to the other variant:
                                 // portraitB for a PORTRAIT finish and landscapeA otherwise. Only
                                 // the label variant changes, not which page entry is read.
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.PORTRAIT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 25; i++)
                                     {
@@ -1004,7 +1004,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "1": // Inside Top
                                 #region 6-N_Inside Top
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.PORTRAIT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     #region 6-N_Inside Top_Portrait
                                     // Second consecutive block: entry k is _page_num(k + 26),
@@ -1204,7 +1204,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // block used by Inside Top.
                             case "2": // Inside Bottom
                                 #region 6-N_Inside Bottom
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.PORTRAIT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     #region 6-N_Inside Bottom_Portrait
                                     // Even pages: entry k is _page_num(2k + 2), which gives pages
@@ -1404,7 +1404,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // landscapeA instead of landscapeB.
                             case "3":
                                 #region 6-N_3
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.PORTRAIT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     #region 6-N_3_Portrait
                                     // Even pages 2–50 read with portraitB.
@@ -1605,7 +1605,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             case "1": // Portrait
                                 #region 7-N_1
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.PORTRAIT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     #region 7-N_1_Portrait
                                     // Even pages 2–50 with portraitA. The row mirror below is the
@@ -1705,7 +1705,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // key variant for each finish: portraitB and landscapeA.
                             case "2": // Landscape
                                 #region 7-N_2
-                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.PORTRAIT)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     #region 7-N_2_Portrait
                                     // Even pages 2–50 read with portraitB.

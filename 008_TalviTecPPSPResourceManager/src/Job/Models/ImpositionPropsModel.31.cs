@@ -746,7 +746,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         case "0":
                                         case "1":
-                                            if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_90)//RH
+                                            if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.RIGHT)//RH
                                             {
                                                 // Crop images on the portrait layout, at left 88.5
                                                 // and tops 89 and 129 (89 + j * 40). With Templates
@@ -1242,7 +1242,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case "0":
                                         case "1":
                                         case "2":
-                                            if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_90)//RH
+                                            if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.RIGHT)//RH
                                             {
                                                 if (Get<bool>("CropRegiMark"))
                                                 {
@@ -2209,7 +2209,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // image runs down one column at left 68. Otherwise the 3-up
                                     // landscape image runs across one row at top 68. Each form
                                     // then adds repeat marks on the edges that match it.
-                                    if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_90)//RH
+                                    if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.RIGHT)//RH
                                     {
                                         if (Get<bool>("CropRegiMark"))
                                         {
@@ -2485,7 +2485,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // crop images at left 68, tops 49, 89, 129 and 169, with no side
                                 // test.
                                 case "5":
-                                    if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_90)//RH
+                                    if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.RIGHT)//RH
                                     {
                                         if (Get<bool>("CropRegiMark"))
                                         {
@@ -2921,7 +2921,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case "0":
                                         case "1":
                                         case "2":
-                                            if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_90)//RH
+                                            if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.RIGHT)//RH
                                             {
                                                 // Crop images on the portrait layout. With CropPage
                                                 // on, this loop has no side test, so any side gets
@@ -3566,7 +3566,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Type "5" splits on rotation. At 90 degrees: three 4-up portrait
                                 // crop images at left 48, tops 69, 109 and 149, with no side test.
                                 case "5":
-                                    if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_90)//RH
+                                    if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.RIGHT)//RH
                                     {
                                         if (Get<bool>("CropRegiMark"))
                                         {
@@ -3693,7 +3693,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case "0":
                                         case "1":
                                         case "2":
-                                            if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_90)//RH
+                                            if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.RIGHT)//RH
                                             {
                                                 if (Get<bool>("CropRegiMark"))
                                                 {
@@ -4264,7 +4264,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // At 90 degrees: four portrait crop images at left 48, tops 49 to
                                 // 169 in steps of 40, with no side test.
                                 case "5":
-                                    if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.COMM_FINISH_ROTATE_90)//RH
+                                    if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.RIGHT)//RH
                                     {
                                         if (Get<bool>("CropRegiMark"))
                                         {

@@ -69,7 +69,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 // same pairing of TYPE_B with index 2 and other
                                                 // rotations with index 3 holds throughout this
                                                 // template.
-                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.TYPE_B)
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                                 {
                                                     this._Preview_Side1_Signature[0] = this._backsignature_1x2[2];
                                                     this._Preview_Side1_Signature_Left[0] = 129;
@@ -84,7 +84,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 break;
 
                                             case 4:
-                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.TYPE_B)
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                                 {
                                                     // TYPE_B stacks two marks at a fixed left of 129.
                                                     // Top = 48 + i * 81 gives 48 and 129 for i = 0 and
@@ -119,7 +119,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             // top 88.5, and the other rotation puts them at lefts
                                             // 48 and 129 on top 129.
                                             case 2:
-                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.TYPE_B)
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                                 {
                                                     for (i = 0; i < 2; i++)
                                                     {
@@ -139,7 +139,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 }
                                                 break;
                                             case 4:
-                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.TYPE_B)
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                                 {
                                                     // Four marks fill a 2-by-2 grid, with i % 2 choosing
                                                     // the column and i / 2 the row. Left,top pairs for i
@@ -204,7 +204,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             // tops 48 and 129. The other rotation lines up two
                                             // index-3 marks on top 169 at lefts 48 and 129.
                                             case 4:
-                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.TYPE_B)
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                                 {
                                                     for (i = 0; i < 2; i++)
                                                     {
@@ -291,7 +291,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             // Otherwise two sit side by side at lefts 89 and 129
                                             // on top 88.5.
                                             case 2:
-                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.TYPE_B)
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                                 {
                                                     for (i = 0; i < 2; i++)
                                                     {
@@ -325,7 +325,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             // lefts 89 and 129 by i % 2 and tops 48 and 129 by i /
                                             // 2.
                                             case 4:
-                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.TYPE_B)
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                                 {
                                                     for (i = 0; i < 4; i++)
                                                     {
@@ -406,7 +406,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             // rotation puts four entry-nMode + 1 marks in one row
                                             // at lefts 49, 89, 129 and 169 on top 88.5.
                                             case 2:
-                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.TYPE_B)
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                                 {
                                                     for (i = 0; i < 4; i++)
                                                     {
@@ -441,7 +441,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             // are four columns at 49 + (i % 4) * 40 and two rows
                                             // (48, 129), so i = 6 lands at left 129, top 129.
                                             case 4:
-                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.TYPE_B)
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                                 {
                                                     for (i = 0; i < 8; i++)
                                                     {
@@ -519,7 +519,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             // TYPE_B puts one mark at left 88.5, top 129;
                                             // otherwise it sits at left 89, top 88.5.
                                             case 2:
-                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.TYPE_B)
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                                 {
                                                     this._Preview_Side1_Signature[0] = this._backsignature_2x1[nMode];
                                                     this._Preview_Side1_Signature_Left[0] = 88.5;
@@ -536,7 +536,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             // and 169; otherwise two sit at left 89 with tops 48
                                             // and 129.
                                             case 4:
-                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.TYPE_B)
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                                 {
                                                     for (i = 0; i < 2; i++)
                                                     {
@@ -567,7 +567,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             // 129; otherwise two sit at lefts 49 and 129 on top
                                             // 88.5.
                                             case 2:
-                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.TYPE_B)
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                                 {
                                                     for (i = 0; i < 2; i++)
                                                     {
@@ -591,7 +591,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             // and 129 with tops 89 and 169, and the other rotation
                                             // uses lefts 49 and 129 with tops 48 and 129.
                                             case 4:
-                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.TYPE_B)
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                                 {
                                                     for (i = 0; i < 4; i++)
                                                     {
@@ -652,7 +652,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             // 169; otherwise two sit at lefts 49 and 129 on top
                                             // 129.
                                             case 4:
-                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.TYPE_B)
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                                 {
                                                     for (i = 0; i < 2; i++)
                                                     {

@@ -473,7 +473,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
       set
       {
         Set<COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection", value);
-        if (Get<COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == COMM_FINISH_SHEET_DIRECTION.ENUM_PORTRAIT)
+        if (Get<COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
         {
           _ImpositionInfo = "/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/FXInformation.png";
         }

@@ -95,7 +95,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             }
 
                                             //面付け情報の初期値を取得
-                                            if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                            if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                             {
                                                 //面付けタグ情報x:2,y:1の場合
                                                 PageView_2x1(nSide);
@@ -114,7 +114,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         {
                                             if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
-                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                                 {
                                                     strPreview_Sheet = _sheet_port[3];
                                                     dpreviewSheetLeft = 7.00;
@@ -187,7 +187,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             }
                                             else
                                             {
-                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                                 {
                                                     strPreview_Sheet = _sheet_land[3];
                                                     dpreviewSheetLeft = 0.00;
@@ -274,7 +274,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             //面付けタグ情報x:1,y:2の場合
                                             if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
-                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                                 {
                                                     strPreview_Sheet = _sheet_port[1];
                                                     dpreviewSheetLeft = 56.50;
@@ -303,7 +303,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             }
                                             else
                                             {
-                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                                 {
                                                     strPreview_Sheet = _sheet_land[1];
                                                     dpreviewSheetLeft = 54.00;
@@ -345,7 +345,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 dpreviewColorPatchTop = 28.00;
                                                 dpreviewJobInfoLeft = 36.00;
                                                 dpreviewJobInfoTop = 52.00;
-                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                                 {
                                                     PageView_4x2(nSide);
                                                 }
@@ -396,7 +396,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 dpreviewColorPatchTop = 36.00;
                                                 dpreviewJobInfoLeft = 28.00;
                                                 dpreviewJobInfoTop = 60.00;
-                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                                 {
                                                     PageView_4x2(nSide);
                                                 }
@@ -453,7 +453,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             //面付けタグ情報x:1,y:3の場合
                                             if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
-                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                                 {
                                                     strPreview_Sheet = _sheet_port[2];
                                                     dpreviewSheetLeft = 36.00;
@@ -482,7 +482,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             }
                                             else
                                             {
-                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                                 {
                                                     strPreview_Sheet = _sheet_land[2];
                                                     dpreviewSheetLeft = 33.00;
@@ -524,7 +524,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 dpreviewColorPatchTop = 28.00;
                                                 dpreviewJobInfoLeft = 36.00;
                                                 dpreviewJobInfoTop = 52.00;
-                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                                 {
                                                     PageView_4x3(nSide);
                                                 }
@@ -575,7 +575,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 dpreviewColorPatchTop = 36.00;
                                                 dpreviewJobInfoLeft = 28.00;
                                                 dpreviewJobInfoTop = 60.00;
-                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                                 {
                                                     PageView_4x3(nSide);
                                                 }
@@ -650,7 +650,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 dpreviewJobInfoLeft = 28.00;
                                                 dpreviewJobInfoTop = 60.00;
                                             }
-                                            if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                            if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                             {
                                                 PageView_2x4(nSide);
                                             }
@@ -674,7 +674,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 dpreviewColorPatchTop = 28.00;
                                                 dpreviewJobInfoLeft = 36.00;
                                                 dpreviewJobInfoTop = 52.00;
-                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                                 {
                                                     PageView_4x4(nSide);
                                                 }
@@ -725,7 +725,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 dpreviewColorPatchTop = 36.00;
                                                 dpreviewJobInfoLeft = 28.00;
                                                 dpreviewJobInfoTop = 60.00;
-                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                                 {
                                                     PageView_4x4(nSide);
                                                 }
@@ -800,7 +800,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 dpreviewJobInfoLeft = 2.00;
                                                 dpreviewJobInfoTop = 43.00;
                                             }
-                                            if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                            if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                             {
                                                 PageView_2x5(nSide);
                                             }
@@ -827,7 +827,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             //面付けタグ情報x:2,y:5の場合
                                             if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                             {
-                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                                 {
                                                     strPreview_Sheet = _sheet_port[4];
                                                     dpreviewSheetLeft = 7.00;
@@ -886,7 +886,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             }
                                             else
                                             {
-                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.OFF)
+                                                if (Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                                                 {
                                                     strPreview_Sheet = _sheet_land[4];
                                                     dpreviewSheetLeft = 0.00;

@@ -263,7 +263,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 props.Add<uint>("IotId", IotId);
                 props.Add<uint>("TicketId", TickedId);
                 ServiceLocator.Job.CancelCreateJobResource(Type, props, (result) => {
-                    if (result == ResourceResult.ERR_NONE)
+                    if (result == ResourceResult.OK)
                     {
                         _factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
                     }

@@ -449,7 +449,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             get
             {
                 // see: #337 rotation disabled
-                return CommonInfoEnum.COMM_FINISH_ROTATE.NONE;
+                return CommonInfoEnum.COMM_FINISH_ROTATE.UP;
             }
             set
             {
@@ -1582,7 +1582,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             get
             {
-                return  (ImpositionMode != CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.DISABLE);
+                return  (ImpositionMode != CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.OFF);
             }
         }
 
@@ -1804,7 +1804,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             // Normalises the mode before the dictionary is built; these writes go through SetValue
             // and so become part of the modified values.
-            if ((ImpositionMode != CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.DISABLE) && (ImpositionMode != CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.LAYOUT_EDIT))
+            if ((ImpositionMode != CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.OFF) && (ImpositionMode != CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.LAYOUT_EDIT))
             {
                 ImpositionMode = CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.LAYOUT_EDIT;
             }
@@ -1861,7 +1861,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                     // Each confirmation reply shows a warning and waits. OK resubmits with that
                     // reply's option code; any other answer ends the save with false.
-                    if (res == JobPropServiceResult.LNX_DeleteRun)
+                    if (res == JobPropServiceResult.NeedRunDelete)
                     {
                         AsyncMessage.ShowWarningMessage((sender, e) =>
                         {
@@ -1877,7 +1877,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         return;
                     }
 
-                    if (res == JobPropServiceResult.LNX_DeletePageTrc)
+                    if (res == JobPropServiceResult.NeedPageTrcDelete)
                     {
                         AsyncMessage.ShowWarningMessage((sender, e) =>
                         {
@@ -2361,7 +2361,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 NumberOfCustomSheet = 1;
                 NumberOfRelativePage = 1;
 
-                RotationAngle = CommonInfoEnum.COMM_ROTATE.NONE;
+                RotationAngle = CommonInfoEnum.COMM_ROTATE.ROTATE_0;
             }
 
             // The only step that takes the new method as an argument rather than reading BookBind.
@@ -2418,9 +2418,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 return;
             }
 
-            if (Duplex == (int)CommonInfoEnum.COMM_DUPLEX.DOUBLE)
+            if (Duplex == (int)CommonInfoEnum.COMM_DUPLEX.DUPLEX_2SIDES)
             {
-                Duplex = (int)CommonInfoEnum.COMM_DUPLEX.SIMPLEX;
+                Duplex = (int)CommonInfoEnum.COMM_DUPLEX.DUPLEX_NO;
             }
         }
 
@@ -3357,7 +3357,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public void UpdateFinishedSize(Action<bool> completed, bool setOriginal = false)
         {
-            if (SelectedFinishSize.PaperSizeValue != COMM_MEDIA_SIZE.UserDefinition)
+            if (SelectedFinishSize.PaperSizeValue != COMM_MEDIA_SIZE.SIZE_CUSTOM)
             {
                 completed(true);
                 return;
@@ -3582,7 +3582,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public void AutoCalculateRepeatCount(bool noGetOriginalSize, uint jobId = 0)
         {
-            if (!noGetOriginalSize && SelectedFinishSize.PaperSizeValue == COMM_MEDIA_SIZE.UserDefinition)
+            if (!noGetOriginalSize && SelectedFinishSize.PaperSizeValue == COMM_MEDIA_SIZE.SIZE_CUSTOM)
             {
                 var args = new PropDict();
                 // 0 is treated as "not given", so callers can omit the id.
@@ -3951,9 +3951,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             if (!IsInitDefaultImpositionMode)
             {
-                if (ImpositionMode == COMM_SETTING_TEMPLATE_MODE.NonTemplate)
+                if (ImpositionMode == COMM_SETTING_TEMPLATE_MODE.OFF)
                 {
-                    ImpositionMode = COMM_SETTING_TEMPLATE_MODE.EditTemplate;
+                    ImpositionMode = COMM_SETTING_TEMPLATE_MODE.TEMPLATE;
                     PropertyStateDict.Merge(_modifiedDict);
                 }
                 IsInitDefaultImpositionMode = true;
@@ -4268,7 +4268,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 uint width_port = Math.Max(width, height);
                 uint height_landscape = Math.Min(width, height);
 
-                if (SheetDirection == COMM_SHEET_DIRECTION.FeedDirection)
+                if (SheetDirection == COMM_SHEET_DIRECTION.LANDSCAPE)
                 {
                     SheetSizeWidth = height_landscape;
                     SheetSizeHeight = width_port;
@@ -4306,7 +4306,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 uint width_port = Math.Max(width, height);
                 uint height_landscape = Math.Min(width, height);
 
-                if (FinishSheetDirection == COMM_FINISH_SHEET_DIRECTION.VerticalDirection)
+                if (FinishSheetDirection == COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
                 {
                     FinishedSizeWidth = height_landscape;
                     FinishedSizeHeight = width_port;
@@ -4327,10 +4327,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             if (!IsCategoryOfCustom && DeviceInfo.Items[0].IsContinuousSheet)
             {
-                COMM_SHEET_DIRECTION newVal = COMM_SHEET_DIRECTION.VerticalDirection;
+                COMM_SHEET_DIRECTION newVal = COMM_SHEET_DIRECTION.PORTRAIT;
                 if (SheetSizeWidth <= SheetSizeHeight)
                 {
-                    newVal = COMM_SHEET_DIRECTION.FeedDirection;
+                    newVal = COMM_SHEET_DIRECTION.LANDSCAPE;
                 }
 
                 if (SheetDirection != newVal)
@@ -4347,10 +4347,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             if (DeviceInfo.Items[0].IsContinuousSheet)
             {
-                var newVal = COMM_FINISH_SHEET_DIRECTION.FeedDirection;
+                var newVal = COMM_FINISH_SHEET_DIRECTION.LANDSCAPE;
                 if (FinishedSizeWidth <= FinishedSizeHeight)
                 {
-                    newVal = COMM_FINISH_SHEET_DIRECTION.VerticalDirection;
+                    newVal = COMM_FINISH_SHEET_DIRECTION.PORTRAIT;
                 }
 
                 if (FinishSheetDirection != newVal)

@@ -182,7 +182,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                     // Only ServiceResult.None counts as success. Any other result reports false
                     // and leaves the mark's size unchanged.
-                    if (res != ServiceResult.None)
+                    if (res != ServiceResult.OK)
                     {
                         Logger.Warn("GetPrintMarkProperty({0}, {1}) can not get mark size.",
                             _manager.ResourceSetName, mark.ItemRscName);

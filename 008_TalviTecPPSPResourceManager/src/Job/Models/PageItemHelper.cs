@@ -168,13 +168,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             switch (rotate)
             {
-                case COMM_ROTATE.COMM_ROTATE_0:
+                case COMM_ROTATE.ROTATE_0:
                     return CustomLayoutEnum.HEAD_EDGE.TOP;
-                case COMM_ROTATE.COMM_ROTATE_90:
+                case COMM_ROTATE.ROTATE_90:
                     return CustomLayoutEnum.HEAD_EDGE.RIGHT;
-                case COMM_ROTATE.COMM_ROTATE_180:
+                case COMM_ROTATE.ROTATE_180:
                     return CustomLayoutEnum.HEAD_EDGE.BOTTOM;
-                case COMM_ROTATE.COMM_ROTATE_270:
+                case COMM_ROTATE.ROTATE_270:
                     return CustomLayoutEnum.HEAD_EDGE.LEFT;
                 default:
                     return CustomLayoutEnum.HEAD_EDGE.TOP;
@@ -189,15 +189,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             switch (headEdge)
             {
                 case CustomLayoutEnum.HEAD_EDGE.TOP:
-                    return COMM_ROTATE.COMM_ROTATE_0;
+                    return COMM_ROTATE.ROTATE_0;
                 case CustomLayoutEnum.HEAD_EDGE.RIGHT:
-                    return COMM_ROTATE.COMM_ROTATE_90;
+                    return COMM_ROTATE.ROTATE_90;
                 case CustomLayoutEnum.HEAD_EDGE.BOTTOM:
-                    return COMM_ROTATE.COMM_ROTATE_180;
+                    return COMM_ROTATE.ROTATE_180;
                 case CustomLayoutEnum.HEAD_EDGE.LEFT:
-                    return COMM_ROTATE.COMM_ROTATE_270;
+                    return COMM_ROTATE.ROTATE_270;
                 default:
-                    return COMM_ROTATE.COMM_ROTATE_0;
+                    return COMM_ROTATE.ROTATE_0;
             }
         }
     }

@@ -1724,62 +1724,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         private CEP.PropDict _props;
 
         /// <summary>
-        /// The JobRecListCall visibility split is repeated in each constructor. The touch-factory
-        /// constructor leaves both visibilities at their field defaults.
-        /// </summary>
-        public PaginationPropModel(CEP.PropDict props, PaginationSettingFactory factory, PaginationModel model)
-            : base(props)
-        {
-            this._factory = factory;
-            this._pageModel = model;
-            this._props = props;
-            //Call from JobResource Recipe List if _pageModel.JobRecListCall is false
-            if (this._pageModel.JobRecListCall == 0)
-            {
-                _IsVisibleJobResource = Visibility.Visible;
-                _IsVisibleJobProp = Visibility.Collapsed;
-            }
-            else
-            {
-                _IsVisibleJobResource = Visibility.Collapsed;
-                _IsVisibleJobProp = Visibility.Visible;
-            }
-            if (this._FontSizeList == null)
-                CreateFontSizeList();
-        }
-
-        public PaginationPropModel(CEP.PropDict props, PaginationTouchSettingFactory factory, PaginationModel model)
-            : base(props)
-        {
-            this.factory_touch = factory;
-            this._pageModel = model;
-            this._props = props;
-            if (this._FontSizeList == null)
-                CreateFontSizeList();
-        }
-
-        public PaginationPropModel(CEP.PropDict props, PaginationTouchJobPropSettingFactory factory, PaginationModel model)
-            : base(props)
-        {
-            this.factory_jobprop_touch = factory;
-            this._pageModel = model;
-            this._props = props;
-            //Call from JobResource Recipe List if _pageModel.JobRecListCall is false
-            if (this._pageModel.JobRecListCall == 0)
-            {
-                _IsVisibleJobResource = Visibility.Visible;
-                _IsVisibleJobProp = Visibility.Collapsed;
-            }
-            else
-            {
-                _IsVisibleJobResource = Visibility.Collapsed;
-                _IsVisibleJobProp = Visibility.Visible;
-            }
-            if (this._FontSizeList == null)
-                CreateFontSizeList();
-        }
-
-        /// <summary>
         /// Fills a new recipe with the service defaults. If the service fails, it uses fixed local
         /// defaults instead. The name defaults to the current date string, and the comment and time
         /// start empty.

@@ -26,8 +26,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 return;
             }
             var customPaperPropDic = new PropDict();
-            customPaperPropDic.Add<string>("PaperSizeName", CommonInfoEnum.COMM_MEDIA_SIZE.XRX_MEDIA_USERSIZE.GetString());
-            customPaperPropDic.Add<uint>("PaperSizeValue", (uint)CommonInfoEnum.COMM_MEDIA_SIZE.XRX_MEDIA_USERSIZE);
+            customPaperPropDic.Add<string>("PaperSizeName", CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM.GetString());
+            customPaperPropDic.Add<uint>("PaperSizeValue", (uint)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM);
             customPaperPropDic.Add<uint>("nPaperSizeType", (uint)PaperSizeType.Fixed);
             paperList.Add(new PaperSizeItemModel(customPaperPropDic));
         }
@@ -108,7 +108,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             var sizeType = sizeCode.ToEnum<CommonInfoEnum.COMM_MEDIA_SIZE>();
             // A user size with a name is matched by name first and falls through to matching by
             // value if no name matches.
-            if (sizeType == CommonInfoEnum.COMM_MEDIA_SIZE.XRX_MEDIA_USERSIZE && paperName != "")
+            if (sizeType == CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM && paperName != "")
             {
                 if (collection.Any(c => c.PaperSizeName.Equals(paperName)))
                 {
@@ -157,7 +157,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
         public static bool IsCustomSize(PaperSizeItemModel size)
         {
-            return size.PaperSizeName == CommonInfoEnum.COMM_MEDIA_SIZE.XRX_MEDIA_USERSIZE.GetString();
+            return size.PaperSizeName == CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM.GetString();
         }
 
         public static bool IsFixedCustomSize(PaperSizeItemModel size)
@@ -174,7 +174,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             switch (size.PaperSizeValue)
             {
                 case CommonInfoEnum.COMM_MEDIA_SIZE.AUTO_B_5_ISO:
-                case CommonInfoEnum.COMM_MEDIA_SIZE.XRX_MEDIA_C5_ENVELOPE:
+                case CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_ENVC5:
                 case CommonInfoEnum.COMM_MEDIA_SIZE.XRX_MEDIA_RAISED_A3_SEF:
                 case CommonInfoEnum.COMM_MEDIA_SIZE.XRX_MEDIA_SRA3:
                     result = true;

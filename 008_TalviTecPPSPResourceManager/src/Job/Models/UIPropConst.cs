@@ -8,6 +8,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         public const string JobRecListName = "JobRecListName";
         public const string JobRecListComment = "JobRecListComment";
         public const string FormFileName = "FormFileName";
+        public const string CustomNoteFileName = "CustomNoteFileName";
         public const string IotId = "IotId";
         public const string TicketId = "TicketId";
         public const string bResult = "bResult";

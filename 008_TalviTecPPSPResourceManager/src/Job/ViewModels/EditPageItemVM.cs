@@ -64,7 +64,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 
         public bool IsEnableCustomSize
         {
-            get { return Model.PageSize == CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_CUSTOM; }
+            get { return Model.PageSize == CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM; }
         }
 
         public string Angle

@@ -53,7 +53,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 // Width and height entry is enabled only for the custom media size.
-                return Model.PageSize == CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_CUST;
+                return Model.PageSize == CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM;
             }
         }
 

@@ -107,7 +107,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                 // Reads Items[0] on every get, so at least one device must be listed. A monochrome
                 // engine or a continuous-sheet device collapses the settings; any other engine on
                 // cut sheets leaves them visible.
-                if (TalviTec.PPSP.Services.UPRTStructuresEnum.UPD_ENGINE.UPD_MONOCHROME == Framework.Printer.DeviceInfo.Items[0].EngineType 
+                if (TalviTec.PPSP.Services.UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_MONO == Framework.Printer.DeviceInfo.Items[0].EngineType 
                     || Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet)
                 {
                     return Visibility.Collapsed;

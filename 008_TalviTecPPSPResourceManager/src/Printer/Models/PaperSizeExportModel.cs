@@ -672,7 +672,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
 
                     // If the file exists and an apply-to-all answer is already set, the item is
                     // treated as done and not overwritten.
-                    case ResourceResult.ERR_ALREADY_EXIST:
+                    case ResourceResult.RscExist:
                         if (this._bOverwriteAll || this._bNoOverwriteAll)
                         {
                             Logger.Info(@"Save UserTrcProf Succeeded.");
@@ -744,7 +744,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
 
                         break;
 
-                    case ResourceResult.ERR_FAIL_LOCK_MODIFY:
+                    case ResourceResult.RscLocked:
                         AsyncMessageViewBase.NotifyEventHandler errlock = null;
                         if (errlock == null)
                         {
@@ -757,7 +757,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                         AsyncMessage.ShowErrorMessage(errlock, "jobRes_ResourceList_Modify_NG_Edit_Error", name);
                         break;
 
-                    case ResourceResult.ERR_DISKFULL:
+                    case ResourceResult.DiskFull:
                         AsyncMessageViewBase.NotifyEventHandler errfull = null;
                         if (errfull == null)
                         {
@@ -855,7 +855,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                 completed(tryResult);
                             }
                         }
-                        else if (result == ServiceResult.ERR_DISKFULL)
+                        else if (result == ServiceResult.DiskFull)
                         {
                             AsyncMessageViewBase.NotifyEventHandler errfull = null;
                             if (errfull == null)

@@ -955,7 +955,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                 // A size counts as custom unless the dialog is editing an existing entry whose
                 // PaperSizeValue is a fixed size. In add mode, _bEditFlag is false, so this
                 // returns true before _paperItem is read.
-                if (_bEditFlag && (_paperItem.PaperSizeValue != CommonInfoEnum.COMM_MEDIA_SIZE.COMM_SIZE_OTHER_SIZE))
+                if (_bEditFlag && (_paperItem.PaperSizeValue != CommonInfoEnum.COMM_MEDIA_SIZE.other))
                 {
                     bRet = false;
                 }

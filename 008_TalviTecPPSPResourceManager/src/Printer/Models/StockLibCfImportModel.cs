@@ -735,7 +735,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                         }
                         else
                         {
-                            if (result_upload == ServiceResult.FileNotFoundException)
+                            if (result_upload == ServiceResult.FileNotFound)
                             {
                                 AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                                 {

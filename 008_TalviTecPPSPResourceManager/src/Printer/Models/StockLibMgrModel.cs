@@ -397,7 +397,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                     IIotService i3w = ServiceLocator.Iot;
                     i3w.stopIotJobProcessing(new Action<ServiceResult>(delegate(ServiceResult result_check)
                     {
-                        if (result_check == ServiceResult.IOTInterfaceSuccessful)
+                        if (result_check == ServiceResult.OK)
                         {
                             // Logged before the tray is set, so the log entry appears even when
                             // the assignment then fails.

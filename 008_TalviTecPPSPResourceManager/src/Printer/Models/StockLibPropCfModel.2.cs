@@ -62,7 +62,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
 
             // The DAI section is shown only for engine 105; the UI binds to IsVisible_DAI, which
             // keeps this value for the life of the dialog.
-            if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_105)
+            if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.DISN)
             {
                 this._IsVisible_DAI = Visibility.Visible;
             }
@@ -146,8 +146,8 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                             // Mark type, print side and the TOF/ROF positions come from the reply
                             // only on engines 106 and 107. On other engines they keep the item's
                             // existing values.
-                            if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_107 ||
-                                DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_106)
+                            if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.HOUC ||
+                                DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.HOUH)
                             {
                                 this._distItem.MarkType = res.Get<uint>("MarkType");
                                 this._distItem.PrintSide_TOF = res.Get<uint>("PrintSide_TOF");
@@ -266,8 +266,8 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                     // The defaults for the ROF and duplex mark positions are cached for engines
                     // 106 and 107 whether or not the query succeeded. A failed query stores the
                     // same fixed numbers as the fallback branch (8520 and 28800).
-                    if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_107 ||
-                    DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_106)
+                    if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.HOUC ||
+                    DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.HOUH)
                     {
                         this.Defaultdict = new PropDict();
                         //デフォルト位置補正の値

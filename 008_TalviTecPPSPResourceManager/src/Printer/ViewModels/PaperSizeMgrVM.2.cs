@@ -49,7 +49,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
             _view = view;
             // The button bound to ButtonVisibility is hidden when the first device uses the PS
             // engine and shown for every other engine type.
-            ButtonVisibility = DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_PS ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
+            ButtonVisibility = DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.PS_ENGINE ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
 
             // The visibility getters below ask LogonState for rights on every read. When the logon
             // changes, each one is raised again so the buttons follow the new user's rights.
@@ -801,7 +801,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     // A name with characters the code page cannot hold is rejected. A failed check
                     // call is also treated as an error. The callback gets true only when the
                     // validator has no errors.
-                    if (result2 == ServiceResult.UPD_SUCCESS)
+                    if (result2 == ServiceResult.OK)
                     {
                         if (noSuport == true)
                         {

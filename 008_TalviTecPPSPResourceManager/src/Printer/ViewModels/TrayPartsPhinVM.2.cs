@@ -105,11 +105,11 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             a1Tray += "0";
                         }
                         break;
-                    case CommonInfoEnum.COMM_TRAY.Insert1:
-                        a1Tray += ((int)CommonInfoEnum.COMM_TRAY.Insert1).ToString();
+                    case CommonInfoEnum.COMM_TRAY.TRAY_INTERPOSER:
+                        a1Tray += ((int)CommonInfoEnum.COMM_TRAY.TRAY_INTERPOSER).ToString();
                         break;
-                    case CommonInfoEnum.COMM_TRAY.Insert2:
-                        a1Tray += ((int)CommonInfoEnum.COMM_TRAY.Insert2).ToString();
+                    case CommonInfoEnum.COMM_TRAY.TRAY_INTERPOSER_2:
+                        a1Tray += ((int)CommonInfoEnum.COMM_TRAY.TRAY_INTERPOSER_2).ToString();
                         break;
                     default:
                         a1Tray += "0";
@@ -131,14 +131,14 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 
                 switch (_selectedTrayNo)
                 {
-                    case CommonInfoEnum.COMM_TRAY.Tray_1st://1
-                        sheetsSink = ((int)CommonInfoEnum.COMM_TRAY.Tray_1st).ToString();
+                    case CommonInfoEnum.COMM_TRAY.TRAY_1://1
+                        sheetsSink = ((int)CommonInfoEnum.COMM_TRAY.TRAY_1).ToString();
                         break;
-                    case CommonInfoEnum.COMM_TRAY.Tray_2nd://2
-                        sheetsSink = ((int)CommonInfoEnum.COMM_TRAY.Tray_2nd).ToString();
+                    case CommonInfoEnum.COMM_TRAY.TRAY_2://2
+                        sheetsSink = ((int)CommonInfoEnum.COMM_TRAY.TRAY_2).ToString();
                         break;
-                    case CommonInfoEnum.COMM_TRAY.Tray_3rd://3
-                        sheetsSink = ((int)CommonInfoEnum.COMM_TRAY.Tray_3rd).ToString();
+                    case CommonInfoEnum.COMM_TRAY.TRAY_3://3
+                        sheetsSink = ((int)CommonInfoEnum.COMM_TRAY.TRAY_3).ToString();
                         break;
                     default:
                         sheetsSink = "0";
@@ -183,12 +183,12 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 // Hidden whenever a D finisher is installed, even if Interposer2 is present.
                 if (_isExistInterposer2 && !_isExistDFin)
                 {
-                    if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.Tray_9th)
+                    if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TRAY_9)
                     {
                         // The suffix is Tray_9th's number minus 8, giving a key of the form
                         // "<Interposer2>_<n>", where n is Tray_9th's value minus 8; other trays
                         // give "<Interposer2>_0".
-                        imageType = ((int)DeviceInfo.DynamicDevice.Interposer2).ToString() + "_" + ((int)(CommonInfoEnum.COMM_TRAY.Tray_9th) - 8).ToString();
+                        imageType = ((int)DeviceInfo.DynamicDevice.Interposer2).ToString() + "_" + ((int)(CommonInfoEnum.COMM_TRAY.TRAY_9) - 8).ToString();
                     }
                     else
                     {
@@ -309,9 +309,9 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 {
                     if (_isExistFolder == false && _isExistBooklet == false)
                     {
-                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.Tray_9th)
+                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TRAY_9)
                         {
-                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)CommonInfoEnum.COMM_TRAY.Tray_9th).ToString();
+                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)CommonInfoEnum.COMM_TRAY.TRAY_9).ToString();
                         }
                         else
                         {
@@ -320,9 +320,9 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     }
                     else if (_isExistFolder == true && _isExistBooklet == false)
                     {
-                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.Tray_9th)
+                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TRAY_9)
                         {
-                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)DeviceInfo.Branch.Folder).ToString() + "_" + ((int)CommonInfoEnum.COMM_TRAY.Tray_9th).ToString();
+                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)DeviceInfo.Branch.Folder).ToString() + "_" + ((int)CommonInfoEnum.COMM_TRAY.TRAY_9).ToString();
                         }
                         else
                         {
@@ -331,9 +331,9 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     }
                     else if (_isExistFolder == false && _isExistBooklet == true)
                     {
-                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.Tray_9th)
+                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TRAY_9)
                         {
-                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)DeviceInfo.Branch.Booklet).ToString() + "_" + ((int)CommonInfoEnum.COMM_TRAY.Tray_9th).ToString();
+                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)DeviceInfo.Branch.Booklet).ToString() + "_" + ((int)CommonInfoEnum.COMM_TRAY.TRAY_9).ToString();
                         }
                         else
                         {
@@ -342,9 +342,9 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     }
                     else if (_isExistFolder == true && _isExistBooklet == true)
                     {
-                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.Tray_9th)
+                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TRAY_9)
                         {
-                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)DeviceInfo.Branch.Folder).ToString() + "_" + ((int)DeviceInfo.Branch.Booklet).ToString() + "_" + ((int)CommonInfoEnum.COMM_TRAY.Tray_9th).ToString();
+                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)DeviceInfo.Branch.Folder).ToString() + "_" + ((int)DeviceInfo.Branch.Booklet).ToString() + "_" + ((int)CommonInfoEnum.COMM_TRAY.TRAY_9).ToString();
                         }
                         else
                         {
@@ -534,7 +534,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
             var feederTrayList = DeviceInfo.Items[0].FeederTrays;
             foreach (FeederTrayItemModel feederTray in feederTrayList)
             {
-                if (feederTray.SourceType == CommonInfoEnum.COMM_TRAY.Insert1)
+                if (feederTray.SourceType == CommonInfoEnum.COMM_TRAY.TRAY_INTERPOSER)
                 {
                     _isExistA1 = true;
                 }
@@ -546,7 +546,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 {
                     _isExistMSI = true;
                 }
-                if (feederTray.SourceType == CommonInfoEnum.COMM_TRAY.Tray_9th)
+                if (feederTray.SourceType == CommonInfoEnum.COMM_TRAY.TRAY_9)
                 {
                     // _isExistDFin is still false here because the constructor never sets it, so
                     // Tray_9th always marks Interposer2 at start-up.
@@ -581,7 +581,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     {
                         foreach (FeederTrayItemModel feederTray in bladeTrayList)
                         {
-                            if (feederTray.SourceType == CommonInfoEnum.COMM_TRAY.Tray_9th)
+                            if (feederTray.SourceType == CommonInfoEnum.COMM_TRAY.TRAY_9)
                             {
                                 bResult = true; 
                             }

@@ -492,7 +492,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                     _pDlg.Show(Portability.Application.Current.MainWindow);
                 }
                 // #4963 start
-                else if (result == ServiceResult.Fail_AlreadyPerform)
+                else if (result == ServiceResult.RequestDuplicated)
                 {
                     AsyncMessage.ShowWarningMessage(null,
                                                     AsyncMessageImageType.Warning,

@@ -506,7 +506,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                     AsyncMessage.ShowErrorMessageString(null, string.Format(MessageStrings.resourceset_jobexist_importerror, this.ResourceSetName));
                     Status = StatusType.Error;
                 }
-                else if (getProgress == (int)ServiceResult.StartRestoreCanceled)
+                else if (getProgress == (int)ServiceResult.BackupRestoreCancel)
                 {
                     Status = StatusType.Cancel;
                 }
@@ -680,7 +680,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                     });
                     pDlg.Show(Application.Current.MainWindow);
                 }
-                else if (startResult == ServiceResult.StartRestoreOnlyAcceptable)
+                else if (startResult == ServiceResult.RequestDuplicated)
                 {
                     AsyncMessage.ShowWarningMessage(null, 1, "restore_duplicated");
                     completed(false);
@@ -751,7 +751,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
         {
             switch (errCode)
             {
-                case (int)ServiceResult.RestoreStorageDiskFull:
+                case (int)ServiceResult.DiskFull:
                     AsyncMessage.ShowErrorMessageString(null, string.Format(MessageStrings.resourceset_diskfull_restoreerror, this.ResourceSetName));
                     break;
                 case (int)ServiceResult.RestoreResourceSetKeyFull:

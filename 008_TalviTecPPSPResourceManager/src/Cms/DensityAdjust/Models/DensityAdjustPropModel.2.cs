@@ -476,10 +476,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
                             // UpdateDensityAdjustProp depends on this order.
                             PropArray array = new PropArray();//create an array of this container class object
 
-                            GetPointData(pointJung, array, (int)CommonInfoEnum.COMM_COLOR_TYPE.CYAN);
-                            GetPointData(pointMa, array, (int)CommonInfoEnum.COMM_COLOR_TYPE.MAGENTA);
-                            GetPointData(pointYellow, array, (int)CommonInfoEnum.COMM_COLOR_TYPE.YELLOW);
-                            GetPointData(pointBlack, array, (int)CommonInfoEnum.COMM_COLOR_TYPE.BLACK);
+                            GetPointData(pointJung, array, (int)CommonInfoEnum.COMM_COLOR_TYPE.C);
+                            GetPointData(pointMa, array, (int)CommonInfoEnum.COMM_COLOR_TYPE.M);
+                            GetPointData(pointYellow, array, (int)CommonInfoEnum.COMM_COLOR_TYPE.Y);
+                            GetPointData(pointBlack, array, (int)CommonInfoEnum.COMM_COLOR_TYPE.K);
                             GetPointData(DefaultValuedictGrayCurve, array, 4);
                             GetPointData(DefaultValuedictBlueCurve, array, 5);
 
@@ -539,7 +539,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
                     {
                         // A missing resource space is recorded in IsRscNotExistFlg so the caller
                         // can tell it apart from other load failures. Both cases report false.
-                        if (result == ResourceResult.RESOURCE_SPACE_NOFOUND)
+                        if (result == ResourceResult.RscNotExist)
                         {
                             this.IsRscNotExistFlg = true;
                         }
@@ -567,7 +567,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
             AttributeArray.Add("ProfileName", Name);
             AttributeArray.Add(COMMENT, _comment); // Comment
             AttributeArray.Add("IsShowAllColorCurves", false);
-            AttributeArray.Add<object>("SelectedColorValue", ((int)CommonInfoEnum.COMM_COLOR_TYPE.CYAN).ToString());
+            AttributeArray.Add<object>("SelectedColorValue", ((int)CommonInfoEnum.COMM_COLOR_TYPE.C).ToString());
 
             AttributeArray.Add("BlackExceptionalCheck", false);
             AttributeArray.Add("BlackExceptionalValue", 0d);
@@ -802,7 +802,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
                         Logger.Debug("DensityAdjustProp edit succeeded from {0}", Name);
                         callback(true);
                         break;
-                    case ResourceResult.SAMENAME_EXIST:
+                    case ResourceResult.RscExist:
                         AsyncMessage.ShowWarningMessage((s, e) =>
                         {
                             if (e.result == AsyncMessageResult.Yes)
@@ -821,7 +821,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
                             }
                         }, 12, "densityAdjust_sameName_notify");
                         break;
-                    case ResourceResult.JOB_USING:
+                    case ResourceResult.RscUsing:
                         AsyncMessage.ShowWarningMessage((s, e) =>
                         {
                             if (e.result == AsyncMessageResult.Yes)
@@ -838,18 +838,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
                             }
                         }, 12, "file_rename_using", _oldName);
                         break;
-                    case ResourceResult.JOB_LOCKED_BYOTHER:
+                    case ResourceResult.RscLocked:
                         Logger.Error("DensityAdjustProp edit failed by Other from {0}", _oldName);
                         AsyncMessage.ShowErrorMessage((sender1, e1) => { callback(false); }, "file_rename_locked", _oldName);
                         break;
-                    case ResourceResult.OVER_MAXFILE:
+                    case ResourceResult.RscMaxEntry:
                         Logger.Error("DensityAdjustProp edit failed by Other from {0}", Name);
                         AsyncMessage.ShowErrorMessage((hh, t) =>
                         {
                             callback(false);
                         }, "jobRes_ResourceList_MaxEntry_Add_Error", Name);
                         break;
-                    case ResourceResult.JOB_LOCKED_CONFLICT:
+                    case ResourceResult.RscLocked:
                         Logger.Error("OutputProfile edit failed by Other from {0}", Name);
                         AsyncMessage.ShowErrorMessage((ee, ww) =>
                         {
@@ -873,7 +873,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
                         break;
                     // Here the error dialog has no close handler, and the callback runs at once
                     // without waiting for the user.
-                    case ResourceResult.REQUESTSTATUS_ERROR:
+                    case ResourceResult.Error:
                         if (PageKind == ShowPageKind.EDIT)
                         {
                             AsyncMessage.ShowErrorMessage(null, "file_edit_error");

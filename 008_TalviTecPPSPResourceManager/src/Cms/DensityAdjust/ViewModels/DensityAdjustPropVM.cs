@@ -242,7 +242,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
             set
             {
                 this.model.IsExceptionalBlackChecked = value;
-                SetExceptionalOutputValueCheckBoxList(S.COMM_COLOR_TYPE.BLACK, this.IsExceptionalBlackChecked);
+                SetExceptionalOutputValueCheckBoxList(S.COMM_COLOR_TYPE.K, this.IsExceptionalBlackChecked);
                 this.OnPropertyChanged("IsExceptionalBlackChecked");
             }
         }
@@ -258,7 +258,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
             set
             {
                 this.model.IsExceptionalMagentaChecked = value;
-                SetExceptionalOutputValueCheckBoxList(S.COMM_COLOR_TYPE.MAGENTA, this.IsExceptionalMagentaChecked);
+                SetExceptionalOutputValueCheckBoxList(S.COMM_COLOR_TYPE.M, this.IsExceptionalMagentaChecked);
                 this.OnPropertyChanged("IsExceptionalMagentaChecked");
             }
         }
@@ -274,7 +274,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
             set
             {
                 this.model.IsExceptionalCyanChecked = value;
-                SetExceptionalOutputValueCheckBoxList(S.COMM_COLOR_TYPE.CYAN, this.IsExceptionalCyanChecked);
+                SetExceptionalOutputValueCheckBoxList(S.COMM_COLOR_TYPE.C, this.IsExceptionalCyanChecked);
                 this.OnPropertyChanged("IsExceptionalCyanChecked");
             }
         }
@@ -290,7 +290,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
             set
             {
                 this.model.IsExceptionalYellowChecked = value;
-                SetExceptionalOutputValueCheckBoxList(S.COMM_COLOR_TYPE.YELLOW, this.IsExceptionalYellowChecked);
+                SetExceptionalOutputValueCheckBoxList(S.COMM_COLOR_TYPE.Y, this.IsExceptionalYellowChecked);
                 this.OnPropertyChanged("IsExceptionalYellowChecked");
             }
         }
@@ -738,25 +738,25 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
             switch (intSelectedColor)
             {
                 //黒
-                case (int)S.COMM_COLOR_TYPE.BLACK:
+                case (int)S.COMM_COLOR_TYPE.K:
                     // The indexer throws KeyNotFoundException if GetPointData found no entry for
                     // this colour in InOutData.
-                    this.PointData = this.pointItem[S.COMM_COLOR_TYPE.BLACK].ControlPointCollection;
+                    this.PointData = this.pointItem[S.COMM_COLOR_TYPE.K].ControlPointCollection;
                     this.ShowAllColorCurvesEnable = true;
                     break;
                 //シアン
-                case (int)S.COMM_COLOR_TYPE.CYAN:
-                    this.PointData = this.pointItem[S.COMM_COLOR_TYPE.CYAN].ControlPointCollection;
+                case (int)S.COMM_COLOR_TYPE.C:
+                    this.PointData = this.pointItem[S.COMM_COLOR_TYPE.C].ControlPointCollection;
                     this.ShowAllColorCurvesEnable = true;
                     break;
                 //マゼンダ
-                case (int)S.COMM_COLOR_TYPE.MAGENTA:
-                    this.PointData = this.pointItem[S.COMM_COLOR_TYPE.MAGENTA].ControlPointCollection;
+                case (int)S.COMM_COLOR_TYPE.M:
+                    this.PointData = this.pointItem[S.COMM_COLOR_TYPE.M].ControlPointCollection;
                     this.ShowAllColorCurvesEnable = true;
                     break;
                 //イエロー
-                case (int)S.COMM_COLOR_TYPE.YELLOW:
-                    this.PointData = this.pointItem[S.COMM_COLOR_TYPE.YELLOW].ControlPointCollection;
+                case (int)S.COMM_COLOR_TYPE.Y:
+                    this.PointData = this.pointItem[S.COMM_COLOR_TYPE.Y].ControlPointCollection;
                     this.ShowAllColorCurvesEnable = true;
                     break;
                 //オレンジ

@@ -485,7 +485,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
             {
                 switch (result)
                 {
-                    case ResourceResult.SameNameCreateError:
+                    case ResourceResult.RscExist:
                         // The same info dictionary is resent, so a forced retry keeps the name and
                         // points of the first attempt.
                         AsyncMessage.ShowWarningMessage((e) =>
@@ -526,7 +526,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
                         }, 12, "tintCurve_rename_using", this.oldName);
                         break;
 
-                    case ResourceResult.Other:
+                    case ResourceResult.Error:
                         Logger.Error("TintCurve Create failed by Other from {0}", result);
                         AsyncMessage.ShowErrorMessage(null, "tintCurve_Insert_error");
                         completed(false);
@@ -540,7 +540,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
                         completed(true);
                         break;
 
-                    case ResourceResult.NotFound:
+                    case ResourceResult.RscNotExist:
                         Logger.Error("TintCurve Create failed by Other from {0}", result);
                         AsyncMessage.ShowErrorMessage(
                            (e) =>
@@ -568,7 +568,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
                             "jobRes_ResourceList_DiskFull_Add_Error", this.Name);
                         break;
 
-                    case ResourceResult.ExcessMaxEntry:
+                    case ResourceResult.RscMaxEntry:
                         Logger.Error("TintCurve Create failed by Other from {0}", result);
                         AsyncMessage.ShowErrorMessage(
                             (e) =>

@@ -140,7 +140,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
                     PointDataChangedFlag = true;
                     // Cyan is the source curve; while it is shown, any detected change is copied
                     // to the other colours' point lists.
-                    if (((int)CommonInfoEnum.COMM_COLOR_TYPE.CYAN_INPUT_OUTPUT).ToString().Equals(model.SelectedColorValue.ToString()))
+                    if (((int)CommonInfoEnum.COMM_COLOR_TYPE.C).ToString().Equals(model.SelectedColorValue.ToString()))
                     {
                         SetInOutData();
                     }
@@ -335,7 +335,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
                 if (int.TryParse(this.SelectedColorValue, out intReult))
                 {
                     // The apply-to-all checkbox is enabled for every colour except cyan.
-                    result = (intReult == (int)CommonInfoEnum.COMM_COLOR_TYPE.CYAN_INPUT_OUTPUT) ? false : true;
+                    result = (intReult == (int)CommonInfoEnum.COMM_COLOR_TYPE.C) ? false : true;
                 }
 
                 return result;
@@ -577,20 +577,20 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
                 // does not replace PointData.
                 switch (Convert.ToInt32(intSelectedColor))
                 {
-                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.MAGENTA_INPUT_OUTPUT:
-                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.MAGENTA_INPUT_OUTPUT].ControlPointCollection;
+                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.M:
+                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.M].ControlPointCollection;
                         break;
-                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.YELLOW_INPUT_OUTPUT:
-                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.YELLOW_INPUT_OUTPUT].ControlPointCollection;
+                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.Y:
+                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.Y].ControlPointCollection;
                         break;
-                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.BLACK_INPUT_OUTPUT:
-                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.BLACK_INPUT_OUTPUT].ControlPointCollection;
+                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.K:
+                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.K].ControlPointCollection;
                         break;
-                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.R_INPUT_OUTPUT:
-                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.R_INPUT_OUTPUT].ControlPointCollection;
+                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.RED:
+                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.RED].ControlPointCollection;
                         break;
-                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.G_INPUT_OUTPUT:
-                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.G_INPUT_OUTPUT].ControlPointCollection;
+                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.GREEN:
+                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.GREEN].ControlPointCollection;
                         break;
                     case (int)CommonInfoEnum.COMM_COLOR_TYPE.B_INPUT_OUTPUT:
                         this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.B_INPUT_OUTPUT].ControlPointCollection;
@@ -876,7 +876,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
                 // its neighbours.
                 vm.PointData.Sort();
                 vm.SelectedItem = newItem;
-                if (((int)CommonInfoEnum.COMM_COLOR_TYPE.CYAN_INPUT_OUTPUT).ToString().Equals(vm.SelectedColorValue.ToString()))
+                if (((int)CommonInfoEnum.COMM_COLOR_TYPE.C).ToString().Equals(vm.SelectedColorValue.ToString()))
                 {
                     vm.SetInOutData();
                 }
@@ -975,7 +975,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
                 TintCurveVM vm = (TintCurveVM)parameter;
                 ControlPointItem item = vm.SelectedItem;
                 vm.PointData.Remove(item);
-                if (((int)CommonInfoEnum.COMM_COLOR_TYPE.CYAN_INPUT_OUTPUT).ToString().Equals(vm.SelectedColorValue.ToString()))
+                if (((int)CommonInfoEnum.COMM_COLOR_TYPE.C).ToString().Equals(vm.SelectedColorValue.ToString()))
                 {
                     vm.SetInOutData();
                 }

@@ -831,7 +831,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
                             callback(true);
                             break;
 
-                        case PrintService.ResourceResult.DuplicateName:
+                        case PrintService.ResourceResult.RscExist:
                             AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                 {
                                     if (e.result == AsyncMessageResult.Yes)

@@ -702,17 +702,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels
             // colours take the shared-curve path.
             switch (Convert.ToInt32(intSelectedColor))
             {
-                case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.BLACK:
-                    this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.BLACK].ControlPointCollection;
+                case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.K:
+                    this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.K].ControlPointCollection;
                     break;
-                case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.CYAN:
-                    this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.CYAN].ControlPointCollection;
+                case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.C:
+                    this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.C].ControlPointCollection;
                     break;
-                case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.MAGENTA:
-                    this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.MAGENTA].ControlPointCollection;
+                case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.M:
+                    this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.M].ControlPointCollection;
                     break;
-                case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.YELLOW:
-                    this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.YELLOW].ControlPointCollection;
+                case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.Y:
+                    this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.Y].ControlPointCollection;
                     break;
                 case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.RED:
                     this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.RED].ControlPointCollection;

@@ -532,8 +532,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
         private static void SetDefaultOfCustomLayout(PropDict res)
         {
             res.Set("BookBind", BookBindingEnum.Method.Custom.GetNumber().ToString());
-            res.Set("FixedForm", CommonInfoEnum.COMM_MEDIA_SIZE.NONSTD.GetValue().ToString());
-            res.Set("SheetSizeName", CommonInfoEnum.COMM_MEDIA_SIZE.NONSTD.GetString());
+            res.Set("FixedForm", CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM.GetValue().ToString());
+            res.Set("SheetSizeName", CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM.GetString());
             switch (Printer.DeviceInfo.Items[0].EngineType)
             {
                 case UPRTStructuresEnum.UPD_ENGINE.UPD_OFFAX_455A:
@@ -875,7 +875,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
                     // Callers must not read the response in that case.
                     if (res == false)
                     {
-                        callback(ServiceResult.SERVICE_CALL_FAIL, null);
+                        callback(ServiceResult.Error, null);
                         return;
                     }
 
@@ -1160,7 +1160,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
             if (IsCategoryOfCustom)
             {
                 Set("Fitting", false);  // custom layout only
-                Set("FixedForm", ((uint)CommonInfoEnum.COMM_MEDIA_SIZE.NONSTD).ToString());    //custom layout only
+                Set("FixedForm", ((uint)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString());    //custom layout only
             }
 
             // A missing manager or operate mode 1 adds a new record. Any other mode edits the
@@ -1913,11 +1913,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 
 			switch ((CommonInfoEnum.COMM_MEDIA_SIZE)uint.Parse(this.Get<string>("FinishFixedForm")))
 			{
-				case CommonInfoEnum.COMM_MEDIA_SIZE.NONE:
+				case CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_NOT_SET:
 					break;
 
 				case CommonInfoEnum.COMM_MEDIA_SIZE.DEVICE:
-				case CommonInfoEnum.COMM_MEDIA_SIZE.NONSTD:
+				case CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM:
 					width = dict.Get<uint>("FinishedSizeWidth");
 					break;
 
@@ -1941,11 +1941,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 
 			switch ((CommonInfoEnum.COMM_MEDIA_SIZE)uint.Parse(this.Get<string>("FinishFixedForm")))
 			{
-				case CommonInfoEnum.COMM_MEDIA_SIZE.NONE:
+				case CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_NOT_SET:
 					break;
 
 				case CommonInfoEnum.COMM_MEDIA_SIZE.DEVICE:
-				case CommonInfoEnum.COMM_MEDIA_SIZE.NONSTD:
+				case CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM:
 					height = dict.Get<uint>("FinishedSizeHeight");
 					break;
 
@@ -2196,7 +2196,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
         {
             get
             {
-                return GetCurrentOrDefault<string>("FormJobMapping", ((uint)CommonInfoEnum.COMM_FORM_JOB_MAPPING.BOTH).ToString());
+                return GetCurrentOrDefault<string>("FormJobMapping", ((uint)CommonInfoEnum.COMM_FORM_JOB_MAPPING.ALL).ToString());
             }
             set
             {
@@ -2208,7 +2208,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
         {
             get
             {
-                return GetCurrentOrDefault<string>("ImpositionFormJobMapping", ((uint)CommonInfoEnum.COMM_FORM_JOB_MAPPING.BOTH).ToString());
+                return GetCurrentOrDefault<string>("ImpositionFormJobMapping", ((uint)CommonInfoEnum.COMM_FORM_JOB_MAPPING.ALL).ToString());
             }
             set
             {
@@ -2358,133 +2358,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
             // Only a Failed result blocks saving; any other validation result lets the save
             // continue.
             return validator.ShowResult() != Framework.ValidationResult.Failed;
-        }
-
-        /// <summary>
-        /// Turns an add or overwrite failure into a dialog. Missing name and comment props are
-        /// first filled from ResourceName and Comment so the messages have a list name to show.
-        /// </summary>
-        private void NotifySetJobResourceFailed(string rscSetName, bool overwrite, SettingCommonModel.JOB_RESOURCE_ERROR errCode, Action<bool> completed)
-        {
-            string msgResource = "";
-            if (!Contains("JobRecListName"))
-            {
-                Set("JobRecListName", ResourceName);
-            }
-            if (!Contains("JobRecListComment"))
-            {
-                Set("JobRecListComment", Comment);
-            }
-
-            switch (errCode)
-            {
-                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_EXIST:
-                    // An existing name prompts for overwrite; on OK the whole save runs again
-                    // through SaveImpositionResource with overwrite set, on cancel the save
-                    // reports false.
-                    msgResource = "saveFile_overwrite_check";
-                    ShowWarningMessage(
-                        (rec) =>
-                        {
-                            if (rec)
-                            {
-                                SaveImpositionResource(completed, true);
-                                return;
-                            }
-                            completed(false);
-                        }, msgResource, JobRecListName);
-                    break;
-                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MAXENTRY:
-                    msgResource = "jobRes_ResourceList_MaxEntry_Add_Error";
-                    ShowErrorMessage(completed, msgResource, JobRecListName);
-                    break;
-                case SettingCommonModel.JOB_RESOURCE_ERROR.DISKFULL:
-                    msgResource = "jobRes_ResourceList_DiskFull_Add_Error";
-                    ShowErrorMessage(completed, msgResource, JobRecListName);
-                    break;
-                case SettingCommonModel.JOB_RESOURCE_ERROR.RSCSET_NOT_EXIST:
-                    // Whether this was an overwrite selects the edit or add wording; this message
-                    // also names the resource set.
-                    msgResource = overwrite ? "jobRes_ResourceList_Recset_NotExist_Edit_Error" : "jobRes_ResourceList_Recset_NotExist_Add_Error";
-                    ShowErrorMessage(completed, msgResource, rscSetName, JobRecListName);
-                    break;
-                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_USING:
-                    msgResource = "jobRes_ResourceList_RscUsing_Edit_Error";
-                    ShowErrorMessage(completed, msgResource, JobRecListName);
-                    break;
-                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_LOCKED:
-                    msgResource = "jobRes_ResourceList_Locked_Edit_Error";
-                    ShowErrorMessage(completed, msgResource, JobRecListName);
-                    break;
-                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MODIFY_NG:
-                    msgResource = "jobRes_ResourceList_Modify_NG_Edit_Error";
-                    ShowErrorMessage(completed, msgResource, JobRecListName);
-                    break;
-                default:
-                    msgResource = overwrite ? "jobRes_ResourceList_Edit_Error" : "jobRes_ResourceList_Add_Error";
-                    ShowErrorMessage(completed, msgResource, JobRecListName);
-                    break;
-
-            }
-
-        }
-
-        /// <summary>
-        /// Edit-path counterpart of NotifySetJobResourceFailed; it returns the message resource key
-        /// it used, and every branch ends by calling completed.
-        /// </summary>
-        private string NotifyEditJobResourceFailed(SettingCommonModel.JOB_RESOURCE_ERROR errCode, string originRecListName, Action<bool> completed)
-        {
-            string msgResource = "";
-            switch (errCode)
-            {
-                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MODIFY_NG:
-                    msgResource = "jobRes_ResourceList_Modify_NG_Edit_Error";
-                    ShowErrorMessage(completed, msgResource, originRecListName);
-
-                    break;
-                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_EXIST:
-                    msgResource = "saveFile_overwrite_check";
-                    ShowWarningMessage(
-                        (rec) =>
-                        {
-                            if (rec)
-                            {
-                                SaveImpositionResource(completed, true);
-                                return;
-                            }
-                            completed(false);
-                        }, msgResource, originRecListName);
-                    break;
-                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_USING:
-                    // A list in use prompts for a forced edit instead of failing outright; on OK
-                    // the save reruns with overwrite set.
-                    msgResource = "jobRes_ResourceList_RscUsing_Force_Edit";
-                    ShowWarningMessage(
-                        (rec) =>
-                        {
-                            if (rec)
-                            {
-                                //direct updateでE_USER_NO_RESを返されるため、強制Saveに切り替え
-                                SaveImpositionResource(completed, true);
-                                return;
-                            }
-                            completed(false);
-                        },
-                        msgResource,
-                        originRecListName);
-                    break;
-                case SettingCommonModel.JOB_RESOURCE_ERROR.RSC_LOCKED:
-                    msgResource = "jobRes_ResourceList_Locked_Edit_Error";
-                    ShowErrorMessage(completed, msgResource, originRecListName);
-                    break;
-
-                default:
-                    msgResource = "jobRes_ResourceList_Edit_Error";
-                    ShowErrorMessage(completed, msgResource, originRecListName);
-                    break;
-            }
-            return msgResource;
         }
 		}
 }

@@ -68,19 +68,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                 // field, so it always reflects the model even if the flags change elsewhere.
                 if (Model.Barcode && !Model.CutMark) 
                 {
-                    return CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.COMM_BARCODE_CUTMARK_PRINT_BARCODE.ToString();
+                    return CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.BARCODE.ToString();
                 } 
                 else if (!Model.Barcode && Model.CutMark) 
                 {
-                    return CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.COMM_BARCODE_CUTMARK_PRINT_DASH.ToString();
+                    return CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.CUTMARK.ToString();
                 } 
                 else if (Model.Barcode && Model.CutMark) 
                 {
-                    return CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.COMM_BARCODE_CUTMARK_PRINT_BOTH.ToString();
+                    return CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.BARCODE_CUTMARK.ToString();
                 } 
                 else 
                 {
-                    return CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.COMM_BARCODE_CUTMARK_PRINT_NO.ToString();
+                    return CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.NONE.ToString();
                 }
             }
             set 
@@ -89,19 +89,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                 // while notifications still fire.
                 this.selectedBarcodeCutMarkPrinting = value.ToEnum<CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT>();
                 switch (selectedBarcodeCutMarkPrinting) {
-                    case CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.COMM_BARCODE_CUTMARK_PRINT_NO:
+                    case CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.NONE:
                         this.Model.Barcode = false;
                         this.Model.CutMark = false;
                         break;
-                    case CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.COMM_BARCODE_CUTMARK_PRINT_BARCODE:
+                    case CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.BARCODE:
                         this.Model.Barcode = true;
                         this.Model.CutMark = false;
                         break;
-                    case CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.COMM_BARCODE_CUTMARK_PRINT_DASH:
+                    case CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.CUTMARK:
                         this.Model.Barcode = false;
                         this.Model.CutMark = true;
                         break;
-                    case CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.COMM_BARCODE_CUTMARK_PRINT_BOTH:
+                    case CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.BARCODE_CUTMARK:
                         this.Model.Barcode = true;
                         this.Model.CutMark = true;
                         break;
@@ -185,19 +185,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                 // Compares the derived string, so the chosen image follows the model flags; the
                 // image name encodes corner plus content, with a T suffix when barcode text is
                 // printed.
-                if (SelectedBarcodeCutMarkPrinting.Equals(CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.COMM_BARCODE_CUTMARK_PRINT_BARCODE.ToString()))
+                if (SelectedBarcodeCutMarkPrinting.Equals(CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.BARCODE.ToString()))
                 {
                     if (Model.BarcodeTextPrint)
                     {
                         switch (Model.BarcodeCutMarkOrigin)
                         {
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_RIGHT_TOP:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.TOP_RIGHT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_TR_BT"];
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_LEFT_TOP:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.TOP_LEFT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_TL_BT"];
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_RIGHT_BOTTOM:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.BOTTOM_RIGHT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_BR_BT"];
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_LEFT_BOTTOM:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.BOTTOM_LEFT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_BL_BT"];
                         }
                     }
@@ -205,45 +205,45 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                     {
                         switch (Model.BarcodeCutMarkOrigin)
                         {
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_RIGHT_TOP:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.TOP_RIGHT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_TR_B"];
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_LEFT_TOP:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.TOP_LEFT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_TL_B"];
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_RIGHT_BOTTOM:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.BOTTOM_RIGHT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_BR_B"];
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_LEFT_BOTTOM:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.BOTTOM_LEFT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_BL_B"];
                         }
                     }
                 }
-                else if (SelectedBarcodeCutMarkPrinting.Equals(CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.COMM_BARCODE_CUTMARK_PRINT_DASH.ToString()))
+                else if (SelectedBarcodeCutMarkPrinting.Equals(CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.CUTMARK.ToString()))
                 {
                     // Cut marks alone have no text variant, so BarcodeTextPrint is ignored here.
                     switch (Model.BarcodeCutMarkOrigin)
                     {
-                        case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_RIGHT_TOP:
+                        case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.TOP_RIGHT:
                             return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_TR_C"];
-                        case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_LEFT_TOP:
+                        case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.TOP_LEFT:
                             return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_TL_C"];
-                        case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_RIGHT_BOTTOM:
+                        case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.BOTTOM_RIGHT:
                             return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_BR_C"];
-                        case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_LEFT_BOTTOM:
+                        case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.BOTTOM_LEFT:
                             return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_BL_C"];
                     }
                 }
-                else if (SelectedBarcodeCutMarkPrinting.Equals(CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.COMM_BARCODE_CUTMARK_PRINT_BOTH.ToString()))
+                else if (SelectedBarcodeCutMarkPrinting.Equals(CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.BARCODE_CUTMARK.ToString()))
                 {
                     if (Model.BarcodeTextPrint)
                     {
                         switch (Model.BarcodeCutMarkOrigin)
                         {
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_RIGHT_TOP:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.TOP_RIGHT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_TR_BCT"];
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_LEFT_TOP:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.TOP_LEFT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_TL_BCT"];
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_RIGHT_BOTTOM:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.BOTTOM_RIGHT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_BR_BCT"];
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_LEFT_BOTTOM:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.BOTTOM_LEFT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_BL_BCT"];
                         }
                     }
@@ -251,13 +251,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                     {
                         switch (Model.BarcodeCutMarkOrigin)
                         {
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_RIGHT_TOP:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.TOP_RIGHT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_TR_BC"];
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_LEFT_TOP:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.TOP_LEFT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_TL_BC"];
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_RIGHT_BOTTOM:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.BOTTOM_RIGHT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_BR_BC"];
-                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.COMM_BARCODE_CUTMARK_ORIGIN_LEFT_BOTTOM:
+                            case CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN.BOTTOM_LEFT:
                                 return (BitmapImage)Application.Current.Resources["Icon_BarcodeCutMark_BL_BC"];
                         }
                     }

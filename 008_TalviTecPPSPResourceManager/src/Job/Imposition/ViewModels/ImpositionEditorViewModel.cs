@@ -1443,7 +1443,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
         {
             get
             {
-                return this.SelectedFittingMethod == CommonInfoEnum.COMM_FITTING.CUSTOM.ToString();
+                return this.SelectedFittingMethod == CommonInfoEnum.COMM_FITTING.FIT_TO_CUSTOM.ToString();
             }
         }
         #endregion
@@ -1489,7 +1489,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 
                 if (IsEnable_ImpositionSetting)
                 {
-                    if (this.Model.SelectedFittingMethod == CommonInfoEnum.COMM_FITTING.CUSTOM)
+                    if (this.Model.SelectedFittingMethod == CommonInfoEnum.COMM_FITTING.FIT_TO_CUSTOM)
                     {
                         typeIndex = 0;
                     }
@@ -2931,9 +2931,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                 }
                 if (this.Model.Barcode && this.Model.CutMark)
                 {
-                    return CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.BARCODE_AND_CUTMARK.ToString();
+                    return CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.BARCODE_CUTMARK.ToString();
                 }
-                return CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.NO.ToString();
+                return CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.NONE.ToString();
             }
             set
             {
@@ -2941,7 +2941,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 
                 switch (this.selectedBarcodeCutMarkPrinting)
                 {
-                    case CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.NO: //印刷なし
+                    case CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.NONE: //印刷なし
                         this.Model.Barcode = false;
                         this.Model.CutMark = false;
                         // バーコード設定、カットマーク設定は、Definition側で強制的に初期化するので何もしない
@@ -2957,7 +2957,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                         this.Model.CutMark = true;
                         break;
 
-                    case CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.BARCODE_AND_CUTMARK: //バーコード＋カットマークを印刷
+                    case CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.BARCODE_CUTMARK: //バーコード＋カットマークを印刷
                         this.Model.Barcode = true;
                         this.Model.CutMark = true;
                         break;
@@ -4571,10 +4571,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 
                 // The mode is assigned again and announced after the preview update, so the
                 // bindings show DISABLE even if the update changed it.
-                if (this.Model.ImpositionMode == CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.DISABLE)
+                if (this.Model.ImpositionMode == CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.OFF)
                 {
                     this.UpdateLayoutPreview();
-                    this.Model.ImpositionMode = CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.DISABLE;
+                    this.Model.ImpositionMode = CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.OFF;
                     this.OnPropertyChanged("ImpositionMode");
                 }
 
@@ -4608,7 +4608,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
             get
             {
                 CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE status = (CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE)Enum.Parse(typeof(CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE), ImpositionMode, false);
-                return status.IsNot(CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.DISABLE);
+                return status.IsNot(CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.OFF);
             }
         }
 

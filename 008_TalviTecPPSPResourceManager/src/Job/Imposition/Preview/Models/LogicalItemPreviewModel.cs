@@ -1359,8 +1359,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 			switch (type)
 			{
 				case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.TYPE_1:
-				case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.COMM_CROP_REGI_MARK_TYPE_2:
-				case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.COMM_CROP_REGI_MARK_TYPE_3:
+				case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.TYPE_2:
+				case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.TYPE_3:
 					// The mark type enum is zero based while the image files are named from type1,
 					// hence the plus one; any other type yields an empty path and no image is
 					// loaded.

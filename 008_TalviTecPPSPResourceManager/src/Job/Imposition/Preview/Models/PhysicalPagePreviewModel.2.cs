@@ -79,7 +79,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
         {
             // An absent size reads as MEDIA_SIZE_NUL, which makes Width and Height fall back to
             // the stored "Width"/"Height" values.
-            get { return (CommonInfoEnum.COMM_MEDIA_SIZE)(Contains("PaperSizeType") ? Get<CommonInfoEnum.COMM_MEDIA_SIZE>("PaperSizeType") : CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_SIZE_NUL); }
+            get { return (CommonInfoEnum.COMM_MEDIA_SIZE)(Contains("PaperSizeType") ? Get<CommonInfoEnum.COMM_MEDIA_SIZE>("PaperSizeType") : CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_NOT_SET); }
             set
             {
                 Set<CommonInfoEnum.COMM_MEDIA_SIZE>("PaperSizeType", value);
@@ -245,7 +245,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
                 // sizes use the stored dictionary dimensions.
                 var info = MediaSizeInfo.GetInfo(this.PaperSizeType);
 
-                if (PaperSizeType == CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_SIZE_NUL || PaperSizeType == CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_SIZE_OTHER || info == null)
+                if (PaperSizeType == CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_NOT_SET || PaperSizeType == CommonInfoEnum.COMM_MEDIA_SIZE.other || info == null)
                 {
                     if (IsBlankSheet)
                     {
@@ -289,7 +289,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
                 // This must mirror Width exactly, so the two properties always swap together.
                 var info = MediaSizeInfo.GetInfo(this.PaperSizeType);
 
-                if (PaperSizeType == CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_SIZE_NUL || PaperSizeType == CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_SIZE_OTHER || info == null)
+                if (PaperSizeType == CommonInfoEnum.COMM_MEDIA_SIZE.COMM_MEDIA_SIZE_SIZE_NOT_SET || PaperSizeType == CommonInfoEnum.COMM_MEDIA_SIZE.other || info == null)
                 {
                     if (IsBlankSheet)
                     {
@@ -497,7 +497,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
             {
                 if (SelectedPaperSize != null)
                 {
-                    if (SelectedPaperSize.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_SIZE_OTHER)
+                    if (SelectedPaperSize.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.other)
                         return true;
                     else
                         return false;

@@ -48,7 +48,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.ViewModels
             get
             {
                 if(!Model.HasValue("Tray")) { return false; }
-                return (this.Tray == CommonInfoEnum.COMM_TRAY.TRAY_STOCK_LIBRARY);
+                return (this.Tray == CommonInfoEnum.COMM_TRAY.TRAY_STOCK);
             }
         }
 
