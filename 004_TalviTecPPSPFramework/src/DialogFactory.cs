@@ -98,7 +98,9 @@ namespace TalviTec.PPSP.Framework
             this.Topmost = false;
         }
 
-        public abstract void ShowDialog();
+        public virtual void ShowDialog()
+        {
+        }
 
         public void HideDialog()
         {

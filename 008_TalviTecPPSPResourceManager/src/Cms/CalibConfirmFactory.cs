@@ -6,6 +6,7 @@
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Portability.Controls;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
@@ -33,7 +34,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         {
             this.Title = ApplicationStrings.calib_confirm_title;
             // The dialog offers only START and CANCEL.
-            this.Buttons = SettingDialogButtons.START | SettingDialogButtons.CANCEL;
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             this.selectedItem = _selectedItem;
             this.printer = _printer;
             this.iotId = _iotId; 

@@ -11,6 +11,7 @@ using System.Windows;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
@@ -58,7 +59,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     break;
             }
 
-            base.Buttons = (uint)ButtonTypes.BUTTON_OK_CANCEL_HELP;
+            base.Buttons = (int)(DialogViewButtons.OKCancel | DialogViewButtons.Help);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
@@ -65,7 +66,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 }
                 else
                 {
-                    AsyncMessage.ShowErrorMessage(null, MessageID.serviceCall_error);
+                    AsyncMessage.ShowErrorMessage(null, MessageIdDict.Id.serviceCall_error);
                     // Releases the opening state so a later request can try again.
                     CancelOpening();
                     return;

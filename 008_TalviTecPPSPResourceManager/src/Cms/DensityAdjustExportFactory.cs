@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
@@ -52,7 +53,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 }
                 else
                 {
-                    AsyncMessage.ShowErrorMessage(null, MessageID.serviceCall_error);
+                    AsyncMessage.ShowErrorMessage(null, MessageIdDict.Id.serviceCall_error);
                     CancelOpening();
                     return;
                 }

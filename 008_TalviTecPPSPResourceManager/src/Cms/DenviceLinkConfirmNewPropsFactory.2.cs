@@ -64,7 +64,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this.Width = DenviceLinkConfirmNewPropsFactory.WIDTH;
             // Non-touch pointing devices get a shorter dialog (750) than the default HEIGHT of
             // 800.
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.NoTouch)
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
             {
                 this.Height = 750;
             }

@@ -19,7 +19,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         /// The first device's id is a starting value only; the constructor always replaces it.
         /// Building this class still reads DeviceInfo.Items[0], so it throws if that list is empty.
         /// </summary>
-        private int _iotId = (int)Printer.DeviceInfo.Items[0].Id;
+        private int _iotId = (int)Framework.Printer.DeviceInfo.Items[0].Id;
 
         private string _feedBackName = string.Empty;
 

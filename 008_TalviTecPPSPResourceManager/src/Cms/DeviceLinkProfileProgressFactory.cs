@@ -1,5 +1,6 @@
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Portability.Controls;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
@@ -34,7 +35,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         {
             this.Title = Foundation.Resources.Messages.ApplicationStrings.deviceLink_Progress_Title;
             this.Width = WIDTH;
-            this.Buttons = (int)Framework.DialogFactory<DeviceLinkProfileProgressModel, DeviceLinkProfileProgressVM, DeviceLinkProfileProgressView>.OkCancelButtons.Cancel;
+            this.Buttons = (int)DialogViewButtons.Cancel;
             // The model is built in the constructor, not in ShowDialog, so TicketId can be set as
             // soon as the factory exists.
             this._model = new DeviceLinkProfileProgressModel(this, iotId, profileName, type);

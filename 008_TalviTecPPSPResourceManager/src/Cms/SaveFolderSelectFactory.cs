@@ -62,7 +62,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             Width = 800;
             Height = 700;
             Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
-            CustomizedButtonLabels(DialogViewButtons.Cancel, "commonKey_cancel_btn");
+            CustomizedButtonLabels((int)DialogViewButtons.Cancel, "commonKey_cancel_btn");
         }
         #endregion Constructor
 

@@ -1,6 +1,7 @@
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using static TalviTec.PPSP.Foundation.SystemState;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
@@ -67,7 +68,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms {
                 Title = ApplicationStrings.spotColorNew_title;
             }
 
-            CustomizedButtonLabels((int)BasicDialogButtons.OK, "spotColorEdit_register_btn"); //設定ボタン
+            CustomizedButtonLabels((int)DialogViewButtons.OK, "spotColorEdit_register_btn"); //設定ボタン
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Windows;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation.Resources;
+using Messages = TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;

@@ -32,7 +32,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         public AddMarkItemFactory(EditMarkItemParameter parameter)
         {
             this.Title = ApplicationStrings.Imposition_addmark_title;
-            this.Buttons = DialogTemplateButton.OKCancel;
+            this.Buttons = (int)DialogViewButtons.OKCancel;
             this._parameter = parameter;
         }
 

@@ -64,7 +64,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             {
                 vm = new ClearPatternDlgRecSetVM(_clearModel);
                 view = new ClearPatternDlgRecSetView();
-                dialogView = new DialogView(DialogViewButtons.CancelOk);
+                dialogView = new DialogView(DialogViewButtons.OKCancel);
                 dialogView.DialogContent = view;
                 dialogView.DataContext = vm;
                 dialogView.Height = DIALOG_HEIGHT;

@@ -124,7 +124,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 _editmodel = new ClearPatternPropEditModel(_item, _clearModel);
                 _editvm    = new ClearPatternPropEditVM(_editmodel);
                 _addview   = new ClearPatternPropAddView();
-                dialogView   = new DialogView( DialogViewButtons.OkCancelHelpWith );
+                dialogView   = new DialogView( DialogViewButtons.OKCancel | DialogViewButtons.Help );
                 dialogView.DialogContent = _addview;      
                 ((FrameworkElement)dialogView).DataContext = _editvm;        
                 ((FrameworkElement)dialogView).Height      = DIALOG_HEIGHT;
@@ -143,7 +143,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 _editmodel = new ClearPatternPropEditModel(_item, _clearModel);
                 _editvm    = new ClearPatternPropEditVM(_editmodel);
                 _editview  = new ClearPatternPropEditView();
-                dialogView = new DialogView( DialogViewButtons.OkCancelHelpWith );
+                dialogView = new DialogView( DialogViewButtons.OKCancel | DialogViewButtons.Help );
                 dialogView.DialogContent = _editview;
                 ((FrameworkElement)dialogView).DataContext = _editvm;
                 ((FrameworkElement)dialogView).Height = DIALOG_EDIT_HEIGHT;
@@ -162,7 +162,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 				modelCopy  = new ClearPatternCopyModel(_item, _clearModel);
 				vmCopy     = new ClearPatternCopyVM(modelCopy);
 				viewCopy   = new ClearPatternCopyView();
-				dialogView = new DialogView( DialogViewButtons.OkCancelHelpWith );
+				dialogView = new DialogView( DialogViewButtons.OKCancel | DialogViewButtons.Help );
 				dialogView.DialogContent = viewCopy;
 				((FrameworkElement)dialogView).DataContext = vmCopy;
 				((FrameworkElement)dialogView).Height = DIALOG_COPY_HEIGHT;
@@ -178,7 +178,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 				modelCopy  = new ClearPatternCopyModel(_items, _clearModel);
 				vmCopy     = new ClearPatternCopyVM(modelCopy);
 				viewCopy   = new ClearPatternCopyView();
-				dialogView = new DialogView( DialogViewButtons.OkCancelHelpWith );
+				dialogView = new DialogView( DialogViewButtons.OKCancel | DialogViewButtons.Help );
 				dialogView.DialogContent = viewCopy;
 				((FrameworkElement)dialogView).DataContext = vmCopy;
 				((FrameworkElement)dialogView).Height = DIALOG_COPY_HEIGHT;
@@ -213,11 +213,11 @@ namespace TalviTec.PPSP.ResourceManager.Job
 		    {
 			    // Only the exact setting "Client" selects the local source; any other value,
 			    // including null, selects the printer.
-			    vmExport.FolderSelection.SourceType = FileSelectionSourceType.Local;
+			    vmExport.FolderSelection.SourceType = FileSelectionSourceType.Client;
 		    }
 		    else
 		    {
-			    vmExport.FolderSelection.SourceType = FileSelectionSourceType.Printer;
+			    vmExport.FolderSelection.SourceType = FileSelectionSourceType.Server;
 		    }
 		   	// A stored folder replaces the default only when it is not the empty string. A null
 		   	// setting is not equal to "" and is therefore copied as is.
@@ -241,7 +241,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 			// This method has no null check on dialogView, so each export replaces the window left
 			// by any earlier dialog on this instance.
 			viewExport   = new JobResExportCommonView();
-			dialogView   = new DialogView( DialogViewButtons.OkCancelHelpWith );
+			dialogView   = new DialogView( DialogViewButtons.OKCancel | DialogViewButtons.Help );
             dialogView.DialogContent = viewExport;
             ((FrameworkElement)dialogView).DataContext = vmExport;
             ((FrameworkElement)dialogView).Height = DIALOG_EXPIMP_HEIGHT;
@@ -263,11 +263,11 @@ namespace TalviTec.PPSP.ResourceManager.Job
 		    {
 			    // Same source and folder defaults as export, but applied to FileSelection instead
 			    // of FolderSelection.
-			    vmImport.FileSelection.SourceType = FileSelectionSourceType.Local;
+			    vmImport.FileSelection.SourceType = FileSelectionSourceType.Client;
 		    }
 		    else
 		    {
-			    vmImport.FileSelection.SourceType = FileSelectionSourceType.Printer;
+			    vmImport.FileSelection.SourceType = FileSelectionSourceType.Server;
 		    }
 		   	if (AppSettings.Current.ClearPatternClientFolder != "")
 		    {
@@ -287,7 +287,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 		    }
 
 			viewImport   = new JobResImportCommonView( vmImport ); // インポートダイアログ生成時にコンストラクタにViewModelを渡す
-			dialogView   = new DialogView( DialogViewButtons.OkCancelHelpWith );
+			dialogView   = new DialogView( DialogViewButtons.OKCancel | DialogViewButtons.Help );
             dialogView.DialogContent = viewImport;
             ((FrameworkElement)dialogView).DataContext = vmImport;
             ((FrameworkElement)dialogView).Height = DIALOG_EXPIMP_HEIGHT;

@@ -38,7 +38,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             _strRecSetName = "SYSTEM_DEFAULT";
             this.Title = ApplicationStrings.CustomNote_Setting_title;
             // In property mode only an Apply button is offered instead of OK and Cancel.
-            this.Buttons = (isProp) ? DialogViewButtons.Apply : DialogViewButtons.OKCancel;
+            this.Buttons = (int)((isProp) ? DialogViewButtons.Apply : DialogViewButtons.OKCancel);
             this.Width = 950;
             this.Height = 600;
         }

@@ -104,11 +104,11 @@ namespace TalviTec.PPSP.ResourceManager.Job
             // an empty one, selects the server folder.
             if ("Client" == source)
             {
-                vm.FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.ClientFolder;
+                vm.FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Client;
             }
             else
             {
-                vm.FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.ServerFolder;
+                vm.FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Server;
             }
 
             // An empty saved folder falls back to the default client path rather than being used

@@ -3,6 +3,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
     using System;
 
     using TalviTec.PPSP.Framework;
+    using TalviTec.PPSP.Framework.Views;
     using TalviTec.PPSP.Foundation.Resources.Messages;
     using TalviTec.PPSP.ResourceManager.Job.Models;
     using TalviTec.PPSP.ResourceManager.Job.ViewModels;
@@ -22,7 +23,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             this.Width = 800;
             this.Height = 600;
             this.Title = ApplicationStrings.Imposition_SelectPaper_title;
-            this.Buttons = Buttons.Save | Buttons.Cancel;
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         /// <summary>

@@ -362,7 +362,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 // names go to the multi-selection warning.
                 AsyncMessage.ShowWarningMessageForMultiSelection((sender, e) =>
                 {
-                    if (e.result == AsyncMessageResult.CommandOk)
+                    if (e.result == AsyncMessageResult.OK)
                     {
                         _trapModel.DeleteJobResourceList(names);
                     }

@@ -5,6 +5,7 @@ using System.Windows;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.ResourceSet.Models;
 using TalviTec.PPSP.Portability;
@@ -28,7 +29,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet
             this.Title = ApplicationStrings.ResourceSet_export_title;
             this.Width = 750;
             this.Height = 750;
-            this.Buttons = OkButton | CancelButton;
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         /// <summary>

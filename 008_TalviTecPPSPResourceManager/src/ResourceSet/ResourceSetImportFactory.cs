@@ -29,7 +29,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet
             this.Title = ApplicationStrings.ResourceSet_import_title;
             this.Width = 800;
             this.Height = 750;
-            this.Buttons = DialogViewButtons.Close | DialogButtonType.Import;
+            this.Buttons = (int)(DialogViewButtons.Close | DialogViewButtons.OK);
         }
         #endregion
 

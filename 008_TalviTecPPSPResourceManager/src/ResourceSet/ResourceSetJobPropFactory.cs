@@ -2,6 +2,7 @@ using System;
 
 using System.Windows;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels;
 using System.Windows.Controls;
@@ -25,7 +26,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet
             this.Title = ApplicationStrings.ResourceSet_title;
 			this.Width = 960;
 			this.Height = 700;
-            this.Buttons = isProp ? CommonDialogButtons.OKCancel : CommonDialogButtons.CloseHelp;
+            this.Buttons = (int)(isProp ? DialogViewButtons.OKCancel : DialogViewButtons.Close | DialogViewButtons.Help);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ResourceSet.Models;
 using TalviTec.PPSP.Foundation;
@@ -43,7 +44,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet
                 this.Height = 560;
             }
 
-            this.Buttons = ResourceDialogButtons.Save | ResourceDialogButtons.Cancel;
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         /// <summary>

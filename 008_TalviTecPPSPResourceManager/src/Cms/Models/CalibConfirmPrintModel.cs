@@ -292,7 +292,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
         public override void Apply(Action<bool> completed)
         {
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CALIBRATIONCONFIRMPRINT);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_PRINT);
             // At least one output must be chosen; with neither chosen, the method reports false
             // without opening a dialog.
             if (!ColorChartCheck && !SampleImageCheck)

@@ -381,7 +381,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             // The console log records the attempt before the server reply, so it is written even
             // when the save fails.
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.SaveLutFile, FileName);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_SAVE, FileName);
 
             ResourceProxy.CalibSaveLutFile(
                 props,

@@ -37,7 +37,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <summary>
         /// The device identifier
         /// </summary>
-        private uint _iotId = Printer.DeviceInfo.Items[0].Id;
+        private uint _iotId = Framework.Printer.DeviceInfo.Items[0].Id;
 
         /// <summary>
         /// The file list.

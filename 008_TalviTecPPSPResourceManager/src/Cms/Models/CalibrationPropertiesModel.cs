@@ -1247,7 +1247,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             string strOldName = this.nameBefore;
             // The console log records the old name before the request is sent, so it is written
             // even when the rename later fails.
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CALIB_RenameLut, new string[1] { strOldName });
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_PROPERTY, new string[1] { strOldName });
             ResourceProxy.RenameCalTarget(props, (result) =>
             {
                 switch (result)

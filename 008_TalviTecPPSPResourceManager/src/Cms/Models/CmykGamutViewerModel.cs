@@ -289,7 +289,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         public override void Apply(Action<bool> completed)
         {
             // Enterコマンド受付ログ出力(OKボタン)
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CmsPreviewOkButtonEnter, SelectedFileRscName);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CMYK_GAMUT, SelectedFileRscName);
             // /do2			  手前だけモード
             // /log 		  ログフォルダ
 

@@ -210,7 +210,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // The console log records every selected profile name before importing, including
             // files that are later skipped or fail.
             var message = CmsCommonUtils.SetConsoleLogNames(profileNames);
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CMYK_INPUT_PROFILE_IMPORT, message);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CMYK_IMP, message);
 
             // The source type chosen in the dialog decides the whole flow. Client files are
             // uploaded first, while server files are checked in place.

@@ -112,7 +112,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
       {
         // This sets the resource type on shared static state before fetching, which determines
         // which list GetLocalDataModeList returns.
-        CmsCommonUtils.CMSResourceType = ResourceType.CMYK_INPUT_PROFILE;
+        CmsCommonUtils.CMSResourceType = ResourceType.CMYKInput;
         string oid = string.Empty;
 
         CmsCommonUtils.GetLocalDataModeList(oid, ((ret, arr) =>

@@ -436,7 +436,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                 string data = this._displayName;
                 // The console log records the name as it was shown before the edit.
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ProfileCmykInputProfile, data);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CMYK_PROPERTY, data);
                 // isUpdate is true when the name did not change, meaning only the comment was
                 // edited.
                 UpdateProfile(_displayName.Equals(this.Name), delegate(bool updateRet)

@@ -1,5 +1,6 @@
 using System;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
@@ -99,13 +100,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // An empty name is rejected before any server call or prompt.
             if (string.IsNullOrEmpty(this.ProfileName))
             {
-                AsyncMessage.ShowErrorMessage(null, MessageID.colorReplaceProp_nameNone_error);
+                AsyncMessage.ShowErrorMessage(null, MessageIdDict.Id.colorReplaceProp_nameNone_error);
                 completed(false);
                 return;
             }
             if (null == _info)
             {
-                AsyncMessage.ShowErrorMessage(null, MessageID.colorReplaceProp_Apply_failed);
+                AsyncMessage.ShowErrorMessage(null, MessageIdDict.Id.colorReplaceProp_Apply_failed);
                 completed(false);
                 return;
             }
@@ -134,7 +135,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 completed.Invoke(false);
                                 return;
                             }
-                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ColorReplace_ChangeProperties, this.ProfileName);
+                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CLRREPLACE_COPY, this.ProfileName);
                             this.UpdateColorReplaceProfileInfo(_info, (bool updateRet) =>
                             {
                                 if (updateRet)
@@ -152,7 +153,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     {
                         completed(false);
                     }
-                }, 12, MessageID.colorReplaceProp_sameName_notify);
+                }, 12, MessageIdDict.Id.colorReplaceProp_sameName_notify);
             }
             else
             {
@@ -163,7 +164,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         completed.Invoke(false);
                         return;
                     }
-                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ColorReplace_ChangeProperties, this.ProfileName);
+                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CLRREPLACE_COPY, this.ProfileName);
                     this.UpdateColorReplaceProfileInfo(_info, (bool updateRet) =>
                     {
                         if (updateRet)
@@ -217,7 +218,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 }
                             },
                             12,
-                            MessageID.colorReplaceProp_sameName_notify);
+                            MessageIdDict.Id.colorReplaceProp_sameName_notify);
                         break;
                     case ResourceResult.RscMaxEntry:
                         AsyncMessage.ShowWarningMessage(
@@ -237,19 +238,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 }
                             },
                             12,
-                            MessageID.file_rename_using, this._originalName);
+                            MessageIdDict.Id.file_rename_using, this._originalName);
                         break;
                     case ResourceResult.RscLocked:
                         Logger.Error("ColorReplace saveAs failed by Other from {0}", this._originalName);
                         AsyncMessage.ShowErrorMessage(
                             null,
-                            MessageID.file_rename_locked, this._originalName);
+                            MessageIdDict.Id.file_rename_locked, this._originalName);
                         callback.Invoke(false);
                         break;
                     case ResourceResult.Error:
                         AsyncMessage.ShowErrorMessage(
                             null,
-                            MessageID.colorReplaceProp_Update_error);
+                            MessageIdDict.Id.colorReplaceProp_Update_error);
                         Logger.Error("ColorReplace saveAs failed by Other from {0}", this.ProfileName);
                         callback.Invoke(false);
                         break;
@@ -265,7 +266,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     callback.Invoke(false);
                                 }
                             },
-                            MessageID.jobRes_ResourceList_MaxEntry_Add_Error, this.ProfileName);
+                            MessageIdDict.Id.jobRes_ResourceList_MaxEntry_Add_Error, this.ProfileName);
                         break;
                     case ResourceResult.RscModifyNG:
                         Logger.Error("ColorReplace saveAs failed by Other from {0}", this.ProfileName);
@@ -277,7 +278,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     callback.Invoke(false);
                                 }
                             },
-                            MessageID.jobRes_ResourceList_Modify_NG_Edit_Error, this.ProfileName);
+                            MessageIdDict.Id.jobRes_ResourceList_Modify_NG_Edit_Error, this.ProfileName);
                         break;
                     case ResourceResult.Error:
                         Logger.Error("ColorReplace saveAs failed by Other from {0}", this.ProfileName);
@@ -289,11 +290,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     callback.Invoke(false);
                                 }
                             },
-                            MessageID.jobRes_ResourceList_DiskFull_Add_Error, this.ProfileName);
+                            MessageIdDict.Id.jobRes_ResourceList_DiskFull_Add_Error, this.ProfileName);
                         break;
                     // Any unlisted result counts as failure.
                     default:
-                        AsyncMessage.ShowErrorMessage(null, MessageID.ColorReplace_saveAs_error);
+                        AsyncMessage.ShowErrorMessage(null, MessageIdDict.Id.ColorReplace_saveAs_error);
                         Logger.Error("ColorReplace saveAs failed by Other from {0}", this.ProfileName);
                         callback.Invoke(false);
                         break;

@@ -69,7 +69,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 // The shared resource type is switched to the local kind before the list is
                 // requested.
-                CmsCommonUtils.CMSResourceType = ResourceType.ColorsubstitutionSetLocal;
+                CmsCommonUtils.CMSResourceType = ResourceType.ColorSubst;
 
                 // An empty search word is passed for the local list.
                 string searchLocalDatabaseWord = string.Empty;

@@ -235,7 +235,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
 
             String exportNames = CmsCommonUtils.SetConsoleLogNames(itemNames);
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ExportResource_ColorProf,exportNames);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CLRREPLACE_EXP,exportNames);
 
             // The export info is built from the first item only; later items are handled by
             // changing the name inside it or by rebuilding it.

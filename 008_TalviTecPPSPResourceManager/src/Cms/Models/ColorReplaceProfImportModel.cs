@@ -209,7 +209,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
             // All selected names are logged once before any file is imported.
             string nameString = CmsCommonUtils.SetConsoleLogNames(logList);
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.Profile_ColorReplace_ImportStart, nameString);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CLRREPLACE_IMP, nameString);
             if (SourceType == FileSelectionSourceType.Client)
             {
                 this.ImportProfileFromClient(completed);

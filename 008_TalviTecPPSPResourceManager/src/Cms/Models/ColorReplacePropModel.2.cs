@@ -249,11 +249,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     // An edit is logged under the name it was loaded with, and a creation under
                     // the new name.
-                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceManager_DeviceLinkEditorReplaceModify, new string[] { OriginalName });
+                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CLRREPLACE_EDIT, new string[] { OriginalName });
                 }
                 else
                 {
-                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceManager_DeviceLinkEditorReplaceCreate, new string[] { Name });
+                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CLRREPLACE_NEW, new string[] { Name });
                 }
                 UpdateColorReplaceProfile(completed);
             },Comment);

@@ -244,7 +244,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public void UpdateDensityAdjustPropInfo(PropDict props, Action<bool> callback)
         {
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.Normal_DensityAdjust_Update, this.ProfileName);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DENSITY_COPY, this.ProfileName);
             ResourceProxy.UpdateDensityAdjustProfile(props, result =>
             {
                 switch (result)

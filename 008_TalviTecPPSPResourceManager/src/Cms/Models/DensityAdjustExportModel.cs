@@ -308,7 +308,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 // Without a destination folder nothing is exported; completed(false) keeps the
                 // dialog open.
-                AsyncMessage.ShowWarningMessage(null, MessageType.OK, "profile_export_notSelect");
+                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "profile_export_notSelect");
                 completed(false);
                 return;
             }
@@ -345,7 +345,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // The export is logged once per Apply, before the result is known, with all selected
             // names combined.
             ConsoleLogGenerator.Current.AddLog(
-                ConsoleLogType.ProfileExport, new string[1] { displayName });
+                ConsoleLogType.OPERATION_CLRRSC_DENSITY_EXP, new string[1] { displayName });
 
             if (this.SourceType == FileSelectionSourceType.Server)
             {

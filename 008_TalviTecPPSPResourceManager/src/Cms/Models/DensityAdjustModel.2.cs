@@ -63,7 +63,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 			// set first so it knows which resource to list.
 			if( isLocalDataMode )
 			{
-				CmsCommonUtils.CMSResourceType = ResourceType.DensityAdjustProfile;
+				CmsCommonUtils.CMSResourceType = ResourceType.DensityAdjust;
 				this.serviceMethod = CmsCommonUtils.GetLocalDataModeList;
 			}
 			else
@@ -189,7 +189,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 			string strNames = CmsCommonUtils.SetConsoleLogNames(names); // console log
 
 			// console log
-			ConsoleLogGenerator.Current.AddLog(ConsoleLogType.DEL_DENSITY_PROFILE, strNames);
+			ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DENSITY_DEL, strNames);
 			
 			DeleteFiles(names, force, unShowAskUsing, unShowAskMaybeUsing, unShowAskLock, unShowError, IsDeleteUsing, IsDeleteMaybeUsing);
         }

@@ -265,7 +265,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             // Local files finish asynchronously inside the upload, which calls the factory and
             // completed itself, so this path must return here.
-            if (SourceType == FileSelectionSourceType.Local)
+            if (SourceType == FileSelectionSourceType.Client)
             {
                 UpLoadLocalFile(fileInfo, completed);
                 return;
@@ -282,7 +282,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         private void SaveSourceTypeFolderPath()
         {
-            if (SourceType == FileSelectionSourceType.Local)
+            if (SourceType == FileSelectionSourceType.Client)
             {
                 if (DialogType == OpenDeviceLinkFileReferenceDialogType.OpenInputFileReferenceDialog)
                 {

@@ -380,7 +380,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 dict.Add("CalibrationType", 0u);
             }
             
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CAL_PRINT, new string[] { this.DeviceLinkName });
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_PRINT, new string[] { this.DeviceLinkName });
             
             // On failure completed(false) is called here, and the progress dialog's callback may
             // also call completed, so completed can run more than once.

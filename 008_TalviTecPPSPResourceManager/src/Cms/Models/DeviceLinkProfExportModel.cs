@@ -253,7 +253,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             SetBusyState(_exportItemList);
             
             string itemNames = CmsCommonUtils.SetConsoleLogNames(_exportItemListNameList);
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ExportExecute, itemNames);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_EXP, itemNames);
             // Download
             if (SourceType == FileSelectionSourceType.Server)
             {

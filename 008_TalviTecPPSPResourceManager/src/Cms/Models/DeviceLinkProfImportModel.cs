@@ -239,9 +239,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // The start log lists every selected profile name, taken from the file names, before
             // any upload or import happens.
             string joinedName = CmsCommonUtils.SetConsoleLogNames(profileNames);
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.DEVICELINK_PROFILE_IMPORT_START, joinedName);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_IMP, joinedName);
             // Every source other than the client machine is handled as the server path.
-            if (SourceType == FileSelectionSourceType.ClientMachine)
+            if (SourceType == FileSelectionSourceType.Client)
             {
                 ImportDeviceLinkProfileFromClient(completed);
             }
@@ -258,7 +258,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         private void SaveSourceTypeFolderPath()
         {
-            if (SourceType == FileSelectionSourceType.ClientMachine)
+            if (SourceType == FileSelectionSourceType.Client)
             {
                 AppSettings.Current.DeviceLinkProfSource = "Client";
                 AppSettings.Current.DeviceLinkProfClientFolder = FolderPath;
@@ -287,7 +287,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 IsIndeterminateBusyState = false;
                 SetBusyState(FileItems);
             }
-            CheckTypeImportProfile(FileItems, string.Empty, FileSelectionSourceType.ServerMachine, completed);
+            CheckTypeImportProfile(FileItems, string.Empty, FileSelectionSourceType.Server, completed);
         }
         
         /// <summary>
@@ -311,7 +311,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         IsIndeterminateBusyState = false;
                         SetBusyState(FileItems);
                     }
-                    CheckTypeImportProfile(FileItems, uploadPath, FileSelectionSourceType.ClientMachine, completed);
+                    CheckTypeImportProfile(FileItems, uploadPath, FileSelectionSourceType.Client, completed);
                 }
                 else
                 {
@@ -333,7 +333,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         private void CheckTypeImportProfile(ObservableCollection<FileItem> fileItems, string uploadPath, FileSelectionSourceType sourceType, Action<bool> completed)
         {
             string fullPath = string.Empty;
-            if (sourceType == FileSelectionSourceType.ClientMachine)
+            if (sourceType == FileSelectionSourceType.Client)
             {
                 // On the client path every file was uploaded into the same directory, so the
                 // server-side path is that directory plus the bare file name.
@@ -372,7 +372,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     if (fileItems.Count == 0)
                     {
                         // Delete common directory in client.
-                        if (sourceType == FileSelectionSourceType.ClientMachine)
+                        if (sourceType == FileSelectionSourceType.Client)
                         {
                             // The shared upload directory is removed only after the last file,
                             // because the files still queued live inside it. The result of the
@@ -395,7 +395,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 else
                 {
                     // Delete common directory in client.
-                    if (sourceType == FileSelectionSourceType.ClientMachine)
+                    if (sourceType == FileSelectionSourceType.Client)
                     {
                         ServiceLocator.File.RemoveTempFolder(uploadPath.ToString(), (res) => { });
                     }

@@ -222,7 +222,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // Logs every requested name before any delete runs. The lists are then consumed by
             // DeleteFiles, so the caller's lists end up emptied.
             var namesText = names.SetConsoleLogNames();
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CMSDeviceLinkProfile_Delete, namesText);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_DEL, namesText);
             DeleteFiles(names, types, force, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
         }
 
@@ -438,7 +438,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             if (IsLocalDataMode == true)
             {
-                CmsCommonUtils.CMSResourceType = ResourceType.DeviceLinkProfile;
+                CmsCommonUtils.CMSResourceType = ResourceType.DeviceLink;
                 // An empty rule text is passed to the local list query.
                 string ruleText = string.Empty;
                 CmsCommonUtils.GetLocalDataModeList(ruleText, (ret, arr) =>

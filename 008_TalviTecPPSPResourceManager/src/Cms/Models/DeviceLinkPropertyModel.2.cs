@@ -1236,7 +1236,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                 var oldName = this.orgName;
                 // The console log records the name from before the edit.
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CMSPropsEdit, new string[] { oldName });
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_PROPERTY, new string[] { oldName });
 
                 EditDeviceLinkProfileProperty((updateRet) =>
                 {

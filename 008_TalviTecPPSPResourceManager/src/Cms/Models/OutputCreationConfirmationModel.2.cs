@@ -85,7 +85,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             // The factory receives the result only after completed has run, so whatever completed
             // triggers sees the factory props not yet set.
-            if (_outputCreationModel.SourceType == FileSelectionSourceType.LOCAL)
+            if (_outputCreationModel.SourceType == FileSelectionSourceType.Client)
                 CreateProfileFromClient((result) =>
                     {
                         completed(result);
@@ -421,7 +421,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 outputCreationProgressFactory.AutoClose = false;
 
                                 //Click YES
-                                if (args.result == AsyncMessageResult.YES_Selected)
+                                if (args.result == AsyncMessageResult.Yes)
                                 {
                                     // The same props are resent with bForce set, so the retry is
                                     // identical apart from the overwrite permission.

@@ -79,7 +79,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         public override void Apply(Action<bool> completed)
         {        
             // save option item
-            if (SourceType == FileSelectionSourceType.LOCAL)
+            if (SourceType == FileSelectionSourceType.Client)
             {
                 AppSettings.Current.OutputCreationFileSelectSource = "Client";
                 AppSettings.Current.OutputCreationFileSelectClientFolder = FolderPath;

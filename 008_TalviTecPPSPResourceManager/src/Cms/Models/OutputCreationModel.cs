@@ -460,7 +460,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 if (result_data)
                 {
-                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OUTPUT_CREATION_START,
+                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_OUTPUT_NEW,
                         new string[] { this.ResourceName });
                     OutputCreationConfirmationFactory currentFactory = new OutputCreationConfirmationFactory(this);
                     currentFactory.ShowDialog((str, result) =>

@@ -5,6 +5,7 @@ using System;
 using System.Collections.ObjectModel;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources;
+using Messages = TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;

@@ -248,7 +248,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             SetBusyState(_exportItemList);
 
             String consoleLogNames = CmsCommonUtils.SetConsoleLogNames(names);
-            Framework.ConsoleLogGenerator.Current.AddLog(Framework.ConsoleLogType.T5_OUTPUT_PROF_RESOURCE_EXPORT, consoleLogNames);
+            Framework.ConsoleLogGenerator.Current.AddLog(Framework.ConsoleLogType.OPERATION_CLRRSC_OUTPUT_EXP, consoleLogNames);
 
             // Server mode only saves on the printer. Client mode also downloads each file into
             // SelectedPath.

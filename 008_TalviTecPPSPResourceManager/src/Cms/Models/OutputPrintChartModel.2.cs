@@ -416,7 +416,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             // The operation is written to the console log before the request is sent, so it is
             // recorded even if printing fails.
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CMS_CALIB_OUTPUT_CHART_PRINT, new string[] { ChartTypeValue });
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_OUTPUT_PRINT, new string[] { ChartTypeValue });
             // Resource print.
             ResourceProxy.PrintOutputProfileChart(
                 param,

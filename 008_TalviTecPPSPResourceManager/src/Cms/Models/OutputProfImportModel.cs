@@ -480,7 +480,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 consoleLogNameList.Add(nameWithoutExtension);
             }
             string consoleLogNames = CmsCommonUtils.SetConsoleLogNames(consoleLogNameList);
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.PROFILE_IMPORT, new string[] { consoleLogNames });
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_OUTPUT_IMP, new string[] { consoleLogNames });
             if (this.SourceType == FileSelectionSourceType.Client)
             {
                 this.ImportOutputProfileFromClient(completed);

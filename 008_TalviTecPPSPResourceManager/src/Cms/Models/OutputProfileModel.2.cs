@@ -134,7 +134,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
             if (IsLocalDataMode)
             {
-                CmsCommonUtils.CMSResourceType = ResourceType.OutputProfile;
+                CmsCommonUtils.CMSResourceType = ResourceType.Output;
                 // The local data call is passed an empty resource string, so paramDict built above
                 // is not used on this path.
                 string resources = string.Empty;

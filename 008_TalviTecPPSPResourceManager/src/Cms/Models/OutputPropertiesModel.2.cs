@@ -724,7 +724,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             string _oldType = this.SelectedItem.Name;
 
                             // console.log
-                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OutputProfileEdit, _oldType);
+                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_OUTPUT_PROPERTY, _oldType);
 
                             // Only the purpose changed, so the name and comment update is skipped
                             // and only the properties edit runs.
@@ -801,7 +801,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     }
                     else
                     {
-                        if (this.SourceType == FileSelectionSourceType.AccessClientPC)
+                        if (this.SourceType == FileSelectionSourceType.Client)
                         {
                             System.IO.FileInfo fi = new System.IO.FileInfo(this.SelectedItem.FileName);
 

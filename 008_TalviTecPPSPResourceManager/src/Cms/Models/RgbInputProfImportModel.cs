@@ -298,11 +298,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 // The console log is written once for the whole selection before any file is
                 // processed, using file names without extensions.
                 string logNames = CmsCommonUtils.SetConsoleLogNames(fileNameList);
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OUTPUT_PROFILE_IMPORT_INTO_RESOURCE_MANAGER, logNames);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_RGB_IMP, logNames);
 
                 // Client files must be uploaded before they can be checked. Server files are
                 // checked where they are.
-                if (SourceType == FileSelectionSourceType.ClientPc)
+                if (SourceType == FileSelectionSourceType.Client)
                 {
                     // import from client
                     this.ImportRGBProfileFromClient(completed);
@@ -333,7 +333,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                 // The source type is passed explicitly here so that cleanup knows no temp folder
                 // exists. The type check itself still uses the SourceType property.
-                this.CheckTypeImportProfile(FileItems, string.Empty, FileSelectionSourceType.JobServerPc, completed);
+                this.CheckTypeImportProfile(FileItems, string.Empty, FileSelectionSourceType.Server, completed);
             }
 
             /// <summary>
@@ -360,7 +360,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             this.SetBusyState(FileItems);
                         }
 
-                        this.CheckTypeImportProfile(FileItems, uploadPath, FileSelectionSourceType.ClientPc, completed);
+                        this.CheckTypeImportProfile(FileItems, uploadPath, FileSelectionSourceType.Client, completed);
                     }
                     else
                     {
@@ -376,7 +376,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             /// </summary>
             private void SaveSourceTypeFolderPath()
             {
-                if (SourceType == FileSelectionSourceType.ClientPc)
+                if (SourceType == FileSelectionSourceType.Client)
                 {
                     AppSettings.Current.RgbInputProfSource = "Client";
                     AppSettings.Current.RgbInputProfClientFolder = FolderPath;
@@ -398,7 +398,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             private void CheckTypeImportProfile(ObservableCollection<FileItem> fileItems, string uploadPath, FileSelectionSourceType sourceType, Action<bool> completed)
             {
                 string filePath = string.Empty;
-                if (sourceType == FileSelectionSourceType.ClientPc)
+                if (sourceType == FileSelectionSourceType.Client)
                 {
                     // For client imports the upload directory string already ends in "/", since it
                     // is built from constants ending in a slash. Plain concatenation therefore
@@ -451,7 +451,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 if (fileItems.Count == 0)
                                 {
                                     // Upload file delete
-                                    if (sourceType == FileSelectionSourceType.ClientPc)
+                                    if (sourceType == FileSelectionSourceType.Client)
                                     {
                                         // The upload folder is removed only after the last file is
                                         // done. Every file's FullPath points into it until then.
@@ -484,7 +484,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             else
                             {
                                 // Upload file delete
-                                if (sourceType == FileSelectionSourceType.ClientPc)
+                                if (sourceType == FileSelectionSourceType.Client)
                                 {
                                     ServiceLocator.File.RemoveTempFolder(
                                         uploadPath.ToString(),
@@ -505,7 +505,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     else
                     {
                         // Upload file delete
-                        if (sourceType == FileSelectionSourceType.ClientPc)
+                        if (sourceType == FileSelectionSourceType.Client)
                         {
                             ServiceLocator.File.RemoveTempFolder(
                                 uploadPath.ToString(),

@@ -146,7 +146,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     return;
                 }
                 string strMessage = _displayName;
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.RgbInputPropertiesEdited, strMessage);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_RGB_PROPERTY, strMessage);
                 // The console log entry records the name as first displayed, before any rename.
                 UpdateRgbInputProfile(_displayName.Equals(Name), completed);
             }, Comment);

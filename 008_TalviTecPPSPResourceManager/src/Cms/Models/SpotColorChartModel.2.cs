@@ -218,7 +218,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         }
                                     });
                                 }
-                            }, (int)AsyncMessageButton.OK, "spotColor_preference_notExist_error");
+                            }, (int)AsyncMessageButton.OK_BTN, "spotColor_preference_notExist_error");
                         }
 
                     });
@@ -549,7 +549,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }
 
 
-                    }, (int)AsyncMessageButton.OK, "spotColor_preference_notExist_error");
+                    }, (int)AsyncMessageButton.OK_BTN, "spotColor_preference_notExist_error");
                 }
                 else
                 {
@@ -569,7 +569,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public override void Apply(Action<bool> completed)
         {
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.SpotColorPrintColorChart);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_SPOTCLR_CHART_PRINT);
             // An empty chart is rejected before the print dialog opens.
             if (SpotColorChartAllCollection.Count > 0)
             {

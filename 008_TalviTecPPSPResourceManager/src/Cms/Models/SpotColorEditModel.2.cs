@@ -1210,13 +1210,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 // edit mode
                 dcLogStr = this.SpotColorOriginName;
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.LRM_REGISTRATION_OF_SPOTCOLOR_ITEM_UPDATE, dcLogStr);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_SPOTCLR_EDIT, dcLogStr);
             }
             else
             {
                 // addition mode
                 dcLogStr = this.SpotColorName;
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.LRM_REGISTRATION_OF_SPOTCOLOR_ITEM_ADD, dcLogStr);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_SPOTCLR_NEW, dcLogStr);
             }
 
             // If the Lab body is changing

@@ -516,7 +516,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             info.Set<bool>("BForce", false);
             info.Set<string>("SpotColorCategory", this.SelectedItem.SpotColorCategory);
             this.GetAppSettingParamData(info);
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CmsColorManager_SpotColor_RegisterPalette, this.SpotColorName);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_SPOTCLR_PALETTE_NEW, this.SpotColorName);
             ResourceProxy.UpdatePaletteData(info, delegate(CmsResResult resultUpdate)
             {
                 switch (resultUpdate)

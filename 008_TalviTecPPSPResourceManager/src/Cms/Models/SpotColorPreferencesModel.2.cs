@@ -114,7 +114,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         public override void Apply(Action<bool> completed)
         {
             // The log entry is written before validation, so a rejected attempt is logged too.
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.SPOTCOLOR_PREFERENCES_SET);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_SPOTCLR_SET);
 
             // 個別指定のプロファイルで名前が未入力の場合はエラー
             if (ProfileValue == CommonInfoEnum.COMM_MEDIA_TYPE.CUSTOM.ToString() && string.IsNullOrEmpty(ProfileText))

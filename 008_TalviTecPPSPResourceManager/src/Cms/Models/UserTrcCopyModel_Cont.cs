@@ -105,7 +105,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             props.Add( BFORCE, false );
 
             // コンソールログ(複写)
-            ConsoleLogGenerator.Current.AddLog( ( int ) ConsoleLogType.Copy_UserTrcProfile, new string[] { Name } );
+            ConsoleLogGenerator.Current.AddLog( ( int ) ConsoleLogType.OPERATION_CLRRSC_USERTRC_COPY, new string[] { Name } );
             
             ResourceProxy.CopyUserTrcProfile( props, ( result ) =>
             {

@@ -263,7 +263,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             // ConsoleLog
             var txtName = CmsCommonUtils.SetConsoleLogNames(exportDisplayNameList);
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.UserTrcExport, txtName);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_USERTRC_EXP, txtName);
             if (SourceType == FileSelectionSourceType.Server)
             {
                 ExportUserTrcProfileOnServer(exportInfo, completed);
@@ -354,7 +354,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         AsyncMessage.ShowMessageQuestion((sender, e) =>
                         {
                             var btn = e.result;
-                            if (btn == AsyncMessageResult.YesButton)
+                            if (btn == AsyncMessageResult.Yes)
                             {
                                 try
                                 {
@@ -386,7 +386,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                     AsyncMessage.ShowQuestionMessageWithOption((e, args) =>
                     {
-                        if (args.result == AsyncMessageResult.YesButton)
+                        if (args.result == AsyncMessageResult.Yes)
                         {
                             // "Yes" with the checkbox sets overwrite-all, so later existing files
                             // take the else branch and are deleted without asking.
@@ -412,7 +412,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                   }
                               });
                         }
-                        else if (args.result == AsyncMessageResult.NoButton)
+                        else if (args.result == AsyncMessageResult.No)
                         {
                             _bNoOverwriteAll = args.sameway;
                             // Skipping an item removes it here because no download will remove it.
@@ -610,7 +610,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         AsyncMessage.ShowMessageQuestion((sender, e) =>
                          {
                              AsyncMessageResult btn = e.result;
-                             if (btn == AsyncMessageResult.YesButton)
+                             if (btn == AsyncMessageResult.Yes)
                              {
                                  dict.Set<bool>("Overwrite", true);
                                  this.SaveUserTrcProf(dict, completed);
@@ -626,7 +626,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         AsyncMessage.ShowQuestionMessageWithOption((sender, e) =>
                          {
                              bool sameWay = e.sameway;
-                             if (e.result == AsyncMessageResult.YesButton)
+                             if (e.result == AsyncMessageResult.Yes)
                              {
                                  // The checkbox choice is kept, so later AlreadyExist results on
                                  // the server path skip the prompt.
@@ -634,7 +634,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                  dict.Set<bool>("Overwrite", true);
                                  this.SaveUserTrcProf(dict, completed);
                              }
-                             else if (e.result == AsyncMessageResult.NoButton)
+                             else if (e.result == AsyncMessageResult.No)
                              {
                                  _bNoOverwriteAll = sameWay;
                                  // "No" skips the item but reports OK, so the caller moves on to

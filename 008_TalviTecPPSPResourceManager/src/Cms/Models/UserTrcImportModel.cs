@@ -200,9 +200,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // The console log records every selected file name, without its extension, before
             // anything is uploaded or imported.
             string ConsoleLogNames = CmsCommonUtils.SetConsoleLogNames(filesName);
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.UserTrc_Import, new[] { ConsoleLogNames });
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_USERTRC_IMP, new[] { ConsoleLogNames });
 
-            if (SourceType == FileSelectionSourceType.Local)
+            if (SourceType == FileSelectionSourceType.Client)
             {
                 ImportProfileFromClient(completed);
             }
@@ -243,7 +243,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         IsIndeterminateBusyState = false;
                         SetBusyState(FileItems);
                     }
-                    CheckTypeImportProfile(FileItems, uploadPath, FileSelectionSourceType.Local, completed);
+                    CheckTypeImportProfile(FileItems, uploadPath, FileSelectionSourceType.Client, completed);
                 }
                 else
                 {
@@ -255,7 +255,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
         private void SaveSourceTypeFolderPath()
         {
-            if (SourceType == FileSelectionSourceType.Local)
+            if (SourceType == FileSelectionSourceType.Client)
             {
                 AppSettings.Current.UserTrcSource = "Client";
                 AppSettings.Current.UserTrcClientFolder = FolderPath;
@@ -271,7 +271,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             FileSelectionSourceType sourceType, Action<bool> completed)
         {
             String fileFullPath = string.Empty;
-            if (sourceType == FileSelectionSourceType.Local)
+            if (sourceType == FileSelectionSourceType.Client)
             {
                 // The local path is the server upload folder plus the file name, which relies on
                 // UpLoadLocalFile returning a folder path that ends with a slash.
@@ -309,7 +309,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     fileItems.RemoveAt(0);
                     if (fileItems.Count == 0)
                     {
-                        if (sourceType == FileSelectionSourceType.Local)
+                        if (sourceType == FileSelectionSourceType.Client)
                         {
                             // The uploaded temporary folder is removed once the last file
                             // finishes, and also on failure, so uploads do not pile up on the
@@ -328,7 +328,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
                 else
                 {
-                    if (sourceType == FileSelectionSourceType.Local)
+                    if (sourceType == FileSelectionSourceType.Client)
                     {
                         ServiceLocator.File.RemoveTempFolder(uploadPath.ToString(), res => { });
                     }
@@ -406,7 +406,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             AsyncMessage.ShowMessageQuestion((e, f) =>
                             {
                                 AsyncMessageResult res = f.result;
-                                if (res == AsyncMessageResult.A_YES)
+                                if (res == AsyncMessageResult.Yes)
                                 {
                                     props.Set(BFORCE, true);
                                     // The retry uses the same props with bForce set, so the server
@@ -425,7 +425,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             {
                                 bool sameway = e.sameway;
 
-                                if (e.result == AsyncMessageResult.A_YES)
+                                if (e.result == AsyncMessageResult.Yes)
                                 {
                                     // Overwrite-all is only read in CreateInputProps, so it forces
                                     // the next files up front instead of waiting for a conflict
@@ -434,7 +434,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     props.Set(BFORCE, true);
                                     ImportProfile(props, completed);
                                 }
-                                else if (e.result == AsyncMessageResult.A_NO)
+                                else if (e.result == AsyncMessageResult.No)
                                 {
                                     _bNoOverwriteAll = sameway;
                                     completed.Invoke(true);

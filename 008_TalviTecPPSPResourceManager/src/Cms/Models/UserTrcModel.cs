@@ -219,7 +219,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 {
                                     this.DeleteColorResourceSelectedItems(names, true, sameway, unShowAskLock, unShowError, true);
                                 }
-                                else if (e.result == AsyncMessageResult.OPTION_NO)
+                                else if (e.result == AsyncMessageResult.No)
                                 {
                                     names.RemoveAt(0);
 

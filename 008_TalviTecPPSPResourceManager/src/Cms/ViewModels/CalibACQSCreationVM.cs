@@ -571,7 +571,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             PropDict getTargetProp = new PropDict();
             getTargetProp.Add("IotId", this.Model.IotId);
 
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CALIB_ACQS_EXECUTE_PRINT);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_PRINT);
             ServiceLocator.Cms.GetCalTargetList(getTargetProp, delegate(ResourceResult resultTarget, PropArray arry)
             {
                 if (resultTarget == ResourceResult.OK)

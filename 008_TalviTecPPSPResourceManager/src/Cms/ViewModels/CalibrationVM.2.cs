@@ -503,7 +503,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
     }
     public void ReturnExecute(Object parameter) {
       // The restore is logged before scheduling is stopped and before the operator confirms.
-      ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CALIB_LUT_RESTORE, new string[] { SelectedItem.FileName });
+      ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_RESTORE, new string[] { SelectedItem.FileName });
 
       PropDict pros = new PropDict();
       pros.Add<UInt32>("IotId", this._model.IotId);
@@ -708,7 +708,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         string Calib = CmsCommonUtils.SetConsoleLogNames(names);
         // The console log entry is written before the operator confirms, so it is recorded even if
         // the delete is then declined.
-        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CALIB_FILE_DELETE, new string[] { Calib });
+        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_DEL, new string[] { Calib });
         AsyncMessage.ShowWarningMessageForMultiSelection(async: (sender, e) => {
           AsyncMessageResult result = e.result;
           if (result.Equals(AsyncMessageResult.Yes)) {

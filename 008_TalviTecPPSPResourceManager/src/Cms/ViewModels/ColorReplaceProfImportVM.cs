@@ -78,7 +78,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             _fileSelection = new FileSelectionExVM(filterType, true);
 
             //ClientSourceTypeのとき
-            if (FileSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.ServerClient)
+            if (FileSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.Both)
             {
                 //Client選択
                 if (AppSettings.Current.ColorReplaceProfSource == Enum.GetName(typeof(FileSelectionSourceType), FileSelectionSourceType.Client))

@@ -499,7 +499,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             args.IsBusyState = true;
                             var NameList = CmsCommonUtils.SetConsoleLogNames(names);
 
-                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.COLORSUBST_CUSTOM_DELETE, new string[] { NameList });
+                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CLRREPLACE_DEL, new string[] { NameList });
 
                             args.DeleteColorReplaces(names, false, false, false, false);
                         }
@@ -730,7 +730,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
             var logNames = CmsCommonUtils.SetConsoleLogNames(selectedNameList);
 
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.COLORSUBST_COPY, new string[] { logNames });
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CLRREPLACE_COPY, new string[] { logNames });
 
             NameList.Clear();
             CopyFiles(copyList, delegate(ServiceResult result)

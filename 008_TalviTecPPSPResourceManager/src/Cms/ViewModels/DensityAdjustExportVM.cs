@@ -78,7 +78,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // value, including an empty one, falls through to the server.
                 if ("Client" == TalviTec.PPSP.Framework.AppSettings.Current.DensityAdjustSource)
                 {
-                    this.FolderSelection.SourceType = FileSelectionSourceType.Local;
+                    this.FolderSelection.SourceType = FileSelectionSourceType.Client;
                 }
                 else
                 {

@@ -253,7 +253,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 				+ ApplicationStrings.profileImport_filterType_icc + ICMICC
 				+ ApplicationStrings.template_import_fileSelect_all + ALL_TYPE;
 
-			this._fileSelection = new OpenFileSelectionViewModel(filePattern, false, FileSelectionViewModel.SelectableSourceType.ServerClient, false, false);
+			this._fileSelection = new OpenFileSelectionViewModel(filePattern, false, FileSelectionViewModel.SelectableSourceType.Both, false, false);
 
 			// Set Event delegate method.
 			this._fileSelection.PropertyChanged += this.OpenFileSelectionVM_PropertyChanged;
@@ -286,7 +286,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 serverFolder = AppSettings.Current.DeviceLinkOutputFileReferenceServerFolder;
             }
 
-            if (FileSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.ServerClient)
+            if (FileSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.Both)
             {
                 // Any remembered source other than exactly "Client", including an empty one,
                 // selects the server.

@@ -348,7 +348,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // The second argument is passed through to FileSelectionExVM as given.
             _fileSelection = new FileSelectionExVM(filterIndex, true);
             // 選択方法がClientOnlyの場合、初期値は_clientとなるので_clientに設定
-            if (FileSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.ClientOnly)
+            if (FileSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.Client)
             {
                 // Any setting value other than "Client" falls back to LingerClient.
                 if ("Client" == AppSettings.Current.OutputProfSource)

@@ -294,7 +294,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
             request.Add<string>("SpotName", SpotColorName);
             request.Add<int>("Type", Type);
 
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.SpotCreate, SpotColorName);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_SPOTCLR_NEW, SpotColorName);
 
             // On success the last element of the result array is the job id and every element
             // before it is one patch entry, so a result of n elements gives n - 1 patches.

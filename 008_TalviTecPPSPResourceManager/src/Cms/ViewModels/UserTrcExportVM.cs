@@ -51,11 +51,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // server.
                 if ("Client" == AppSettings.Current.UserTrcSource)
                 {
-                    FolderSelection.SourceType = FileSelection.FileSelectionSourceType.Client;
+                    FolderSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Client;
                 }
                 else
                 {
-                    FolderSelection.SourceType = FileSelection.FileSelectionSourceType.Server;
+                    FolderSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Server;
                 }
 
             }

@@ -366,12 +366,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 }
                 //ConsoleLog作成
                 string consoleLogName=CmsCommonUtils.SetConsoleLogNames(nameList);
-                TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.USERTRC_Copy, new string[]{consoleLogName});
+                TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_USERTRC_COPY, new string[]{consoleLogName});
             }
             else
             {
                 copyList.Add((ColorResourceListItemModel)SelectedItem);
-                TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.USERTRC_Copy, new string[]{((ColorResourceListItemModel)SelectedItem).Name});
+                TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_USERTRC_COPY, new string[]{((ColorResourceListItemModel)SelectedItem).Name});
             }
 
             errorList.Clear();

@@ -58,7 +58,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
         {
             if (predicate())
             {
-                AsyncMessage.ShowWarningMessage((s,e)=>{ }, ASyncMessageButtons.OK, msgTag);
+                AsyncMessage.ShowWarningMessage((s,e)=>{ }, (int)ASyncMessageButtons.OK, msgTag);
                 return false;
             }
             return true;

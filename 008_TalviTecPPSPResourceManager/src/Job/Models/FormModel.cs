@@ -706,7 +706,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             object recordData;
             // A nonzero return from Load means the file could not be read, and the current list is
             // kept unchanged.
-            int retResult = FileAccessor.Load(ResourceType.FormListFile, out recordData, "");
+            int retResult = FileAccessor.Load(ResourceType.Form, out recordData, "");
 
             if (retResult != 0)
             {

@@ -466,7 +466,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
 
                                 //log
-                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JOB_RESOURCE_EDIT, _formItem.JobRecListName);
+                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_FORM_EDIT, _formItem.JobRecListName);
                                 // The edit result's nDetail carries the reason code used by the
                                 // switch below.
                                 ServiceLocator.Job.EditJobResourceList(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, list_src, list_dist, bRenameCheck, SystemConfiguration.Current.ClientUniqueID, (result) =>
@@ -495,7 +495,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                         if (result_message == AsyncMessageResult.OK)
                                                         {
                                                             //log
-                                                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JOB_RESOURCE_EDIT, _formItem.JobRecListName);
+                                                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_FORM_EDIT, _formItem.JobRecListName);
                                                             // 登録済み(強制上書き)
                                                             ServiceLocator.Job.EditJobResourceList(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, list_src, list_dist, true, SystemConfiguration.Current.ClientUniqueID, (force_result) =>
                                                             {
@@ -589,7 +589,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                         if (result_message == AsyncMessageResult.Cancel)
                                                         {
                                                             //log
-                                                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JOB_RESOURCE_EDIT, _formItem.JobRecListName);
+                                                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_FORM_EDIT, _formItem.JobRecListName);
                                                             // 使用中(強制上書き)
                                                             ServiceLocator.Job.EditJobResourceList(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, list_src, list_dist, true, SystemConfiguration.Current.ClientUniqueID, (force_result) =>
                                                             {
@@ -863,7 +863,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
 			if (filetype == FileSelectionSourceType.Client)
 			{
-				ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JOB_RESOURCE_LOCAL_IMPORT, JobRecListNameProp);
+				ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_FORM_IMP, JobRecListNameProp);
 				ServiceLocator.Job.JobResourceListImport(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, JobRecListNameProp, JobRecListCommentProp, filename, _TemplateName, false, false, SystemConfiguration.Current.ClientUniqueID, (result) =>
 				{
 					bRet = result.Get<bool>(UIPropConst.bResult);
@@ -1194,7 +1194,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 			}
 			else
 			{
-				ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JOB_RESOURCE_LOCAL_IMPORT, list.Get<string>(UIPropConst.JobRecListName));
+				ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_FORM_IMP, list.Get<string>(UIPropConst.JobRecListName));
 				// A server-side file needs no upload. The whole checked list is passed and the
 				// service reads the name, comment, file name and template from it.
 				ServiceLocator.Job.SetJobResourceList(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, list, false, SystemConfiguration.Current.ClientUniqueID, (result) =>
@@ -1315,7 +1315,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 												}
 											});
 
-											ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JOB_RESOURCE_LOCAL_IMPORT, list.Get<string>(UIPropConst.JobRecListName));
+											ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_FORM_IMP, list.Get<string>(UIPropConst.JobRecListName));
 											// Same list, with force true to overwrite the existing
 											// entry.
 											ServiceLocator.Job.SetJobResourceList(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, list, true, SystemConfiguration.Current.ClientUniqueID, (force_result) =>

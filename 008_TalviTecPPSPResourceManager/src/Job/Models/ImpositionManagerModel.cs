@@ -687,7 +687,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
       var dictionaryArray = new PropArray();
       object data;
       
-      int rc = FileAccessor.Load(ResourceType.CommonImposition, out data, "");
+      int rc = FileAccessor.Load(ResourceType.Imposition, out data, "");
       // A non-zero return code from FileAccessor.Load means failure, and completed is called with
       // false.
       if (rc != 0) {

@@ -194,15 +194,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// 資源種別のログ表示区分
         /// </summary>
         private Dictionary<int, ConsoleLogType> JobResImpLogType = new Dictionary<int, ConsoleLogType>(){
-            {   2, ConsoleLogType.JobResImp_Impo},
-            {   4, ConsoleLogType.JobResImp_Tr},
-            {   5, ConsoleLogType.JobResImp_RegMark},
-            {   6, ConsoleLogType.JobResImp_Wt},
-            {   9, ConsoleLogType.JobResImp_Form},
-            {  14, ConsoleLogType.JobResImp_Page},
-            {  15, ConsoleLogType.JobResImp_CustomMemo},
-            {  16, ConsoleLogType.JobResImp_Memo},
-            {  17, ConsoleLogType.JobResImp_ColorPatch},
+            {   2, ConsoleLogType.OPERATION_JOBRSC_IMPOSITION_IMP},
+            {   4, ConsoleLogType.OPERATION_CLRRSC_TRAPPING_IMP},
+            {   5, ConsoleLogType.OPERATION_JOBRSC_USERMARK_IMP},
+            {   6, ConsoleLogType.OPERATION_JOBRSC_WATERMARK_IMP},
+            {   9, ConsoleLogType.OPERATION_JOBRSC_FORM_IMP},
+            {  14, ConsoleLogType.OPERATION_JOBRSC_PAGINATION_IMP},
+            {  15, ConsoleLogType.OPERATION_JOBRSC_USERDEFNOTE_IMP},
+            {  16, ConsoleLogType.OPERATION_JOBRSC_JOBPROPNOTE_IMP},
+            {  17, ConsoleLogType.OPERATION_JOBRSC_COLORPATCH_IMP},
         };
 
         /// <summary>

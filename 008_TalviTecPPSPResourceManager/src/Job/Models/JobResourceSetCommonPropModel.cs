@@ -1190,7 +1190,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     // branches take no further step on the client.
                     switch (this.FolderSelection.SourceType)
                     {
-                        case TalviTec.PPSP.Framework.Models.FileSelection.FileSelectionSourceType.Local:
+                        case TalviTec.PPSP.Framework.Models.FileSelection.FileSelectionSourceType.Client:
 
                             // Download the file
                             ServiceLocator.File.Download(downloadUri, (progress, curr, total) => { }, (result_download, stream_download) =>
@@ -1386,7 +1386,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             targets.Add<bool>("IsRestoreColorPatch", this._IsRestoreColorPatch);
 
             //restore here
-            if (FileSelection.SourceType == TalviTec.PPSP.Framework.Models.FileSelection.FileSelectionSourceType.Local)
+            if (FileSelection.SourceType == TalviTec.PPSP.Framework.Models.FileSelection.FileSelectionSourceType.Client)
             {
                 // Search for the restore file
                 System.IO.FileInfo fi = new System.IO.FileInfo(FileSelection.SelectedFileItem.FullName);

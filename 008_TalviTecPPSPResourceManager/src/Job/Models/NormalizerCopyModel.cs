@@ -180,7 +180,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 							AsyncMessage.ShowWarningMessage(
 								delegate( object sender, AsyncMessageNotifyEventArgs e )
 								{
-									if (e.result == AsyncMessageResult.Affirmative)
+									if (e.result == AsyncMessageResult.Yes)
 									{
 										// Repeats the copy with the overwrite flag set; its result
 										// codes are handled separately and reported through its

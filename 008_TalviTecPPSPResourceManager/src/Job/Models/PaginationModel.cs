@@ -665,7 +665,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
               // Ids are numbered from 1 in file order, so they are positions, not stored keys.
               PropArray pArray = new PropArray();
              object buff;
-            int result = FileAccessor.Load(ResourceType.JobPagination, out buff);
+            int result = FileAccessor.Load(ResourceType.Pagination, out buff);
             // A failed read reports false and leaves the current list unchanged.
             if (result != 0)
             {

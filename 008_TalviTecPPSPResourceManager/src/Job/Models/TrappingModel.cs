@@ -590,7 +590,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             PropArray recList = new PropArray();
             object propData;
             int nRslt = 0;
-            nRslt = FileAccessor.Load(ResourceType.TrappingRecipe, out propData);
+            nRslt = FileAccessor.Load(ResourceType.Trapping, out propData);
             // A non-zero load result is reported as failure and the current list is left as it
             // was.
             if (nRslt != 0)

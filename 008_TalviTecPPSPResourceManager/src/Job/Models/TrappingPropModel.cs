@@ -848,7 +848,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             PropDict changelist_dist = this.ChangeListItem(this._trapNewItem);
 
                             // CSVログ : JOB_CONSOLE_ADD
-                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JobConsoleAdded, this._trapNewItem.JobRecListName);
+                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_TRAPPING_NEW, this._trapNewItem.JobRecListName);
 
                             string resourceSetName = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
                             // The fourth argument false asks for a plain add. The
@@ -897,7 +897,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     if (res == AsyncMessageResult.Yes)
                                                     {
                                                         // リソースリストを更新する。
-                                                        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JobConsoleAdded, this._trapNewItem.JobRecListName);
+                                                        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_TRAPPING_NEW, this._trapNewItem.JobRecListName);
                                                         ServiceLocator.Job.SetJobResourceList(
                                                         nType,
                                                         resourceSetName,
@@ -1048,7 +1048,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
 
                             // CSVログ : JOB_CONSOLE_EDIT
-                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JobConsoleEdited, changelist_dist.Get<string>("JobRecListName"));
+                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_TRAPPING_EDIT, changelist_dist.Get<string>("JobRecListName"));
                             ServiceLocator.Job.EditJobResourceList(
                                 nType,
                                 ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
@@ -1075,7 +1075,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     if (res == AsyncMessageResult.Yes)
                                                     {
                                                         // CSVログ : JOB_CONSOLE_EDIT
-                                                        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JobConsoleEdited, changelist_dist.Get<string>("JobRecListName"));
+                                                        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_TRAPPING_EDIT, changelist_dist.Get<string>("JobRecListName"));
                                                         ServiceLocator.Job.EditJobResourceList(
                                                             nType,
                                                             ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
@@ -1161,7 +1161,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     if (res == AsyncMessageResult.OK)
                                                     {
                                                         // CSVログ : JOB_CONSOLE_EDIT
-                                                        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JobConsoleEdited, changelist_dist.Get<string>("JobRecListName"));
+                                                        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_TRAPPING_EDIT, changelist_dist.Get<string>("JobRecListName"));
                                                         ServiceLocator.Job.EditJobResourceList(
                                                             nType,
                                                             ResourceSetInfo.Current.RscSetList.SelectedResourceSet,

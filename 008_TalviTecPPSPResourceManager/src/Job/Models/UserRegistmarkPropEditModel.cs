@@ -375,7 +375,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             retcompleted = true;
                         }
 
-                        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JobResEdit, this._regmarkItem.JobRecListName);
+                        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_USERMARK_EDIT, this._regmarkItem.JobRecListName);
                         ServiceLocator.Job.EditJobResourceList(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, list_src, list_dist, retcompleted, SystemConfiguration.Current.ClientUniqueID, delegate(PropDict result)
                         {
                             bRet = result.Get<bool>("bResult");
@@ -399,7 +399,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             AsyncMessageResult result_message = e.result;
                                             if (result_message == AsyncMessageResult.OK)
                                             {
-                                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JobResEdit, this._regmarkItem.JobRecListName);
+                                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_USERMARK_EDIT, this._regmarkItem.JobRecListName);
                                                 ServiceLocator.Job.EditJobResourceList(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, list_src, list_dist, true, SystemConfiguration.Current.ClientUniqueID, delegate(PropDict force_result)
                                                 {
                                                     bRet = force_result.Get<bool>("bResult");
@@ -466,7 +466,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             AsyncMessageResult result_message = e.result;
                                             if (result_message == AsyncMessageResult.Yes)
                                             {
-                                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JobResEdit, this._regmarkItem.JobRecListName);
+                                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_USERMARK_EDIT, this._regmarkItem.JobRecListName);
                                                 ServiceLocator.Job.EditJobResourceList(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, list_src, list_dist, true, SystemConfiguration.Current.ClientUniqueID, delegate(PropDict force_result)
                                                 {
                                                     bRet = force_result.Get<bool>("bResult");
@@ -661,7 +661,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // that is also false in the forced retry.
             if (filetype == FileSelectionSourceType.Client)
             {
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JobResCrerate, this.JobRecListNameProp);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_USERMARK_NEW, this.JobRecListNameProp);
                 ServiceLocator.Job.JobResourceListImport(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
                     this.JobRecListNameProp, this.JobRecListCommentProp, filename, "", false, false, SystemConfiguration.Current.ClientUniqueID,
                     delegate(PropDict result)
@@ -918,7 +918,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     });
                 return;
             }
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JobResCrerate, list.Get<string>("JobRecListName"));
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_USERMARK_NEW, list.Get<string>("JobRecListName"));
             ServiceLocator.Job.SetJobResourceList(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
                 list, false, SystemConfiguration.Current.ClientUniqueID,
                 delegate(PropDict result)
@@ -997,7 +997,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             callback.Invoke(showResult.Get<bool>("bResult"));
                                         });
 
-                                        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JobResCrerate, list.Get<string>("JobRecListName"));
+                                        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_USERMARK_NEW, list.Get<string>("JobRecListName"));
                                         ServiceLocator.Job.SetJobResourceList(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
                                             list, true, SystemConfiguration.Current.ClientUniqueID, delegate(PropDict force_result)
                                             {

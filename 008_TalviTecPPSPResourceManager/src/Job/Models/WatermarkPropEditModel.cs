@@ -443,7 +443,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                             // The log records the name held on the item, which is still the name
                             // from before the edit at this point.
-                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.USER_UPDATE_JOBRES_LIST, _waterItem.JobRecListName);
+                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_WATERMARK_EDIT, _waterItem.JobRecListName);
                             ServiceLocator.Job.EditJobResourceList(type,
                                                                    ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
                                                                    list_src,
@@ -495,7 +495,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                        {
                                                                                              // The forced edit repeats the first request with
                                                                                              // list_src and list_dist unchanged.
-                                                                                             ConsoleLogGenerator.Current.AddLog(ConsoleLogType.USER_UPDATE_JOBRES_LIST, _waterItem.JobRecListName);
+                                                                                             ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_WATERMARK_EDIT, _waterItem.JobRecListName);
                                                                                              ServiceLocator.Job.EditJobResourceList(type,
                                                                                                                                     ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
                                                                                                                                     list_src,
@@ -588,7 +588,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                          AsyncMessageResult result_message = e.result;
                                                                                          if (result_message == AsyncMessageResult.Yes)
                                                                                          {
-                                                                                             ConsoleLogGenerator.Current.AddLog(ConsoleLogType.USER_UPDATE_JOBRES_LIST, _waterItem.JobRecListName);
+                                                                                             ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_WATERMARK_EDIT, _waterItem.JobRecListName);
                                                                                              ServiceLocator.Job.EditJobResourceList(type,
                                                                                                                                     ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
                                                                                                                                     list_src,
@@ -800,7 +800,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // registered from the property dictionary instead.
             if (filetype == FileSelectionSourceType.Client)
             {
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.USER_ADD_JOBRES_LIST, JobRecListNameProp);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_WATERMARK_NEW, JobRecListNameProp);
                 // The seventh argument is false for the first attempt. The retry after the
                 // duplicate warning passes true.
                 ServiceLocator.Job.JobResourceListImport(type,
@@ -1103,7 +1103,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // Server-side files need no upload. The property dictionary, including the chosen
                 // server path, goes straight to SetJobResourceList.
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.USER_ADD_JOBRES_LIST, list.Get<string>("JobRecListName"));
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_WATERMARK_NEW, list.Get<string>("JobRecListName"));
                 ServiceLocator.Job.SetJobResourceList(type,
                                                       ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
                                                       list,
@@ -1213,7 +1213,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                   callback(forceShowResult.Get<bool>("bResult"));
                                                                               });
 
-                                                                              ConsoleLogGenerator.Current.AddLog(ConsoleLogType.USER_ADD_JOBRES_LIST, list.Get<string>("JobRecListName"));
+                                                                              ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_WATERMARK_NEW, list.Get<string>("JobRecListName"));
                                                                               ServiceLocator.Job.SetJobResourceList(type,
                                                                                                                     ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
                                                                                                                     list,

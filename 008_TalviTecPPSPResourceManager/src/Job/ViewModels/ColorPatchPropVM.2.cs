@@ -35,7 +35,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             // on the loopback host; every other case falls back to the server.
             if (AppSettings.Current.ColorPatchSource == "Client" && !(Services.ServiceBase.IsLoopback))
             {
-                this.FileSelection.SourceType = FileSelectionSourceType.Local;
+                this.FileSelection.SourceType = FileSelectionSourceType.Client;
             }
             else
             {

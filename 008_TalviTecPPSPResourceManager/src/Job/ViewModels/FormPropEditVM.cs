@@ -44,11 +44,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             // server folder.
             if (("Client" == AppSettings.Current.FormSource) && (false == Services.ServiceBase.IsLoopback))
             {
-                FileSelection.SourceType = FileSelectionSourceType.ClientFolder;
+                FileSelection.SourceType = FileSelectionSourceType.Client;
             }
             else
             {
-                FileSelection.SourceType = FileSelectionSourceType.ServerFolder;
+                FileSelection.SourceType = FileSelectionSourceType.Server;
             }
 
             // An empty setting falls back to the selector's default client path.

@@ -410,7 +410,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
         private void ShowCopy()
         {
             string title = ApplicationStrings.Imposition_Resource_Copy_title;
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touchpanel)
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
             {
                 ImpositionTouchCopyFactory f = new ImpositionTouchCopyFactory(_impModel.JobRscListSelect, _impModel);
                 f.Title = title;
@@ -455,7 +455,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                     listNames.Add(item.JobRecListName);
                 }
             }
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touchpanel)
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
             {
                 JobResTouchExportFactory f = new JobResTouchExportFactory(RscType.Imposition, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, listNames, _impModel.JobRecListComment);
                 f.Title = title;
@@ -476,7 +476,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
         {
             string title = ApplicationStrings.Imposition_Resource_Import_title;
 
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touchpanel)
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
             {
                 JobResTouchImportFactory f = new JobResTouchImportFactory(RscType.Imposition, ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
                 f.Title = title;

@@ -39,16 +39,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             _recsetPropModel = model;
             // Both selectors may switch between server and client sources, but each starts on the
             // server folder.
-            this.FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.ServerClient)
+            this.FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.Both)
             {
-                SourceType = FileSelectionSourceType.ServerFolder
+                SourceType = FileSelectionSourceType.Server
             };
             // Uses the file-dialog filter form label|pattern, so only files ending in .zip are
             // offered, under the restore file-select label.
             string InitialFilterName = ApplicationStrings.ResourceSet_Restore_FileSelect + "|*" + "." + "zip";
-            this.FileSelection = new OpenFileSelectionViewModel(InitialFilterName, false, FileSelectionViewModel.SelectableSourceType.ServerClient, false)
+            this.FileSelection = new OpenFileSelectionViewModel(InitialFilterName, false, FileSelectionViewModel.SelectableSourceType.Both, false)
             {
-                SourceType = FileSelectionSourceType.ServerFolder,
+                SourceType = FileSelectionSourceType.Server,
             };
             // Subscribes to the selector object now held in the model; if FileSelection is
             // replaced later, this handler stays on the old selector only.

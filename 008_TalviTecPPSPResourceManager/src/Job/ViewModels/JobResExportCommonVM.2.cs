@@ -20,11 +20,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
       // server.
       if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
       {
-        FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.FolderOnClient);
+        FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.Client);
       }
       else
       {
-        FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.FolderOnServer);
+        FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.Server);
       }
       // Whatever the type chosen above, the source is then forced to the client.
       FolderSelection.SourceType = TalviTec.PPSP.Framework.Models.FileSelection.FileSelectionSourceType.Client; // export先フォルダー選択は常にクライアントPCのみとする

@@ -95,18 +95,18 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                 // through loopback; otherwise only the client folder is offered.
                 FileSelection = new OpenFileSelectionViewModel(filter,
                     true,
-                    FileSelectionViewModel.SelectableSourceType.ServerFolder,
+                    FileSelectionViewModel.SelectableSourceType.Server,
                     true, false);
             }
             else
             {
                 FileSelection = new OpenFileSelectionViewModel(filter,
                     true,
-                    FileSelectionViewModel.SelectableSourceType.ClientFolder,
+                    FileSelectionViewModel.SelectableSourceType.Client,
                     true, false);
             }
             // 初期状態はサーバー
-            FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.ServerFolder;
+            FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Server;
 
             //画面初期時、ログインユーザ配下のデータを選択する、ver702f
             FileSelection.InitialFolderPathServer = @"C:\Users\" ;

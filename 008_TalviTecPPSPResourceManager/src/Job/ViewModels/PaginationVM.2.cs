@@ -87,7 +87,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 
                     // If the local pagination file is missing, only a warning is shown and
                     // jobRecList can stay null when FilteredList is created below.
-                    if (FileAccessor.Exists(ResourceType.Paginaton) != false)
+                    if (FileAccessor.Exists(ResourceType.Pagination) != false)
                     {
                         _pageModel.GetLocalResourceList(result =>
                         {

@@ -28,14 +28,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 
             // On a touch panel only client-side sources can be selected, yet the starting source
             // type is set to Server.
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.TouchPanel)
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
             {
-                FileSelection = new OpenFileSelectionViewModel(filter, false, FileSelectionViewModel.SelectableSourceType.ClientOnly, false, false);
+                FileSelection = new OpenFileSelectionViewModel(filter, false, FileSelectionViewModel.SelectableSourceType.Client, false, false);
                 FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Server;
             }
             else
             {
-                FileSelection = new OpenFileSelectionViewModel(filter, false, FileSelectionViewModel.SelectableSourceType.ClientAndServer, false, false);
+                FileSelection = new OpenFileSelectionViewModel(filter, false, FileSelectionViewModel.SelectableSourceType.Both, false, false);
                 // デフォルトの場所の指定方法が「クライアント」の場合
                 if (Framework.AppSettings.Current.UserRegistmarkSource == "Client" && !Services.ServiceBase.IsLoopback)
                 {

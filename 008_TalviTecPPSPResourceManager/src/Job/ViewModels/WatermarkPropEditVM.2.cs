@@ -45,7 +45,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 			}
 			else
 			{
-				FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.The_Server;
+				FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Server;
 			}
 
 			// An empty configured folder falls back to the file selection's default path; the

@@ -185,7 +185,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                 message = string.Format(MessageStrings.Resource_ConsoleLog_Operate_RscNames, message, count - 5);
             }
 
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceExportStart, message);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_EXP, message);
             // Server targets are moved on the server side. Client targets are downloaded and
             // written locally.
             if (FolderSelection.SourceType == FileSelectionSourceType.Server)

@@ -188,7 +188,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             {
                 importNames = String.Format(MessageStrings.Resource_ConsoleLog_Operate_RscNames, importNames, fileNum - 5);
             }
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.PaperSizeResourceImport, importNames);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_IMP, importNames);
             if (SourceType == FileSelectionSourceType.Client)
             {
                 ImportProfileFromClient(completed);

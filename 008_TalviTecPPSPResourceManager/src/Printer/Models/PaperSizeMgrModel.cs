@@ -108,7 +108,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
 
                 // The result is reported from inside the callback so it includes the double-byte
                 // errors; true means no error was found by any check.
-                result(validator.ShowResult() == ValidationResult.None);
+                result(validator.ShowResult() == ValidationResult.OK);
             });
 
 

@@ -232,7 +232,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                             if (!_bEditFlag)
                             {
                                 // ConsoleLog
-                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.PAPER_SIZE_ADD,
+                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_NEW,
                                     new string[] { _paperNewItem.PaperSizeName });
 
                                 // The first attempt does not force. The printer's nDetail code
@@ -261,7 +261,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                             if (e.result == AsyncMessageResult.OK)
                                                             {
                                                                 // ConsoleLog
-                                                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.PAPER_SIZE_ADD,
+                                                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_NEW,
                                                                     new string[] { _paperNewItem.PaperSizeName });
 
                                                                 ServiceLocator.Printer.SetPaperSizeList(
@@ -380,7 +380,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                                 if (e.result == AsyncMessageResult.OK)
                                                                 {
                                                                     // ConsoleLog
-                                                                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.PAPER_SIZE_ADD,
+                                                                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_NEW,
                                                                         new string[] { _paperNewItem.PaperSizeName });
 
                                                                     ServiceLocator.Printer.SetPaperSizeList(
@@ -463,7 +463,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                 string new_entryname = list.Get<string>("PaperSizeName");
 
                                 // ConsoleLog
-                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.PAPER_SIZE_EDIT,
+                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_EDIT,
                                         new string[] { list.Get<string>("PaperSizeName") });
 
                                 ServiceLocator.Printer.EditPaperSizeList(
@@ -487,7 +487,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                             if (e.result == AsyncMessageResult.OK)
                                                             {
                                                                 // ConsoleLog
-                                                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.PAPER_SIZE_EDIT,
+                                                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_EDIT,
                                                                         new string[] { list.Get<string>("PaperSizeName") });
                                                                 ServiceLocator.Printer.EditPaperSizeList(
                                                                     iot_id,
@@ -609,7 +609,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                             if (e.result == AsyncMessageResult.Yes)
                                                             {
                                                                 // ConsoleLog
-                                                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.PAPER_SIZE_EDIT,
+                                                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_EDIT,
                                                                         new string[] { list.Get<string>("PaperSizeName") });
                                                                 ServiceLocator.Printer.EditPaperSizeList(
                                                                     iot_id,

@@ -5,6 +5,7 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
@@ -192,7 +193,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                 if (totalCount > 5) {
                     rscName = string.Format(MessageStrings.Resource_ConsoleLog_Operate_RscNames, rscName, totalCount - 5);
                 }
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.Resource_Export, rscName);                
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_STOCKLIB_EXP, rscName);                
                 if (FolderSelection.SourceType == FileSelectionSourceType.Client) {
                     ExportProfileOnClient(exportInfo, completed);
                 } else {

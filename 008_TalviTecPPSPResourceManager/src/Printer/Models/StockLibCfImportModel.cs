@@ -335,7 +335,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                     logFileNames = string.Format(MessageStrings.Resource_ConsoleLog_Operate_RscNames, logFileNames, FileItemsNum - 5);
                                 }
 
-                                TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.SetInputResources, new string[] { logFileNames });
+                                TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_STOCKLIB_IMP, new string[] { logFileNames });
 
                                 // Branches on FileSelection.SourceType. CreateInputProps instead
                                 // reads this model's own SourceType property.

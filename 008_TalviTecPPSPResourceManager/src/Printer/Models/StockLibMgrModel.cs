@@ -253,7 +253,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             object val;
             // A nonzero return means the file could not be read and the load reports failure
             // without touching the list.
-            int ret = FileAccessor.Load(ResourceType.StockLibrary, out val, "");
+            int ret = FileAccessor.Load(ResourceType.Stock, out val, "");
             if (ret != 0)
             {
                 completed(false);
@@ -321,7 +321,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             else
             {
                 // In local mode a missing stock file counts as a failed load.
-                if (FileAccessor.Exists(ResourceType.StockLibrary))
+                if (FileAccessor.Exists(ResourceType.Stock))
                 {
                     GetLocalResourceList(delegate(bool result)
                     {

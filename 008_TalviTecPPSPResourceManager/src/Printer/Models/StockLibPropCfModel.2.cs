@@ -1953,7 +1953,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                         if (result_data)
                         {
                             string select = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.MAINTENANCE_PRINTER_STOCK_CREATE, list.Get<string>("StockName"));
+                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_STOCKLIB_NEW, list.Get<string>("StockName"));
 
                             ResourceProxy.SetStkCfResourceList(
                                         this._iotid,
@@ -1978,7 +1978,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                             {
                                                                 if (e.result == AsyncMessageResult.OK)
                                                                 {
-                                                                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.MAINTENANCE_PRINTER_STOCK_CREATE, list.Get<string>("StockName"));
+                                                                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_STOCKLIB_NEW, list.Get<string>("StockName"));
 
                                                                     // The forced retry is a second full add and has its
                                                                     // own error handling. Success refreshes the list
@@ -2174,7 +2174,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             {
                 // The edit is applied to the currently selected resource set.
                 string select = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.MAINTENANCE_PRINTER_STOCK_EDIT, list_dist.Get<string>("StockName"));
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_STOCKLIB_EDIT, list_dist.Get<string>("StockName"));
 
                     ResourceProxy.EditStkCfResourceList(
                             iotid,
@@ -2197,7 +2197,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                 {
                                                     if (e.result == AsyncMessageResult.OK)
                                                     {
-                                                        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.MAINTENANCE_PRINTER_STOCK_EDIT, list_dist.Get<string>("StockName"));
+                                                        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_STOCKLIB_EDIT, list_dist.Get<string>("StockName"));
 
                                                         ResourceProxy.EditStkCfResourceList(
                                                                 iotid,

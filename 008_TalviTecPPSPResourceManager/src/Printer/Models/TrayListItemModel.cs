@@ -6,6 +6,7 @@ using static TalviTec.PPSP.Services.CommonInfoEnum;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.Foundation.Resources;
+using Messages = TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Printer;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Models

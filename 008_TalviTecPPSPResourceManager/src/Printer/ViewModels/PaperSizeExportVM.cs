@@ -24,9 +24,9 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 
             // The folder selection is stored in the model through the FolderSelection setter, so
             // the view binds to the instance the model owns.
-            FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.ServerClient, false);
+            FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.Both, false);
 
-            if (FolderSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.ServerClient)
+            if (FolderSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.Both)
             {
                 // Only the exact string "Client" selects the client source. Any other stored
                 // value, including an unset one, selects the server.

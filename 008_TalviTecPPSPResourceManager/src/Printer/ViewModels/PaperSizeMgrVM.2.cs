@@ -175,7 +175,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             {
                             delNames = string.Format(Foundation.Resources.Messages.MessageStrings.Resource_ConsoleLog_Operate_RscNames, delNames, count-5);
                             }
-                        TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceDelete, delNames);
+                        TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_DEL, delNames);
                         // Deletion starts unforced, with both the "ask" and "error" prompts
                         // enabled.
                         DeletePaperSizeList(names,false,false,false);
@@ -552,7 +552,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                         }
                                     }
                                 // コピー先リソース
-                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceCopy, strRes);
+                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_COPY, strRes);
                                 string newName = strRes;
                                 // The copy is only sent when the new name passes the server code
                                 // page check below.
@@ -846,7 +846,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
             switch (res)
                 {
                 // Yes resends the whole selection, every index from 0, as a forced multi-copy.
-                case AsyncMessageResult.OverwriteYes: // リソースが使用中ERR、ジョブテンプレート参照中ERR、容量エラーで削除実行
+                case AsyncMessageResult.Yes: // リソースが使用中ERR、ジョブテンプレート参照中ERR、容量エラーで削除実行
                     sent = true;
                     copyDict.Add("Count", count);
                     distMultiDict.Add("Count", count);
@@ -868,7 +868,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 // to have handled already. The skipped name is listed in the result message.
                 // Example: count 6, nID 2 → count 3, sending the entries at indices 3, 4 and 5
                 // with new IDs 0..2.
-                case AsyncMessageResult.OverwriteNo: // リソースが使用中ERR、ジョブテンプレート参照中ERR、容量エラーで同じ動作は以下回答
+                case AsyncMessageResult.No: // リソースが使用中ERR、ジョブテンプレート参照中ERR、容量エラーで同じ動作は以下回答
                     sent = true;
                     bError = true;
                     // Copy先のリソースのコピーに失敗しました。
@@ -919,7 +919,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                 errDict = new PropDict();
                                 errDict = errsArray.Get<PropDict>(i);
                                 errID = errDict.Get<int>("nID");
-                                if (res == AsyncMessageResult.OverwriteYes)
+                                if (res == AsyncMessageResult.Yes)
                                     {
                                     // The message lists at most five names. After No, one slot is
                                     // already taken by the skipped item, so only four more are
@@ -937,7 +937,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                         }
                                     }
                                 }
-                            if (res == AsyncMessageResult.OverwriteYes)
+                            if (res == AsyncMessageResult.Yes)
                                 {
                                 // The rest are summed up as a count. After Yes with 8 failures, 5
                                 // are named and 3 are counted. After No with 6 failures, 4 are
@@ -1017,11 +1017,11 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 
                 if (bVisible)
                 {
-                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceDisplayOn, selItem.PaperSizeName);
+                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_VIEW, selItem.PaperSizeName);
                 }
                 else
                 {
-                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceDisplayOff, selItem.PaperSizeName);
+                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_HIDE, selItem.PaperSizeName);
                 }
                 // The third argument is passed as true here and in the multi-item call below.
                 ServiceLocator.Printer.SetPaperSizeList(iot_id, dict, true, 
@@ -1110,11 +1110,11 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     }
                 if (bVisible)
                     {
-                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceDisplayOn, setNames);
+                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_VIEW, setNames);
                     }
                 else
                     {
-                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceDisplayOff, setNames);
+                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_HIDE, setNames);
                     }
                 ServiceLocator.Printer.SetMultiPaperSizeList(iot_id, setMultiDict, true,
                     (result) =>
@@ -1192,7 +1192,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
             {
                 // Yes resends from the failing item onward, including that item, with IDs
                 // renumbered from 0. Items before nID are not sent again.
-                case AsyncMessageResult.OverwriteYes: // リソースが使用中ERR、更新情報相違エラー
+                case AsyncMessageResult.Yes: // リソースが使用中ERR、更新情報相違エラー
                     sent = true; // エラー、危険操作(確認が必要)の場合
                     setDict.Add("Count", count);
 
@@ -1216,7 +1216,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     break;
                 // No drops the failing item and all items before it, in the same way as the copy
                 // retry. Example: count 5, nID 1 → items 2, 3 and 4 are sent as IDs 0..2.
-                case AsyncMessageResult.OverwriteNo: // リソースが使用中ERR、更新情報相違エラーで同じ動作は以下回答
+                case AsyncMessageResult.No: // リソースが使用中ERR、更新情報相違エラーで同じ動作は以下回答
                     sent = true; // エラー、危険操作(確認が必要)の場合
                     bError = true;
                     sResMessage = sResMessage + "- " + selNodes[nID] + "\n";
@@ -1260,7 +1260,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                 errDict = new PropDict();
                                 errDict = errsArray.Get<PropDict>(i);
                                 errID = errDict.Get<int>("nID");
-                                if (res == AsyncMessageResult.OverwriteYes)
+                                if (res == AsyncMessageResult.Yes)
                                     {
                                     // The name limits and the "others" count work as in
                                     // PaperSizeCopyRetry: five names after Yes, four plus the
@@ -1278,7 +1278,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                         }
                                     }
                                 }
-                            if (res == AsyncMessageResult.OverwriteYes)
+                            if (res == AsyncMessageResult.Yes)
                                 {
                                 if (nResCount >= 6)
                                     {

@@ -45,11 +45,11 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     
                     if ("Client" == AppSettings.Current.StockLibCfSource)
                     {
-                        this.FolderSelection.SourceType = FileSelectionSourceType.ClientPathSourceType;
+                        this.FolderSelection.SourceType = FileSelectionSourceType.Client;
                     }
                     else
                     {
-                        this.FolderSelection.SourceType = FileSelectionSourceType.ServerPathSourceType;
+                        this.FolderSelection.SourceType = FileSelectionSourceType.Server;
                     }
                 }
             }

@@ -865,7 +865,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     rscName = string.Format(MessageStrings.Resource_ConsoleLog_Operate_RscNames, rscName, count - 5);
                 }
 
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.StockLibMgrDLResource, rscName);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_STOCKLIB_DEL, rscName);
 
                 DeleteStockResource(lists, false, false, false, false);
             }
@@ -1230,7 +1230,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                         {
                             if (result_validate)
                             {
-                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.StockLibMgrCPResource, strRes);
+                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_STOCKLIB_COPY, strRes);
                                 ServiceLocator.Printer.StkCfResourceListCopy(iotid, strSrcSet, strOrg, strDistSet, strRes, false, (result_copy) =>
                                 {
                                     bRet = result_copy.Get<bool>("bResult");

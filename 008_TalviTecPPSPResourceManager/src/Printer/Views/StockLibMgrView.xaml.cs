@@ -17,6 +17,7 @@ using TalviTec.PPSP.ResourceManager.Printer.ViewModels;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources;
+using Messages = TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Views;
 using System.Diagnostics.Eventing.Reader;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;

@@ -53,7 +53,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
 			props.Add ("Path", FolderPath + _fileName);
 			// IsLocal is true when the source is the server, so "local" here means local to the
 			// server, not to this client.
-			props.Add ("IsLocal", SourceType == FileSelectionSourceType.The_Server);
+			props.Add ("IsLocal", SourceType == FileSelectionSourceType.Server);
 			props.Add("IsRscSet", isRscSet);
 			props.Add("RscSetName", rscSetName);
 			props.Add("IsForce", isForce);

@@ -297,7 +297,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
         /// </summary>
         public override void Apply(Action<bool> completed)
         {
-            List<String> rscList = ResourceSetInfo.Current.RscSetList;
+            var rscList = ResourceSetInfo.Current.RscSetList;
 
             if (ResourceSetCopyName.Length <= 0)
             {
@@ -313,7 +313,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                 return;
             }
 
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ButtonClicked, ResourceSetCopyName);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_BUTTON_SELECT, ResourceSetCopyName);
 
             // Completion is stored for the progress path; reply calls it once the copy finishes,
             // fails or is canceled.
@@ -344,7 +344,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                             completed(false);
                         }
                     }
-                    , AsyncMessageButton.OKCancel, "resourceset_copywarning", new object[] { ResourceSetCopyName });
+                    , (int)ASyncMessageButtons.OKCancel, "resourceset_copywarning", new object[] { ResourceSetCopyName });
                 }
                 else if (error != WEB_PS_RESOURCE_SET_ERROR_NONE)
                 {

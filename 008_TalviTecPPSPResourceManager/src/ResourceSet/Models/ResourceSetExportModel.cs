@@ -49,7 +49,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
             _fileName = rscSetName + ".zip";
             Logger.Info("RscSetBackup Start {0}", FolderPath + _fileName);
             // #3217                       
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceSetDownload, new string[1] { this.rscSetName });
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_RSCSET_EXP, new string[1] { this.rscSetName });
             // ENDMOD #3217
             StartBackup(completed);
         }
@@ -81,7 +81,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                     {
                         this.Status = StatusType.Completed;
                         ISystemSettingService s = ServiceLocator.SystemSetting;
-                        bool isUsbBackup = this.SourceType == FileSelectionSourceType.USB_MEMORY;
+                        bool isUsbBackup = this.SourceType == FileSelectionSourceType.Server;
                         s.EndBackup(isUsbBackup, (endResult) =>
                         {
                             if (endResult != ServiceResult.OK)
@@ -189,9 +189,9 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                     }
                     else
                     {
-                        // For USB memory the archive is already written on the device, so nothing
+                        // For a server folder the archive is already written on the device, so nothing
                         // is downloaded; otherwise it is copied into FolderPath.
-                        if (this.SourceType == FileSelectionSourceType.USB_MEMORY)
+                        if (this.SourceType == FileSelectionSourceType.Server)
                         {
                             Logger.Info("RscSet Backup Success");
                             // The success message is chained to the Closed events so it appears
@@ -318,10 +318,10 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                                 // overwriting was already agreed to when StartBackup was forced.
                                 fs = new FileStream(FolderPath + _fileName, FileMode.Create);
                                 ServiceLocator.File.DownloadAndSave("/UI/" + SystemConfiguration.Current.ClientUniqueID.ToString() + "/Backup/" + fileName,
-                                                        fs: fs,
-                                                        currentBytesAction: currentBytesAction,
-                                                        resultAction: resultDownloadAction,
-                                                        cancelDelegate: () => isDownloadCancel());
+                                                        writer: fs,
+                                                        progressCallback: currentBytesAction,
+                                                        completeCallback: resultDownloadAction,
+                                                        isCancel: () => isDownloadCancel());
 
                             }
                             catch (UnauthorizedAccessException)
@@ -495,7 +495,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                 else if (result == ServiceResult.RequestDuplicated)
                 {
                     AsyncMessage.ShowWarningMessage(null,
-                                                    AsyncMessageImageType.Warning,
+                                                    (int)ASyncMessageButtons.OK,
                                                     "backup_duplicated");
                     completed(false);
                 }
@@ -515,7 +515,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                         }
                     };
                     AsyncMessage.ShowWarningMessage(
-                        overwriteAction, AsyncMessageImageType.Alert,
+                        overwriteAction, (int)ASyncMessageButtons.YesNo,
                         "common_resource_export_already_exist",
                         this.ResourceSetName);
                 }

@@ -161,8 +161,8 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
             //------------------------------------
             _restoreFiles.Clear();
 
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.User_Resource_Import, ResourceSetName);
-            if (SourceType == Framework.Models.FileSelection.FileSelectionSourceType.PrintJobProcessor)
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_RSCSET_IMP, ResourceSetName);
+            if (SourceType == Framework.Models.FileSelection.FileSelectionSourceType.Server)
             {
                 ServiceLocator.SystemSetting.GetRestoreFiles(filePath, (getFilesResult, ary) =>
                 {
@@ -376,7 +376,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                         pDlg.SetProgressValue(progress);
                         pDlg.SetMessagePost(string.Format(MessageStrings.restore_progressing_post, progress.ToString()));
 
-                        if (SourceType == Framework.Models.FileSelection.FileSelectionSourceType.PrintJobProcessor)
+                        if (SourceType == Framework.Models.FileSelection.FileSelectionSourceType.Server)
                         {
                             // _restoreCount is now the index of the next file to send. It is
                             // always less than _restoreFiles.Count here, because the equal case
@@ -561,7 +561,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                     };
                     pDlg.Close();
                     Logger.Info("Restore successfully completed");
-                    ResourceSetInfo.Current.RscSetList.LoadAsync();
+                    ResourceSetInfo.Current.RscSetList.LoadAsync(null);
                     break;
                 case StatusType.Cancel:
                     pDlg.Close();

@@ -119,7 +119,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
         public void DeleteResourceSet(Action<bool> completed)
         {
             var rscSetName = _selectedItem.ResourceSetName;
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceSet_Delete, rscSetName);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_RSCSET_DEL, rscSetName);
             ResourceSetDelete(rscSetName, false, completed);
         }
 
@@ -216,7 +216,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                 _factory.SetFactoryProps("", SelectedItem.ResourceSetName);
             }
             else {
-                AsyncMessage.ShowWarningMessage(null, AsyncMessageIconType.OK, "imposition_paper_notSelect");
+                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "imposition_paper_notSelect");
                 completed.Invoke(false);
                 return;
             }

@@ -393,7 +393,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
             if (this.SettingResourceSetName.Length <= 0)
             {
                 // レソースセット名未入力通知
-                AsyncMessage.ShowWarningMessage(null, AsyncMessageBoxButtons.OK, "jobRes_ResourceName_Empty");
+                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "jobRes_ResourceName_Empty");
                 // 完了通知
                 completed(false);
                 // An empty name stops Apply before anything is sent to the service.
@@ -433,7 +433,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                 // 強制設定を無効化
                 bool forceSet = false;
                 // ログ出力
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.RESOURCESET_SET_START, SettingResourceSetName);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_RSCSET_SELECT, SettingResourceSetName);
                 // レソースセット再構築
                 EditResourceSet(recSetSrc, recSetDist, forceSet, completed);
             }
@@ -448,7 +448,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                 recSetDist.Merge(_modifiedDict);        // 変更後値の作成
 
                 // ログ出力
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.RESOURCESET_ADD, SettingResourceSetName);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_RSCSET_NEW, SettingResourceSetName);
 
                 // LCDSライセンス付与
                 recSetDist.Add<bool>("LCDSLicense", this.LCDSLicense);

@@ -119,7 +119,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
             PropDict dict = new PropDict();
             dict.Add("ClientId", SystemConfiguration.Current.ClientUniqueID);
             // IsLocal is true only for a local source. Any other source type is sent as remote.
-            dict.Add("IsLocal", SourceType == FileSelectionSourceType.Local);
+            dict.Add("IsLocal", SourceType == FileSelectionSourceType.Client);
             dict.Add("IsRscSet", isRscSet);
             dict.Add("IsOverwrite", isOverwrite);
             dict.Add("IsResourceClean", RestoreResourceClean);

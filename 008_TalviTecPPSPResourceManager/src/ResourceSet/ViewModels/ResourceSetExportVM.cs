@@ -34,8 +34,8 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels
         public ResourceSetExportVM(ResourceSetExportModel model)
             : base(model)
         {
-            FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.ClientAndServer, false);
-            if (FolderSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.ClientAndServer)
+            FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.Both, false);
+            if (FolderSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.Both)
             {
                 // Any stored value other than "Client", including an empty one on first run, falls
                 // back to Server.
@@ -79,7 +79,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels
             // open.
             if (string.IsNullOrEmpty(FolderSelection.SelectedFilePath))
             {
-                AsyncMessage.ShowWarningMessage(null, AsyncMessageIconType.OK, "profile_export_notSelect");
+                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "profile_export_notSelect");
                 completed.Invoke(false);
                 return;
             }
@@ -117,7 +117,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels
                         completed.Invoke(false);
                     }
                 };
-                AsyncMessage.ShowWarningMessage(CompletedEvent, AsyncMessageIconType.YesNo, "common_resource_export_already_exist", ResourceSetName);
+                AsyncMessage.ShowWarningMessage(CompletedEvent, (int)ASyncMessageButtons.YesNo, "common_resource_export_already_exist", ResourceSetName);
             }
             else
             {

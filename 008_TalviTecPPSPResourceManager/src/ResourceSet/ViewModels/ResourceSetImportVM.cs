@@ -101,16 +101,16 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels
             // client source is offered.
             if (serverAddr.IsLoopback)
             {
-                sourceType = FileSelectionViewModel.SelectableSourceType.ClientOnly;
+                sourceType = FileSelectionViewModel.SelectableSourceType.Client;
             }
             else
             {
-                sourceType = FileSelectionViewModel.SelectableSourceType.ClientServer;
+                sourceType = FileSelectionViewModel.SelectableSourceType.Both;
             }
 
             // ファイル選択ビューモデルを作る。
             FileSelection = new OpenFileSelectionViewModel(filters, false, sourceType, true, false);
-            if (sourceType == FileSelectionViewModel.SelectableSourceType.ClientServer)
+            if (sourceType == FileSelectionViewModel.SelectableSourceType.Both)
             {
                 // Only the exact string "Client" restores the client source; any other stored
                 // value, including an empty one, falls back to the server.

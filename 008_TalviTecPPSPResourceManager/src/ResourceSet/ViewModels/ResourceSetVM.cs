@@ -206,9 +206,9 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels
                             string name = this.SelectedItem.ResourceSetName;
                             AsyncMessage.ShowWarningMessage((s, e) =>
                             {
-                                // Deletion runs only for the OKCancelCancel result, and the list
+                                // Deletion runs only for the OK result, and the list
                                 // reloads only when the model reports success.
-                                if (e.result == AsyncMessageResult.OKCancelCancel)
+                                if (e.result == AsyncMessageResult.OK)
                                 {
                                     Model.DeleteResourceSet(result =>
                                     {
@@ -218,7 +218,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels
                                         }
                                     });
                                 }
-                            }, AsyncMessageButton.OKCancel, "resourceset_delete_warning", name);
+                            }, (int)ASyncMessageButtons.OKCancel, "resourceset_delete_warning", name);
                         }
                         , p => this.SelectedItemsCount == 1 && this.SelectedItem != null && !this.SelectedItem.ResourceSetName.Equals(ResourceSetInfo.Current.RscSetList.SYSTEM_DEFAULT))
                         );
@@ -310,7 +310,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels
                             {
                                 var name = this.SelectedItem.ResourceSetName;
 
-                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.ResourceManagerWindow_UseResourceSetSetting, name);
+                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_RSCSET_SELECT, name);
 
                                 // The list is reloaded before switching, so a set removed
                                 // elsewhere gives an error rather than becoming active.

@@ -731,12 +731,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
                     props.Add(ORIGINNAME, this.SelectedItem.Name);
                     logProfileName = SelectedItem.Name;
                 }
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.DensityAdjustChange, logProfileName);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DENSITY_EDIT, logProfileName);
             }
             else
             {
                 props.Add(ORIGINNAME, string.Empty);
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.DensityAdjustCreate, this.Name);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DENSITY_NEW, this.Name);
             }
             // The first attempt never forces. Only an explicit YES on the same-name or in-use
             // prompt resends with bForce set to true.

@@ -445,13 +445,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
             {
                 dic.Add<string>("OriginName", SelectedItem.Name);
                 name = oldName;
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.USER_RESOURCE_LIST_EDITTINTCURVE, name);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_TINT_EDIT, name);
             }
             else
             {
                 dic.Add<string>("OriginName", String.Empty);
                 name = Name;
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.USER_RESOURCE_LIST_ADDTINTCURVE, name);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_TINT_NEW, name);
             }
 
             PropDict pointData = new PropDict();

@@ -756,14 +756,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
                     props.Add(ORIGINNAME, this.Name);
                 }
                 str = this.OldName;
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.UserTrcEdit, new string[] { str });
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_USERTRC_EDIT, new string[] { str });
 
             }
             else
             {
                 // An empty original name marks the request as a new registration.
                 props.Add(ORIGINNAME, string.Empty);
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.UserTrcRegist, new string[] { this.Name });
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_USERTRC_NEW, new string[] { this.Name });
             }
             props.Add(UPDATED, DateTime.Now.ToString());
             // The first try never forces; the overwrite flag is set only after the user answers

@@ -214,7 +214,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
             {
                 // A custom size gets three lines: the size name, then the width and height
                 // converted for display; any other size shows only its name.
-                if (Model.FinishFixedForm.Is(COMM_MEDIA_SIZE.CUSTOM_SIZE))
+                if (Model.FinishFixedForm.Is(COMM_MEDIA_SIZE.SIZE_CUSTOM))
                 {
                     StringBuilder sb = new StringBuilder();
                     sb.AppendLine(Model.FinishFixedForm.GetString());
