@@ -130,6 +130,7 @@ namespace TalviTec.PPSP.Services
         void EditJobResourceSet(int type, PropDict recSrcSet, PropDict recDistSet, bool bForce, Action<PropDict> result);
         void GetDefaultJobResourceList(int type, Action<PropDict> callback);
         void GetJobResourceList(int type, string select, Action<PropArray, bool, int> callback);
+        void GetJobResourceList(int type, string select, Action<PropArray, bool> callback);
         void GetPrintMarkProperty(string recSet, string select, Action<ServiceResult, PropDict> callback);
         void GetSelectJobResourcList(int type, string recSet, string select, Action<PropDict> callback);
         void JobResourceListCopy(int type, string strSrcSet, string strSrcList, string strDistSet, string strDistList, bool bForce, Action<PropDict> result);

@@ -364,6 +364,15 @@ namespace TalviTec.PPSP.Services.Impls
         }
 
         /// <summary>
+        /// Lists resources of the given type matching select, for callers that take only the list
+        /// and the success flag. It hands on to the three-argument form and drops the detail code.
+        /// </summary>
+        public void GetJobResourceList(int type, string select, Action<PropArray, bool> callback)
+        {
+            GetJobResourceList(type, select, (result, bRes, nDetail) => callback(result, bRes));
+        }
+
+        /// <summary>
         /// Looks up print mark properties for recSet and select. The callback gets a ServiceResult
         /// status together with the property dictionary.
         /// </summary>

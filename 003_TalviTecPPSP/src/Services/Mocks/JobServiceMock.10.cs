@@ -259,6 +259,18 @@ namespace TalviTec.PPSP.Services.Mocks
         }
 
         /// <summary>
+        /// Job資源リスト取得要求（詳細コードなし）。
+        /// </summary>
+        /// <param name="type">取得対象のリスト種別。</param>
+        /// <param name="select">取得対象のカスタムセット名。</param>
+        /// <param name="callback">Job資源リストセットのハンドラ。</param>
+        public void GetJobResourceList(int type, string select, Action<PropArray, bool> callback)
+        {
+            // Hands on to the three-argument form; the detail code is dropped.
+            GetJobResourceList(type, select, (list, bRes, nDetail) => callback(list, bRes));
+        }
+
+        /// <summary>
         /// 指定リストセット、リスト名から印刷マーク情報セット（縮小画像）を取得する。
         /// </summary>
         /// <param name="recSet">対象カスタムセット名。</param>

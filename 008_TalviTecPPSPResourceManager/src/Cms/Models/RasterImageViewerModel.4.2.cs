@@ -566,5 +566,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
             });
         }
+
+        public override void Apply(Action<bool> completed)
+        {
+            // Nothing is saved here; RasterImageViewerVM.Apply saves through SaveColorAdjust and
+            // SaveRasterImage.
+            completed(true);
+        }
     }
 }

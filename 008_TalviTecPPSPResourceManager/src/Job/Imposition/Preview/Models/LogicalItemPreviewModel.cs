@@ -1472,6 +1472,18 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 			return new Size(width * 56, height * 56);
 		}
 
+		public override void Load(Action<bool> completed)
+		{
+			// The item's values come in through the constructor's dictionary.
+			completed(true);
+		}
+
+		public override void Apply(Action<bool> completed)
+		{
+			// Nothing is saved here; the values are handed on through ToPropDict.
+			completed(true);
+		}
+
 		/// <summary>
 		/// PropDictと同じデータを有するITEM_PREVIEW_PROPを返却する[^o^] Sprint 6-C: 有効／無効が効いていないQ&A#1252
 		/// </summary>

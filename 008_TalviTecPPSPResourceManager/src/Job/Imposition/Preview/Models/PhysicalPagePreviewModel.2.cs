@@ -866,6 +866,18 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
         }
 
 
+        public override void Load(Action<bool> completed)
+        {
+            // The page's values come in through the constructor's dictionary.
+            completed(true);
+        }
+
+        public override void Apply(Action<bool> completed)
+        {
+            // Nothing is saved here; the values are handed on through ToPropDict.
+            completed(true);
+        }
+
         public PropDict ToPropDict()
         {
             PropDict dict = new PropDict();
@@ -919,7 +931,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
             Logger.Info(message);
         }
 
-		public PhysicalPagePreviewModel(PropDict dict, IDictionary<uint, BitmapImage> imgDict, int bookBind, Visibility pageFrameVisible = Visibility.Collapsed, CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE  cropRegiMarkType = 0)
+		public PhysicalPagePreviewModel(PropDict dict, IDictionary<uint, System.Windows.Media.Imaging.BitmapImage> imgDict, int bookBind, Visibility pageFrameVisible = Visibility.Collapsed, CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE  cropRegiMarkType = 0)
 			: base(dict)
         {
 			// At 90 or 270 degrees the sheet lies on its side, so the stored height becomes the
