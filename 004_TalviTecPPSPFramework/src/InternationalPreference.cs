@@ -451,6 +451,24 @@ namespace TalviTec.PPSP.Framework
             }
         }
 
+        /// <summary>
+        /// ConvertUiToCep と同じ換算で、小数点以下を切り捨てる
+        /// </summary>
+        public Int32 ConvertUiToCepTruncate(String num)
+        {
+            switch (this.CurrentUnit)
+            {
+                case "mm":
+                    return (Int32)(Double.Parse(num) * RATIO_OF_INCH_TO_CEP / RATIO_OF_INCH_TO_MM);
+                case "inch":
+                    return (Int32)(Double.Parse(num) * RATIO_OF_INCH_TO_CEP);
+                case "pt":
+                    return (Int32)(Double.Parse(num) * RATIO_OF_PT_TO_CEP);
+                default:
+                    return (Int32)Double.Parse(num);
+            }
+        }
+
         public Int32 ConvertUiToCep2(String num)
         {
             switch (this.CurrentUnit)

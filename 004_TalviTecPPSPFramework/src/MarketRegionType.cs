@@ -12,6 +12,8 @@ namespace TalviTec.PPSP.Framework
         EU,
         OTHER,
         SA_OF,
-        MAIN
+        MAIN,
+        IBG,
+        Normal
     }
 }

@@ -7,5 +7,7 @@ namespace TalviTec.PPSP.Framework
         /// </summary>
         Mouse,
         Touch,
+        PenTablet,
+        CursorKey,
     }
 }

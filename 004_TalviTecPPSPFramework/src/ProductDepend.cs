@@ -35,6 +35,12 @@ namespace TalviTec.PPSP.Framework
         public bool TomboMarkUse { get { return Get("TomboMarkUse"); } }
         public bool VerifyCodeUse { get { return Get("VerifyCodeUse"); } }
 
+        public double StockLibPaperLengthMax { get { return ProductDependValues.Current.GetDouble("StockLibPaperLengthMax"); } }
+        public double StockLibPaperLengthMin { get { return ProductDependValues.Current.GetDouble("StockLibPaperLengthMin"); } }
+        public double StockLibPaperWidthMax { get { return ProductDependValues.Current.GetDouble("StockLibPaperWidthMax"); } }
+        public double StockLibPaperWidthMin { get { return ProductDependValues.Current.GetDouble("StockLibPaperWidthMin"); } }
+        public double ShowStockLibPaperLengthMax { get { return ProductDependValues.Current.GetDouble("ShowStockLibPaperLengthMax"); } }
+
         public Visibility SpecificSettingsPrintModeVisibility
         {
             get { return Get("SpecificSettingsPrintModeVisibility") ? Visibility.Visible : Visibility.Collapsed; }

@@ -176,6 +176,8 @@ namespace TalviTec.ClientTool
             // is built, and both happen before any setter call in SetModifyItemToRegistry.
             Common.DataManager.Initialize();
             Common.DataManager.m_RegistryKeyName = m_RegistryKey;
+            // The resource files the dialogs read and write (LocalAppData/PrtSrv/DriverResource/Default).
+            TalviTec.PPSP.Framework.FileAccessor.Initialize();
 
             try
             {

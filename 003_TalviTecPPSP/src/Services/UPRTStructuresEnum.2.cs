@@ -297,6 +297,9 @@ namespace TalviTec.PPSP.Services
             UPD_OFFAX_600AB,
             UPD_OFFAX_900A,
             VALIANT,
+            Electronic_Inkjet,
+            B2_Roller,
+            Electronic_Inkjet_Schedule,
         };
         public enum UPD_ERR : uint
         {

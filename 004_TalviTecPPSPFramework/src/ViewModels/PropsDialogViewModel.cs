@@ -60,6 +60,11 @@ namespace TalviTec.PPSP.Framework.ViewModels
             }
         }
 
+        /// <summary>
+        /// 印刷ダイアログかどうか
+        /// </summary>
+        public bool IsPrintDialog { get; set; }
+
         #region パブリック操作
 
         /// <summary>

@@ -10,6 +10,10 @@ namespace TalviTec.PPSP.Framework.Views
     public enum DialogViewButtons
     {
         /// <summary>
+        /// No buttons.
+        /// </summary>
+        None        = 0x00,
+        /// <summary>
         /// Each button takes its own bit so that sets can be combined.
         /// </summary>
         OK          = 0x01,

@@ -41,7 +41,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         /// <summary>
         /// The iot identifier
         /// </summary>
-        private uint iotId = Printer.DeviceInfo.Items[0].Id;
+        private uint iotId = TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].Id;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="CalibConfirmPrintFactory"/> class.

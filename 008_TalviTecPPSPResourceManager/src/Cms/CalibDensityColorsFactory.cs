@@ -56,9 +56,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 Title = ApplicationStrings.calibrationProperties_k_lbl;
             }
 
-            Buttons = (int)Framework.MessageBoxButtons.Close;
+            Buttons = (int)Framework.Views.DialogViewButtons.Close;
             // Gives the only button, Close, the label from the close_btn resource.
-            this.CustomizedButtonLabels((int)Framework.MessageBoxButtons.Close, "close_btn");
+            this.CustomizedButtonLabels((int)Framework.Views.DialogViewButtons.Close, "close_btn");
         }
         #endregion
 

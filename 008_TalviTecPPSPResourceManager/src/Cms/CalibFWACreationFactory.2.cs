@@ -7,6 +7,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Services;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Portability.Controls;
@@ -154,49 +155,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             {
                 return;
             }
-        }
-
-        /// <summary>
-        /// Constructor
-        /// </summary>
-        /// <param name="isTarget">TRUE if FWA creation was setting of target</param>
-        public CalibFWACreationFactory(bool isTarget, CEP_CALIB_CALIBMODE command, UInt32 iotId, string printer, 
-            CALIB_TYPE type, string lutName = "", bool registColorDevice = false)
-        {
-            // The arguments are only stored here; nothing is loaded until ShowDialog builds the
-            // model from these fields.
-            this._isTarget = isTarget;
-            this._command = command;
-            this._iotId = iotId;
-            this._printer = printer;
-            this._lutName = lutName;
-
-            Width = 650;
-            Height = 570;
-            switch (this._command)
-            {
-                case CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT:
-                    Title = ApplicationStrings.calibFWACreation_newCalib_title;
-                    break;
-                case CEP_CALIB_CALIBMODE.CEP_SOLMOD_RENEW:
-                    Title = ApplicationStrings.calibCreation_updateCalib_title;
-                    break;
-                case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ:
-                    Title = ApplicationStrings.calibCreation_confirmPrintCalib_title;
-                    break;
-                // Any command other than NEW, UPDATE or CONFIRM falls back to the new-calibration
-                // title, so the dialog always gets a title.
-                default:
-                    Title = ApplicationStrings.calibFWACreation_newCalib_title;
-                    break;
-            }
-
-            this._type = type;
-
-            // The window carries no standard dialog buttons, and the close button is also removed
-            // once the view has been created in ShowDialog.
-            Buttons = ChildWindowButton.None;
-            this._registColorDevice = registColorDevice;
         }
     }
 }

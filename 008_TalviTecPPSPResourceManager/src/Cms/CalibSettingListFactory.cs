@@ -2,7 +2,7 @@
  * Opens the calibration setting list dialog for a given device ID and list type. The constructor
  * fixes the size and buttons and picks the title from the list type. ShowDialog creates and loads
  * a CalibSettingListModel. Only a successful load creates the view model and dialog view; a
- * failure logs the error and cancels the opening. For list types other than LIST_TYPE_0, the
+ * failure logs the error and cancels the opening. For list types other than LIST_TYPE.TARGET, the
  * factory's TargetFileName is passed to the model. Once the view has loaded, a file whose name
  * equals the given selectName is selected.
  */
@@ -101,8 +101,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             //モデル作成
             CalibSettingListModel model = new CalibSettingListModel(this, _iotId, _listType);
 
-            // TargetFileName reaches the model only for list types other than LIST_TYPE_0.
-            if (_listType != CalibSettingListModel.LIST_TYPE_0)
+            // TargetFileName reaches the model only for list types other than LIST_TYPE.TARGET.
+            if (_listType != (uint)LIST_TYPE.TARGET)
             {
                 model.TargetFileName = TargetFileName;
             }

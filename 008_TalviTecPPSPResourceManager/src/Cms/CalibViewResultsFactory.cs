@@ -4,6 +4,7 @@ using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
@@ -36,6 +37,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         private uint _iotId = 1;
         /// <summary>CalibMode IOT_ID=1時は常に4</summary>
         private uint _calibMode = 4;
+        /// <summary>[Validate]/[Repeat]ボタンの表示名（モード8では表示しない）</summary>
+        private string _repeatTitle;
         #endregion
 
         # region 初期化処理
@@ -73,28 +76,28 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             {
                 // [OK] のみ表示
                 Title = ApplicationStrings.calibViewResultsView_title;
-                Buttons = ResourceDialogButtons.OK;
+                Buttons = (int)DialogViewButtons.OK;
             }
             else
             {
                 // The title becomes base title, space, hyphen, space, then the first-round suffix.
                 // ShowDialog replaces it with the round title when fbNum is not zero.
                 Title = ApplicationStrings.calibViewResultsView_title + SPACE + HYPHEN + SPACE + ApplicationStrings.calibViewResultsView_first_title;
-                // Save carries the Create label and Custom1 carries Validate or Repeat. Cancel
-                // keeps its default label.
-                Buttons = ResourceDialogButtons.Save | ResourceDialogButtons.Custom1 | ResourceDialogButtons.Cancel;
-                CustomizedButtonLabels(ResourceDialogButtons.Save, "calibViewResultsView_create_btn");
+                // OK carries the Create label and the second extra button carries Validate or
+                // Repeat. Cancel keeps its default label.
+                Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
+                CustomizedButtonLabels((int)DialogViewButtons.OK, "calibViewResultsView_create_btn");
                 // Round zero is the first pass and offers Validate. Any later round offers Repeat
                 // instead.
                 if (fbNum == 0)
                 {
                     // [Create] [Validate] を表示
-                    CustomizedButtonLabels(ResourceDialogButtons.Custom1, "calibViewResultsView_validate_btn");
+                    _repeatTitle = ApplicationStrings.calibViewResultsView_validate_btn;
                 }
                 else
                 {
                     // [Create] [Repeat] を表示
-                    CustomizedButtonLabels(ResourceDialogButtons.Custom1, "calibViewResultsView_repeat_btn");
+                    _repeatTitle = ApplicationStrings.calibViewResultsView_repeat_btn;
                 }
             }
             // These are stored after the title and buttons are set because ShowDialog reads them
@@ -129,6 +132,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     // The view model is created only after a successful load, so it never sees a
                     // partially loaded model.
                     var vm = new CalibViewResultsVM(mdl, this);
+                    if (_repeatTitle != null)
+                    {
+                        vm.setSecondExtraButton(_repeatTitle, new RepeatCommandImpl(vm, this, _fbNum));
+                    }
                     if (_fbNum != 0)
                     {
                         // The round number replaces the first-round suffix, so the title shows the
@@ -219,5 +226,34 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             #endregion イベントハンドラ
         }
         #endregion Create-Prev内部クラス
+
+        # region Validate/Repeat内部クラス
+        /// <summary>
+        /// [Validate]/[Repeat]ボタン：ウィンドウを閉じて、次のラウンド番号を返します。
+        /// </summary>
+        public class RepeatCommandImpl : ActiveCommandBase<CalibViewResultsVM>
+        {
+            private CalibViewResultsFactory _factory;
+            private uint _fbNum;
+
+            public RepeatCommandImpl(CalibViewResultsVM viewModel, CalibViewResultsFactory factory, uint fbNum)
+                : base(viewModel)
+            {
+                _factory = factory;
+                _fbNum = fbNum;
+            }
+
+            public override bool CanExecute(object parameter)
+            {
+                return true;
+            }
+
+            public override void Execute(object parameter)
+            {
+                ((Window)_factory.DialogView).Close();
+                _factory.SetFactoryProps(BUTTON_TYPE.REPEAT.ToString(), _fbNum + 1);
+            }
+        }
+        #endregion Validate/Repeat内部クラス
     }
 }

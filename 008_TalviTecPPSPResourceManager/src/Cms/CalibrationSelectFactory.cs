@@ -23,7 +23,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this.Width = 800;
             this.Height = 500;
             this.Title = Messages.ApplicationStrings.colorRes_Calibration_txt_lbl;
-            this.Buttons = DialogViewButtons.Cancel | DialogButtons.Select;
+            this.Buttons = (int)(DialogViewButtons.Cancel | DialogViewButtons.OK);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Portability.Controls;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
@@ -76,7 +77,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             {
                 this.Title = Foundation.Resources.Messages.ApplicationStrings.deviceLinkNew_file_inputfile_lbl;
             }
-            this.Buttons = (int)Framework.DialogFactory<CmykInputProfileModel, CmykInputProfileVM, CmykInputProfileView>.OkCancelButtons.Select;
+            this.Buttons = (int)DialogViewButtons.OK;
         }
 
        /// <summary>
@@ -94,7 +95,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             {
                 this.Title = Foundation.Resources.Messages.ApplicationStrings.deviceLinkNew_file_inputfile_lbl;
             }
-            this.Buttons = (int)Framework.DialogFactory<CmykInputProfileModel, CmykInputProfileVM, CmykInputProfileView>.OkCancelButtons.Select;
+            this.Buttons = (int)DialogViewButtons.OK;
 
 
             this._isLocalDataMode = isLocalDataMode;
@@ -120,7 +121,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
                     // No callback is passed, so a selection made in this dialog is not reported
                     // back to any caller.
-                    CreateDialogView(vm, null);
+                    CreateDialogView(vm, (Action<string, object>)null);
                     var busy = this.DialogView.FindName("BusyIndicator") as TalviTec.PPSP.Controls.BusyIndicator;
                     if (busy != null)
                     {
@@ -131,14 +132,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 }
                 else
                 {
-                    // If the load fails with CMS_SUCCESS as its detail, no message is shown and
+                    // If the load fails with OK as its detail, no message is shown and
                     // the opening is simply cancelled.
-                    if (model.CmsResultDetail != CmsResult.CMS_SUCCESS)
+                    if (model.CmsResultDetail != (int)ResourceResult.OK)
                     {
-                        switch (model.CmsResultDetail)
+                        switch ((ResourceResult)model.CmsResultDetail)
                         {
-                            case CmsResult.CMS_NOT_EXIST_RECSET:
-                                Framework.AsyncMessage.ShowWarningMessage(null, (int)Framework.Views.AsyncMessageViewBase.PopupMessageType.Ok, "jobRes_ResourceList_Recset_NotExist_Error", model.JobPropResourceSet);
+                            case ResourceResult.RscSetNotExist:
+                                Framework.AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Recset_NotExist_Error", model.JobPropResourceSet);
                                 break;
                             default:
                                 Framework.AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
@@ -240,16 +241,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 }
                 else
                 {
-                    if (model.CmsResultDetail != CmsResult.CMS_SUCCESS)
+                    if (model.CmsResultDetail != (int)ResourceResult.OK)
                     {
-                        switch (model.CmsResultDetail)
+                        switch ((ResourceResult)model.CmsResultDetail)
                         {
                             // When the input profile count is at its maximum, the opening is
                             // cancelled without any message here.
-                            case CmsResult.CMS_INPUTPROF_NUM_MAX:
+                            case ResourceResult.RscMaxEntry:
                                 break;
-                            case CmsResult.CMS_NOT_EXIST_RECSET:
-                                Framework.AsyncMessage.ShowWarningMessage(null, (int)Framework.Views.AsyncMessageViewBase.PopupMessageType.Ok, "jobRes_ResourceList_Recset_NotExist_Error", model.JobPropResourceSet);
+                            case ResourceResult.RscSetNotExist:
+                                Framework.AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Recset_NotExist_Error", model.JobPropResourceSet);
                                 break;
                             default:
                                 Framework.AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
@@ -266,7 +267,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         {
             // Changing Buttons on the factory lasts for later openings from this same instance
             // too.
-            this.Buttons = (int)OkCancelButtons.CancelAndSelect;
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         /// <summary>

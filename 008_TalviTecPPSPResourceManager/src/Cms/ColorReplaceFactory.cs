@@ -84,7 +84,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     if (result)
                     {
                         var viewModel = new ColorReplaceVM(colorReplaceModel);
-                        this.CreateDialogView(viewModel, null);
+                        this.CreateDialogView(viewModel, (Action<string, object>)null);
                     }
                     else
                     {

@@ -55,7 +55,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
             else
             {
-                this.Buttons = (int)(ButtonType.LeftRun | DialogViewButtons.Cancel);
+                this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             }
         }
 
@@ -77,7 +77,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
             else
             {
-                this.Buttons = (int)(ButtonType.LeftRun | DialogViewButtons.Cancel);
+                this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             }
 
             // The single-argument constructor leaves this false, so local data mode is only

@@ -193,13 +193,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
         }
 
-        public DensityAdjustPropFactory(DensityAdjustPropModel.ShowPageKind _showPageKind, string _name, Models.ColorResourceListItemModel _selectedItem)
+        public DensityAdjustPropFactory(ShowPageKind _showPageKind, string _name, Models.ColorResourceListItemModel _selectedItem)
         {
             name = _name;
             _pageKind = _showPageKind;
             // Editing without the DensityAdjustManagerView_Edit right opens the same dialog under
             // the reference title.
-            if (_pageKind == DensityAdjustPropModel.ShowPageKind.EDIT)
+            if (_pageKind == ShowPageKind.EDIT)
             {
                 if (!LogonState.HasAuthority("DensityAdjustManagerView_Edit"))
                 {

@@ -73,7 +73,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 this.Height = DenviceLinkConfirmNewPropsFactory.HEIGHT;
             }
             // Only Run and Cancel are offered. Button 1 gets the custom Run label.
-            this.Buttons = (int)(ButtonType.LeftRun | DialogViewButtons.Cancel);
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             this.CustomizedButtonLabels(1, "deviceLink_ConfirmNewProps_Run_btn");
             this.Title = ApplicationStrings.deviceLink_ConfirmNewProps_title;
         }

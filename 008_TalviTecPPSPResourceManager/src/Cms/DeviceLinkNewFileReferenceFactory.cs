@@ -22,7 +22,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 		public DeviceLinkNewFileReferenceFactory(OpenDeviceLinkFileReferenceDialogType dialogType)
 		{
 			// Any type other than InputFile gets the output-file title.
-			if (dialogType == OpenDeviceLinkFileReferenceDialogType.InputFile)
+			if (dialogType == OpenDeviceLinkFileReferenceDialogType.OpenInputFileReferenceDialog)
 			{
 				this.Title = ApplicationStrings.deviceLinkNew_file_inputfile_lbl;
 			}
@@ -32,7 +32,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 			}
 			this.Width = WIDTH;
 			this.Height = HEIGHT;
-			this.Buttons = Framework.Models.TaskBarViewButtons.SAVE;
+			this.Buttons = (int)Framework.Views.DialogViewButtons.OK;
 			this._dialogType = dialogType;
 		}
 
@@ -54,7 +54,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 				}
 				else
 				{
-					AsyncMessage.ShowErrorMessage("serviceCall_error");
+					AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
 					this.CancelOpening();
 				}
 			});

@@ -36,7 +36,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
 
             // The button flags are added together, so each value must be a separate bit.
-            this.Buttons = (int)DialogViewButtons.Close + (int)OkCancelButtons.ApplyAndPrinterCheck;
+            this.Buttons = (int)DialogViewButtons.Close + (int)DialogViewButtons.OK;
         }
 
         /// <summary>

@@ -114,9 +114,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 }
                 Height = HEIGHT;
             }
-            // The ReTry button, relabelled as the final button, becomes the default button once
+            // The Reset button, relabelled as the final button, becomes the default button once
             // the view is made.
-            Buttons = DialogViewButtons.Help | DialogViewButtons.OK | DialogViewButtons.Cancel | ButtonType.ReTry;
+            Buttons = (int)(DialogViewButtons.Help | DialogViewButtons.OK | DialogViewButtons.Cancel | DialogViewButtons.Reset);
             CustomizedButtonLabels(1, "deviceLink_FeedBack_FeedBackBtn");
             CustomizedButtonLabels(4, "deviceLink_FeedBack_FinalBtn");
             
@@ -139,7 +139,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     DeviceLinkProfFeedBackVM vm = new DeviceLinkProfFeedBackVM(model);
                     CreateDialogView(vm, callerback);
 
-                    _dialogView.SetDefaultButton(ButtonType.ReTry);
+                    _dialogView.SetDefaultButton((int)DialogViewButtons.Reset);
                     // OK works only when both a colour data file and a feedback name exist.
                     SetOKButtonStatus(!String.IsNullOrEmpty(model.ColorDataFileName) && !String.IsNullOrEmpty(model.FeedBackName));
 
@@ -213,7 +213,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs er){
                             model.ColorDataFileName = string.Empty;
                     },
-                        AsyncMessageResult.Cancel,
+                        AsyncMessageButton.CANCEL_BTN,
                         "deviceLinkProf_FeedBack_ColorDataNotExist");
                     break;
                 case FeedBackLoadResult.UploadExceptionUnauthorizedAccess:

@@ -47,7 +47,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this.Title = ApplicationStrings.deviceLinkProp_New_title_lbl;
 
             // ボタン
-            this.Buttons = BUTTON_TYPE.CLOSE | BUTTON_TYPE.SAVE_AS;
+            this.Buttons = (int)(Framework.Views.DialogViewButtons.Close | Framework.Views.DialogViewButtons.OK);
         }
 
         /// <summary>

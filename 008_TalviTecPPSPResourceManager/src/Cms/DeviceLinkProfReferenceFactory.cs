@@ -32,8 +32,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         /// </summary>
         public DeviceLinkProfReferenceFactory(CmsShowFromPage showFromPage)
         {
-            // Spot: 820 by 660. Otherwise: 980 by 650.
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Spot)
+            // Touch: 820 by 660. Otherwise: 980 by 650.
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
             {
                 this.Width = WIDTH;
                 this.Height = HEIGHT + 10;
@@ -57,7 +57,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
 
             //共通ボタン+デフオルトボタン+閉じる
-            this.Buttons = (uint)DialogViewButtons.OK | (uint)DialogViewButtons.Cancel;
+            this.Buttons = (int)DialogViewButtons.OK | (int)DialogViewButtons.Cancel;
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this.Title = Resources.Messages.ApplicationStrings.deviceLinkProp_Reference_title_lbl;
 
             //共通ボタン+デフオルトボタン+閉じる
-            this.Buttons = (uint)DialogViewButtons.OK | (uint)DialogViewButtons.Cancel;
+            this.Buttons = (int)DialogViewButtons.OK | (int)DialogViewButtons.Cancel;
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this.Title = ApplicationStrings.deviceLinkAjst_lut_title;
             this.Width = 500;
             this.Height = 450;
-            this.Buttons = TalviTec.PPSP.Framework.DialogButtons.Apply;
+            this.Buttons = (int)TalviTec.PPSP.Framework.Views.DialogViewButtons.Apply;
         }
 
         public override void ShowDialog(Action<string, object> callerback)

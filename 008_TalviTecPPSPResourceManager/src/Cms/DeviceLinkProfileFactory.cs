@@ -68,7 +68,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             else
             {
                 this.Title = ApplicationStrings.deviceLinkProfile_mgr_title;
-                this.Buttons = DialogButton.OK_CANCEL_HELP;
+                this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel | DialogViewButtons.Help);
             }
         }
 
@@ -107,7 +107,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             else
             {
                 this.Title = ApplicationStrings.deviceLinkProfile_mgr_title; 
-                this.Buttons = DialogButton.OK_CANCEL_HELP;
+                this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel | DialogViewButtons.Help);
             }
             _isLocalDataMode = isLocalDataMode; 
        }
@@ -176,11 +176,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 {
                     // A failed load shows a detailed message only when a detail code is set.
                     // Whatever the detail, opening is cancelled.
-                    if (model.CmsResultDetail != CmsResDetailedResult.NONE)
+                    if (model.CmsResultDetail != (int)CmsResResult.OK)
                     {
-                        switch (model.CmsResultDetail)
+                        switch ((CmsResResult)model.CmsResultDetail)
                         {
-                            case CmsResDetailedResult.DEVICELINKPROFILE_FEEDBACK_FILE_NOT_EXIST:
+                            case CmsResResult.RscNotExist:
                                 // In local data mode a missing feedback file is expected, so no
                                 // warning is shown.
                                 if (!_isLocalDataMode)
@@ -189,7 +189,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                                 }
                                 break;
 
-                            case CmsResDetailedResult.DEVICELINKPROFILE_RESSET_GET_ERROR:
+                            case CmsResResult.RscSetNotExist:
                                 AsyncMessage.ShowWarningMessage(null, 1, "jobRes_ResourceList_Recset_NotExist_Error", 
                                                                 model.JobPropResourceSet);
                                 break;

@@ -41,8 +41,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             // ICCプロファイル参照
             if (dataFormatKind == DeviceLinkProfileModel.CEP_CMYK_DLP_DATA_FORMAT.CEP_CMYK_DLP_DATA_FORMAT_ICCPROFILE)
             {
-                // Pen devices get a fixed, larger size of 750 by 427 in place of the constants.
-                if (Framework.SystemConfiguration.Current.PointingDevice == Framework.PointingDeviceType.Pen)
+                // Touch devices get a fixed, larger size of 750 by 427 in place of the constants.
+                if (Framework.SystemConfiguration.Current.PointingDevice == Framework.PointingDeviceType.Touch)
                 {
                     this.Width = 750;
                     this.Height = 427;
@@ -57,8 +57,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
             else if (dataFormatKind == DeviceLinkProfileModel.CEP_CMYK_DLP_DATA_FORMAT.CEP_CMYK_DLP_DATA_FORMAT_SYSTEMDLP)
             {
-                // Pen size for system DLP format is 750 by 726.
-                if (Framework.SystemConfiguration.Current.PointingDevice == Framework.PointingDeviceType.Pen)
+                // Touch size for system DLP format is 750 by 726.
+                if (Framework.SystemConfiguration.Current.PointingDevice == Framework.PointingDeviceType.Touch)
                 {
                     this.Width = 750;
                     this.Height = 726;

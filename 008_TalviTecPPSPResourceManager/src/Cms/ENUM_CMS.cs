@@ -117,4 +117,5 @@ public enum STARTUP_TYPE : uint
     /// Both values are pinned explicitly, so reordering the members does not change them.
     /// </summary>
     COLORREPLACESELECTSPOT = 1,
+    SpotColorPreferencesDialog = 2,
 }

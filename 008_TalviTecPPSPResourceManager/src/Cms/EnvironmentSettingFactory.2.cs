@@ -28,7 +28,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
         #region constructor
         /// <summary>
-        /// A fixed 400 by 320 dialog with OK, ApplyClose and Cancel buttons.
+        /// A fixed 400 by 320 dialog with OK, Apply and Cancel buttons.
         /// </summary>
         public EnvironmentSettingFactory()
         {
@@ -38,7 +38,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this.Height = HEIGTH;
             // Flags combined with a bitwise OR; the dialog base reads which buttons to show from
             // them.
-            this.Buttons = DialogViewButtons.OK | DialogButton.ApplyClose | DialogViewButtons.Cancel;
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Apply | DialogViewButtons.Cancel);
         
         }
         #endregion
@@ -72,7 +72,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                         // On a load failure the opening state is cancelled so that a later
                         // ShowDialog call can try again.
                         this.CancelOpening();
-                        AsyncMessage.ShowErrorMessage("serviceCall_error");
+                        AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
                     }
                 });
                 

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using Resources = TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Framework.Views;
 

@@ -40,14 +40,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             _sourceType = sourceType;
 
 
-            // The NoSpot pointing device uses its own title text.
-            this.Title = Framework.SystemConfiguration.Current.PointingDevice == PointingDeviceType.NoSpot ? Resources.Messages.ApplicationStrings.outputProperties_NoSpot_title :
+            // A continuous sheet device (no spot colour) uses its own title text.
+            this.Title = Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet ? Resources.Messages.ApplicationStrings.outputProperties_NoSpot_title :
                 Resources.Messages.ApplicationStrings.outputProperties_title;
 
             Width = 664d;
 
             // The PostScript model gets a shorter dialog, 488 instead of 750.
-            if (Resources.Messages.ApplicationStrings.PostScript_Model_Name.Equals(Framework.Printer.DeviceInfo.ModelName))
+            if (Resources.Messages.ApplicationStrings.PostScript_Model_Name.Equals(Framework.Printer.DeviceInfo.Items[0].DeviceName))
             {
                 Height = 488d;
             }
@@ -57,7 +57,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
 
             //OKと取消
-            Buttons = (uint)(DialogViewButtons.OK | DialogViewButtons.Cancel);
+            Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         #endregion

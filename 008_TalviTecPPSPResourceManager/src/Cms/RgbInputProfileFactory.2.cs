@@ -8,6 +8,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using System.Windows;
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Services;
@@ -127,15 +128,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 }
                 else
                 {
-                    if (model.CmsResultDetail != Constants.RecordSetResult.Success)
+                    if (model.CmsResultDetail != (int)ResourceResult.OK)
                     {
-                        // DeleteForbid shows no message, a missing record set shows a warning
+                        // RscModifyNG shows no message, a missing record set shows a warning
                         // naming it, and any other result shows a generic service error.
-                        switch (model.CmsResultDetail)
+                        switch ((ResourceResult)model.CmsResultDetail)
                         {
-                            case Constants.RecordSetResult.DeleteForbid:
+                            case ResourceResult.RscModifyNG:
                                 break;
-                            case Constants.RecordSetResult.RecordSetIdNotFound:
+                            case ResourceResult.RscSetNotExist:
                                 AsyncMessage.ShowWarningMessage(null, 1, "jobRes_ResourceList_Recset_NotExist_Error", model.JobPropResourceSet);
                                 break;
                             default:
@@ -154,7 +155,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
         private void SetInputProfileDialog()
         {
-            this.Buttons = DialogButton.YES | DialogViewButtons.Cancel;
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         public void SetJobPropRecSetName(string strRecSetName)

@@ -1,6 +1,7 @@
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
@@ -22,21 +23,21 @@ namespace TalviTec.PPSP.ResourceManager.Cms {
             switch (_pageFrom) {
                 case SpotColorHalftoneManagerModel.HalftoneManagerFrom.MANAGER:
                     Title = ApplicationStrings.spotColorHalftoneManager_title;
-                    Buttons = (int)BasicDialogButtons.Cancel;
+                    Buttons = (int)DialogViewButtons.Cancel;
                     Width = 800;
                     Height = 600;
-                    CustomizedButtonLabels((int)BasicDialogButtons.Cancel, "spotColorHalftoneManager_cancel_btn");
+                    CustomizedButtonLabels((int)DialogViewButtons.Cancel, "spotColorHalftoneManager_cancel_btn");
 
                     break;
                 case SpotColorHalftoneManagerModel.HalftoneManagerFrom.QUOTA:
                     Title = ApplicationStrings.spotColorHalftoneQuota_title;
-                    Buttons = (int)BasicDialogButtons.OK | (int)BasicDialogButtons.Cancel; //应用和取消
+                    Buttons = (int)DialogViewButtons.OK | (int)DialogViewButtons.Cancel; //应用和取消
                     Width = 800;
                     Height = 600;
                     // The dot gain curve text is kept only in QUOTA mode; in MANAGER mode it stays
                     // empty and the model gets an empty string.
                     this.dotGainCurveTextValue = dotGainCurveTextValue;
-                    CustomizedButtonLabels((int)BasicDialogButtons.OK, "spotColorHalftoneQuota_register_btn");
+                    CustomizedButtonLabels((int)DialogViewButtons.OK, "spotColorHalftoneQuota_register_btn");
 
                     break;
             }

@@ -34,7 +34,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
             this.Width      = 700;
             this.Height     = 560;
-            this.Buttons    = DialogButton.NEXT | DialogViewButtons.Close;
+            this.Buttons    = (int)(DialogViewButtons.OK | DialogViewButtons.Close);
         }
 
         public override void ShowDialog(Action<string, object> callerback)
@@ -56,7 +56,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 }
                 else
                 {
-                    AsyncMessage.ShowErrorMessage(null, ApplicationMessages.serviceCall_error);
+                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
                     CancelOpening();
                 }
             });

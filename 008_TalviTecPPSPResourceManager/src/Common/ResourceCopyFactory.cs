@@ -11,11 +11,11 @@ namespace TalviTec.PPSP.ResourceManager.Common
     {
         public ResourceCopyFactory()
         {
-            // The dialog shows OK and Cancel in the left button style.
-            this.Buttons = PresetDialogButtonStyle.DlgButtonLeftStyleOK | PresetDialogButtonStyle.DlgButtonLeftStyleCancel;
-            // Cursor-key navigation gets a smaller 500x500 dialog; other pointing devices get
+            // The dialog shows OK and Cancel.
+            this.Buttons = (int)DialogViewButtons.OKCancel;
+            // The touch panel gets a smaller 500x500 dialog; other pointing devices get
             // 800x600.
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.CursorKey)
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
             {
                 this.Width = 500;
                 this.Height = 500;

@@ -17,8 +17,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
         public AddPageItemFactory(AddPageItemParameter parameter)
         {
             this.Title = ApplicationStrings.Imposition_addpage_title;
-            // Apply-and-close is offered together with OK and Cancel.
-            this.Buttons = DialogViewButtons.OK | DialogViewButtons.Cancel | ButtonType.ApplyAndClose;
+            // Apply is offered together with OK and Cancel.
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel | DialogViewButtons.Apply);
             _parameter = parameter;
         }
 
@@ -32,7 +32,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 if (res)
                 {
                     AddPageItemVM vm = new AddPageItemVM(model);
-                    base.CreateDialogView(vm, null);
+                    base.CreateDialogView(vm);
                 }
                 else
                 {

@@ -233,7 +233,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         /// </summary>
         public void ShowUseJobList()
         {
-            int type = (int)SETTING_TYPE.CLEAR_PATTERN;
+            int type = (int)JobResourceType.CptRsc;
             // GetJobUseList takes the resource as a property dictionary, which ChangeListItem
             // builds from the item.
             var propDict = _clearModel.ChangeListItem(_item);

@@ -202,7 +202,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 				}
             }
 			
-			modelExport = new JobResExportCommonModel( ResourceType.ClearPatternSet, // 出力対象となるリソースのセット種別
+			modelExport = new JobResExportCommonModel( (int)JobResourceType.CptRsc, // 出力対象となるリソースのセット種別
 													_clearModel.JobRecSetName, // ダイアログ用のリソースセット名
 													names, // 出力対象となるリソースのリスト
 													_clearModel.JobRecListComment);
@@ -253,7 +253,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 		{
 			// Import passes the model's whole resource-set collection rather than a list of
 			// selected names.
-			modelImport = new JobResImportCommonModel( ResourceType.ClearPatternSet, // インポート対象のリソースセット種別
+			modelImport = new JobResImportCommonModel( (int)JobResourceType.CptRsc, // インポート対象のリソースセット種別
 														_clearModel.JobRecSetName, // ダイアログ用のリソースセット名
 														_clearModel.jobRecSet // インポート定義に含めるリソースセットへの参照
 													); 

@@ -70,7 +70,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             Init();
 
             dialogView.Title = ApplicationStrings.jobRes_colorpatch_recset_title;
-            dialogView.Show(orderly: false);
+            dialogView.Show(isModeless: false);
 
             CancelOpening();
 

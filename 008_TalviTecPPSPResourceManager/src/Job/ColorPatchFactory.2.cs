@@ -27,7 +27,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         public ColorPatchFactory()
         {
             Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.ColorPatch_Setting_title;
-            Buttons = Buttons.OkCancel;
+            Buttons = (int)DialogViewButtons.OKCancel;
             Width = 900;
             Height = 600;
         }
@@ -36,7 +36,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             _strRecSetName = "SYSTEM_DEFAULT";
             Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.ColorPatch_Setting_title;
-            Buttons = isProp ? Buttons.OkHelpCancel : Buttons.OkCancel;
+            Buttons = (int)(isProp ? DialogViewButtons.OKCancel | DialogViewButtons.Help : DialogViewButtons.OKCancel);
             Width = 900;
             Height = 600;
         }

@@ -161,7 +161,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             // model.
             if (leng > 0)
             {
-            	foreach (var item in this._colorpatchModel.JobRscListSelectedItems)
+            	foreach (ColorPatchItemModel item in this._colorpatchModel.JobRscListSelectedItems)
                 {
                     names.Add(item.JobRecListName);
                 }    
@@ -169,7 +169,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
         	// The export is tied to the resource set currently selected in the resource set list,
         	// not to anything held by this instance.
-        	modelExport = new JobResExportCommonModel((int)ResourceManager.Job.ResourceType.ColorPatch,Framework.ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet,names,_colorpatchModel.JobRecListComment);
+        	modelExport = new JobResExportCommonModel((int)JobResourceType.ClpRsc,Framework.ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet,names,_colorpatchModel.JobRecListComment);
             vmExport = new JobResExportCommonVM(modelExport);
             
             // Only the exact value "Client" selects the client side; any other setting, including
@@ -218,7 +218,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
         private void InitImport()
         {
-            modelImport = new JobResImportCommonModel((int)ResourceManager.Job.ResourceType.ColorPatch, Framework.ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+            modelImport = new JobResImportCommonModel((int)JobResourceType.ClpRsc, Framework.ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
             vmImport = new JobResImportCommonVM(modelImport);
             
             // Same source rule as export: anything other than "Client" means server.
@@ -321,7 +321,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 // The names are captured now, so the delete acts on the selection made when the
                 // warning was shown, even if it changes later.
                 System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
-                foreach (var item in _colorpatchModel.JobRscListSelectedItems)
+                foreach (ColorPatchItemModel item in _colorpatchModel.JobRscListSelectedItems)
                 {
                     names.Add(item.JobRecListName);
                 }
@@ -331,7 +331,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                     if (e.result == AsyncMessageResult.OK)
                     {
                         // The delete runs only when the user confirms with Ok.
-                        _colorpatchModel.DeleteJobResourceList((int)ResourceManager.Job.ResourceType.ColorPatch, names);
+                        _colorpatchModel.DeleteJobResourceList((int)JobResourceType.ClpRsc, names);
                     }
                     else
                     {

@@ -13,6 +13,8 @@ using System.Windows.Media;
 using System.Windows.Controls;
 
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Services;

@@ -143,7 +143,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             List<string> scanRscListName = new List<string>();
             if (0 < cnt)
             {
-                foreach (var item in _customnoteModel.JobRscListSelectedItems)
+                foreach (CustomNoteItemModel item in _customnoteModel.JobRscListSelectedItems)
                 {
                     scanRscListName.Add(item.JobRecListName);
                 }
@@ -279,14 +279,14 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 // Names are captured now so later selection changes do not alter what gets
                 // deleted.
                 List<string> names = new List<string>();
-                foreach (var item in _customnoteModel.JobRscListSelectedItems)
+                foreach (CustomNoteItemModel item in _customnoteModel.JobRscListSelectedItems)
                 {
                     names.Add(item.JobRecListName);
                 }
                 TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessageForMultiSelection(
                     delegate(object sender, AsyncMessageNotifyEventArgs e)
                     {
-                        if (e.result == AsyncMessageResult.ButtonPrimary)
+                        if (e.result == AsyncMessageResult.OK)
                         {
                             _customnoteModel.DeleteJobResourceList((int)JobResourceType.Customnote, names);
                         }

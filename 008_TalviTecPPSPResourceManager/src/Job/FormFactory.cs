@@ -1,5 +1,6 @@
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
@@ -31,7 +32,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         public FormFactory()
         {
             Title = ResourceCommon.ApplicationStrings.form_Setting_title;
-            Buttons = DialogButtonsType.OkCancelApply;
+            Buttons = (int)DialogViewButtons.OKCancelApply;
             Width = 900;
             Height = 600;
         }
@@ -46,11 +47,11 @@ namespace TalviTec.PPSP.ResourceManager.Job
             Title = ResourceCommon.ApplicationStrings.form_Setting_title;
             if (isProp)
             {
-                Buttons = DialogButtonsType.OkCancel | DialogButtonsType.Apply;
+                Buttons = (int)(DialogViewButtons.OKCancel | DialogViewButtons.Apply);
             }
             else
             {
-                Buttons = DialogButtonsType.OkCancelApply;
+                Buttons = (int)DialogViewButtons.OKCancelApply;
             }
             Width = 900;
             Height = 600;
@@ -79,7 +80,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             var model = new FormModel();
             var vm = new FormVM(model);
-            CreateDialogView(vm, null);
+            CreateDialogView(vm);
         }
 
         //
@@ -157,7 +158,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                     // warning, and a server failure gives a service error.
                     if (model.IsLocalDataMode == true)
                     {
-                        AsyncMessage.ShowWarningMessage(null, Framework.AsyncMessage.MessageType.Need, "printerDriverApplication_file_notFound_msg");
+                        AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "printerDriverApplication_file_notFound_msg");
                     }
                     else
                     {
@@ -172,10 +173,9 @@ namespace TalviTec.PPSP.ResourceManager.Job
             try
             {
                 // These event args are built but not sent anywhere.
-                var eventArgs =
-                    new ServerEventArgs(true)
-                        .ArgsAdd("result", DialogView.DialogResult == true)
-                        .ArgsAdd("modified", true);
+                var eventArgs = new ServerEventArgs(true);
+                eventArgs.ArgsAdd("result", DialogView.DialogResult == true);
+                eventArgs.ArgsAdd("modified", true);
 
                 // The handler is removed here; an exception is only logged, so closing the dialog
                 // never fails because of it.

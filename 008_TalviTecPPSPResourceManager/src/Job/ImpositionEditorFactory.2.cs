@@ -293,7 +293,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             this._comment = comment;
             this.Height = ImpositionEditorFactory.DIALOG_HEIGHT;
             this.Width = ImpositionEditorFactory.DIALOG_WIDTH;
-            this.Buttons = DialogViewButtons.OK | DialogViewButtons.Cancel;
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         public void ShowEditDialog()

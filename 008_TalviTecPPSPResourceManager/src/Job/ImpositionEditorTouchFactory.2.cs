@@ -57,7 +57,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             _comment = comment;
             Height = DIALOG_HEIGHT;
             Width = DIALOG_WIDTH;
-            Buttons = ASyncMessageButtons.OK | ASyncMessageButtons.Cancel | ASyncMessageButtons.Save | ASyncMessageButtons.Setting | ASyncMessageButtons.Cut | ASyncMessageButtons.Paste | ASyncMessageButtons.Delete;
+            Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         /// <summary>
@@ -99,19 +99,19 @@ namespace TalviTec.PPSP.ResourceManager.Job
                     switch (model.ResourceResult)
                     {
                         case -29:
-                            AsyncMessage.ShowWarningMessage((s, e) => { }, ASyncMessageButtons.OK, "jobRes_ResourceList_RscUsing_Edit_Error", new object[] { _listName });
+                            AsyncMessage.ShowWarningMessage((s, e) => { }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_RscUsing_Edit_Error", new object[] { _listName });
                             break;
                         case -15:
-                            AsyncMessage.ShowWarningMessage((s, e) => { }, ASyncMessageButtons.OK, "jobRes_ResourceList_Recset_NotExist_Edit_Error", new object[] { model.ResourceSet, _listName });
+                            AsyncMessage.ShowWarningMessage((s, e) => { }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Recset_NotExist_Edit_Error", new object[] { model.ResourceSet, _listName });
                             break;
                         case -17:
-                            AsyncMessage.ShowWarningMessage((s, e) => { }, ASyncMessageButtons.OK, "jobRes_ResourceList_Edit_Error", new object[] { _listName });
+                            AsyncMessage.ShowWarningMessage((s, e) => { }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Edit_Error", new object[] { _listName });
                             break;
                         case -19:
-                            AsyncMessage.ShowWarningMessage((s, e) => { }, ASyncMessageButtons.OK, "jobRes_ResourceList_Modify_NG_Edit_Error", new object[] { _listName });
+                            AsyncMessage.ShowWarningMessage((s, e) => { }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Modify_NG_Edit_Error", new object[] { _listName });
                             break;
                         default:
-                            AsyncMessage.ShowWarningMessage((s, e) => { }, ASyncMessageButtons.OK, "jobRes_ResourceList_Edit_Error", new object[] { _listName });
+                            AsyncMessage.ShowWarningMessage((s, e) => { }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Edit_Error", new object[] { _listName });
                             break;
                     }
                     // Cancel after showing the warning so the opening started above does not stay
@@ -135,13 +135,13 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
                 // Only EDIT mode passes the "ImpositionEditorView" name; other modes create the
                 // view without a name.
-                if (_mgrModel.JobRecOperate == (int)JobResourceControl.Models.ManageType.EDIT)
+                if (_mgrModel.JobRecOperate == (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT)
                 {
                     this.CreateDialogView(viewModel, "ImpositionEditorView", null);
                 }
                 else
                 {
-                    this.CreateDialogView(viewModel, null);
+                    this.CreateDialogView(viewModel);
                 }
                 // Attached after the view exists so the list refresh runs when this dialog closes.
                 this.DialogView.Closed += addDialog_Closed;
@@ -171,14 +171,14 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             // Set the mode before ShowDialog, which reads JobRecOperate to choose how the view is
             // created.
-            _mgrModel.JobRecOperate = (int)JobResourceControl.Models.ManageType.NEW;//new
+            _mgrModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.NEW;//new
             Title = ApplicationStrings.Imposition_Resource_New_title;
             ShowDialog();
         }
 
         public void ShowEditDialog()
         {
-            _mgrModel.JobRecOperate = (int)JobResourceControl.Models.ManageType.EDIT;
+            _mgrModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT;
             // Without the edit authority the same dialog opens with the reference title.
             if (SystemState.LogonState.HasAuthority("ImpositionManagerView_Edit"))
             {

@@ -93,7 +93,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 if (result)
                 {
                     ImpositionManagerVM vm = new ImpositionManagerVM(_mgrModel, null);
-                    CreateDialogView(vm, null);
+                    CreateDialogView(vm);
                 }
                 else
                 {
@@ -143,7 +143,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                     int type = model.nResultDetail;
 
                     // There is not data
-                    if (type == (int)Services.CommonResponse.COMM_RES_JOB_RECSET_NOT_EXIST)
+                    if (type == (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSCSET_NOT_EXIST)
                     {
                         AsyncMessage.ShowWarningMessage(
                             null,

@@ -10,6 +10,7 @@
  */
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Portability.Helper;

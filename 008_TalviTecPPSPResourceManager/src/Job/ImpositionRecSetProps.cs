@@ -127,8 +127,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
             AsyncMessage.ShowWarningMessage((sender, e) =>
             {
                 var result = e.result;
-                // Any answer other than YesOK leaves the set untouched.
-                if (result == AsyncMessageResult.YesOK)
+                // Any answer other than OK leaves the set untouched.
+                if (result == AsyncMessageResult.OK)
                 {
                     _impModel.DeleteJobResourceSet(_item);
                 }

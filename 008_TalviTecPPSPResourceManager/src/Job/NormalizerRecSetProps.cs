@@ -98,7 +98,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         public void ShowNew() {
             // Set on every call, even when Init reuses an existing frame, so the most recent Show
             // call decides the recorded operation.
-            _normalModel.JobRecOperate = (uint)Normalizer_jobRecOperate.JRO_NORMALIZER_NEW;
+            _normalModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.NEW;
             Init();
             dialogView.Title = ApplicationStrings.Normalizer_ResourceSet_New_title;
 
@@ -106,7 +106,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         }
 
         public void ShowEdit() {
-            _normalModel.JobRecOperate = (uint)Normalizer_jobRecOperate.JRO_NORMALIZER_EDIT;
+            _normalModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT;
             Init();
             dialogView.Title = ApplicationStrings.Normalizer_ResourceSet_Edit_title;
             dialogView.Show(false, null);
@@ -128,7 +128,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
         //リソースセットをコピー
         public void ShowCopy() {
-            _normalModel.JobRecOperate = (uint)Normalizer_jobRecOperate.JRO_NORMALIZER_COPY;
+            _normalModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.COPY;
             InitCopy();
             dialogView.Title = ApplicationStrings.Normalizer_ResourceSet_Copy_title;
 

@@ -40,7 +40,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             _strRecSetName = "SYSTEM_DEFAULT";
             this.Title = ApplicationStrings.Note_Setting_title;
-            this.Buttons = isProp ? DialogViewButtons.Close : DialogViewButtons.OK | DialogViewButtons.Cancel;
+            this.Buttons = (int)(isProp ? DialogViewButtons.Close : DialogViewButtons.OK | DialogViewButtons.Cancel);
 
             this.Width = 900d;
             this.Height = 600d;

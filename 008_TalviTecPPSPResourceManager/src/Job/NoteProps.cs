@@ -13,6 +13,7 @@ using System.Windows;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Models.FileSelection;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
@@ -319,7 +320,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
             //収録物リソースのエクスポート/インポート機能で対象となるフォルダの種類を切り替えるための処理（ここまで）
    
-            this.viewImport = new JobResImportCommonView(this.vmImport);
+            this.viewImport = new JobResImportCommonView();
 
             // Rebuilt on every call, as with export.
             this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);

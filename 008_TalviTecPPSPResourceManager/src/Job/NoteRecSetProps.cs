@@ -173,7 +173,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 			// The operation is set before Init, so it is already on the model when the property
 			// model is built, and on a reused dialog it still updates even though nothing is
 			// rebuilt.
-			_noteModel.JobRecOperate = (int)JobResourceControlOperation.TYPE_NEW;
+			_noteModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.NEW;
 			//ダイアログの作成
 			Init();
 			// タイトル
@@ -187,7 +187,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 		/// </summary>
 		public void ShowEdit()
 		{
-			_noteModel.JobRecOperate = (int)JobResourceControlOperation.TYPE_EDIT;
+			_noteModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT;
 			//ダイアログの作成
 			Init();
 			// タイトル
@@ -222,7 +222,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 		/// </summary>
 		public void ShowCopy()
 		{
-			_noteModel.JobRecOperate = (int)JobResourceControlOperation.TYPE_COPY;
+			_noteModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.COPY;
 			//ダイアログの作成
 			InitCopy();
 			// タイトル

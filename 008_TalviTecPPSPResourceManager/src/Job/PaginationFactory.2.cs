@@ -30,9 +30,9 @@ namespace TalviTec.PPSP.ResourceManager.Job
             // the model.
             _strRecSetName = "SYSTEM_DEFAULT";
             this.Title = ApplicationStrings.paginationSetting_title;
-            // A job property dialog offers only OK and Cancel; otherwise Apply Default is added as
+            // A job property dialog offers only OK and Cancel; otherwise Apply is added as
             // well.
-            this.Buttons = isProp ? DialogViewButtons.OKCancel : DialogViewButtons.OKCancel | DialogButtons.APPLY_DEFAULT;
+            this.Buttons = (int)(isProp ? DialogViewButtons.OKCancel : DialogViewButtons.OKCancel | DialogViewButtons.Apply);
             this.Width = 950;
             this.Height = 600;
 
@@ -63,7 +63,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 }
                 else
                 {
-                    AsyncMessage.ShowErrorMessage("serviceCall_error");
+                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
                     // CancelOpening must run on every failed load, or StartOpening keeps refusing
                     // later requests.
                     CancelOpening();
@@ -109,17 +109,18 @@ namespace TalviTec.PPSP.ResourceManager.Job
                     // anything else is a generic service error.
                     int nResultDetail = model.nResultDetail;
 
-                    if (nResultDetail == (int)ResultDetail.rdResourceSetRecSetNotExist)
+                    if (nResultDetail == (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSCSET_NOT_EXIST)
                     {
-                        AsyncMessage.ShowErrorMessage("jobRes_ResourceList_Recset_NotExist_Error", new object[] { _strRecSetName });
+                        AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Recset_NotExist_Error", new object[] { _strRecSetName });
                     }
                     else if (model.IsLocalDataMode)
                     {
-                        AsyncMessage.ShowWarningMessage("printerDriverApplication_file_notFound_msg");
+                        AsyncMessage.ShowWarningMessage(null, "printerDriverApplication_file_notFound_msg");
                     }
                     else
                     {
-                        AsyncMessage.ShowErrorMessage("serviceCall_error");
+                        AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+
                     }
                 }
             });

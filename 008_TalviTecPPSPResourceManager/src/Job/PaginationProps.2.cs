@@ -524,7 +524,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 //用紙属性View
                 this.view = new PaginationPropView();
                 //用紙属性ダイアログ
-                this.dialogView = new WView.DialogView(WView.DialogViewButtons.OKCancel);
+                this.dialogView = new DialogView(DialogViewButtons.OKCancel);
                 // The view is the dialog's content and the view model its DataContext, so bindings
                 // inside the property view resolve against the view model.
                 this.dialogView.DialogContent = this.view;

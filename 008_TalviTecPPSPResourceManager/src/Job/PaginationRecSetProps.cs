@@ -101,7 +101,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             // The operation is stored on the page model before the dialog is built or shown, so it
             // is already set when the dialog content is bound.
-            _pageModel.JobRecOperate = (int)JobRecSetOperate.New;
+            _pageModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.NEW;
             Init();
             dialogView.Title = ApplicationStrings.ResourceSet_New_title;
             dialogView.Show();
@@ -109,7 +109,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
         public void ShowEdit()
         {
-            _pageModel.JobRecOperate = (int)JobRecSetOperate.Edit;
+            _pageModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT;
             Init();
             dialogView.Title = ApplicationStrings.ResourceSet_Edit_title;
             dialogView.Show();
@@ -133,7 +133,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
         public void ShowCopy()
         {
-            _pageModel.JobRecOperate = (int)JobRecSetOperate.Copy;
+            _pageModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.COPY;
             InitCopy();
             dialogView.Title = ApplicationStrings.ResourceSet_Copy_title;
             dialogView.Show();

@@ -28,17 +28,16 @@ namespace TalviTec.PPSP.ResourceManager.Job
     }
     public TrappingFactory(bool isProp)
     {
-      _strRecSetName = ResourceSetInfo.ID_SYSTEM_DEFAULT;
+      _strRecSetName = "SYSTEM_DEFAULT";
 
       Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.trappingSetting_title;
-      // Used as a property page it shows only Yes and Cancel; on its own it also shows No and
-      // Default.
-      Buttons = isProp ? Framework.Views.DialogViewButtons.Yes
+      // Used as a property page it shows only OK and Cancel; on its own it also shows Reset
+      // (back to the defaults).
+      Buttons = (int)(isProp ? Framework.Views.DialogViewButtons.OK
                          | Framework.Views.DialogViewButtons.Cancel
-                       : Framework.Views.DialogViewButtons.Yes
-                         | Framework.Views.DialogViewButtons.No
+                       : Framework.Views.DialogViewButtons.OK
                          | Framework.Views.DialogViewButtons.Cancel
-                         | Framework.Views.DialogViewButtons.Default;
+                         | Framework.Views.DialogViewButtons.Reset);
       Width = 900;
       Height = 600;
     }
@@ -73,7 +72,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
       TrappingVM vm = new TrappingVM(trapModel);
 
       // View
-      CreateDialogView(vm, null);
+      CreateDialogView(vm);
 
     }
 
@@ -116,7 +115,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
               {
                 AsyncMessage.ShowWarningMessage(
                     null,
-                    AsyncMessageType.ConfirmOk,
+                    (int)ASyncMessageButtons.OK,
                     "printerDriverApplication_file_notFound_msg"
                 );
               }

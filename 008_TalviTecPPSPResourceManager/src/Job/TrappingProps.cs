@@ -192,7 +192,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
             // The trap export type is passed as its int value, together with the set name and the
             // list comment from the trapping model.
-            modelExport = new JobResExportCommonModel((int)DefineResModel.ResExportTypes.Trap,
+            modelExport = new JobResExportCommonModel((int)JobResourceType.TrpRsc,
                                                         _trapModel.JobRecSetName,
                                                         listNameList,
                                                         _trapModel.JobRecListComment);
@@ -250,7 +250,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         /// </summary>
         private void InitImport()
         {
-            modelImport = new JobResImportCommonModel((int)DefineResModel.ResExportTypes.Trap,
+            modelImport = new JobResImportCommonModel((int)JobResourceType.TrpRsc,
                                                        _trapModel.JobRecSetName,
                                                        _trapModel.jobRecSet);
 

@@ -143,7 +143,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                     ExpJobSelectName.Add(itmModel.JobRecListName);
                 }
             }
-            modelExport = new JobResExportCommonModel(DataCategory.UserRegistmark, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, ExpJobSelectName, _regmarkModel.JobRecListComment);
+            modelExport = new JobResExportCommonModel((int)JobResourceType.PmkRsc, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, ExpJobSelectName, _regmarkModel.JobRecListComment);
             vmExport = new JobResExportCommonVM(modelExport);
             // Only the exact string "Client" chooses client-side selection. Any other value,
             // including empty, falls back to the server.
@@ -186,7 +186,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         /// </summary>
         private void InitImport()
         {
-            modelImport = new JobResImportCommonModel(DataCategory.UserRegistmark, ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+            modelImport = new JobResImportCommonModel((int)JobResourceType.PmkRsc, ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
             vmImport = new JobResImportCommonVM(modelImport);
             if ("Client" == AppSettings.Current.UserRegistmarkSource)
             {
@@ -286,7 +286,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                         // disabled, presumably because the selection held several items.
                         if (e.result == AsyncMessageResult.Yes)
                         {
-                            _regmarkModel.DeleteJobResourceList((TalviTec.PPSP.Foundation.Storage.DataCategory.UserRegistmark), tmpList);
+                            _regmarkModel.DeleteJobResourceList((int)JobResourceType.PmkRsc, tmpList);
                         }
                         else
                         {

@@ -1,5 +1,5 @@
 /*
- * Shows the watermark resource set list dialog for a WatermarkModel with export and close buttons;
+ * Shows the watermark resource set list dialog for a WatermarkModel with a close button;
  * the dialog is built once and then reused. ShowRecSet wraps the show between the DialogFactory
  * base's StartOpening and CancelOpening calls. When the dialog closes, four UI events are
  * dispatched so that both the resource set and the watermark list refresh and regain focus.
@@ -51,7 +51,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 vm = new WatermarkDlgRecSetVM(_waterModel);
                 view = new WatermarkDlgRecSetView();
 
-                dialogView = new DialogView(DialogViewButtons.ExportFile | DialogViewButtons.Close);
+                dialogView = new DialogView(DialogViewButtons.Close);
                 dialogView.DialogContent = view;
                 dialogView.DataContext = vm;
                 dialogView.Height = DIALOG_HEIGHT;

@@ -93,7 +93,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             // The operation is written on every call and before Init, so it is already set on the
             // shared WatermarkModel when the model is built from it, and it is set again when the
             // dialog is reused.
-            _waterModel.JobRecOperate = Packaging.RecordSetOperation.New;
+            _waterModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.NEW;
 
             Init();
 
@@ -104,7 +104,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
         public void ShowEdit()
         {
-            _waterModel.JobRecOperate = Packaging.RecordSetOperation.Update;
+            _waterModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT;
 
             Init();
 
@@ -132,7 +132,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             // Copy uses InitCopy, which pairs the copy view with its own model and view model
             // built from the same item and WatermarkModel.
-            _waterModel.JobRecOperate = Packaging.RecordSetOperation.Copy;
+            _waterModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.COPY;
             InitCopy();
             dialogView.Title = "Copy Watermark Resource Set";
             dialogView.Show();

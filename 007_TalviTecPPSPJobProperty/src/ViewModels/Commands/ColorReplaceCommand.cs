@@ -30,7 +30,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
 
         public override void Execute(object parameter)
         {
-            ColorReplaceFactory factory = new ColorReplaceFactory(WHERE_FROM_ENUM.JOB_SUBMISSION_PROPERTY, this._viewModel.IsLocalDataMode);
+            ColorReplaceFactory factory = new ColorReplaceFactory(WHERE_FROM_ENUM.JOBPROPERTY, this._viewModel.IsLocalDataMode);
 
             factory.ShowDialog(
                 (result, dict) =>

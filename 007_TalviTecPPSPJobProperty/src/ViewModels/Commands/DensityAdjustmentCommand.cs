@@ -42,7 +42,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
         /// <inheritdoc/>
         public override void Execute(object parameter)
         {
-            DensityAdjustFactory factory = new DensityAdjustFactory(WHERE_FROM_ENUM.JP, _viewModel.IsLocalDataMode);
+            DensityAdjustFactory factory = new DensityAdjustFactory(WHERE_FROM_ENUM.JOBPROPERTY, _viewModel.IsLocalDataMode);
             string name = null;
 
             // parameter must be a PhotoTextEnum. When it is null, the dialog opens with no preset

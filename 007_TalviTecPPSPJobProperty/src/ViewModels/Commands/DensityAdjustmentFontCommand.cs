@@ -33,7 +33,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
 
         public override void Execute(object parameter)
         {
-            var factory = new DensityAdjustFactory(CmsShowFromPage.JOB_PROPERTIES);
+            var factory = new DensityAdjustFactory(WHERE_FROM_ENUM.JOBPROPERTY);
             string name = null;
             // With a null parameter the dialog opens with no starting name, and neither curve
             // changes, whatever the dialog returns.

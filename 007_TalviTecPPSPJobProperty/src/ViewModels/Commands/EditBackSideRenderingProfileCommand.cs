@@ -58,7 +58,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
         {
             // Asks for the rendering-profile kind of output profile, and marks the request as
             // coming from job properties.
-            ResourceManager.Cms.OutputProfileFactory factory = new ResourceManager.Cms.OutputProfileFactory(ResourceManager.Cms.OUTPUTPROFILE_TYPE.RENDERINGPROFILE);
+            ResourceManager.Cms.OutputProfileFactory factory = new ResourceManager.Cms.OutputProfileFactory(ResourceManager.Cms.OUTPUTPROFILE_TYPE.OUTPUT);
             factory.IsFromJobProps = true;
 
             factory.ShowDialog((result, list) =>

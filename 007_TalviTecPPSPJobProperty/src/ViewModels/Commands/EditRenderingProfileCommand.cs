@@ -54,7 +54,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
             // The current type string is parsed and cast to the enum so the dialog opens on the
             // current profile. RenderingProfileType must hold an integer string, or int.Parse
             // throws before the dialog is shown.
-            OutputProfileFactory outputProfileFactory = new OutputProfileFactory(OUTPUTPROFILE_TYPE.RENDERING_PROFILE_SETTING);
+            OutputProfileFactory outputProfileFactory = new OutputProfileFactory(OUTPUTPROFILE_TYPE.OUTPUT);
             outputProfileFactory.IsFromJobProps = true;
             outputProfileFactory.ShowDialog((result, list) =>
             {

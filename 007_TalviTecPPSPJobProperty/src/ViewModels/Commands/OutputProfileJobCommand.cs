@@ -30,7 +30,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
             // The factory is created once per command and reused; its local-data mode is fixed at
             // that first call.
             this._factory = this._factory ??
-                new OutputProfileFactory(this._viewModel.Model.ParentModel.IsLocalDataMode, OUTPUTPROFILE_TYPE.OUTPUTPROFILE_TYPE_JOBLINE);
+                new OutputProfileFactory(this._viewModel.Model.ParentModel.IsLocalDataMode, OUTPUTPROFILE_TYPE.OUTPUT);
             this._factory.IsFromJobProps = true;
             this._factory.ShowDialog(delegate(string result, object list)
             {

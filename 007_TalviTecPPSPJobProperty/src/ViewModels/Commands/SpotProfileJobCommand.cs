@@ -28,7 +28,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
         public override void Execute(object parameter)
         {
             // Created once and reused, so the data mode read at first use sticks.
-            _factory = _factory ?? new OutputProfileFactory(_viewModel.Model.ParentModel.IsLocalDataMode, OUTPUTPROFILE_TYPE.SPOTCOLOR_CORRECT_PROFILE_SELECT);
+            _factory = _factory ?? new OutputProfileFactory(_viewModel.Model.ParentModel.IsLocalDataMode, OUTPUTPROFILE_TYPE.OUTPUT);
             _factory.IsFromJobProps = true;
             _factory.ShowDialog((result, list) =>
             {

@@ -27,7 +27,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
         public override void Execute(object parameter)
         {
             // Opens the composite output-profile picker, starting from the current type and name.
-            OutputProfileFactory fac = new OutputProfileFactory(this._viewModel.IsLocalDataMode, OUTPUTPROFILE_TYPE.COMPOSITE_HTP);
+            OutputProfileFactory fac = new OutputProfileFactory(this._viewModel.IsLocalDataMode, OUTPUTPROFILE_TYPE.OUTPUT);
 
             // 機能制御判定先情報を設定する
             fac.IsFromJobProps = true;

@@ -184,7 +184,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     case JobStatus.Completed:
                         PrintEnd(PROGRESS_RESULT.OK);
                         break;
-                    case JobStatus.JOB_STATUS_ABORTED:
+                    case JobStatus.ABORTED:
                         Logger.Error("Calib Print Error id={0}", JobId);
                         PrintEnd(PROGRESS_RESULT.ERROR);
                         break;

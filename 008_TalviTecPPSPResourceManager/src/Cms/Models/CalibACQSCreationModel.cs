@@ -1554,7 +1554,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             prop.Set<string>("TargetName", this.OrgTargetFileName);
             prop.Set<uint>("DensityType", (uint)AppSettings.Current.CurrentStatMode);
             prop.Set<bool>("IsEyeOneReaderUse", false);
-            prop.Set<uint>("CalibType", (uint)CorrectType.UI_CALIB_TYPE_ENHANCED);
+            prop.Set<uint>("CalibType", (uint)CALIB_TYPE.ACQS);
 
             if (this.Algorithm.Equals(3.ToString()))
             {

@@ -221,8 +221,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // previous width or height in place.
                         switch ((CEP_MEASURETOOL)MesDeviceId)
                         {
-                            case CEP_MEASURETOOL.MESURETOOL_FWAINPLUS:
-                            case CEP_MEASURETOOL.MESURETOOL_FWASINGLE:
+                            case CEP_MEASURETOOL.FWA_INBK:
+                            case CEP_MEASURETOOL.FWA_EPCH:
                                 if (dict.Contains("FWAminSize100X"))
                                 {
                                     // The size arrives scaled by 100 and is converted with
@@ -239,10 +239,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 }
                                 break;
 
-                            case CEP_MEASURETOOL.MESURETOOL_PLAMIN15:
-                            case CEP_MEASURETOOL.MESURETOOL_PLAMIN42:
-                            case CEP_MEASURETOOL.MESURETOOL_PLAMIN17:
-                            case CEP_MEASURETOOL.MESURETOOL_PLAMIN17S:
+                            case CEP_MEASURETOOL.PLATEN_INBK:
+                            case CEP_MEASURETOOL.PLATEN_DCLR:
+                            case CEP_MEASURETOOL.PLATEN_SKSM:
+                            case CEP_MEASURETOOL.PLATEN_MATT:
                                 if (dict.Contains("PlatenminSize100X"))
                                 {
                                     _width = dict.Get<uint>("PlatenminSize100X") * 1440 / 254;

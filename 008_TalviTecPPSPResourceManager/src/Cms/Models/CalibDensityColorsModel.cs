@@ -58,7 +58,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <summary>
         /// The device identifier
         /// </summary>
-        private uint _iotId = Printer.DeviceInfo.Items[0].Id;
+        private uint _iotId = TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].Id;
 
         /// <summary>
         /// The maximum number points
@@ -595,7 +595,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // graph types skips SetData and leaves every checkbox unset.
             uint type = this.ViewType;
 
-            if (type.Equals((uint)ShowGraphType.GRAPH_C))
+            if (type.Equals((uint)CMYK_DENSITYCLOR_T.CMYK.C))
             {
                 // when current show is C
                 this.CMYKBackground = this.CBackground;
@@ -610,7 +610,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 // also rewrite the list held by CPointsList, and likewise for M, Y and K.
                 this.SetData(this.CurrentGraphData, this.TargetGraphData, ORG, CPointNUM, this.PredictGraphData);
             }
-            else if (type.Equals((uint)ShowGraphType.GRAPH_M))
+            else if (type.Equals((uint)CMYK_DENSITYCLOR_T.CMYK.M))
             {
                 // when current show is M
                 this.CMYKBackground = this.MBackground;
@@ -623,7 +623,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                 this.SetData(this.CurrentGraphData, this.TargetGraphData, CPointNUM, MPointNUM, this.PredictGraphData);
             }
-            else if (type.Equals((uint)ShowGraphType.GRAPH_Y))
+            else if (type.Equals((uint)CMYK_DENSITYCLOR_T.CMYK.Y))
             {
                 // when current show is Y
                 this.CMYKBackground = this.YBackground;
@@ -636,7 +636,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                 this.SetData(this.CurrentGraphData, this.TargetGraphData, MPointNUM, YPointNUM, this.PredictGraphData);
             }
-            else if (this.ViewType.Equals((uint)ShowGraphType.GRAPH_K))
+            else if (this.ViewType.Equals((uint)CMYK_DENSITYCLOR_T.CMYK.K))
             {
                 // when current show is K
                 this.CMYKBackground = this.KBackground;
@@ -744,4 +744,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
     }
     #endregion
+    /// <summary>
+    /// 色読み(計算処理)タイプ
+    /// </summary>
+    public enum CmykOneType : uint
+    {
+        ONE_TYPE_B
+    }
 }

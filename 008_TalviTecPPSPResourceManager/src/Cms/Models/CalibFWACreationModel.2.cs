@@ -1287,7 +1287,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
             dict.Set("TargetName",      OrgTargetFileName);
             dict.Set("DensityType",     (uint)AppSettings.Current.CurrentStatMode);
             dict.Set("IsEyeOneReaderUse", false);
-            dict.Set("CalibType", (uint)CEP_CALIB_CALIBTYPE.UI);
+            dict.Set("CalibType", (uint)CALIB_TYPE.FWA);
 
             // The copy count is stored as both the default and the user value, so a later Load
             // gets back the same count.

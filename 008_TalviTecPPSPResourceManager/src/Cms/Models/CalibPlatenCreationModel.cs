@@ -1054,35 +1054,35 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                 }
                 else
                 {
-                    // A failed precheck carries a scan or measure reason code inside the resource
+                    // A failed precheck carries its scan or measure reason as the resource
                     // result value. Every branch shows its message and then calls back false.
-                    switch ((CalibScanMeasureType)((uint)preChecktResult))
+                    switch (preChecktResult)
                     {
-                        case CalibScanMeasureType.CalibResReadTargetFile:
+                        case ResourceResult.CalibResReadTagetFile:
                             Logger.Error("Calculation LUT precheck failed.");
                             AsyncMessage.ShowErrorMessage(null, "calib_readTargetFileFailed_error");
                             break;
-                        case CalibScanMeasureType.CalibResGetLutinfo:
+                        case ResourceResult.CalibCalcIotInfoInvalid:
                             Logger.Error("Calculation LUT precheck failed.");
                             AsyncMessage.ShowErrorMessage(null, "calib_gettingInfoFailed_error");
                             break;
-                        case CalibScanMeasureType.CalibResColorMeasurementNotClear:
+                        case ResourceResult.CalibCalcMesdeviceInvalid:
                             Logger.Error("Calculation LUT precheck failed.");
                             AsyncMessage.ShowErrorMessage(null, "calib_colorMeasurementNotClear");
                             break;
-                        case CalibScanMeasureType.CalibResScanAdjustFileFailed:
+                        case ResourceResult.CalibResReadScanAdjustFile:
                             Logger.Error("Calculation LUT precheck failed.");
                             AsyncMessage.ShowErrorMessage(null, "calib_scanAdjustFileFailed_error");
                             break;
-                        case CalibScanMeasureType.CalibResCalibCalcTargetMismatch:
+                        case ResourceResult.CalibCalcTargetMismatch:
                             Logger.Error("Calculation LUT CalibCalcTargetMismatch failed.");
                             AsyncMessage.ShowErrorMessage(null, "calib_targetMismatch_error");
                             break;
-                        case CalibScanMeasureType.CalibResCalibMesAlgoMismatchScanadj:
+                        case ResourceResult.CalibMesAlgoMidmatchScanadj:
                             Logger.Error("Calculation LUT CalibMesAlgoMidmatchScanadj failed.");
                             AsyncMessage.ShowErrorMessage(null, "calib_mesAlgoMismatchScanadj_error");
                             break;
-                        case CalibScanMeasureType.CalibResReadScannerFile:
+                        case ResourceResult.CalibResReadScannerFile:
                             Logger.Error("Calculation LUT CalibResReadScannerFile failed.");
                             AsyncMessage.ShowErrorMessage(null, "calib_readScannerfileFailed_error");
                             break;

@@ -328,7 +328,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             FileName = InternationalPreference.Current.getCurrentDatedString();
                         }
                     },
-                    AsyncMessageOptionButton.OKCancel,
+                    (int)ASyncMessageButtons.OKCancel,
                     "calibViewResults_fileNamenone_error");
                 completed(false);
                 return;
@@ -425,7 +425,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                 }
                                                                 else
                                                                 {
-                                                                    AsyncMessage.ShowErrorMessage("calibSaveAssign_save_error");
+                                                                    AsyncMessage.ShowErrorMessage(null, "calibSaveAssign_save_error");
                                                                     completed(false);
                                                                 }
                                                             });
@@ -441,13 +441,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                 else if (secondResult == CmsResResult.RscModifyNG)
                                                 {
                                                     Logger.Error("Save lut file failed by RscModifyNG from {0}", FileName);
-                                                    AsyncMessage.ShowErrorMessage("jobRes_ResourceList_Modify_NG_Edit_Error", FileName);
+                                                    AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", FileName);
                                                     completed(false);
                                                 }
                                                 else if (secondResult == CmsResResult.DiskFull)
                                                 {
                                                     Logger.Error("Save lut file failed by DiskFull from {0}", FileName);
-                                                    AsyncMessage.ShowErrorMessage("jobRes_ResourceList_DiskFull_Add_Error", FileName);
+                                                    AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", FileName);
                                                     completed(false);
                                                 }
                                                 else if (secondResult == CmsResResult.RscLocked)
@@ -473,7 +473,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                 else
                                                 {
                                                     Logger.Error("Save lut file failed by Other from {0}", FileName);
-                                                    AsyncMessage.ShowErrorMessage("calibSaveAssign_save_error");
+                                                    AsyncMessage.ShowErrorMessage(null, "calibSaveAssign_save_error");
                                                     completed(false);
                                                 }
                                             });
@@ -483,7 +483,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         completed(false);
                                     }
                                 },
-                                AsyncMessageOptionButton.OKCancel,
+                                (int)ASyncMessageButtons.OKCancel,
                                 "clibSaveAssign_save_same_override");
                             break;
 
@@ -519,13 +519,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                         case CmsResResult.RscModifyNG:
                             Logger.Error("Save lut file failed by Other from {0}", FileName);
-                            // Completion is reported only when the dialog returns None; any other
+                            // Completion is reported when the error box is dismissed (OK); any other
                             // result leaves the caller's callback uncalled.
                             AsyncMessage.ShowErrorMessage(
                                (sender, e) =>
                                {
                                    AsyncMessageResult result2 = e.result;
-                                   if (result2 == AsyncMessageResult.None)
+                                   if (result2 == AsyncMessageResult.OK)
                                    {
                                        completed(false);
                                    }
@@ -540,7 +540,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                (sender, e) =>
                                {
                                    AsyncMessageResult result2 = e.result;
-                                   if (result2 == AsyncMessageResult.None)
+                                   if (result2 == AsyncMessageResult.OK)
                                    {
                                        completed(false);
                                    }
@@ -555,7 +555,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                (sender, e) =>
                                {
                                    AsyncMessageResult result2 = e.result;
-                                   if (result2 == AsyncMessageResult.None)
+                                   if (result2 == AsyncMessageResult.OK)
                                    {
                                        completed(false);
                                    }
@@ -570,7 +570,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                (sender, e) =>
                                {
                                    AsyncMessageResult result2 = e.result;
-                                   if (result2 == AsyncMessageResult.None)
+                                   if (result2 == AsyncMessageResult.OK)
                                    {
                                        completed(false);
                                    }
@@ -582,7 +582,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // Any result not listed above is reported as a generic save error.
                         default:
                             Logger.Error("Save lut file failed by Other from {0}", FileName);
-                            AsyncMessage.ShowErrorMessage("calibSaveAssign_save_error");
+                            AsyncMessage.ShowErrorMessage(null, "calibSaveAssign_save_error");
                             completed(false);
                             break;
                     }
@@ -655,7 +655,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             // The tray assignment is skipped when the stock assignment fails.
                             completed(false);
-                            AsyncMessage.ShowErrorMessage("calibration_assignStockError", this._stockName);
+                            AsyncMessage.ShowErrorMessage(null, "calibration_assignStockError", this._stockName);
                         }
                     });
             }
@@ -683,7 +683,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
                 else
                 {
-                    AsyncMessage.ShowErrorMessage("calibration_assignError", this._shortDisplayName);
+                    AsyncMessage.ShowErrorMessage(null, "calibration_assignError", this._shortDisplayName);
                     completed(false);
                 }
             });

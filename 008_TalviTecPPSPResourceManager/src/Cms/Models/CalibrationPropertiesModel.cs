@@ -847,7 +847,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             // format, which has an extra scan-adjust file argument. A blank name
                             // is replaced with a placeholder label so the text never shows an
                             // empty field.
-                            if (mesDeviceId == (int)CEP_MEASURETOOL.CEP_MEASURETOOL_INTEL_FWA || mesDeviceId == (int)CEP_MEASURETOOL.CEP_MEASURETOOL_OMRON_FWA)
+                            if (mesDeviceId == (int)CEP_MEASURETOOL.FWA_INBK || mesDeviceId == (int)CEP_MEASURETOOL.FWA_EPCH)
                             {
                                 if (scanAdjustFileName == string.Empty)
                                 {
@@ -1301,7 +1301,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 {
                                     completed(false);
                                 }
-                            }, AsyncMessageButton.OKCancel, "calibration_rename_using_comfirm", new object[] { this.nameBefore });
+                            }, (int)ASyncMessageButtons.OKCancel, "calibration_rename_using_comfirm", new object[] { this.nameBefore });
                             break;
                         }
                     case ResourceResult.RscLocked:
@@ -1349,18 +1349,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 {
                                     completed(false);
                                 }
-                            }, AsyncMessageButton.OKCancel, "clibSaveAssign_save_same_override", new object[] { this.FileName });
+                            }, (int)ASyncMessageButtons.OKCancel, "clibSaveAssign_save_same_override", new object[] { this.FileName });
                             break;
                         }
                     // Here completed(false) is called from the message-box callback, and only when
-                    // that callback reports a None result. Other branches call it directly.
+                    // the error box is dismissed (OK). Other branches call it directly.
                     case ResourceResult.RscModifyNG:
                         {
                             Logger.Error("Failed to change ui calib lut file.");
                             AsyncMessage.ShowErrorMessage((sender, e) =>
                             {
                                 AsyncMessageResult result_tmp = e.result;
-                                if (result_tmp == AsyncMessageResult.None)
+                                if (result_tmp == AsyncMessageResult.OK)
                                 {
                                     completed(false);
                                 }
@@ -1373,7 +1373,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             AsyncMessage.ShowErrorMessage((sender, e) =>
                             {
                                 AsyncMessageResult result_tmp = e.result;
-                                if (result_tmp == AsyncMessageResult.None)
+                                if (result_tmp == AsyncMessageResult.OK)
                                 {
                                     completed(false);
                                 }

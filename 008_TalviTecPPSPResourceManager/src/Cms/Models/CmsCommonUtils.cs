@@ -20,6 +20,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// number of list files
         /// </summary>
         public const int NUM_OF_LISTED_FILES = 5;
+
+        /// <summary>
+        /// CEP値の小数桁数（常に2桁）
+        /// </summary>
+        public const uint CEP_DEC_2 = 2;
         /// <summary>
         /// Characters that are not allowed in resource or file names.
         /// </summary>

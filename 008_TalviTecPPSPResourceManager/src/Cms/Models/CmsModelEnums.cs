@@ -201,5 +201,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         CMSTAB = 5,
         CMSTAB_OUTPUT = 6,
         CMSTAB_SPOT = 7,
+        METER = 8,
+        FORM_PRINT = 9,
     }
 }

@@ -501,7 +501,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 {
                                     switch (f.result)
                                     {
-                                        case AsyncMessageResult.YesOK:
+                                        case AsyncMessageResult.Yes:
                                             props.Set<bool>(BFORCE, true);
                                             // Yes retries the same props with force set. The retry
                                             // reports to the same completed callback, so the chain
@@ -520,7 +520,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 AsyncMessage.ShowQuestionMessageWithOption(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                 {
                                     var overWriteAll = e.sameway;
-                                    if (e.result == AsyncMessageResult.YesOK)
+                                    if (e.result == AsyncMessageResult.Yes)
                                     {
                                         // The "same way" option is stored only together with the
                                         // Yes answer. After that, CreateInputProps forces
@@ -529,7 +529,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         props.Set<bool>(BFORCE, true);
                                         this.ImportProfile(props, completed);
                                     }
-                                    else if (e.result == Framework.AsyncMessageResult.NoCancel)
+                                    else if (e.result == Framework.AsyncMessageResult.No)
                                     {
                                         // Declining skips this file but keeps the run going. When
                                         // the option is checked, later existing entries are
@@ -546,7 +546,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 }, "common_resource_import_already_exist", name);
                             }
                             break;
-                        case ResourceResult.RscModifyNG:
+                        case ResourceResult.PatternNotExist:
                             // In the ICC branch, a missing pattern selection is reported with its
                             // own message, separate from the generic failure.
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
@@ -624,7 +624,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 {
                                     switch (f.result)
                                     {
-                                        case AsyncMessageResult.YesOK:
+                                        case AsyncMessageResult.Yes:
                                             props.Set<bool>(BFORCE, true);
                                             this.ImportProfile(props, completed);
                                             break;
@@ -640,7 +640,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 AsyncMessage.ShowQuestionMessageWithOption(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                 {
                                     var overWriteAll = e.sameway;
-                                    if (e.result == AsyncMessageResult.YesOK)
+                                    if (e.result == AsyncMessageResult.Yes)
                                     {
                                         // Yes with the option checked makes later files overwrite
                                         // existing entries without prompting.
@@ -648,7 +648,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         props.Set<bool>(BFORCE, true);
                                         this.ImportProfile(props, completed);
                                     }
-                                    else if (e.result == Framework.AsyncMessageResult.NoCancel)
+                                    else if (e.result == Framework.AsyncMessageResult.No)
                                     {
                                         // No with the option checked makes later existing entries
                                         // be skipped silently and counted as success.
@@ -662,7 +662,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 }, "common_resource_import_already_exist", name);
                             }
                             break;
-                        case ResourceResult.RscModifyNG:
+                        case ResourceResult.PatternNotExist:
                             AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                             {
                                 Logger.Error("Profile import pattern not select", name);

@@ -158,7 +158,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
           }
           else
           {
-            this.CmsResultDetail = (int)ResourceResultDetail.CM_GETLIST_ERROR;
+            this.CmsResultDetail = (int)ResourceResult.Error;
             completed(false);
             // completed(false) runs before the error is logged, so any caller reaction happens
             // first.
@@ -221,7 +221,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
       {
         if (this.SelectedItem == null)
         {
-          AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.Ok, "cmykInputProfile_notSelect");
+          AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "cmykInputProfile_notSelect");
           completed(false);
           return;
         }
@@ -629,7 +629,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             });
                           }
                         },
-                        AsyncMessageButton.OkCancel,
+                        (int)ASyncMessageButtons.OKCancel,
                         "profile_delete_using",
                         erroname.ToString());
                     }

@@ -413,7 +413,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // Only a truly empty name is rejected. A name of spaces is passed on to validation.
             if (string.Empty.Equals(this.Name))
             {
-                AsyncMessage.ShowWarningMessage(null, AsyncMessageShowMode.Ok, "cmykInputProfile_edit_none_error");
+                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "cmykInputProfile_edit_none_error");
                 completed(false);
                 return;
             }
@@ -492,7 +492,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             break;
                                         }
                                 }
-                            }, AsyncMessageShowMode.OkCancel, "cmykInputProfile_edit_same_override");
+                            }, (int)ASyncMessageButtons.OKCancel, "cmykInputProfile_edit_same_override");
                             break;
                         }
                     // A profile in use also asks for confirmation, and the message names the
@@ -517,7 +517,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             break;
                                         }
                                 }
-                            }, AsyncMessageShowMode.OkCancel, "profile_rename_using", new object[] { this._oldName });
+                            }, (int)ASyncMessageButtons.OKCancel, "profile_rename_using", new object[] { this._oldName });
                             break;
                         }
                     case ResourceResult.RscLocked:
@@ -527,15 +527,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             callback(false);
                             break;
                         }
-                    // For NotFound and SpindleFull, the callback runs only when the dialog result
-                    // is None. If the message gives any other result, completion is never
-                    // reported.
+                    // For NotFound and DiskFull, the callback runs once the error message is
+                    // acknowledged (OK).
                     case ResourceResult.RscNotExist:
                         {
                             Logger.Error("CmykInputProfile edit failed by Other from {0}", this._oldName);
                             AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                             {
-                                if (AsyncMessageResult.None == e.result)
+                                if (AsyncMessageResult.OK == e.result)
                                 {
                                     callback(false);
                                 }
@@ -548,7 +547,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             Logger.Error("CmykInputProfile edit failed by Other from {0}", this._oldName);
                             AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                             {
-                                if (AsyncMessageResult.None == e.result)
+                                if (AsyncMessageResult.OK == e.result)
                                 {
                                     callback(false);
                                 }

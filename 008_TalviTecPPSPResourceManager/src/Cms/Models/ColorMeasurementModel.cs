@@ -131,16 +131,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 ColorReaderParamater cReaderPara = new ColorReaderParamater();
                 GetOutputType(MesDevice);
-                cReaderPara.autoNegotiation = ColorInfo.on.ToString();
+                cReaderPara.autoNegotiation = ColorInfo.Yes.ToString();
                 cReaderPara.meterType = MesDevice;
                 cReaderPara.outputType = _outputType;
-                cReaderPara.strip = ColorStrip.normal.ToString();
-                cReaderPara.lab = ColorInfo.on.ToString();
-                cReaderPara.density = ColorDensity.normal.ToString();
-                cReaderPara.spectrum = ColorInfo.off.ToString();
+                cReaderPara.strip = ColorStrip.SingleStrip.ToString();
+                cReaderPara.lab = ColorInfo.Yes.ToString();
+                cReaderPara.density = ColorDensity.T.ToString();
+                cReaderPara.spectrum = ColorInfo.No.ToString();
                 cReaderPara.chart = _chartType;
-                cReaderPara.saveAndExit = ColorInfo.off.ToString();
-                cReaderPara.measuredValues = ColorInfo.off.ToString();
+                cReaderPara.saveAndExit = ColorInfo.No.ToString();
+                cReaderPara.measuredValues = ColorInfo.No.ToString();
 
                 eoa = new ColorReaderAdapter(cReaderPara);
                 eoa.DispatcherObject = _factory.DialogView;
@@ -353,14 +353,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             ColorReaderAdapter eoary = (ColorReaderAdapter)sender;
 
-            if (e.ColorReaderReturnValue != ColorReaderReturnValue.SUCCESS)
+            if (e.ColorReaderReturnValue != ColorReaderReturnValue.Finished)
             {
                 _applyCompleted(false);
             }
 
             switch (e.ColorReaderReturnValue)
             {
-                case ColorReaderReturnValue.SUCCESS:
+                case ColorReaderReturnValue.Finished:
                     if (!File.Exists(eoary.ClientColorimetryFile))
                     {
                         _applyCompleted(false);
@@ -409,29 +409,29 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     Logger.Error("Interrupted.");
                     _applyCompleted(false);
                     break;
-                case ColorReaderReturnValue.CHECK_PARAMETER:
+                case ColorReaderReturnValue.BadUserSetting:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Parameter setting is incorrect.");
                     _applyCompleted(false);
                     break;
-                case ColorReaderReturnValue.FAILED_FILE_WRITE:
+                case ColorReaderReturnValue.RfileWritingF:
                     Logger.Error("Failed to write the result file.");
                     _applyCompleted(false);
                     break;
-                case ColorReaderReturnValue.I1_DISCONNECTED:
+                case ColorReaderReturnValue.DeviceRemoved:
                     Logger.Error("i1 device has been removed.");
                     _applyCompleted(false);
                     break;
-                case ColorReaderReturnValue.FAILED_COLORIMETRIC:
+                case ColorReaderReturnValue.Failure:
                     AsyncMessage.ShowErrorMessage(null, "calib_ilsMeasureFailed_error");
                     Logger.Error("Failed to Colorimetric.");
                     _applyCompleted(false);
                     break;
-                case ColorReaderReturnValue.I1_NOT_FOUND:
+                case ColorReaderReturnValue.DeviceNotFound:
                     Logger.Error("i1 device not found. Or conneting failed.");
                     _applyCompleted(false);
                     break;
-                case ColorReaderReturnValue.I1_SINGLE_POLLING_TIMEOT_ERROR:
+                case ColorReaderReturnValue.UnknownError:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Unexpected problems occurred.");
                     _applyCompleted(false);
@@ -534,62 +534,62 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             if (mesDevice.Equals(((int)CEP_MEASURETOOL.CEP_MEASURETOOL_DENSITOR_A).ToString()))
             {
-                _outputType = ColorOutputType.TypeA.ToString();
+                _outputType = ColorOutputType.M0.ToString();
                 _outputTypeName = METERTYPE_M0;
             }
             else if (mesDevice.Equals(((int)CEP_MEASURETOOL.CEP_MEASURETOOL_DENSITOR_M1).ToString()))
             {
-                _outputType = ColorOutputType.TypeM1.ToString();
+                _outputType = ColorOutputType.M1.ToString();
                 _outputTypeName = METERTYPE_M1;
             }
             else if (mesDevice.Equals(((int)CEP_MEASURETOOL.CEP_MEASURETOOL_DENSITOR_M2).ToString()))
             {
-                _outputType = ColorOutputType.TypeM2.ToString();
+                _outputType = ColorOutputType.M2.ToString();
                 _outputTypeName = METERTYPE_M2;
             }
             else if (mesDevice.Equals(((int)CEP_MEASURETOOL.CEP_MEASURETOOL_ix_INDEX).ToString()))
             {
-                _outputType = ColorOutputType.TypeA.ToString();
+                _outputType = ColorOutputType.M0.ToString();
                 _outputTypeName = METERTYPE_M0;
             }
             else if (mesDevice.Equals(((int)CEP_MEASURETOOL.CEP_MEASURETOOL_ix_DENSITOR_T).ToString()))
             {
-                _outputType = ColorOutputType.TypeM1.ToString();
+                _outputType = ColorOutputType.M1.ToString();
                 _outputTypeName = METERTYPE_M1;
             }
             else if (mesDevice.Equals(((int)CEP_MEASURETOOL.CEP_MEASURETOOL_ix_DENSITOR_A).ToString()))
             {
-                _outputType = ColorOutputType.TypeM2.ToString();
+                _outputType = ColorOutputType.M2.ToString();
                 _outputTypeName = METERTYPE_M2;
             }
             else if (mesDevice.Equals(((int)CEP_MEASURETOOL.CEP_MEASURETOOL_iSis_DENSITOR_A_6MM).ToString()))
             {
-                _outputType = ColorOutputType.TypeA.ToString();
+                _outputType = ColorOutputType.M0.ToString();
                 _outputTypeName = METERTYPE_M0;
             }
             else if (mesDevice.Equals(((int)CEP_MEASURETOOL.CEP_MEASURETOOL_iSis_DENSITOR_A_9MM).ToString()))
             {
-                _outputType = ColorOutputType.TypeM2.ToString();
+                _outputType = ColorOutputType.M2.ToString();
                 _outputTypeName = METERTYPE_M2;
             }
             else if (mesDevice.Equals(((int)CEP_MEASURETOOL.CEP_MEASURETOOL_iSis_DENSITOR_A_6MM_1_53).ToString()))
             {
-                _outputType = ColorOutputType.TypeA.ToString();
+                _outputType = ColorOutputType.M0.ToString();
                 _outputTypeName = METERTYPE_M0;
             }
             else if (mesDevice.Equals(((int)CEP_MEASURETOOL.CEP_MEASURETOOL_iSis_DENSITOR_A_9MM_1_53).ToString()))
             {
-                _outputType = ColorOutputType.TypeM1.ToString();
+                _outputType = ColorOutputType.M1.ToString();
                 _outputTypeName = METERTYPE_M1;
             }
             else if (mesDevice.Equals(((int)CEP_MEASURETOOL.CEP_MEASURETOOL_ILSCAN_1_53).ToString()))
             {
-                _outputType = ColorOutputType.TypeM2.ToString();
+                _outputType = ColorOutputType.M2.ToString();
                 _outputTypeName = METERTYPE_M2;
             }
             else
             {
-                _outputType = ColorOutputType.TypeM2.ToString();
+                _outputType = ColorOutputType.M2.ToString();
                 _outputTypeName = METERTYPE_M2;
             }
         }

@@ -194,7 +194,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         setData.Add("Comment", this.Comment);
                         // Passes the saved name and comment back through the factory so the caller
                         // can read them once the dialog closes.
-                        _factory.SetFactoryProps(data: setData);
+                        _factory.SetFactoryProps(null, setData);
                         Logger.Debug("ColorReplace saveAs succeeded from {0}", this.ProfileName);
                         callback.Invoke(true);
                         break;
@@ -220,7 +220,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             12,
                             MessageIdDict.Id.colorReplaceProp_sameName_notify);
                         break;
-                    case ResourceResult.RscMaxEntry:
+                    case ResourceResult.RscMaybeUsing:
                         AsyncMessage.ShowWarningMessage(
                             (sender, e) =>
                             {
@@ -280,7 +280,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             },
                             MessageIdDict.Id.jobRes_ResourceList_Modify_NG_Edit_Error, this.ProfileName);
                         break;
-                    case ResourceResult.Error:
+                    case ResourceResult.DiskFull:
                         Logger.Error("ColorReplace saveAs failed by Other from {0}", this.ProfileName);
                         AsyncMessage.ShowErrorMessage(
                             (sender, e) =>

@@ -475,7 +475,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                         props.Set(BFORCE, true);
                                                         ImportProfile(props, completed);
                                                     }
-                                                    else if (e.result == AsyncMessageResult.NONE)
+                                                    else if (e.result == AsyncMessageResult.No)
                                                     {
                                                         this._bNoOverwriteAll = sameway;
                                                         completed(true);

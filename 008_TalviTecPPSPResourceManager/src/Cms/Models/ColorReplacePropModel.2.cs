@@ -370,7 +370,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             {
                                 callback(false);
                             }
-                        }, (int)CustomMessageBoxButton.YesNo, "colorReplaceProp_sameName_notify");
+                        }, (int)ASyncMessageButtons.YesNo, "colorReplaceProp_sameName_notify");
                         break;
                     case ResourceResult.RscMaybeUsing:
                         AsyncMessage.ShowWarningMessage((sender, e) =>
@@ -387,7 +387,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             {
                                 callback(false);
                             }
-                        }, (int)CustomMessageBoxButton.YesNo, "file_rename_using", _originalName);
+                        }, (int)ASyncMessageButtons.YesNo, "file_rename_using", _originalName);
                         break;
                     case ResourceResult.ReadError:
                         Logger.Error("CmykInputProfile edit failed by Other from {0}", _originalName);

@@ -87,7 +87,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // Returning false keeps the dialog open, so the user can choose a different
                     // spot.
                     AsyncMessage.ShowWarningMessage(null,
-                                                MessageType.WARNING_OK,
+                                                AsyncMessageButton.OK_BTN,
                                                 "bothColorPrint_equalComma_warning");
                     
                     // リモートイベントの登録を削除する

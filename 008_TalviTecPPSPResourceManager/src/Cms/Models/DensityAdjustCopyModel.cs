@@ -152,8 +152,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     break;
                             }
                         }
-                        , type: 12
-                        , stringKey: "densityAdjust_sameName_notify");
+                        , 12, "densityAdjust_sameName_notify");
             }
             else
             {
@@ -256,7 +255,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             ret_props.Add<string>(COMMENT, this.Comment);
                             // On success only name and comment are passed back to the factory, not
                             // the curves.
-                            this._factory.SetFactoryProps(propsName: null, props: ret_props);
+                            this._factory.SetFactoryProps(null, ret_props);
                             Logger.Debug("DensityAdjustProp edit succeeded from {0}", this.ProfileName);
                             callback(true);
                             break;
@@ -282,11 +281,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         break;
                                 }
                             }
-                            , type: 12
-                            , stringKey: "densityAdjust_sameName_notify");
+                            , 12, "densityAdjust_sameName_notify");
                         break;
 
-                    case ResourceResult.RscLocked:
+                    case ResourceResult.RscUsing:
                         AsyncMessage.ShowWarningMessage(
                             (sender, e) =>
                             {
@@ -307,9 +305,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         break;
                                 }
                             }
-                            , type: 12
-                            , stringKey: "file_rename_using"
-                            , messageArgs: this._origName);
+                            , 12, "file_rename_using", this._origName);
                         break;
 
                     case ResourceResult.RscLocked:
@@ -319,7 +315,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         AsyncMessage.ShowErrorMessage((sender, e) => { callback(false); }, "file_rename_locked", this._origName);
                         break;
 
-                    case ResourceResult.Error:
+                    case ResourceResult.RscMaxEntry:
                         Logger.Error("DensityAdjustProp edit failed by Other from {0}", this.ProfileName);
                         AsyncMessage.ShowErrorMessage((snder, e) => { callback(false); }, "jobRes_ResourceList_MaxEntry_Add_Error", this.ProfileName);
                         break;

@@ -171,7 +171,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 // With nothing selected the caller gets false and the dialog stays open after the
                 // warning.
-                AsyncMessage.ShowWarningMessage(null, WarningMessageType.Ok, "cmykInputProfile_notSelect", new object[0]);
+                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "cmykInputProfile_notSelect", new object[0]);
                 completed(false);
             }
 		}
@@ -293,7 +293,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 												});
 										}
 									}
-									, WarningMessageType.Ok_No, "file_delete_using", new object[] { name.ToString() });
+									, (int)ASyncMessageButtons.YesNo, "file_delete_using", new object[] { name.ToString() });
 								}
 							}
 						}
@@ -539,7 +539,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                               Load((_result) => { });
                                           }
                                       },
-                                      PriorityType.Medium, "file_delete_using", _names.ToString());
+                                      (int)ASyncMessageButtons.YesNo, "file_delete_using", _names.ToString());
                             }
                         }
                     }

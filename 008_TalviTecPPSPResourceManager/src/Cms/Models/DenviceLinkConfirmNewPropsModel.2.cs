@@ -1555,7 +1555,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 completed(str, res);
             });
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.RscManCmsDeviceLinkStart, new string[1] { this._progressProfileName });
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_NEW, new string[1] { this._progressProfileName });
             ResourceProxy.CreateCMYKDeviceLinkProfile(
                 inData,
                 delegate(PropDict resultDict, ResourceResult result)
@@ -1888,7 +1888,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             });
             // The log entry is written before the request is sent, so it is recorded even when the
             // request then fails.
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.RscManCmsDeviceLinkEnd, new string[1] { profileName });
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_FINAL, new string[1] { profileName });
             ResourceProxy.MakeCMYKDeviceLinkProfileFBEnd(
                 param,
                 delegate(PropDict dict, ResourceResult result)
@@ -1994,7 +1994,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     completed(string.Empty, false);
                 }
             });
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.RscManCmsDeviceLinkFB, new string[1] { paramDict.Get<string>("NewFeedBackName") });
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_REPEAT, new string[1] { paramDict.Get<string>("NewFeedBackName") });
             ResourceProxy.MakeCMYKDeviceLinkProfileFB(
                 paramDict,
                 delegate(PropDict dict, ResourceResult result)

@@ -113,7 +113,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             _inData.Set<bool>("NeedFxa", true);
             _inData.Set<string>("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
 
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CMS_ADJUST_CMYK_SHOTTARGET, new string[] { Name });
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_SAVEAS, new string[] { Name });
 
             ResourceProxy.CreateAdjustCMYKTarget(_inData, (resultDict, result) =>
             {
@@ -185,7 +185,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             // sending the request again.
                             completed(false);
                         }
-                    }, (int)Framework.Views.AsyncMessageViewBase.PopupMessageType.OkCancel, "deviceLinkProf_New_override", Name);
+                    }, (int)ASyncMessageButtons.OKCancel, "deviceLinkProf_New_override", Name);
                 }
                 else if (result == ResourceResult.OK)
                 {
@@ -233,7 +233,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 // The status comes in as the callback's object argument and is cast straight to
                 // PROGRESS_STATUS; any other type there throws.
-                if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_PROFILE_CREATE_FIN)
+                if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_PROFILE_CREATE_END)
                 {
                     completed(true);
                 }

@@ -91,7 +91,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 		/// <summary>
 		/// 選択されたデバイスリンクファイルのソースタイプ
 		/// </summary>
-		private FileSelectionSourceType _sourceType = FileSelectionSourceType.ResourceManagerControl;
+		private FileSelectionSourceType _sourceType = FileSelectionSourceType.Server;
 
 		/// <summary>
 		/// ファイル名
@@ -131,7 +131,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <param name="completed">Apply処理終了処理</param>
         private void CheckSourceType(Action<bool> completed)
         {
-            if (this.SourceType == FileSelectionSourceType.ExplorerControl)
+            if (this.SourceType == FileSelectionSourceType.Client)
             {
                 // The local path is kept as the selected path while the upload target becomes the
                 // server path, so both reach the factory.
@@ -182,7 +182,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                                 AsyncMessage.ShowWarningMessage(
                                     null,
-                                    AsyncMessageViewBase.NotifyTypeEnum.OK,
+                                    AsyncMessageButton.OK_BTN,
                                     "deviceLinkProf_FeedBack_ColorDataNotExist");
                             }
                         }
@@ -202,7 +202,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
             else
             {
-                // For sources other than ExplorerControl, FileName is already a server-side path,
+                // For sources other than Client, FileName is already a server-side path,
                 // so it is used as is with no upload.
                 this._selectedDeviceLinkFilePath = this.FileName;
 

@@ -301,14 +301,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // because the radio-button value is a string.
             if (CalibrationTypeValue == 2.ToString() && string.IsNullOrEmpty(CalibName))
             {
-                AsyncMessage.ShowWarningMessage(null, MessageType.RESOURCE, "printChart_calib_notSelect");
+                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "printChart_calib_notSelect");
                 completed(false);
                 return;
             }
 
             if (string.IsNullOrEmpty(DeviceLinkName))
             {
-                AsyncMessage.ShowWarningMessage(null, MessageType.RESOURCE, "printChart_deviceLink_notSelect");
+                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "printChart_deviceLink_notSelect");
                 completed(false);
                 return;
             }

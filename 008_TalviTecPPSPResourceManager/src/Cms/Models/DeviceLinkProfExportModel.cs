@@ -497,7 +497,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }
                     }
                 }
-                else if( ret == PrintService.ResourceResult.UpdateFailedByNotCsid )
+                else if( ret == PrintService.ResourceResult.RscModifyNG )
                 {
                     // 【メーカー】自社ジョブの時、メッセージ表示
                     AsyncMessage.ShowErrorMessage(

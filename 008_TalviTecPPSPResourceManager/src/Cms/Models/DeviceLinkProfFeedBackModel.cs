@@ -7,6 +7,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
     using TalviTec.PPSP.Foundation;
     using TalviTec.PPSP.Framework;
     using TalviTec.PPSP.Framework.Models;
+    using TalviTec.PPSP.Framework.Models.FileSelection;
     using TalviTec.PPSP.Foundation.Resources.Messages;
     using TalviTec.PPSP.Framework.ResourceSet;
     using TalviTec.PPSP.Framework.Views;
@@ -345,7 +346,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             string path = string.Empty;
             if (string.IsNullOrEmpty(AppSettings.Current.SaveHighDefinitionFolderPath) == false)
             {
-                if (uint.Parse(AppSettings.Current.DeviceLinkSourceType) == (uint)DataSourceType.CLIENT)
+                if (uint.Parse(AppSettings.Current.DeviceLinkSourceType) == (uint)FileSelectionSourceType.Client)
                 {
                     if (string.IsNullOrEmpty(AppSettings.Current.DeviceLinkColorClientPath) == false
                         && string.IsNullOrEmpty(AppSettings.Current.DeviceLinkColorDataClientName) == false)
@@ -355,7 +356,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
                 else
                 {
-                    if (uint.Parse(AppSettings.Current.DeviceLinkSourceType) == (uint)DataSourceType.SERVER
+                    if (uint.Parse(AppSettings.Current.DeviceLinkSourceType) == (uint)FileSelectionSourceType.Server
                         && string.IsNullOrEmpty(AppSettings.Current.DeviceLinkColorServerPath) == false
                         && string.IsNullOrEmpty(AppSettings.Current.DeviceLinkColorDataServerName) == false)
                     {
@@ -535,7 +536,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
-        private uint _sourceType = (uint)DataSourceType.SERVER;
+        private uint _sourceType = (uint)FileSelectionSourceType.Server;
         private bool _isPrintButtonClicked = false;
         private bool _isStartButtonClicked = false;
         /// <summary>
@@ -546,14 +547,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             if (AppSettings.Current.HighDefinitionProFileSource.Equals("Client"))
             {
-                this.SourceType = (uint)DataSourceType.CLIENT;
+                this.SourceType = (uint)FileSelectionSourceType.Client;
             }
             else
             {
-                this.SourceType = (uint)DataSourceType.SERVER;
+                this.SourceType = (uint)FileSelectionSourceType.Server;
             }
 
-            if (this.SourceType == (uint)DataSourceType.CLIENT)
+            if (this.SourceType == (uint)FileSelectionSourceType.Client)
             {
                 // For client data the local file is first uploaded under /ColorProfileUploads/
                 // with its bare file name, and the server compares against that uploaded path.

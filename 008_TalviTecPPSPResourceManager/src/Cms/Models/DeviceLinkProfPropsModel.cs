@@ -242,8 +242,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string ProfileName
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("ProfileName"); }
+            set { Set<string>("ProfileName", value); }
         }
 
         /// <summary>
@@ -251,8 +251,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string Comment
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("Comment"); }
+            set { Set<string>("Comment", value); }
 
         }
 
@@ -261,8 +261,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string InputFileName
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("InputFileName"); }
+            set { Set<string>("InputFileName", value); }
         }
 
         /// <summary>
@@ -270,8 +270,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string OutputFileName
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("OutputFileName"); }
+            set { Set<string>("OutputFileName", value); }
         }
 
         /// <summary>
@@ -279,10 +279,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public uint InputFileKind
         {
-            get { return Get<uint>(); }
+            get { return Get<uint>("InputFileKind"); }
             set
             {
-                Set<uint>(value);
+                Set<uint>("InputFileKind", value);
                 // Maps the kind to its label. 0 gives ICC and 1 gives MES, each only once an input
                 // file name is set; 2 gives the standard profile title and anything else an empty
                 // label. For example, kind 1 with no file chosen yields an empty label. Unlike
@@ -336,10 +336,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public uint OutputFileKind
         {
-            get { return Get<uint>(); }
+            get { return Get<uint>("OutputFileKind"); }
             set
             {
-                Set<uint>(value);
+                Set<uint>("OutputFileKind", value);
                 // Re-reads the stored value after Set, then picks the label as InputFileKind does.
                 // Assigning OutputFileKindString always runs its side effects, even when the label
                 // is unchanged, so every set here either resets the toner values or queries the
@@ -409,8 +409,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string PrinterConfigFileName
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("PrinterConfigFileName"); }
+            set { Set<string>("PrinterConfigFileName", value); }
         }
 
         /// <summary>
@@ -437,8 +437,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string KKeepRadio
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("KKeepRadio"); }
+            set { Set<string>("KKeepRadio", value); }
         }
 
         /// <summary>
@@ -446,8 +446,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string KOneColorRadio
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("KOneColorRadio"); }
+            set { Set<string>("KOneColorRadio", value); }
         }
 
         /// <summary>
@@ -455,8 +455,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string K100Radio
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("K100Radio"); }
+            set { Set<string>("K100Radio", value); }
         }
 
         /// <summary>
@@ -467,8 +467,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // Holds the radio index as text. "1" means the split value applies and "2" means the
             // regulate selection applies, as GetDeviceLinkProfileProperty and GetOutputInfo read
             // it; the standard reset sets "0".
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("TonerCtrlRadio"); }
+            set { Set<string>("TonerCtrlRadio", value); }
         }
 
         /// <summary>
@@ -476,8 +476,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public uint SplitControlValue
         {
-            get { return Get<uint>(); }
-            set { Set<uint>(value); }
+            get { return Get<uint>("SplitControlValue"); }
+            set { Set<uint>("SplitControlValue", value); }
         }
 
         /// <summary>
@@ -485,8 +485,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string TonerRegulateSelected
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("TonerRegulateSelected"); }
+            set { Set<string>("TonerRegulateSelected", value); }
         }
 
         /// <summary>
@@ -494,8 +494,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool TargetAdjustChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("TargetAdjustChecked"); }
+            set { Set<bool>("TargetAdjustChecked", value); }
         }
 
         /// <summary>
@@ -503,8 +503,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public short BrightnessSlider
         {
-            get { return Get<short>(); }
-            set { Set<short>(value); }
+            get { return Get<short>("BrightnessSlider"); }
+            set { Set<short>("BrightnessSlider", value); }
         }
 
         /// <summary>
@@ -512,8 +512,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public short ChromaSlider
         {
-            get { return Get<short>(); }
-            set { Set<short>(value); }
+            get { return Get<short>("ChromaSlider"); }
+            set { Set<short>("ChromaSlider", value); }
         }
 
         /// <summary>
@@ -521,8 +521,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public short HueGRSlider
         {
-            get { return Get<short>(); }
-            set { Set<short>(value); }
+            get { return Get<short>("HueGRSlider"); }
+            set { Set<short>("HueGRSlider", value); }
         }
 
         /// <summary>
@@ -530,8 +530,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public short HueBYSlider
         {
-            get { return Get<short>(); }
-            set { Set<short>(value); }
+            get { return Get<short>("HueBYSlider"); }
+            set { Set<short>("HueBYSlider", value); }
         }
 
         /// <summary>
@@ -539,8 +539,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool HighlightChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("HighlightChecked"); }
+            set { Set<bool>("HighlightChecked", value); }
         }
 
         /// <summary>
@@ -548,8 +548,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool MidChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("MidChecked"); }
+            set { Set<bool>("MidChecked", value); }
         }
 
         /// <summary>
@@ -557,8 +557,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool ShadowChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("ShadowChecked"); }
+            set { Set<bool>("ShadowChecked", value); }
         }
 
         /// <summary>
@@ -566,8 +566,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool HueYChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("HueYChecked"); }
+            set { Set<bool>("HueYChecked", value); }
         }
 
         /// <summary>
@@ -575,8 +575,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool HueGChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("HueGChecked"); }
+            set { Set<bool>("HueGChecked", value); }
         }
 
         /// <summary>
@@ -584,8 +584,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool HueRChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("HueRChecked"); }
+            set { Set<bool>("HueRChecked", value); }
         }
 
         /// <summary>
@@ -593,8 +593,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool HueCChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("HueCChecked"); }
+            set { Set<bool>("HueCChecked", value); }
         }
 
         /// <summary>
@@ -602,8 +602,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool HueMChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("HueMChecked"); }
+            set { Set<bool>("HueMChecked", value); }
         }
 
         /// <summary>
@@ -611,8 +611,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool HueBChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("HueBChecked"); }
+            set { Set<bool>("HueBChecked", value); }
         }
 
         /// <summary>
@@ -620,8 +620,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool WhitePointChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("WhitePointChecked"); }
+            set { Set<bool>("WhitePointChecked", value); }
         }
 
         /// <summary>
@@ -629,8 +629,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool GrayAreaChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("GrayAreaChecked"); }
+            set { Set<bool>("GrayAreaChecked", value); }
         }
 
         /// <summary>
@@ -638,8 +638,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool BlackPointChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("BlackPointChecked"); }
+            set { Set<bool>("BlackPointChecked", value); }
         }
 
         /// <summary>
@@ -647,8 +647,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool OnColorChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("OnColorChecked"); }
+            set { Set<bool>("OnColorChecked", value); }
         }
 
         /// <summary>
@@ -656,8 +656,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public bool ShadowOnlyChecked
         {
-            get { return Get<bool>(); }
-            set { Set<bool>(value); }
+            get { return Get<bool>("ShadowOnlyChecked"); }
+            set { Set<bool>("ShadowOnlyChecked", value); }
         }
 
         /// <summary>
@@ -665,8 +665,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string PaperColorCorrectRadio
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("PaperColorCorrectRadio"); }
+            set { Set<string>("PaperColorCorrectRadio", value); }
         }
 
         /// <summary>
@@ -676,8 +676,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             // Radio index as text following PRINT_XYZ_VAL: "0" for automatic calculation and "1"
             // for the entered values. New profiles start at "0".
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("PrintXYZValRadio"); }
+            set { Set<string>("PrintXYZValRadio", value); }
         }
 
         /// <summary>
@@ -685,8 +685,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public double PrintXVal
         {
-            get { return Get<double>(); }
-            set { Set<double>(value); }
+            get { return Get<double>("PrintXVal"); }
+            set { Set<double>("PrintXVal", value); }
         }
 
         /// <summary>
@@ -694,8 +694,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public double PrintYVal
         {
-            get { return Get<double>(); }
-            set { Set<double>(value); }
+            get { return Get<double>("PrintYVal"); }
+            set { Set<double>("PrintYVal", value); }
         }
 
         /// <summary>
@@ -703,8 +703,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public double PrintZVal
         {
-            get { return Get<double>(); }
-            set { Set<double>(value); }
+            get { return Get<double>("PrintZVal"); }
+            set { Set<double>("PrintZVal", value); }
         }
 
         /// <summary>
@@ -712,8 +712,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string PrinterXYZValRadio
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("PrinterXYZValRadio"); }
+            set { Set<string>("PrinterXYZValRadio", value); }
         }
 
         /// <summary>
@@ -721,8 +721,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public double PrinterXVal
         {
-            get { return Get<double>(); }
-            set { Set<double>(value); }
+            get { return Get<double>("PrinterXVal"); }
+            set { Set<double>("PrinterXVal", value); }
         }
 
         /// <summary>
@@ -730,8 +730,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public double PrinterYVal
         {
-            get { return Get<double>(); }
-            set { Set<double>(value); }
+            get { return Get<double>("PrinterYVal"); }
+            set { Set<double>("PrinterYVal", value); }
         }
 
         /// <summary>
@@ -739,8 +739,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public double PrinterZVal
         {
-            get { return Get<double>(); }
-            set { Set<double>(value); }
+            get { return Get<double>("PrinterZVal"); }
+            set { Set<double>("PrinterZVal", value); }
         }
 
         /// <summary>
@@ -748,8 +748,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string PrecisionRadio
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("PrecisionRadio"); }
+            set { Set<string>("PrecisionRadio", value); }
         }
 
         /// <summary>
@@ -759,8 +759,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             // Radio index as text following GAMUT_COMPRESS; new profiles start at "1",
             // colorimetric.
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("GamutCompRadio"); }
+            set { Set<string>("GamutCompRadio", value); }
         }
 
         /// <summary>
@@ -768,8 +768,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string PureColorCRadio
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("PureColorCRadio"); }
+            set { Set<string>("PureColorCRadio", value); }
         }
 
         /// <summary>
@@ -777,8 +777,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string PureColorMRadio
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("PureColorMRadio"); }
+            set { Set<string>("PureColorMRadio", value); }
         }
 
         /// <summary>
@@ -786,8 +786,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public string PureColorYRadio
         {
-            get { return Get<string>(); }
-            set { Set<string>(value); }
+            get { return Get<string>("PureColorYRadio"); }
+            set { Set<string>("PureColorYRadio", value); }
         }
 
         /// <summary>
@@ -1133,13 +1133,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // first empty one with a warning and completed(false).
             if (string.IsNullOrEmpty(ProfileName))
             {
-                AsyncMessage.ShowWarningMessage(null, AsyncMessage.MessageButton.OK, "devicelinkNew_fileName_none");
+                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "devicelinkNew_fileName_none");
                 completed.Invoke(false);
                 return;
             }
             if (string.IsNullOrEmpty(InputFileName))
             {
-                AsyncMessage.ShowWarningMessage(null, AsyncMessage.MessageButton.OK, "devicelinkNew_InPutFile_none");
+                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "devicelinkNew_InPutFile_none");
                 completed.Invoke(false);
                 return;
             }
@@ -1149,7 +1149,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 if (string.IsNullOrEmpty(OutputFileName))
                 {
-                    AsyncMessage.ShowWarningMessage(null, AsyncMessage.MessageButton.OK, "devicelinkNew_OutPutFile_none");
+                    AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "devicelinkNew_OutPutFile_none");
                     completed.Invoke(false);
                     return;
                 }

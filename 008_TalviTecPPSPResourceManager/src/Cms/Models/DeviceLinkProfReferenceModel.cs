@@ -488,7 +488,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             // The log entry is written before the confirmation, so it is recorded even when the
             // operator declines.
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.DEVICE_LINK_PROF_REFERENCE_SAVE_BTN);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_INIT);
 
             // When opened from OTHER, the operator must confirm first. Any answer but YES reports
             // false and nothing is sent.

@@ -1379,7 +1379,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 			PropDict sendDict = this.SetSaveParam();
 
 			// ログ出力
-			ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CMS_SetDeviceLinkProfile, sendDict.Get<string>("Name"));
+			ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_EDIT, sendDict.Get<string>("Name"));
 
 			// デバイスリンクプロファイルの保存処理を呼び出す
 			this.RequestSetDeviceLinkProfile(

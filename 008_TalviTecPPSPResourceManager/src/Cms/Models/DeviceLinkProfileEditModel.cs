@@ -154,7 +154,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             if (string.Empty.Equals(ProfileName))
             {
                 // ダイアログを表示
-                AsyncMessage.ShowWarningMessage(null, AsyncMessageResult.Cancel, "outputProfile_edit_none_error");
+                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.CANCEL_BTN, "outputProfile_edit_none_error");
                 completed(false);
                 return;
             }
@@ -229,17 +229,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                  completed(false);
                              }
                          },
-                            AsyncMessageResult.YesNo,
+                            (int)ASyncMessageButtons.YesNo,
                             "outputProfile_edit_same_override");
                         break;
-                    // RscModifyNG gets the general error message, while Has_Been_Locked below gets
+                    // RscModifyNG gets the general error message, while RscLocked below gets
                     // the message that names the locked profile.
                     case CmsResResult.RscModifyNG:
                         Logger.Error("OutputProfile edit failed by Other from {0}", ProfileName);
                         AsyncMessage.ShowErrorMessage(null, "outputProf_Import_error");
                         completed(false);
                         break;
-                    case CmsResResult.Has_Been_Locked:
+                    case CmsResResult.RscLocked:
                         //RscModifyNGのエラー表示
                         Logger.Error("OutputProfile edit RscModifyNG by other from {0}", ProfileName);
                         AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", ProfileName);

@@ -221,7 +221,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             // Logs every requested name before any delete runs. The lists are then consumed by
             // DeleteFiles, so the caller's lists end up emptied.
-            var namesText = names.SetConsoleLogNames();
+            var namesText = CmsCommonUtils.SetConsoleLogNames(names);
             ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_DEL, namesText);
             DeleteFiles(names, types, force, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
         }
@@ -293,7 +293,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     {
                                         DeleteFiles(names, types, true, unShow, unShowAskLock, unShowError, true);
                                     }
-                                    else if (e.result == AsyncMessageResult.YesForAll)
+                                    else if (e.result == AsyncMessageResult.No)
                                     {
                                         names.RemoveAt(0);
                                         types.RemoveAt(0);
@@ -326,7 +326,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             IsBusyState = false;
                                         });
                                     }
-                                }, BtnShow.YesNo, "profile_delete_using", sb.ToString());
+                                }, (int)ASyncMessageButtons.YesNo, "profile_delete_using", sb.ToString());
                             }
                         }
                         else if (force == false && result == ResourceResult.RscLocked)
@@ -560,7 +560,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             if (SelectedItem == null)
             {
-                AsyncMessage.ShowWarningMessage(null, BtnShow.OK, "outputProfile_import_notSelect");
+                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "outputProfile_import_notSelect");
                 completed(false);
                 return;
             }
@@ -610,7 +610,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     {
                                         completed(false);
                                     }
-                                }, BtnShow.YesNo, "devcielink_feedback_warning", fileName);
+                                }, (int)ASyncMessageButtons.YesNo, "devcielink_feedback_warning", fileName);
                             }
                             else
                             {
@@ -636,7 +636,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     {
                                         completed(false);
                                     }
-                                }, BtnShow.YesNo, "devcielink_feedback_warning", fileName);
+                                }, (int)ASyncMessageButtons.YesNo, "devcielink_feedback_warning", fileName);
                             }
                             else
                             {

@@ -639,7 +639,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// </summary>
         SpotType_DEFAULT = 1,
         SpotType_CUSTOM,
-        SpotType_USER
+        SpotType_USER,
+        /// <summary>
+        /// 全分類（一覧の「全て」の項目）
+        /// </summary>
+        SpotType_ALL
     }
 }
 

@@ -562,7 +562,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     switch ((PROGRESS_STATUS)result)
                     {
-                        case PROGRESS_STATUS.CEP_COMPLETE:
+                        case PROGRESS_STATUS.CEP_PROFILE_CREATE_END:
                             ((Window)outputCreationProgressFactory.DialogView).Close();
                             completed(true);
                             break;

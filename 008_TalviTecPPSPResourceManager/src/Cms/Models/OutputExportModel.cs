@@ -220,7 +220,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // reports false without exporting.
             if (string.IsNullOrEmpty(this.SelectedPath) || string.IsNullOrEmpty(this.SelectedFolderName))
             {
-                TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(null, TalviTec.PPSP.Framework.AsyncMessageButtons.OK, "profile_export_notSelect");
+                TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(null, TalviTec.PPSP.Framework.AsyncMessageButton.OK_BTN, "profile_export_notSelect");
                 completed(false);
                 return;
             }
@@ -376,7 +376,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         TalviTec.PPSP.Framework.AsyncMessage.ShowMessageQuestion(
                             (sender, e) =>
                             {
-                                if (e.result == TalviTec.PPSP.Framework.AsyncMessageResult.YesOrOK)
+                                if (e.result == TalviTec.PPSP.Framework.AsyncMessageResult.Yes)
                                 {
                                     try
                                     {
@@ -409,7 +409,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         TalviTec.PPSP.Framework.AsyncMessage.ShowQuestionMessageWithOption(
                             (sender, e) =>
                             {
-                                if (e.result == TalviTec.PPSP.Framework.AsyncMessageResult.YesOrOK)
+                                if (e.result == TalviTec.PPSP.Framework.AsyncMessageResult.Yes)
                                 {
                                     // e.sameway records whether the user ticked "apply to all", so
                                     // later existing files are overwritten without a prompt.
@@ -441,7 +441,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         }
                                     );
                                 }
-                                else if (e.result == TalviTec.PPSP.Framework.AsyncMessageResult.NoOrCancel)
+                                else if (e.result == TalviTec.PPSP.Framework.AsyncMessageResult.No)
                                 {
                                     // Declining with "same for all" skips every remaining existing
                                     // file. The declined item is dropped without being saved on
@@ -647,7 +647,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         dict.Set<bool>("Overwrite", false);
                     }
 
-                    if (result == PrintService.ResourceResult.SCSC_OK)
+                    if (result == PrintService.ResourceResult.OK)
                     {
                         // Only profiles that were actually written are recorded here. Clashes that
                         // are skipped or resolved as "all" are not added.
@@ -655,7 +655,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         Foundation.Logger.Info("Save Output Succeeded.");
                         completed(PROGRESS_RESULT.OK);
                     }
-                    else if (result == PrintService.ResourceResult.SCSC_NAME_ALREADY_EXIST)
+                    else if (result == PrintService.ResourceResult.RscExist)
                     {
                         // Once an "all" choice exists, a clash is reported as OK without a prompt.
                         // With overwrite-all the request was already sent with Overwrite set to
@@ -672,7 +672,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 TalviTec.PPSP.Framework.AsyncMessage.ShowMessageQuestion(
                                     (sender, e) =>
                                     {
-                                        if (e.result == TalviTec.PPSP.Framework.AsyncMessageResult.YesOrOK)
+                                        if (e.result == TalviTec.PPSP.Framework.AsyncMessageResult.Yes)
                                         {
                                             dict.Set<bool>("Overwrite", true);
                                             // Retries the same PropDict, now with Overwrite set to
@@ -694,13 +694,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     (sender, e) =>
                                     {
                                        bool sameway = e.sameway;
-                                        if (e.result == TalviTec.PPSP.Framework.AsyncMessageResult.YesOrOK)
+                                        if (e.result == TalviTec.PPSP.Framework.AsyncMessageResult.Yes)
                                        {
                                           _bOverwriteAll = sameway;
                                           dict.Set<bool>("Overwrite", true);
                                           this.SaveOutputProf(dict, completed);
                                       }
-                                       else if (e.result == TalviTec.PPSP.Framework.AsyncMessageResult.NoOrCancel)
+                                       else if (e.result == TalviTec.PPSP.Framework.AsyncMessageResult.No)
                                        {
                                            _bNoOverwriteAll = sameway;
                                            // No counts as success, so the caller dequeues the item
@@ -716,7 +716,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
                         }
                     }
-                    else if (result == PrintService.ResourceResult.SCSC_RSCMODIFY_NG)
+                    else if (result == PrintService.ResourceResult.RscModifyNG)
                     {
                         TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage((s, ev) =>
                         {
@@ -724,7 +724,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             completed(PROGRESS_RESULT.ERROR);
                         }, "jobRes_ResourceList_Modify_NG_Edit_Error", name);
                     }
-                    else if (result == PrintService.ResourceResult.SCSC_REGISTER_FILE_FAIL_DEVICE_FULL)
+                    else if (result == PrintService.ResourceResult.DiskFull)
                     {
                         TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage((s, ev) =>
                         {

@@ -62,7 +62,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <summary>
         /// calibration type value
         /// </summary>
-        private string _calibrationTypeValue = ((int)Framework.CmsCalibrationResourceType.ICC_PROFILE).ToString();
+        private string _calibrationTypeValue = 0.ToString();
         /// <summary>
         /// calibration name
         /// </summary>
@@ -328,7 +328,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             // Calibration data needs a named calibration, so printing stops here before any
             // progress dialog opens.
-            if (CalibrationTypeValue.Equals(((uint)Framework.CmsCalibrationResourceType.CALIB_DATA).ToString()) && string.IsNullOrEmpty(CalibName))
+            if (CalibrationTypeValue.Equals(2.ToString()) && string.IsNullOrEmpty(CalibName))
             {
                 AsyncMessage.ShowWarningMessage(null, 1, "printChart_calib_notSelect");
                 completed.Invoke(false);

@@ -626,7 +626,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                 ResourceProxy.DeleteSingleOutputProfile(paramDict, new Action<ResourceResult>(result =>
                 {
-                    if (result == TalviTec.PPSP.PrintService.ResourceResult.success)
+                    if (result == TalviTec.PPSP.PrintService.ResourceResult.OK)
                     {
                         // After a success the next file starts again with force reset to false, so
                         // a forced delete only covers the file it was confirmed for.
@@ -642,7 +642,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         errNames.Append(paramDict.Get<string>("Name"));
                         // Confirmation is asked only on the unforced attempt; a forced retry that
                         // still fails falls through to the general error branch.
-                        if (!force && result == TalviTec.PPSP.PrintService.ResourceResult.profileIsInUse)
+                        if (!force && result == TalviTec.PPSP.PrintService.ResourceResult.RscUsing)
                         {                               
                             if (unShowAskUsing)
                             {
@@ -710,7 +710,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
 
                         }
-                        else if (!force && result == TalviTec.PPSP.PrintService.ResourceResult.profileLocked)
+                        else if (!force && result == TalviTec.PPSP.PrintService.ResourceResult.RscLocked)
                         {
                             // Locked profiles cannot be deleted with force, so they are only
                             // skipped or the batch is stopped.
@@ -826,7 +826,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     }
                     else
                     {
-                        _errorNames.AppendLine(string.Format(Messages.MessageStrings.profile_deleteFiveOver_Comfirm, _errorList.Count - FIVEFILES));
+                        _errorNames.AppendLine(string.Format(MessageStrings.profile_deleteFiveOver_Comfirm, _errorList.Count - FIVEFILES));
                         break;
                     }
                 }

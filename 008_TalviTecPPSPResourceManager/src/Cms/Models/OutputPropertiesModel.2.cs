@@ -688,7 +688,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <param name="completed">Function of callback</param>
         public override void Apply(Action<bool> completed)
         {
-            if (this.StartPropMode == StartMode.EditMode)
+            if (this.StartPropMode == StartMode.PROPBUTTON)
             {
                 // An empty name is rejected before validation and before any controller call.
                 if (string.Empty.Equals(this.Name))
@@ -1260,7 +1260,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     // On success the dialog is closed here, without AutoClose, before completion
                     // is reported.
-                    if ((int)((PROGRESS_STATUS)result) == (int)PROGRESS_STATUS.SUCCESS)
+                    if ((int)((PROGRESS_STATUS)result) == (int)PROGRESS_STATUS.CEP_PROFILE_CREATE_END)
                     {
                         ((Window)outputCreationProgressFactory.DialogView).Close();
                         completed(true);

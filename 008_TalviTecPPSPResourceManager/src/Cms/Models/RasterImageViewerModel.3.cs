@@ -57,7 +57,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             dictCyanItem.Add("ColorConcentrationAfterApplyViewText", string.Empty);
             // The colour index is stored as a uint and is the only key that ties the row to a
             // colour channel; the name and image are for display only.
-            dictCyanItem.Add("XyzRivminifinisherColor", (uint)ColorConcentration.ColorIndex.Cyan);
+            dictCyanItem.Add("XyzRivminifinisherColor", (uint)XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.C);
             // The cyan row is added before the variable is reused, so replacing the reference with
             // a new PropDict later does not change the row already in the list.
             arratCmccList.Add(dictCyanItem);
@@ -72,7 +72,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             dictCyanItem.Add("ColorConcentrationBeforeApplyViewText", string.Empty);
             dictCyanItem.Add("ColorConcentrationAfterApply", 0.0);
             dictCyanItem.Add("ColorConcentrationAfterApplyViewText", string.Empty);
-            dictCyanItem.Add("XyzRivminifinisherColor", (uint)ColorConcentration.ColorIndex.Magenta);
+            dictCyanItem.Add("XyzRivminifinisherColor", (uint)XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.M);
             arratCmccList.Add(dictCyanItem);
             #endregion
             #region Int_Yellow
@@ -83,7 +83,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             dictCyanItem.Add("ColorConcentrationBeforeApplyViewText", string.Empty);
             dictCyanItem.Add("ColorConcentrationAfterApply", 0.0);
             dictCyanItem.Add("ColorConcentrationAfterApplyViewText", string.Empty);
-            dictCyanItem.Add("XyzRivminifinisherColor", (uint)ColorConcentration.ColorIndex.Yellow);
+            dictCyanItem.Add("XyzRivminifinisherColor", (uint)XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.Y);
             arratCmccList.Add(dictCyanItem);
             #endregion
             #region Int_Black
@@ -94,7 +94,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             dictCyanItem.Add("ColorConcentrationBeforeApplyViewText", string.Empty);
             dictCyanItem.Add("ColorConcentrationAfterApply", 0.0);
             dictCyanItem.Add("ColorConcentrationAfterApplyViewText", string.Empty);
-            dictCyanItem.Add("XyzRivminifinisherColor", (uint)ColorConcentration.ColorIndex.Black);
+            dictCyanItem.Add("XyzRivminifinisherColor", (uint)XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.K);
             arratCmccList.Add(dictCyanItem);
             #endregion
             #region Int_Clear
@@ -109,7 +109,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 dictCyanItem.Add("ColorConcentrationBeforeApplyViewText", string.Empty);
                 dictCyanItem.Add("ColorConcentrationAfterApply", 0.0);
                 dictCyanItem.Add("ColorConcentrationAfterApplyViewText", string.Empty);
-                dictCyanItem.Add("XyzRivminifinisherColor", (uint)ColorConcentration.ColorIndex.ClearToner);
+                dictCyanItem.Add("XyzRivminifinisherColor", (uint)XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.CT);
                 arratCmccList.Add(dictCyanItem);
             }
             #endregion

@@ -198,7 +198,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 if (this.SelectedItemICC == null)
                 {
-                    AsyncMessage.ShowWarningMessage(null, AsyncMessageKind.Ok, "cmykInputProfile_notSelect");
+                    AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "cmykInputProfile_notSelect");
                     completed(false);
                     return;
                 }
@@ -442,7 +442,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         this.Load(completed => { IsBusyState = false; });
                                         break;
                                 }
-                            }, AsyncMessageKind.OkCancel, "profile_delete_using", sb.ToString());
+                            }, (int)ASyncMessageButtons.OKCancel, "profile_delete_using", sb.ToString());
                         }
                     }
                     else if (!force && result == ResourceResult.RscLocked)
@@ -459,7 +459,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 bool invalidChk = e.sameway;
                                 switch (e.result)
                                 {
-                                    case AsyncMessageResult.Close:
+                                    case AsyncMessageResult.OK:
                                         names.RemoveAt(0);
                                         DeleteRgbInputProfileSelectedItems(names, false, unShowAskUsing, invalidChk, unShowError, IsDelete);
                                         break;
@@ -494,7 +494,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 bool invalidChk = e.sameway;
                                 switch (e.result)
                                 {
-                                    case AsyncMessageResult.Close:
+                                    case AsyncMessageResult.OK:
                                         names.RemoveAt(0);
                                         DeleteRgbInputProfileSelectedItems(names, false, unShowAskUsing, unShowAskLock, invalidChk, IsDelete);
                                         break;

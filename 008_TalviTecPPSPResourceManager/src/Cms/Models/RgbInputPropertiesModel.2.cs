@@ -126,7 +126,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             if (string.Empty.Equals(Name))
             {
-                AsyncMessage.ShowWarningMessage(null, AsyncMessageKind.Ok, "rgbInputProfile_edit_none_error");
+                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "rgbInputProfile_edit_none_error");
                 completed(false);
                 return;
             }
@@ -235,7 +235,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     callback.Invoke(false);
                                     break;
                             }
-                        }, AsyncMessageKind.OkCancel, "rgbInputProfile_edit_same_override");
+                        }, (int)ASyncMessageButtons.OKCancel, "rgbInputProfile_edit_same_override");
                         break;
                     case ResourceResult.RscUsing:
                         AsyncMessage.ShowWarningMessage((sender, e) =>
@@ -251,7 +251,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     callback.Invoke(false);
                                     break;
                             }
-                        }, AsyncMessageKind.OkCancel, "profile_rename_using", this._oldName);
+                        }, (int)ASyncMessageButtons.OKCancel, "profile_rename_using", this._oldName);
                         break;
                     case ResourceResult.RscLocked:
                         Logger.Error("RGBInputProfile edit failed by Other from {0}", this._oldName);
@@ -263,15 +263,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         AsyncMessage.ShowErrorMessage(null, "profile_edit_error");
                         callback.Invoke(false);
                         break;
-                    case ResourceResult.Error:
+                    case ResourceResult.RscModifyNG:
                         Logger.Error("RGBProfile edit failed by Other from {0}", this._oldName);
                         AsyncMessage.ShowErrorMessage((sender, e) =>
                         {
                             switch (e.result)
                             {
-                                // For authentication and disk-full errors, callback runs only when
-                                // the dialog is closed. Other dialog results leave it uncalled.
-                                case AsyncMessageResult.Close:
+                                // For modify-NG and disk-full errors, callback runs once the
+                                // message is acknowledged.
+                                case AsyncMessageResult.OK:
                                     callback.Invoke(false);
                                     break;
                                 default:
@@ -285,7 +285,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             switch (e.result)
                             {
-                                case AsyncMessageResult.Close:
+                                case AsyncMessageResult.OK:
                                     callback.Invoke(false);
                                     break;
                                 default:

@@ -947,7 +947,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             completed(false);
                         }
                     };
-                    AsyncMessage.ShowWarningMessage(handler, AsyncMessageBoxType.Ok, "spotColor_preference_notExist_error");
+                    AsyncMessage.ShowWarningMessage(handler, AsyncMessageButton.OK_BTN, "spotColor_preference_notExist_error");
                 }
                 else
                 {

@@ -379,7 +379,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             };
                             // The warning is shown without waiting; the retry runs later, from the
                             // callback.
-                            AsyncMessage.ShowWarningMessage(callback, (int)AsyncMessageButton.OK, "spotColor_preference_notExist_error");
+                            AsyncMessage.ShowWarningMessage(callback, (int)AsyncMessageButton.OK_BTN, "spotColor_preference_notExist_error");
                         }
                         else
                         {
@@ -429,7 +429,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     SpotColorOriginCollection
                     .Where<SpotColorListItemModel>((_spotColorCurrentCollectionItem) =>
                     {
-                        if (iSpotColorCategoryType == (uint)SpotColorCategoryRules.SpotColorCategory.All)
+                        if (iSpotColorCategoryType == (uint)ViewModels.SpotType.SpotType_ALL)
                         {
                             return true;
                         }

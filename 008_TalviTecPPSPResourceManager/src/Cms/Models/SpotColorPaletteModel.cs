@@ -447,7 +447,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     completed(false);
                                     break;
                             }
-                        }, MessageButton.Ok, "spotColor_preference_notExist_error");
+                        }, AsyncMessageButton.OK_BTN, "spotColor_preference_notExist_error");
                         break;
                     default:
                         Logger.Error("GetCmsSpotSingleData failed by Other from {0}", result);
@@ -537,9 +537,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             ((Window)_spotColorPaletteFactory.DialogView).Close();
                         }, "spotColor_preference_notExist_notContinue_error");
                         break;
-                    // When the service reports that the palette already exists, the same info is
-                    // sent to CreatePaletteData instead of being updated.
-                    case CmsResResult.RscExist:
+                    // When the palette to update does not exist, the same info is sent to
+                    // CreatePaletteData instead of being updated.
+                    case CmsResResult.RscNotExist:
                         Logger.Error("CmsSpot Update failed by Other from {0}", resultUpdate);
                         var info1 = info;
                         ResourceProxy.CreatePaletteData(info1, delegate(CmsResResult result)

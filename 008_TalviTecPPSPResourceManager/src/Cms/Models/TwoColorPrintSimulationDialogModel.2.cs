@@ -98,7 +98,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <summary>
         /// OutType
         /// </summary>
-        private string _outType = ProperySimulationType.SPOT_COLOR_EDITING_SUB_PANELS.ToString();
+        private string _outType = ((int)ColorReplaceOutType.OutTypeSpotColor).ToString();
         /// <summary>
         /// SpotName
         /// </summary>
@@ -260,7 +260,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             MatchCollection match = r.Matches(this._value);
             if (match.Count != 0)
             {
-                this.OutType = ProperySimulationType.INPUT_VALUE.ToString();
+                this.OutType = ((int)ColorReplaceOutType.OutTypeCmyk).ToString();
                 // Replace strips every "=", not only the first, so the remaining text is split on
                 // "|" with no equal signs left in it.
                 this._value = this._value.Replace(EQUAL_MARK, string.Empty);
@@ -277,7 +277,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     if (p)
                     {
-                        this.OutType = ProperySimulationType.SPOT_COLOR_EDITING_SUB_PANELS.ToString();
+                        this.OutType = ((int)ColorReplaceOutType.OutTypeSpotColor).ToString();
                     }
                     result(p);
                 };
@@ -390,9 +390,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     {
                         switch (e.result)
                         {
-                            // Only CANCEL is handled; any other answer never invokes callback, so
-                            // Load's completion does not fire on that path.
-                            case AsyncMessageResult.Cancel:
+                            // The message has only an OK button; acknowledging it falls back to
+                            // the default profile.
+                            case AsyncMessageResult.OK:
                                 /// Change Setting: ProfileName, ProfileType  to default
                                 AppSettings.Current.PreferencesProfileText = string.Empty;
                                 // Persisting the default makes later lookups skip the missing
@@ -457,7 +457,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 });
                                 break;
                         }
-                    }, AsyncMessageKind.Dialog, "spotColor_preference_notExist_error");
+                    }, AsyncMessageButton.OK_BTN, "spotColor_preference_notExist_error");
                 }
                 else
                 {
@@ -551,7 +551,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             // Spot mode returns only the spot name; direct mode rebuilds the "=" prefix so
             // SetSimulationType recognises the value when the dialog is reopened.
-            if (this.OutType.Equals(ProperySimulationType.SPOT_COLOR_EDITING_SUB_PANELS.ToString()))
+            if (this.OutType.Equals(((int)ColorReplaceOutType.OutTypeSpotColor).ToString()))
             {
                 this._factory.SetFactoryProps(string.Empty, this.SpotName);
             }

@@ -35,7 +35,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         #endregion
 
         #region Variables
-        private UserTrcImportFactory _factory;
+        private readonly Action<string, object> _setFactoryProps;
         private List<string> finallyImportNameList = new List<string>();
         public int FileItemsTotalNum;
         private bool _bOverwriteAll = false;
@@ -44,8 +44,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
         #region Instantiation
         public UserTrcImportModel(UserTrcImportFactory factory)
+            : this(factory.SetFactoryProps)
         {
-            _factory = factory;
+        }
+
+        /// <summary>
+        /// 取り込んだ名前の一覧を、開いた画面のファクトリに返すメソッドを受け取る (濃度調整のインポートも使う)
+        /// </summary>
+        protected UserTrcImportModel(Action<string, object> setFactoryProps)
+        {
+            _setFactoryProps = setFactoryProps;
         }
         #endregion
 
@@ -200,7 +208,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // The console log records every selected file name, without its extension, before
             // anything is uploaded or imported.
             string ConsoleLogNames = CmsCommonUtils.SetConsoleLogNames(filesName);
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_USERTRC_IMP, new[] { ConsoleLogNames });
+            ConsoleLogGenerator.Current.AddLog(ImportLogType, new[] { ConsoleLogNames });
 
             if (SourceType == FileSelectionSourceType.Client)
             {
@@ -248,12 +256,36 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 else
                 {
                     completed.Invoke(false);
-                    _factory.SetFactoryProps(null, finallyImportNameList);
+                    _setFactoryProps(null, finallyImportNameList);
                 }
             });
         }
 
-        private void SaveSourceTypeFolderPath()
+        /// <summary>
+        /// 操作ログの種別
+        /// </summary>
+        protected virtual ConsoleLogType ImportLogType
+        {
+            get { return ConsoleLogType.OPERATION_CLRRSC_USERTRC_IMP; }
+        }
+
+        /// <summary>
+        /// メッセージに出す画面名
+        /// </summary>
+        protected virtual string ResourceTitle
+        {
+            get { return ApplicationStrings.userTrc_mgr_title; }
+        }
+
+        /// <summary>
+        /// 1ファイルのインポート要求
+        /// </summary>
+        protected virtual void ImportResource(PropDict props, Action<ResourceResult> callback)
+        {
+            ResourceProxy.ImportUserTrcProfile(props, callback);
+        }
+
+        protected virtual void SaveSourceTypeFolderPath()
         {
             if (SourceType == FileSelectionSourceType.Client)
             {
@@ -318,7 +350,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         }
                         Logger.Debug("ImportProfile all of successful.");
                         completed.Invoke(true);
-                        _factory.SetFactoryProps(null, finallyImportNameList);
+                        _setFactoryProps(null, finallyImportNameList);
                     }
                     else
                     {
@@ -334,7 +366,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     }
                     Logger.Error("ImportProfile filed.");
                     completed.Invoke(false);
-                    _factory.SetFactoryProps(null, finallyImportNameList);
+                    _setFactoryProps(null, finallyImportNameList);
                 }
             });
         }
@@ -378,7 +410,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             String propName = props.Get<String>(NAME);
 
-            ResourceProxy.ImportUserTrcProfile(props, (importResult) =>
+            ImportResource(props, (importResult) =>
             {
                 switch (importResult)
                 {
@@ -454,7 +486,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             Logger.Error("Profile import failed by Other from {0}", propName);
                             completed.Invoke(false);
                         },
-                        "profile_import_fail", ApplicationStrings.userTrc_mgr_title, propName);
+                        "profile_import_fail", ResourceTitle, propName);
                         break;
                     case ResourceResult.RscMaxEntry:
                         AsyncMessage.ShowErrorMessage((s, ev) =>
@@ -486,7 +518,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             Logger.Error("Profile import failed by Other from {0}", propName);
                             completed.Invoke(false);
                         },
-                        "profile_import_fail", ApplicationStrings.userTrc_mgr_title, propName);
+                        "profile_import_fail", ResourceTitle, propName);
                         break;
                 }
             });
@@ -540,7 +572,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 Logger.Error("File Not Found.");
                                 uploadResult.Invoke(string.Empty, false);
                                 ServiceLocator.File.RemoveTempFolder(_uploadProfileFullPath.ToString(), res => { });
-                            }, "common_import_upload_fail", ApplicationStrings.userTrc_mgr_title, FolderPath + fileItems[counter].Name);
+                            }, "common_import_upload_fail", ResourceTitle, FolderPath + fileItems[counter].Name);
                         }
                         else if (result == ServiceResult.FileLockError)
                         {

@@ -648,7 +648,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                         // On success the dialog is closed only after StartLUTFile succeeds. On
                         // failure the target command is re-queried and the dialog stays open.
-                        if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.PROGRESS_REPORT_SUCCESS)
+                        if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.OK)
                         {
                             this._model.CalibFilePath = path;
 

@@ -1588,16 +1588,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                             {
                                                 if (ret == true)
                                                 {
-                                                    colorParamater.autoNegotiation = ((ColorInfo)ColorInfo.Disable).ToString();
+                                                    colorParamater.autoNegotiation = ((ColorInfo)ColorInfo.No).ToString();
                                                     colorParamater.meterType = this.MesDevice;
                                                     colorParamater.outputType = colorReader.GetOutputType(this.MesDevice);
-                                                    colorParamater.strip = ((ColorStrip)ColorStrip.Manual).ToString();
-                                                    colorParamater.lab = ((ColorInfo)ColorInfo.Enable).ToString();
-                                                    colorParamater.density = ((ColorDensity)ColorDensity.ANSI_T).ToString();
-                                                    colorParamater.spectrum = ((ColorInfo)ColorInfo.Disable).ToString();
+                                                    colorParamater.strip = ((ColorStrip)ColorStrip.Spot).ToString();
+                                                    colorParamater.lab = ((ColorInfo)ColorInfo.Yes).ToString();
+                                                    colorParamater.density = ((ColorDensity)ColorDensity.T).ToString();
+                                                    colorParamater.spectrum = ((ColorInfo)ColorInfo.No).ToString();
                                                     colorParamater.chart = chartType;
-                                                    colorParamater.saveAndExit = ((ColorInfo)ColorInfo.Enable).ToString();
-                                                    colorParamater.measuredValues = ((ColorInfo)ColorInfo.Enable).ToString();
+                                                    colorParamater.saveAndExit = ((ColorInfo)ColorInfo.Yes).ToString();
+                                                    colorParamater.measuredValues = ((ColorInfo)ColorInfo.Yes).ToString();
 
                                                     // This replaces the adapter used for the chart-type
                                                     // query with one built from the completed
@@ -1654,7 +1654,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                                     string localPath = this.CalibFilePath;
                                                     Action<string, bool, COLOR_CEP_FSTREAM_EXCEPTION, string> callbackUpload = (uploadPath, uploadResult, resultType, fullName) =>
                                                     {
-                                                        if (resultType == COLOR_CEP_FSTREAM_EXCEPTION.SUCCESS)
+                                                        if (resultType == COLOR_CEP_FSTREAM_EXCEPTION.COLOROK)
                                                         {
                                                             string path = uploadPath;
                                                             Action<bool, string> callbackStart = (ret, name) =>
@@ -1684,7 +1684,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                                             // by UpLoadLocalFile, not the local file path.
                                                             this.StartLUTFile(path, false, this.progressFactory, callbackStart);
                                                         }
-                                                        else if (resultType == COLOR_CEP_FSTREAM_EXCEPTION.NOT_EXISTS)
+                                                        else if (resultType == COLOR_CEP_FSTREAM_EXCEPTION.COLORNOTEXIST)
                                                         {
                                                             AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object send, AsyncMessageNotifyEventArgs ret)
                                                             {
@@ -1695,7 +1695,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                                                             AsyncMessage.ShowErrorMessage(closeWindowAction, "calib_mesFile_notExists");
                                                         }
-                                                        else if (resultType == COLOR_CEP_FSTREAM_EXCEPTION.UNAUTHORIZED)
+                                                        else if (resultType == COLOR_CEP_FSTREAM_EXCEPTION.COLORUACCESSEXCEPTION)
                                                         {
                                                             AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object send, AsyncMessageNotifyEventArgs ret)
                                                             {
@@ -1706,7 +1706,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                                                             AsyncMessage.ShowErrorMessage(closeWindowAction, "common_file_unauthorizedAccess", fullName);
                                                         }
-                                                        else if (resultType == COLOR_CEP_FSTREAM_EXCEPTION.GENERAL)
+                                                        else if (resultType == COLOR_CEP_FSTREAM_EXCEPTION.COLOREXCEPTION)
                                                         {
                                                             AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object send, AsyncMessageNotifyEventArgs ret)
                                                             {
@@ -1833,7 +1833,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                         foreach (var warningID in list)
                         {
-                            builder.Append(Localizability.EnumUtility.GetString<CalibCalcMismatchType>((CalibCalcMismatchType)(int)warningID));
+                            builder.Append(EnumUtility.GetString<CalibCalcMismatchType>((CalibCalcMismatchType)(int)warningID));
                             // The separator is skipped only when the value equals the last array
                             // element. If the last ID also appears earlier in the list, that
                             // earlier entry gets no comma either.
@@ -2000,10 +2000,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             {
                                 // MesDevice, ScreenType and Algorithm are parsed as uint, so a
                                 // value that is not numeric throws here.
-                                String calibType = Localizability.EnumUtility.GetString<CEP_MEASURETOOL>((CEP_MEASURETOOL)uint.Parse(this.MesDevice));
-                                string trans = Localizability.EnumUtility.GetString<COMM_SCREEN_TYPE>((COMM_SCREEN_TYPE)uint.Parse(this.ScreenType));
-                                string algorithm = Localizability.EnumUtility.GetString<CEP_CALIB_CALIBALGO>((CEP_CALIB_CALIBALGO)uint.Parse(this.Algorithm));
-                                string paper = Localizability.EnumUtility.GetString<COMM_TRAY>((COMM_TRAY)this.SelectedTrayNum);
+                                String calibType = EnumUtility.GetString<CEP_MEASURETOOL>((CEP_MEASURETOOL)uint.Parse(this.MesDevice));
+                                string trans = EnumUtility.GetString<COMM_SCREEN_TYPE>((COMM_SCREEN_TYPE)uint.Parse(this.ScreenType));
+                                string algorithm = EnumUtility.GetString<CEP_CALIB_CALIBALGO>((CEP_CALIB_CALIBALGO)uint.Parse(this.Algorithm));
+                                string paper = EnumUtility.GetString<COMM_TRAY>((COMM_TRAY)this.SelectedTrayNum);
                                 CalibSaveAssignFactory save = new CalibSaveAssignFactory(this.IotId, this.Printer, trans,
                                                                                          algorithm, this.DisplayTargetFileName, paper,
                                                                                          this.SelectedTrayNum, this.CalibModeId, this.FBNum,
@@ -2120,7 +2120,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             ColorReaderAdapter colorReader = (ColorReaderAdapter)sender;
             // Any non-success result closes the progress dialog and frees the Start guard before
             // the case-specific handling. Some cases only log.
-            if (e.ColorReaderReturnValue != ColorReaderReturnValue.Success)
+            if (e.ColorReaderReturnValue != ColorReaderReturnValue.Finished)
             {
                 this.progressFactory.IsAutoWindowClose = true;
                 ((Window)this.progressFactory.DialogView).Close();
@@ -2128,19 +2128,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
             switch (e.ColorReaderReturnValue)
             {
-                case ColorReaderReturnValue.Success:
+                case ColorReaderReturnValue.Finished:
                     // Upload
                     ColorReaderAdapter obj = colorReader;
                     string filePath = colorReader.ClientColorimetryFile;
                     Action<string, COLOR_CEP_FSTREAM_EXCEPTION, string> callback = (path, result, FullName) =>
                     {
-                        if (result == COLOR_CEP_FSTREAM_EXCEPTION.SUCCESS)
+                        if (result == COLOR_CEP_FSTREAM_EXCEPTION.COLOROK)
                         {
                             // Setting this property uploads nothing itself. It starts the
                             // calculation with the server-side copy of the measurement file.
                             this.ColorimetryFilePath = colorReader.ServerColorimetryFile;
                         }
-                        else if (result == COLOR_CEP_FSTREAM_EXCEPTION.UNAUTHORIZED)
+                        else if (result == COLOR_CEP_FSTREAM_EXCEPTION.COLORUACCESSEXCEPTION)
                         {
                             AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object s, AsyncMessageNotifyEventArgs e1)
                             {
@@ -2150,7 +2150,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                             AsyncMessage.ShowErrorMessage(closeWindowAction, "common_file_unauthorizedAccess", FullName);
                         }
-                        else if (result == COLOR_CEP_FSTREAM_EXCEPTION.GENERAL)
+                        else if (result == COLOR_CEP_FSTREAM_EXCEPTION.COLOREXCEPTION)
                         {
                             AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object s, AsyncMessageNotifyEventArgs e1)
                             {
@@ -2179,29 +2179,29 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     Logger.Error("Interrupted.");
                     break;
 
-                case ColorReaderReturnValue.ParameterError:
+                case ColorReaderReturnValue.BadUserSetting:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Parameter setting is incorrect.");
                     break;
 
-                case ColorReaderReturnValue.SaveFailure:
+                case ColorReaderReturnValue.RfileWritingF:
                     Logger.Error("Failed to write the result file.");
                     break;
 
-                case ColorReaderReturnValue.UsbRemoved:
+                case ColorReaderReturnValue.DeviceRemoved:
                     Logger.Error("i1 device has been removed.");
                     break;
 
-                case ColorReaderReturnValue.ColorimetricFailed:
+                case ColorReaderReturnValue.Failure:
                     AsyncMessage.ShowErrorMessage(null, "calib_ilsMeasureFailed_error");
                     Logger.Error("Failed to Colorimetric.");
                     break;
 
-                case ColorReaderReturnValue.COM_EXCEPTION:
+                case ColorReaderReturnValue.DeviceNotFound:
                     Logger.Error("i1 device not found. Or conneting failed.");
                     break;
 
-                case ColorReaderReturnValue.FatalError:
+                case ColorReaderReturnValue.UnknownError:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Unexpected problems occurred.");
                     break;
@@ -2259,7 +2259,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 // The result is reported with a null full name. The NOT_EXISTS branch in the
                 // caller does not format a file name into its message.
-                uploadResult.Invoke(string.Empty, false, COLOR_CEP_FSTREAM_EXCEPTION.NOT_EXISTS, null);
+                uploadResult.Invoke(string.Empty, false, COLOR_CEP_FSTREAM_EXCEPTION.COLORNOTEXIST, null);
                 return;
             }
 
@@ -2298,14 +2298,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                                    tempPath.Append(SystemConfiguration.Current.ClientUniqueID);
                                                    tempPath.Append(UPLOAD_DIR_PATH);
                                                    tempPath.Append(this.colorimetryFileName);
-                                                   uploadResult.Invoke(tempPath.ToString(), true, COLOR_CEP_FSTREAM_EXCEPTION.SUCCESS, null);
+                                                   uploadResult.Invoke(tempPath.ToString(), true, COLOR_CEP_FSTREAM_EXCEPTION.COLOROK, null);
                                                }
                                                else
                                                {
                                                    Logger.Error("Upload failed {0} into {1}", this.colorimetryFileName, UPLOAD_DIR_PATH);
                                                    // UPLOAD_NG has no branch of its own in the caller,
                                                    // so it ends in the network-error message.
-                                                   uploadResult.Invoke(string.Empty, false, COLOR_CEP_FSTREAM_EXCEPTION.UPLOAD_NG, fi.FullName);
+                                                   uploadResult.Invoke(string.Empty, false, COLOR_CEP_FSTREAM_EXCEPTION.COLORERROR, fi.FullName);
                                                }
                                            },
                                            HIDEBUTTON);
@@ -2314,12 +2314,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 // Opening the file can throw here. These catches turn that into a result code so
                 // that the caller's callback always runs and can close the progress dialog.
-                uploadResult.Invoke(string.Empty, false, COLOR_CEP_FSTREAM_EXCEPTION.UNAUTHORIZED, fi.FullName);
+                uploadResult.Invoke(string.Empty, false, COLOR_CEP_FSTREAM_EXCEPTION.COLORUACCESSEXCEPTION, fi.FullName);
             }
             catch (Exception e)
             {
                 Logger.Error(e.StackTrace);
-                uploadResult.Invoke(string.Empty, false, COLOR_CEP_FSTREAM_EXCEPTION.GENERAL, fi.FullName);
+                uploadResult.Invoke(string.Empty, false, COLOR_CEP_FSTREAM_EXCEPTION.COLOREXCEPTION, fi.FullName);
             }
         }
 
@@ -2402,14 +2402,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             EyeOneReaderAdapter eoa = (EyeOneReaderAdapter)sender;
             // Every non-success outcome closes the progress window and clears the guard before its
             // own message is shown.
-            if (e.EyeOneReaderReturnValue != EyeOneReaderReturnValue.Success)
+            if (e.EyeOneReaderReturnValue != EyeOneReaderReturnValue.Finished)
             {
                 ((Window)this.progressFactory.DialogView).Close();
                 this._isOpening = false;
             }
             switch (e.EyeOneReaderReturnValue)
             {
-                case EyeOneReaderReturnValue.Success:
+                case EyeOneReaderReturnValue.Finished:
                     EyeOneReaderAdapter ea = eoa;
                     string clientUrl = eoa.ClientFilePath;
                     // The reader's output file is uploaded. On success, the server path is taken
@@ -2420,12 +2420,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         {
                             this.ColorimetryFilePath = eoa.FilePath;
                         }
-                        else if (result == CEP_FSTREAM_EXCEPTION.ACCESS_DENIED)
+                        else if (result == CEP_FSTREAM_EXCEPTION.UACCESSEXCEPTION)
                         {
                             ((Window)this.progressFactory.DialogView).Close();
                             AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", FullName);
                         }
-                        else if (result == CEP_FSTREAM_EXCEPTION.GENERIC)
+                        else if (result == CEP_FSTREAM_EXCEPTION.EXCEPTION)
                         {
                             ((Window)this.progressFactory.DialogView).Close();
                             AsyncMessage.ShowErrorMessage(null, "common_file_generalException", FullName);
@@ -2439,18 +2439,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     break;
                 // Cancellation only logs. The window was already closed and the guard cleared
                 // above.
-                case EyeOneReaderReturnValue.Cancelled:
+                case EyeOneReaderReturnValue.Interrupted:
                     Logger.Error("Interrupted.");
                     break;
-                case EyeOneReaderReturnValue.BadArguments:
+                case EyeOneReaderReturnValue.BadCommandLine:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Parameter setting is incorrect.");
                     break;
-                case EyeOneReaderReturnValue.OutputFileOpenFailure:
+                case EyeOneReaderReturnValue.BadFileName:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Path of color measurement file specified is incorrect.");
                     break;
-                case EyeOneReaderReturnValue.BadApplicationPath:
+                case EyeOneReaderReturnValue.BadAppPath:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_badAppPath_error");
                     Logger.Error("Please check i1Reader is whether the module has been installed correctly.");
                     break;
@@ -2458,7 +2458,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unSupported_error");
                     Logger.Error("Colorimetric i1Reader in SilverLight is not supported yet.");
                     break;
-                case EyeOneReaderReturnValue.Unexpected:
+                case EyeOneReaderReturnValue.UnknownError:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Unexpected problems occurred.");
                     break;
@@ -2478,7 +2478,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 uploadResult(string.Empty,
                 false/**upload error*/,
-                CEP_FSTREAM_EXCEPTION.FILE_NOT_FOUND/**file is not exsits*/,
+                CEP_FSTREAM_EXCEPTION.NOTEXIST/**file is not exsits*/,
                 null /** full name dose not need when file not exsits*/);
                 return;
             }
@@ -2543,7 +2543,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                         uploadResult(string.Empty,//return server path
                         false/**upload fail*/,
-                        CEP_FSTREAM_EXCEPTION.FAILURE/**upload fail*/,
+                        CEP_FSTREAM_EXCEPTION.ERROR/**upload fail*/,
                         fi.FullName/**Pass full name to error screen*/);
                     }
                 }, 0, 0);
@@ -2552,7 +2552,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 uploadResult(string.Empty,
                 false/**upload fail*/,
-                CEP_FSTREAM_EXCEPTION.ACCESS_DENIED/**access denied*/,
+                CEP_FSTREAM_EXCEPTION.UACCESSEXCEPTION/**access denied*/,
                 fi.FullName/**Pass full name to error screen*/);
             }
             catch (System.Exception ex)//sometimes appear in forbidden folder
@@ -2560,7 +2560,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 Logger.Error(ex.StackTrace);
                 uploadResult(string.Empty,
                 false/**upload fail*/,
-                CEP_FSTREAM_EXCEPTION.GENERIC/**Generic error*/,
+                CEP_FSTREAM_EXCEPTION.EXCEPTION/**Generic error*/,
                 fi.FullName/**Pass full name to error screen*/);
             }
         }

@@ -783,7 +783,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
             PropDict reqScanInfo = new PropDict();
 
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.START_CalTargetList);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_TARGET_START);
             ServiceLocator.Cms.GetCalTargetList(
                 reqInfo,
                 (ResourceResult resultTarget, PropArray arry) =>

@@ -426,14 +426,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 // The scanner-adjustment controls and the load wording depend on the NA market
                 // region.
-                return SystemConfiguration.Current.MarketRegion == MarketRegionType.NA ? Visibility.Visible : Visibility.Collapsed;
+                return SystemConfiguration.Current.MarketRegion == MarketRegionType.US ? Visibility.Visible : Visibility.Collapsed;
             }
         }
         public string ScannerReadMessage
         {
             get
             {
-                return SystemConfiguration.Current.MarketRegion == MarketRegionType.NA ? ApplicationStrings.calibPlatenCreation_load_lbl : ApplicationStrings.calibPlatenCreation_load_start_lbl;
+                return SystemConfiguration.Current.MarketRegion == MarketRegionType.US ? ApplicationStrings.calibPlatenCreation_load_lbl : ApplicationStrings.calibPlatenCreation_load_start_lbl;
             }
         }
         public ObservableCollection<CalibComboboxItemModel> MesDeviceItems
@@ -641,7 +641,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         return;
 
                     });
-                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.LOG00514002);
+                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_PRINT);
                     ResourceProxy.CalibPrintChartStart(PrintChartDict, ((printResult, printDict) =>
                     {
                         string errorMesId = "calibCreation_print_error";
@@ -846,7 +846,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             PropDict paraDict = new PropDict();
             paraDict.Add<uint>("IotId", base.Model.IotId);
             PropDict reqScannerInfo = new PropDict();
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.LOG00514003);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_TARGET_START);
             ServiceLocator.Cms.GetCalTargetList(paraDict,
             (resultTarget, arry) =>
             {
@@ -879,7 +879,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     if (!NONE.Equals(this.SelectedScanValue))
                     {
                         validator.ValidateMandatory(this.ScanAdjustFile, "calibSettingList_scanner_notSelect");
-                        if (validator.ShowResult() == ValidationResult.MANDATORY)
+                        if (validator.ShowResult() == ValidationResult.Error)
                         {
                             _isOpening = false;
                             return;
@@ -984,7 +984,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                                     startProgressFactory.IsAutoWindowClose = true;
                                                     ((Window)(startProgressFactory.DialogView)).Close();
                                                     _isOpening = false;
-                                                }, (int)AppMessageButtonType.OK, "calibScanner_already_warning");
+                                                }, (int)ASyncMessageButtons.OK, "calibScanner_already_warning");
                                                 return;
                                             }
                                             else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_ERROR)
@@ -1131,7 +1131,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                         startProgressFactory.IsAutoWindowClose = true;
                                         ((Window)(startProgressFactory.DialogView)).Close();
                                         _isOpening = false;
-                                    }, (int)AppMessageButtonType.OK, "calibScanner_already_warning");
+                                    }, (int)ASyncMessageButtons.OK, "calibScanner_already_warning");
                                     return;
                                 }
                                 else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_ERROR)
@@ -1472,7 +1472,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
 
             // The values are passed in the order width, unit name, height.
-            AsyncMessage.ShowErrorMessage("calib_prtPapsizeTooSmall_error", new object[] { wStr, InternationalPreference.Current.CurrentUnit, hStr });
+            AsyncMessage.ShowErrorMessage(null, "calib_prtPapsizeTooSmall_error", new object[] { wStr, InternationalPreference.Current.CurrentUnit, hStr });
         }
     }
 }

@@ -48,7 +48,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             _factory = factory;
             // The mode is a uint copied once here, so a later change to the factory's _calibMode
             // does not reach this view model.
-            _calibMode = factory._calibMode;
+            _calibMode = factory.CalibMode;
         }
 
         /// <summary>

@@ -1126,13 +1126,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         public ColorReplaceVM(ColorReplaceModel model, CmsShowFromPage fromPage)
             : base(model)
         {
-            this._fromPage = fromPage;
+            this._fromPage = (WHERE_FROM_ENUM)fromPage;
 
             _refreshCommand = new RelayCommand<ColorReplaceVM>(
                RefreshExecute,
                RefreshCanExecute);
 
-            if (_fromPage == CmsShowFromPage.OTHER)
+            if (_fromPage == WHERE_FROM_ENUM.OTHER)
             {
                 _newCommand = new RelayCommand<ColorReplaceVM>(
                     NewExecute,

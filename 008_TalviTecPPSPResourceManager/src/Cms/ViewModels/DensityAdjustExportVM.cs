@@ -70,9 +70,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             // The folder picker is built for the utility colour management source type, which the
             // check below relies on to choose local or server.
-            FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.UtilityCms, false);
+            FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.Both, false);
 
-            if (this.FolderSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.UtilityCms)
+            if (this.FolderSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.Both)
             {
                 // Only the exact string "Client" selects the local folder; any other setting
                 // value, including an empty one, falls through to the server.

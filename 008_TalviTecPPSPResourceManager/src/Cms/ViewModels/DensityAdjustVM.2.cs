@@ -414,7 +414,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             this.errorList.Clear();
 
             string targetNames = CmsCommonUtils.SetConsoleLogNames(nameList);
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CmsUtrcCopyTargetFiles, targetNames);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DENSITY_COPY, targetNames);
             
             this.CopyFiles(_copyList, (ServiceResult result) =>
             {

@@ -53,6 +53,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         #region プロパティー
 
         /// <summary>
+        /// 印刷ダイアログとして開かれているか
+        /// </summary>
+        public bool IsPrintDialog { get; set; }
+
+        /// <summary>
         /// 用紙選択
         /// </summary>
         public ObservableCollection<FeederTrayItemModel> TrayList

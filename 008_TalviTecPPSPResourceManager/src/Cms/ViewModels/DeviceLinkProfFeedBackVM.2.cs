@@ -128,10 +128,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // Opens the device-link dialog in feedback-profile selection mode. The other three
                 // flags are off.
                 DeviceLinkProfileFactory fac = new DeviceLinkProfileFactory(
-                    previousFeedBackProfileFlag: false,
-                    colorSettingFlag: false,
-                    isFeedBackSelect_Prof: true,
-                    isColorMeasurement_Prof: false);
+                    isFromJobProps: false,
+                    isFromPrintChart: false,
+                    isFromFeedBack: true,
+                    isRasterImageView: false);
 
                 // The command parameter must be this dialog's view model. Any other type throws
                 // InvalidCastException.

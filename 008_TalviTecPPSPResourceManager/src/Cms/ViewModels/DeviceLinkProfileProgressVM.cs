@@ -153,9 +153,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// <param name="completed">Called when the cancel has finished.</param>
         public override void Cancel(Action<bool> completed)
         {  
-            // Only MAKE_DEVICELINK_PROFILE cancels the profile build; every other progress type is
+            // Only DEVICELINKPROFILE cancels the profile build; every other progress type is
             // treated as an adjust job and goes through the adjust cancel path.
-            if (ProgressType == DEVICELINK_PROGRESS_TYPE.MAKE_DEVICELINK_PROFILE)
+            if (ProgressType == DEVICELINK_PROGRESS_TYPE.DEVICELINKPROFILE)
             {
                 // This path forwards the flag as given, and CancelMakeCMYKDeviceLinkProfile always
                 // passes true, so the success or failure shows only in the factory status.

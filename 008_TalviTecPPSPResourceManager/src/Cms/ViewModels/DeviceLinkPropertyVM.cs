@@ -59,7 +59,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 // Only the ICC kind shows the ICC grid, so exactly one of the two grids shows for
                 // a known kind and neither shows for any other value.
-                if(DataFormatKind == (int)ICCProfileKind.ICC)
+                if(DataFormatKind == (int)DeviceLinkProfileModel.CEP_CMYK_DLP_DATA_FORMAT.CEP_CMYK_DLP_DATA_FORMAT_ICCPROFILE)
                     return Visibility.Visible;
                 else
                     return Visibility.Collapsed; 
@@ -74,7 +74,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             get
             {
-                if (DataFormatKind == (int)ICCProfileKind.DeviceLink)
+                if (DataFormatKind == (int)DeviceLinkProfileModel.CEP_CMYK_DLP_DATA_FORMAT.CEP_CMYK_DLP_DATA_FORMAT_SYSTEMDLP)
                     return Visibility.Visible;
                 else
                     return Visibility.Collapsed; 

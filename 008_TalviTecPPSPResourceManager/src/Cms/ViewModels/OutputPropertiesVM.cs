@@ -355,17 +355,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             get
             {
-                // TonerCtrlRadio holds the numeric text of a CaseTonerCtrlRadioType value, so each
-                // case is matched against that value's ToString. INVALIDITY gives the fixed
-                // default label. ENABLE_CONTROL gives the control format filled with
-                // SplitControlValue. Every other text, ENABLE_REGULATION or not, falls to the
+                // TonerCtrlRadio holds the numeric text of a TONER_CONTRL_KIND value, so each
+                // case is matched against that value's ToString. KIND_DEFAULT gives the fixed
+                // default label. KIND_TONER_CONTROL gives the control format filled with
+                // SplitControlValue. Every other text, KIND_TONER_LIMIT or not, falls to the
                 // regulation format filled with TonerRegulateSelected, which is already capped at
                 // 200.
-                if (TonerCtrlRadio == ((uint)CaseTonerCtrlRadioType.INVALIDITY).ToString())
+                if (TonerCtrlRadio == ((uint)TONER_CONTRL_KIND.KIND_DEFAULT).ToString())
                 {
                     return ApplicationStrings.deviceLinkNew_Toner_UseDef_lbl;
                 }
-                else if (TonerCtrlRadio == ((uint)CaseTonerCtrlRadioType.ENABLE_CONTROL).ToString())
+                else if (TonerCtrlRadio == ((uint)TONER_CONTRL_KIND.KIND_TONER_CONTROL).ToString())
                 {
                     return string.Format(ApplicationStrings.outputProfile_tonerTotal_Control, SplitControlValue);
                 }
@@ -405,7 +405,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 // Equals on the constant's text returns false when TonerCtrlRadio is null, so no
                 // choice means disabled.
-                return ((uint)CaseTonerCtrlRadioType.ENABLE_CONTROL).ToString().Equals(this.TonerCtrlRadio);
+                return ((uint)TONER_CONTRL_KIND.KIND_TONER_CONTROL).ToString().Equals(this.TonerCtrlRadio);
             }
         }
 
@@ -466,9 +466,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             get
             {
-                // True only while TonerCtrlRadio matches ENABLE_REGULATION, so it and
+                // True only while TonerCtrlRadio matches KIND_TONER_LIMIT, so it and
                 // TonerCtrlValEnabled are never true at the same time.
-                return ((uint)CaseTonerCtrlRadioType.ENABLE_REGULATION).ToString().Equals(this.TonerCtrlRadio);
+                return ((uint)TONER_CONTRL_KIND.KIND_TONER_LIMIT).ToString().Equals(this.TonerCtrlRadio);
             }
         }
         

@@ -69,7 +69,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // field, and the row is filled from whatever colorData already holds.
             switch ((XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR)item.XyzRivminifinisherColor)
             {
-                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.XYZ_RIVMINIFINISHER_COLOR_C:
+                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.C:
                     // This flag alone decides whether the row shows measured densities or zeros,
                     // and whether it uses the ON or OFF image.
                     colorData.IsColorChecked = this.IsCheckedC;
@@ -79,7 +79,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     colorData.cmykAfter_density = cmykAfter.densityC;
                     colorData.colorAfter_density = colorAter.densityC;
                     break;
-                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.XYZ_RIVMINIFINISHER_COLOR_M:
+                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.M:
                     colorData.IsColorChecked = this.IsCheckedM;
                     colorData.resourceOn = "RIV_ProcessButton_MagentaON";
                     colorData.resourceOff = "RIV_ProcessButton_MagentaOFF";
@@ -87,7 +87,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     colorData.cmykAfter_density = cmykAfter.densityM;
                     colorData.colorAfter_density = colorAter.densityM;
                     break;
-                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.XYZ_RIVMINIFINISHER_COLOR_Y:
+                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.Y:
                     colorData.IsColorChecked = this.IsCheckedY;
                     colorData.resourceOn = "RIV_ProcessButton_YellowON";
                     colorData.resourceOff = "RIV_ProcessButton_YellowOFF";
@@ -95,7 +95,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     colorData.cmykAfter_density = cmykAfter.densityY;
                     colorData.colorAfter_density = colorAter.densityY;
                     break;
-                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.XYZ_RIVMINIFINISHER_COLOR_K:
+                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.K:
                     colorData.IsColorChecked = this.IsCheckedK;
                     colorData.resourceOn = "RIV_ProcessButton_BlackON";
                     colorData.resourceOff = "RIV_ProcessButton_BlackOFF";
@@ -103,7 +103,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     colorData.cmykAfter_density = cmykAfter.densityK;
                     colorData.colorAfter_density = colorAter.densityK;
                     break;
-                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.XYZ_RIVMINIFINISHER_COLOR_CT:
+                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.CT:
                     colorData.IsColorChecked = this.IsCheckedCT;
                     colorData.resourceOn = "RIV_ProcessButton_ClearON";
                     colorData.resourceOff = "RIV_ProcessButton_ClearOFF";
@@ -134,35 +134,35 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // are filled; the three device link densities keep whatever they held.
             switch ((XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR)item.XyzRivminifinisherColor)
             {
-                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.XYZ_RIVMINIFINISHER_COLOR_C:
+                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.C:
                     colorData.IsColorChecked = this.IsCheckedC;
                     colorData.resourceOn = "RIV_ProcessButton_CyanON";
                     colorData.resourceOff = "RIV_ProcessButton_CyanOFF";
                     colorData.o_density = org.densityC;
                     colorData.m_density = modified.densityC;
                     break;
-                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.XYZ_RIVMINIFINISHER_COLOR_M:
+                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.M:
                     colorData.IsColorChecked = this.IsCheckedM;
                     colorData.resourceOn = "RIV_ProcessButton_MagentaON";
                     colorData.resourceOff = "RIV_ProcessButton_MagentaOFF";
                     colorData.o_density = org.densityM;
                     colorData.m_density = modified.densityM;
                     break;
-                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.XYZ_RIVMINIFINISHER_COLOR_Y:
+                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.Y:
                     colorData.IsColorChecked = this.IsCheckedY;
                     colorData.resourceOn = "RIV_ProcessButton_YellowON";
                     colorData.resourceOff = "RIV_ProcessButton_YellowOFF";
                     colorData.o_density = org.densityY;
                     colorData.m_density = modified.densityY;
                     break;
-                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.XYZ_RIVMINIFINISHER_COLOR_K:
+                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.K:
                     colorData.IsColorChecked = this.IsCheckedK;
                     colorData.resourceOn = "RIV_ProcessButton_BlackON";
                     colorData.resourceOff = "RIV_ProcessButton_BlackOFF";
                     colorData.o_density = org.densityK;
                     colorData.m_density = modified.densityK;
                     break;
-                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.XYZ_RIVMINIFINISHER_COLOR_CT:
+                case XYZRivMiniFinisherEnum.XYZ_RIVMINIFINISHER_COLOR.CT:
                     colorData.IsColorChecked = this.IsCheckedCT;
                     colorData.resourceOn = "RIV_ProcessButton_ClearON";
                     colorData.resourceOff = "RIV_ProcessButton_ClearOFF";

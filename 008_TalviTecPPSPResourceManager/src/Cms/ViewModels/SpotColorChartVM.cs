@@ -122,6 +122,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
             get { return _chartSelectedItemsCount; }
             set { if (!_chartSelectedItemsCount.Equals(value)) { _chartSelectedItemsCount = value; SetAllCommands(); OnPropertyChanged("ChartSelectedItemsCount"); } }
         }
+        /// <summary>
+        /// 印刷ダイアログとして開かれているか
+        /// </summary>
+        public bool IsPrintDialog { get; set; }
+
         public SpotColorChartVM(SpotColorChartModel model)
             : base(model) {
 
@@ -166,7 +171,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
                         SpotColorCategoryItemModel tempItem = new SpotColorCategoryItemModel(new PropDict());
                         tempItem.Name = ApplicationStrings.spotColorManager_Category_All_Display_Value;
                         tempItem.Value = ApplicationStrings.spotColorManager_Category_All_Selected_Value;
-                        tempItem.SelectedCategoryType = (uint)SelectedCategoryType.CATEGORY_TYPE_ALL;
+                        tempItem.SelectedCategoryType = (uint)SpotType.SpotType_ALL;
                         SpotColorCategoryAllInfo.Add(tempItem);
                         var categoryQuery =
                              from object x in (object[])(array.item)
@@ -185,13 +190,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
                             model.categoryNameAll.Set("CategoryName" + i, item.Name);
                             i++;
 
-                            if (item.SpotType == (uint)SpotColorType.SPOT_COLOR_TYPE_USER)
+                            if (item.SpotType == (uint)SpotType.SpotType_USER)
                             {
                                 item.Name = ApplicationStrings.spotColorManager_category_user_display_value;
                             }
                             // Fixed spot color categories are stored in categoryNameAll but are
                             // not offered in the category list.
-                            if (item.SpotType != (uint)SpotColorType.SPOT_COLOR_TYPE_FIXED)  //filter fixed spotColor
+                            if (item.SpotType != (uint)SpotType.SpotType_CUSTOM)  //filter fixed spotColor
                             {
                                 SpotColorCategoryAllInfo.Add(item);
 

@@ -1489,16 +1489,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 }
 
                 ColorReaderParamater parameter1 = new ColorReaderParamater();
-                parameter1.autoNegotiation = ColorInfo.Enabled.ToString();
+                parameter1.autoNegotiation = ColorInfo.Yes.ToString();
                 parameter1.meterType = 5.ToString();
-                parameter1.outputType = ColorOutputType.Type_CEP.ToString();
-                parameter1.strip = ColorStrip.Off.ToString();
-                parameter1.lab = ColorInfo.Enabled.ToString();
-                parameter1.density = ColorDensity.ILSStatus.ToString();
-                parameter1.spectrum = ColorInfo.Disable.ToString();
+                parameter1.outputType = ColorOutputType.M0.ToString();
+                parameter1.strip = ColorStrip.Spot.ToString();
+                parameter1.lab = ColorInfo.Yes.ToString();
+                parameter1.density = ColorDensity.T.ToString();
+                parameter1.spectrum = ColorInfo.No.ToString();
                 parameter1.chart = "Other, 1, 1, 1";
-                parameter1.saveAndExit = ColorInfo.Disable.ToString();
-                parameter1.measuredValues = ColorInfo.Disable.ToString();
+                parameter1.saveAndExit = ColorInfo.No.ToString();
+                parameter1.measuredValues = ColorInfo.No.ToString();
 
                 // The reader is given the progress window as its dispatcher. Its exit event drives
                 // the rest of the measurement flow.
@@ -1531,11 +1531,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // error. IsAutoWindowClose is set just before that close.
             Action<string, COLOR_CEP_FSTREAM_EXCEPTION, string> uploadFileCompleted = (path, result, FullName) =>
             {
-                if (result == COLOR_CEP_FSTREAM_EXCEPTION.SUCCESS)
+                if (result == COLOR_CEP_FSTREAM_EXCEPTION.COLOROK)
                 {
                     this.ColorimetryFilePath = eoa.ServerColorimetryFile;
                 }
-                else if (result == COLOR_CEP_FSTREAM_EXCEPTION.FILEACCESSERROR)
+                else if (result == COLOR_CEP_FSTREAM_EXCEPTION.COLORUACCESSEXCEPTION)
                 {
                     AsyncMessage.ShowErrorMessage((s, e1) =>
                     {
@@ -1545,7 +1545,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         , "common_file_unauthorizedAccess"
                         , FullName);
                 }
-                else if (result == COLOR_CEP_FSTREAM_EXCEPTION.NETEXCEPTION)
+                else if (result == COLOR_CEP_FSTREAM_EXCEPTION.COLOREXCEPTION)
                 {
                     AsyncMessage.ShowErrorMessage((s, e1) =>
                     {
@@ -1568,37 +1568,37 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
             // The progress window stays open on success, because the upload and the read that
             // follow still report into it.
-            if (e.ColorReaderReturnValue != ColorReaderReturnValue.Success)
+            if (e.ColorReaderReturnValue != ColorReaderReturnValue.Finished)
             {
                 progressFactory.IsAutoWindowClose = true;
                 (progressFactory.DialogView as Window).Close();
             }
             switch (e.ColorReaderReturnValue)
             {
-                case ColorReaderReturnValue.Success:
+                case ColorReaderReturnValue.Finished:
                     this.eoa.UploadFile(this.eoa.ClientColorimetryFile, uploadFileCompleted);
                     break;
                 case ColorReaderReturnValue.Interrupted:
                     Logger.Error("Interrupted.");
                     break;
-                case ColorReaderReturnValue.ParameterSettingError:
+                case ColorReaderReturnValue.BadUserSetting:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Parameter setting is incorrect.");
                     break;
-                case ColorReaderReturnValue.FailedToWriteResultFile:
+                case ColorReaderReturnValue.RfileWritingF:
                     Logger.Error("Failed to write the result file.");
                     break;
-                case ColorReaderReturnValue.I1_Device_Removed:
+                case ColorReaderReturnValue.DeviceRemoved:
                     Logger.Error("i1 device has been removed.");
                     break;
-                case ColorReaderReturnValue.FailedToColorimetric:
+                case ColorReaderReturnValue.Failure:
                     AsyncMessage.ShowErrorMessage(null, "calib_ilsMeasureFailed_error");
                     Logger.Error("Failed to Colorimetric.");
                     break;
-                case ColorReaderReturnValue.I1_Device_NotFound:
+                case ColorReaderReturnValue.DeviceNotFound:
                     Logger.Error("i1 device not found. Or conneting failed.");
                     break;
-                case ColorReaderReturnValue.Failed:
+                case ColorReaderReturnValue.UnknownError:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Unexpected problems occurred.");
                     break;
@@ -2040,10 +2040,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// <param name="e"></param>
         private void eyeOneReader_Exited(object sender, EyeOneReaderEventArgs e)
         {
-            // Any result other than Ok closes the progress dialog at once. On Ok the dialog stays
+            // Any result other than Finished closes the progress dialog at once. On Finished it stays
             // open through the upload and the read, and is closed either by an upload error branch
             // or by the read callback in EyeOneRetPath.
-            if (e.EyeOneReaderReturnValue != EyeOneReaderReturnValue.Ok)
+            var eyeOne = (EyeOneReaderAdapter)sender;
+            if (e.EyeOneReaderReturnValue != EyeOneReaderReturnValue.Finished)
             {
                 Window dlg = (Window)progressFactory.DialogView;
                 dlg.Close();
@@ -2051,24 +2052,24 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
             switch (e.EyeOneReaderReturnValue)
             {
-                case EyeOneReaderReturnValue.Ok:
+                case EyeOneReaderReturnValue.Finished:
                     // Uploads the measured file from the client. On success the server path is
                     // handed to EyeOneRetPath, which starts the read.
-                    eoa.UploadFile(eoa.ClientFilePath,
+                    eyeOne.UploadFile(eyeOne.ClientFilePath,
                         (path, result, FullName) =>
                         {
-                            if (result == CEP_FSTREAM_EXCEPTION.CEP_SUFILE_NO_ERR)
+                            if (result == CEP_FSTREAM_EXCEPTION.OK)
                             {
-                                EyeOneRetPath = eoa.FilePath;
+                                EyeOneRetPath = eyeOne.FilePath;
                             }
-                            else if (result == CEP_FSTREAM_EXCEPTION.CEP_FILE_FORBIDDEN_ACCESS_ERR)
+                            else if (result == CEP_FSTREAM_EXCEPTION.UACCESSEXCEPTION)
                             {
                                 Window dlg = (Window)progressFactory.DialogView;
                                 dlg.Close();
 
                                 AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", new object[] { FullName });
                             }
-                            else if (result == CEP_FSTREAM_EXCEPTION.CEP_FUIFILE_OPEN_NG)
+                            else if (result == CEP_FSTREAM_EXCEPTION.EXCEPTION)
                             {
                                 Window dlg = (Window)progressFactory.DialogView;
                                 dlg.Close();
@@ -2085,16 +2086,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     break;
 
                 // Interrupt only logs; no message is shown to the user.
-                case EyeOneReaderReturnValue.Interrupt:
+                case EyeOneReaderReturnValue.Interrupted:
                     Logger.Error("Interrupted.");
                     break;
 
-                case EyeOneReaderReturnValue.BadOption:
+                case EyeOneReaderReturnValue.BadCommandLine:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Parameter setting is incorrect.");
                     break;
 
-                case EyeOneReaderReturnValue.BadPath:
+                case EyeOneReaderReturnValue.BadFileName:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Path of color measurement file specified is incorrect.");
                     break;
@@ -2109,7 +2110,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     Logger.Error("Colorimetric i1Reader in SilverLight is not supported yet.");
                     break;
 
-                case EyeOneReaderReturnValue.NotThrough:
+                case EyeOneReaderReturnValue.UnknownError:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Unexpected problems occurred.");
                     break;

@@ -30,7 +30,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
             {
                 if (((CalibFWACreationVM)this.DataContext).Model.Starter == TalviTec.PPSP.Services.CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_FF_ADJUST_SAVE)
                 {
-                    AsyncMessage.ShowWarningMessage(null, NotifyButton.Ok,
+                    AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK,
                             "calib_createOneInfoNotExist_error",
                             ApplicationStrings.targetFile);
                 }
@@ -41,7 +41,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
                 {
                     if (((CalibFWACreationVM)this.DataContext).Model.Starter == TalviTec.PPSP.Services.CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_FF_ADJUST_SAVE)
                     {
-                    AsyncMessage.ShowWarningMessage(null, NotifyButton.Ok,
+                    AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK,
                             "calib_createOneInfoNotExist_error",
                             ApplicationStrings.calibFWACreation_scanAdjustFile_lbl);
                     }

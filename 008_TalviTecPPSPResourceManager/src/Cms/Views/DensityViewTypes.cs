@@ -29,6 +29,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
         public PropDict currentGraphData;
         public PropDict targetGraphData;
         public PropDict predictGraphData;
+
+        /// <summary>
+        /// viewType の色（K=0, C=1, M=2, Y=3）
+        /// </summary>
+        public enum CMYK : uint
+        {
+            K = 0,
+            C = 1,
+            M = 2,
+            Y = 3
+        }
     }
 
     /// <summary>

@@ -1,7 +1,7 @@
 /*
- * Code-behind for the adjust-save view. It inherits from ColorResourceManagerView and its
- * constructor only loads the XAML, so its behaviour comes from the base view and from the view
- * model that DeviceLinkAdjustSaveFactory binds to it.
+ * Code-behind for the adjust-save view. Its constructor only loads the XAML (a UserControl with the
+ * name and comment boxes), so its behaviour comes from the view model that
+ * DeviceLinkAdjustSaveFactory binds to it.
  */
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
@@ -17,7 +17,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
     /// <summary>
     /// Interaction logic for DeviceLinkAdjustSaveView.xaml
     /// </summary>
-    public partial class DeviceLinkAdjustSaveView : ColorResourceManagerView
+    public partial class DeviceLinkAdjustSaveView : TalviTec.PPSP.Controls.UserControl
     {
               public DeviceLinkAdjustSaveView()
         {

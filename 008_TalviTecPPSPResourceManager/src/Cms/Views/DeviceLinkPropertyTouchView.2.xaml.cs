@@ -19,7 +19,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
             InitializeComponent();
             // On pen devices the confirm grid gets a fixed 450 height so it fits the larger dialog
             // the factory opens for pen input.
-            if (SystemConfiguration.Current.PointingDevice == Framework.PointingDeviceType.Pen)
+            if (SystemConfiguration.Current.PointingDevice == Framework.PointingDeviceType.PenTablet)
             {
                 this.ConfirmPropView.ConfirmDataGrid.Height = 450;
             }

@@ -8,6 +8,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition {
         /// 41-45 follow the message numbers in their comments.
         /// </summary>
         public enum IMPOSITION {
+            // 正常終了
+            SUCCESS            = 0,
             // 内部エラー
             INFO_ERR           = 31,
             // 用紙サイズオーバーエラー
@@ -36,6 +38,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition {
             IMPOSITION_ERR     =   50,
             // トータルページ数=0エラー
             TOTAL_PAGE_ZERO_ERR = 1001,
+            // ページファイルエラー
+            PAGE_FILE_ERROR,
+            // 裁ち位置オーバーエラー
+            CUTTING_OVER_ERROR,
+            // カットラインオーバーエラー
+            CUTLINE_OVER_ERROR,
+            // フォームマッピング（製本）エラー
+            FORMMAPPING_BOOK_ERROR,
+            // フォームマッピング（カタログ）エラー
+            FORMMAPPING_BOOK_CAT_ERROR,
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
     /// <summary>
     /// 製本方法の変更を通知するクラスです。
     /// </summary>
-    public class BookBindingObserver
+    public class BookBindingObserver : TalviTec.PPSP.Foundation.NotificationObject
     {
         /// <summary>
         /// 現在の製本方法を参照します。

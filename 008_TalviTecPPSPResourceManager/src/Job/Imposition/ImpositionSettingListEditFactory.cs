@@ -9,6 +9,7 @@ using System;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using System.Windows;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
@@ -49,7 +50,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
             // that title and gets width 750, while any other item shows its PropertyName at width
             // 460.
             this.Title = (this.Model.Title.Equals(ApplicationStrings.BindFoldPrintTypeView_Title)) ? this.Model.Title : this.Model.PropertyName;
-            this.Buttons = MessageBoxButtons.OK_CANCEL;
+            this.Buttons = (int)DialogViewButtons.OKCancel;
             this.Width = (this.Model.Title.Equals(ApplicationStrings.BindFoldPrintTypeView_Title)) ? this._bookBindDlgWidth : this._dlgWidth;
         }
 
@@ -73,7 +74,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
                 ViewModel.OnClosing();
                 this.Model.ChildDataContext.SettingEditDialogClosed();
             });
-            this.CreateDialogView(this.ViewModel, null);
+            this.CreateDialogView(this.ViewModel);
             return;
 
         }

@@ -41,7 +41,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
             Height = _showDisplayMode ? START_UP_SETTING_DIALOG_HEIGHT : START_UP_SETTING_DIALOG_HIDE_DISPLAYMODE_HEIGHT;
             Width = START_UP_SETTING_DIALOG_WIDTH;
             Title = ApplicationStrings.Imposition_Setting_lbl;
-            Buttons = DialogViewButtons.None;
+            Buttons = (int)DialogViewButtons.None;
         }
 
         public override void ShowDialog()

@@ -40,7 +40,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
             this.Width = LAYOUT_PROP_CONFIG_DIALOG_WIDTH;
             this.Height = LAYOUT_PROP_CONFIG_DIALOG_HEIGHT;
             this.Title = ApplicationStrings.Imposition_SaveNew_lbl;
-            this.Buttons = MessageButtons.Save | MessageButtons.Cancel;
+            this.Buttons = (int)DialogViewButtons.OKCancel;
         }
 
         #region public methods

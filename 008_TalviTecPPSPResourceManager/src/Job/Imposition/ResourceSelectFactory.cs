@@ -67,7 +67,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
             Width = RESOURCE_SELECT_DIALOG_WIDTH;
             Height = RESOURCE_SELECT_DIALOG_HEIGHT;
             Title = ApplicationStrings.impositionManager_title;
-            Buttons = DialogViewButtons.Close | DialogViewButtons.Help | DialogViewButtons.OK;
+            Buttons = (int)(DialogViewButtons.Close | DialogViewButtons.Help | DialogViewButtons.OK);
         }
 
         #endregion

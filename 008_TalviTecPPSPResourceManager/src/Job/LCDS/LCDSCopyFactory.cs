@@ -47,7 +47,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.LCDS
                     }
                     else
                     {
-                        AsyncMessage.ShowErrorMessage();
+                        AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
                     }
                 });
         }

@@ -55,7 +55,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     strJobSetName_ = _model.JobRecSetName;
                     if (strJobSetName_ != "")
                     {
-                        Int32 nJobRecTypeId = (Int32)ClassificationEnum.CLASSIFICATION_CLEARPATTERN;
+                        Int32 nJobRecTypeId = (Int32)JobResourceType.CptRsc;
                         ServiceLocator.Job.GetJobResourceList(nJobRecTypeId, strJobSetName_, (result, bRes) =>
                         {
                             // A true flag from the service reports completed(false) and leaves the

@@ -104,7 +104,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _clearItem.IsClearPattern = false;
                 // The dialog's own pattern thumbnail viewer is created on this branch; in the else
                 // branch a separate viewer is attached to the snapshot instead.
-                ClearPattern_ThumbNail = new ResThumbImageViewModel((int)ResourceType.ClearPattern, JobRecSetName, (int)ResThumbImageViewModel.FolderType.Server);
+                ClearPattern_ThumbNail = new ResThumbImageViewModel((int)JobResourceType.CptRsc, JobRecSetName, 1);
             }
             else
             {
@@ -115,7 +115,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _clearOldItem.JobRecListComment = _clearItem.JobRecListComment;
                 _clearOldItem.JobRecListDateTime = _clearItem.JobRecListDateTime;
                 _clearOldItem.IsClearPattern = _clearItem.IsClearPattern;
-                _clearOldItem.ClearPatternThumbNailBitMapImage = new ResThumbImageViewModel((int)ResourceType.ClearPattern, JobRecSetName, (int)ResThumbImageViewModel.FolderType.Server);
+                _clearOldItem.ClearPatternThumbNailBitMapImage = new ResThumbImageViewModel((int)JobResourceType.CptRsc, JobRecSetName, 1);
             }
          
             // Always true in the constructor, so the job selection starts as a blank item with
@@ -135,7 +135,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _clearJobItem.JobSizeStr = "";
                 _clearJobItem.JobStatusStr = "";
                 _clearJobItem.JobUserName = "";
-                Job_ThumbNail = new JobThumbImageViewModel((int)JobThumbImageViewModel.FolderType.Inbox);
+                Job_ThumbNail = new JobThumbImageViewModel(1);
             }
 
             // Also always true here. The list model is built from _clearModel, and the count text
@@ -181,7 +181,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // them, so the value the final completed call sees depends on what has already run.
             bool bRet = true;
             int nRet = 0;
-            int type = (int)ResourceType.ClearPattern;
+            int type = (int)JobResourceType.CptRsc;
 
             // i advances only for entries without the asterisk, so it indexes jobRecList among
             // saved entries. This relies on saved entries keeping jobRecList's order. For example,
@@ -222,7 +222,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                              // answered.
                              switch (nRet)
                              {
-                                 case (int)JobServiceConst.ERRORCODE.JOB_RETSTS_RECLIST_MAX_ENTRY:
+                                 case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MAXENTRY:
                                      AsyncMessage.ShowErrorMessage((sender, e) =>
                                      {
                                          var result_message = e.result;
@@ -235,7 +235,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                      }, "jobRes_ResourceList_RscMaxEntry_Add_Error", list.Get<string>("JobRecListName"));
                                      break;
 
-                                 case (int)JobServiceConst.ERRORCODE.JOB_RETSTS_RECLIST_RESOURCE_EXIST:
+                                 case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_EXIST:
                                      AsyncMessage.ShowErrorMessage((sender, e) =>
                                      {
                                          var result_message = e.result;
@@ -249,7 +249,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                      break;
 
                                  // This message takes the record set name before the entry name.
-                                 case (int)JobServiceConst.ERRORCODE.JOB_RETSTS_RECLIST_NOT_EXIST:
+                                 case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSCSET_NOT_EXIST:
                                      AsyncMessage.ShowErrorMessage((sender, e) =>
                                      {
                                          var result_message = e.result;
@@ -262,7 +262,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                      }, "jobRes_ResourceList_Recset_NotExist_Add_Error", _clearModel.JobRecSetSelect.JobRecSetName, list.Get<string>("JobRecListName"));
                                      break;
 
-                                 case (int)JobServiceConst.ERRORCODE.JOB_RETSTS_DISK_FULL:
+                                 case (int)SettingCommonModel.JOB_RESOURCE_ERROR.DISKFULL:
                                      AsyncMessage.ShowErrorMessage((sender, e) =>
                                      {
                                          var result_message = e.result;
@@ -275,7 +275,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                      }, "jobRes_ResourceList_RscDiskFull_Add_Error", list.Get<string>("JobRecListName"));
                                      break;
 
-                                 case (int)JobServiceConst.ERRORCODE.JOB_RETSTS_RECLIST_MODIFY:
+                                 case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MODIFY_NG:
                                      AsyncMessage.ShowErrorMessage((sender, e) =>
                                      {
                                          var result_message = e.result;
@@ -358,7 +358,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // warning. On Ok the edit is sent again with the force flag
                                     // true; any other answer ends this branch without another
                                     // call.
-                                    case (int)JobServiceConst.ERRORCODE.JOB_RETSTS_RECLIST_FORCE_UPDATE:
+                                    case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_EXIST:
                                         AsyncMessage.ShowWarningMessage((sender, e) =>
                                         {
                                             var result_message = e.result;
@@ -382,7 +382,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             // Refusals of the forced edit use edit-specific
                                                             // message keys. Each Ok handler restores the
                                                             // snapshot selection and calls completed with true.
-                                                            case (int)JobServiceConst.ERRORCODE.JOB_RETSTS_DISK_FULL:
+                                                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.DISKFULL:
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
                                                                     var result_force_message = e_force.result;
@@ -396,7 +396,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 }, "jobRes_ResourceList_RscDiskFull_Edit_Error", list_dist.Get<string>("JobRecListName"));
                                                                 break;
 
-                                                            case (int)JobServiceConst.ERRORCODE.JOB_RETSTS_RECLIST_RESOURCE_EXIST:
+                                                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_EXIST:
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
                                                                     var result_force_message = e_force.result;
@@ -409,7 +409,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 }, "jobRes_ResourceList_RscExist_Edit_Error", list_dist.Get<string>("JobRecListName"));
                                                                 break;
 
-                                                            case (int)JobServiceConst.ERRORCODE.JOB_RETSTS_RECLIST_NOT_EXIST:
+                                                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSCSET_NOT_EXIST:
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
                                                                     var result_force_message = e_force.result;
@@ -425,7 +425,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             // A resource-in-use code is handled only on the
                                                             // forced path; on the first attempt it would reach
                                                             // the default branch.
-                                                            case (int)JobServiceConst.ERRORCODE.JOB_RETSTS_RECLIST_USING:
+                                                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_USING:
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
                                                                     var result_force_message = e_force.result;
@@ -438,7 +438,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 }, "jobRes_ResourceList_RscUsing_Edit_Error", list_dist.Get<string>("JobRecListName"));
                                                                 break;
 
-                                                            case (int)JobServiceConst.ERRORCODE.JOB_RETSTS_RECLIST_MODIFY:
+                                                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MODIFY_NG:
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
                                                                     var result_force_message = e.result;
@@ -486,7 +486,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                     // A name clash restores the selection on Ok but leaves bRet
                                     // false and makes no further call.
-                                    case (int)JobServiceConst.ERRORCODE.JOB_RETSTS_RECLIST_NAME_EXIST:
+                                    case (int)SettingCommonModel.JOB_RESOURCE_ERROR.FILE_EXIST:
                                         AsyncMessage.ShowErrorMessage((sender, e) =>
                                         {
                                             var result_message = e.result;
@@ -632,7 +632,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     else
                     {
 
-                        int type = (int)ResourceType.ClearPattern;
+                        int type = (int)JobResourceType.CptRsc;
                         // When IsClearPattern is false, the pattern info is requested from the
                         // server and the reply fills the item's ClearPatternInfo fields in place.
                         // An item with the flag set gets no request, no thumbnail change and no
@@ -722,8 +722,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                 if (_clearJobItem != null)
                 {
-                    // New stays off for a job whose status is SUSPENDING.
-                    if (_clearJobItem.JobStatus == (uint)JobManagement.JobStatus.SUSPENDING)
+                    // New stays off for a job whose status is ERROR.
+                    if (_clearJobItem.JobStatus == (uint)ClearPatternJobListItemModel.JOB_STATUS.ERROR)
                     {
                         _IsNewBtnCheck = false;
                     }
@@ -734,7 +734,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                     // Each selection replaces the thumbnail list with one keyed by the job id in
                     // the inbox folder.
-                    Job_ThumbNail.ThumbImages = new JobThumbImageViewModel.ThumbImageList(_clearJobItem.JobId, (uint)JobThumbImageViewModel.FolderType.Inbox, 1, 1, 1, true, false);
+                    Job_ThumbNail.ThumbImages = new JobThumbImageViewModel.ThumbImageList(_clearJobItem.JobId, 0, 1, 1, 1, 1, true, false);
                     Job_ThumbNail.ThumbImages.MoveToPage(1);
 
                     _IsDelBtnCheck = false;

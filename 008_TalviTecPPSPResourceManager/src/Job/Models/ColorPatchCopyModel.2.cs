@@ -215,14 +215,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // INPUT_JOB_RESOURCE_NAME at once, without querying the resource list.
             int nRet = 0;       // OK:0, NG:Other
 
-            int type = (int)SETTING_TYPE.TRAPPING;
+            int type = (int)JobResourceType.TrpRsc;
             string recSetName = _colorModel.JobRecSetSelect.JobRecSetName;
 
             // 名称のチェック
             if (_CopyJobRecListName_Dist == "")
             {
                 // 入力されていないには「面付保存名」です。
-                nRet = (int)ERROR.INPUT_JOB_RESOURCE_NAME;
+                nRet = (int)ColorPatchItemModel.COLOR_PATCH_ERROR_ID.INPUT_JOB_RESOURCE_NAME;
                 return nRet;
             }
 
@@ -250,7 +250,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Compare the name of the Resource Set
                             if (item.JobRecListName.Equals(_CopyJobRecListName_Dist))
                             {
-                                nRet = (int)ERROR.JOB_RESOURCE_ALREADY;
+                                nRet = (int)ColorPatchItemModel.COLOR_PATCH_ERROR_ID.JOB_RESOURCE_ALREADY;
                                 break;
                             }
                         }
@@ -280,7 +280,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             switch (code)
             {
                 //The same resource already exists in same set.
-                case (int)ERROR.JOB_RESOURCE_ALREADY:
+                case (int)ColorPatchItemModel.COLOR_PATCH_ERROR_ID.JOB_RESOURCE_ALREADY:
                     message = "This resource name already exists.\nDo you Overwrite?";
                     result = MessageBox.Show(message, caption, MessageBoxButton.OKCancel);
                     if (result == MessageBoxResult.OK)
@@ -290,7 +290,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     break;
 
                 // It does not succeed because the required information is lacking.
-                case (int)ERROR.INPUT_JOB_RESOURCE_NAME:
+                case (int)ColorPatchItemModel.COLOR_PATCH_ERROR_ID.INPUT_JOB_RESOURCE_NAME:
                     message = "jobRes_trapping_name_error";
                     AsyncMessage.ShowErrorMessage(null, message, 1);
                     break;

@@ -90,7 +90,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {      
             // The type id filters list notifications: JobResourceListRefresh ignores events whose
             // id differs.
-            JobRecType = (int)JOB_RESOURCE_TYPE.RESORCE_TYPE_COLOR_PATCH;
+            JobRecType = (int)JobResourceType.ClpRsc;
             JobRecSetName = "SYSTEM_DEFAULT";
 
             //リソースリスト
@@ -118,7 +118,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             // The touch constructor sets no resource-set name and creates no list model; Load
             // creates the list when it is first called.
-            this.JobRecType = (int)JOB_RESOURCE_TYPE.RESORCE_TYPE_COLOR_PATCH;
+            this.JobRecType = (int)JobResourceType.ClpRsc;
             _colorPatchFactory = colorPatchFactory;
 
             // With edit mode off, JobResourceListRefresh takes the automatic path, which disables
@@ -427,7 +427,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <param name="lists"></param>
         public void DeleteJobResourceList(List<string> lists)
         {
-            int recType = (int)JOB_RESOURCE_TYPE.RESORCE_TYPE_COLOR_PATCH;
+            int recType = (int)JobResourceType.ClpRsc;
             int cnt     = JobRscListSelectedItems.Count;
 
             // The request is sent only when the grid has at least one selected row; the names

@@ -537,7 +537,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                             {
                                                                                                 completed(bRet);
                                                                                             }
-                                                                                        }, AsyncMessage.Buttons.Ok, "jobRes_ResourceList_Locked_Edit_Error", list_src.Get<string>("JobRecListName"));
+                                                                                        }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Locked_Edit_Error", list_src.Get<string>("JobRecListName"));
                                                                                     }
                                                                                     break;
                                                                                 // Other failures after forcing restore the selected
@@ -580,7 +580,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             {
                                                                 completed(bRet);
                                                             }
-                                                        }, AsyncMessage.Buttons.YesNo, AsyncMessage.Buttons.No, "jobRes_ResourceList_RscUsing_Force_Edit", list_src.Get<string>("JobRecListName"));
+                                                        }, (int)ASyncMessageButtons.YesNo, AsyncMessageButton.NO_BTN, "jobRes_ResourceList_RscUsing_Force_Edit", list_src.Get<string>("JobRecListName"));
                                                     }
                                                     break;
                                                 // -42 on the first try: the entry is in use and no

@@ -62,7 +62,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <param name="completed"></param>
         public override void Apply(Action<bool> completed)
         {
-            int type = (int)JobResourceCategory.Custom;
+            int type = (int)SettingCommonModel.JOB_RESOURCE_ID.CUSTOM_NOTE;
             List<string> nameSet = new List<string>();
             List<string> nameSet_Dist = new List<string>();
             foreach (CustomNoteItemModel item in this._customModel.JobRscListSelectedItems)

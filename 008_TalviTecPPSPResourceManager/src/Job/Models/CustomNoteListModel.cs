@@ -82,7 +82,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // completed receives false.
                             if (!bRes)
                             {
-                                Framework.AsyncMessage.ShowErrorMessage();
+                                Framework.AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
                                 completed(false);
                                 return;
                             }

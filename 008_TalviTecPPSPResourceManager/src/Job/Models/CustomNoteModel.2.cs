@@ -136,8 +136,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             object propobject;
             PropArray recList = new PropArray();
 
-            // This reads the COLOR_PATCH entry from storage, not a custom note entry.
-            var result = FileAccessor.Load(ResourceType.ColorPatch, out propobject);
+            var result = FileAccessor.Load(ResourceType.CustomNote, out propobject);
             // Any nonzero result counts as failure, and the current list is left untouched.
             if (result != 0)
             {   //エラーの場合
@@ -205,7 +204,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                     // ストレージにデータが格納されているかを確認する
                     // ※格納されていない場合は、処理しない ⇒ デフォルト値の表示となる
-                    if (FileAccessor.Exists(ResourceType.ColorPatch))
+                    if (FileAccessor.Exists(ResourceType.CustomNote))
                     {
                         GetLocalResourceList((result) =>
                         {
@@ -365,7 +364,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // is not refreshed here.
                         if (this.customnoteModel == null)
                         {
-                            if (FileAccessor.Exists(ResourceType.ColorPatch))
+                            if (FileAccessor.Exists(ResourceType.CustomNote))
                             {
                                 // 件数メッセージ
                                 GetLocalResourceList((result) =>
@@ -382,7 +381,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     {
                         if (this.customnoteModel == null)
                         {
-                            if (FileAccessor.Exists(ResourceType.ColorPatch))
+                            if (FileAccessor.Exists(ResourceType.CustomNote))
                             {
                                 // 件数メッセージ
                                 GetLocalResourceList((result) =>

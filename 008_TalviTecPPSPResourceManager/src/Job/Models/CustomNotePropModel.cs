@@ -194,7 +194,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             int nRet = 0;
             // The same type value is passed to every job-resource call in this class, including
             // those made inside SaveResource.
-            int type = TalviTec.PPSP.Framework.Constants.GetJobResourceRegister;   // 15
+            int type = (int)SettingCommonModel.JOB_RESOURCE_ID.CUSTOM_NOTE;   // 15
             // Position of the last dot in a resource name. It is used to cut the extension off a
             // name before that name is shown or restored.
             int nPos = 0;

@@ -22,7 +22,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             _noteItem = item;
             _customnoteModel = model;
-            _customnoteModel.JobRecType = (Int32)COMM_JOBRES_TYPE.COMM_JOBRES_TYPE_CUSTOMNOTE;
+            _customnoteModel.JobRecType = (Int32)SettingCommonModel.JOB_RESOURCE_ID.CUSTOM_NOTE;
         }
 
         /// <summary>

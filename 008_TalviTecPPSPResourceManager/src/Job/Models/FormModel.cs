@@ -231,7 +231,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             else
             {
                 //エラー　選択がありません
-                AsyncMessage.ShowWarningMessage(null, AsyncMessageDialogButton.OK, "cmykInputProfile_notSelect");
+                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "cmykInputProfile_notSelect");
                 // false reports failure, and the return skips writing anything to the factory.
                 completed(false);
                 return;

@@ -116,7 +116,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
 				// The template key is a plain string here, and Apply and DataCheck must use
 				// exactly the same key.
-				PropDict tmpProp = new PropDict { { UIPropConst.JobRecListName, _formItem.JobRecListName }, { UIPropConst.JobRecListComment, _formItem.JobRecListComment }, { UIPropConst.FormFileName, "" }, { "PrtOptTemplateName", "" } };
+				PropDict tmpProp = new PropDict();
+				tmpProp.Add(UIPropConst.JobRecListName, _formItem.JobRecListName);
+				tmpProp.Add(UIPropConst.JobRecListComment, _formItem.JobRecListComment);
+				tmpProp.Add(UIPropConst.FormFileName, "");
+				tmpProp.Add("PrtOptTemplateName", "");
 				_originalDict = tmpProp;
 				_modifiedDict = new PropDict();
 			}
@@ -243,7 +247,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 		{
 			// Load rebuilds the original values from the item and clears all edits, so reopening
 			// starts from the stored name and comment.
-			PropDict tmpProp = new PropDict { { UIPropConst.JobRecListName, _formItem.JobRecListName }, { UIPropConst.JobRecListComment, _formItem.JobRecListComment }, { UIPropConst.FormFileName, "" }, { "PrtOptTemplateName", "" } };
+			PropDict tmpProp = new PropDict();
+			tmpProp.Add(UIPropConst.JobRecListName, _formItem.JobRecListName);
+			tmpProp.Add(UIPropConst.JobRecListComment, _formItem.JobRecListComment);
+			tmpProp.Add(UIPropConst.FormFileName, "");
+			tmpProp.Add("PrtOptTemplateName", "");
 			_originalDict = tmpProp;
 			_modifiedDict = new PropDict();
 

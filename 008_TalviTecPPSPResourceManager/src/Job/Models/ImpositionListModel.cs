@@ -24,7 +24,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
         private ImpositionManagerModel _model;
         private ImpositionListItemModel _JobRecImpositionItem;
-        private int _nSort = (int)SortType.stOrder;
+        private int _nSort = 1;
         private string _JobRecSetName = "";
 
         public ImpositionListItemModel JobRecImpositionItem
@@ -55,22 +55,22 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     if (JobRecSetName != "")
                     {
                         ServiceLocator.Job.GetJobResourceList(
-                            (int)ResourceType.rtImposition, JobRecSetName,
+                            (int)SettingCommonModel.JOB_RESOURCE_ID.IMPOSITION, JobRecSetName,
                             (result, bRes, nDetail) =>
                             {
                                 // A failed call shows the error here, so callers must not show a
                                 // second message.
                                 if (!bRes)
                                 {
-                                    AsyncMessage.ShowErrorMessage("serviceCall_error");
+                                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
                                     completed(false);
                                     return;
                                 }
 
-                                // Any detail code other than rdNone is stored on the owning model
+                                // Any detail code other than 0 is stored on the owning model
                                 // for the caller to turn into a message, and the list is left
                                 // untouched.
-                                if (nDetail == (int)ResultDetail.rdNone)
+                                if (nDetail == 0)
                                 {
                                     int size = result.Length;
                                     if (size != 0)
@@ -144,7 +144,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         }
 
         /// <summary>
-        /// Null items sort first in ascending order (stOrder) and last in descending order;
+        /// Null items sort first in ascending order (1) and last in descending order;
         /// non-null items compare by JobRecListName.
         /// </summary>
         private int CompareSort(ImpositionListItemModel x, ImpositionListItemModel y)
@@ -158,7 +158,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 else
                 {
-                    if (_nSort == (int)SortType.stOrder)
+                    if (_nSort == 1)
                     {
                         ret = -1;
                     }
@@ -172,7 +172,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 if (y == null)
                 {
-                    if (_nSort == (int)SortType.stOrder)
+                    if (_nSort == 1)
                     {
                         ret = 1;
                     }
@@ -183,7 +183,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 else
                 {
-                    if (_nSort == (int)SortType.stOrder)
+                    if (_nSort == 1)
                     {
                         ret = x.JobRecListName.CompareTo(y.JobRecListName);
                     }

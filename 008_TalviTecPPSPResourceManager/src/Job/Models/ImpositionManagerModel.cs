@@ -766,7 +766,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
       // デバイス情報取得
       if (DeviceInfo.Items[0].IsContinuousSheet)
       {
-        if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Hardware)
+        if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
         {
           BookBindingEnum.Method bookBinding = (BookBindingEnum.Method)(this.JobRscListSelect.nBookBind);
           if (bookBinding.Is(BookBindingEnum.Method.CutStack) || bookBinding.Is(BookBindingEnum.Method.SaddleStitch))

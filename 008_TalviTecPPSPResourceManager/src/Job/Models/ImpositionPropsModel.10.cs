@@ -445,11 +445,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             switch (Get<CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE>("CropRegiMarkType"))
                             {
-                                case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.COMM_PAGE_UP:
+                                case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.TYPE_1:
                                     break;
-                                case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.COMM_PAGE_DOWN:
+                                case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.TYPE_2:
                                     break;
-                                case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.COMM_PAGE_UPDOWN:
+                                case CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.TYPE_3:
                                     break;
                             }
                         }
@@ -520,13 +520,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // layout leaves both slots empty.
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_1:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_2:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             pageNum[0] = _page_num01[num2];
                                             pageNum[1] = _page_num02[num2];
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_3:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_4:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             pageNum[0] = _page_num02[num2];
                                             pageNum[1] = _page_num01[num2];
                                             break;
@@ -547,13 +547,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // _page_num01[90].
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_1:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_2:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             pageNum[0] = _page_num01[num2];
                                             pageNum[1] = _page_num03[num2];
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_3:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_4:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             pageNum[0] = _page_num03[num2];
                                             pageNum[1] = _page_num01[num2];
                                             break;
@@ -729,13 +729,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // _page_num04 first.
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_1:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_2:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             pageNum[0] = _page_num04[num4];
                                             pageNum[1] = _page_num03[num4];
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_3:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_4:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             pageNum[0] = _page_num03[num4];
                                             pageNum[1] = _page_num04[num4];
                                             break;
@@ -753,13 +753,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_1:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_2:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             pageNum[0] = _page_num02[num4];
                                             pageNum[1] = _page_num04[num4];
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_3:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_N_UP_LAYOUT_4:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             pageNum[0] = _page_num04[num4];
                                             pageNum[1] = _page_num02[num4];
                                             break;

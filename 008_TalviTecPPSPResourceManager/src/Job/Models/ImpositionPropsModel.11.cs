@@ -233,14 +233,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // outside these four leaves the numbers empty.
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.FLIP_UP:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.BIND_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             ptPagePosNumber[0] = _page_num01[ORIENT_RIGHT];
                                             ptPagePosNumber[1] = _page_num02[ORIENT_RIGHT];
                                             ptPagePosNumber[2] = _page_num03[ORIENT_RIGHT];
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.FLIP_DOWN:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.BIND_DOWN:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             ptPagePosNumber[0] = _page_num03[ORIENT_RIGHT];
                                             ptPagePosNumber[1] = _page_num02[ORIENT_RIGHT];
                                             ptPagePosNumber[2] = _page_num01[ORIENT_RIGHT];
@@ -262,14 +262,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.FLIP_UP:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.BIND_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             ptPagePosNumber[0] = _page_num01[ORIENT_RIGHT];
                                             ptPagePosNumber[1] = _page_num03[ORIENT_RIGHT];
                                             ptPagePosNumber[2] = _page_num05[ORIENT_RIGHT];
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.FLIP_DOWN:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.BIND_DOWN:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             ptPagePosNumber[0] = _page_num05[ORIENT_RIGHT];
                                             ptPagePosNumber[1] = _page_num03[ORIENT_RIGHT];
                                             ptPagePosNumber[2] = _page_num01[ORIENT_RIGHT];
@@ -446,14 +446,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // 5, 4 and the DOWN layouts give 4, 5, 6, all with UP images.
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.FLIP_UP:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.BIND_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             ptPagePosNumber[0] = _page_num06[ORIENT_UP];
                                             ptPagePosNumber[1] = _page_num05[ORIENT_UP];
                                             ptPagePosNumber[2] = _page_num04[ORIENT_UP];
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.FLIP_DOWN:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.BIND_DOWN:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             ptPagePosNumber[0] = _page_num04[ORIENT_UP];
                                             ptPagePosNumber[1] = _page_num05[ORIENT_UP];
                                             ptPagePosNumber[2] = _page_num06[ORIENT_UP];
@@ -476,14 +476,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.FLIP_UP:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.BIND_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             ptPagePosNumber[0] = _page_num02[ORIENT_UP];
                                             ptPagePosNumber[1] = _page_num04[ORIENT_UP];
                                             ptPagePosNumber[2] = _page_num06[ORIENT_UP];
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.FLIP_DOWN:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.BIND_DOWN:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             ptPagePosNumber[0] = _page_num06[ORIENT_UP];
                                             ptPagePosNumber[1] = _page_num04[ORIENT_UP];
                                             ptPagePosNumber[2] = _page_num02[ORIENT_UP];

@@ -268,16 +268,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // alike, and any other layout leaves the rows empty.
                                     switch ((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_RIGHT_BOTTOM_LEFT_90_DEGREE_ON:
-                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_RIGHT_BOTTOM_LEFT_90_DEGREE_OFF:
+                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             //"Side 1, right, bottom, left"
                                             pageNum[0] = _page_num01[page_pos90];
                                             pageNum[1] = _page_num02[page_pos90];
                                             pageNum[2] = _page_num03[page_pos90];
                                             pageNum[3] = _page_num04[page_pos90];
                                             break;
-                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_LEFT_BOTTOM_RIGHT_TOP_90_DEGREE_ON:
-                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_LEFT_BOTTOM_RIGHT_TOP_90_DEGREE_OFF:
+                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             pageNum[0] = _page_num04[page_pos90];
                                             pageNum[1] = _page_num03[page_pos90];
                                             pageNum[2] = _page_num02[page_pos90];
@@ -304,16 +304,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // 03, 01, at index 90.
                                     switch ((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_RIGHT_BOTTOM_LEFT_90_DEGREE_ON:
-                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_RIGHT_BOTTOM_LEFT_90_DEGREE_OFF:
+                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             //"Side 1, right, bottom, left"
                                             pageNum[0] = _page_num01[page_pos90];
                                             pageNum[1] = _page_num03[page_pos90];
                                             pageNum[2] = _page_num05[page_pos90];
                                             pageNum[3] = _page_num07[page_pos90];
                                             break;
-                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_LEFT_BOTTOM_RIGHT_TOP_90_DEGREE_ON:
-                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_LEFT_BOTTOM_RIGHT_TOP_90_DEGREE_OFF:
+                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             pageNum[0] = _page_num07[page_pos90];
                                             pageNum[1] = _page_num05[page_pos90];
                                             pageNum[2] = _page_num03[page_pos90];
@@ -533,16 +533,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // 05 to 08, at index 270. Other layouts leave the rows empty.
                                 switch ((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                 {
-                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_RIGHT_BOTTOM_LEFT_90_DEGREE_ON:
-                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_RIGHT_BOTTOM_LEFT_90_DEGREE_OFF:
+                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                         //"Side 1, right, bottom, left"
                                         pageNum[0] = _page_num08[page_pos270];
                                         pageNum[1] = _page_num07[page_pos270];
                                         pageNum[2] = _page_num06[page_pos270];
                                         pageNum[3] = _page_num05[page_pos270];
                                         break;
-                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_LEFT_BOTTOM_RIGHT_TOP_90_DEGREE_ON:
-                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_LEFT_BOTTOM_RIGHT_TOP_90_DEGREE_OFF:
+                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                         pageNum[0] = _page_num05[page_pos270];
                                         pageNum[1] = _page_num06[page_pos270];
                                         pageNum[2] = _page_num07[page_pos270];
@@ -567,16 +567,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // ascending and left-bottom-right-top reverses it to 08 to 02.
                                 switch ((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                 {
-                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_RIGHT_BOTTOM_LEFT_90_DEGREE_ON:
-                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_RIGHT_BOTTOM_LEFT_90_DEGREE_OFF:
+                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                         //"Side 1, right, bottom, left"
                                         pageNum[0] = _page_num02[page_pos270];
                                         pageNum[1] = _page_num04[page_pos270];
                                         pageNum[2] = _page_num06[page_pos270];
                                         pageNum[3] = _page_num08[page_pos270];
                                         break;
-                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_LEFT_BOTTOM_RIGHT_TOP_90_DEGREE_ON:
-                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_LEFT_BOTTOM_RIGHT_TOP_90_DEGREE_OFF:
+                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                         pageNum[0] = _page_num08[page_pos270];
                                         pageNum[1] = _page_num06[page_pos270];
                                         pageNum[2] = _page_num04[page_pos270];
@@ -602,16 +602,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // left-bottom-right-top.
                                 switch ((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                 {
-                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_RIGHT_BOTTOM_LEFT_90_DEGREE_ON:
-                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_RIGHT_BOTTOM_LEFT_90_DEGREE_OFF:
+                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                         //"Side 1, right, bottom, left"
                                         pageNum[0] = _page_num02[page_pos90];
                                         pageNum[1] = _page_num04[page_pos90];
                                         pageNum[2] = _page_num06[page_pos90];
                                         pageNum[3] = _page_num08[page_pos90];
                                         break;
-                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_LEFT_BOTTOM_RIGHT_TOP_90_DEGREE_ON:
-                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.COMM_NUP_LAYOUT_LEFT_BOTTOM_RIGHT_TOP_90_DEGREE_OFF:
+                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                    case (int)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                         pageNum[0] = _page_num08[page_pos90];
                                         pageNum[1] = _page_num06[page_pos90];
                                         pageNum[2] = _page_num04[page_pos90];

@@ -230,8 +230,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // empty.
                                     switch (this.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             _page[0] = this._page_num01[PortraitReverse];
                                             _page[1] = this._page_num02[PortraitReverse];
                                             _page[2] = this._page_num03[PortraitReverse];
@@ -239,8 +239,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             _page[4] = this._page_num05[PortraitReverse];
                                             break;
 
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             // Reversed column: slot i gets page 5 - i, so slot 0
                                             // shows page 5 and slot 4 shows page 1, all at
                                             // PortraitReverse.
@@ -277,8 +277,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     switch (this.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             _page[0] = this._page_num01[PortraitReverse];
                                             _page[1] = this._page_num03[PortraitReverse];
                                             _page[2] = this._page_num05[PortraitReverse];
@@ -286,8 +286,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             _page[4] = this._page_num09[PortraitReverse];
                                             break;
 
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             // Landscape layouts reverse the odd-page column: slot
                                             // 0 shows page 9 and slot 4 shows page 1.
                                             _page[0] = this._page_num09[PortraitReverse];
@@ -497,8 +497,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // the default-break cases elsewhere.
                                     switch (this.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             // Portrait layouts reverse the back column relative to
                                             // the front: slot 0 shows page 10 and slot 4 shows
                                             // page 6, all at index Landscape (270). The front used
@@ -510,8 +510,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             _page[4] = this._page_num06[Landscape];
                                             break;
 
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             // Landscape layouts run pages 6 to 10 top to bottom on
                                             // the back, which is the mirror of the front, where
                                             // landscape reversed the order.
@@ -544,8 +544,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     switch (this.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             _page[0] = this._page_num02[Landscape];
                                             _page[1] = this._page_num04[Landscape];
                                             _page[2] = this._page_num06[Landscape];
@@ -553,8 +553,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             _page[4] = this._page_num10[Landscape];
                                             break;
 
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             // Landscape layouts reverse the even pages: slot 0
                                             // shows page 10 and slot 4 shows page 2.
                                             _page[0] = this._page_num10[Landscape];
@@ -590,8 +590,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     switch (this.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             _page[0] = this._page_num02[PortraitReverse];
                                             _page[1] = this._page_num04[PortraitReverse];
                                             _page[2] = this._page_num06[PortraitReverse];
@@ -599,8 +599,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             _page[4] = this._page_num10[PortraitReverse];
                                             break;
 
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             // Landscape layouts reverse the order again, with page
                                             // 10 at the top and page 2 at the bottom, all at
                                             // PortraitReverse.
@@ -931,14 +931,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // value leaves both slots empty.
                                     switch (this.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             _page[0] = this._page_num01[Portrait];
                                             _page[1] = this._page_num02[Portrait];
                                             break;
 
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             _page[0] = this._page_num02[Portrait];
                                             _page[1] = this._page_num01[Portrait];
                                             break;
@@ -968,14 +968,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // layouts.
                                     switch (this.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             _page[0] = this._page_num01[Portrait];
                                             _page[1] = this._page_num03[Portrait];
                                             break;
 
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             _page[0] = this._page_num03[Portrait];
                                             _page[1] = this._page_num01[Portrait];
                                             break;
@@ -1189,14 +1189,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // layouts show 4 then 3.
                                     switch (this.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             _page[0] = this._page_num03[Portrait];
                                             _page[1] = this._page_num04[Portrait];
                                             break;
 
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             _page[0] = this._page_num04[Portrait];
                                             _page[1] = this._page_num03[Portrait];
                                             break;
@@ -1226,14 +1226,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // ordering.
                                     switch (this.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             _page[0] = this._page_num04[Portrait];
                                             _page[1] = this._page_num02[Portrait];
                                             break;
 
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             _page[0] = this._page_num02[Portrait];
                                             _page[1] = this._page_num04[Portrait];
                                             break;
@@ -1262,14 +1262,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // instead of Landscape.
                                     switch (this.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.PORTRAIT_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             _page[0] = this._page_num04[LandscapeReverse];
                                             _page[1] = this._page_num02[LandscapeReverse];
                                             break;
 
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_LEFT:
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.LANDSCAPE_TO_RIGHT:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             _page[0] = this._page_num02[LandscapeReverse];
                                             _page[1] = this._page_num04[LandscapeReverse];
                                             break;

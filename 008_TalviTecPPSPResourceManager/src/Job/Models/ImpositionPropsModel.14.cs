@@ -78,7 +78,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         // gives 0, V_L with any other rotation gives 1, another direction with CCW0 gives 1, and
         // another direction with another rotation gives 0.
         if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.
-              COMM_FINISH_ROTATE_CCW0)
+              UP)
         {
           strOrient = _page_orient[0];
         }
@@ -90,7 +90,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
       else
       {
         if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.
-              COMM_FINISH_ROTATE_CCW0)
+              UP)
         {
           strOrient = _page_orient[1];
         }

@@ -210,14 +210,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // members. The plain and _R layouts give 01, 02, 03 from
                                         // left to right, the _Z and _Z_R layouts give 03, 02, 01,
                                         // and any other layout leaves the three slots empty.
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3:      //Book(ROTATE_0)
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_R:    //Book(ROTATE_0, reverse)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:      //Book(ROTATE_0)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:    //Book(ROTATE_0, reverse)
                                             wNumber[0] = _page_num01[w00A];  //Page Number
                                             wNumber[1] = _page_num02[w00A];
                                             wNumber[2] = _page_num03[w00A];
                                             break;
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_Z:    //Z-Image(ROTATE_0)
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_Z_R:  //Z-Image(ROTATE_0, reverse)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:    //Z-Image(ROTATE_0)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:  //Z-Image(ROTATE_0, reverse)
                                             wNumber[0] = _page_num03[w00A];  //Page Number
                                             wNumber[1] = _page_num02[w00A];
                                             wNumber[2] = _page_num01[w00A];
@@ -244,14 +244,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // Rotate:0[Deg]
                                     switch ((uint)base.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3:      //Book(ROTATE_0)
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_R:    //Book(ROTATE_0, reverse)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:      //Book(ROTATE_0)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:    //Book(ROTATE_0, reverse)
                                             wNumber[0] = _page_num01[w00A];  //Page Number
                                             wNumber[1] = _page_num03[w00A];
                                             wNumber[2] = _page_num05[w00A];
                                             break;
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_Z:    //Z-Image(ROTATE_0)
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_Z_R:  //Z-Image(ROTATE_0, reverse)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:    //Z-Image(ROTATE_0)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:  //Z-Image(ROTATE_0, reverse)
                                             wNumber[0] = _page_num05[w00A];  //Page Number
                                             wNumber[1] = _page_num03[w00A];
                                             wNumber[2] = _page_num01[w00A];
@@ -445,14 +445,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // Rotate:0[Deg]
                                     switch ((uint)base.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3:      //Book(ROTATE_0)
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_R:    //Book(ROTATE_0, reverse)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:      //Book(ROTATE_0)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:    //Book(ROTATE_0, reverse)
                                             wNumber[0] = _page_num04[w00A];  //Page Number
                                             wNumber[1] = _page_num05[w00A];
                                             wNumber[2] = _page_num06[w00A];
                                             break;
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_Z:    //Z-Image(ROTATE_0)
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_Z_R:  //Z-Image(ROTATE_0, reverse)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:    //Z-Image(ROTATE_0)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:  //Z-Image(ROTATE_0, reverse)
                                             wNumber[0] = _page_num06[w00A];  //Page Number
                                             wNumber[1] = _page_num05[w00A];
                                             wNumber[2] = _page_num04[w00A];
@@ -476,14 +476,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // Rotate:0[Deg]
                                     switch ((uint)base.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3:      //Book(ROTATE_0)
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_R:    //Book(ROTATE_0, reverse)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:      //Book(ROTATE_0)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:    //Book(ROTATE_0, reverse)
                                             wNumber[0] = _page_num06[w00A];  //Page Number
                                             wNumber[1] = _page_num04[w00A];
                                             wNumber[2] = _page_num02[w00A];
                                             break;
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_Z:    //Z-Image(ROTATE_0)
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_Z_R:  //Z-Image(ROTATE_0, reverse)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:    //Z-Image(ROTATE_0)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:  //Z-Image(ROTATE_0, reverse)
                                             wNumber[0] = _page_num02[w00A];  //Page Number
                                             wNumber[1] = _page_num04[w00A];
                                             wNumber[2] = _page_num06[w00A];
@@ -507,14 +507,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // Rotate:0[Deg]
                                     switch ((uint)base.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3:      //Book(ROTATE_0)
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_R:    //Book(ROTATE_0, reverse)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:      //Book(ROTATE_0)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:    //Book(ROTATE_0, reverse)
                                             wNumber[0] = _page_num06[w180A];  //Page Number
                                             wNumber[1] = _page_num04[w180A];
                                             wNumber[2] = _page_num02[w180A];
                                             break;
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_Z:    //Z-Image(ROTATE_0)
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_UP_STYLE_ACCORDION_1x3_Z_R:  //Z-Image(ROTATE_0, reverse)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:    //Z-Image(ROTATE_0)
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:  //Z-Image(ROTATE_0, reverse)
                                             wNumber[0] = _page_num02[w180A];  //Page Number
                                             wNumber[1] = _page_num04[w180A];
                                             wNumber[2] = _page_num06[w180A];

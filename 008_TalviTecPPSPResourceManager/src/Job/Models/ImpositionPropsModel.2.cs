@@ -7,6 +7,7 @@
  * at 2 by 1. The constructor stores the factory and parent model, builds the template list when it
  * is missing, picks the job resource visibility and runs item initialisation last.
  */
+using System.Collections.Generic;
 using System.Windows;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
@@ -514,325 +515,332 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
         #region アウトサイドトリムページ番号
         /// <summary>
-        /// Page number 01 image at four rotations, 0, 90, 180, 270 by file name; each of the 50
-        /// page number arrays below keeps this order, so the rotation index is the same for every
-        /// number.
+        /// 回転角 0/90/180/270 をキーにしてページ番号イメージを引く
         /// </summary>
-        private string[] _page_num01 = new string[]{
+        private static Dictionary<int, string> ByRotation(string[] images)
+        {
+            return new Dictionary<int, string> { { 0, images[0] }, { 90, images[1] }, { 180, images[2] }, { 270, images[3] } };
+        }
+        /// <summary>
+        /// Page number 01 image at four rotations, 0, 90, 180, 270 by file name; each of the 50
+        /// page number tables below is keyed by that rotation angle, the key the PageView methods
+        /// pass.
+        /// </summary>
+        private Dictionary<int, string> _page_num01 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num01.png",							// page number 01
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num01_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num01_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num01_270.png"
-            };
+            });
         /// <summary>
         /// Page number 02 images in the same rotation order; the arrays are separate fields, not
         /// one jagged array, so picking by page number needs an explicit mapping.
         /// </summary>
-        private string[] _page_num02 = new string[]{
+        private Dictionary<int, string> _page_num02 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num02.png",							// page number 02
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num02_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num02_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num02_270.png"
-            };
-        private string[] _page_num03 = new string[]{
+            });
+        private Dictionary<int, string> _page_num03 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num03.png",							// page number 03
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num03_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num03_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num03_270.png"
-            };
-        private string[] _page_num04 = new string[]{
+            });
+        private Dictionary<int, string> _page_num04 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num04.png",							// page number 04
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num04_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num04_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num04_270.png"
-            };
-        private string[] _page_num05 = new string[]{
+            });
+        private Dictionary<int, string> _page_num05 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num05.png",							// page number 05
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num05_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num05_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num05_270.png"
-            };
-        private string[] _page_num06 = new string[]{
+            });
+        private Dictionary<int, string> _page_num06 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num06.png",							// page number 06
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num06_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num06_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num06_270.png"
-            };
-        private string[] _page_num07 = new string[]{
+            });
+        private Dictionary<int, string> _page_num07 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num07.png",							// page number 07
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num07_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num07_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num07_270.png"
-            };
-        private string[] _page_num08 = new string[]{
+            });
+        private Dictionary<int, string> _page_num08 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num08.png",							// page number 08
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num08_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num08_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num08_270.png"
-            };
-        private string[] _page_num09 = new string[]{
+            });
+        private Dictionary<int, string> _page_num09 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num09.png",							// page number 09
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num09_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num09_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num09_270.png"
-            };
+            });
         /// <summary>
         /// Page number 10 images, starting the two-digit run; the file names stay zero-padded for
         /// 01 to 09 above.
         /// </summary>
-        private string[] _page_num10 = new string[]{
+        private Dictionary<int, string> _page_num10 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num10.png",							// page number 10
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num10_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num10_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num10_270.png"
-            };
-        private string[] _page_num11 = new string[]{
+            });
+        private Dictionary<int, string> _page_num11 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num11.png",							// page number 11
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num11_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num11_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num11_270.png"
-            };
-        private string[] _page_num12 = new string[]{
+            });
+        private Dictionary<int, string> _page_num12 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num12.png",							// page number 12
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num12_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num12_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num12_270.png"
-            };
-        private string[] _page_num13 = new string[]{
+            });
+        private Dictionary<int, string> _page_num13 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num13.png",							// page number 13
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num13_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num13_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num13_270.png"
-            };
-        private string[] _page_num14 = new string[]{
+            });
+        private Dictionary<int, string> _page_num14 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num14.png",							// page number 14
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num14_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num14_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num14_270.png"
-            };
-        private string[] _page_num15 = new string[]{
+            });
+        private Dictionary<int, string> _page_num15 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num15.png",							// page number 15
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num15_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num15_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num15_270.png"
-            };			
-        private string[] _page_num16 = new string[]{
+            });			
+        private Dictionary<int, string> _page_num16 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num16.png",							// page number 16
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num16_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num16_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num16_270.png"
-            };
-        private string[] _page_num17 = new string[]{
+            });
+        private Dictionary<int, string> _page_num17 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num17.png",							// page number 17
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num17_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num17_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num17_270.png"
-            };
-        private string[] _page_num18 = new string[]{
+            });
+        private Dictionary<int, string> _page_num18 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num18.png",							// page number 18
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num18_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num18_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num18_270.png"
-            };
-        private string[] _page_num19 = new string[]{
+            });
+        private Dictionary<int, string> _page_num19 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num19.png",							// page number 19
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num19_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num19_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num19_270.png"
-            };
-        private string[] _page_num20 = new string[]{
+            });
+        private Dictionary<int, string> _page_num20 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num20.png",							// page number 20
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num20_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num20_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num20_270.png"
-            };
-        private string[] _page_num21 = new string[]{
+            });
+        private Dictionary<int, string> _page_num21 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num21.png",							// page number 21
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num21_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num21_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num21_270.png"
-            };
-        private string[] _page_num22 = new string[]{
+            });
+        private Dictionary<int, string> _page_num22 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num22.png",							// page number 22
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num22_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num22_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num22_270.png"
-            };
-        private string[] _page_num23 = new string[]{
+            });
+        private Dictionary<int, string> _page_num23 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num23.png",							// page number 23
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num23_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num23_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num23_270.png"
-            };
-        private string[] _page_num24 = new string[]{
+            });
+        private Dictionary<int, string> _page_num24 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num24.png",							// page number 24
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num24_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num24_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num24_270.png"
-            };
+            });
         /// <summary>
         /// Page number 25 images; 25 is also the size of each page slot preview array, while the
         /// page number images go on to 50.
         /// </summary>
-        private string[] _page_num25 = new string[]{
+        private Dictionary<int, string> _page_num25 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num25.png",							// page number 25
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num25_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num25_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num25_270.png"
-            };
-        private string[] _page_num26 = new string[]{
+            });
+        private Dictionary<int, string> _page_num26 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num26.png",							// page number 26
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num26_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num26_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num26_270.png"
-            };
-        private string[] _page_num27 = new string[]{
+            });
+        private Dictionary<int, string> _page_num27 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num27.png",							// page number 27
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num27_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num27_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num27_270.png"
-            };
-        private string[] _page_num28 = new string[]{
+            });
+        private Dictionary<int, string> _page_num28 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num28.png",							// page number 28
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num28_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num28_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num28_270.png"
-            };
-        private string[] _page_num29 = new string[]{
+            });
+        private Dictionary<int, string> _page_num29 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num29.png",							// page number 29
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num29_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num29_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num29_270.png"
-            };
-        private string[] _page_num30 = new string[]{
+            });
+        private Dictionary<int, string> _page_num30 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num30.png",							// page number 30
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num30_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num30_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num30_270.png"
-            };
-        private string[] _page_num31 = new string[]{
+            });
+        private Dictionary<int, string> _page_num31 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num31.png",							// page number 31
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num31_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num31_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num31_270.png"
-            };
-        private string[] _page_num32 = new string[]{
+            });
+        private Dictionary<int, string> _page_num32 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num32.png",							// page number 32
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num32_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num32_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num32_270.png"
-            };
-        private string[] _page_num33 = new string[]{
+            });
+        private Dictionary<int, string> _page_num33 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num33.png",							// page number 33
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num33_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num33_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num33_270.png"
-            };
-        private string[] _page_num34 = new string[]{
+            });
+        private Dictionary<int, string> _page_num34 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num34.png",							// page number 34
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num34_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num34_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num34_270.png"
-            };
-        private string[] _page_num35 = new string[]{
+            });
+        private Dictionary<int, string> _page_num35 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num35.png",							// page number 35
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num35_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num35_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num35_270.png"
-            };
-        private string[] _page_num36 = new string[]{
+            });
+        private Dictionary<int, string> _page_num36 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num36.png",							// page number 36
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num36_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num36_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num36_270.png"
-            };
-        private string[] _page_num37 = new string[]{
+            });
+        private Dictionary<int, string> _page_num37 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num37.png",							// page number 37
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num37_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num37_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num37_270.png"
-            };
-        private string[] _page_num38 = new string[]{
+            });
+        private Dictionary<int, string> _page_num38 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num38.png",							// page number 38
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num38_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num38_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num38_270.png"
-            };
-        private string[] _page_num39 = new string[]{
+            });
+        private Dictionary<int, string> _page_num39 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num39.png",							// page number 39
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num39_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num39_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num39_270.png"
-            };
-        private string[] _page_num40 = new string[]{
+            });
+        private Dictionary<int, string> _page_num40 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num40.png",							// page number 40
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num40_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num40_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num40_270.png"
-            };
-        private string[] _page_num41 = new string[]{
+            });
+        private Dictionary<int, string> _page_num41 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num41.png",							// page number 41
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num41_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num41_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num41_270.png"
-            };
-        private string[] _page_num42 = new string[]{
+            });
+        private Dictionary<int, string> _page_num42 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num42.png",							// page number 42
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num42_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num42_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num42_270.png"
-            };
-        private string[] _page_num43 = new string[]{
+            });
+        private Dictionary<int, string> _page_num43 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num43.png",							// page number 43
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num43_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num43_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num43_270.png"
-            };
-        private string[] _page_num44 = new string[]{
+            });
+        private Dictionary<int, string> _page_num44 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num44.png",							// page number 44
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num44_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num44_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num44_270.png"
-            };
-        private string[] _page_num45 = new string[]{
+            });
+        private Dictionary<int, string> _page_num45 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num45.png",							// page number 45
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num45_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num45_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num45_270.png"
-            };
-        private string[] _page_num46 = new string[]{
+            });
+        private Dictionary<int, string> _page_num46 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num46.png",							// page number 46
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num46_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num46_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num46_270.png"
-            };
-        private string[] _page_num47 = new string[]{
+            });
+        private Dictionary<int, string> _page_num47 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num47.png",							// page number 47
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num47_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num47_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num47_270.png"
-            };
-        private string[] _page_num48 = new string[]{
+            });
+        private Dictionary<int, string> _page_num48 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num48.png",							// page number 48
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num48_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num48_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num48_270.png"
-            };
-        private string[] _page_num49 = new string[]{
+            });
+        private Dictionary<int, string> _page_num49 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num49.png",							// page number 49
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num49_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num49_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num49_270.png"
-            };
+            });
         /// <summary>
         /// Page number 50 images, the last set; no array exists for 51 or higher.
         /// </summary>
-        private string[] _page_num50 = new string[]{
+        private Dictionary<int, string> _page_num50 = ByRotation(new string[]{
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num50.png",							// page number 50
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num50_90.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num50_180.png",
             @"/TalviTec.PPSP.ClientAsset;component/Images/ResourceManager/Job/Imposition/page_num50_270.png"
-            };
+            });
         #endregion
 
         #region 面付けスタイル情報
@@ -1082,8 +1090,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
 			
             // The parent model is read here, so a null model throws NullReferenceException; the
-            // call kind is compared as an int against the NON_JOBREC enum value.
-            if( _impModel.JobRecListCall == (int)JOBREC_LIST_CALL_KIND.NON_JOBREC )
+            // call kind 0 is the registration call (see SettingCommonModel.JobRecListCall).
+            if( _impModel.JobRecListCall == 0 )
             {
                 // Job resources are shown only when the dialog was not opened from a job record
                 // list.

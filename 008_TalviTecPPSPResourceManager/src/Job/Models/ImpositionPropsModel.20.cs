@@ -274,7 +274,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // runs down each column, right column first.
                                     switch ((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.North_East:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                             DummyNumber[0] = _page_num01[Page0];
                                             DummyNumber[1] = _page_num02[Page0];
                                             DummyNumber[2] = _page_num03[Page0];
@@ -289,7 +289,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // top to bottom) get _page_num01, _page_num02 and
                                         // _page_num03. The middle column then continues with
                                         // _page_num04.
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_North:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             DummyNumber[0] = _page_num01[Page0];
                                             DummyNumber[1] = _page_num04[Page0];
                                             DummyNumber[2] = _page_num07[Page0];
@@ -303,7 +303,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // South_East unrotated: each row is read right to left, so
                                         // the top row shows _page_num03, _page_num02 and
                                         // _page_num01 from left to right.
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.South_East:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                             DummyNumber[0] = _page_num03[Page0];
                                             DummyNumber[1] = _page_num02[Page0];
                                             DummyNumber[2] = _page_num01[Page0];
@@ -317,7 +317,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // East_South example: the right column (cells 2, 5, 8)
                                         // gets _page_num01 to _page_num03, and the left column
                                         // (cells 0, 3, 6) gets _page_num07 to _page_num09.
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_South:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             DummyNumber[0] = _page_num07[Page0];
                                             DummyNumber[1] = _page_num04[Page0];
                                             DummyNumber[2] = _page_num01[Page0];
@@ -344,7 +344,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // Rotated North_East: _page_num01 is at top right (cell
                                         // 2), _page_num02 is below it in cell 5 and _page_num03 is
                                         // at bottom right in cell 8. The middle column follows.
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.North_East:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                             DummyNumber[0] = _page_num07[Page1];
                                             DummyNumber[1] = _page_num04[Page1];
                                             DummyNumber[2] = _page_num01[Page1];
@@ -358,7 +358,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // Rotated East_North: rows are read right to left, top row
                                         // first. This is the same cell layout as unrotated
                                         // South_East, but at key Page1.
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_North:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             DummyNumber[0] = _page_num03[Page1];
                                             DummyNumber[1] = _page_num02[Page1];
                                             DummyNumber[2] = _page_num01[Page1];
@@ -374,7 +374,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // _page_num03 is at top right in cell 2. _page_num04 then
                                         // starts again at the bottom of the middle column, in cell
                                         // 7.
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.South_East:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                             DummyNumber[0] = _page_num09[Page1];
                                             DummyNumber[1] = _page_num06[Page1];
                                             DummyNumber[2] = _page_num03[Page1];
@@ -387,7 +387,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             break;
                                         // Rotated East_South: cell i gets label 9 − i, so cell 0
                                         // shows _page_num09 and cell 8 shows _page_num01.
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_South:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             DummyNumber[0] = _page_num09[Page1];
                                             DummyNumber[1] = _page_num08[Page1];
                                             DummyNumber[2] = _page_num07[Page1];
@@ -415,7 +415,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         // North_East unrotated example: cells 0 to 8 get 01, 03,
                                         // 05, 07, 09, 11, 13, 15 and 17 in row-major order.
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.North_East:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                             DummyNumber[0] = _page_num01[Page0];
                                             DummyNumber[1] = _page_num03[Page0];
                                             DummyNumber[2] = _page_num05[Page0];
@@ -426,7 +426,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             DummyNumber[7] = _page_num15[Page0];
                                             DummyNumber[8] = _page_num17[Page0];
                                             break;
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_North:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             DummyNumber[0] = _page_num01[Page0];
                                             DummyNumber[1] = _page_num07[Page0];
                                             DummyNumber[2] = _page_num13[Page0];
@@ -437,7 +437,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             DummyNumber[7] = _page_num11[Page0];
                                             DummyNumber[8] = _page_num17[Page0];
                                             break;
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.South_East:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                             // South_East odd example: the top row reads
                                             // _page_num05, _page_num03 and _page_num01 from left
                                             // to right.
@@ -451,7 +451,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             DummyNumber[7] = _page_num15[Page0];
                                             DummyNumber[8] = _page_num13[Page0];
                                             break;
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_South:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             // East_South odd example: the right column (cells 2,
                                             // 5, 8) holds _page_num01, _page_num03 and
                                             // _page_num05.
@@ -475,7 +475,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // 6.
                                     switch ((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.North_East:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                             DummyNumber[0] = _page_num13[Page1];
                                             DummyNumber[1] = _page_num07[Page1];
                                             DummyNumber[2] = _page_num01[Page1];
@@ -486,7 +486,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             DummyNumber[7] = _page_num11[Page1];
                                             DummyNumber[8] = _page_num05[Page1];
                                             break;
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_North:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             DummyNumber[0] = _page_num05[Page1];
                                             DummyNumber[1] = _page_num03[Page1];
                                             DummyNumber[2] = _page_num01[Page1];
@@ -497,7 +497,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             DummyNumber[7] = _page_num15[Page1];
                                             DummyNumber[8] = _page_num13[Page1];
                                             break;
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.South_East:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                             DummyNumber[0] = _page_num17[Page1];
                                             DummyNumber[1] = _page_num11[Page1];
                                             DummyNumber[2] = _page_num05[Page1];
@@ -508,7 +508,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             DummyNumber[7] = _page_num07[Page1];
                                             DummyNumber[8] = _page_num01[Page1];
                                             break;
-                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_South:
+                                        case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             // Rotated East_South: cell i gets _page_num(17 − 2i),
                                             // so cell 0 holds _page_num17 and cell 8 holds
                                             // _page_num01.
@@ -777,7 +777,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // _page_num13 in cell 1.
                                 switch ((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                 {
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.North_East:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                         DummyNumber[0] = _page_num10[Page0];
                                         DummyNumber[1] = _page_num11[Page0];
                                         DummyNumber[2] = _page_num12[Page0];
@@ -788,7 +788,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num17[Page0];
                                         DummyNumber[8] = _page_num18[Page0];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_North:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                         DummyNumber[0] = _page_num10[Page0];
                                         DummyNumber[1] = _page_num13[Page0];
                                         DummyNumber[2] = _page_num16[Page0];
@@ -799,7 +799,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num15[Page0];
                                         DummyNumber[8] = _page_num18[Page0];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.South_East:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                         DummyNumber[0] = _page_num12[Page0];
                                         DummyNumber[1] = _page_num11[Page0];
                                         DummyNumber[2] = _page_num10[Page0];
@@ -810,7 +810,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num17[Page0];
                                         DummyNumber[8] = _page_num16[Page0];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_South:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                         DummyNumber[0] = _page_num16[Page0];
                                         DummyNumber[1] = _page_num13[Page0];
                                         DummyNumber[2] = _page_num10[Page0];
@@ -832,7 +832,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // the top left. East_South is plain row-major from the top left.
                                 switch ((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                 {
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.North_East:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                         DummyNumber[0] = _page_num12[Page3];
                                         DummyNumber[1] = _page_num15[Page3];
                                         DummyNumber[2] = _page_num18[Page3];
@@ -843,7 +843,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num13[Page3];
                                         DummyNumber[8] = _page_num16[Page3];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_North:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                         DummyNumber[0] = _page_num16[Page3];
                                         DummyNumber[1] = _page_num17[Page3];
                                         DummyNumber[2] = _page_num18[Page3];
@@ -854,7 +854,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num11[Page3];
                                         DummyNumber[8] = _page_num12[Page3];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.South_East:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                         DummyNumber[0] = _page_num10[Page3];
                                         DummyNumber[1] = _page_num13[Page3];
                                         DummyNumber[2] = _page_num16[Page3];
@@ -865,7 +865,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num15[Page3];
                                         DummyNumber[8] = _page_num18[Page3];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_South:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                         // Rotated East_South: cell i gets _page_num(10 + i), so
                                         // cell 0 is _page_num10 and cell 8 is _page_num18.
                                         DummyNumber[0] = _page_num10[Page3];
@@ -893,7 +893,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // each column from the left.
                                 switch ((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                 {
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.North_East:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                         DummyNumber[0] = _page_num06[Page0];
                                         DummyNumber[1] = _page_num04[Page0];
                                         DummyNumber[2] = _page_num02[Page0];
@@ -904,7 +904,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num16[Page0];
                                         DummyNumber[8] = _page_num14[Page0];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_North:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                         DummyNumber[0] = _page_num14[Page0];
                                         DummyNumber[1] = _page_num08[Page0];
                                         DummyNumber[2] = _page_num02[Page0];
@@ -915,7 +915,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num12[Page0];
                                         DummyNumber[8] = _page_num06[Page0];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.South_East:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                         // Unrotated South_East: cell i gets the even label 2(i +
                                         // 1), from _page_num02 in cell 0 to _page_num18 in cell 8.
                                         DummyNumber[0] = _page_num02[Page0];
@@ -928,7 +928,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num16[Page0];
                                         DummyNumber[8] = _page_num18[Page0];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_South:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                         DummyNumber[0] = _page_num02[Page0];
                                         DummyNumber[1] = _page_num08[Page0];
                                         DummyNumber[2] = _page_num14[Page0];
@@ -951,7 +951,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // 6, 7, 8 = _page_num02, 04, 06).
                                 switch ((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                 {
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.North_East:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                         DummyNumber[0] = _page_num02[Page3];
                                         DummyNumber[1] = _page_num08[Page3];
                                         DummyNumber[2] = _page_num14[Page3];
@@ -962,7 +962,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num12[Page3];
                                         DummyNumber[8] = _page_num18[Page3];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_North:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                         // Rotated East_North is also row-major: cell i gets
                                         // _page_num(2(i + 1)).
                                         DummyNumber[0] = _page_num02[Page3];
@@ -975,7 +975,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num16[Page3];
                                         DummyNumber[8] = _page_num18[Page3];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.South_East:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                         DummyNumber[0] = _page_num06[Page3];
                                         DummyNumber[1] = _page_num12[Page3];
                                         DummyNumber[2] = _page_num18[Page3];
@@ -986,7 +986,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num08[Page3];
                                         DummyNumber[8] = _page_num14[Page3];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_South:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                         DummyNumber[0] = _page_num14[Page3];
                                         DummyNumber[1] = _page_num16[Page3];
                                         DummyNumber[2] = _page_num18[Page3];
@@ -1009,7 +1009,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             {
                                 switch ((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                 {
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.North_East:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                         DummyNumber[0] = _page_num06[Page2];
                                         DummyNumber[1] = _page_num04[Page2];
                                         DummyNumber[2] = _page_num02[Page2];
@@ -1020,7 +1020,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num16[Page2];
                                         DummyNumber[8] = _page_num14[Page2];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_North:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                         DummyNumber[0] = _page_num14[Page2];
                                         DummyNumber[1] = _page_num08[Page2];
                                         DummyNumber[2] = _page_num02[Page2];
@@ -1031,7 +1031,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num12[Page2];
                                         DummyNumber[8] = _page_num06[Page2];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.South_East:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                         DummyNumber[0] = _page_num02[Page2];
                                         DummyNumber[1] = _page_num04[Page2];
                                         DummyNumber[2] = _page_num06[Page2];
@@ -1042,7 +1042,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num16[Page2];
                                         DummyNumber[8] = _page_num18[Page2];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_South:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                         DummyNumber[0] = _page_num02[Page2];
                                         DummyNumber[1] = _page_num08[Page2];
                                         DummyNumber[2] = _page_num14[Page2];
@@ -1059,7 +1059,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             {
                                 switch ((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                 {
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.North_East:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                         DummyNumber[0] = _page_num02[Page1];
                                         DummyNumber[1] = _page_num08[Page1];
                                         DummyNumber[2] = _page_num14[Page1];
@@ -1070,7 +1070,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num12[Page1];
                                         DummyNumber[8] = _page_num18[Page1];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_North:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                         DummyNumber[0] = _page_num02[Page1];
                                         DummyNumber[1] = _page_num04[Page1];
                                         DummyNumber[2] = _page_num06[Page1];
@@ -1081,7 +1081,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num16[Page1];
                                         DummyNumber[8] = _page_num18[Page1];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.South_East:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                         DummyNumber[0] = _page_num06[Page1];
                                         DummyNumber[1] = _page_num12[Page1];
                                         DummyNumber[2] = _page_num18[Page1];
@@ -1092,7 +1092,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         DummyNumber[7] = _page_num08[Page1];
                                         DummyNumber[8] = _page_num14[Page1];
                                         break;
-                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.East_South:
+                                    case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                         DummyNumber[0] = _page_num14[Page1];
                                         DummyNumber[1] = _page_num16[Page1];
                                         DummyNumber[2] = _page_num18[Page1];

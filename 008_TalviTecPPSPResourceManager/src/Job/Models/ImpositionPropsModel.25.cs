@@ -893,7 +893,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // label empty.
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_1_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                             for (int i = 0; i < 16; i++)
                                             {
                                                 arrayPageNum[i] = arrayPageFormat[i];
@@ -902,7 +902,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // C_2_UP transposes the grid: cell i + 4k takes source 4i
                                         // + k. For example, cell 1 (row 0, column 1) gets source
                                         // 4, label 05, and cell 4 gets source 1, label 02.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_2_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[i * 4 + 0];
@@ -914,7 +914,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // C_4_UP mirrors each row: cell i + 4k takes source 4k + 3
                                         // − i, so row 0 reads 04, 03, 02, 01 and row 3 reads 16,
                                         // 15, 14, 13.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_4_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[3 - i];
@@ -928,7 +928,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // Row 0 therefore reads sources 12, 8, 4, 0 (labels 13,
                                         // 09, 05, 01), which is source column 0 from bottom to
                                         // top.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_8_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[12 - i * 4];
@@ -955,7 +955,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_1_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[12 - i * 4];
@@ -966,7 +966,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             break;
                                         // Rotated C_2_UP mirrors each row, so row 0 reads 04, 03,
                                         // 02, 01.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_2_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[3 - i];
@@ -980,7 +980,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // the grid across its anti-diagonal: cell 0 gets source 15
                                         // (label 16), cell 1 gets source 11 (label 12) and cell 4
                                         // gets source 14 (label 15).
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_4_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[15 - i * 4];
@@ -992,7 +992,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // Rotated C_8_UP reverses the whole list: cell i + 4k
                                         // takes source 15 − 4k − i, so cell 0 gets label 16 and
                                         // cell 15 gets label 01, a half turn of the grid.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_8_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[15 - i];
@@ -1022,13 +1022,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_1_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                             for (int i = 0; i < 16; i++)
                                             {
                                                 arrayPageNum[i] = arrayPageFormat[i];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_2_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[i * 4 + 0];
@@ -1039,7 +1039,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             break;
                                         // With the odd-label source, C_4_UP makes row 0 read 07,
                                         // 05, 03, 01.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_4_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[3 - i];
@@ -1050,7 +1050,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             break;
                                         // C_8_UP with odd labels: row 0 takes sources 12, 8, 4, 0,
                                         // which are labels 25, 17, 09, 01.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_8_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[12 - i * 4];
@@ -1077,7 +1077,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         // Rotated C_1_UP quarter turn: row 0 reads labels 25, 17,
                                         // 09, 01 from sources 12, 8, 4, 0.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_1_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[12 - i * 4];
@@ -1086,7 +1086,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 arrayPageNum[i + 12] = arrayPageFormat[15 - i * 4];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_2_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[3 - i];
@@ -1095,7 +1095,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 arrayPageNum[i + 12] = arrayPageFormat[15 - i];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_4_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[15 - i * 4];
@@ -1106,7 +1106,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             break;
                                         // Rotated C_8_UP half turn: cell 0 gets label 31 and cell
                                         // 15 gets label 01.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_8_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[15 - i];
@@ -1906,13 +1906,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // permutations as side 1's AS_IS case: grid order,
                                         // transpose, row mirror and quarter turn. For example,
                                         // C_4_UP makes row 0 read 20, 19, 18, 17.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_1_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                             for (int i = 0; i < 16; i++)
                                             {
                                                 arrayPageNum[i] = arrayPageFormat[i];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_2_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[i * 4 + 0];
@@ -1921,7 +1921,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 arrayPageNum[i + 12] = arrayPageFormat[i * 4 + 3];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_4_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[3 - i];
@@ -1930,7 +1930,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 arrayPageNum[i + 12] = arrayPageFormat[15 - i];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_8_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[12 - i * 4];
@@ -1959,7 +1959,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // Rotated C_1_UP: cell i + 4k takes source 4i + 3 − k, so
                                         // row 0 reads sources 3, 7, 11, 15, which are labels 20,
                                         // 24, 28, 32: source column 3 from top to bottom.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_1_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[i * 4 + 3];
@@ -1971,7 +1971,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // Rotated C_2_UP reverses the row order: cell i + 4k takes
                                         // source 12 − 4k + i, so row 0 shows labels 29, 30, 31, 32
                                         // and row 3 shows 17, 18, 19, 20.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_2_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[i + 12];
@@ -1982,7 +1982,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             break;
                                         // Rotated C_4_UP transposes, so cell 1 takes source 4
                                         // (label 21) and cell 4 takes source 1 (label 18).
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_4_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[i * 4 + 0];
@@ -1991,7 +1991,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 arrayPageNum[i + 12] = arrayPageFormat[i * 4 + 3];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_8_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             // Rotated C_8_UP copies the list in grid order, so 17
                                             // lands top-left.
                                             for (int i = 0; i < 16; i++)
@@ -2020,7 +2020,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // read 08, 06, 04, 02.
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_1_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[3 - i];
@@ -2031,7 +2031,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             break;
                                         // C_2_UP quarter turn: row 0 reads sources 12, 8, 4, 0,
                                         // which are labels 26, 18, 10, 02.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_2_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[12 - i * 4];
@@ -2040,14 +2040,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 arrayPageNum[i + 12] = arrayPageFormat[15 - i * 4];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_4_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                             for (int i = 0; i < 16; i++)
                                             {
                                                 arrayPageNum[i] = arrayPageFormat[i];
                                             }
                                             break;
                                         // C_8_UP transposes: cell 4 takes source 1, label 04.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_8_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[i * 4 + 0];
@@ -2073,7 +2073,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                     switch (Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"))
                                     {
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_1_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[i * 4 + 0];
@@ -2082,7 +2082,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 arrayPageNum[i + 12] = arrayPageFormat[i * 4 + 3];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_2_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             for (int i = 0; i < 16; i++)
                                             {
                                                 arrayPageNum[i] = arrayPageFormat[i];
@@ -2090,7 +2090,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             break;
                                         // Rotated C_4_UP: row 0 reads sources 3, 7, 11, 15, which
                                         // are labels 08, 16, 24, 32.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_4_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[i * 4 + 3];
@@ -2101,7 +2101,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             break;
                                         // Rotated C_8_UP: row 0 reads sources 12 to 15, labels 26,
                                         // 28, 30, 32.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_8_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[i + 12];
@@ -2131,7 +2131,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         // C_1_UP mirrors each row: row 0 reads 08, 06, 04, 02 at
                                         // key 180.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_1_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[3 - i];
@@ -2140,7 +2140,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 arrayPageNum[i + 12] = arrayPageFormat[15 - i];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_2_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[12 - i * 4];
@@ -2149,13 +2149,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 arrayPageNum[i + 12] = arrayPageFormat[15 - i * 4];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_4_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                             for (int i = 0; i < 16; i++)
                                             {
                                                 arrayPageNum[i] = arrayPageFormat[i];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_8_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[i * 4 + 0];
@@ -2182,7 +2182,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         // Rotated C_1_UP transpose: column 0 reads 02, 04, 06, 08
                                         // from top to bottom, and row 0 reads 02, 10, 18, 26.
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_1_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[i * 4 + 0];
@@ -2191,13 +2191,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 arrayPageNum[i + 12] = arrayPageFormat[i * 4 + 3];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_2_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
                                             for (int i = 0; i < 16; i++)
                                             {
                                                 arrayPageNum[i] = arrayPageFormat[i];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_4_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[i * 4 + 3];
@@ -2206,7 +2206,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 arrayPageNum[i + 12] = arrayPageFormat[i * 4 + 0];
                                             }
                                             break;
-                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.C_8_UP:
+                                        case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
                                             for (int i = 0; i < 4; i++)
                                             {
                                                 arrayPageNum[i + 0] = arrayPageFormat[i + 12];

@@ -68,11 +68,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                 {
-                    dir = _page_orient[(int)COMM_PAGE_DIRECTION.Portrait];
+                    dir = _page_orient[0];
                 }
                 else
                 {
-                    dir = _page_orient[(int)COMM_PAGE_DIRECTION.Landscape];
+                    dir = _page_orient[1];
                 }
             }
             else//ShortEdge
@@ -81,11 +81,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // rotated shows portrait.
                 if (base.Get<COMM_FINISH_ROTATE>("FinishedRotate") == COMM_FINISH_ROTATE.UP)
                 {
-                    dir = _page_orient[(int)COMM_PAGE_DIRECTION.Landscape];
+                    dir = _page_orient[1];
                 }
                 else
                 {
-                    dir = _page_orient[(int)COMM_PAGE_DIRECTION.Portrait];
+                    dir = _page_orient[0];
                 }
             }
 
@@ -124,8 +124,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // The front starts from the off entries of _ColorPatch and _JobInfo. Every binding
                 // type except case "4" with template "0" therefore ends with both marks off,
                 // whatever the ImpositionColorPatch and ImpositionJobInformation settings say.
-                _Preview_Side1_ColorPatch = _ColorPatch[(int)COMM_TEMPLATE.No_cross_offSet];
-                _Preview_Side1_JobInfo = _JobInfo[(int)COMM_TEMPLATE.No_cross_offSet];
+                _Preview_Side1_ColorPatch = _ColorPatch[0];
+                _Preview_Side1_JobInfo = _JobInfo[0];
 
                 // BindFoldPrintType and Templates are matched as text. A value that matches no
                 // case leaves all fifteen labels empty, while the orientation and positions set
@@ -140,19 +140,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         if (base.Get<string>("Templates").Equals("0"))
                         {
                             if (base.Get<bool>("ImpositionColorPatch"))
-                                _Preview_Side1_ColorPatch = _ColorPatch[(int)COMM_TEMPLATE.No_cross_On];
+                                _Preview_Side1_ColorPatch = _ColorPatch[1];
                             else
-                                _Preview_Side1_ColorPatch = _ColorPatch[(int)COMM_TEMPLATE.No_cross_offSet];
+                                _Preview_Side1_ColorPatch = _ColorPatch[0];
 
                             if (base.Get<bool>("ImpositionJobInformation"))
-                                _Preview_Side1_JobInfo = _JobInfo[(int)COMM_TEMPLATE.No_cross_On];
+                                _Preview_Side1_JobInfo = _JobInfo[1];
                             else
-                                _Preview_Side1_JobInfo = _JobInfo[(int)COMM_TEMPLATE.No_cross_offSet];
+                                _Preview_Side1_JobInfo = _JobInfo[0];
                         }
                         else
                         {
-                            _Preview_Side1_ColorPatch = _ColorPatch[(int)COMM_TEMPLATE.No_cross_offSet];
-                            _Preview_Side1_JobInfo = _JobInfo[(int)COMM_TEMPLATE.No_cross_offSet];
+                            _Preview_Side1_ColorPatch = _ColorPatch[0];
+                            _Preview_Side1_JobInfo = _JobInfo[0];
                         }
 
                         // In case "4" every cell shows the same entry, _page_num01. Rotation only
@@ -545,14 +545,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // and ImpositionJobInformation settings for every binding type. Only case "4" with
                 // template "0" overrides them to off below.
                 if (base.Get<bool>("ImpositionColorPatch"))
-                    _Preview_Side2_ColorPatch = _ColorPatch[(int)COMM_TEMPLATE.No_cross_On];
+                    _Preview_Side2_ColorPatch = _ColorPatch[1];
                 else
-                    _Preview_Side2_ColorPatch = _ColorPatch[(int)COMM_TEMPLATE.No_cross_offSet];
+                    _Preview_Side2_ColorPatch = _ColorPatch[0];
 
                 if (base.Get<bool>("ImpositionJobInformation"))
-                    _Preview_Side2_JobInfo = _JobInfo[(int)COMM_TEMPLATE.No_cross_On];
+                    _Preview_Side2_JobInfo = _JobInfo[1];
                 else
-                    _Preview_Side2_JobInfo = _JobInfo[(int)COMM_TEMPLATE.No_cross_offSet];
+                    _Preview_Side2_JobInfo = _JobInfo[0];
 
                 // Back labels come from the same kind of nested choice as the front, but with
                 // different entries and angle keys (0, 90, 180 or 270). Unmatched values leave the
@@ -565,8 +565,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Template "0" turns both marks off and assigns no labels, so all
                             // fifteen back cells stay as empty text.
                             case "0":
-                                _Preview_Side2_ColorPatch = _ColorPatch[(int)COMM_TEMPLATE.No_cross_offSet];
-                                _Preview_Side2_JobInfo = _JobInfo[(int)COMM_TEMPLATE.No_cross_offSet];
+                                _Preview_Side2_ColorPatch = _ColorPatch[0];
+                                _Preview_Side2_JobInfo = _JobInfo[0];
                                 break;
                             // Template "1": every cell shows _page_num02, at key 0 when unrotated
                             // or 270 when rotated.

@@ -4,7 +4,8 @@
  * and nY and reads the BindFoldPrintType, Templates and FinishedRotate settings through Get. It
  * then writes up to ten entries into three parallel arrays holding the mark, its left offset and
  * its top offset. When the arrays are filled, it raises PropertyChanged for every slot so that
- * anything bound to the preview rereads all ten.
+ * anything bound to the preview rereads all ten. SetBackMark places the back-mark images in the
+ * back-mark slots by the same rules.
  */
 using System;
 using System.Xml.Serialization;
@@ -693,6 +694,552 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 this.OnPropertyChanged("Preview_Side1_Signature" + (i + 1));
                 this.OnPropertyChanged("Preview_Side1_Signature" + (i + 1) + "_Left");
                 this.OnPropertyChanged("Preview_Side1_Signature" + (i + 1) + "_Top");
+            }
+        }
+
+        /// <summary>
+        /// 裏標識: 背丁と同じ折り位置・同じ規則で、裏標識イメージを面1のプレビューに置く
+        /// </summary>
+        private void SetBackMark(int nX, int nY)
+        {
+            int i;
+            for (i = 0; i < 10; i++)
+            {
+                this._Preview_Side1_Backmark[i] = "";
+            }
+
+            switch (Get<String>("BindFoldPrintType"))              
+            {
+                case "0":
+                case "1":
+                    switch (Get<String>("Templates"))
+                    {
+                        case "1":
+                            {
+                                switch (nX)
+                                {
+                                    case 2:
+                                        switch (nY)
+                                        {
+                                            case 2:
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
+                                                {
+                                                    this._Preview_Side1_Backmark[0] = this._backmark_1x2[2];
+                                                    this._Preview_Side1_Backmark_Left[0] = 129;
+                                                    this._Preview_Side1_Backmark_Top[0] = 88.5;
+                                                }
+                                                else
+                                                {
+                                                    this._Preview_Side1_Backmark[0] = this._backmark_1x2[3];
+                                                    this._Preview_Side1_Backmark_Left[0] = 88.5;
+                                                    this._Preview_Side1_Backmark_Top[0] = 129;
+                                                }
+                                                break;
+
+                                            case 4:
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
+                                                {
+                                                    for (i = 0; i < 2; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_1x2[2];
+                                                        this._Preview_Side1_Backmark_Left[i] = 129;
+                                                        this._Preview_Side1_Backmark_Top[i] = 48 + i * 81;
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    for (i = 0; i < 2; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_1x2[3];
+                                                        this._Preview_Side1_Backmark_Left[i] = 88.5;
+                                                        this._Preview_Side1_Backmark_Top[i] = 89 + i * 80;
+                                                    }
+                                                }
+                                                break;
+                                        }
+                                        break;
+
+                                    case 4:
+                                        switch (nY)
+                                        {
+                                            case 2:
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
+                                                {
+                                                    for (i = 0; i < 2; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_1x2[2];
+                                                        this._Preview_Side1_Backmark_Left[i] = 89 + i * 80;
+                                                        this._Preview_Side1_Backmark_Top[i] = 88.5;
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    for (i = 0; i < 2; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_1x2[3];
+                                                        this._Preview_Side1_Backmark_Left[i] = 48 + i * 81;
+                                                        this._Preview_Side1_Backmark_Top[i] = 129;
+                                                    }
+                                                }
+                                                break;
+                                            case 4:
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
+                                                {
+                                                    for (i = 0; i < 4; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_1x2[2];
+                                                        this._Preview_Side1_Backmark_Left[i] = 89 + (i % 2) * 80;
+                                                        this._Preview_Side1_Backmark_Top[i] = 48 + (i / 2) * 81;
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    for (i = 0; i < 4; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_1x2[3];
+                                                        this._Preview_Side1_Backmark_Left[i] = 48 + (i % 2) * 81;
+                                                        this._Preview_Side1_Backmark_Top[i] = 89 + (i / 2) * 80;
+                                                    }
+                                                }
+                                                break;
+                                        }
+                                        break;
+                                }
+                            }
+                            break;
+                        case "2":
+                            {
+                                switch (nX)
+                                {
+                                    case 2:
+                                        switch (nY)
+                                        {
+                                            case 4:
+                                                this._Preview_Side1_Backmark[0] = this._backmark_1x2[3];
+                                                this._Preview_Side1_Backmark_Left[0] = 88.5;
+                                                this._Preview_Side1_Backmark_Top[0] = 169;
+                                                break;
+                                        }
+                                        break;
+
+                                    case 4:
+                                        switch (nY)
+                                        {
+                                            case 2:
+                                                this._Preview_Side1_Backmark[0] = this._backmark_1x2[2];
+                                                this._Preview_Side1_Backmark_Left[0] = 169;
+                                                this._Preview_Side1_Backmark_Top[0] = 88.5;
+                                                break;
+                                            case 4:
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
+                                                {
+                                                    for (i = 0; i < 2; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_1x2[2];
+                                                        this._Preview_Side1_Backmark_Left[i] = 169;
+                                                        this._Preview_Side1_Backmark_Top[i] = 48 + i * 81;
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    for (i = 0; i < 2; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_1x2[3];
+                                                        this._Preview_Side1_Backmark_Left[i] = 48 + i * 81;
+                                                        this._Preview_Side1_Backmark_Top[i] = 169;
+                                                    }
+                                                }
+                                                break;
+                                        }
+                                        break;
+                                }
+                            }
+                            break;
+                    }
+                    break;
+                case "2":
+                case "3":
+                    int nMode = 0;
+                    if (Get<String>("BindFoldPrintType").Equals("3")) nMode = 2;
+
+                    switch (Get<String>("Templates"))
+                    {
+                        case "0":
+                            {
+                                switch (nX)
+                                {
+                                    #region [1x2]
+                                    case 1:
+                                        switch (nY)
+                                        {
+                                            case 2:
+                                                this._Preview_Side1_Backmark[0] = this._backmark_2x1[nMode + 1];
+                                                this._Preview_Side1_Backmark_Left[0] = 109;
+                                                this._Preview_Side1_Backmark_Top[0] = 88.5;
+                                                break;
+
+                                            case 4:
+                                                for (i = 0; i < 2; i++)
+                                                {
+                                                    this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode + 1];
+                                                    this._Preview_Side1_Backmark_Left[i] = 109;
+                                                    this._Preview_Side1_Backmark_Top[i] = 48 + i * 81;
+                                                }
+                                                break;
+                                        }
+                                        break;
+                                    #endregion
+
+                                    #region [1x3]
+                                    case 2:
+                                        switch (nY)
+                                        {
+                                            case 1:
+                                                this._Preview_Side1_Backmark[0] = this._backmark_2x1[nMode];
+                                                this._Preview_Side1_Backmark_Left[0] = 88.5;
+                                                this._Preview_Side1_Backmark_Top[0] = 109;
+                                                break;
+                                            case 2:
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
+                                                {
+                                                    for (i = 0; i < 2; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode];
+                                                        this._Preview_Side1_Backmark_Left[i] = 88.5;
+                                                        this._Preview_Side1_Backmark_Top[i] = 89 + i * 40;
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    for (i = 0; i < 2; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode + 1];
+                                                        this._Preview_Side1_Backmark_Left[i] = 89 + i * 40;
+                                                        this._Preview_Side1_Backmark_Top[i] = 88.5;
+                                                    }
+                                                }
+                                                break;
+                                            case 3:
+                                                for (i = 0; i < 3; i++)
+                                                {
+                                                    this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode];
+                                                    this._Preview_Side1_Backmark_Left[i] = 88.5;
+                                                    this._Preview_Side1_Backmark_Top[i] = 69 + i * 40;
+                                                }
+                                                break;
+                                            case 4:
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
+                                                {
+                                                    for (i = 0; i < 4; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode];
+                                                        this._Preview_Side1_Backmark_Left[i] = 88.5;
+                                                        this._Preview_Side1_Backmark_Top[i] = 49 + i * 40;
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    for (i = 0; i < 4; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode + 1];
+                                                        this._Preview_Side1_Backmark_Left[i] = 89 + (i % 2) * 40;
+                                                        this._Preview_Side1_Backmark_Top[i] = 48 + (i / 2) * 81;
+                                                    }
+                                                }
+                                                break;
+                                            case 5:
+                                                for (i = 0; i < 5; i++)
+                                                {
+                                                    this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode];
+                                                    this._Preview_Side1_Backmark_Left[i] = 88.5;
+                                                    this._Preview_Side1_Backmark_Top[i] = 29 + i * 40;
+                                                }
+                                                break;
+                                        }
+                                        break;
+                                    #endregion
+
+                                    #region [2x3]
+                                    case 3:
+                                        switch (nY)
+                                        {
+                                            case 2:
+                                                for (i = 0; i < 3; i++)
+                                                {
+                                                    this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode + 1];
+                                                    this._Preview_Side1_Backmark_Left[i] = 69 + i * 40;
+                                                    this._Preview_Side1_Backmark_Top[i] = 88.5;
+                                                }
+                                                break;
+                                            case 4:
+                                                for (i = 0; i < 6; i++)
+                                                {
+                                                    this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode + 1];
+                                                    this._Preview_Side1_Backmark_Left[i] = 69 + (i % 3) * 40;
+                                                    this._Preview_Side1_Backmark_Top[i] = 48 + (i / 3) * 81;
+                                                }
+                                                break;
+                                        }
+                                        break;
+                                    #endregion
+
+                                    #region [2x4]
+                                    case 4:
+                                        switch (nY)
+                                        {
+                                            case 1:
+                                                for (i = 0; i < 2; i++)
+                                                {
+                                                    this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode];
+                                                    this._Preview_Side1_Backmark_Left[i] = 48 + i * 81;
+                                                    this._Preview_Side1_Backmark_Top[i] = 109;
+                                                }
+                                                break;
+                                            case 2:
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
+                                                {
+                                                    for (i = 0; i < 4; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode];
+                                                        this._Preview_Side1_Backmark_Left[i] = 48 + (i % 2) * 81;
+                                                        this._Preview_Side1_Backmark_Top[i] = 89 + (i / 2) * 40;
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    for (i = 0; i < 4; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode + 1];
+                                                        this._Preview_Side1_Backmark_Left[i] = 49 + i * 40;
+                                                        this._Preview_Side1_Backmark_Top[i] = 88.5;
+                                                    }
+                                                }
+                                                break;
+                                            case 3:
+                                                for (i = 0; i < 6; i++)
+                                                {
+                                                    this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode];
+                                                    this._Preview_Side1_Backmark_Left[i] = 48 + (i % 2) * 81;
+                                                    this._Preview_Side1_Backmark_Top[i] = 69 + (i / 2) * 40;
+                                                }
+                                                break;
+                                            case 4:
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
+                                                {
+                                                    for (i = 0; i < 8; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode];
+                                                        this._Preview_Side1_Backmark_Left[i] = 48 + (i % 2) * 81;
+                                                        this._Preview_Side1_Backmark_Top[i] = 49 + (i / 2) * 40;
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    for (i = 0; i < 8; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode + 1];
+                                                        this._Preview_Side1_Backmark_Left[i] = 49 + (i % 4) * 40;
+                                                        this._Preview_Side1_Backmark_Top[i] = 48 + (i / 4) * 81;
+                                                    }
+                                                }
+                                                break;
+                                            case 5:
+                                                for (i = 0; i < 10; i++)
+                                                {
+                                                    this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode];
+                                                    this._Preview_Side1_Backmark_Left[i] = 48 + (i % 2) * 81;
+                                                    this._Preview_Side1_Backmark_Top[i] = 29 + (i / 2) * 40;
+                                                }
+                                                break;
+                                        }
+                                        break;
+                                    #endregion
+
+                                    #region [2x5]
+                                    case 5:
+                                        switch (nY)
+                                        {
+                                            case 2:
+                                                for (i = 0; i < 5; i++)
+                                                {
+                                                    this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode + 1];
+                                                    this._Preview_Side1_Backmark_Left[i] = 29 + i * 40;
+                                                    this._Preview_Side1_Backmark_Top[i] = 88.5;
+                                                }
+                                                break;
+                                            case 4:
+                                                for (i = 0; i < 10; i++)
+                                                {
+                                                    this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode + 1];
+                                                    this._Preview_Side1_Backmark_Left[i] = 29 + (i % 5) * 40;
+                                                    this._Preview_Side1_Backmark_Top[i] = 48 + (i / 5) * 81;
+                                                }
+                                                break;
+                                        }
+                                        break;
+                                    #endregion
+                                }
+                            }
+                            break;
+                        case "1":
+                            {
+                                switch (nX)
+                                {
+                                    #region [4x2]
+                                    case 2:
+                                        switch (nY)
+                                        {
+                                            case 2:
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
+                                                {
+                                                    this._Preview_Side1_Backmark[0] = this._backmark_2x1[nMode];
+                                                    this._Preview_Side1_Backmark_Left[0] = 88.5;
+                                                    this._Preview_Side1_Backmark_Top[0] = 129;
+                                                }
+                                                else
+                                                {
+                                                    this._Preview_Side1_Backmark[0] = this._backmark_2x1[nMode + 1];
+                                                    this._Preview_Side1_Backmark_Left[0] = 89;
+                                                    this._Preview_Side1_Backmark_Top[0] = 88.5;
+                                                }
+                                                break;
+                                            case 4:
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
+                                                {
+                                                    for (i = 0; i < 2; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode];
+                                                        this._Preview_Side1_Backmark_Left[i] = 88.5;
+                                                        this._Preview_Side1_Backmark_Top[i] = 89 + i * 80;
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    for (i = 0; i < 2; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode + 1];
+                                                        this._Preview_Side1_Backmark_Left[i] = 89;
+                                                        this._Preview_Side1_Backmark_Top[i] = 48 + i * 81;
+                                                    }
+                                                }
+                                                break;
+                                        }
+                                        break;
+                                    #endregion [4x2]
+
+                                    #region [4x3]
+                                    case 4:
+                                        switch (nY)
+                                        {
+                                            case 2:
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
+                                                {
+                                                    for (i = 0; i < 2; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode];
+                                                        this._Preview_Side1_Backmark_Left[i] = 48 + i * 81;
+                                                        this._Preview_Side1_Backmark_Top[i] = 129;
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    for (i = 0; i < 2; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode + 1];
+                                                        this._Preview_Side1_Backmark_Left[i] = 49 + i * 80;
+                                                        this._Preview_Side1_Backmark_Top[i] = 88.5;
+                                                    }
+                                                }
+                                                break;
+                                            case 4:
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
+                                                {
+                                                    for (i = 0; i < 4; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode];
+                                                        this._Preview_Side1_Backmark_Left[i] = 48 + (i % 2) * 81;
+                                                        this._Preview_Side1_Backmark_Top[i] = 89 + (i / 2) * 80;
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    for (i = 0; i < 4; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode + 1];
+                                                        this._Preview_Side1_Backmark_Left[i] = 49 + (i % 2) * 80;
+                                                        this._Preview_Side1_Backmark_Top[i] = 48 + (i / 2) * 81;
+                                                    }
+                                                }
+                                                break;
+                                        }
+                                        break;
+                                    #endregion [4x3]
+                                }
+                            }
+                            break;
+                        case "2":
+                            {
+                                switch (nX)
+                                {
+                                    #region [5x2]
+                                    case 2:
+                                        switch (nY)
+                                        {
+                                            case 4:
+                                                this._Preview_Side1_Backmark[0] = this._backmark_2x1[nMode + 1];
+                                                this._Preview_Side1_Backmark_Left[0] = 89;
+                                                this._Preview_Side1_Backmark_Top[0] = 129;
+                                                break;
+                                        }
+                                        break;
+                                    #endregion [5x2]
+
+                                    #region [5x4]
+                                    case 4:
+                                        switch (nY)
+                                        {
+                                            case 2:
+                                                this._Preview_Side1_Backmark[0] = this._backmark_2x1[nMode];
+                                                this._Preview_Side1_Backmark_Left[0] = 129;
+                                                this._Preview_Side1_Backmark_Top[0] = 129;
+                                                break;
+                                            case 4:
+                                                if (this.Get<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_ROTATE.UP)
+                                                {
+                                                    for (i = 0; i < 2; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode];
+                                                        this._Preview_Side1_Backmark_Left[i] = 129;
+                                                        this._Preview_Side1_Backmark_Top[i] = 89 + i * 80;
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    for (i = 0; i < 2; i++)
+                                                    {
+                                                        this._Preview_Side1_Backmark[i] = this._backmark_2x1[nMode + 1];
+                                                        this._Preview_Side1_Backmark_Left[i] = 49 + i * 80;
+                                                        this._Preview_Side1_Backmark_Top[i] = 129;
+                                                    }
+                                                }
+                                                break;
+                                        }
+                                        break;
+                                    #endregion [5x4]
+                                }
+                            }
+                            break;
+                        default:
+                            break;
+                    }
+                    break;
+            }
+
+            for (i = 0; i < 10; i++)
+            {
+                this.OnPropertyChanged("Preview_Side1_Backmark" + (i + 1));
+                this.OnPropertyChanged("Preview_Side1_Backmark" + (i + 1) + "_Left");
+                this.OnPropertyChanged("Preview_Side1_Backmark" + (i + 1) + "_Top");
             }
         }
     }

@@ -695,7 +695,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         int nRet = result.Get<int>("nDetail");
                                         switch (nRet)
                                         {
-                                            case (int)JobResExportError.eResourceNotFind:
+                                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_NOT_EXIST:
                                                 AsyncMessage.ShowErrorMessage((sender_ex, notify_ex) =>
                                                 {
                                                     var notify_ret_ex = notify_ex.result;
@@ -710,7 +710,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     }
                                                 }, "jobRes_ResourceList_NotExist_Export_Error", this._resNamesToExport[0]);
                                                 break;
-                                            case (int)JobResExportError.eNotOverwrite:
+                                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.DISKFULL:
                                                 AsyncMessage.ShowErrorMessage((sender_ex, notify_ex) =>
                                                 {
                                                     var notify_ret_ex = notify_ex.result;
@@ -786,7 +786,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     else
                     {
                         // For several selections the question carries an apply-to-all option. Its
-                        // Yes and Yes_Opt2 answers set the overwrite-all and skip-all flags that
+                        // Yes and No answers set the overwrite-all and skip-all flags that
                         // later calls read.
                         AsyncMessage.ShowQuestionMessageWithOption((sender_exp, notify_exp) =>
                         {
@@ -958,7 +958,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         int nRet = result.Get<int>("nDetail");
                                         switch (nRet)
                                         {
-                                            case (int)JobResExportError.eResourceNotFind:
+                                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_NOT_EXIST:
                                                 AsyncMessage.ShowErrorMessage((sender_ex, notify_ex) =>
                                                 {
                                                     var notify_ret_ex = notify_ex.result;
@@ -973,7 +973,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     }
                                                 }, "jobRes_ResourceList_NotExist_Export_Error", this._resNamesToExport[0]);
                                                 break;
-                                            case (int)JobResExportError.eNotOverwrite:
+                                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.DISKFULL:
                                                 AsyncMessage.ShowErrorMessage((sender_ex, notify_ex) =>
                                                 {
                                                     var notify_ret_ex = notify_ex.result;
@@ -1007,9 +1007,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     }
                                 });
                             }
-                            else if (bRet_exp == AsyncMessageResult.Yes_Opt2)
+                            else if (bRet_exp == AsyncMessageResult.No)
                             {
-                                // Yes_Opt2 skips this item. With the option ticked, later existing
+                                // No skips this item. With the option ticked, later existing
                                 // files are skipped without a prompt through the branch above.
                                 this._bNoOverwriteAll = sameway;
                                 this._resNamesToExport.RemoveAt(0);
@@ -1211,7 +1211,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         int nRet = result.Get<int>("nDetail");
                         switch (nRet)
                         {
-                            case (int)JobResExportError.eResourceNotFind:
+                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_NOT_EXIST:
                                 AsyncMessage.ShowErrorMessage((sender_ex, notify_ex) =>
                                 {
                                     var notify_ret_ex = notify_ex.result;
@@ -1226,7 +1226,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     }
                                 }, "jobRes_ResourceList_NotExist_Export_Error", this._resNamesToExport[0]);
                                 break;
-                            case (int)JobResExportError.eNotOverwrite:
+                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.DISKFULL:
                                 AsyncMessage.ShowErrorMessage((sender_ex, notify_ex) =>
                                 {
                                     var notify_ret_ex = notify_ex.result;
@@ -1287,7 +1287,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             // The first request passes the current "overwrite all" choice, so once the user has
             // answered Yes with the same-way option, later items overwrite without the server
-            // reporting eAlreadyExist.
+            // reporting RSC_EXIST.
             bool sameway = this._bOverwriteAll;
             ServiceLocator.Job.JobResourceListExport(this._type, this._JobRecSetName, this._resNamesToExport[0], strExportPath, true, SystemConfiguration.Current.ClientUniqueID, sameway, (result) =>
             {
@@ -1297,7 +1297,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     int nRet = result.Get<int>("nDetail");
                     switch (nRet)
                     {
-                        case (int)JobResExportError.eResourceNotFind:
+                        case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_NOT_EXIST:
                             AsyncMessage.ShowErrorMessage((sender_ex, notify_ex) =>
                             {
                                 var notify_ret_ex = notify_ex.result;
@@ -1311,7 +1311,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // An existing target is reported as a failure code, not as a success, so
                         // the overwrite question is handled entirely inside this failed-result
                         // branch.
-                        case (int)JobResExportError.eAlreadyExist:
+                        case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_EXIST:
                             //Server mode show once
                             if (this._selectedResNamesList.Count == 1)
                             {
@@ -1334,7 +1334,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 int force_nRet = force_result.Get<int>("nDetail");
                                                 switch (force_nRet)
                                                 {
-                                                    case (int)JobResExportError.eResourceNotFind:
+                                                    case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_NOT_EXIST:
                                                         AsyncMessage.ShowErrorMessage((sender_force_ex, notify_force_ex) =>
                                                         {
                                                             var notify_force_ret_ex = notify_force_ex.result;
@@ -1345,7 +1345,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             }
                                                         }, "jobRes_ResourceList_NotExist_Export_Error", this._resNamesToExport[0]);
                                                         break;
-                                                    case (int)JobResExportError.eNotOverwrite:
+                                                    case (int)SettingCommonModel.JOB_RESOURCE_ERROR.DISKFULL:
                                                         AsyncMessage.ShowErrorMessage((sender_force_ex, notify_force_ex) =>
                                                         {
                                                             var notify_force_ret_ex = notify_force_ex.result;
@@ -1420,7 +1420,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 int force_nRet = force_result.Get<int>("nDetail");
                                                 switch (force_nRet)
                                                 {
-                                                    case (int)JobResExportError.eResourceNotFind:
+                                                    case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_NOT_EXIST:
                                                         AsyncMessage.ShowErrorMessage((sender_force_ex, notify_force_ex) =>
                                                         {
                                                             var notify_force_ret_ex = notify_force_ex.result;
@@ -1431,7 +1431,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             }
                                                         }, "jobRes_ResourceList_NotExist_Export_Error", this._resNamesToExport[0]);
                                                         break;
-                                                    case (int)JobResExportError.eNotOverwrite:
+                                                    case (int)SettingCommonModel.JOB_RESOURCE_ERROR.DISKFULL:
                                                         AsyncMessage.ShowErrorMessage((sender_force_ex, notify_force_ex) =>
                                                         {
                                                             var notify_force_ret_ex = notify_force_ex.result;
@@ -1480,9 +1480,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
 
                                     }
-                                    else if (bRet_exp == AsyncMessageResult.Yes_Opt2)
+                                    else if (bRet_exp == AsyncMessageResult.No)
                                     {
-                                        // Yes_Opt2 is the skip answer. With the option ticked,
+                                        // No is the skip answer. With the option ticked,
                                         // every later item that already exists is skipped
                                         // silently.
                                         this._bNoOverwriteAll = sameway_exp;
@@ -1525,10 +1525,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 BusyStateText = string.Format(MessageStrings.common_resource_export_progress, (this._selectedResNamesList.Count - this._resNamesToExport.Count).ToString(), this._selectedResNamesList.Count.ToString());
                                 ExportOnServer(completed);
                             }
-                            // Prevents fall-through into the eNotOverwrite message after the
+                            // Prevents fall-through into the DISKFULL message after the
                             // skipped item has already moved the queue on.
                             break;
-                        case (int)JobResExportError.eNotOverwrite:
+                        case (int)SettingCommonModel.JOB_RESOURCE_ERROR.DISKFULL:
                             AsyncMessage.ShowErrorMessage((sender_ex, notify_ex) =>
                             {
                                 var notify_ret_ex = notify_ex.result;

@@ -427,7 +427,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                 //保存しているロケールとエンコードを取得
                 Encoding encode = SystemConfiguration.Current.ServerEncoding;
-                System.Globalization.CultureInfo localeinfo = SystemConfiguration.Current.ServerLocale;
+                string localeinfo = SystemConfiguration.Current.ServerLocale;
 
                 // The code page of the server encoding is sent so the server can tell whether the
                 // name can be stored in that encoding.

@@ -277,9 +277,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         return;
                     }
 
-                    // Registers the set under the entered name and comment with force false.
+                    // Registers the set under the entered name and comment.
                     // Everything after this line happens in the callback once the service answers.
-                    ServiceLocator.Job.SetJobResourceSet(nType, JobRecSetNameProp, JobRecSetCommentProp, false, (result) =>
+                    PrintService.PropDict newRecSet = new PrintService.PropDict();
+                    newRecSet.Add<string>("NewResourceSetName", JobRecSetNameProp);
+                    newRecSet.Add<string>("NewResourceSetComment", JobRecSetCommentProp);
+                    ServiceLocator.Job.SetJobResourceSet(newRecSet, (result) =>
                     {
                         // Every job service result carries bResult for success and nDetail for the
                         // failure code; the nested switch keys on nDetail only when bResult is
@@ -1186,7 +1189,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     downloadUri += result.Get<string>("DownloadUri");
                     string strFile = result.Get<string>("BackupFile");
 
-                    // Only a Local source downloads the file here; the Storage and default
+                    // Only a Client source downloads the file here; the Server and default
                     // branches take no further step on the client.
                     switch (this.FolderSelection.SourceType)
                     {
@@ -1197,7 +1200,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             {
                                 // The download's progress callback above is empty, so the window
                                 // shows only its message until this completion callback closes it.
-                                if (result_download == PrintService.ServiceResult.Completed)
+                                if (result_download == PrintService.ServiceResult.OK)
                                 {
                                     // The local path joins the folder path from FolderSelection
                                     // and the file name the server returned, using a backslash
@@ -1303,7 +1306,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             });
 
                             break;
-                        case TalviTec.PPSP.Framework.Models.FileSelection.FileSelectionSourceType.Storage:
+                        case TalviTec.PPSP.Framework.Models.FileSelection.FileSelectionSourceType.Server:
                             break;
                         default:
                             break;
@@ -1411,7 +1414,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                         // Only a completed upload leads to a restore; any other upload result
                         // shows the generic restore error.
-                        if (result_upload == PrintService.ServiceResult.Completed)
+                        if (result_upload == PrintService.ServiceResult.OK)
                         {
                             // After re-files
                             ServiceLocator.Job.JobResourceSetRestore(JobRecSetNameProp, dirPath + fi.Name, targets, false, (result) =>

@@ -14,7 +14,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         TrappingStyle = TrpRsc,
         PmkRsc = 5,                         // ユーザー登録マーク
         WmkRsc = 6,                         // 透かし
-        ClpRsc = 7,                         // クリアパターン
+        CptRsc = 7,                         // クリアパターン
         PDFPreflightRsc = 8,                // PDFプリフライト
         FormRsc = 9,                        // フォーム
         PgnRsc = 14,                        // ページ番号
@@ -23,6 +23,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         Customnote = CmmRsc,
         OmmRsc = 16,                        // オプションメモ
         Note = OmmRsc,
-        CptRsc = 17,                        // カラーパッチ
+        ClpRsc = 17,                        // カラーパッチ
+        TrappingInkList = -1,               // インクスタイルリスト (サーバーの資源種類ではない)
     }
 }

@@ -43,7 +43,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
           // case.
           if (selResName != "")
           {
-            recType = (int)ResourceType.CommonLcds2;
+            recType = (int)SettingCommonModel.JOB_RESOURCE_ID.LCDS;
 
             ServiceLocator.Job.GetJobResourceList(recType, selResName, (PropArray result, bool bRes, int nDetail) =>
               {

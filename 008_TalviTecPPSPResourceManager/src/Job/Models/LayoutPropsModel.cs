@@ -112,7 +112,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// InvokeSpecialPageMethod can also merge the special-page list into it. SaveState folds it
         /// into the snapshot and then replaces it with an empty dictionary.
         /// </summary>
-        private PropDict PropertyStateDict = new PropDict();
+        protected PropDict PropertyStateDict = new PropDict();
 
         /// <summary>
         /// When true, InitializeProps keeps a copy of the values it is given so that
@@ -1014,27 +1014,27 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set { SetValue("VirtualPageSize", value); }
         }
 
-        public uint BindingMargin
+        public int BindingMargin
         {
-            get { return Get<uint>("BindingMargin"); }
+            get { return Get<int>("BindingMargin"); }
             set { SetValue("BindingMargin", value); }
         }
 
-        public uint BackMargin
+        public int BackMargin
         {
-            get { return Get<uint>("BackMargin"); }
+            get { return Get<int>("BackMargin"); }
             set { SetValue("BackMargin", value); }
         }
 
-        public uint GapY
+        public int GapY
         {
-            get { return Get<uint>("GapY"); }
+            get { return Get<int>("GapY"); }
             set { SetValue("GapY", value); }
         }
 
-        public uint GapX
+        public int GapX
         {
-            get { return Get<uint>("GapX"); }
+            get { return Get<int>("GapX"); }
             set { SetValue("GapX", value); }
         }
 
@@ -1893,7 +1893,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         return;
                     }
 
-                    if (res == JobPropServiceResult.LNX_DeletePageTrcORRun)
+                    if (res == JobPropServiceResult.NeedRunAndPageTrcDelete)
                     {
                         AsyncMessage.ShowWarningMessage((sender, e) =>
                         {
@@ -3439,9 +3439,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                     switch (DeviceInfo.Items[0].EngineType)
                     {
-                        case UPD_ENGINE.Electronic_Inkjet:
-                        case UPD_ENGINE.B2_Roller:
-                        case UPD_ENGINE.Electronic_Inkjet_Schedule:
+                        case UPRTStructuresEnum.UPD_ENGINE.Electronic_Inkjet:
+                        case UPRTStructuresEnum.UPD_ENGINE.B2_Roller:
+                        case UPRTStructuresEnum.UPD_ENGINE.Electronic_Inkjet_Schedule:
                             return 43200;
                         default:
                             return 43200;
@@ -3467,9 +3467,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                     switch (DeviceInfo.Items[0].EngineType)
                     {
-                        case UPD_ENGINE.Electronic_Inkjet:
-                        case UPD_ENGINE.B2_Roller:
-                        case UPD_ENGINE.Electronic_Inkjet_Schedule:
+                        case UPRTStructuresEnum.UPD_ENGINE.Electronic_Inkjet:
+                        case UPRTStructuresEnum.UPD_ENGINE.B2_Roller:
+                        case UPRTStructuresEnum.UPD_ENGINE.Electronic_Inkjet_Schedule:
                             return 309600;
                         default:
                             return 280800;
@@ -3502,9 +3502,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                     switch (DeviceInfo.Items[0].EngineType)
                     {
-                        case UPD_ENGINE.Electronic_Inkjet:
-                        case UPD_ENGINE.B2_Roller:
-                        case UPD_ENGINE.Electronic_Inkjet_Schedule:
+                        case UPRTStructuresEnum.UPD_ENGINE.Electronic_Inkjet:
+                        case UPRTStructuresEnum.UPD_ENGINE.B2_Roller:
+                        case UPRTStructuresEnum.UPD_ENGINE.Electronic_Inkjet_Schedule:
                             return 43200;
                         default:
                             return 43200;
@@ -3530,9 +3530,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                     switch (DeviceInfo.Items[0].EngineType)
                     {
-                        case UPD_ENGINE.Electronic_Inkjet:
-                        case UPD_ENGINE.B2_Roller:
-                        case UPD_ENGINE.Electronic_Inkjet_Schedule:
+                        case UPRTStructuresEnum.UPD_ENGINE.Electronic_Inkjet:
+                        case UPRTStructuresEnum.UPD_ENGINE.B2_Roller:
+                        case UPRTStructuresEnum.UPD_ENGINE.Electronic_Inkjet_Schedule:
                             return 504000;
                         default:
                             return 439200;

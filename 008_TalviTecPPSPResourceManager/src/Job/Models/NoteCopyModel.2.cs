@@ -192,7 +192,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             // The setters on these source properties ignore their value; they are computed from
             // the current selection only.
-            get { return ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet; }
+            get { return Framework.ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet; }
             set { }
         }
 

@@ -337,7 +337,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             int iCnt = this.JobRscListSelectedItems.Count;
             if (iCnt > 0)
             {
-                DeleteJobResource(additionalType, this.JobRecSetName, lists);
+                DeleteJobResource(additionalType, this.JobRecSetName, lists, false, false, false, false);
             }
         }
 
@@ -573,7 +573,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             object value;
 
             // A nonzero return from the loader is treated as failure.
-            int result = FileAccessor.Load( TalviTec.PPSP.Framework.ResourceType.JobReceipe, out value, "" );
+            int result = FileAccessor.Load( TalviTec.PPSP.Framework.ResourceType.Note, out value, "" );
 
             if( result != 0 )
             {

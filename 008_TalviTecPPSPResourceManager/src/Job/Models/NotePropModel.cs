@@ -988,14 +988,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         }, "jobRes_ResourceList_Already", list_dist.Get<string>("JobRecListName"));
                                         break;
 
-                                    // -29 shows a caution-level warning with a Continue layout.
-                                    // Only Continue sends the forced edit; any other answer
+                                    // -29 shows a warning with OK and Cancel.
+                                    // Only OK sends the forced edit; any other answer
                                     // completes with bRet, which is false at that point.
                                     case -29:
                                         AsyncMessage.ShowWarningMessage((sender, result_message) =>
                                         {
                                             AsyncMessageResult messageResult = result_message.result;
-                                            if (messageResult == AsyncMessageResult.Continue)
+                                            if (messageResult == AsyncMessageResult.OK)
                                             {
                                                 ServiceLocator.Job.EditJobResourceList(type, _noteModel.JobRecSetSelect.JobRecSetName, list_src, list_dist, true, SystemConfiguration.Current.ClientUniqueID, force_result =>
                                                 {
@@ -1053,7 +1053,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 // ★↓注意喚起
                                                 completed(bRet);
                                             }
-                                        }, SeverityLevel.Caution, ButtonLayout.Contine, "jobRes_ResourceList_RscUsing_Force_Edit", list_src.Get<string>("JobRecListName"));
+                                        }, "jobRes_ResourceList_RscUsing_Force_Edit", list_src.Get<string>("JobRecListName"));
+
                                         break;
 
                                     // -42 from the first edit gives the locked error at once; no

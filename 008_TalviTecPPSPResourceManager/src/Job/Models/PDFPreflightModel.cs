@@ -90,7 +90,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             int selected = this.JobRscListSelectedItems.Count;
             if (selected > 0)
             {
-                this.DeleteJobResource(id, _distItem.JobRecSetName, lists);
+                this.DeleteJobResource(id, _distItem.JobRecSetName, lists, false, false, false);
             }
         }
         public PDFPreflightItemModel JobRscListSelect

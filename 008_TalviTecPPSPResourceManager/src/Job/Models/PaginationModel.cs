@@ -252,7 +252,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             else
             {
                 //リソース未選択
-                AsyncMessage.ShowWarningMessage(null, MessageType.MG_WM_03, "cmykInputProfile_notSelect");
+                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "cmykInputProfile_notSelect");
                 completed(false);
                 return;
             }
@@ -649,8 +649,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             RecListSelectMode = DataGridSelectionMode.Single;
 
             // サービスから外部にデータ要求イベント
-            ServiceLocator.Event.AddEventHandler(EventIds.EventId.JobResourceListRefresh.ToString(), e => this.JobResourceListRefresh(e));
-            ServiceLocator.Event.AddEventHandler(EventIds.EventId.JobResourceListCountRefresh.ToString(), e => this.JobResourceListCountRefresh(e));
+            ServiceLocator.Event.AddEventHandler("JobResourceListRefresh", e => this.JobResourceListRefresh(e));
+            ServiceLocator.Event.AddEventHandler("JobResourceListCountRefresh", e => this.JobResourceListCountRefresh(e));
             ResourceSetInfo.Current.RscSetList.ResourceSetChanged += new EventHandler(RscSetList_ResourceSetChanged);
         }
 

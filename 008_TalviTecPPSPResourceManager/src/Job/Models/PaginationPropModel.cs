@@ -581,7 +581,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                             // The selected record set is gone. The message names
                                                                             // both the set and the entry, and no retry is
                                                                             // offered.
-                                                                            case (int)PrintServicePkgNative.PS_ERR_JR_PAGINATIONSETTINGS.JR_RECSET_NOT_EXIST:
+                                                                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSCSET_NOT_EXIST:
                                                                                 {
                                                                                     // 0x13:21 ジョブレコーダ内にデータなし
                                                                                     AsyncMessage.ShowErrorMessage(
@@ -602,7 +602,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                             // Same name already stored: a warning asks whether
                                                                             // to overwrite, and OK repeats the add with the
                                                                             // force flag set to true.
-                                                                            case (int)PrintServicePkgNative.PS_ERR_JR_PAGINATIONSETTINGS.JR_SAME_NAME_EXIST:
+                                                                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_EXIST:
                                                                                 //0x13:3 設定重複
                                                                                 AsyncMessage.ShowWarningMessage(
                                                                                 (sender, e) =>
@@ -631,7 +631,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                     {
                                                                                                         // Even a forced add can find the record set gone;
                                                                                                         // the edit variant of the message is shown.
-                                                                                                        case (int)PrintServicePkgNative.PS_ERR_JR_PAGINATIONSETTINGS.JR_RECSET_NOT_EXIST:
+                                                                                                        case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSCSET_NOT_EXIST:
                                                                                                             {
                                                                                                                 // 0x13:21 ジョブレコーダ内にデータなし
                                                                                                                 AsyncMessage.ShowErrorMessage(
@@ -649,7 +649,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                         // A forced add can also fail with codes from the
                                                                                                         // common error set. Each case shows an edit message
                                                                                                         // naming the entry.
-                                                                                                        case (int)PrintServicePkgNative.PS_ERR_JR_COMMON.JR_ERR_CANNOT_SELECTED:
+                                                                                                        case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MODIFY_NG:
                                                                                                             {
                                                                                                                 //0x11:19 操作不可
                                                                                                                 AsyncMessage.ShowErrorMessage(
@@ -666,7 +666,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                             }
                                                                                                         // Shows the in-use message for the entry and reports
                                                                                                         // false after OK, with no further retry.
-                                                                                                        case (int)PrintServicePkgNative.PS_ERR_JR_COMMON.JR_ERR_CANNOT_ACCESS:
+                                                                                                        case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_USING:
                                                                                                             {
                                                                                                                 //0x11:8 別端末でアクセス中
                                                                                                                 AsyncMessage.ShowErrorMessage(
@@ -723,7 +723,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                 break;
                                                                             // The record set has reached its entry limit; the
                                                                             // error is shown and no retry is offered.
-                                                                            case (int)PrintServicePkgNative.PS_ERR_JR_PAGINATIONSETTINGS.JR_MAX_ENTRY:
+                                                                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MAXENTRY:
                                                                                 {
                                                                                     //0x13:4 登録数最大エラー
                                                                                     AsyncMessage.ShowErrorMessage(
@@ -740,7 +740,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                 }
                                                                             // Storage capacity is exhausted; the error is shown
                                                                             // and no retry is offered.
-                                                                            case (int)PrintServicePkgNative.PS_ERR_JR_PAGINATIONSETTINGS.JR_DISK_FULL:
+                                                                            case (int)SettingCommonModel.JOB_RESOURCE_ERROR.DISKFULL:
                                                                                 {
                                                                                     // 0x13:18 登録容量オーバー
                                                                                     AsyncMessage.ShowErrorMessage(
@@ -822,7 +822,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                 // The new name clashes with another entry. After OK
                                                                                 // on the warning the edit is repeated with the flag
                                                                                 // set to true; any other answer ends with false.
-                                                                                case (int)PrintServicePkgNative.PS_ERR_JR_PAGINATIONSETTINGS.JR_SAME_NAME_EXIST:
+                                                                                case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_EXIST:
                                                                                     {
                                                                                         //0x13:1 名称重複
                                                                                         AsyncMessage.ShowWarningMessage(
@@ -850,7 +850,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                             {
                                                                                                                 // The forced edit is refused because the entry
                                                                                                                 // cannot be selected; the message uses the new name.
-                                                                                                                case (int)PrintServicePkgNative.PS_ERR_JR_COMMON.JR_ERR_CANNOT_SELECTED:
+                                                                                                                case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MODIFY_NG:
                                                                                                                     {
                                                                                                                         //0x11:19 操作不可
                                                                                                                         AsyncMessage.ShowErrorMessage(
@@ -868,7 +868,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                 // The forced edit is refused because the entry is
                                                                                                                 // being edited elsewhere; the message uses the old
                                                                                                                 // name.
-                                                                                                                case (int)PrintServicePkgNative.PS_ERR_JR_COMMON.JR_ERR_CANNOT_MODIFY:
+                                                                                                                case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_LOCKED:
                                                                                                                     {
                                                                                                                         //0x11:8 別端末でアクセス中（編集中）
                                                                                                                         AsyncMessage.ShowErrorMessage(
@@ -925,7 +925,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                     }
                                                                                 // The first edit is refused because the entry cannot
                                                                                 // be selected; no retry is offered.
-                                                                                case (int)PrintServicePkgNative.PS_ERR_JR_COMMON.JR_ERR_CANNOT_SELECTED:
+                                                                                case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MODIFY_NG:
                                                                                     {
                                                                                         //0x11:19 操作不可
                                                                                         AsyncMessage.ShowErrorMessage(
@@ -943,7 +943,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                                                                 // The entry is being edited elsewhere; the message
                                                                                 // names the old entry and no retry is offered.
-                                                                                case (int)PrintServicePkgNative.PS_ERR_JR_COMMON.JR_ERR_CANNOT_MODIFY:
+                                                                                case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_LOCKED:
                                                                                     {
                                                                                         //0x11:8 別端末でアクセス中（編集中）
                                                                                         AsyncMessage.ShowErrorMessage(
@@ -961,7 +961,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                 // The entry is in use elsewhere. Unlike the other
                                                                                 // warnings, this one is answered Yes or otherwise,
                                                                                 // and Yes forces the edit with the flag set to true.
-                                                                                case (int)PrintServicePkgNative.PS_ERR_JR_COMMON.JR_ERR_CANNOT_USED:
+                                                                                case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_USING:
                                                                                     {
                                                                                         //0x11:8 別端末でアクセス中
                                                                                         AsyncMessage.ShowWarningMessage(
@@ -987,7 +987,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                         {
                                                                                                             switch (nRet)
                                                                                                             {
-                                                                                                                case (int)PrintServicePkgNative.PS_ERR_JR_COMMON.JR_ERR_CANNOT_MODIFY:
+                                                                                                                case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_LOCKED:
                                                                                                                     {
                                                                                                                         //0x11:8 別端末でアクセス中（編集中）
                                                                                                                         AsyncMessage.ShowErrorMessage(
@@ -1658,7 +1658,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
 
             // Any remaining validator state is shown here, and only Success counts as valid.
-            return validator.ShowResult() == ValidationResult.OK;     // 未入力のメッセージ表示
+            return validator.ShowResult() == TalviTec.PPSP.Framework.ValidationResult.OK;     // 未入力のメッセージ表示
         }
 
         /// <summary>
@@ -1731,7 +1731,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         private void PaginationItemInit(CEP.PropDict props, Action<bool> completed)
         {
             _pageItem = new PaginationItemModel(new CEP.PropDict());
-            _pageItem.JobRecListName = InternationalGeneral.Current.getCurrentDatedString();
+            _pageItem.JobRecListName = InternationalPreference.Current.getCurrentDatedString();
             _pageItem.JobRecListComment = "";
             _pageItem.JobRecListDateTime = "";
 
@@ -1739,7 +1739,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             _pageItem.DisplayName = _pageItem.JobRecListName;
             _pageItem.DisplayComment = _pageItem.JobRecListComment;
 
-            int detailtype = (int)CEP.cepDetailRecTypeDef.cepDetailRecPagination;
+            int detailtype = (int)SettingCommonModel.JOB_RESOURCE_ID.PAGINATION;
             bool bRet = true;
             int nRet = 0;
 

@@ -32,11 +32,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 		{
 			_pageItem = item;
 			// The type is changed on the model passed in, so every other holder of that
-			// PaginationModel sees JobRecType as paper afterwards.
+			// PaginationModel sees JobRecType as pagination afterwards.
 			_pageModel = model;
 
 			//リソース読込
-			_pageModel.JobRecType = (int)TypeRes.Paper;
+			_pageModel.JobRecType = (int)JobResourceType.JOB_RESOURCE_TYPE_PAGINATION;
+
 		}
 
 		/// <summary>

@@ -27,7 +27,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 		/// <param name="completed">After completion run this Action </param>
 		public override void LoadAsync(Action<bool> completed)
 		{
-			ResourceProxy.GetStkCfResourceList(_iotId, (PropArray props, bool bRes) =>
+			ResourceProxy.GetStkCfResourceList(_iotId, TalviTec.PPSP.Framework.ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet, (PropArray props, bool bRes) =>
 			{
 				// On failure the list is not cleared, so previously loaded items stay, and
 				// completed receives false.

@@ -122,7 +122,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 var directionOfMediaSelected = MediaSizeInfo.GetInfo(sizeType);
                 // For a horizontal size that is not in the list, its pairing size is tried
                 // instead, unless the pairing is the arbitrary size.
-                if (directionOfMediaSelected != null && directionOfMediaSelected.Direction == TalviTec.PPSP.Framework.Printer.Models.XYZ_RSC_PAPERSIZE_DIRECTION.XYZ_RSC_SIZE_HORIZ)
+                if (directionOfMediaSelected != null && directionOfMediaSelected.Direction == TalviTec.PPSP.Framework.Printer.Models.XYZ_RSC_PAPERSIZE_DIRECTION.LEF)
                 {
                     var pairingSize = MediaSizeInfo.GetPairingSize(sizeType);
                     if (pairingSize != CommonInfoEnum.COMM_MEDIA_SIZE.XRX_MEDIA_ARB)

@@ -28,7 +28,6 @@ using Telerik.Windows.Controls;
 using System.Collections;
 using System.Linq;
 using TalviTec.PPSP.Framework.ResourceSet;
-using System.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
@@ -564,7 +563,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // force.
                             AsyncMessage.ShowWarningMessage((sender, e) =>
                                 {
-                                }, (int)AsyncMessageButton.OK, "jobRes_ResourceSet_Locked_Delete", _distItem.JobRecSetName
+                                }, AsyncMessageButton.OK_BTN, "jobRes_ResourceSet_Locked_Delete", _distItem.JobRecSetName
                             );
                             break;
                         default:
@@ -776,7 +775,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // Single item: shows a Yes/No question using the same
                                         // message key as the multi-item case. Yes forces the
                                         // delete; any other answer refreshes without deleting.
-                                        AsyncMessage.ShowWarningMessage((sender, e) =>
+                                        AsyncMessage.ShowMessage((sender, e) =>
                                         {
                                             bool sameway = e.sameway;
                                             if (e.result == AsyncMessageResult.Yes)
@@ -787,7 +786,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             {
                                                 JobResourceListRefresh(type);
                                             }
-                                        }, (int)AsyncMessageButton.Yes | (int)AsyncMessageButton.No, (int)AsyncMessageImage.Question, "jobRes_ResourceList_Multi_Delete_Using_Error", sb.ToString()
+                                        }, AsyncMessageType.Question, AsyncMessageButton.YES_BTN | AsyncMessageButton.NO_BTN, null, "jobRes_ResourceList_Multi_Delete_Using_Error", sb.ToString()
                                         );
                                     }
                                 }
@@ -1595,7 +1594,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // and comment are not checked at all.
             if (nValidCheck == 1)    // リネーム時
             {
-                result(validator.ShowResult() == ValidationResult.Valid);
+                result(validator.ShowResult() == ValidationResult.OK);
                 return;
             }
 
@@ -1627,7 +1626,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             // The comment has no rule other than its length: at most 80 characters.
             validator.ValidateStringLength(comment, 80, "jobRscComment_length_invalid");
-            result(validator.ShowResult() == ValidationResult.Valid);
+            result(validator.ShowResult() == ValidationResult.OK);
         }
 
         /// <summary>
@@ -1661,7 +1660,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
             }
 
-            result(validator.ShowResult() == ValidationResult.Valid);
+            result(validator.ShowResult() == ValidationResult.OK);
         }
         #endregion
 
@@ -2239,27 +2238,27 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         //JobResource Template
         private Dictionary<int, ConsoleLogType> JobResDelLogType = new Dictionary<int, ConsoleLogType>()
         {
-            { (int)JOB_RESOURCE_ID.FORM, ConsoleLogType.OTR_DELETE_FORM_RES },
-            { (int)JOB_RESOURCE_ID.NOTE, ConsoleLogType.OTR_DELETE_NOTE_RES },
-            { (int)JOB_RESOURCE_ID.CUSTOM_NOTE, ConsoleLogType.OTR_DELETE_CUSTOM_NOTE_RES },
-            { (int)JOB_RESOURCE_ID.PAGINATION, ConsoleLogType.OTR_DELETE_PAGENATION_RES },
-            { (int)JOB_RESOURCE_ID.COLOR_PATCH, ConsoleLogType.OTR_DELETE_COLOR_PATCH_RES },
-            { (int)JOB_RESOURCE_ID.IMPOSITION, ConsoleLogType.OTR_DELETE_IMPOSITION_RES },
-            { (int)JOB_RESOURCE_ID.TRAPPING, ConsoleLogType.OTR_DELETE_TRAPPINGh_RES },
-            { (int)JOB_RESOURCE_ID.USER_REGISTMARK, ConsoleLogType.OTR_DELETE_USER_REG_MARK_RES },
-            { (int)JOB_RESOURCE_ID.WATERMARK, ConsoleLogType.OTR_DELETE_WATER_MARK_RES }
+            { (int)JOB_RESOURCE_ID.FORM, ConsoleLogType.OPERATION_JOBRSC_FORM_DEL },
+            { (int)JOB_RESOURCE_ID.NOTE, ConsoleLogType.OPERATION_JOBRSC_JOBPROPNOTE_DEL },
+            { (int)JOB_RESOURCE_ID.CUSTOM_NOTE, ConsoleLogType.OPERATION_JOBRSC_USERDEFNOTE_DEL },
+            { (int)JOB_RESOURCE_ID.PAGINATION, ConsoleLogType.OPERATION_JOBRSC_PAGINATION_DEL },
+            { (int)JOB_RESOURCE_ID.COLOR_PATCH, ConsoleLogType.OPERATION_JOBRSC_COLORPATCH_DEL },
+            { (int)JOB_RESOURCE_ID.IMPOSITION, ConsoleLogType.OPERATION_JOBRSC_IMPOSITION_DEL },
+            { (int)JOB_RESOURCE_ID.TRAPPING, ConsoleLogType.OPERATION_CLRRSC_TRAPPING_DEL },
+            { (int)JOB_RESOURCE_ID.USER_REGISTMARK, ConsoleLogType.OPERATION_JOBRSC_USERMARK_DEL },
+            { (int)JOB_RESOURCE_ID.WATERMARK, ConsoleLogType.OPERATION_JOBRSC_WATERMARK_DEL }
         };
         private Dictionary<int, ConsoleLogType> JobResCopyLogType = new Dictionary<int, ConsoleLogType>()
         {
-            { (int)JOB_RESOURCE_ID.FORM, ConsoleLogType.OTR_COPY_FORM_RES },
-            { (int)JOB_RESOURCE_ID.NOTE, ConsoleLogType.OTR_COPY_NOTE_RES },
-            { (int)JOB_RESOURCE_ID.CUSTOM_NOTE, ConsoleLogType.OTR_COPY_CUSTOM_NOTE_RES },
-            { (int)JOB_RESOURCE_ID.PAGINATION, ConsoleLogType.OTR_COPY_PAGENATION_RES },
-            { (int)JOB_RESOURCE_ID.COLOR_PATCH, ConsoleLogType.OTR_COPY_COLOR_PATCH_RES },
-            { (int)JOB_RESOURCE_ID.IMPOSITION, ConsoleLogType.OTR_COPY_IMPOSITION_RES },
-            { (int)JOB_RESOURCE_ID.TRAPPING, ConsoleLogType.OTR_COPY_TRAPPING_RES },
-            { (int)JOB_RESOURCE_ID.USER_REGISTMARK, ConsoleLogType.OTR_COPY_USER_REG_MARK_RES },
-            { (int)JOB_RESOURCE_ID.WATERMARK, ConsoleLogType.OTR_COPY_WATER_MARK_RES }
+            { (int)JOB_RESOURCE_ID.FORM, ConsoleLogType.OPERATION_JOBRSC_FORM_COPY },
+            { (int)JOB_RESOURCE_ID.NOTE, ConsoleLogType.OPERATION_JOBRSC_JOBPROPNOTE_COPY },
+            { (int)JOB_RESOURCE_ID.CUSTOM_NOTE, ConsoleLogType.OPERATION_JOBRSC_USERDEFNOTE_COPY },
+            { (int)JOB_RESOURCE_ID.PAGINATION, ConsoleLogType.OPERATION_JOBRSC_PAGINATION_COPY },
+            { (int)JOB_RESOURCE_ID.COLOR_PATCH, ConsoleLogType.OPERATION_JOBRSC_COLORPATCH_COPY },
+            { (int)JOB_RESOURCE_ID.IMPOSITION, ConsoleLogType.OPERATION_JOBRSC_IMPOSITION_COPY },
+            { (int)JOB_RESOURCE_ID.TRAPPING, ConsoleLogType.OPERATION_CLRRSC_TRAPPING_COPY },
+            { (int)JOB_RESOURCE_ID.USER_REGISTMARK, ConsoleLogType.OPERATION_JOBRSC_USERMARK_COPY },
+            { (int)JOB_RESOURCE_ID.WATERMARK, ConsoleLogType.OPERATION_JOBRSC_WATERMARK_COPY }
         };
 
         //マルチ対応 Resource操作の呼出2

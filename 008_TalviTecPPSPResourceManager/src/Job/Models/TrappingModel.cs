@@ -15,6 +15,7 @@ using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Security.Permissions;
 using System.Windows;
 using System.Windows.Controls;
@@ -182,7 +183,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                AsyncMessage.ShowWarningMessage(null, AsyncMessageId.MC3001, "cmykInputProfile_notSelect");
+                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "cmykInputProfile_notSelect");
                 completed(false);
                 return;
             }

@@ -472,7 +472,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 AsyncMessage.ShowWarningMessage(
                                     notifyEvent,
-                                    AsyncMessageButton.YesNo,
+                                    (int)ASyncMessageButtons.YesNo,
                                     "spotColor_preference_notExist_error");
                             }
                             else
@@ -749,7 +749,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                         AsyncMessage.ShowWarningMessage(
                                             notifyEvent,
-                                            AsyncMessageButton.YesNo,
+                                            (int)ASyncMessageButtons.YesNo,
                                             "spotColor_preference_notExist_error");
                                     }
                                     else
@@ -1346,16 +1346,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // Type values outside the four known kinds leave InkStyle_TypeStr unset.
                 switch (this.inkList[i].InkStyle_Type)
                 {
-                    case (int)InkStyleItemModel.EInkStyleType.ENORMAL_INK:
+                    case (int)InkStyleItemModel.INKSTYLE_TYPE_ID.NORMAL:
                         this.inkList[i].InkStyle_TypeStr = TalviTec.PPSP.Foundation.Resources.Messages.ComboStrings.jobRes_inktype_normal;
                         break;
-                    case (int)InkStyleItemModel.EInkStyleType.ETRANSPARENT:
+                    case (int)InkStyleItemModel.INKSTYLE_TYPE_ID.TRANS:
                         this.inkList[i].InkStyle_TypeStr = TalviTec.PPSP.Foundation.Resources.Messages.ComboStrings.jobRes_inktype_trans;
                         break;
-                    case (int)InkStyleItemModel.EInkStyleType.ENON_TRANSPARENT:
+                    case (int)InkStyleItemModel.INKSTYLE_TYPE_ID.NON_TRANS:
                         this.inkList[i].InkStyle_TypeStr = TalviTec.PPSP.Foundation.Resources.Messages.ComboStrings.jobRes_inktype_nontrans;
                         break;
-                    case (int)InkStyleItemModel.EInkStyleType.ENON_TRANSPARENT_NO_DETECT:
+                    case (int)InkStyleItemModel.INKSTYLE_TYPE_ID.IGNORE:
                         this.inkList[i].InkStyle_TypeStr = TalviTec.PPSP.Foundation.Resources.Messages.ComboStrings.jobRes_inktype_nontrans_ignore;
                         break;
                     default:

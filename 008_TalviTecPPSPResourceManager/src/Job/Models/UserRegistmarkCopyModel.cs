@@ -66,7 +66,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <param name="completed"></param>        
         public override void Apply(Action<bool> completed)
         {
-            int type = DataCategory.UserRegistmark;
+            int type = (int)JobResourceType.PmkRsc;
             List<string> nameSet = new List<string>();
             {
                 foreach (UserRegistmarkItemModel itmModel in _regmarkModel.JobRscListSelectedItems)

@@ -46,7 +46,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             // Fixes the record type to UserRegMark. This value filters incoming list events and is
             // passed when thumbnails are built.
-            JobRecType = (int)ppsvFramework.Job.ViewModels.JobConstants.JobRecType.UserRegMark;
+            JobRecType = (int)JobResourceType.PmkRsc;
             _IsVisibleThumbNail = Visibility.Collapsed;
             // Starts on the default set name until an edit-mode refresh takes the name from the
             // set list's current item.
@@ -355,7 +355,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         public bool EditJobResourceList(PropDict distDict, PropDict orgDict)
         {
             bool bRet = true;
-            int tagID = (int)ppsvFramework.Job.ViewModels.JobConstants.JobRecType.UserRegMark;
+            int tagID = (int)JobResourceType.PmkRsc;
             int nRet = 0;
 
             // When there are no edits, the service call is skipped and the method returns true.
@@ -385,14 +385,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         // ユーザー登録情報削除
         public void DeleteJobResourceList(List<string> lists)
         {
-            int tagID = (int)ppsvFramework.Job.ViewModels.JobConstants.JobRecType.UserRegMark;
+            int tagID = (int)JobResourceType.PmkRsc;
             // The guard counts the rows selected in the view, not the names passed in. With no
             // selected rows nothing is deleted, even if lists has entries.
             int listIndex = JobRscListSelectedItems.Count;
 
             if (listIndex > 0)
             {
-                DeleteJobResource(tagID, JobRecSetName, lists);
+                DeleteJobResource(tagID, JobRecSetName, lists, false, false, false);
             }
         }
 
@@ -433,7 +433,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     // The item was just stored as orgSelItem, which a later reload uses to
                     // reselect it by name. The thumbnail is fetched for this type, set and item
                     // name.
-                    int recType = (int)ppsvFramework.Job.ViewModels.JobConstants.JobRecType.UserRegMark;
+                    int recType = (int)JobResourceType.PmkRsc;
 
                     // 登録情報のサムネイル情報作成
                     if (UserRegistmark_ThumbNail == null)

@@ -81,11 +81,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             //Update settings
             int i = 1;
-            // 5 is the copy operation type passed to the copy call.
-            int type = 5;//copy
+            int type = (int)JOB_RESOURCE_ID.WATERMARK;
             var nameSet = new List<string>();
             var nameSet_Dist = new List<string>();
-            foreach (UserRegistmarkItemModel item in _waterModel.JobRscListSelectedItems)
+            foreach (WatermarkItemModel item in _waterModel.JobRscListSelectedItems)
             {
                 nameSet.Add(item.JobRecListName); //src
             } 
@@ -183,9 +182,25 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set { }
         }
 
+        ///<summary>
+        /// コピー先リソースセット (設定するとコピー先のリソースセット名になる)
+        ///</summary>
+        public JobResourceSetItemModel CopyJobRecSetSelect
+        {
+            get
+            {
+                return _waterModel.JobRecSetSelect;
+            }
+            set
+            {
+                CopyJobRecSetName_Dist = value.JobRecSetName;
+            }
+        }
+
 		///<summary>
 		/// コピー先ジョブリスト名
 		///</summary>
+
 		public string CopyJobRecListName_Dist
         {
             get

@@ -73,19 +73,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 switch (prop.key)
                 {
                     case "JobRecListName":
-                        this.JobRecListName = prop.val;
+                        this.JobRecListName = (string)prop.val;
                         break;
                     case "JobRecListComment":
-                        this.JobRecListComment = prop.val;
+                        this.JobRecListComment = (string)prop.val;
                         break;
                     case "JobRecListDateTimeValue":
-                        this.JobRecListDateTimeValue=prop.val;
+                        this.JobRecListDateTimeValue=(int)prop.val;
                         break;
                     case "PrtOptTemplateName":
-                        this.PrtOptTemplateName = prop.val;
+                        this.PrtOptTemplateName = (string)prop.val;
                         break;
                     case "WatermarkFileName":
-                        this.WatermarkFileName = prop.val;
+                        this.WatermarkFileName = (string)prop.val;
                         break;
                     case "WatermarkInfo":
                         PropDict model;
@@ -97,10 +97,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         this.WatermarkInfo = item;
                         break;
                     case "WatermarkSecurityPrint":
-                        this.WatermarkSecurityPrint = prop.val;
+                        this.WatermarkSecurityPrint = (bool)prop.val;
                         break;
                     case "WatermarkColorTypeValue":
-                        this.WatermarkColorTypeValue = prop.val;
+                        this.WatermarkColorTypeValue = (uint)prop.val;
                         break;
                 }
             }

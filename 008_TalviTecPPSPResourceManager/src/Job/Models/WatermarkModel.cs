@@ -83,12 +83,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 waterListModel = new WatermarkListModel(this);
             }
             //冗長型リソースリフレッシュイベントハンドラーの登録
-            ServiceLocator.Event.AddEventHandler<ServerEventArgs>("BackView_JobResourceSetRefresh", Watermark_JobResourceSetRefresh);
+            ServiceLocator.Event.AddEventHandler("BackView_JobResourceSetRefresh", Watermark_JobResourceSetRefresh);
             // The handlers are bound by event name, so this model hears every broadcast of these
             // names. The list handler filters by JobRecType, but the set and count handlers do not
             // filter.
-            ServiceLocator.Event.AddEventHandler<ServerEventArgs>("JobResourceListRefresh", JobResourceListRefresh);
-            ServiceLocator.Event.AddEventHandler<ServerEventArgs>("JobResourceListCountRefresh", JobResourceListCountRefresh);
+            ServiceLocator.Event.AddEventHandler("JobResourceListRefresh", JobResourceListRefresh);
+            ServiceLocator.Event.AddEventHandler("JobResourceListCountRefresh", JobResourceListCountRefresh);
         }
 
         /// <summary>
@@ -109,9 +109,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             RecListSelectMode = DataGridSelectionMode.Single;
 
             //冗長型リソースリフレッシュイベントハンドラーの登録
-            ServiceLocator.Event.AddEventHandler<ServerEventArgs>("BackView_JobResourceSetRefresh", Watermark_JobResourceSetRefresh);
-            ServiceLocator.Event.AddEventHandler<ServerEventArgs>("JobResourceListRefresh", JobResourceListRefresh);
-            ServiceLocator.Event.AddEventHandler<ServerEventArgs>("JobResourceListCountRefresh", JobResourceListCountRefresh);
+            ServiceLocator.Event.AddEventHandler("BackView_JobResourceSetRefresh", Watermark_JobResourceSetRefresh);
+            ServiceLocator.Event.AddEventHandler("JobResourceListRefresh", JobResourceListRefresh);
+            ServiceLocator.Event.AddEventHandler("JobResourceListCountRefresh", JobResourceListCountRefresh);
         }
 
         /// <summary>
@@ -681,7 +681,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
     public WatermarkModel(WatermarkFactory waterFactory, bool bMode = false)
     {
 
-      JobRecType = (int)ResourceType.WatermarkList;
+      JobRecType = (int)JOB_RESOURCE_ID.WATERMARK;
 
       // Local mode hides the thumbnail and leaves waterListModel null, so the first Load builds
       // the list and reads it from the local file.
@@ -722,7 +722,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
       object obj;
       // Any nonzero return is treated as no resource, and completed(false) is returned without
       // touching the list.
-      int ret = TalviTec.PPSP.Framework.FileAccessor.Load(TalviTec.PPSP.Framework.ResourceType.WatermarkList, out obj);
+      int ret = TalviTec.PPSP.Framework.FileAccessor.Load(TalviTec.PPSP.Framework.ResourceType.Watermark, out obj);
       if (ret != 0)
       {
         /* no resource */

@@ -239,7 +239,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // results.
             bool bRet = true;
 
-            int type = (int)TYPE.JOBRES_WATERMARK;
+            int type = (int)SettingCommonModel.JOB_RESOURCE_ID.WATERMARK;
             int nRet = 0;
             int nPos = 0;
 
@@ -290,7 +290,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // viewMessage always returns false, so any data error ends Apply with completed(false)
             // after the message is shown.
             nRet = DataCheck(CheckDict);
-            if (nRet != (int)ERROR.CEP_NO_ERROR)
+            if (nRet != 0)
             {
                 bRet = viewMessage(nRet);
             }
@@ -487,7 +487,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                            {
                                                                                // A resource in use can be forced. On OK the same
                                                                                // edit is sent again with the flag set to true.
-                                                                               case (int)ERROR.CEP_RSC_RESOURCE_USING:
+                                                                               case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_USING:
                                                                                    AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                                    {
                                                                                        AsyncMessageResult result_message = e.result;
@@ -521,7 +521,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                         {
                                                                                                                                             switch (nRet)
                                                                                                                                             {
-                                                                                                                                                case (int)ERROR.CEP_MODIFY_CANNOT_ALREADY:
+                                                                                                                                                case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_LOCKED:
                                                                                                                                                     AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                                                                                                     {
                                                                                                                                                         AsyncMessageResult result_force = e_force.result;
@@ -557,7 +557,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                        }
                                                                                    }, 12, 8, "jobRes_ResourceList_RscUsing_Force_Edit", list_src.Get<string>("JobRecListName"));
                                                                                    break;
-                                                                               case (int)ERROR.CEP_MODIFY_CANNOT_ALREADY:
+                                                                               case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_LOCKED:
                                                                                    AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                                    {
                                                                                        AsyncMessageResult result_message = e.result;
@@ -567,9 +567,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                        }
                                                                                    }, "jobRes_ResourceList_Locked_Edit_Error", list_src.Get<string>("JobRecListName"));
                                                                                    break;
-                                                                               // A locked resource cannot be forced. The message
+                                                                               // A resource that may not be modified cannot be forced. The message
                                                                                // names the new name rather than the old one.
-                                                                               case (int)ERROR.CEP_RSC_LOCKED:
+                                                                               case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MODIFY_NG:
                                                                                    AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                                    {
                                                                                        AsyncMessageResult result_message = e.result;
@@ -582,7 +582,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                // A duplicate name during an edit can be
                                                                                // overwritten. On YES the edit is resent with the
                                                                                // flag set to true.
-                                                                               case (int)ERROR.CEP_RSC_ALREADY:
+                                                                               case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_EXIST:
                                                                                    AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                                                                      {
                                                                                          AsyncMessageResult result_message = e.result;
@@ -613,7 +613,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                         {
                                                                                                                                             switch (nRet)
                                                                                                                                             {
-                                                                                                                                                case (int)ERROR.CEP_MODIFY_CANNOT_ALREADY:
+                                                                                                                                                case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_LOCKED:
                                                                                                                                                     AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
                                                                                                                                                     {
                                                                                                                                                         AsyncMessageResult result_force = e_force.result;
@@ -717,7 +717,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             // One factory tracks a single import. It later receives the ticket number and any
             // cancel outcome.
-            JobResourceProgressFactory jobresProgressFactory = new JobResourceProgressFactory(type, _iotId, JobRecListNameProp, (int)PROGRESS_STEP.STEP_20_PER);
+            JobResourceProgressFactory jobresProgressFactory = new JobResourceProgressFactory(type, _iotId, JobRecListNameProp, 1);
             // The progress dialog is shown before the import request is sent. Its completion
             // callback, not the import reply, decides the final result that goes to callback.
             // Import errors close the dialog themselves and report through their own messages.
@@ -823,7 +823,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                      // Disk full is reported here, before any progress
                                                                      // status arrives. The dialog is closed first so the
                                                                      // message is not hidden behind it.
-                                                                     case (int)ERROR.CEP_RSC_DISKFULL:
+                                                                     case (int)SettingCommonModel.JOB_RESOURCE_ERROR.DISKFULL:
                                                                          jobresProgressFactory.AutoClose = true;
                                                                          // The close callback puts AutoClose back to false,
                                                                          // so a later ProgressShow on the same factory starts
@@ -839,7 +839,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                          }, "jobRes_ResourceList_DiskFull_Add_Error", list.Get<string>("JobRecListName"));
                                                                          break;
 
-                                                                     case (int)ERROR.CEP_RSCID_NOTSAVE:
+                                                                     case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSCSET_NOT_EXIST:
                                                                          // For this code the progress dialog is closed only
                                                                          // after the user answers the message, unlike the
                                                                          // other cases.
@@ -858,7 +858,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                      // A duplicate name is not final. The dialog closes,
                                                                      // and the user is asked whether to import again over
                                                                      // the existing entry.
-                                                                     case (int)ERROR.CEP_RSC_ALREADY:
+                                                                     case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_EXIST:
                                                                          jobresProgressFactory.AutoClose = true;
                                                                          jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
                                                                          AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
@@ -937,7 +937,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                          {
                                                                                                                              // Errors from the forced import use the _Edit_
                                                                                                                              // message keys, because the entry already exists.
-                                                                                                                             case (int)ERROR.CEP_RSCID_NOTSAVE:
+                                                                                                                             case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSCSET_NOT_EXIST:
                                                                                                                                  jobresProgressFactory.AutoClose = true;
                                                                                                                                  jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
                                                                                                                                  AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
@@ -949,7 +949,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                      }
                                                                                                                                  }, "jobRes_ResourceList_Recset_NotExist_Edit_Error", ResourceSetInfo.Current.RscSetList.SelectedResourceSet, list.Get<string>("JobRecListName"));
                                                                                                                                  break;
-                                                                                                                             case (int)ERROR.CEP_RSC_LOCKED:
+                                                                                                                             case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MODIFY_NG:
                                                                                                                                  jobresProgressFactory.AutoClose = true;
                                                                                                                                  jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
                                                                                                                                  AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
@@ -961,7 +961,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                      }
                                                                                                                                  }, "jobRes_ResourceList_Modify_NG_Edit_Error", list.Get<string>("JobRecListName"));
                                                                                                                                  break;
-                                                                                                                             case (int)ERROR.CEP_RSC_RESOURCE_USING:
+                                                                                                                             case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_USING:
                                                                                                                                  jobresProgressFactory.AutoClose = true;
                                                                                                                                  jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
                                                                                                                                  AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
@@ -1031,7 +1031,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                          }, "jobRes_ResourceList_Import_Already", JobRecListNameProp);
                                                                          break;
 
-                                                                     case (int)ERROR.CEP_RSC_MAX:
+                                                                     case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MAXENTRY:
                                                                          jobresProgressFactory.AutoClose = true;
                                                                          jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
                                                                          AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
@@ -1127,7 +1127,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                                               switch (nRet)
                                                               {
-                                                                  case (int)ERROR.CEP_RSC_DISKFULL:
+                                                                  case (int)SettingCommonModel.JOB_RESOURCE_ERROR.DISKFULL:
                                                                       jobresProgressFactory.AutoClose = true;
                                                                       jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
                                                                       AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
@@ -1140,7 +1140,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                       }, "jobRes_ResourceList_DiskFull_Add_Error", list.Get<string>("JobRecListName"));
                                                                       break;
 
-                                                                  case (int)ERROR.CEP_RSCID_NOTSAVE:
+                                                                  case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSCSET_NOT_EXIST:
                                                                       jobresProgressFactory.AutoClose = true;
                                                                       jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
                                                                       AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
@@ -1156,7 +1156,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                   // A duplicate entry triggers the overwrite question.
                                                                   // On YES the same list is sent again with the flag
                                                                   // set to true.
-                                                                  case (int)ERROR.CEP_RSC_ALREADY:
+                                                                  case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_EXIST:
                                                                       jobresProgressFactory.AutoClose = true;
                                                                       jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
                                                                       AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
@@ -1228,7 +1228,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                         {
                                                                                                                             switch (nRet)
                                                                                                                             {
-                                                                                                                                case (int)ERROR.CEP_RSCID_NOTSAVE:
+                                                                                                                                case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSCSET_NOT_EXIST:
                                                                                                                                     jobresProgressFactory.AutoClose = true;
                                                                                                                                     jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
                                                                                                                                     AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
@@ -1240,7 +1240,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                         }
                                                                                                                                     }, "jobRes_ResourceList_Recset_NotExist_Edit_Error", ResourceSetInfo.Current.RscSetList.SelectedResourceSet, list.Get<string>("JobRecListName"));
                                                                                                                                     break;
-                                                                                                                                case (int)ERROR.CEP_RSC_LOCKED:
+                                                                                                                                case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MODIFY_NG:
                                                                                                                                     jobresProgressFactory.AutoClose = true;
                                                                                                                                     jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
                                                                                                                                     AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
@@ -1252,7 +1252,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                         }
                                                                                                                                     }, "jobRes_ResourceList_Modify_NG_Edit_Error", list.Get<string>("JobRecListName"));
                                                                                                                                     break;
-                                                                                                                                case (int)ERROR.CEP_RSC_RESOURCE_USING:
+                                                                                                                                case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_USING:
                                                                                                                                     jobresProgressFactory.AutoClose = true;
                                                                                                                                     jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
                                                                                                                                     AsyncMessage.ShowErrorMessage(delegate(object sender_force, AsyncMessageNotifyEventArgs e_force)
@@ -1320,7 +1320,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                       }, "jobRes_ResourceList_Already", list.Get<string>("JobRecListName"));
                                                                       break;
 
-                                                                  case (int)ERROR.CEP_RSC_MAX:
+                                                                  case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_MAXENTRY:
                                                                       jobresProgressFactory.AutoClose = true;
                                                                       jobresProgressFactory.CloseDialog(() => { jobresProgressFactory.AutoClose = false; });
                                                                       AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
@@ -1392,7 +1392,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <returns>data error code</returns>
         int DataCheck(PropDict CheckDict)
         {
-            // 0 stands for no error in this check. Apply compares the result with CEP_NO_ERROR.
+            // 0 stands for no error in this check. Apply compares the result with 0.
             int nRet = 0;
 
             // Existing resources skip these checks, because their file and template cannot change
@@ -1403,12 +1403,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // reported.
                 if (CheckDict.Get<string>("WatermarkFileName") == "")
                 {
-                    nRet = (int)ERROR.CEP_RSC_WATERMARK_NOTSELECT;
+                    nRet = (int)UIMessageId.SELECT_NONE_ERROR;
                     return nRet;
                 }
                 if (CheckDict.Get<string>("PrtOptTemplateName") == "")
                 {
-                    nRet = (int)ERROR.CEP_RSC_TEMPLATE_NOTSELECT;
+                    nRet = (int)UIMessageId.TEMPLATE_SELECT_NONE_ERROR;
                     return nRet;
                 }
             }
@@ -1428,19 +1428,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // The message handlers ignore the answer. The dialog stays open for correction.
             switch(code)
             {
-                case (int)ERROR.CEP_RSC_NAME_EMPTY:
+                case (int)SettingCommonModel.JOB_RESOURCE_COMMON_ERROR_ID.INPUT_JOB_RESOURCE_NAME:
                     AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                     {
                         AsyncMessageResult result_message = e.result;
                     }, "jobRes_ResourceName_Empty", _waterItem.JobRecListName);
                     break;
-                case (int)ERROR.CEP_RSC_WATERMARK_NOTSELECT:
+                case (int)UIMessageId.SELECT_NONE_ERROR:
                     AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                     {
                         AsyncMessageResult result_message = e.result;
                     }, "jobRes_Watermark_NotSelect");
                     break;
-                case (int)ERROR.CEP_RSC_TEMPLATE_NOTSELECT:
+                case (int)UIMessageId.TEMPLATE_SELECT_NONE_ERROR:
                     AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                     {
                         AsyncMessageResult result_message = e.result;

@@ -60,7 +60,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Pagination
                         }
                         else
                         {
-                            AsyncMessage.ShowErrorMessage("serviceCall_error");
+                            AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
                             CancelOpening();
                         }
                     });

@@ -39,8 +39,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             string fileFilter = ApplicationStrings.jobRes_fileSelect_type2 + "|*.ps;*.pdf;*.tif";
             // Assigning FileSelection stores the selector on the edit model, not in this view
             // model.
-            FileSelection = new OpenFileSelectionViewModel( fileFilter, false, FileSelectionViewModel.SelectableSourceType.DeviceFile, false );
-            FileSelection.SourceType = FileSelectionSourceType.DeviceFile;
+            FileSelection = new OpenFileSelectionViewModel( fileFilter, false, FileSelectionViewModel.SelectableSourceType.Server, false );
+            FileSelection.SourceType = FileSelectionSourceType.Server;
         }
         #region Complete PROPERTIES
 

@@ -160,10 +160,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 			get{ return _clearModel.JobRecSetSelect; }
 			set{ 
 					JobResourceSetItemModel setItem = value;
-					// A null value, or a model whose resource type is not ClearPatternSet, is
+					// A null value, or a model whose resource type is not CptRsc, is
 					// ignored. Otherwise the set is selected and its list reloaded. Unlike
 					// JobRecSetIndex, this setter raises no change notification.
-					if ( setItem != null && _clearModel.JobRecType == ResourceType.ClearPatternSet )
+					if ( setItem != null && _clearModel.JobRecType == (int)JobResourceType.CptRsc )
 					{
 						_clearModel.JobRecSetSelect = setItem;
 						_clearModel.JobResourceListRefresh();

@@ -72,7 +72,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                 else //local mode - read from file without waiting from device
                 {
                     //READ FILE DATA
-                    if (FileAccessor.Exists(Framework.ResourceType.CUSTOM_NOTE))
+                    if (FileAccessor.Exists(Framework.ResourceType.CustomNote))
                     {
                         _customnoteModel.GetLocalResourceList((result) =>
                         {

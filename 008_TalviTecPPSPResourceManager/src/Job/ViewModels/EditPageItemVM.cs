@@ -35,7 +35,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 
         private void InitializePageSize()
         {
-            this.PageSizeCollection = PaperSizeUtility.PaperSizeCollection;
+            this.PageSizeCollection = PaperSizeInfo.Current.EnabledPaperSizes;
             // Setting the first entry goes through the setter, so its size is also written into
             // Model.PageSize.
             this.SelectedPageSize = this.PageSizeCollection.FirstOrDefault();

@@ -167,7 +167,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
         {
             // Uses the shared paper size list and selects its first entry. An empty list passes
             // null to the setter.
-            PageSizeCollection = PaperSizeUtility.PaperSizeCollection;
+            PageSizeCollection = PaperSizeInfo.Current.EnabledPaperSizes;
             SelectedPageSize = PageSizeCollection.FirstOrDefault();
         }
         #endregion

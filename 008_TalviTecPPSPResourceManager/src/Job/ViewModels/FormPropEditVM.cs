@@ -37,7 +37,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
         {
             _editModel = model;
             string filterStr = ApplicationStrings.jobRes_fileSelect_type2 + "|*.ps;*.pdf;*.tif;*.tiff";
-            FileSelection = new OpenFileSelectionViewModel(filterStr, false, FileSelectionViewModel.SelectableSourceType.BothToSetting, false, false);
+            FileSelection = new OpenFileSelectionViewModel(filterStr, false, FileSelectionViewModel.SelectableSourceType.Both, false, false);
 
             // The client folder is used only when settings say "Client" and the service is not a
             // loopback connection. Every other case, including a loopback client setting, uses the

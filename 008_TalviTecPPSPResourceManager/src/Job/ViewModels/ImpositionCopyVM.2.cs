@@ -199,12 +199,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             }
         }
         /// <summary>
-        /// Selected target set, written through to the model without checks, unlike JobRecSetIndex.
+        /// Selected target set, written through to the model's JobRecSetIndex without checks, unlike JobRecSetIndex.
         /// </summary>
-        public JobResourceSetItemModel CopyJobRecSetSelect
+        public ResourceSetItemModel CopyJobRecSetSelect
         {
             get{ return _impCopyModel.CopyJobRecSetSelect; }
-            set { _impCopyModel.CopyJobRecSetSelect = value; }
+            set { _impCopyModel.JobRecSetIndex = _impCopyModel.CopyJobRecSetAll.IndexOf(value); }
         }
     }
 }

@@ -375,7 +375,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             if (selectCnt > 0)
             {
                 List<string> listNames = new List<string>();
-                foreach (var item in _impModel.JobRscListSelectedItems)
+                foreach (ImpositionListItemModel item in _impModel.JobRscListSelectedItems)
                 {
                     listNames.Add(item.JobRecListName);
                 }
@@ -386,7 +386,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                         {
                             // Names are gathered before the confirmation so the delete uses the
                             // selection as it was when the prompt opened.
-                            _impModel.DeleteJobResourceList(RscType.Imposition, listNames);
+                            _impModel.DeleteJobResourceList((int)ImpositionManagerModel.JOB_RESOURCE_ID.IMPOSITION, listNames);
                         }
                         else
                         {
@@ -450,20 +450,20 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             List<string> listNames = new List<string>();
             if (selectCnt > 0)
             {
-                foreach (var item in _impModel.JobRscListSelectedItems)
+                foreach (ImpositionListItemModel item in _impModel.JobRscListSelectedItems)
                 {
                     listNames.Add(item.JobRecListName);
                 }
             }
             if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
             {
-                JobResTouchExportFactory f = new JobResTouchExportFactory(RscType.Imposition, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, listNames, _impModel.JobRecListComment);
+                JobResTouchExportFactory f = new JobResTouchExportFactory((int)ImpositionManagerModel.JOB_RESOURCE_ID.IMPOSITION, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, listNames, _impModel.JobRecListComment);
                 f.Title = title;
                 f.ShowDialog();
             }
             else
             {
-                JobResExportFactory f = new JobResExportFactory(RscType.Imposition, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, listNames, _impModel.JobRecListComment);
+                JobResExportFactory f = new JobResExportFactory((int)ImpositionManagerModel.JOB_RESOURCE_ID.IMPOSITION, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, listNames, _impModel.JobRecListComment);
                 f.Title = title;
                 f.ShowDialog();
             }
@@ -478,13 +478,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 
             if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
             {
-                JobResTouchImportFactory f = new JobResTouchImportFactory(RscType.Imposition, ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+                JobResTouchImportFactory f = new JobResTouchImportFactory((int)ImpositionManagerModel.JOB_RESOURCE_ID.IMPOSITION, ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
                 f.Title = title;
                 f.ShowDialog();
             }
             else
             {
-                JobResImportFactory f = new JobResImportFactory(RscType.Imposition, ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+                JobResImportFactory f = new JobResImportFactory((int)ImpositionManagerModel.JOB_RESOURCE_ID.IMPOSITION, ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
                 f.Title = title;
                 f.ShowDialog();
             }

@@ -82,7 +82,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
       {
         // The ink style list has no comment, so the comment field is hidden only for
         // TrappingInkList.
-        return _exportModel._type != (int)SettingCommonModel.ResourceType.TrappingInkList ? Visibility.Visible : Visibility.Collapsed;
+        return _exportModel._type != (int)JobResourceType.TrappingInkList ? Visibility.Visible : Visibility.Collapsed;
       }
     }
 

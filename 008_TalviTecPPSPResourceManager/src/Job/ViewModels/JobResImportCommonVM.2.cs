@@ -86,8 +86,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             string filter = ChangeFilter[_importModel.nRecType];
 
             // フィルターの切替え
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.WorkStation ||
-                (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Portable
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse ||
+                (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch
                     && ServiceBase.IsLoopback)
                 )
             {
@@ -311,7 +311,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             Model.SelectedFiles.Clear();
             if (FileSelection.SelectedFileItems != null)
             {
-                foreach (var item in FileSelection.SelectedFileItems)
+                foreach (FileItem item in FileSelection.SelectedFileItems)
                 {
                     Model.SelectedFiles.Add(item.Name);
                 }

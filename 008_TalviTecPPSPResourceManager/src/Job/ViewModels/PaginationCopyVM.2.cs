@@ -62,7 +62,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
         /// <summary>
         /// リソースセット リスト
         /// </summary>
-        public ObservableCollection<ResourceSetItemModel> CopyJobRecSetAll
+        public ObservableCollection<JobResourceSetItemModel> CopyJobRecSetAll
         {
             get { return this._pageCopyModel.CopyJobRecSetAll; }
             set { }
@@ -70,7 +70,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
         /// <summary>
         /// 選択されたリソースセット
         /// </summary>
-        public ResourceSetItemModel CopyJobRecSetSelect
+        public JobResourceSetItemModel CopyJobRecSetSelect
         {
             get { return this._pageCopyModel.CopyJobRecSetSelect; }
             set { }

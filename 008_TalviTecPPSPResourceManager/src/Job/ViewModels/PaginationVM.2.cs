@@ -10,7 +10,6 @@ using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.ResourceManager.Job.UserRegistmark;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.Services;
 using System.Collections.ObjectModel;

@@ -41,7 +41,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 			// the same machine.
 			if ("Client" == AppSettings.Current.WatermarkSource && !ServiceBase.IsLoopback)
 			{
-				FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.The_Client;
+				FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Client;
 			}
 			else
 			{

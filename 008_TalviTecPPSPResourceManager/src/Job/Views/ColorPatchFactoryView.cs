@@ -10,5 +10,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
 		public ColorPatchFactoryView()
 		{
 		}
+
+		/// <summary>
+		/// The base constructor has already built the view and subscribed the search box.
+		/// </summary>
+		public ColorPatchFactoryView(ColorPatchVM viewModel)
+		{
+			this.vm = viewModel;
+		}
 	}
 }

@@ -1,6 +1,6 @@
 /*
  * Touch variant of the imposition manager list. It creates its own ImpositionManagerModel,
- * initialises it with the INIT operation, and wraps it in an ImpositionManagerVM that serves as
+ * initialises it for the imposition resource type, and wraps it in an ImpositionManagerVM that serves as
  * both the base view's vm and the DataContext. ScrollSelectView brings the model's selected
  * resource into view in dgRecList.
  */
@@ -31,7 +31,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
         public ImpositionManagerTouchView()
         {
             _impModel = new ImpositionManagerModel();
-            _impModel.SetModel(ImpositionManagerModel.OPERATERECSET.INIT);
+            _impModel.SetModel((int)ImpositionManagerModel.JOB_RESOURCE_ID.IMPOSITION);
             _impVM = new ImpositionManagerVM(_impModel);
             vm = _impVM;
             this.DataContext = _impVM;

@@ -16,6 +16,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
             this._impModel = new ImpositionManagerModel();
             // The model gets a reference back to this view so it can call ScrollSelectView.
             this._impModel.SetView(this);
+            this._impModel.SetModel(2);
             this._impVM = new ImpositionManagerVM(_impModel);
             this.vm = this._impVM;
             this.DataContext = this._impVM;

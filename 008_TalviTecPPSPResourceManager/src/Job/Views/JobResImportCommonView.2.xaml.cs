@@ -4,6 +4,7 @@ using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Portability.Helper;
 
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using Application = System.Windows.Application;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
@@ -93,6 +94,18 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
 
              //length limit
             txtRecComment.MaxLength = TalviTec.PPSP.Framework.InputFilter.RESOURCE_COMMENT_LETTER_LENGTH;
+        }
+
+        JobResImportCommonVM importVM;
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="vm">ViewModel</param>
+        public JobResImportCommonView(JobResImportCommonVM vm)
+            : this()
+        {
+            importVM = vm;
         }
 
     }

@@ -1,5 +1,5 @@
 /*
- * Declares an empty view class based on SettingCommonView.
+ * Declares the note list view based on SettingCommonView.
  */
 using System.Windows.Controls;
 
@@ -10,5 +10,18 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
         public NoteFactoryView()
         {
         }
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="viewModel">ビューモデル</param>
+        public NoteFactoryView(ViewModels.NoteVM viewModel)
+        {
+            this.InitializeComponent();
+            this.vm = viewModel;
+
+            this.searchTextBox.TextChanged += new System.Windows.Controls.TextChangedEventHandler(searchTextBox_TextChanged);
+        }
+
     }
 }

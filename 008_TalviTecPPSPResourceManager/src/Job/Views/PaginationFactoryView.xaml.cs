@@ -12,6 +12,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
         public PaginationFactoryView()
         {
         }
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="viewModel">ページネーション設定のViewModel</param>
+        public PaginationFactoryView(ResourceManager.Job.ViewModels.PaginationVM viewModel)
+        {
+            InitializeComponent();
+
+            vm = viewModel;
+            searchTextBox.TextChanged += this.searchTextBox_TextChanged;
+        }
+
         #endregion
     }
 }

@@ -1,6 +1,6 @@
 /*
  * Sets input limits on the print information pagination panel once its layout loads. The end page
- * box gets an AlphaNumericFilter of type CHAR_NUM_LETTER with MAXVALUE. The preset and postset
+ * box gets an AlphaNumericFilter of type NUMBER_INT with MAXVALUE. The preset and postset
  * string boxes get a byte length cap and one shared filter set to prohibit Windows default
  * characters.
  */
@@ -28,7 +28,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
 			InitializeComponent();
 
             // Filter init.
-            AlphaNumericFilter numberFilter = new AlphaNumericFilter(AlphaNumericFilter.TYPE.CHAR_NUM_LETTER, MAXVALUE);
+            AlphaNumericFilter numberFilter = new AlphaNumericFilter(AlphaNumericFilter.TYPE.NUMBER_INT, MAXVALUE);
             numberFilter.AddTextChangedEventHander(this.txtEndPage);
 
             // 31 byte limit

@@ -31,8 +31,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
         {
             this.InitializeComponent();
 
-            // The end page field takes Type1 input bounded by MAXVALUE, which is 200000.
-            AlphaNumericFilter alphaNumeric = new AlphaNumericFilter(AlphaNumericFilter.TYPE.Type1, MAXVALUE);
+            // The end page field takes whole numbers bounded by MAXVALUE, which is 200000.
+            AlphaNumericFilter alphaNumeric = new AlphaNumericFilter(AlphaNumericFilter.TYPE.NUMBER_INT, MAXVALUE);
             alphaNumeric.AddTextChangedEventHander(txtEndPage);
 
 			//プリセット文字列・ポストセット文字列

@@ -7,7 +7,6 @@
  */
 using System.Windows;
 using System.Windows.Input;
-using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;

@@ -597,7 +597,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                     {
                         // Each error path reports ERROR only after the user closes the dialog with
                         // OK.
-                        case (int)ResultDtl.ERR_EXPORT_REJECTED:
+                        case (int)PrinterResourceCommonModel.PRINTER_RESOURCE_ERROR.RSC_NOT_EXIST:
                             AsyncMessageViewBase.NotifyEventHandler err = null;
                             if (err == null)
                             {

@@ -714,7 +714,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             // The double-byte check uses the server's code page, because names are stored on the
             // server in that encoding.
             Encoding encoding = SystemConfiguration.Current.ServerEncoding;
-            ContentLocales locale = SystemConfiguration.Current.ServerLocale;
+            string locale = SystemConfiguration.Current.ServerLocale;
             uint codepage = 0;
             codepage = (uint)encoding.CodePage;
             ServiceLocator.SystemSetting.CheckDBCSLeadByteEx(codepage, name,

@@ -576,7 +576,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
 
                 switch (nRet)
                 {
-                    case (int)ResourceListRet.ResourceRegistResult_Disk_Full:
+                    case (int)PrinterResourceCommonModel.PRINTER_RESOURCE_ERROR.DISKFULL:
                         AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                         {
                             // completed is called only when the dialog returns Ok. Any other close
@@ -590,7 +590,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                         }, "jobRes_ResourceList_DiskFull_Import_Error", propName);
                         break;
 
-                    case (int)ResourceListRet.ResourceRegistResult_MaxEntry:
+                    case (int)PrinterResourceCommonModel.PRINTER_RESOURCE_ERROR.RSC_MAXENTRY:
                         AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                         {
                             if (e.result == AsyncMessageResult.OK)
@@ -602,7 +602,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                         }, "jobRes_ResourceList_MaxEntry_Import_Error", propName);
                         break;
 
-                    case (int)ResourceListRet.ResourceRegistResult_MissMatchVersion:
+                    case (int)PrinterResourceCommonModel.PRINTER_RESOURCE_ERROR.RSC_VERSION:
                         AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                         {
                             if (e.result == AsyncMessageResult.OK)
@@ -613,7 +613,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                             }
                         }, "jobRes_ResourceList_MissMatchVersion_Import_Error", propName);
                         break;
-                    case (int)ResourceListRet.ResourceRegistResult_AlreadyExist:
+                    case (int)PrinterResourceCommonModel.PRINTER_RESOURCE_ERROR.RSC_EXIST:
                         // When "no to all" has been chosen, an existing resource is skipped but
                         // counted as success, so the batch moves on to the next file.
                         if (_bNoOverwriteAll)
@@ -896,7 +896,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             validator.ValidateStringLength(comment, 80, "jobRscComment_length_invalid");
 
             Encoding encoding = SystemConfiguration.Current.ServerEncoding;
-            System.Globalization.CultureInfo locale = SystemConfiguration.Current.ServerLocale;
+            string locale = SystemConfiguration.Current.ServerLocale;
 
             //// サーバーでは、DBCSリードバイト不正チエック
             uint codepage = 0;

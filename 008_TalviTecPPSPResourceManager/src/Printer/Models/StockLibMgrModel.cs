@@ -401,7 +401,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                         {
                             // Logged before the tray is set, so the log entry appears even when
                             // the assignment then fails.
-                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.SavePrinterInfo, args.Get<string>("StockName"), itemModel.ShortDisplayName);
+                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_STOCKLIB_ASGN, args.Get<string>("StockName"), itemModel.ShortDisplayName);
                             //トレイに割り当てる
                             assignDelegate(iotid, arys, args, delegate(PropDict result)
                             {

@@ -2433,7 +2433,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
 
                 // Every collected error is shown together, and the overall result is Ok only if
                 // none were added.
-                result(validator.ShowResult() == ValidationResult.OK);
+                result(validator.ShowResult() == TalviTec.PPSP.Framework.ValidationResult.OK);
             });
         }
 
@@ -2473,12 +2473,12 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
 		/// </summary>
 		private void InitStock(Action<bool> completed)
 		{
-			Print_Object_var.PropDict return_dict = new Print_Object_var.PropDict();
+			PropDict return_dict = new PropDict();
 			bool bRet = true;
 			int nRet = 0;
 			// The resource type enum is cast to the int the call takes; bResult in the answer
 			// chooses between the printer's defaults and the fallbacks below.
-			ServiceLocator.Printer.GetDefaultPrinterResourceList(_iotid, (int)Service_Object_var.RSCMgrEnum.RESOURCE_TYPE.RESOURCE_TYPE_STOCK, result => {
+			ServiceLocator.Printer.GetDefaultPrinterResourceList(_iotid, (int)PrinterResourceCommonModel.PRINTER_RESOURCE_TYPE.STOCK, result => {
 				bRet = result.Get<bool>("bResult");
 				nRet = result.Get<int>("nDetail");
 				if (bRet)

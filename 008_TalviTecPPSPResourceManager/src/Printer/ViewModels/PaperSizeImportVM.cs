@@ -160,7 +160,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
             // Cleared before refilling so a repeated Apply does not keep files from an earlier
             // selection.
             _importModel.FileItems.Clear();
-            foreach (var item in this.FileSelection.SelectedFileItems)
+            foreach (FileItem item in this.FileSelection.SelectedFileItems)
             {
                 _importModel.FileItems.Add(item);
             }

@@ -258,7 +258,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                                 // sent again, this time with force.
                                                 DeletePaperSizeList(selNodes, true, show_e.sameway, unShowError);
                                                 }
-                                            else if (show_e.result == AsyncMessageResult.Skip)
+                                            else if (show_e.result == AsyncMessageResult.No)
                                                 {
                                                 selNodes.RemoveAt(0);
                                                 DeletePaperSizeList(selNodes, false, show_e.sameway, unShowError);
@@ -284,7 +284,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                                 {
                                                 GetPaperSizeListReload();
                                                 }
-                                            }, AsyncMessage.OverwriteViewType.YesNo, AsyncMessage.OverwriteViewType.No, "jobRes_ResourceList_Multi_Delete_Using_Error", sb.ToString()
+                                            }, (int)ASyncMessageButtons.YesNo, AsyncMessageButton.NO_BTN, "jobRes_ResourceList_Multi_Delete_Using_Error", sb.ToString()
                                             );
                                         }
                                     }
@@ -467,7 +467,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                                 {
                                                 DeletePaperSizeList(selNodes, true, show_e.sameway, unShowError);
                                                 }
-                                            else if (show_e.result == AsyncMessageResult.Skip)
+                                            else if (show_e.result == AsyncMessageResult.No)
                                                 {
                                                 selNodes.RemoveAt(0);
                                                 DeletePaperSizeList(selNodes, false, show_e.sameway, unShowError);
@@ -723,14 +723,14 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                             // Every error code follows the same retry path and
                                             // differs only in the message shown.
                                             PaperSizeCopyRetry(iotid, e.result, srcNodes, distNodes, selCount, nID);
-                                            }, AsyncMessage.OverwriteViewType.YesNoCancel, "jobRes_ResourceList_Using_Copy_Error", selNode
+                                            }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_Using_Copy_Error", selNode
                                         );
                                         break;
                                     case -31: //ジョブテンプレート参照中エラー
                                         AsyncMessage.ShowWarningMessage((sender, e) =>
                                             {
                                             PaperSizeCopyRetry(iotid, e.result, srcNodes, distNodes, selCount, nID);
-                                            }, AsyncMessage.OverwriteViewType.YesNoCancel, "jobRes_ResourceList_Refer_Copy_Error", selNode
+                                            }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_Refer_Copy_Error", selNode
                                         );
                                         break;
                                     case -36: //エントリ数上限エラー
@@ -738,7 +738,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                         AsyncMessage.ShowWarningMessage((sender, e) =>
                                             {
                                             PaperSizeCopyRetry(iotid, e.result, srcNodes, distNodes, selCount, nID);
-                                            }, AsyncMessage.OverwriteViewType.YesNoCancel, "jobRes_ResourceList_DiskFull_Copy_Error", selNode
+                                            }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_DiskFull_Copy_Error", selNode
                                         );
                                         break;
                                     case -17: //存在エラー
@@ -746,21 +746,21 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                         AsyncMessage.ShowWarningMessage((sender, e) =>
                                             {
                                             PaperSizeCopyRetry(iotid, e.result, srcNodes, distNodes, selCount, nID);
-                                            }, AsyncMessage.OverwriteViewType.YesNoCancel, "jobRes_ResourceList_NotExist_Copy_Error", selNode
+                                            }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_NotExist_Copy_Error", selNode
                                         );
                                         break;
                                     case -13: //同名リソース存在エラー
                                         AsyncMessage.ShowWarningMessage((sender, e) =>
                                             {
                                             PaperSizeCopyRetry(iotid, e.result, srcNodes, distNodes, selCount, nID);
-                                            }, AsyncMessage.OverwriteViewType.YesNoCancel, "jobRes_ResourceList_MaxEntry_Copy_Error", selNode
+                                            }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_MaxEntry_Copy_Error", selNode
                                         );
                                         break;
                                     case -6: //使用コピー元コードエラー
                                         AsyncMessage.ShowWarningMessage((sender, e) =>
                                             {
                                             PaperSizeCopyRetry(iotid, e.result, srcNodes, distNodes, selCount, nID);
-                                            }, AsyncMessage.OverwriteViewType.YesNoCancel, "jobRes_ResourceList_SrcName_Copy_Error", selNode
+                                            }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_SrcName_Copy_Error", selNode
                                         );
                                         break;
                                     default:
@@ -768,7 +768,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                         AsyncMessage.ShowWarningMessage((sender, e) =>
                                             {
                                             PaperSizeCopyRetry(iotid, e.result, srcNodes, distNodes, selCount, nID);
-                                            }, AsyncMessage.OverwriteViewType.YesNoCancel, "jobRes_ResourceList_Copy_Error", selNode
+                                            }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_Copy_Error", selNode
                                         );
                                         break;
                                     }
@@ -961,7 +961,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                     {
                                     GetPaperSizeListReload();
                                     }
-                                }, AsyncMessage.OverwriteViewType.Ok, "jobRes_ResourceList_Multi_Main", new object[] { sCopyResMessage });
+                                }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Multi_Main", new object[] { sCopyResMessage });
                             }
                         else if (bError == true)
                             {
@@ -972,7 +972,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                     {
                                     GetPaperSizeListReload();
                                     }
-                                }, AsyncMessage.OverwriteViewType.Ok, "jobRes_ResourceList_Multi_Main", new object[] { sCopyResMessage });
+                                }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Multi_Main", new object[] { sCopyResMessage });
                             }
                         else
                             {
@@ -1134,21 +1134,21 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                         // The original request dictionary is passed on, so the
                                         // retry can rebuild its entries from SetList.
                                         PaperSizeSetRetry(iot_id,e_force.result, selNodes, setMultiDict, iCnt, nID);
-                                        }, AsyncMessage.OverwriteViewType.YesNoCancel, "jobRes_ResourceList_RscUsing_Multi_Edit_Error", selNode
+                                        }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_RscUsing_Multi_Edit_Error", selNode
                                     );
                                     break;
                                 case -19: // 更新情報相違ERR
                                     AsyncMessage.ShowWarningMessage((sender_force, e_force) =>
                                         {
                                         PaperSizeSetRetry(iot_id,e_force.result, selNodes, setMultiDict, iCnt, nID);
-                                        }, AsyncMessage.OverwriteViewType.YesNoCancel, "jobRes_ResourceList_Modify_NG_Multi_Edit_Error", selNode
+                                        }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_Modify_NG_Multi_Edit_Error", selNode
                                     );
                                     break;
                                 default:
                                     AsyncMessage.ShowWarningMessage((sender_force, e_force) =>
                                         {
                                         PaperSizeSetRetry(iot_id,e_force.result, selNodes, setMultiDict, iCnt, nID);
-                                        }, AsyncMessage.OverwriteViewType.YesNoCancel, "jobRes_ResourceList_Multi_Edit_Error", selNode
+                                        }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_Multi_Edit_Error", selNode
                                     );
                                     break;
                                 }
@@ -1310,7 +1310,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                     {
                                     GetPaperSizeListReload();
                                     }
-                                }, AsyncMessage.OverwriteViewType.Ok, "jobRes_ResourceList_Multi_Main", new object[] { sSetResMessage });
+                                }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Multi_Main", new object[] { sSetResMessage });
                             }
                         }
                 );

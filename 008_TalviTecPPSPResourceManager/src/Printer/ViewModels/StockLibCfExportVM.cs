@@ -32,15 +32,15 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
             {
                 // A pen tablet allows client locations only, so the saved source setting is not
                 // applied.
-                this.FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.OnlyClientLocation, false);
+                this.FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.Client, false);
             }
             else
             {
-                this.FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.BothClientAndServer, false);
+                this.FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.Both, false);
 
                 // The saved source is honoured only when both locations are selectable. Any value
                 // other than "Client" selects the server.
-                if (this.FolderSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.BothClientAndServer)
+                if (this.FolderSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.Both)
                 {
                     
                     if ("Client" == AppSettings.Current.StockLibCfSource)

@@ -194,7 +194,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
             {
                 // In local data mode the list comes from a local file. If the file is missing,
                 // only a warning is shown and completed is never called.
-                if (FileAccessor.Exists(ResourceType.PDLStockLib))
+                if (FileAccessor.Exists(ResourceType.Stock))
                 {
                     _model.GetLocalResourceList((bool result) =>
                     {
@@ -209,7 +209,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     });
                 }
                 else
-                    AsyncMessage.ShowWarningMessage(null, NotifyAs.Dialog, "printerDriverApplication_file_notFound_msg");
+                    AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "printerDriverApplication_file_notFound_msg");
             }
         }
 
@@ -242,14 +242,14 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 
         public void AssignEventHandler()
         {
-            ResourceSetList resSetList = ResourceSetInfo.Current.RscSetList;
+            TalviTec.PPSP.Framework.ResourceSet.Models.ResourceSetListModel resSetList = ResourceSetInfo.Current.RscSetList;
 
             resSetList.ResourceSetChanged += OnResourceSetChanged;
         }
 
         public void RemoveEventHandler()
         {
-            ResourceSetList resSetList = ResourceSetInfo.Current.RscSetList;
+            TalviTec.PPSP.Framework.ResourceSet.Models.ResourceSetListModel resSetList = ResourceSetInfo.Current.RscSetList;
 
             resSetList.ResourceSetChanged -= OnResourceSetChanged;
         }
@@ -831,7 +831,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 
                 AsyncMessage.ShowWarningMessageForMultiSelection((sender, e) =>
                 {
-                    if (e.result == AsyncMessageResult.YesOrOk)
+                    if (e.result == AsyncMessageResult.Yes)
                     {
                         DeleteStockList(name);
                     }
@@ -1025,12 +1025,12 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                                     // IsDelete=true so the remembered choice keeps
                                                     // forcing. No skips the item. Any other answer
                                                     // aborts the whole run.
-                                                    if (e.result == AsyncMessageResult.YesOrOk)
+                                                    if (e.result == AsyncMessageResult.Yes)
                                                     {
                                                         // Yes
                                                         DeleteStockResource(selNodes, true, newunShowAsk, unShowError, true);
                                                     }
-                                                    else if (e.result == AsyncMessageResult.NoOrCancel)
+                                                    else if (e.result == AsyncMessageResult.No)
                                                     {
                                                         // No
                                                         selNodes.RemoveAt(0);
@@ -1050,7 +1050,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                                 AsyncMessage.ShowWarningMessage((sender, e) =>
                                                 {
                                                     bool newunShowAsk = e.sameway;
-                                                    if (e.result == AsyncMessageResult.YesOrOk)
+                                                    if (e.result == AsyncMessageResult.Yes)
                                                     {
                                                         // Yes
                                                         DeleteStockResource(selNodes, true, newunShowAsk, unShowError, true);
@@ -1059,7 +1059,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                                     {
                                                         StockListRefresh();
                                                     }
-                                                }, MessageClassStrings.Message_Sindy_ShowWarningMessageWith2Buttons, MessageIcon.Exclamation, stock_delete_using_error, Names.ToString());
+                                                }, (int)ASyncMessageButtons.YesNo, stock_delete_using_error, Names.ToString());
                                             }
                                         }
                                     }
@@ -1120,12 +1120,12 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                                     // On unknown codes, Yes retries the same item forced
                                                     // but with IsDelete=false. A repeat failure then
                                                     // prompts again rather than looping.
-                                                    if (e.result == AsyncMessageResult.YesOrOk)
+                                                    if (e.result == AsyncMessageResult.Yes)
                                                     {
                                                         // Yes
                                                         DeleteStockResource(selNodes, true, newunShowAsk, unShowError, false);
                                                     }
-                                                    else if (e.result == AsyncMessageResult.NoOrCancel)
+                                                    else if (e.result == AsyncMessageResult.No)
                                                     {
                                                         // No
                                                         selNodes.RemoveAt(0);
@@ -1391,7 +1391,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 
             // ステータスセンターのエンコードを使用
             System.Text.Encoding enc = SystemConfiguration.Current.ServerEncoding;
-            System.Globalization.CultureInfo info = SystemConfiguration.Current.ServerLocale;
+            string info = SystemConfiguration.Current.ServerLocale;
 
             UInt32 codepage = 0;
             // The code page of the server encoding is what the check uses to decide whether the
@@ -1403,7 +1403,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
             {
                 // Any service failure here also fails validation, so a copy is never attempted
                 // without this check.
-                if (result2 == PrintService.ServiceResult.STC_OK)
+                if (result2 == PrintService.ServiceResult.OK)
                 {
                     if (noSuport)
                     {
@@ -1415,7 +1415,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     validator.AddErrorString("stkRes_Resource_Regist_Error");
                 }
 
-                result(validator.ShowResult() == ValidationResult.OK);
+                result(validator.ShowResult() == TalviTec.PPSP.Framework.ValidationResult.OK);
             });
         }
 
@@ -1515,7 +1515,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 AsyncMessage.ShowMessageQuestion((Send, Result) =>
                 {
                     AsyncMessageResult _answer = Result.result;
-                    if (_answer == AsyncMessageResult.YesOrOk)
+                    if (_answer == AsyncMessageResult.Yes)
                     {
                         PropDict dic = new PropDict();
                         dic.Add("StockName", StockListSelect.StockName);
@@ -1642,7 +1642,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 AsyncMessage.ShowMessageQuestion((Send, Result) =>
                 {
                     AsyncMessageResult _answer = Result.result;
-                    if (_answer == AsyncMessageResult.YesOrOk)
+                    if (_answer == AsyncMessageResult.Yes)
                     {
                         ReleaseStockToTray(trays);
                     }
@@ -1671,7 +1671,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     // after, so a long list pauses and resumes once per tray.
                     ServiceLocator.Iot.stopIotJobProcessing(result_check =>
                     {
-                        if (result_check == PrintService.ServiceResult.STC_SRVC_OK)
+                        if (result_check == PrintService.ServiceResult.OK)
                         {
                             releaseDelegate.Invoke(_iotid, _trayId,
                                 result =>

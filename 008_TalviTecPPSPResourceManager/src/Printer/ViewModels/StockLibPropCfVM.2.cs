@@ -594,7 +594,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                 
                             AsyncMessage.ShowWarningMessage(
                                 notify,
-                                AsyncMessageButton.OKCancel,
+                                (int)ASyncMessageButtons.OKCancel,
                                 "PrePrintWarning"
                                 );
                                 

@@ -189,7 +189,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Views
                 if (!SystemState.LogonState.HasAuthority("StockLibMgrView_Edit"))
                 {
                     StockLibraryDialogFactory.Title = ApplicationStrings.StockLib_Resource_Reference_Title;
-                    StockLibraryDialogFactory.Buttons = DialogViewButtons.Close;
+                    StockLibraryDialogFactory.Buttons = (int)DialogViewButtons.Close;
                 }
                 else
                 {

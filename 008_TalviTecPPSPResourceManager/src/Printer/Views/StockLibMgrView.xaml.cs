@@ -25,7 +25,7 @@ using System.Runtime.InteropServices;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Views
 {
-    public partial class StockLibMgrView: UserControl
+    public partial class StockLibMgrView: System.Windows.Controls.UserControl
     {
         [DllImport("user32.dll")]
         private static extern bool SetForegroundWindow(IntPtr hWnd);

@@ -3,6 +3,8 @@
  * filtered for prohibited characters, and the comment is limited by letter count. Two key handlers
  * decide which keystrokes reach character and numeric fields by setting KeyEventArgs.Handled.
  */
+using System;
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -10,6 +12,7 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Portability.Helper;
+using TalviTec.PPSP.ResourceManager.Printer.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Views
 {
@@ -109,6 +112,42 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Views
             {
                 // それ以外のキーはすべて抑制
                 e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// Loaded event
+        /// </summary>
+        private void tabControl_Loaded(object sender, EventArgs e)
+        {
+            // Products without duplex support keep every tab; the mark-print tab is removed only
+            // for a non-duplex stock on a duplex-capable product.
+            if (!ProductDepend.Current.IsDuplexSupport)
+                return;
+            if (this.DataContext != null && this.DataContext is StockLibPropCfVM)
+            {
+                StockLibPropCfVM stockVM = this.DataContext as StockLibPropCfVM;
+                if (stockVM != null && !stockVM.Model.IsDuplex)
+                {
+                    //TabItemを削除する
+                    IList<object> removeItems = new List<object>();
+                    foreach (var item in this.tabControl.Items)
+                    {
+                        // Every tab item is assumed to be the control library's TabItem; any other
+                        // item type would throw here.
+                        switch ((item as TalviTec.PPSP.Controls.TabItem).KeyName)
+                        {
+                            case "StockLibPropCfMarkPrintView":
+                                removeItems.Add(item);
+                                break;
+                        }
+                    }
+
+                    foreach (var item in removeItems)
+                    {
+                        this.tabControl.Items.Remove(item);
+                    }
+                }
             }
         }
     }

@@ -590,7 +590,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
             AttributeArray.Add("VioletExceptionalCheck", false);
             AttributeArray.Add("VioletExceptionalValue", 0d);
 
-            AttributeArray.Add(EDIT_TYPE, (uint)EditMethod.NoRange);
+            AttributeArray.Add(EDIT_TYPE, (uint)ViewModels.ColorEditType.EACH_COLOR);
 
             PropArray propertyAry = new PropArray();
 
@@ -849,7 +849,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
                             callback(false);
                         }, "jobRes_ResourceList_MaxEntry_Add_Error", Name);
                         break;
-                    case ResourceResult.RscLocked:
+                    case ResourceResult.RscModifyNG:
                         Logger.Error("OutputProfile edit failed by Other from {0}", Name);
                         AsyncMessage.ShowErrorMessage((ee, ww) =>
                         {
@@ -915,18 +915,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
             }
         }
         #endregion
-        /// <summary>
-        /// Chooses the dialog mode: NEW starts from default identity curves and sends an empty
-        /// origin name, while EDIT loads an existing profile and sends the name it was selected
-        /// under as the origin.
-        /// </summary>
-        public enum ShowPageKind
-        {
-            NEW = 0x01,
-
-            EDIT = 0x02
-        }
-
         /// <summary>
         /// File name disable string
         /// </summary>

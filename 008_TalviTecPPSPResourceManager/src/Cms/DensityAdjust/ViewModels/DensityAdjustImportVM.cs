@@ -195,7 +195,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
                 // The list is cleared first so a repeated Apply does not keep files from an
                 // earlier attempt.
                 Model.FileItems.Clear();
-                foreach (var fileItem in FileSelection.SelectedFileItems)
+                foreach (Framework.Models.FileSelection.FileItem fileItem in FileSelection.SelectedFileItems)
                 {
                     Model.FileItems.Add(fileItem);
                 }

@@ -9,7 +9,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
     using TalviTec.PPSP.PrintService;
     using TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models;
     using TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models;
-    using TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels;
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
@@ -537,7 +536,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
                     // Switching to ALL asks for confirmation until the user ticks the same-way
                     // option; switching to EACH, or any change after that option is set, applies
                     // at once.
-                    if (this.EditTypeNoAlert == false && uint.Parse(value) == (uint)S.COMM_DENSITY_ADJUST_EDIT_MODE.ALL)
+                    if (this.EditTypeNoAlert == false && uint.Parse(value) == (uint)ColorEditType.ALL_COLOR)
                     {
                         // The callback runs after the dialog closes, so the model keeps the old
                         // mode until then; on NO the old value is applied again so that bindings
@@ -585,7 +584,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
             // Recorded so that the all-colour copy below leaves the current channel's own points
             // untouched.
             this.strBeforeColorValue = this.model.SelectedColorValue.ToString();
-            if (this.EditType == ((uint)S.COMM_DENSITY_ADJUST_EDIT_MODE.ALL).ToString())
+            if (this.EditType == ((uint)ColorEditType.ALL_COLOR).ToString())
             {
                 // 全色
                 this.SetPointDataInformation(6);
@@ -599,7 +598,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
         {
             get
             {
-                return this.EditType == ((uint)S.COMM_DENSITY_ADJUST_EDIT_MODE.EACH).ToString();
+                return this.EditType == ((uint)ColorEditType.EACH_COLOR).ToString();
             }
         }
 
@@ -760,8 +759,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
                     this.ShowAllColorCurvesEnable = true;
                     break;
                 //オレンジ
-                case (int)S.COMM_COLOR_TYPE.ORANGE:
-                    this.PointData = this.pointItem[S.COMM_COLOR_TYPE.ORANGE].ControlPointCollection;
+                case (int)S.COMM_COLOR_TYPE.O:
+                    this.PointData = this.pointItem[S.COMM_COLOR_TYPE.O].ControlPointCollection;
                     this.ShowAllColorCurvesEnable = true;
                     break;
                 //緑
@@ -908,7 +907,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
             {
                 // The assignment goes through the EditType setter, which sets EACH directly
                 // without confirmation, since only ALL triggers the alert.
-                this.EditType = ((int)S.COMM_DENSITY_ADJUST_EDIT_MODE.EACH).ToString();
+                this.EditType = ((int)ColorEditType.EACH_COLOR).ToString();
                 this.IsShowAllColorCurves = false;
                 // The InOutData setter writes to the model only; inOutData keeps the collection
                 // taken in the constructor, so GetPointData reads that one unless Load changes it

@@ -500,7 +500,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
         }
 
         /// <summary>
-        /// Items of type Add or Delete get an icon from the application resources; any other type
+        /// User-added (EUSR) and deleted standard (ESTD_DEL) items get an icon from the application resources; any other type
         /// gets no icon. The getter raises no change notification, so it is read again only when a
         /// binding asks for it.
         /// </summary>
@@ -511,10 +511,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
                 System.Windows.Media.Imaging.BitmapImage icon = null;
                 switch (_type)
                 {
-                    case SpotColorListItemType.Add:
+                    case (int)ETYPE_SPOT.EUSR:
                         icon = ((System.Windows.Application)Portability.Application.Current).Resources["Icon_Ready_16"] as System.Windows.Media.Imaging.BitmapImage;
                         break;
-                    case SpotColorListItemType.Delete:
+                    case (int)ETYPE_SPOT.ESTD_DEL:
                         icon = ((System.Windows.Application)Portability.Application.Current).Resources["Icon_Delete_16"] as System.Windows.Media.Imaging.BitmapImage;
                         break;
                     default:

@@ -488,7 +488,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
                     case ResourceResult.RscExist:
                         // The same info dictionary is resent, so a forced retry keeps the name and
                         // points of the first attempt.
-                        AsyncMessage.ShowWarningMessage((e) =>
+                        AsyncMessage.ShowWarningMessage((s, e) =>
                         {
                             if (e.result == AsyncMessageResult.OK)
                             {
@@ -507,7 +507,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
 
                     // リネーム操作
                     case ResourceResult.RscUsing:
-                        AsyncMessage.ShowWarningMessage((e) =>
+                        AsyncMessage.ShowWarningMessage((s, e) =>
                         {
                             if (e.result == AsyncMessageResult.OK)
                             {
@@ -543,7 +543,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
                     case ResourceResult.RscNotExist:
                         Logger.Error("TintCurve Create failed by Other from {0}", result);
                         AsyncMessage.ShowErrorMessage(
-                           (e) =>
+                           (s, e) =>
                            {
                                // Completion is reported only when the dialog returns the default
                                // result.
@@ -558,7 +558,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
                     case ResourceResult.DiskFull:
                         Logger.Error("TintCurve Create failed by Other from {0}", result);
                         AsyncMessage.ShowErrorMessage(
-                            (e) =>
+                            (s, e) =>
                             {
                                 if (e.result == default(AsyncMessageResult))
                                 {
@@ -571,7 +571,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
                     case ResourceResult.RscMaxEntry:
                         Logger.Error("TintCurve Create failed by Other from {0}", result);
                         AsyncMessage.ShowErrorMessage(
-                            (e) =>
+                            (s, e) =>
                             {
                                 if (e.result == default(AsyncMessageResult))
                                 {

@@ -8,5 +8,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
     {
         NEW = 0,
         EDIT = 1,
+        UNDEFINED = 2,
     }
 }

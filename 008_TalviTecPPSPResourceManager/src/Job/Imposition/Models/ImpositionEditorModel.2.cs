@@ -519,7 +519,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
                 res.Set("ImpositionMode", CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.ADVANCED.GetValue().ToString());
               
                 // Only continuous-sheet devices start new templates as custom layouts.
-                if (Printer.DeviceInfo.Items[0].IsContinuousSheet)
+                if (Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet)
                 {
                     SetDefaultOfCustomLayout(res);
                 }
@@ -534,7 +534,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
             res.Set("BookBind", BookBindingEnum.Method.Custom.GetNumber().ToString());
             res.Set("FixedForm", CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM.GetValue().ToString());
             res.Set("SheetSizeName", CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM.GetString());
-            switch (Printer.DeviceInfo.Items[0].EngineType)
+            switch (Framework.Printer.DeviceInfo.Items[0].EngineType)
             {
                 case UPRTStructuresEnum.UPD_ENGINE.UPD_OFFAX_455A:
                 case UPRTStructuresEnum.UPD_ENGINE.UPD_OFFAX_600AB:
@@ -758,6 +758,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 		}
         
         /// <summary>
+		/// このジョブの面付けを終了する
+		/// </summary>
+		public void ExitImposer()
+		{
+			ImpositionProcess.ExitImposer(JobId);
+		}
+
+        /// <summary>
 		/// 面付けレイアウトをエンジンにセットする
 		/// </summary>
 		public void SetupImpositionLayout(Action<bool> completed)
@@ -821,7 +829,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 					{
 						var page = new PhysicalPagePreviewModel(
 								layout.Get<PropDict>(i),
-								null,
+								(LogicalImageItemList)null,
 								BookBind,
 								PageFrameVisible,
 								CropRegiMarkType
@@ -983,7 +991,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
                         case AsyncMessageResult.Yes: completed(true); break;
                         default: completed(false); break;
                     }
-                }, AsyncMessageIconType.QUESTION, "Imposer_Delete_SpecialPages_Confirm_Bkb");
+                }, (int)ASyncMessageButtons.YesNo, "Imposer_Delete_SpecialPages_Confirm_Bkb");
             }
             else
             {
@@ -1091,7 +1099,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
             {
                 // On continuous-sheet devices, unsaved custom layout edits also count as modified.
                 return base.Modified ||
-                    (Printer.DeviceInfo.Items[0].IsContinuousSheet && CustomLayout.Updated);
+                    (Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet && CustomLayout.Updated);
             }
         }
 
@@ -1149,7 +1157,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
             {
                 // On cut-sheet devices the user marks are cleared before saving, so an empty list
                 // is stored.
-                if (Printer.DeviceInfo.Items[0].IsCutSheet)
+                if (Framework.Printer.DeviceInfo.Items[0].IsCutSheet)
                 {
                     UsermarkManager.Initialize();
                 }
@@ -1246,7 +1254,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 
         private void SetJobResourceList(int type, string rscSetName, PropDict dict, bool overwrite, Action<bool> completed, bool listRefresh = false)
         {
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.SET_TEMPLATE_OK,
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_IMPOSITION_NEW,
                                                 dict.Get<string>("JobRecListName"));
 
             ServiceLocator.Job.SetJobResourceList(type, rscSetName, dict, overwrite, SystemConfiguration.Current.ClientUniqueID, res =>
@@ -1291,7 +1299,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
                 force = true;
             }
 
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.EDIT_TEMPLATE_OK, dstRecName);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_JOBRSC_IMPOSITION_EDIT, dstRecName);
 
             ServiceLocator.Job.EditJobResourceList(type, rscSetName, original, modified, force, SystemConfiguration.Current.ClientUniqueID, res =>
             {
@@ -1473,7 +1481,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 
 			// Only continuous-sheet devices reload user marks and custom layout from the original,
 			// and resync the binding method.
-			if (Printer.DeviceInfo.Items[0].IsContinuousSheet)
+			if (Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet)
 			{
 				LoadUserMarkFile(_originalDict);
 				LoadCustomLayout(_originalDict);
@@ -1589,7 +1597,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 				var serverEvent = new ServerEvent
 				{
 					type = "JobResourceListRefresh",
-					id = (int)RefreshEventIds.ID_IMPOSITION
+					id = _mgrModel.JobRecType
 				};
 
 				ServiceLocator.Event.DispatchEvent(serverEvent);
@@ -1663,7 +1671,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
                         // Any answer other than Yes cancels with (false, false).
                         default: completed(false, false); break;
                     }
-                }, AsyncMessageIconType.QUESTION, msgKey);
+                }, (int)ASyncMessageButtons.YesNo, msgKey);
             }
             else
             {
@@ -1846,7 +1854,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 			PrintableAreaError = false;
 
 			//エラー発生時のみ面付完了予定の表示から品質設定サイズ調整エリアの表示に切り替えます
-			if (result == ServiceResult.OK && resp.Get<int>("ErrorCode") == (int)ImpositionProcess.LayoutResult.SUCCESS)
+			if (result == ServiceResult.OK && resp.Get<int>("ErrorCode") == (int)ApiResultErrorEnum.IMPOSITION.SUCCESS)
 			{
 				MsgType = ImpositionEditorModel.MessageType.None;
 				InfoOrWarning = "";
@@ -1858,36 +1866,36 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 			{
 				switch (resp.Get<int>("ErrorCode"))
 				{
-					case (int)ImpositionProcess.LayoutResult.PAGE_FILE_ERROR:
+					case (int)ApiResultErrorEnum.IMPOSITION.PAGE_FILE_ERROR:
 						InfoOrWarning = MessageStrings.imposition_pagefile_error;
 						break;
 
-					case (int)ImpositionProcess.LayoutResult.SHEET_SIZE_OVER:
+					case (int)ApiResultErrorEnum.IMPOSITION.PAPERSIZE_OVER_ERR:
 						SizeOverError = true;
 						InfoOrWarning = MessageStrings.imposition_sizeover_error;
 						break;
 
-					case (int)ImpositionProcess.LayoutResult.TOTALPAGE_ZERO_ERROR:
+					case (int)ApiResultErrorEnum.IMPOSITION.TOTAL_PAGE_ZERO_ERR:
 						InfoOrWarning = MessageStrings.imposition_totalpage_zero_error;
 						break;
 
-					case (int)ImpositionProcess.LayoutResult.PRINTABLE_REGION_ERROR :
+					case (int)ApiResultErrorEnum.IMPOSITION.PRINTABLAREA_OVER_ERR :
 						PrintableAreaError = true;
 						InfoOrWarning = MessageStrings.imposition_printablareaover_error;
 						break;
 
-					case (int)ImpositionProcess.LayoutResult.LPSIZE_OVER:
+					case (int)ApiResultErrorEnum.IMPOSITION.LP_SIZE_OVER_ERR:
 						InfoOrWarning = MessageStrings.imposition_lpsizeover_error;
 						break;
-					case (int)ImpositionProcess.LayoutResult.CATALOG_ERROR:
+					case (int)ApiResultErrorEnum.IMPOSITION.CATALOG_PAGE_NOTCORRECT:
 						InfoOrWarning = MessageStrings.imposition_catalog_page_notcorrect;
 						break;
-					case (int)ImpositionProcess.LayoutResult.CUTTING_OVER_ERROR:
-					case (int)ImpositionProcess.LayoutResult.CUTLINE_OVER_ERROR:
+					case (int)ApiResultErrorEnum.IMPOSITION.CUTTING_OVER_ERROR:
+					case (int)ApiResultErrorEnum.IMPOSITION.CUTLINE_OVER_ERROR:
 						InfoOrWarning = MessageStrings.imposition_form_layout_error;
 						break;
-					case (int)ImpositionProcess.LayoutResult.FORMMAPPING_BOOK_ERROR:
-					case (int)ImpositionProcess.LayoutResult.FORMMAPPING_BOOK_CAT_ERROR:
+					case (int)ApiResultErrorEnum.IMPOSITION.FORMMAPPING_BOOK_ERROR:
+					case (int)ApiResultErrorEnum.IMPOSITION.FORMMAPPING_BOOK_CAT_ERROR:
 						InfoOrWarning = MessageStrings.imposition_formMapping_bookbind_layout_error;
 						break;
 					default:
@@ -1922,7 +1930,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 					break;
 
 				default:
-					width = Printer.MediaSizeInfo.GetInfo((CommonInfoEnum.COMM_MEDIA_SIZE)uint.Parse(this.Get<string>("FinishFixedForm"))).Width14400;
+					width = Framework.Printer.MediaSizeInfo.GetInfo((CommonInfoEnum.COMM_MEDIA_SIZE)uint.Parse(this.Get<string>("FinishFixedForm"))).Width14400;
 					break;
 			}
 
@@ -1950,7 +1958,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 					break;
 
 				default:
-					height = Printer.MediaSizeInfo.GetInfo((CommonInfoEnum.COMM_MEDIA_SIZE)uint.Parse(this.Get<string>("FinishFixedForm"))).Height14400;
+					height = Framework.Printer.MediaSizeInfo.GetInfo((CommonInfoEnum.COMM_MEDIA_SIZE)uint.Parse(this.Get<string>("FinishFixedForm"))).Height14400;
 					break;
 			}
 
@@ -2031,7 +2039,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
         {
             // Only touch UI on continuous-sheet devices refuses templates with CutStack or
             // SaddleStitch binding.
-            if (Printer.DeviceInfo.Items[0].IsContinuousSheet &&
+            if (Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet &&
                 SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
             {
                 ServiceLocator.Job.GetSelectJobResourcList(ImpositionResourceId, RscSetName, rscName, res =>
@@ -2092,7 +2100,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
         {
             // Job options are read only on continuous-sheet devices. On a failed call,
             // AutoCalcImposition keeps its value.
-            if (Printer.DeviceInfo.Items[0].IsContinuousSheet == false)
+            if (Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet == false)
             {
                 completed();
                 return;
@@ -2124,7 +2132,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
         {
             // Booklet binding is reported as unsupported only for touch UI on devices that are not
             // cut-sheet.
-            if (Printer.DeviceInfo.Items[0].IsCutSheet)
+            if (Framework.Printer.DeviceInfo.Items[0].IsCutSheet)
             {
             this.BookletBookBindSupport = true;
             completed(true);
@@ -2228,7 +2236,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
                          AsyncMessage.ShowWarningMessage((sender, e) =>
                          {
                              completed();
-                         }, AsyncMessageIconType.WARNING,
+                         }, (int)ASyncMessageButtons.OK,
                             "imposition_formMapping_bookbind_warning",
                             JobPropertyStrings.FormPrint_Title,
                             JobPropertyStrings.common_check_on,
@@ -2252,7 +2260,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
                          AsyncMessage.ShowWarningMessage((sender, e) =>
                          {
                              completed();
-                         }, AsyncMessageIconType.WARNING,
+                         }, (int)ASyncMessageButtons.OK,
                             "imposition_formMapping_bookbind_warning",
                             JobPropertyStrings.LayoutFormPrint_Title,
                             JobPropertyStrings.common_check_on,
@@ -2357,7 +2365,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
             }
             // Only a Failed result blocks saving; any other validation result lets the save
             // continue.
-            return validator.ShowResult() != Framework.ValidationResult.Failed;
+            return validator.ShowResult() != Framework.ValidationResult.Error;
         }
 		}
 }

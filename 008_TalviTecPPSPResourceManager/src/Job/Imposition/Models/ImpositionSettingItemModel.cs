@@ -121,13 +121,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
             this.IsVisible = (panel.Visibility == Visibility.Visible);
 
             //BookBindとsupportLayoutの比較
-            int layoutCheckNum = (int)ImpositionLayoutType.Layout;
-            // Binding types 12 and 13 are checked against the BookLayout bit instead of the Layout
-            // bit.
+            int layoutCheckNum = ImpositionPropertyUnit.SupportLayoutNormalBind;
+            // Binding types 12 and 13 are checked against the custom-layout bit instead of the
+            // normal-bind bit.
             if (BookBind == 12 || BookBind == 13)
             {
                 //左右綴じの場合は、BookLayoutをチェック
-                layoutCheckNum = (int)ImpositionLayoutType.BookLayout;
+                layoutCheckNum = ImpositionPropertyUnit.SupportLayoutCustom;
             }
             
             //BookBindが該当しないPropertyUnitは非表示にする

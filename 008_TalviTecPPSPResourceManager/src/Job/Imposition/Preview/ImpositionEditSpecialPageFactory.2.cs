@@ -73,7 +73,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview
             _model = new ImpositionEditSpecialPageModel(_type, _jobId, _pageNo, _selectedItemInfo, _isDuplex, _pageRange, _isNew);
 
             // Any type other than INSERT_BLANK gets the change-paper title.
-            if (type == ImpositionEditSpecialPageModel.ImpositionSpecialPageType.INSERT_BLANK)
+            if (type == ImpositionEditSpecialPageModel.ImpositionSpecialPageType.InsertSheet)
             {
                 Title = ApplicationStrings.ImpositionInsertBlankSheet_title;
             }
@@ -105,7 +105,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview
                         // so a closed or cancelled dialog reports false.
                         this.CloseHandler += (s, e) => onClosed.Invoke(this.DialogView.DialogResult.HasValue && this.DialogView.DialogResult.Value);
 
-                        this.CreateDialogView(_viewmodel, null);
+                        this.CreateDialogView(_viewmodel);
                     }
                     else
                     {
@@ -135,16 +135,17 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview
 
         public ImpositionEditSpecialPageFactory(ImpositionEditSpecialPageModel.ImpositionSpecialPageType type, uint jobid, int pageNo, bool isDuplex, string pageRange)
         {
-            Buttons = DialogViewButtons.OKCancel | DialogViewButtons.Help;
+            Buttons = (int)(DialogViewButtons.OKCancel | DialogViewButtons.Help);
             Width = 320;
             _type = type;
             _jobId = jobid;
-            _pageNo = pageNo;
+            _pageNo = new List<int> { pageNo };
             _isDuplex = isDuplex;
-            _pageRange = pageRange;
+            _pageRange = new List<string> { pageRange };
+            _model = new ImpositionEditSpecialPageModel(_type, _jobId, pageNo, _isDuplex, pageRange);
             // Blank-sheet insertion gets a 300-high dialog; every other type, including paper
             // change, gets 210.
-            if (type == ImpositionEditSpecialPageModel.ImpositionSpecialPageType.InsertBlankSheet)
+            if (type == ImpositionEditSpecialPageModel.ImpositionSpecialPageType.InsertSheet)
             {
                 Height = 300;
                 Title = ApplicationStrings.ImpositionInsertBlankSheet_title;
@@ -155,10 +156,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview
                 Title = ApplicationStrings.ImpositionChangePaper_title;
             }
         }
-        /// <summary>
-        /// _model is set only by ShowDialog, so calling either Get method before it throws
-        /// NullReferenceException.
-        /// </summary>
         public PropDict GetModifyDict()
         {
             return _model.GetModifyDict();

@@ -32,7 +32,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview
                 if (result) //続行を選択した場合
                 {
                     StockLibMgrVM viewModel = new StockLibMgrVM(this.model, false, null);
-                    StockLibMgrView view = new StockLibMgrView(isStockDialog: true, StockLibMgrModel: this.model, StockLibViewModel: viewModel); //外部I/Fを有効にするため、引数を指定
+                    StockLibMgrView view = new StockLibMgrView(forSelection: true, model: this.model, vm: viewModel); //外部I/Fを有効にするため、引数を指定
 
                     base.CreateDialogView(viewModel, view); // n回目に外部I/FのIJOB画面を開くとリスト状態が初期状態に戻っている。非モーダルダイアログ表示。
                 }

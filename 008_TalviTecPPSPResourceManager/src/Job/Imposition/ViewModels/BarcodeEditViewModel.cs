@@ -87,7 +87,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
             {
                 // An unknown string falls through the switch and leaves both flags unchanged,
                 // while notifications still fire.
-                this.selectedBarcodeCutMarkPrinting = value.ToEnum<CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT>();
+                this.selectedBarcodeCutMarkPrinting = ImpositionUtil.ToEnum<CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT>(value);
                 switch (selectedBarcodeCutMarkPrinting) {
                     case CommonInfoEnum.COMM_BARCODE_CUTMARK_PRINT.NONE:
                         this.Model.Barcode = false;
@@ -128,7 +128,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
             get { return Model.BarcodeCutMarkOrigin.ToString(); }
             // No change notification is raised here, so the preview image does not refresh on
             // origin changes from this setter alone.
-            set { Model.BarcodeCutMarkOrigin = value.ToEnum<CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN>(); }
+            set { Model.BarcodeCutMarkOrigin = ImpositionUtil.ToEnum<CommonInfoEnum.COMM_BARCODE_CUTMARK_ORIGIN>(value); }
         }
 
         // BarcodeCutMarkPrintSide
@@ -151,7 +151,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
             {
                 // Booklet and special binds always allow choosing a side; normal and gang-up binds
                 // allow it only when Duplex differs from Simplex.
-                if (ImposerModel.BookBind.IsBookletBind() || ImposerModel.BookBind.IsSpecialBookBind() || ((ImposerModel.BookBind.IsNormalBookBind() || ImposerModel.BookBind.IsGangUpBookBind()) && ImposerModel.Duplex != Simplex))
+                if (BookBindingEnumExtension.IsBookletBind(ImposerModel.BookBind) || BookBindingEnumExtension.IsSpecialBookBind(ImposerModel.BookBind) || ((BookBindingEnumExtension.IsNormalBookBind(ImposerModel.BookBind) || BookBindingEnumExtension.IsGangUpBookBind(ImposerModel.BookBind)) && ImposerModel.Duplex != Simplex))
                 {
                     return true;
                 }
@@ -582,7 +582,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                         callback(false);
                     };
 
-                    TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(action, AsyncMessage.MessageType.WARNING_OK, messageId, new object[0]);
+                    TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(action, (int)ASyncMessageButtons.OK, messageId, new object[0]);
                     return;
                 }
             }

@@ -647,7 +647,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                 // Until a preview is assigned, a placeholder is built from the default dictionary.
                 // It is created lazily once and kept after that.
                 return _physicalPreview ?? (_physicalPreview = new PhysicalPagePreviewModel(PhysicalPageDefaultDict,
-                    null,
+                    (LogicalImageItemList)null,
                     0,
                     Visibility.Collapsed,
                     CommonInfoEnum.COMM_CROP_REGI_MARK_TYPE.INVALID));

@@ -229,7 +229,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 
                 // With a roll feed, a custom layout also refreshes its own preview each time the
                 // physical pages change.
-                if (this.FeedType == UPRTStructuresEnum.UPD_FEED.ROLL)
+                if (this.FeedType == UPRTStructuresEnum.UPD_FEED.UPD_FEED_Roll)
                 {
                     // CustomLayout(狙いロールへの自動割付)の場合は
                     // Model.PhygicalPageChangedEventHandlerに更新用メソッド登録してPreviewを更新する
@@ -285,7 +285,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                 }
                 else
                 {
-                    if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.UI_4INCH)
+                    if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
                     {
                         return GridLengthConstants.ImpositionPanelTouchUI;
                     }
@@ -303,7 +303,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
         {
             get
             {
-                if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.UI_4INCH)
+                if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
                 {
                     return GridLengthConstants.BookBindPanelTouchUI;
                 }
@@ -374,7 +374,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
         {
             get
             {
-                bool resultFlag = this.ActiveSetting == CommonImpositionEnum.SETTINGS.LAYOUT_PROPS
+                bool resultFlag = this.ActiveSetting == CommonImpositionEnum.SETTINGS.LAYOUT
                                || this.ActiveSetting == CommonImpositionEnum.SETTINGS.SETTING_LIST;
                 if (resultFlag)
                 {
@@ -5904,7 +5904,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
         {
             this.EdittingLayoutInfo = true;
 
-            var factory = new Imposition.Views.ImpositionSettingListEditFactory(this);
+            var factory = new ImpositionSettingListEditFactory(this);
             factory.ShowDialog();
         }
         #region EdittingLayoutInfo

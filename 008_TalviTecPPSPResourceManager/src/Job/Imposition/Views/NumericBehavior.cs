@@ -10,6 +10,7 @@ using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 using TextBox = System.Windows.Controls.TextBox;
+using Button = System.Windows.Controls.Button;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {

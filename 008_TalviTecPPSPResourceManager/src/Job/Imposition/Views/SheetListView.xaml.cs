@@ -40,7 +40,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 
             // サブターゲットとなるListBoxItemを探索
             var decItem = itemsControl.ItemContainerGenerator.ContainerFromItem(item) 
-                as ListBoxItem;
+                as System.Windows.Controls.ListBoxItem;
 
             // If the list is virtualized and this item has no generated container yet, nothing is
             // scrolled.

@@ -359,6 +359,17 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
             // The request identifies the page by job, client, sheet, page and type. On success the
             // reply is merged into the baseline, and OnPropertyChanged(null) tells bindings that
             // every property may have changed.
+            // 複数選択（リスト）で作られた場合は選択ごとに読み込む
+            if (SheetNoList != null)
+            {
+                _load(0, (ret) =>
+                {
+                    _originalDict.Merge(_originalDictList[0]);
+                    completed(ret);
+                });
+                return;
+            }
+
             PropDict dict = GetOriginalDict();
 
             ServiceLocator.Job.GetImpositionSpecialPages(dict, (result, res) =>
@@ -392,9 +403,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
             {
                 validator.ValidateMandatory(StockName, "JobProps_PaperTray_Stock_NoSelected");
             }
-            if (validator.ShowResult() == ValidationResult.Error)
+            if (validator.ShowResult() == TalviTec.PPSP.Framework.ValidationResult.Error)
             {
                 completed(false);
+                return;
+            }
+
+            // 複数選択（リスト）で作られた場合は選択ごとに登録する
+            if (SheetNoList != null)
+            {
+                ApplyList(completed);
                 return;
             }
 
@@ -601,6 +619,24 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
         private List<string> _pageRange = null;
 
         /// <summary>
+        /// 複数選択時のシート番号リスト
+        /// </summary>
+        public List<int> SheetNoList
+        {
+            get { return _sheetNo; }
+            set { _sheetNo = value; }
+        }
+
+        /// <summary>
+        /// 複数選択時のページ範囲リスト
+        /// </summary>
+        public List<string> PageRangeList
+        {
+            get { return _pageRange; }
+            set { _pageRange = value; }
+        }
+
+        /// <summary>
         /// ImpositionEditSpecialPageModel constructor
         /// </summary>
         /// <param name="type">type</param>
@@ -613,16 +649,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
         public ImpositionEditSpecialPageModel(ImpositionSpecialPageType type, uint jobId, List<int> sheetNo, Dictionary<int, PhysicalPagePreviewModel> selectedItemInfo, bool isDuplex, List<string> pageRange ,bool isNew)
         {
             SpecialPageType = type;
-            SheetNo = sheetNo;
+            SheetNoList = sheetNo;
             _selectedItemInfo = selectedItemInfo;
             JobId = jobId;
             IsDuplex = isDuplex;
-            PageRange = pageRange;
+            PageRangeList = pageRange;
             _isNew = isNew;
 
             if (type == ImpositionSpecialPageType.ExceptionPage)
             {
-                SelectedItemCount = (uint)PageRange.Count();
+                SelectedItemCount = (uint)PageRangeList.Count();
             }
             else
             {
@@ -648,8 +684,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
             SelectedItemCount = (uint)list.Count();
             _originalDictList = new List<PropDict>();
 
-            PageRange = new List<string>();
-            SheetNo = new List<int>();
+            PageRangeList = new List<string>();
+            SheetNoList = new List<int>();
 
             for (var i = 0; i < list.Count; i++)
             {
@@ -663,14 +699,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
                 dict.Merge(dict2);
                 _originalDictList[i] = dict;
 
-                PageRange.Add(dict2.Get<string>("PageRange"));
+                PageRangeList.Add(dict2.Get<string>("PageRange"));
                 if (dict2.Contains("SheetNo"))
                 {
-                    SheetNo.Add(dict2.Get<int>("SheetNo"));
+                    SheetNoList.Add(dict2.Get<int>("SheetNo"));
                 }
                 else
                 {
-                    SheetNo.Add(0);
+                    SheetNoList.Add(0);
                 }
             }
 
@@ -688,7 +724,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
             PhysicalPagePreviewModel model = _selectedItemInfo.Values.ElementAt(index);
             if (model.Printing == PhysicalPagePrinting.DUPLEX && model.IsBlankSheet == false)
             {
-                if (model.Side == PhysicalPagePreviewModel.PhysicalPageSide.FRONT)
+                if (model.Side == PhysicalPageSide.FRONT)
                 {
                     if (InsertSheetPositionMode == InsertPositionType.Before)
                     {
@@ -791,9 +827,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
             PropDict dict = new PropDict();
             dict.Add<uint>("JobId", JobId);
             dict.Add<int>("ClientId", SystemConfiguration.Current.ClientUniqueID);
-            dict.Add<int>("SheetNo", SheetNo[index]);
+            dict.Add<int>("SheetNo", SheetNoList[index]);
             dict.Add<int>("PageNo", SelectedPageNo(index));
-            dict.Add<string>("PageRange", PageRange[index]);
+            dict.Add<string>("PageRange", PageRangeList[index]);
             dict.Add<bool>("IsDuplex", IsDuplex);
             dict.Add<CommonInfoEnum.COMM_MEDIA_SIZE>("PaperSizeType", PaperSizeType);
             dict.Add<ImpositionSpecialPageType>("SpecialPageType", SpecialPageType);
@@ -838,11 +874,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
         public bool IsPageRangeComparizon(int index, out int resultIndex)
         {
             resultIndex = 0;
-            foreach (string pageRange in PageRange)
+            foreach (string pageRange in PageRangeList)
             {
-                if ((PreviousPageRange[PageRange.IndexOf(pageRange)] != "") && (!PreviousPageRange.Contains(pageRange)))
+                if ((PreviousPageRange[PageRangeList.IndexOf(pageRange)] != "") && (!PreviousPageRange.Contains(pageRange)))
                 {
-                    resultIndex = PageRange.IndexOf(pageRange);
+                    resultIndex = PageRangeList.IndexOf(pageRange);
                     return false;
                 }
             }
@@ -882,7 +918,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
                     {
                         PreviousPageRange.Add(_originalDictList[index].Get<String>("PageRange"));
                         _originalDictList[index].Set<int>("PageRangeMode", 3);
-                        _originalDictList[index].Set<String>("PageRange", PageRange[index]);
+                        _originalDictList[index].Set<String>("PageRange", PageRangeList[index]);
                     }
                     
                     if (index + 1 < SelectedItemCount)
@@ -899,6 +935,43 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
                     completed(false);
                 }
             });
+        }
+
+        /// <summary>
+        /// 複数選択（リスト）の適用
+        /// </summary>
+        private void ApplyList(Action<bool> completed)
+        {
+            if (SelectedItemCount == 0)
+            {
+                completed(false);
+                return;
+            }
+
+            if (SpecialPageType == ImpositionSpecialPageType.ExceptionPage && !_originalDict.Get<bool>("AlreadyExist") && Tray == InputTrayTray4)
+            {
+                completed(true);
+                return;
+            }
+
+            int resultIndex = 0;
+
+            if ((SpecialPageType == ImpositionSpecialPageType.ExceptionPage) && (!IsPageRangeComparizon((int)SelectedItemCount, out resultIndex)))
+            {
+                AsyncMessage.ShowWarningMessage(null, 1, "specialPages_Exceptions_Create_Error", new object[] { PageRangeList[resultIndex] });
+                completed(false);
+                return;
+            }
+
+            if (SpecialPageType == ImpositionSpecialPageType.ExceptionPage && SpecialPageDeleteFlg)
+            {
+                _deleteImpositionSpecialPages(0, completed);
+                return;
+            }
+
+            bool force = (SpecialPageType == ImpositionSpecialPageType.InsertSheet) && (!_isNew);
+
+            SetImpositionSpecialPages(0, force, completed);
         }
 
         public void SetImpositionSpecialPageList(Action<bool> completed)
@@ -959,7 +1032,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
                 }
                 else if (dict.Contains("ErrorCode") && dict.Get<int>("ErrorCode") == -1003)
                 {
-                    AsyncMessage.ShowWarningMessage(null, 1, "specialPages_Exceptions_Create_Error", new object[] { PageRange[index] });
+                    AsyncMessage.ShowWarningMessage(null, 1, "specialPages_Exceptions_Create_Error", new object[] { PageRangeList[index] });
                     completed(false);
                     return;
                 }

@@ -270,11 +270,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
                         if ((info.Height14400 > info.Width14400 && BlankSheetDirection == CommonInfoEnum.COMM_SHEET_DIRECTION.LONG_EDGE)
                             || (info.Height14400 < info.Width14400 && BlankSheetDirection == CommonInfoEnum.COMM_SHEET_DIRECTION.SHORT_EDGE))
                         {
-                            return info.Height14400;
+                            return (int)info.Height14400;
                         }
                     }
 
-                    return info.Width14400;
+                    return (int)info.Width14400;
                 }
             }
         }
@@ -309,11 +309,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
                         if ((info.Height14400 > info.Width14400 && BlankSheetDirection == CommonInfoEnum.COMM_SHEET_DIRECTION.LONG_EDGE)
                             || (info.Height14400 < info.Width14400 && BlankSheetDirection == CommonInfoEnum.COMM_SHEET_DIRECTION.SHORT_EDGE))
                         {
-                            return info.Width14400;
+                            return (int)info.Width14400;
                         }
                     }
 
-                    return info.Height14400;
+                    return (int)info.Height14400;
                 }
             }
         }
@@ -405,7 +405,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 
                 if (this.IsExceptionPage || this.IsBlankSheet)
                 {
-                    if (Get<uint>("TrayNo") != (uint)CommonInfoEnum.COMMON_TRAY.SCR_UI_SHEET_INSETTER_ID)
+                    if (Get<uint>("TrayNo") != (uint)CommonInfoEnum.COMM_TRAY.TRAY_INTERPOSER)
                     {
                         if (Contains("StockName"))
                         {
@@ -774,7 +774,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
         {
             // Otherwise only the first page item's gray flag is used, and a sheet with no page
             // item counts as color.
-            if (ColorMode == CommonInfoEnum.COMM_COLOR_MODE.MONO)
+            if (ColorMode == CommonInfoEnum.COMM_COLOR_MODE.MODE_GRAY)
             {
                 return true;
             }
@@ -782,7 +782,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
             bool isGreyMode = false;
             foreach (var item in LogicalItems)
             {
-                if (item.ItemType == LogicalItemTypes.PARTS_TYPE_PAGE)
+                if (item.ItemType == LogicalItemTypes.PARTS_TYPE_LOGICAL_PAGE)
                 {
                     // Assumes the lookup returns a result for every page number.
                     isGreyMode = LogicalImageItemList.GetLogicalPageInfo((uint)item.PageNumber).IsGrayScale;
@@ -802,7 +802,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
             get
             {
                 // 白紙の場合は常にモノクロとする
-                return ColorMode == CommonInfoEnum.COMM_COLOR_MODE.MONO;
+                return ColorMode == CommonInfoEnum.COMM_COLOR_MODE.MODE_GRAY;
             }
         }
 

@@ -59,7 +59,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.ViewModels
             {
                 // Only a blank special page shows the insert-blank-sheet controls; every other
                 // type collapses them.
-                if (Model.SpecialPageType != ImpositionEditSpecialPageModel.ImpositionSpecialPageType.Blank)
+                if (Model.SpecialPageType != ImpositionEditSpecialPageModel.ImpositionSpecialPageType.InsertSheet)
                 {
                     return Visibility.Collapsed;
                 }

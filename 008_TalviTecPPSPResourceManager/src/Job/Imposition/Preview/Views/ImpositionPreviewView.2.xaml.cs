@@ -12,7 +12,7 @@ using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.Portability;
 
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models;
-using TalviTec.PPSP.Controls;
+using ModifierKeys = System.Windows.Input.ModifierKeys;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Views
 {

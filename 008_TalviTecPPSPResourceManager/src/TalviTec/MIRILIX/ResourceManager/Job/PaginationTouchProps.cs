@@ -1,6 +1,11 @@
 using System.Collections;
 using System.Collections.Generic;
 using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.ResourceManager.Job.Pagination;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.ResourceSet;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {
@@ -83,7 +88,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             string title = "";
             // Users without the edit authority see the same dialog, but under the reference title.
-            if (!LogonState.HasAuthority("PaginationView_Edit"))
+            if (!SystemState.LogonState.HasAuthority("PaginationView_Edit"))
             {
                 title = ApplicationStrings.TouchUI_Pagination_Resource_Reference_title;
             }

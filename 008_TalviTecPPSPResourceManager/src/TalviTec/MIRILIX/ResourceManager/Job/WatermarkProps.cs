@@ -6,7 +6,13 @@ namespace TalviTec.PPSP.ResourceManager.Job
     using TalviTec.PPSP.ResourceManager.Job.Models;
     using TalviTec.PPSP.ResourceManager.Job.ViewModels;
     using TalviTec.PPSP.ResourceManager.Job.Views;
+    using TalviTec.PPSP.Framework;
     using TalviTec.PPSP.Framework.Views;
+    using TalviTec.PPSP.Framework.ResourceSet;
+    using TalviTec.PPSP.Framework.Models.FileSelection;
+    using TalviTec.PPSP.Foundation;
+    using TalviTec.PPSP.Services;
+    using Resources = TalviTec.PPSP.Foundation.Resources;
 
     /// <summary>
     /// 透かし編集ダイアログ作成クラス.
@@ -215,7 +221,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
             // The export uses the resource set selected right now and the comment from the
             // watermark model.
-            modelExport = new JobResExportCommonModel(ExportResourceType.WATERMARK, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, names, this._waterModel.JobRecListComment);
+            modelExport = new JobResExportCommonModel((int)SettingCommonModel.JOB_RESOURCE_ID.WATERMARK, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, names, this._waterModel.JobRecListComment);
             vmExport = new JobResExportCommonVM(modelExport);
 
             /////////////////////////////////////////////////////////////////////////////////////
@@ -272,7 +278,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         private void InitImport()
         {
             /////////////////////////////////////////////////////////////////////////////////////
-            modelImport = new JobResImportCommonModel(ExportResourceType.WATERMARK, ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+            modelImport = new JobResImportCommonModel((int)SettingCommonModel.JOB_RESOURCE_ID.WATERMARK, ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
             // Import is tied to the resource set selected right now and takes no item names.
             vmImport = new JobResImportCommonVM(modelImport);
 
@@ -416,7 +422,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                     if (e.result == AsyncMessageResult.OK)
                     {
                         //削除処理実施
-                        _waterModel.DeleteJobResourceList(ExportResourceType.WATERMARK, names);
+                        _waterModel.DeleteJobResourceList((int)SettingCommonModel.JOB_RESOURCE_ID.WATERMARK, names);
 
                     }
                     else

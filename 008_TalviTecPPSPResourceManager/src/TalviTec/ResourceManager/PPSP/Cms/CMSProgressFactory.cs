@@ -153,7 +153,7 @@ namespace TalviTec.ResourceManager.PPSP.Cms
             if (_dialogView != null)
             {
                 
-                _dialogView.EnableButton(DialogViewButtons.Cancel, isEnable);
+                _dialogView.EnableButton((int)DialogViewButtons.Cancel, isEnable);
             }
         }
     }

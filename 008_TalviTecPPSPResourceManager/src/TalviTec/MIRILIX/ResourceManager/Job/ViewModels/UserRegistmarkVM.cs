@@ -1,6 +1,8 @@
 using System;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job;
+using TalviTec.PPSP.Foundation.Collections;
+using TalviTec.PPSP.Framework;
 
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels

@@ -6,6 +6,7 @@ using System.Windows.Controls.Primitives;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
+using TalviTec.PPSP.Framework;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {

@@ -2,6 +2,8 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 {

@@ -1,0 +1,13 @@
+namespace TalviTec.PPSP.ResourceManager.Cms.Views
+{
+    /// <summary>
+    /// Interaction logic for CalibSelectReaderView.xaml
+    /// </summary>
+    public partial class CalibSelectReaderView : TalviTec.PPSP.Controls.UserControl
+    {
+        public CalibSelectReaderView()
+        {
+            InitializeComponent();
+        }
+    }
+}
