@@ -25,7 +25,9 @@ namespace TalviTec.PPSP.Framework
         {
             ALPHANUMERIC,
             NUMBER_INT,
-            NUMBER_DOUBLE
+            NUMBER_DOUBLE,
+            // 半角英数字記号
+            AlphaNumericHalfKigou
         }
         private TYPE _inFlag;
 
@@ -147,6 +149,13 @@ namespace TalviTec.PPSP.Framework
                 }
 
                 return false; // return!
+            }
+
+            if (TYPE.AlphaNumericHalfKigou == _inFlag)
+            {
+                // Half-width letters, digits and symbols (0x21-0x7E) only.
+                Regex r = new Regex(@"^[\x21-\x7E]+$");
+                return !r.IsMatch(addedTxt);
             }
 
             if (TYPE.NUMBER_INT == _inFlag)

@@ -194,7 +194,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 				}
 				else
 				{
-					AsyncMessage.ShowErrorMessage("serviceCall_error");
+					AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
 
 					this.CancelOpening();
 				}

@@ -21,7 +21,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
     public class OutputCreationFactory : DialogFactory<OutputCreationModel, OutputCreationVM, OutputCreationView>
     {
         /// <summary>
-        /// Width used with a mouse; pen tablets take OutputCreationDlgWidthTouch instead.
+        /// Width used for other devices; a continuous sheet (no spot) device takes 700 instead.
         /// </summary>
         private int WIDTH;
 
@@ -44,15 +44,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             WIDTH = 660;
             _whereFrom = WHERE_FROM_ENUM.CMSTAB_OUTPUT;
 
-            // Pen tablets get a different title, chosen by the same pointing-device check as the
-            // width below.
-            Title = SystemConfiguration.Current.PointingDevice == PointingDeviceType.PenTablet
+            // A continuous sheet (no spot) device gets a different title, chosen by the same
+            // check as the width below.
+            Title = Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet
                 ? ApplicationStrings.outputProfile_creation_NoSpot_title
                 : ApplicationStrings.outputProfile_creation_title;
 
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.PenTablet)
+            if (Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet)
             {
-                Width = OutputCreationDlgWidthTouch;
+                Width = 700;
             }
             else
             {

@@ -24,12 +24,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms
     {
         public OutputCreationFileSelectFactory()
         {
-            // A Numark33 pointing device gets the no-spot title and an 880 width instead of 800,
+            // A continuous sheet (no spot) device gets the no-spot title and an 880 width instead of 800,
             // and the height is 768 either way.
-            Title = SystemConfiguration.Current.PointingDevice == PointingDeviceType.Numark33
+            Title = Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet
                 ? ApplicationStrings.outputProfile_creationFileSelect_NoSpot_title
                 : ApplicationStrings.outputProfile_creationFileSelect_title;
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Numark33)
+            if (Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet)
             {
                 Width = 880;
             }

@@ -16,7 +16,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
     {
         public OutputProfImportFactory()
         {
-            Title = Framework.SystemConfiguration.Current.PointingDevice == PointingDeviceType.None ?
+            Title = Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet ?
                 ApplicationStrings.outputProfImport_NoSpot_tilte : ApplicationStrings.outputProfImport_tilte;
             Width = 800;
             Height = 700;
@@ -41,7 +41,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 else
                 {
                     // Prompts an error message when loading model failed.
-                    AsyncMessage.ShowErrorMessage("serviceCall_error");
+                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
                     // Every path past StartOpening ends in either CreateDialogView or
                     // CancelOpening.
                     CancelOpening();

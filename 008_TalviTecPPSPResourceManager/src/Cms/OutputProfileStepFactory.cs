@@ -41,10 +41,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             Width = WIDTH;
             Height = HEIGHT;
             //閉じるボタンのみ
-            Buttons = (uint)(DialogViewButtons.Cancel);
+            Buttons = (int)(DialogViewButtons.Cancel);
 
             // 「×」ボタンの文言「閉じる」表示にカスタマイする
-            this.CustomizedButtonLabels((uint)DialogViewButtons.Cancel, "common_close_btn");
+            this.CustomizedButtonLabels((int)DialogViewButtons.Cancel, "common_close_btn");
         }
 
         /// <summary>

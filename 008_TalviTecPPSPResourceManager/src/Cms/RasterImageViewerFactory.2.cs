@@ -43,7 +43,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             Title = ApplicationStrings.RasterImageViewer_Title + " - " + dict.Get<string>("JobName");
             Width = WIDTH;
             Height = HEIGTH;
-            Buttons = WindowButtons.Maximize | WindowButtons.Close;
+            Buttons = (int)DialogViewButtons.Close;
             LockJob = lockJob;
             this.addRecentlyUsedJobs = addRecentlyUsedJobsAction;
             // JobId and JobName keep their defaults when the dictionary lacks them. These fields

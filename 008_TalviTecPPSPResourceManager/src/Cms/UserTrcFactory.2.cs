@@ -7,6 +7,7 @@ using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Views;
 using Telerik.Windows.Controls;
 
 namespace  TalviTec.PPSP.ResourceManager.Cms
@@ -29,13 +30,13 @@ namespace  TalviTec.PPSP.ResourceManager.Cms
             Width = 800;
             Height = 600;
             PageFrom = _showFromPage;
-            if (PageFrom == WHERE_FROM_ENUM.SETTINGSPAGE)
+            if (PageFrom == WHERE_FROM_ENUM.COLORMANAGER)
             {
-                Buttons = ViewModelButton.CLOSE;
+                Buttons = (int)DialogViewButtons.Close;
             }
             else
             {
-                Buttons = ViewModelButton.OK | ViewModelButton.CANCEL;
+                Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             }
             // When opened from JobProperty the caller must call SetJobPropRecSetName before
             // ShowDialog; otherwise the name stays SYSTEM_DEFAULT.
@@ -52,13 +53,13 @@ namespace  TalviTec.PPSP.ResourceManager.Cms
             Width = 800;
             Height = 600;
             PageFrom = _showFromPage;
-            if (PageFrom == WHERE_FROM_ENUM.SETTINGSPAGE)
+            if (PageFrom == WHERE_FROM_ENUM.COLORMANAGER)
             {
-                Buttons = ViewModelButton.CLOSE;
+                Buttons = (int)DialogViewButtons.Close;
             }
             else
             {
-                Buttons = ViewModelButton.OK | ViewModelButton.CANCEL;
+                Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             }
             if (_showFromPage != WHERE_FROM_ENUM.JOBPROPERTY)
             {
@@ -74,13 +75,13 @@ namespace  TalviTec.PPSP.ResourceManager.Cms
             Width = 800;
             Height = 600;
             PageFrom = _showFromPage;
-            if (PageFrom == WHERE_FROM_ENUM.SETTINGSPAGE)
+            if (PageFrom == WHERE_FROM_ENUM.COLORMANAGER)
             {
-                Buttons = ViewModelButton.CLOSE;
+                Buttons = (int)DialogViewButtons.Close;
             }
             else
             {
-                Buttons = ViewModelButton.OK | ViewModelButton.CANCEL;
+                Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
             }
             if (_showFromPage != WHERE_FROM_ENUM.JOBPROPERTY)
             {
@@ -128,7 +129,7 @@ namespace  TalviTec.PPSP.ResourceManager.Cms
                 if (result)
                 {
                     UserTrcVM viewModel = null;
-                    if (PageFrom == WHERE_FROM_ENUM.SETTINGSPAGE)
+                    if (PageFrom == WHERE_FROM_ENUM.COLORMANAGER)
                     {
                         viewModel = new UserTrcVM(model);
                     }
@@ -136,15 +137,15 @@ namespace  TalviTec.PPSP.ResourceManager.Cms
                     {
                         // Only the raster image viewer path hands over _rivModel, which is set
                         // only by the constructor that takes it.
-                        viewModel = new UserTrcVM(model, ViewModelButton.CLOSE, true, _rivModel);
+                        viewModel = new UserTrcVM(model, (int)DialogViewButtons.Close, true, _rivModel);
                     }
                     else if (PageFrom == WHERE_FROM_ENUM.JOBPROPERTY)
                     {
-                        viewModel = new UserTrcVM(model, ViewModelButton.OK | ViewModelButton.CANCEL, false);
+                        viewModel = new UserTrcVM(model, (int)(DialogViewButtons.OK | DialogViewButtons.Cancel), false);
                     }
                     else
                     {
-                        viewModel = new UserTrcVM(model, ViewModelButton.CLOSE, false);
+                        viewModel = new UserTrcVM(model, (int)DialogViewButtons.Close, false);
                     }
 
                     this.CreateDialogView(viewModel, callerback);
@@ -196,17 +197,18 @@ namespace  TalviTec.PPSP.ResourceManager.Cms
             this.Title = ApplicationStrings.userTrc_mgr_title;
             this.Width = 800;
             this.Height = 600;
-            PageFrom = _showFromPage;
+            // CmsShowFromPage の値は WHERE_FROM_ENUM の先頭5つと同じ
+            PageFrom = (WHERE_FROM_ENUM)_showFromPage;
 
-            // Opened from output quality tuning, the dialog offers only Close; from anywhere else
-            // it offers OK and Cancel.
-            if (PageFrom == CmsShowFromPage.OUTPUTQUALITYTUNING)
+            // Opened from output quality tuning (the raster image viewer), the dialog offers only
+            // Close; from anywhere else it offers OK and Cancel.
+            if (PageFrom == WHERE_FROM_ENUM.RASTERIMAGEVIEWER)
             {
-                this.Buttons = DialogButtonGenerators.Close;
+                this.Buttons = (int)DialogViewButtons.Close;
             }
             else
             {
-                this.Buttons = DialogButtonGenerators.OKCancel;
+                this.Buttons = (int)DialogViewButtons.OKCancel;
             }
         }
     }

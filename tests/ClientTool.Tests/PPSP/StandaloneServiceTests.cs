@@ -57,6 +57,17 @@ namespace ClientTool.Tests.PPSP
             Assert.Equal(112, options.Get<int>("NumOfCopies"));
         }
 
+        // The resource-set list that the dialogs load finds its list and system default in the mock's answer.
+        [Fact]
+        public void ResourceSetListLoads()
+        {
+            bool ok = false;
+            var list = new TalviTec.PPSP.Framework.ResourceSet.Models.ResourceSetListModel();
+            list.LoadAsync(r => ok = r);
+            Assert.True(ok);
+            Assert.Equal("", list.SelectedResourceSet);
+        }
+
         // A wrong password is refused with an error and no user level.
         [Fact]
         public void LogonWithWrongPasswordFails()

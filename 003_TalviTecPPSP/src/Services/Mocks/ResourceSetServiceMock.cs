@@ -4,7 +4,7 @@ using TalviTec.PPSP.PrintService;
 namespace TalviTec.PPSP.Services.Mocks
 {
     /// <summary>
-    /// Standalone (mock) mode stand-in for the resource set service of the print server: each call reports OK with empty data.
+    /// Standalone (mock) mode stand-in for the resource set service of the print server: each call reports OK with empty data (an empty resource-set list).
     /// </summary>
     public class ResourceSetServiceMock : IResourceSetService
     {
@@ -20,7 +20,11 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetResourceSetList(Action<PropDict, bool> callback)
         {
-            callback(new PropDict(), true);
+            // An empty list: no resource set is registered and none is the system default.
+            var dict = new PropDict();
+            dict.Add("ResourceSetList", new PropArray());
+            dict.Add("SystemDefault", "");
+            callback(dict, true);
         }
 
         public void ResourceSetCopy(string strSrcSet, string strDistSet, bool bForce, Action<PropDict> result)

@@ -45,7 +45,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <summary>
         /// The device identifier
         /// </summary>
-        private uint _iotId = Printer.DeviceInfo.Items[0].Id;
+        private uint _iotId = TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].Id;
 
         /// <summary>
         /// 印刷するデバイスのIP
@@ -144,8 +144,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         switch (MesDevice)
                         {
                             // FWA系
-                            case (int)MES_DEVICE_ID.DN:
-                            case (int)MES_DEVICE_ID.FWA:
+                            case (int)CEPCalibSeqStructures.CEP_MEASURETOOL.FWA_INBK:
+                            case (int)CEPCalibSeqStructures.CEP_MEASURETOOL.FWA_EPCH:
                                 CalibFWACreationFactory factory = new CalibFWACreationFactory(false, CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ, this._iotId, this._printer, CALIB_TYPE.FWA, this._selectedItem.FileName, false);
                                 factory.ShowDialog((result, fileName) =>
                                         {
@@ -155,10 +155,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 break;
 
                             // Platen系
-                            case (int)MES_DEVICE_ID.DNP:
-                            case (int)MES_DEVICE_ID.PIP:
-                            case (int)MES_DEVICE_ID.DP:
-                            case (int)MES_DEVICE_ID.PCX:
+                            case (int)CEPCalibSeqStructures.CEP_MEASURETOOL.PLATEN_INBK:
+                            case (int)CEPCalibSeqStructures.CEP_MEASURETOOL.PLATEN_DCLR:
+                            case (int)CEPCalibSeqStructures.CEP_MEASURETOOL.PLATEN_SKSM:
+                            case (int)CEPCalibSeqStructures.CEP_MEASURETOOL.PLATEN_MATT:
                                 CalibPlatenCreationFactory factoryPlaten = new CalibPlatenCreationFactory(false, CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ, this._iotId, this._printer, CALIB_TYPE.PLATEN, this._selectedItem.FileName, false);
                                 factoryPlaten.ShowDialog((result, fileName) =>
                                         {
@@ -168,8 +168,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 break;
 
                             // ACQS系
-                            case (int)MES_DEVICE_ID.ACQSP:
-                            case (int)MES_DEVICE_ID.ACQSHG160P:
+                            case (int)CEPCalibSeqStructures.CEP_MEASURETOOL.CALIB_MEASURETOOL_ACQS_INTERNAL:
                                 CalibACQSCreationFactory factoryAcqs = new CalibACQSCreationFactory(false, CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ, this._iotId, this._printer, CALIB_TYPE.ACQS, this._selectedItem.FileName, false);
                                 factoryAcqs.ShowDialog((result, fileName) =>
                                         {

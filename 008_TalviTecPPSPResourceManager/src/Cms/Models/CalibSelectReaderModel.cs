@@ -69,6 +69,24 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
+        private Visibility _isACQSShow = Visibility.Collapsed;
+
+        /// <summary>
+        /// ACQS ボタンの表示
+        /// </summary>
+        public Visibility IsACQSShow
+        {
+            get
+            {
+                return this._isACQSShow;
+            }
+            set
+            {
+                this._isACQSShow = value;
+                this.OnPropertyChanged("IsACQSShow");
+            }
+        }
+
         public override void Load(Action<Boolean> completed)
         {
             // Calls completed synchronously with true, so the caller's callback runs before Load

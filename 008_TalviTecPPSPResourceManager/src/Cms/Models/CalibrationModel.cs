@@ -29,7 +29,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// replacing it.
         /// </summary>
         ObservableCollection<CalibFileItemModel> _fileList = new ObservableCollection<CalibFileItemModel>();
-        UPRTStructures.UPD_ENGINE _engineType = UPRTStructures.UPD_ENGINE.EPC;
+        UPRTStructures.UPD_ENGINE _engineType = UPRTStructures.UPD_ENGINE.EPCH;
         #endregion fields
 
         public CalibrationModel()

@@ -566,7 +566,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfile_lbl, string.Empty);
             }
             this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfiletype_lbl.Replace(COLON, string.Empty), this._deviceLinkProfPropsModel.OutputFileKindString);
-            this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_printerConfigFile_lbl, this._deviceLinkProfPropsModel.PCFDisplayName);
+            this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_printerConfigFile_lbl, this._deviceLinkProfPropsModel.PrinterConfigFileName);
         }
 
         /// <summary>
@@ -1355,26 +1355,26 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
             propDict.Add<string>("ConfirmContent", sbContent.ToString());
             propDict.Add<int>("IotId", this._deviceLinkProfPropsModel.IotId);
-            // The real path is preferred. The original file name is used only when the real path
-            // is exactly the empty string.
-            if (string.Empty.Equals(this._deviceLinkProfPropsModel.InputRealFilePath))
+            // The model keeps one path for each file (InputFileName / OutputFileName), so both
+            // branches send that path.
+            if (string.Empty.Equals(this._deviceLinkProfPropsModel.InputFileName))
             {
-                propDict.Add<string>("InputFileName", this._deviceLinkProfPropsModel.InputOrgFileName);
+                propDict.Add<string>("InputFileName", this._deviceLinkProfPropsModel.InputFileName);
             }
             else
             {
-                propDict.Add<string>("InputFileName", this._deviceLinkProfPropsModel.InputRealFilePath);
+                propDict.Add<string>("InputFileName", this._deviceLinkProfPropsModel.InputFileName);
             }
             // A standard output profile sends an empty output file name.
             if (!this._deviceLinkProfPropsModel.IsStandardChecked)
             {
-                if (string.Empty.Equals(this._deviceLinkProfPropsModel.OutputRealFilePath))
+                if (string.Empty.Equals(this._deviceLinkProfPropsModel.OutputFileName))
                 {
                     propDict.Add<string>("OutputFileName", this._deviceLinkProfPropsModel.OutputFileName);
                 }
                 else
                 {
-                    propDict.Add<string>("OutputFileName", this._deviceLinkProfPropsModel.OutputRealFilePath);
+                    propDict.Add<string>("OutputFileName", this._deviceLinkProfPropsModel.OutputFileName);
                 }
             }
             else
@@ -1467,7 +1467,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             if (FILE_KIND_ICC == this._deviceLinkProfPropsModel.OutputFileKind
                 || FILE_KIND_COLORIMETRIC == this._deviceLinkProfPropsModel.OutputFileKind)
             {
-                propDict.Add<string>("PCFName", this._deviceLinkProfPropsModel.PCFName);
+                propDict.Add<string>("PCFName", this._deviceLinkProfPropsModel.PrinterConfigFileName);
             }
             else
             {

@@ -433,6 +433,51 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
+        /// Radio selection of BlackPoint.
+        /// </summary>
+        public string BlackPointRadio
+        {
+            get { return Get<string>("BlackPointRadio"); }
+            set { Set<string>("BlackPointRadio", value); }
+        }
+
+        /// <summary>
+        /// Measurement pattern is used for the ICC input file.
+        /// </summary>
+        public bool InputMesPatternChecked
+        {
+            get { return Get<bool>("InputMesPatternChecked"); }
+            set { Set<bool>("InputMesPatternChecked", value); }
+        }
+
+        /// <summary>
+        /// Measurement pattern name for the input file.
+        /// </summary>
+        public string InputFilePatternName
+        {
+            get { return Get<string>("InputFilePatternName"); }
+            set { Set<string>("InputFilePatternName", value); }
+        }
+
+        /// <summary>
+        /// Measurement pattern is used for the ICC output file.
+        /// </summary>
+        public bool OutputMesPatternChecked
+        {
+            get { return Get<bool>("OutputMesPatternChecked"); }
+            set { Set<bool>("OutputMesPatternChecked", value); }
+        }
+
+        /// <summary>
+        /// Measurement pattern name for the output file.
+        /// </summary>
+        public string OutputFilePatternName
+        {
+            get { return Get<string>("OutputFilePatternName"); }
+            set { Set<string>("OutputFilePatternName", value); }
+        }
+
+        /// <summary>
         /// Radio selection of Keep.
         /// </summary>
         public string KKeepRadio

@@ -1515,7 +1515,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 					// Cancel falls to the else branch below.
 					if (sendDict.Get<bool>("IsOverWrite"))
 					{
-						if (result == CmsResDlpAdjustResult.ErrorNoExist)
+						if (result == CmsResDlpAdjustResult.RecsetNotExist)
 						{
 							// In this branch completed(false) runs from the message's close
 							// callback, so the caller waits for the dialog to be dismissed. The

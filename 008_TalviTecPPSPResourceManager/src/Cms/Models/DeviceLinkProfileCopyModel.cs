@@ -94,7 +94,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // check.
             if (string.Empty.Equals(ProfileName))
             {
-                AsyncMessage.ShowWarningMessage(null, AsyncMessageViewButton.OK, "outputProfile_edit_none_error");
+                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "outputProfile_edit_none_error");
                 completed(false);
                 return;
             }
@@ -120,7 +120,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                              // warned instead.
                              if (ParentModel.IsDefaultflg)
                              {
-                                 AsyncMessage.ShowWarningMessage(null, AsyncMessageViewButton.OK, "jobRes_ResourceList_Modify_NG_Edit_Error", ProfileName);
+                                 AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "jobRes_ResourceList_Modify_NG_Edit_Error", ProfileName);
                                  completed(false);
                                  return;
                              }
@@ -136,7 +136,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                          }
                      };
 
-                    AsyncMessage.ShowWarningMessage(notify, AsyncMessageViewButton.YesNo,
+                    AsyncMessage.ShowWarningMessage(notify, (int)ASyncMessageButtons.YesNo,
                        "deviceLinkProf_New_override",
                        ProfileName);
                     // Reports false as soon as the question is shown, before the answer; on Yes
@@ -245,7 +245,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             string originalprofile = SelectedItem.Name;
             // The console log entry is written before the server call, so it appears even when the
             // copy fails.
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.RipColorProfileCopy, new string[] { originalprofile });
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_SAVEAS, new string[] { originalprofile });
 
             ResourceProxy.CopyDeviceLinkProfile(null, bForce, prop, (result) =>
             {
@@ -268,9 +268,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 completed(false);
                                 return;
                             }
-                        }, AsyncMessageViewButton.YesNo, "deviceLinkProf_New_override", ProfileName);
+                        }, (int)ASyncMessageButtons.YesNo, "deviceLinkProf_New_override", ProfileName);
                         break;
-                    case CmsResResult.RscExist:
+                    case CmsResResult.RscUsing:
                         AsyncMessage.ShowWarningMessage((object sender, AsyncMessageNotifyEventArgs e) =>
                         {
                             AsyncMessageResult res = e.result;
@@ -285,7 +285,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 completed(false);
                                 return;
                             }
-                        }, AsyncMessageViewButton.YesNo, "profile_copyname_using", ProfileName);
+                        }, (int)ASyncMessageButtons.YesNo, "profile_copyname_using", ProfileName);
                         break;
                     // For lock and entry-limit errors, completed(false) runs only once the message
                     // is dismissed.

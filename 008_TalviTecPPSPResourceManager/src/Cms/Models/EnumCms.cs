@@ -620,6 +620,24 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         ACQS = 3
     }
 
+    /// <summary>
+    /// 校正チャート印刷のチャート種別（"chatType"）：LUT指定時 2、それ以外 6
+    /// </summary>
+    public enum CmsChatType : uint
+    {
+        CmsChatType_Given = 2,
+        CmsChatType_SimpleCalib = 6
+    }
+
+    /// <summary>
+    /// 測色の方法：測色器で直接測る / 測色ファイルを使う
+    /// </summary>
+    public enum CALIB_DEVICE : uint
+    {
+        CALIB_UNNECESSARY = 0,
+        CALIB_FILE = 1
+    }
+
     public enum EDITVIEW_TYPE : int
     {
         /// <summary>

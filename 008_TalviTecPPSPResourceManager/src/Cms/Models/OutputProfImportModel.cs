@@ -408,17 +408,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             #region 値の取得
             //「画面の保持」タブメニューではないため、AnPurposeを画質モード固定にする
-            SetMode = ((int)ProfileMode.Picture).ToString();
+            SetMode = ((int)ImportPrintSetType.Printer).ToString();
 
             // Only the value that matches the current toner mode is read back. In any other mode
             // the defaults of 200 are kept.
             if (dict.Contains("SplitControlValue"))
             {
-                if (TonerCtrlRadio == ((int)ColorProcessing.ColorProcessingType.LimitType).ToString())
+                if (TonerCtrlRadio == ((int)ViewModels.TONER_CONTRL_KIND.KIND_TONER_CONTROL).ToString())
                 {
                     SplitControlValue = dict.Get<uint>("SplitControlValue");
                 }
-                else if (TonerCtrlRadio == ((int)ColorProcessing.ColorProcessingType.RegulateType).ToString())
+                else if (TonerCtrlRadio == ((int)ViewModels.TONER_CONTRL_KIND.KIND_TONER_LIMIT).ToString())
                 {
                     if (dict.Contains("TonerRegulateSelected"))
                     {
@@ -449,7 +449,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     {
                         PrinterConfigFileTonerLimitMax = dict.Get<uint>("TonerLimit");
 
-                        if (!TonerCtrlRadio.Equals(((int)ColorProcessing.ColorProcessingType.LimitType).ToString()))
+                        if (!TonerCtrlRadio.Equals(((int)ViewModels.TONER_CONTRL_KIND.KIND_TONER_CONTROL).ToString()))
                         {
                             SplitControlValue = PrinterConfigFileTonerLimitMax;
                         }
@@ -686,11 +686,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // TonerCtrlRadio and SetMode are kept as strings for binding. They must hold unsigned
             // integer text, or uint.Parse throws here.
             intputProps.Set("TonerCtrlRadio", uint.Parse(this.TonerCtrlRadio));
-            if (this.TonerCtrlRadio == ((int)ColorProcessing.ColorProcessingType.LimitType).ToString())
+            if (this.TonerCtrlRadio == ((int)ViewModels.TONER_CONTRL_KIND.KIND_TONER_CONTROL).ToString())
             {
                 intputProps.Set("SplitControlValue", this.SplitControlValue);
             }
-            else if (this.TonerCtrlRadio == ((int)ColorProcessing.ColorProcessingType.RegulateType).ToString())
+            else if (this.TonerCtrlRadio == ((int)ViewModels.TONER_CONTRL_KIND.KIND_TONER_LIMIT).ToString())
             {
                 intputProps.Set("SplitControlValue", uint.Parse(this.TonerRegulateSelected));
             }
@@ -862,7 +862,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     (progress, curr, total) => { },
                     (result) =>
                     {
-                        if (result == PortService.ServiceResult.OK)
+                        if (result == ServiceResult.OK)
                         {
                             Logger.Debug("template file upload completed.");
                             // On a failure, counter equals the number of files uploaded so far, so
@@ -883,7 +883,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 uploadResult(_uploadProfileFullPath.ToString(), true);
                             }
                         }
-                        else if (result == PortService.ServiceResult.UploadFileNotFound)
+                        else if (result == ServiceResult.FileNotFound)
                         {
                             AsyncMessage.ShowErrorMessage((s, ev) =>
                             {
@@ -897,7 +897,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             // no uploaded files are left behind.
                             PortService.ServiceLocator.File.RemoveTempFolder(_uploadProfileFullPath.ToString(), res => { });
                         }
-                        else if (result == PortService.ServiceResult.UploadFileAccessDenied)
+                        else if (result == ServiceResult.FileLockError)
                         {
                             AsyncMessage.ShowErrorMessage(
                                 (s, ev) =>
@@ -964,8 +964,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 if (result == ResourceResult.OK)
                 {
-                    var jobType = (Framework.Helpers.JobType)resultDict.Get<int>(TYPE);
-                    if ((Framework.Helpers.JobType)this.ProfileType != jobType)
+                    var jobType = (PortService.CommonInfoEnum.COMM_PRFILE_TYPE)resultDict.Get<int>(TYPE);
+                    if (this.ProfileType != jobType)
                     {
                         AsyncMessage.ShowErrorMessage(null, "profile_import_type_error", selectedFileFullName);
                         checkResult(false);

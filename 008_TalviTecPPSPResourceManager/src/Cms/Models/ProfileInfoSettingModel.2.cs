@@ -45,7 +45,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <summary>
         /// The Control index.
         /// </summary>
-        private string _tonerCtrlRadio = ((int)ProfileInfoSettingStatic.TonerCrlIndex.RegulatesByOutputColor).ToString();
+        private string _tonerCtrlRadio = ((int)ViewModels.TONER_CONTRL_KIND.KIND_DEFAULT).ToString();
 
         /// <summary>
         /// The Printer Configuration File Name.
@@ -264,7 +264,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             // With the apply-limit mode the operator's own control value is kept;
                             // in any other mode it is overwritten to equal the file's limit, for
                             // example a limit of 280 sets the control value to 280.
-                            if (!this.TonerCtrlRadio.Equals(((int)ProfileInfoSettingStatic.TonerCrlIndex.ApplicationOfLimit).ToString()))
+                            if (!this.TonerCtrlRadio.Equals(((int)ViewModels.TONER_CONTRL_KIND.KIND_TONER_CONTROL).ToString()))
                             {
                                 // When the control value is "Regulates by output color", the control value is matched with the limit value.
                                 this.SplitControlValue = this.PrinterConfigFileTonerLimitMax;

@@ -32,6 +32,8 @@ using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using Telerik.Windows.Controls;
 using Point = System.Windows.Point;
+using BitmapImage = System.Windows.Media.Imaging.BitmapImage;
+using Application = System.Windows.Application;
 using WindowStartupLocation = System.Windows.WindowStartupLocation;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models

@@ -74,6 +74,20 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             this.serviceMethod = new GetListServiceMethod(ResourceProxy.GetUserTrcResourceList);
         }
 
+        public UserTrcModel(UserTrcFactory userTrcFactory, bool isLocalDataMode)
+            : this(userTrcFactory)
+        {
+            this.IsLocalDataMode = isLocalDataMode;
+        }
+
+        /// <summary>
+        /// 開いた画面。ファクトリなしで作られたとき (カラー管理画面) は COLORMANAGER。
+        /// </summary>
+        public WHERE_FROM_ENUM StartFrom
+        {
+            get { return UserTrcFactory != null ? UserTrcFactory.PageFrom : WHERE_FROM_ENUM.COLORMANAGER; }
+        }
+
         #region Load
         /// <summary>
         /// Wraps one property dictionary from the list service in a UserTrcListItemModel; Apply
@@ -106,7 +120,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
             else
             {
-                if (this.UserTrcFactory.PageFrom == CmsShowFromPage.DEVICELINKPROFILE)
+                if (this.UserTrcFactory.PageFrom == WHERE_FROM_ENUM.DEVICELINKPROFILE)
                 {
                     if (callerback == null)
                     {
@@ -115,12 +129,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             return;
                         };
                     }
-                    AsyncMessage.ShowWarningMessage(callerback, DialogViewButtons.OK, "deviceLinkAjst_file_not_select");
+                    AsyncMessage.ShowWarningMessage(callerback, (int)ASyncMessageButtons.OK, "deviceLinkAjst_file_not_select");
 
                 }
                 else
                 {
-                    AsyncMessage.ShowWarningMessage(null, DialogViewButtons.OK,
+                    AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK,
                         "userTrcMgr_SelectNon");
                     completed.Invoke(false);
                 }
@@ -262,7 +276,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 return;
                             };
                             AsyncMessage.ShowWarningMessage(callerbackOne,
-                                 DialogViewButtons.OKCancel, "file_delete_using", profileNames.ToString());
+                                 (int)ASyncMessageButtons.OKCancel, "file_delete_using", profileNames.ToString());
                         }
 
                         #endregion File is being used in the printer.

@@ -1157,7 +1157,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 if (retPrecheck == true)
                 {
-                    CalibProgressFactory progressFactory = new CalibProgressFactory(this._model.IotId, PROGRESS_TYPE.CREATION_PRINT, 0, (uint)STEP.PRINTING);
+                    CalibProgressFactory progressFactory = new CalibProgressFactory(this._model.IotId, PROGRESS_TYPE.CREATION_PRINT, 0, (int)DialogViewButtons.Cancel);
                     progressFactory.ShowDialog((result, prop) =>
                     {
                         // Start becomes enabled only after the chart has printed successfully,
@@ -1189,7 +1189,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     });
                     // The console log entry is written before the print request, whatever the
                     // outcome.
-                    TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.EWS_99,new string[]{});
+                    TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_PRINT,new string[]{});
                     ResourceProxy.CalibPrintChartStart(dict, (printResult, printDict) =>
                     {
                         string messageKey = "calibCreation_print_error";
@@ -1387,7 +1387,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// <param name="parameter">parameter</param>
         public void TargetSelectExecute(object parameter)
         {
-            CalibSettingListFactory factory = new CalibSettingListFactory(this._model.IotId, (uint)FILE_TYPE.TARGET);
+            CalibSettingListFactory factory = new CalibSettingListFactory(this._model.IotId, (uint)CalibSettingListFactory.LIST_TYPE.TARGET);
             factory.ShowDialog((result, dict) =>
             {
                 if (result != null)
@@ -1442,7 +1442,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 return;
             }
 
-            CalibSettingListFactory factory = new CalibSettingListFactory(this._model.IotId, (uint)FILE_TYPE.SCANADJUST);
+            CalibSettingListFactory factory = new CalibSettingListFactory(this._model.IotId, (uint)CalibSettingListFactory.LIST_TYPE.SCAN);
             // Scan adjust files are listed only for the selected target.
             factory.TargetFileName = this.OrgTargetFileName;
             factory.ShowDialog((result, dict) =>
@@ -1517,7 +1517,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 PropDict targetDict = new PropDict();
                 targetDict.Add("IotId", this.IotId);
-                TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.EWS_100,new string[]{});
+                TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_START,new string[]{});
 
                 /// Target file existence check.
                 ServiceLocator.Cms.GetCalTargetList(targetDict, (resultTarget, arry) =>

@@ -61,17 +61,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
             // Each reader command opens its own creation factory; all four can always execute.
             _eyeOneNewCommand = new CalibrationCommand<CalibSelectReaderVM>(
-                new Action<CalibSelectReaderVM>(EyeOneNewExecute),
-                new Func<CalibSelectReaderVM, bool>(EyeOneNewCanExecute));
+                new Action<object>(EyeOneNewExecute),
+                new Func<object, bool>(EyeOneNewCanExecute));
             _fwaNewCommand = new CalibrationCommand<CalibSelectReaderVM>(
-                new Action<CalibSelectReaderVM>(FWANewExecute),
-                new Func<CalibSelectReaderVM, bool>(FWANewCanExecute));
+                new Action<object>(FWANewExecute),
+                new Func<object, bool>(FWANewCanExecute));
             _platenNewCommand = new CalibrationCommand<CalibSelectReaderVM>(
-                new Action<CalibSelectReaderVM>(PlatenNewExecute),
-                new Func<CalibSelectReaderVM, bool>(PlatenNewCanExecute));
+                new Action<object>(PlatenNewExecute),
+                new Func<object, bool>(PlatenNewCanExecute));
             _acqsNewCommand = new CalibrationCommand<CalibSelectReaderVM>(
-                new Action<CalibSelectReaderVM>(ACQSNewExecute),
-                new Func<CalibSelectReaderVM, bool>(ACQSNewCanExecute));
+                new Action<object>(ACQSNewExecute),
+                new Func<object, bool>(ACQSNewCanExecute));
         }
 
         /// <summary>

@@ -88,7 +88,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
     public string CalibrationCount {
       get {
         // The count is formatted into the localized message as a string.
-        return string.Format(Resources.Messages.ApplicationStrings.qwert_name_nums, this.FilteredList.Count.ToString());
+        return string.Format(ApplicationStrings.qwert_name_nums, this.FilteredList.Count.ToString());
       }
     }
 
@@ -319,7 +319,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             } else {
               Logger.Error("Get notify calibration master failed by Other from {0}", result);
               // Scheduling is restarted only after the operator closes the error message.
-              AsyncMessage.ShowErrorMessage(async: (sender, e) => {
+              AsyncMessage.ShowErrorMessage((sender, e) => {
                 ServiceLocator.Cms.StartCalibSchedule(pros, (ret) => {
                   if (!ret.Equals(ServiceResult.OK)) {
                     AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
@@ -512,7 +512,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
       ServiceLocator.Cms.StopCalibSchedule(pros, (res) => {
         if (res.Equals(ServiceResult.OK)) {
           // The restore runs only on YES. It uses SelectedItem as it is when the answer arrives.
-          AsyncMessage.ShowMessageQuestion(async: (sender, e) => {
+          AsyncMessage.ShowMessageQuestion((sender, e) => {
             AsyncMessageResult result = e.result;
             if (result.Equals(AsyncMessageResult.Yes)) {
               PropDict props = new PropDict();
@@ -622,10 +622,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
           if (!string.IsNullOrEmpty(tray.StockName)) {
             stockName = tray.StockName;
           } else {
-            stockName = Resources.Messages.ApplicationStrings.calib_assign_no_stock;
+            stockName = ApplicationStrings.calib_assign_no_stock;
           }
           trayName = tray.ShortDisplayName;
-          sb.AppendLine(string.Format(Resources.Messages.ApplicationStrings.deviceLink_Progress_StepView, trayName, stockName));
+          sb.AppendLine(string.Format(ApplicationStrings.deviceLink_Progress_StepView, trayName, stockName));
 
           names.Add(tray.ShortDisplayName);
         }
@@ -636,14 +636,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         // loop above adds at least one row before any path reaches this line, so the length is
         // never below 2 here.
         string ProgressText = (sb.ToString(0, sb.Length - 2));
-        AsyncMessage.ShowMessageQuestion(async: (sender, Result) => {
+        AsyncMessage.ShowMessageQuestion((sender, Result) => {
           AsyncMessageResult dialogResult = Result.result;
           if (dialogResult.Equals(AsyncMessageResult.Yes)) {
             // ユーザーログにログ出力
             string TrayName = CmsCommonUtils.SetConsoleLogTrayNames(names);
             // The log entry and the assignment both run only after YES, and they use SelectedItem
             // as it is at that moment, not as it was when the dialog opened.
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CALIB_SET_IN_TRAY, new string[] { SelectedItem.FileName, TrayName });
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_ASGN, new string[] { SelectedItem.FileName, TrayName });
             AssignCalib(SelectedItem, list);
           }
         }, "calibration_allocate_Comfirm", SelectedItem.FileName, ProgressText);
@@ -709,14 +709,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         // The console log entry is written before the operator confirms, so it is recorded even if
         // the delete is then declined.
         ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_DEL, new string[] { Calib });
-        AsyncMessage.ShowWarningMessageForMultiSelection(async: (sender, e) => {
+        AsyncMessage.ShowWarningMessageForMultiSelection((sender, e) => {
           AsyncMessageResult result = e.result;
           if (result.Equals(AsyncMessageResult.Yes)) {
             // ロック中メッセージ表示用
             IsBusyState = true;
             DeletecalibrationSelectedItems(names, false, false, false, false, false);
           }
-        }, title: "colorResource_delete", single: "profileManager_colorResource_delete_more", names: names, num: CalibrationCount);
+        }, "colorResource_delete", "profileManager_colorResource_delete_more", names, CalibrationCount);
       }
     }
 
@@ -738,7 +738,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         paramDict.Add<bool>("Force", force);
         paramDict.Add<string>("Name", names[0]);
 
-        ResourceProxy.DelCalibLutInfo(paramDict, async: result => {
+        ResourceProxy.DelCalibLutInfo(paramDict, result => {
           if (result.Equals(ResourceResult.OK)) {
             // A successful delete drops the head. Force is reset to false, so the next file is
             // first tried without forcing.
@@ -766,7 +766,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // With more than one name left, the prompt offers "apply to the rest" (sameway).
                 // With the last name, a plain warning is shown.
                 if (names.Count > 1) {
-                  AsyncMessage.ShowWarningMessageWithOption(async: (sender, e) => {
+                  AsyncMessage.ShowWarningMessageWithOption((sender, e) => {
                     bool sameway = e.sameway;
                     if (e.result == AsyncMessageResult.Yes) {
                       // YES keeps the head and retries it forced, passing IsDelete = true so that
@@ -787,7 +787,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                   }, "calibration_using_delete_Comfirm", msg.ToString());
                 }
                 else {
-                  AsyncMessage.ShowWarningMessage(async: (sender, e) => {
+                  AsyncMessage.ShowWarningMessage((sender, e) => {
                     bool sameway = e.sameway;
                     if (e.result == AsyncMessageResult.Yes) {
                       this.DeletecalibrationSelectedItems(names, true, sameway, unShowAskLock, unShowError, true);
@@ -807,7 +807,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
               }
               else {
                 if (names.Count > 1) {
-                  AsyncMessage.ShowErrorMessageWithOption(async: (sender, e) => {
+                  AsyncMessage.ShowErrorMessageWithOption((sender, e) => {
                     bool sameway = e.sameway;
                     if (e.result == AsyncMessageResult.OK) {
                       names.RemoveAt(0);
@@ -839,7 +839,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
               }
               else {
                 if (names.Count > 1) {
-                  AsyncMessage.ShowErrorMessageWithOption(async: (sender, e) => {
+                  AsyncMessage.ShowErrorMessageWithOption((sender, e) => {
                     bool sameway = e.sameway;
                     if (e.result == AsyncMessageResult.OK) {
                       names.RemoveAt(0);
@@ -1016,10 +1016,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
           if (!string.IsNullOrEmpty(tray.StockName)) {
             stockName = tray.StockName;
           } else {
-            stockName = Resources.Messages.ApplicationStrings.calib_assign_no_stock;
+            stockName = ApplicationStrings.calib_assign_no_stock;
           }
           trayName = tray.ShortDisplayName;
-          sb.AppendLine(string.Format(Resources.Messages.ApplicationStrings.deviceLink_Progress_StepView, trayName, stockName));
+          sb.AppendLine(string.Format(ApplicationStrings.deviceLink_Progress_StepView, trayName, stockName));
 
           names.Add(tray.ShortDisplayName);
         }
@@ -1032,9 +1032,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         string TrayName = CmsCommonUtils.SetConsoleLogNames(names);
         // The log entry is written before the operator answers, so a declined deassign is still
         // logged.
-        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.CALIB_CANCEL_SET, new string[] { TrayName });
+        ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_ASGN, new string[] { TrayName });
 
-        AsyncMessage.ShowMessageQuestion(async: (sender, Result) => {
+        AsyncMessage.ShowMessageQuestion((sender, Result) => {
           AsyncMessageResult dialogResult = Result.result;
           if (dialogResult.Equals(AsyncMessageResult.Yes)) {
             // A null file makes AssignCalib send an empty CalibName to every listed tray.
@@ -1104,7 +1104,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         // When the tray carries a real stock, meaning a non-empty name that is not the grid's
         // "none" text, the calibration is first set on the stock and then on the tray. Without a
         // stock, only the tray is set.
-        if (!string.IsNullOrEmpty(stockName) && !stockName.Equals(Resources.Messages.DataGridStrings.resource_Stock_None)) {
+        if (!string.IsNullOrEmpty(stockName) && !stockName.Equals(DataGridStrings.resource_Stock_None)) {
           args.Set<string>("StockName", stockName);
 
           ResourceProxy.AssignCalibToStock(args, stockResult => {

@@ -60,7 +60,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // directly.
             this.Model.ResetAdjustmentParameter();
 
-            if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.BY_GRID)
+            if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.Grid)
             {
                 this.Model.RequestCalcInputOutputCMYK(completed =>
                 {
@@ -171,7 +171,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             get
             {
-                if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.BY_GRID)
+                if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.Grid)
                 {
                     return ApplicationStrings.deviceLinkAjst_grid_info;
                 }
@@ -187,7 +187,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             get
             {
-                if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.BY_GRID)
+                if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.Grid)
                 {
                     return ApplicationStrings.deviceLinkAjst_grid_info_sub;
                 }
@@ -276,7 +276,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             get
             {
-                if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.BY_GRID)
+                if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.Grid)
                 {
                     return Visibility.Collapsed;
                 }
@@ -303,7 +303,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             get
             {
-                if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.BY_GRID)
+                if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.Grid)
                 {
                     return Visibility.Visible;
                 }
@@ -355,7 +355,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             get
             {
-                if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.BY_GRID)
+                if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.Grid)
                 {
                     return Visibility.Collapsed;
                 }
@@ -371,7 +371,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             get
             {
-                if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.BY_GRID)
+                if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.Grid)
                 {
                     return false;
                 }
@@ -648,7 +648,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             bool result = true;
             double min = 0;
             double max = 0;
-            if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.BY_GRID)
+            if (this.AdjustmentBy == DeviceLinkProfileAdjustmentBy.Grid)
             {
                 max = Model.GridMax;
                 // Grid IDs are checked against Model.GridMax, the same bound ParseGridIdValue
@@ -707,7 +707,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         public override void Apply(Action<bool> completed)
         {
             // Applyボタンを押したら、作業を終了します。よろしいでしょうか。
-            AsyncMessage.ShowMessageQuestion(e =>
+            AsyncMessage.ShowMessageQuestion((s, e) =>
             {
                 if (e.result == AsyncMessageResult.Yes)
                 {
@@ -723,11 +723,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         else
                         {
                             // ワーキング行列の保存処理に失敗しました。
-                            AsyncMessage.ShowErrorMessage(completed: ev =>
+                            AsyncMessage.ShowErrorMessage((s2, ev) =>
                             {
                                 completed(false);
                             },
-                                messageId: "deviceLinkAjst_restore_profile_error");
+                                "deviceLinkAjst_restore_profile_error");
                         }
                     });
                 }
@@ -736,14 +736,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     completed(false);
                 }
             },    // Applyボタンを押したら、作業を終了します。よろしいでしょうか。
-                messageId: "deviceLinkAjst_apply_process"
+                "deviceLinkAjst_apply_process"
             );
         }
 
         public override void Cancel(Action<bool> completed)
         {
             // Cancelボタンを押したら、作業を終了します。よろしいでしょうか。
-            AsyncMessage.ShowMessageQuestion(e =>
+            AsyncMessage.ShowMessageQuestion((s, e) =>
             {
                 if (e.result == AsyncMessageResult.Yes)
                 {
@@ -755,7 +755,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         if (result != CmsResDlpAdjustResult.OK)
                         {
                             // ワーキング行列の削除処理に失敗しました。
-                            AsyncMessage.ShowErrorMessage(completed: ev =>
+                            AsyncMessage.ShowErrorMessage((s2, ev) =>
                             {
                                 if (ev.result == AsyncMessageResult.OK)
                                 {
@@ -763,7 +763,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                     // 処理が終わったら（ユーザーが閉じて）プロパティダイアログを終了してください。
                                     completed(true);
                                 }
-                            }, messageId: "deviceLinkAjst_restore_profile_error");
+                            }, "deviceLinkAjst_restore_profile_error");
                         }
                         else
                         {
@@ -776,7 +776,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     completed(false);
                 }
             },    // Cancelボタンを押したら、作業を終了します。よろしいでしょうか。
-                messageId: "deviceLinkAjst_cancel_process"
+                "deviceLinkAjst_cancel_process"
             );
         }
         #endregion PropsViewModelのインナー
@@ -910,21 +910,21 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // keeps its previous value.
                 if (!vm.InputValueIsValid())
                 {
-                    if (vm.AdjustmentBy == DeviceLinkProfileAdjustmentBy.BY_GRID)
+                    if (vm.AdjustmentBy == DeviceLinkProfileAdjustmentBy.Grid)
                     {
                         // アウト変調変換ルックアップテーブルのIDに範囲外の文字があります。
-                        AsyncMessage.ShowMessage(type: AsyncMessageType.WARNING, message: "deviceLinkAjst_grid_outofrange");
+                        AsyncMessage.ShowWarningMessage(null, "deviceLinkAjst_grid_outofrange");
                     }
                     else
                     {
                         // 検査データは確認する範囲の4色に範囲外の文字があります。
-                        AsyncMessage.ShowMessage(type: AsyncMessageType.WARNING, message: "deviceLinkAjst_cmyk_outofrange");
+                        AsyncMessage.ShowWarningMessage(null, "deviceLinkAjst_cmyk_outofrange");
                     }
                     return;
                 }
 
                 // InputOutputCmykを取得して画面に送信して表示する
-                if (vm.AdjustmentBy == DeviceLinkProfileAdjustmentBy.BY_GRID)
+                if (vm.AdjustmentBy == DeviceLinkProfileAdjustmentBy.Grid)
                 {
                     vm.Model.RequestCalcInputOutputCMYK(completed =>
                     {
@@ -936,7 +936,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         }
                         else
                         {
-                            AsyncMessage.ShowErrorMessage(messageId: "deviceLinkAjst_calc_inoutcmyk_error");
+                            AsyncMessage.ShowErrorMessage(null, "deviceLinkAjst_calc_inoutcmyk_error");
                         }
                     });
                 }
@@ -950,7 +950,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         }
                         else
                         {
-                            AsyncMessage.ShowErrorMessage(messageId: "deviceLinkAjst_calc_outcmyk_error");
+                            AsyncMessage.ShowErrorMessage(null, "deviceLinkAjst_calc_outcmyk_error");
                         }
                     });
                 }
@@ -987,34 +987,34 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 if (!vm.AdjustValueIsValid())
                 {
                     // 検査データは確認する範囲の4色に範囲外の文字があります。
-                    AsyncMessage.ShowMessage(type: AsyncMessageType.WARNING, message: "deviceLinkAjst_cmyk_outofrange");
+                    AsyncMessage.ShowWarningMessage(null, "deviceLinkAjst_cmyk_outofrange");
                     return;
                 }
 
-                if (vm.AdjustmentBy == DeviceLinkProfileAdjustmentBy.BY_GRID)
+                if (vm.AdjustmentBy == DeviceLinkProfileAdjustmentBy.Grid)
                 {
                     vm.Model.RequestAdjustDeviceLinkProfileByGrid(completed =>
                     {
                         if (completed == CmsResDlpAdjustResult.OK)
                         {
-                            AsyncMessage.ShowMessage(completed: e =>
+                            AsyncMessage.ShowInformationMessage((s, e) =>
                             {
                                 if (e.result == AsyncMessageResult.OK)
                                 {
                                 }
-                            }, type: AsyncMessageType.INFORMATION, message: "deviceLinkAjst_complete_process");
+                            }, "deviceLinkAjst_complete_process");
                         }
                         else
                         {
                             if (completed == CmsResDlpAdjustResult.OUT_OF_RANGE)
                             {
                                 // アウト変調変換ルックアップテーブルのIDに範囲外の文字があります。
-                                AsyncMessage.ShowErrorMessage(messageId: "deviceLinkAjst_grid_outofrange");
+                                AsyncMessage.ShowErrorMessage(null, "deviceLinkAjst_grid_outofrange");
                             }
                             else
                             {
                                 // グリッドIDでの調整に失敗しました。
-                                AsyncMessage.ShowErrorMessage(messageId: "deviceLinkAjst_adjstbygrid_error");
+                                AsyncMessage.ShowErrorMessage(null, "deviceLinkAjst_adjstbygrid_error");
                             }
                         }
                     });
@@ -1025,29 +1025,29 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     {
                         if (completed == CmsResDlpAdjustResult.OK)
                         {
-                            AsyncMessage.ShowMessage(completed: e =>
+                            AsyncMessage.ShowInformationMessage((s, e) =>
                             {
                                 if (e.result == AsyncMessageResult.OK)
                                 {
                                 }
-                            }, type: AsyncMessageType.INFORMATION, message: "deviceLinkAjst_complete_process");
+                            }, "deviceLinkAjst_complete_process");
                         }
                         else
                         {
                             if (completed == CmsResDlpAdjustResult.OUT_OF_RANGE)
                             {
                                 // {0}の値が適用値及び調整値の範囲外です。(toolbyte(0) or lessthaninput(入力値以下))
-                                AsyncMessage.ShowErrorMessage(messageId: "deviceLinkAjst_range_or_weight_outofrange");
+                                AsyncMessage.ShowErrorMessage(null, "deviceLinkAjst_range_or_weight_outofrange");
                             }
                             else if (completed == CmsResDlpAdjustResult.NearWhite)
                             {
                                 // 印刷色に紙色に近い色があるので、調整できません。
-                                AsyncMessage.ShowErrorMessage(messageId: "deviceLinkAjst_cmyk_nearwhite");
+                                AsyncMessage.ShowErrorMessage(null, "deviceLinkAjst_cmyk_nearwhite");
                             }
                             else
                             {
                                 // CMYK値による調整に失敗しました。
-                                AsyncMessage.ShowErrorMessage(messageId: "deviceLinkAjst_adjstbycmyk_error");
+                                AsyncMessage.ShowErrorMessage(null, "deviceLinkAjst_adjstbycmyk_error");
                             }
                         }
                     });
@@ -1078,7 +1078,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             public void Execute(object parameter)
             {
                 // 「更新」ボタンを押すと次の動作が出ます。よろしいですか？
-                AsyncMessage.ShowMessageQuestion(e =>
+                AsyncMessage.ShowMessageQuestion((s, e) =>
                     {
                         if (e.result == AsyncMessageResult.Yes)
                         {
@@ -1102,12 +1102,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 else
                                 {
                                     // ワーキング行列の保存処理に失敗しました。
-                                    AsyncMessage.ShowErrorMessage(completed: null,
-                                        messageId: "deviceLinkAjst_restore_profile_error");
+                                    AsyncMessage.ShowErrorMessage(null,
+                                        "deviceLinkAjst_restore_profile_error");
                                 }
                             });
                         }
-                    }, messageId: "deviceLinkAjst_apply_process");
+                    }, "deviceLinkAjst_apply_process");
             }
         }
 
@@ -1134,7 +1134,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             public void Execute(object parameter)
             {
                 // Nothing happens unless the user answers YES.
-                AsyncMessage.ShowMessageQuestion(e =>
+                AsyncMessage.ShowMessageQuestion((s, e) =>
                     {
                         // プロセス中に強制的に終了するのは危険です。作業を終了しますか？
                         if (e.result == AsyncMessageResult.Yes)
@@ -1149,7 +1149,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 if (result != CmsResDlpAdjustResult.OK)
                                 {
                                     // ワーキング行列の削除処理に失敗しました。
-                                    AsyncMessage.ShowErrorMessage(completed: ev =>
+                                    AsyncMessage.ShowErrorMessage((s2, ev) =>
                                     {
                                         if (ev.result == AsyncMessageResult.OK)
                                         {
@@ -1161,7 +1161,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                             }));
                                         }
 
-                                    }, messageId: "deviceLinkAjst_restore_profile_error");
+                                    }, "deviceLinkAjst_restore_profile_error");
                                 }
                                 else
                                 {
@@ -1172,7 +1172,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 }
                             });
                         }
-                    }, messageId: "deviceLinkAjst_cancel_process");
+                    }, "deviceLinkAjst_cancel_process");
             }
         }
         #endregion Command Class

@@ -80,7 +80,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 var vm = (DeviceLinkProfileAdjustUserAdjustmentCurveVM)parameter;
 
                 userTrcFactory.ShowDialog(
-                    (string str, dynamic dict) =>
+                    (string str, object dict) =>
                     {
                         // A null result leaves the file name and the LUT unchanged. Otherwise the
                         // name is stored before the read is requested, so it stays set whatever
@@ -141,7 +141,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 // Without a selected curve, no request is made. The user sees a warning and the
                 // dialog is told that the apply failed.
-                AsyncMessage.ShowWarningMessage(null, AsyncMessage.InfoMessageSelect.DO_NOTHING, "deviceLinkAjst_uac_not_select");
+                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "deviceLinkAjst_uac_not_select");
                 completed(false);
                 return;
             }
@@ -396,7 +396,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             // Each point getter builds a new PointCollection on every read; nothing is cached
             // between reads.
-            get { return CreatePolyline(ColorType.COMM_CT_CYAN); }
+            get { return CreatePolyline(ColorType.C); }
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// </summary>
         public PointCollection MagentaPolylinePoints
         {
-            get { return CreatePolyline(ColorType.COMM_CT_MAGENTA); }
+            get { return CreatePolyline(ColorType.M); }
         }
 
         /// <summary>
@@ -412,7 +412,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// </summary>
         public PointCollection YellowPolylinePoints
         {
-            get { return CreatePolyline(ColorType.COMM_CT_YELLOW); }
+            get { return CreatePolyline(ColorType.Y); }
         }
 
         /// <summary>
@@ -420,7 +420,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// </summary>
         public PointCollection KeyPlatePolylinePoints
         {
-            get { return CreatePolyline(ColorType.COMM_CT_KEYPLATE); }
+            get { return CreatePolyline(ColorType.K); }
         }
 
         #endregion Polyline用

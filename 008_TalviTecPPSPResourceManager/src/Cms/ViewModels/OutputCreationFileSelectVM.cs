@@ -41,7 +41,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // The filter lists the measurement extensions .it8, .mes, .txt and .fxc first and all
             // files second, and the picker lets the user choose either client or server as the
             // source.
-            FileSelection = new OpenFileSelectionViewModel(filter, false, FileSelectionViewModel.SelectableSourceType.BothClientAndServer, false);
+            FileSelection = new OpenFileSelectionViewModel(filter, false, FileSelectionViewModel.SelectableSourceType.Both, false);
 
             // AppSettingデータ保持しておく為
             if ("Client" == AppSettings.Current.OutputCreationFileSelectSource)

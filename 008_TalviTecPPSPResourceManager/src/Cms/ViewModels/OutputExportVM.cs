@@ -90,16 +90,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {    
             // Both server and client folders are selectable; the saved source setting picks the
             // starting one, and any value other than "Client" falls back to the server.
-            FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.ServerAndClient, false);
-            if (FolderSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.ServerAndClient)
+            FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.Both, false);
+            if (FolderSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.Both)
             {
                 if ("Client" == AppSettings.Current.OutputProfSource)
                 {
-                    FolderSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.ClientFile;
+                    FolderSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Client;
                 }
                 else
                 {
-                    FolderSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.ServerFile;
+                    FolderSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Server;
                 }
             }
 

@@ -227,12 +227,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 // TonerCtrlRadio must not be null here, or Equals throws; the setter above never
                 // stores null.
-                if (TonerCtrlRadio.Equals(((int)TonerCtrlRadios.No_limit).ToString()))
+                if (TonerCtrlRadio.Equals(((int)TONER_CONTRL_KIND.KIND_DEFAULT).ToString()))
                 {
                     return Resources.Messages.ApplicationStrings.deviceLinkNew_Toner_UseDef_lbl;
                 }
                 //トナー分制御を行う
-                else if (TonerCtrlRadio.Equals(((int)TonerCtrlRadios.Limit_replace).ToString()))
+                else if (TonerCtrlRadio.Equals(((int)TONER_CONTRL_KIND.KIND_TONER_CONTROL).ToString()))
                 {
                     return string.Format(Resources.Messages.ApplicationStrings.output_Toner_DoControl_lbl, this.SplitControlValue);
                 }
@@ -306,9 +306,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     // The getter has a side effect: when the limit is 200 or less, a limit-replace
                     // choice is reset to no limit. Reading this property can therefore change
                     // TonerCtrlRadio.
-                    if (((int)TonerCtrlRadios.Limit_replace).ToString().Equals(TonerCtrlRadio))
+                    if (((int)TONER_CONTRL_KIND.KIND_TONER_CONTROL).ToString().Equals(TonerCtrlRadio))
                     {
-                        TonerCtrlRadio = ((int)TonerCtrlRadios.No_limit).ToString();
+                        TonerCtrlRadio = ((int)TONER_CONTRL_KIND.KIND_DEFAULT).ToString();
                     }
                     return Visibility.Collapsed;
                 }
@@ -350,14 +350,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // 選択方法がClientOnlyの場合、初期値は_clientとなるので_clientに設定
             if (FileSelection.SelectableType == FileSelectionViewModel.SelectableSourceType.Client)
             {
-                // Any setting value other than "Client" falls back to LingerClient.
                 if ("Client" == AppSettings.Current.OutputProfSource)
                 {
                     FileSelection.SourceType = FileSelectionSourceType.Client;
                 }
                 else
                 {
-                    FileSelection.SourceType = FileSelectionSourceType.LingerClient;
+                    FileSelection.SourceType = FileSelectionSourceType.Client;
                 }
             }
 

@@ -26,6 +26,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using System.Windows.Media;
 using System.IO.IsolatedStorage;
+using Messages = TalviTec.PPSP.Foundation.Resources.Messages;
 using Telerik.Windows.Controls;
 
 

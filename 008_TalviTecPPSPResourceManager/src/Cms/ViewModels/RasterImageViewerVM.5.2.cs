@@ -10,6 +10,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
     using System.Collections.Generic;
     using System;
     using System.Windows;
+    using Application = System.Windows.Application;
     using System.Windows.Input;
     using System.Runtime.CompilerServices;
     using System.Linq;
@@ -187,70 +188,70 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             switch (pointNo)
             {
                 // Red
-                case (int)PointNumber.Red:
+                case (int)RegisterPoint.POINT_RED:
                     RedPointNum1Visibility = pointNum1Visibility;
                     RedPointNum2Visibility = pointNum2Visibility;
                     RedPointNum3Visibility = pointNum3Visibility;
                     RedPointNum4Visibility = pointNum4Visibility;
                     break;
                 // Yellow
-                case (int)PointNumber.Yellow:
+                case (int)RegisterPoint.POINT_YELLOW:
                     YellowPointNum1Visibility = pointNum1Visibility;
                     YellowPointNum2Visibility = pointNum2Visibility;
                     YellowPointNum3Visibility = pointNum3Visibility;
                     YellowPointNum4Visibility = pointNum4Visibility;
                     break;
                 // Green
-                case (int)PointNumber.Green:
+                case (int)RegisterPoint.POINT_GREEN:
                     GreenPointNum1Visibility = pointNum1Visibility;
                     GreenPointNum2Visibility = pointNum2Visibility;
                     GreenPointNum3Visibility = pointNum3Visibility;
                     GreenPointNum4Visibility = pointNum4Visibility;
                     break;
                 // LightBlue
-                case (int)PointNumber.LightBlue:
+                case (int)RegisterPoint.POINT_LIGHTBLUE:
                     LightBluePointNum1Visibility = pointNum1Visibility;
                     LightBluePointNum2Visibility = pointNum2Visibility;
                     LightBluePointNum3Visibility = pointNum3Visibility;
                     LightBluePointNum4Visibility = pointNum4Visibility;
                     break;
                 // Blue
-                case (int)PointNumber.Blue:
+                case (int)RegisterPoint.POINT_BLUE:
                     BluePointNum1Visibility = pointNum1Visibility;
                     BluePointNum2Visibility = pointNum2Visibility;
                     BluePointNum3Visibility = pointNum3Visibility;
                     BluePointNum4Visibility = pointNum4Visibility;
                     break;
                 // Pink
-                case (int)PointNumber.Pink:
+                case (int)RegisterPoint.POINT_PINK:
                     PinkPointNum1Visibility = pointNum1Visibility;
                     PinkPointNum2Visibility = pointNum2Visibility;
                     PinkPointNum3Visibility = pointNum3Visibility;
                     PinkPointNum4Visibility = pointNum4Visibility;
                     break;
                 // Orange
-                case (int)PointNumber.Orange:
+                case (int)RegisterPoint.POINT_ORANGE:
                     OrangePointNum1Visibility = pointNum1Visibility;
                     OrangePointNum2Visibility = pointNum2Visibility;
                     OrangePointNum3Visibility = pointNum3Visibility;
                     OrangePointNum4Visibility = pointNum4Visibility;
                     break;
                 // SpringGreen
-                case (int)PointNumber.SpringGreen:
+                case (int)RegisterPoint.POINT_SPRINGGREEN:
                     SpringGreenPointNum1Visibility = pointNum1Visibility;
                     SpringGreenPointNum2Visibility = pointNum2Visibility;
                     SpringGreenPointNum3Visibility = pointNum3Visibility;
                     SpringGreenPointNum4Visibility = pointNum4Visibility;
                     break;
                 // BlueViolet
-                case (int)PointNumber.BlueViolet:
+                case (int)RegisterPoint.POINT_BLUEVIOLET:
                     BlueVioletPointNum1Visibility = pointNum1Visibility;
                     BlueVioletPointNum2Visibility = pointNum2Visibility;
                     BlueVioletPointNum3Visibility = pointNum3Visibility;
                     BlueVioletPointNum4Visibility = pointNum4Visibility;
                     break;
                 // Gray
-                case (int)PointNumber.Gray:
+                case (int)RegisterPoint.POINT_GRAY:
                     GrayPointNum1Visibility = pointNum1Visibility;
                     GrayPointNum2Visibility = pointNum2Visibility;
                     GrayPointNum3Visibility = pointNum3Visibility;
@@ -270,43 +271,43 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             switch (PointNo)
             {
                 //Red
-                case (int)PointNumber.Red:
+                case (int)RegisterPoint.POINT_RED:
                     RedPointVisibility = PointNoVisibility;
                     break;
                 //Yellow
-                case (int)PointNumber.Yellow:
+                case (int)RegisterPoint.POINT_YELLOW:
                     YellowPointVisibility = PointNoVisibility;
                     break;
                 //Green
-                case (int)PointNumber.Green:
+                case (int)RegisterPoint.POINT_GREEN:
                     GreenPointVisibility = PointNoVisibility;
                     break;
                 //LightBlue
-                case (int)PointNumber.LightBlue:
+                case (int)RegisterPoint.POINT_LIGHTBLUE:
                     LightBluePointVisibility = PointNoVisibility;
                     break;
                 //Blue
-                case (int)PointNumber.Blue:
+                case (int)RegisterPoint.POINT_BLUE:
                     BluePointVisibility = PointNoVisibility;
                     break;
                 //Pink
-                case (int)PointNumber.Pink:
+                case (int)RegisterPoint.POINT_PINK:
                     PinkPointVisibility = PointNoVisibility;
                     break;
                 //Orange
-                case (int)PointNumber.Orange:
+                case (int)RegisterPoint.POINT_ORANGE:
                     OrangePointVisibility = PointNoVisibility;
                     break;
                 //SpringGreen
-                case (int)PointNumber.SpringGreen:
+                case (int)RegisterPoint.POINT_SPRINGGREEN:
                     SpringGreenPointVisibility = PointNoVisibility;
                     break;
                 //BlueViolet
-                case (int)PointNumber.BlueViolet:
+                case (int)RegisterPoint.POINT_BLUEVIOLET:
                     BlueVioletPointVisibility = PointNoVisibility;
                     break;
                 //Gray
-                case (int)PointNumber.Gray:
+                case (int)RegisterPoint.POINT_GRAY:
                     GrayPointVisibility = PointNoVisibility;
                     break;
             }

@@ -48,7 +48,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     // registerPointDict must contain pointNo. Otherwise the dictionary indexer
                     // throws KeyNotFoundException, and by then the marker has already been made
                     // Visible.
-                    this.RedPointMargin = RasterImageViewerVM.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
+                    this.RedPointMargin = this.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
                     // The dictionary keeps the source Point, not the computed Thickness.
                     // Dictionary.Add throws ArgumentException when the key already exists, so
                     // _registerPointMarginDict must be emptied before the same marker is placed a
@@ -62,7 +62,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // registerPointDict[2].
                 case 2:
                     this.YellowPointVisibility = Visibility.Visible;
-                    this.YellowPointMargin = RasterImageViewerVM.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
+                    this.YellowPointMargin = this.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
                     this._registerPointMarginDict.Add(pointNo, registerPointDict[pointNo]);
                     this.SetPointVisibilityStatus(pointNo, this.YellowPointMargin);
                     break;
@@ -70,7 +70,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // registerPointDict[3].
                 case 3:
                     this.GreenPointVisibility = Visibility.Visible;
-                    this.GreenPointMargin = RasterImageViewerVM.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
+                    this.GreenPointMargin = this.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
                     this._registerPointMarginDict.Add(pointNo, registerPointDict[pointNo]);
                     this.SetPointVisibilityStatus(pointNo, this.GreenPointMargin);
                     break;
@@ -78,13 +78,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // swap by mistake when cases are edited.
                 case 4:
                     this.LightBluePointVisibility = Visibility.Visible;
-                    this.LightBluePointMargin = RasterImageViewerVM.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
+                    this.LightBluePointMargin = this.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
                     this._registerPointMarginDict.Add(pointNo, registerPointDict[pointNo]);
                     this.SetPointVisibilityStatus(pointNo, this.LightBluePointMargin);
                     break;
                 case 5:
                     this.BluePointVisibility = Visibility.Visible;
-                    this.BluePointMargin = RasterImageViewerVM.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
+                    this.BluePointMargin = this.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
                     this._registerPointMarginDict.Add(pointNo, registerPointDict[pointNo]);
                     this.SetPointVisibilityStatus(pointNo, this.BluePointMargin);
                     break;
@@ -92,25 +92,25 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // pair and adds its own key, so one call changes exactly one marker.
                 case 6:
                     this.PinkPointVisibility = Visibility.Visible;
-                    this.PinkPointMargin = RasterImageViewerVM.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
+                    this.PinkPointMargin = this.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
                     this._registerPointMarginDict.Add(pointNo, registerPointDict[pointNo]);
                     this.SetPointVisibilityStatus(pointNo, this.PinkPointMargin);
                     break;
                 case 7:
                     this.OrangePointVisibility = Visibility.Visible;
-                    this.OrangePointMargin = RasterImageViewerVM.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
+                    this.OrangePointMargin = this.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
                     this._registerPointMarginDict.Add(pointNo, registerPointDict[pointNo]);
                     this.SetPointVisibilityStatus(pointNo, this.OrangePointMargin);
                     break;
                 case 8:
                     this.SpringGreenPointVisibility = Visibility.Visible;
-                    this.SpringGreenPointMargin = RasterImageViewerVM.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
+                    this.SpringGreenPointMargin = this.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
                     this._registerPointMarginDict.Add(pointNo, registerPointDict[pointNo]);
                     this.SetPointVisibilityStatus(pointNo, this.SpringGreenPointMargin);
                     break;
                 case 9:
                     this.BlueVioletPointVisibility = Visibility.Visible;
-                    this.BlueVioletPointMargin = RasterImageViewerVM.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
+                    this.BlueVioletPointMargin = this.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
                     this._registerPointMarginDict.Add(pointNo, registerPointDict[pointNo]);
                     this.SetPointVisibilityStatus(pointNo, this.BlueVioletPointMargin);
                     break;
@@ -118,7 +118,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // ignored rather than rejected.
                 case 10:
                     this.GrayPointVisibility = Visibility.Visible;
-                    this.GrayPointMargin = RasterImageViewerVM.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
+                    this.GrayPointMargin = this.GetRegisterPointMargin(this.PointWidth, this.PointHeight, registerPointDict[pointNo]);
                     this._registerPointMarginDict.Add(pointNo, registerPointDict[pointNo]);
                     this.SetPointVisibilityStatus(pointNo, this.GrayPointMargin);
                     break;

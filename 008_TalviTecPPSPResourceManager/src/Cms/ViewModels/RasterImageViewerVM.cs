@@ -267,34 +267,34 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     // Each navigator margin is computed from the margin stored in
                     // _registerPointMarginDict using GetNavigatorRegisterMargin, so it has to be
                     // worked out again whenever the navigator size changes.
-                    case (int)ArtworkConstant.RegisterPosition.registerNo1:
+                    case (int)RegisterPoint.POINT_RED:
                         RedNavigatorPointMargin = GetNavigatorRegisterMargin(_registerPointMarginDict[registNum]);
                         break;
-                    case (int)ArtworkConstant.RegisterPosition.registerNo2:
+                    case (int)RegisterPoint.POINT_YELLOW:
                         YellowNavigatorPointMargin = GetNavigatorRegisterMargin(_registerPointMarginDict[registNum]);
                         break;
-                    case (int)ArtworkConstant.RegisterPosition.registerNo3:
+                    case (int)RegisterPoint.POINT_GREEN:
                         GreenNavigatorPointMargin = GetNavigatorRegisterMargin(_registerPointMarginDict[registNum]);
                         break;
-                    case (int)ArtworkConstant.RegisterPosition.registerNo4:
+                    case (int)RegisterPoint.POINT_LIGHTBLUE:
                         LightBlueNavigatorPointMargin = GetNavigatorRegisterMargin(_registerPointMarginDict[registNum]);
                         break;
-                    case (int)ArtworkConstant.RegisterPosition.registerNo5:
+                    case (int)RegisterPoint.POINT_BLUE:
                         BlueNavigatorPointMargin = GetNavigatorRegisterMargin(_registerPointMarginDict[registNum]);
                         break;
-                    case (int)ArtworkConstant.RegisterPosition.registerNo6:
+                    case (int)RegisterPoint.POINT_PINK:
                         PinkNavigatorPointMargin = GetNavigatorRegisterMargin(_registerPointMarginDict[registNum]);
                         break;
-                    case (int)ArtworkConstant.RegisterPosition.registerNo7:
+                    case (int)RegisterPoint.POINT_ORANGE:
                         OrangeNavigatorPointMargin = GetNavigatorRegisterMargin(_registerPointMarginDict[registNum]);
                         break;
-                    case (int)ArtworkConstant.RegisterPosition.registerNo8:
+                    case (int)RegisterPoint.POINT_SPRINGGREEN:
                         SpringGreenNavigatorPointMargin = GetNavigatorRegisterMargin(_registerPointMarginDict[registNum]);
                         break;
-                    case (int)ArtworkConstant.RegisterPosition.registerNo9:
+                    case (int)RegisterPoint.POINT_BLUEVIOLET:
                         BlueVioletNavigatorPointMargin = GetNavigatorRegisterMargin(_registerPointMarginDict[registNum]);
                         break;
-                    case (int)ArtworkConstant.RegisterPosition.registerNo10:
+                    case (int)RegisterPoint.POINT_GRAY:
                         GrayNavigatorPointMargin = GetNavigatorRegisterMargin(_registerPointMarginDict[registNum]);
                         break;
                     // Keys outside the ten register positions are ignored.
@@ -471,15 +471,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             actualPixel = GetActualPixel(mousePoint.X, mousePoint.Y);
 
             // X,Y
-            RasterImageViewerModel.XYZ_RIVMINIFINISHER_POSITION xyPosition = new RasterImageViewerModel.XYZ_RIVMINIFINISHER_POSITION();
+            XYZ_RIVMINIFINISHER_POSITION xyPosition = new XYZ_RIVMINIFINISHER_POSITION();
             // Convert.ToUInt32 turns each coordinate into an unsigned value and throws
             // OverflowException for a value outside the UInt32 range.
             xyPosition.x = Convert.ToUInt32(actualPixel.X);
             xyPosition.y = Convert.ToUInt32(actualPixel.Y);
 
             // Staining Level
-            RasterImageViewerModel.XYZ_RIVMINIFINISHER_COLORINFO redColorInfo = new RasterImageViewerModel.XYZ_RIVMINIFINISHER_COLORINFO();
-            RasterImageViewerModel.XYZ_RIVMINIFINISHER_COLORINFO blueColorInfo = new RasterImageViewerModel.XYZ_RIVMINIFINISHER_COLORINFO();
+            XYZ_RIVMINIFINISHER_COLORINFO redColorInfo = new XYZ_RIVMINIFINISHER_COLORINFO();
+            XYZ_RIVMINIFINISHER_COLORINFO blueColorInfo = new XYZ_RIVMINIFINISHER_COLORINFO();
 
             string strCcentration = string.Empty;
             // GetPixelInfo fills the red and blue colour info through ref and returns the

@@ -142,7 +142,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // Cleared first so a repeated Apply does not keep files from an earlier selection; the
             // total count is stored alongside.
             Model.FileItems.Clear();
-            foreach (var item in this.FileSelection.SelectedFileItems)
+            foreach (FileItem item in this.FileSelection.SelectedFileItems)
             {
                 Model.FileItems.Add(item);
             }

@@ -122,11 +122,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
             get { return _chartSelectedItemsCount; }
             set { if (!_chartSelectedItemsCount.Equals(value)) { _chartSelectedItemsCount = value; SetAllCommands(); OnPropertyChanged("ChartSelectedItemsCount"); } }
         }
-        /// <summary>
-        /// 印刷ダイアログとして開かれているか
-        /// </summary>
-        public bool IsPrintDialog { get; set; }
-
         public SpotColorChartVM(SpotColorChartModel model)
             : base(model) {
 

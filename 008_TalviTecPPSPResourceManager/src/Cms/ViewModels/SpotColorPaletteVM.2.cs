@@ -7,7 +7,6 @@ using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
-using TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Framework.Printer;

@@ -32,7 +32,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
             if (!((CalibCreationVM)this.DataContext).Model.isConTargetFile && ((CalibCreationVM)this.DataContext).Model.Starter == CEP_CALIB_CALIBMODE.CEP_CALIB_MODE_MODIFY)
             {
                 // ターゲットファイルなし
-                AsyncMessage.ShowWarningMessage(null, AsyncMessageViewBase.NotifyTypeEnum.OK, "calib_createOneInfoNotExist_error", ApplicationStrings.targetFile);
+                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "calib_createOneInfoNotExist_error", ApplicationStrings.targetFile);
             }
         }
     }

@@ -5,6 +5,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job;
 using TalviTec.PPSP.Common;
 using TalviTec.PPSP.ResourceManager.Cms;

@@ -8,6 +8,7 @@ using System.Windows.Media.Animation;
 
 using TalviTec.PPSP.Common;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
 using TalviTec.PPSP.ResourceManager.Cms;

@@ -30,7 +30,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
             DeviceLinkProfileAdjustProfVM vm = (DeviceLinkProfileAdjustProfVM)this.DataContext;
 
             // 半角英数字のみ許可。２桁まで入力可。
-            AlphaNumericFilter objGridIdInputFilter = new AlphaNumericFilter(AlphaNumericFilter.TYPE.AlphaNumeric, null);
+            AlphaNumericFilter objGridIdInputFilter = new AlphaNumericFilter(AlphaNumericFilter.TYPE.ALPHANUMERIC, null);
             objGridIdInputFilter.AddTextChangedEventHander(this.GridIdCValue);
             objGridIdInputFilter.AddTextChangedEventHander(this.GridIdMValue);
             objGridIdInputFilter.AddTextChangedEventHander(this.GridIdYValue);

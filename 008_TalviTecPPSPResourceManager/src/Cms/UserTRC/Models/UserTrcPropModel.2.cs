@@ -1348,14 +1348,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
         /// </summary>
         private string _name;
 
-        /// <summary>
-        /// NEW creates a curve and EDIT replaces a stored one. The mode decides whether Load
-        /// queries the server, how OriginName is filled, and how Collection indices map to colours.
-        /// </summary>
-        public enum ShowPageKind
-        {
-            NEW,
-            EDIT
-        }
     }
 }

@@ -15,7 +15,7 @@ namespace TalviTec.ResourceManager.PPSP.Cms
 {
     public class CalibProgressFactory : DialogFactory<CalibProgressModel, CalibProgressVM, CalibProgressView>
     {
-        private uint _iotId = Framework.Printer.DeviceInfo.Items[0].Id;
+        private uint _iotId = TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].Id;
         private PROGRESS_TYPE _startSource;
         /// <summary>
         /// Initial ILS type used until the ILSType setter replaces it.

@@ -1,0 +1,49 @@
+using System;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
+
+namespace TalviTec.PPSP.ResourceManager.Cms
+{
+    /// <summary>
+    /// 出力プロファイル：補正値（トナー制御）設定画面のファクトリ（OK で設定値の PropDict を返す）
+    /// </summary>
+    public class ProfileInfoSettingFactory : DialogFactory<ProfileInfoSettingModel, ProfileInfoSettingVM, ProfileInfoSettingView>
+    {
+        private readonly ProfileInfoSettingModel _model;
+
+        public ProfileInfoSettingFactory(string tonerCtrlRadio, PropDict property)
+        {
+            this.Title = ApplicationStrings.outputProperties_title;
+            this.Width = 664;
+            this.Height = 488;
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
+            this._model = new ProfileInfoSettingModel(this, tonerCtrlRadio, property);
+        }
+
+        public override void ShowDialog(Action<string, object> callerback)
+        {
+            if (this.StartOpening())
+            {
+                return;
+            }
+            this._model.Load(result =>
+            {
+                if (result)
+                {
+                    this.CreateDialogView(new ProfileInfoSettingVM(this._model), callerback);
+                }
+                else
+                {
+                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                    this.CancelOpening();
+                }
+            });
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace TalviTec.PPSP.ResourceManager.Cms.Views
+{
+    public partial class OutputProfileStepView : TalviTec.PPSP.Controls.UserControl
+    {
+        public OutputProfileStepView()
+        {
+            InitializeComponent();
+        }
+    }
+}

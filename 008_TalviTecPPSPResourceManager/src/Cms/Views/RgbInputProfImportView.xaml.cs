@@ -1,0 +1,10 @@
+namespace TalviTec.PPSP.ResourceManager.Cms.Views
+{
+    public partial class RgbInputProfImportView : TalviTec.PPSP.Controls.UserControl
+    {
+        public RgbInputProfImportView()
+        {
+            InitializeComponent();
+        }
+    }
+}
