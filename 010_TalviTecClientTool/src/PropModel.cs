@@ -122,7 +122,7 @@ namespace TalviTec.ClientTool
                             // queued by the Set calls in the layout methods is sent, not only the
                             // values the user edited directly.
                             var details = new PropDict();
-                            details.AddRange(_modifiedDict);
+                            details.Merge(_modifiedDict);
                             list.Add("Details", details);
 
                             ServiceLocator.Queue.SetTemplateJobProps(list,

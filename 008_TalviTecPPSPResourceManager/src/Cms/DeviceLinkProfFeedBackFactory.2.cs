@@ -213,7 +213,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs er){
                             model.ColorDataFileName = string.Empty;
                     },
-                        AsyncMessageButton.CANCEL_BTN,
+                        AsyncMessageButton.OK_BTN,
                         "deviceLinkProf_FeedBack_ColorDataNotExist");
                     break;
                 case FeedBackLoadResult.UploadExceptionUnauthorizedAccess:

@@ -57,6 +57,29 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             _model = new RIVProgressModel(this);
         }
 
+        /// <summary>
+        /// 進捗の最大値と、時間が不定かどうかを指定する
+        /// </summary>
+        public RIVProgressFactory(Boolean isShowCancelBtn, Boolean isTimeIndeterminate, Int32 maxTime)
+            : this(isShowCancelBtn)
+        {
+            _model.IsTimeIndeterminate = isTimeIndeterminate;
+            _model.MaxTime = maxTime;
+        }
+
+        public RIVProgressModel Model
+        {
+            get { return this._model; }
+        }
+
+        /// <summary>
+        /// 進捗を currentTime まで進める
+        /// </summary>
+        public void setProgressStep(Int32 currentTime)
+        {
+            this._model.CurrentTime = currentTime;
+        }
+
         public override void ShowDialog(Action<String, Object> callerback)
         {
             if (StartOpening()) { return; }

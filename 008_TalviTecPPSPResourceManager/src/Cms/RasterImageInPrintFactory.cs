@@ -130,6 +130,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             Title = ApplicationStrings.RasterImagePrint_Title;
         }
 
+        private Models.RIVSourceType _sourceType;
+
+        /// <summary>
+        /// 印刷情報 (RasterImagePrintInfo) から作る。取得元 (SourceType) もモデルに渡す。
+        /// </summary>
+        public RasterImageInPrintFactory(Models.RasterImagePrintInfo info)
+            : this(info.JobId, info.JobType, info.MiniFinisherInstance, info.NumOfCopies, info.DuplexMode,
+                   info.PhysicalPageRangeMode, info.PhysicalPageRange, info.PageNo, info.BuildMemberArray, info.ServicePath)
+        {
+            this._sourceType = info.SourceType;
+        }
+
         #region DialogFactory Member
         public override void ShowDialog(System.Action<string, object> callerback)
         {
@@ -154,6 +166,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     this._pageNo,
                     this._buildMemberArray,
                     this._servicePath);
+            model.SourceType = this._sourceType;
 
             // The view is only created inside this callback, so nothing is shown until Load
             // reports its result.

@@ -38,7 +38,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 		public RasterImagePrintFactory()
 		{
 			Title = ApplicationStrings.RasterImagePrint_Title;
-			Buttons = FactoryButton.Execute | FactoryButton.Close | FactoryButton.OKAndCancel;
+			Buttons = (int)(DialogViewButtons.OKCancel | DialogViewButtons.Close);
 			Width = WIDTH;
 			Height = HEIGTH;
 		}

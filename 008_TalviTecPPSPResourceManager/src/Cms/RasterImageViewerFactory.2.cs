@@ -79,7 +79,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
                 // ProgressStatus records the current step. The lock callback and the load callback
                 // read it to detect a cancel from the progress dialog.
-                _model.ProgressStatus = (int)RIV_PROGRESS_STATUS.RIV_PROGRESS_LOCKJOB;
+                _model.ProgressStatus = (int)RIV_STATUS.RIV_START_LOCKJOB;
 
                 // LockJob
                 ServiceLocator.Job.LockJob(
@@ -90,7 +90,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                         // A cancel during the lock request is only noticed once the server has
                         // answered, so the job is unlocked here in case the lock was taken. No
                         // view is created and the callback is not called on this path.
-                        if (_model.ProgressStatus == (int)RIV_PROGRESS_STATUS.RIV_PROGRESS_CANCEL)
+                        if (_model.ProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
                         {
                             UnlockJob();
                             return;
@@ -102,7 +102,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                             // closing the viewer unlocks only a job that this viewer locked.
                             CloseHandler += RasterImageViewerFactory_Closed;
 
-                            _model.ProgressStatus = (int)RIV_PROGRESS_STATUS.RIV_PROGRESS_LOADMODEL;
+                            _model.ProgressStatus = (int)RIV_STATUS.RIV_START_RIVMODELLOAD;
 
                             LoadModelData(callerback);
                         }
@@ -110,7 +110,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                         {
                             // The status is set to ENDREAD before the progress dialog is closed,
                             // so the dialog's callback does not see an earlier step.
-                            _model.ProgressStatus = (int)RIV_PROGRESS_STATUS.RIV_PROGRESS_ENDREAD;
+                            _model.ProgressStatus = (int)RIV_STATUS.RIV_START_ERROR;
 
                             if (_model.rivProgressFactory.DialogView != null)
                             {
@@ -152,7 +152,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 ShowRIVProgsessBar(14);
 
                 // Without locking, loading starts at once and no close handler unlocks anything.
-                _model.ProgressStatus = (int)RIV_PROGRESS_STATUS.RIV_PROGRESS_LOADMODEL;
+                _model.ProgressStatus = (int)RIV_STATUS.RIV_START_RIVMODELLOAD;
                 LoadModelData(callerback);
             }
         }
@@ -171,7 +171,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 if ((RIV_STATUS)prop == RIV_STATUS.RIV_START_CANCEL)
                 {
                     Logger.Error("RIV Progress cancel.");
-                    _model.ProgressStatus = (int)RIV_PROGRESS_STATUS.RIV_PROGRESS_CANCEL;
+                    _model.ProgressStatus = (int)RIV_STATUS.RIV_START_CANCEL;
                 }
             });
         }
@@ -247,7 +247,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
                     // A user cancel shows no message. The caller is released first, and the lock
                     // taken earlier is then dropped.
-                    if (_model.ProgressStatus == (int)RIV_PROGRESS_STATUS.RIV_PROGRESS_CANCEL)
+                    if (_model.ProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
                     {
                         callerback("StartOK", null);
                         
@@ -262,7 +262,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     {
                         AsyncMessage.ShowErrorMessage((sender, e) => { callerback("StartOK", null); UnlockJob(); }, "common_file_generalException", _model.FileName);
                     }
-                    else if (_model.DownLoadProFileResult == ServiceResult.COMMON_FILE_CANCELED_BY_USER)
+                    else if (_model.DownLoadProFileResult == ServiceResult.Cancelled)
                     {
                         callerback("StartOK", null);
                         

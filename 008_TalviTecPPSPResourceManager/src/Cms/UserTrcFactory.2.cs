@@ -171,14 +171,14 @@ namespace  TalviTec.PPSP.ResourceManager.Cms
                 }
                 else
                 {
-                    // EMPTY closes the opening without a message; any result other than EMPTY or
-                    // RECSET_NOT_EXIST shows the generic service call error.
+                    // RscModifyNG closes the opening without a message; any result other than RscModifyNG
+                    // or RscSetNotExist shows the generic service call error.
                     switch (model.JobPropResourceResult)
                     {
-                        case PrintService.ResourceResult.RECSET_NOT_EXIST:
+                        case PrintService.ResourceResult.RscSetNotExist:
                             AsyncMessage.ShowWarningMessage(null, 1, "jobRes_ResourceList_Recset_NotExist_Error", _strRecSetName);
                             break;
-                        case PrintService.ResourceResult.EMPTY:
+                        case PrintService.ResourceResult.RscModifyNG:
                             break;
 
                         default:

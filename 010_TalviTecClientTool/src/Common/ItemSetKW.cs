@@ -21,6 +21,7 @@ namespace TalviTec.ClientTool.Common
         FITTEN_TO_PAPER = 13,
         PAGEPRINT = 14,
         PAPERTYPE = 15,
+        MEDIATYPE_WEIGHT = 16,
         PAPERCOLOR = 17,
         MEDIATYPE_PREPRINTED = 18,
         MEDIATYPE_DRILLED = 19,

@@ -154,7 +154,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             if (string.Empty.Equals(ProfileName))
             {
                 // ダイアログを表示
-                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.CANCEL_BTN, "outputProfile_edit_none_error");
+                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "outputProfile_edit_none_error");
                 completed(false);
                 return;
             }

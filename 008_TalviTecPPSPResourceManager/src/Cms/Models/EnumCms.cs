@@ -685,7 +685,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
         USERTRC = 0,
         RASTERIMAGEVIEW,
         JOBPROPERTY = 2,
-        DENSITYADJUST = 3
+        DENSITYADJUST = 3,
+        LINEBRIGHTMANAGER = 4
     }
 }
 

@@ -22,6 +22,43 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             get { return this._autoClose; }
         }
 
+        private Int32 _currentTime;
+        private Int32 _maxTime;
+        private Boolean _isTimeIndeterminate;
+        private String _percentValue = String.Empty;
+
+        /// <summary>
+        /// 現在の進捗。PercentValue も MaxTime に対する割合で更新する
+        /// </summary>
+        public Int32 CurrentTime
+        {
+            get { return this._currentTime; }
+            set
+            {
+                this._currentTime = value;
+                OnPropertyChanged("CurrentTime");
+                this.PercentValue = (this._maxTime > 0 ? Math.Min(100, value * 100 / this._maxTime) : 0).ToString() + "%";
+            }
+        }
+
+        public Int32 MaxTime
+        {
+            get { return this._maxTime; }
+            set { this._maxTime = value; OnPropertyChanged("MaxTime"); }
+        }
+
+        public Boolean IsTimeIndeterminate
+        {
+            get { return this._isTimeIndeterminate; }
+            set { this._isTimeIndeterminate = value; OnPropertyChanged("IsTimeIndeterminate"); }
+        }
+
+        public String PercentValue
+        {
+            get { return this._percentValue; }
+            set { this._percentValue = value; OnPropertyChanged("PercentValue"); }
+        }
+
         public RIVProgressModel(RIVProgressFactory factory)
         {
             this._factory = factory;
@@ -29,9 +66,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
         public void Cancel()
         {
-            // Reports cancellation by passing UPU_CANCEL.CANCELED, cast to an integer, to the
+            // Reports cancellation by passing RIV_STATUS.RIV_START_CANCEL, cast to an integer, to the
             // factory's SetFactoryProps with a null first argument.
-            _factory.SetFactoryProps(null, (Int32)UPU_CANCEL.CANCELED);
+            _factory.SetFactoryProps(null, (Int32)RIV_STATUS.RIV_START_CANCEL);
         }
 
         public override void Load(Action<Boolean> completed)

@@ -442,7 +442,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 if (changeOptionArray != null)
                 {
-                    ResourceProxy.ReadyRivPrint(readyRivPrintPropertyInfoDict, changeOptionArray, (dict, result) =>
+                    ResourceProxy.ReadyRivPrint(SystemConfiguration.Current.ClientUniqueID, readyRivPrintPropertyInfoDict, changeOptionArray, (dict, result) =>
                     {
                         if (result == 0)
                         {
@@ -475,7 +475,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <param name="rivPrintResult">Whether the Rasterimaging Print was successful or not</param>
         public void RivPrint(Action<bool> rivPrintResult)
         {
-            ResourceProxy.RivPrint(this._outJobId, (result) =>
+            ResourceProxy.RivPrint(SystemConfiguration.Current.ClientUniqueID, this._outJobId, (result) =>
             {
                 rivPrintResult.Invoke(result == CmsResResult.OK);
             });
@@ -612,6 +612,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             /// Type: unsigned char
             public byte colorImgSettingToText;
+
+            public byte cmykImageCorrect;
+
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50)]
+            public sbyte[] deviceLinkProfileName;
         }
     }
 }

@@ -136,7 +136,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 // A cancel that arrives while the page is being collected stops the chain here.
                 // Only this exit and the CollectPageInfo failure exit reset the cursor to the
                 // arrow.
-                if (PageMoveProgressStatus == (int)ProgressStatus.InCancel)
+                if (PageMoveProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
                 {
                     RIVPageCursor = Cursors.Arrow;
                     completed.Invoke(false);
@@ -152,7 +152,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // The same cancel check follows every asynchronous step and every local
                         // step that can take time, so a cancel stops the chain at its next
                         // checkpoint.
-                        if (PageMoveProgressStatus == (int)ProgressStatus.InCancel)
+                        if (PageMoveProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
                         {
                             completed.Invoke(false);
                             return;
@@ -164,7 +164,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             //解压当期页面的Zip文件
                             if (UnZipFile(fileName))
                             {
-                                if (PageMoveProgressStatus == (int)ProgressStatus.InCancel)
+                                if (PageMoveProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
                                 {
                                     completed.Invoke(false);
                                     return;
@@ -174,7 +174,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 {
                                     // A cancel is checked again after the image has been built and
                                     // before the output page number is requested.
-                                    if (PageMoveProgressStatus == (int)ProgressStatus.InCancel)
+                                    if (PageMoveProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
                                     {
                                         completed.Invoke(false);
                                         return;
@@ -191,7 +191,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     // lookup and the debug logs use that output number.
                                     ResourceProxy.GetRivOutputPageNumber(receiveDict, (dict, ret) =>
                                     {
-                                        if (PageMoveProgressStatus == (int)ProgressStatus.InCancel)
+                                        if (PageMoveProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
                                         {
                                             completed.Invoke(false);
                                             return;
@@ -209,7 +209,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             // with FINALIZE_NO_NEED.
                                             if (PageMoveGetTrcInfoData(pageNo))
                                             {
-                                                if (PageMoveProgressStatus == (int)ProgressStatus.InCancel)
+                                                if (PageMoveProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
                                                 {
                                                     completed.Invoke(false);
                                                     return;
@@ -241,7 +241,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                 // viewer.
                                                 ResourceProxy.GetTrcFile(TRCInfoDict, (getTrcFileResult, TrcFileInfo) =>
                                                 {
-                                                    if (PageMoveProgressStatus == (int)ProgressStatus.InCancel)
+                                                    if (PageMoveProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
                                                     {
                                                         completed.Invoke(false);
                                                         return;
@@ -254,7 +254,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                     {
                                                         ServiceLocator.File.GetProfile(TRCInfoDict, null, (downLoadProFileResult, proFileName) =>
                                                         {
-                                                            if (PageMoveProgressStatus == (int)ProgressStatus.InCancel)
+                                                            if (PageMoveProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
                                                             {
                                                                 completed.Invoke(false);
                                                                 return;
@@ -268,7 +268,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                 // states and curve names.
                                                                 if (UnZipFile(proFileName))
                                                                 {
-                                                                    if (PageMoveProgressStatus == (int)ProgressStatus.InCancel)
+                                                                    if (PageMoveProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
                                                                     {
                                                                         completed.Invoke(false);
                                                                         return;
@@ -276,7 +276,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                     SetTrcProperty();
                                                                     if (PageMoveGetMiniFinisherData())
                                                                     {
-                                                                        if (PageMoveProgressStatus == (int)ProgressStatus.InCancel)
+                                                                        if (PageMoveProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
                                                                         {
                                                                             completed.Invoke(false);
                                                                             return;
@@ -357,7 +357,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                         {
                                                             switch (msg_e.result)
                                                             {
-                                                                case AsyncMessageResult.Continue:
+                                                                case AsyncMessageResult.Yes:
                                                                     {
                                                                         //缺失的曲线转为通常的曲线
                                                                         SetDefaultTrcProperty();
@@ -371,7 +371,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                         {
                                                                             // The cancel check in this path follows the preview
                                                                             // data step, just as on the normal path.
-                                                                            if (PageMoveProgressStatus == (int)ProgressStatus.InCancel)
+                                                                            if (PageMoveProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
                                                                             {
                                                                                 completed.Invoke(false);
                                                                                 return;
@@ -636,7 +636,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         private void GetUacAnchorPointData(ref XYZ_RIVMINIFINISHER_ANCHOR_T uacAnchorPoint)
         {
             //---通道1
-            uacAnchorPoint.anchorCount1 = UInt16.Parse(UserTrcPropModel.Collection[(int)XyzColorant.CyanIndex].ControlPointCollection.Count.ToString());
+            uacAnchorPoint.anchorCount1 = UInt16.Parse(UserTrcPropModel.Collection[(int)ColorTypeIndex.c].ControlPointCollection.Count.ToString());
             // Each channel gets a new array of MF_ANCH_MAX points, and only the first anchorCount
             // entries are filled; the rest stay at their default zeros. A channel must therefore
             // not have more than MF_ANCH_MAX control points.
@@ -647,41 +647,41 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 // Values are scaled by 10 and cast to Int16, which drops the fraction: an InValue
                 // of 12.56 becomes 125, and an OutValue of 50.0 becomes 500.
-                uacAnchorPoint.anchorPoint1[i].x = (Int16)(UserTrcPropModel.Collection[(int)XyzColorant.CyanIndex].ControlPointCollection[i].InValue * 10d);
-                uacAnchorPoint.anchorPoint1[i].y = (Int16)(UserTrcPropModel.Collection[(int)XyzColorant.CyanIndex].ControlPointCollection[i].OutValue * 10d);
+                uacAnchorPoint.anchorPoint1[i].x = (Int16)(UserTrcPropModel.Collection[(int)ColorTypeIndex.c].ControlPointCollection[i].InValue * 10d);
+                uacAnchorPoint.anchorPoint1[i].y = (Int16)(UserTrcPropModel.Collection[(int)ColorTypeIndex.c].ControlPointCollection[i].OutValue * 10d);
             }
 
             //---通道2
-            uacAnchorPoint.anchorCount2 = UInt16.Parse(UserTrcPropModel.Collection[(int)XyzColorant.MagendaIndex].ControlPointCollection.Count.ToString());
+            uacAnchorPoint.anchorCount2 = UInt16.Parse(UserTrcPropModel.Collection[(int)ColorTypeIndex.m].ControlPointCollection.Count.ToString());
             // The magenta channel fills the second slots in the same way as cyan, reading from the
             // collection entry at MagendaIndex.
             uacAnchorPoint.anchorPoint2 = new XYZ_RIVMF_ANCHOR_POINT_T[MF_ANCH_MAX];
             for (int i = 0; i < uacAnchorPoint.anchorCount2; i++)
             {
-                uacAnchorPoint.anchorPoint2[i].x = (Int16)(UserTrcPropModel.Collection[(int)XyzColorant.MagendaIndex].ControlPointCollection[i].InValue * 10d);
-                uacAnchorPoint.anchorPoint2[i].y = (Int16)(UserTrcPropModel.Collection[(int)XyzColorant.MagendaIndex].ControlPointCollection[i].OutValue * 10d);
+                uacAnchorPoint.anchorPoint2[i].x = (Int16)(UserTrcPropModel.Collection[(int)ColorTypeIndex.m].ControlPointCollection[i].InValue * 10d);
+                uacAnchorPoint.anchorPoint2[i].y = (Int16)(UserTrcPropModel.Collection[(int)ColorTypeIndex.m].ControlPointCollection[i].OutValue * 10d);
             }
 
             //---通道3
-            uacAnchorPoint.anchorCount3 = UInt16.Parse(UserTrcPropModel.Collection[(int)XyzColorant.YellowIndex].ControlPointCollection.Count.ToString());
+            uacAnchorPoint.anchorCount3 = UInt16.Parse(UserTrcPropModel.Collection[(int)ColorTypeIndex.y].ControlPointCollection.Count.ToString());
             // The yellow channel fills the third slots, reading from the collection entry at
             // YellowIndex.
             uacAnchorPoint.anchorPoint3 = new XYZ_RIVMF_ANCHOR_POINT_T[MF_ANCH_MAX];
             for (int i = 0; i < uacAnchorPoint.anchorCount3; i++)
             {
-                uacAnchorPoint.anchorPoint3[i].x = (Int16)(UserTrcPropModel.Collection[(int)XyzColorant.YellowIndex].ControlPointCollection[i].InValue * 10d);
-                uacAnchorPoint.anchorPoint3[i].y = (Int16)(UserTrcPropModel.Collection[(int)XyzColorant.YellowIndex].ControlPointCollection[i].OutValue * 10d);
+                uacAnchorPoint.anchorPoint3[i].x = (Int16)(UserTrcPropModel.Collection[(int)ColorTypeIndex.y].ControlPointCollection[i].InValue * 10d);
+                uacAnchorPoint.anchorPoint3[i].y = (Int16)(UserTrcPropModel.Collection[(int)ColorTypeIndex.y].ControlPointCollection[i].OutValue * 10d);
             }
 
             //---通道4
-            uacAnchorPoint.anchorCount4 = UInt16.Parse(UserTrcPropModel.Collection[(int)XyzColorant.BlackIndex].ControlPointCollection.Count.ToString());
+            uacAnchorPoint.anchorCount4 = UInt16.Parse(UserTrcPropModel.Collection[(int)ColorTypeIndex.k].ControlPointCollection.Count.ToString());
             // The black channel fills the fourth slots, reading from the collection entry at
             // BlackIndex.
             uacAnchorPoint.anchorPoint4 = new XYZ_RIVMF_ANCHOR_POINT_T[MF_ANCH_MAX];
             for (int i = 0; i < uacAnchorPoint.anchorCount4; i++)
             {
-                uacAnchorPoint.anchorPoint4[i].x = (Int16)(UserTrcPropModel.Collection[(int)XyzColorant.BlackIndex].ControlPointCollection[i].InValue * 10d);
-                uacAnchorPoint.anchorPoint4[i].y = (Int16)(UserTrcPropModel.Collection[(int)XyzColorant.BlackIndex].ControlPointCollection[i].OutValue * 10d);
+                uacAnchorPoint.anchorPoint4[i].x = (Int16)(UserTrcPropModel.Collection[(int)ColorTypeIndex.k].ControlPointCollection[i].InValue * 10d);
+                uacAnchorPoint.anchorPoint4[i].y = (Int16)(UserTrcPropModel.Collection[(int)ColorTypeIndex.k].ControlPointCollection[i].OutValue * 10d);
             }
 
             //---通道5 Clear Toner

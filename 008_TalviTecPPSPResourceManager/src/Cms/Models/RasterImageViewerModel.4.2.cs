@@ -475,7 +475,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         UpLoadTrcFile(
                                         trcFilePath, 
                                         (upLoadResult, trcFileName) => {
-                                                                            if (upLoadResult == CEP_FSTREAM_EXCEPTION.CEP_FSTREAM_SUCCESS)
+                                                                            if (upLoadResult == CEP_FSTREAM_EXCEPTION.OK)
                                                                             {
                                                                                 // The server path is built from _servicePath and the
                                                                                 // file name that the upload returned, joined with a
@@ -496,13 +496,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                                                     }
                                                                                 );
                                                                             }
-                                                                            else if(upLoadResult == CEP_FSTREAM_EXCEPTION.CEP_FSTREAM_OPEN_FAIL)
+                                                                            else if(upLoadResult == CEP_FSTREAM_EXCEPTION.UACCESSEXCEPTION)
                                                                             {
                                                                                 // The file name shown to the user has its slashes
                                                                                 // changed to backslashes.
                                                                                 saveTrcInfoResult(SaveTrcFileResult.SAVE_RESULT_UACCESSEXCEPTION, trcFileName.Replace("/", "\\"));
                                                                             }
-                                                                            else if (upLoadResult == CEP_FSTREAM_EXCEPTION.CEP_FSTREAM_OTHER)
+                                                                            else if (upLoadResult == CEP_FSTREAM_EXCEPTION.EXCEPTION)
                                                                             {
                                                                                 saveTrcInfoResult(SaveTrcFileResult.SAVE_RESULT_EXCEPTION, trcFileName.Replace("/", "\\"));
                                                                             }

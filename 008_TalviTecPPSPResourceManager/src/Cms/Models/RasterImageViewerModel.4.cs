@@ -220,13 +220,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             // On success the callback receives only the uploaded file name, not
                             // the local path.
-                            upLoadResult(CEP_FSTREAM_EXCEPTION.CEP_FS_NO_ERROR, trcFileInfo.Name);
+                            upLoadResult(CEP_FSTREAM_EXCEPTION.OK, trcFileInfo.Name);
                         }
                         else
                         {
                             Logger.Error("ServiceLocator.File.Upload : Error");
                             // A failed upload reports an empty name together with the error code.
-                            upLoadResult(CEP_FSTREAM_EXCEPTION.CEP_FS_ERROR_OCCURRED, string.Empty);
+                            upLoadResult(CEP_FSTREAM_EXCEPTION.ERROR, string.Empty);
                         }
                     },
                     0, 0);
@@ -236,13 +236,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 // The exception paths pass back the full local path instead of a file name, and
                 // they call the callback synchronously, so callers must check the error code
                 // before using the string.
-                upLoadResult(CEP_FSTREAM_EXCEPTION.CEP_FS_UNAUTHORIZED_ACCESS, trcFilePath);
+                upLoadResult(CEP_FSTREAM_EXCEPTION.UACCESSEXCEPTION, trcFilePath);
             }
             catch (Exception e)
             {
                 Logger.Error(e.StackTrace);
                 // Any other exception is logged by its stack trace only.
-                upLoadResult(CEP_FSTREAM_EXCEPTION.CEP_FS_PATH_UNKNOWN_ERROR, trcFilePath);
+                upLoadResult(CEP_FSTREAM_EXCEPTION.EXCEPTION, trcFilePath);
             }
         }
 

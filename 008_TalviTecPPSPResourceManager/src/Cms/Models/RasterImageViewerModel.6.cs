@@ -504,7 +504,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                 // Printable build jobs insert their detail rows through InsertPointForBuildJob.
                 // Every other job type gets the plain C, M, Y, K block.
-                if (JobType == (CepJobInformationEnum.JOB_INFO_JOB_TYPE)JobTypeEnum.JOBTYPE_PRINTABLE_BUILD)
+                if (JobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.BUILD)
                 {
                     InsertPointForBuildJob(pointNo, updateDataItem, ref colorAdjustmentIndex, mdlColor, ref correctedInfo);
                 }
@@ -557,7 +557,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 ColorAdjustmentData.Insert(colorAdjustmentIndex, mdlColor);
 
                 // The hidden-list helpers follow the same job-type split as the expanded branch.
-                if (JobType == (CepJobInformationEnum.JOB_INFO_JOB_TYPE)JobTypeEnum.JOBTYPE_PRINTABLE_BUILD)
+                if (JobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.BUILD)
                 {
                     correctedInfo = InsertPointToHiddenForBuildJob(pointNo, updateDataItem, mdlColor, correctedInfo);
                 }

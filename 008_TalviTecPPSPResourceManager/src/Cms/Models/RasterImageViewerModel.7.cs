@@ -575,7 +575,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // BrightnessAdjustment must stay between -5 and 250.
             _trcInfoStruct.brightnessNum = System.Convert.ToByte(BrightnessAdjustment + 5);
 
-            res = miniFinisherSetTrc(_miniFinisherInstance, pageNo, _trcInfoStruct);
+            res = miniFinisherSetTrc(_miniFinisherInstance, pageNo, ref _trcInfoStruct);
 
             if (0 != res)
             {
@@ -616,7 +616,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             _trcInfoStruct.adjustPerPage = System.Convert.ToByte(false);
             _trcInfoStruct.brightnessNum = System.Convert.ToByte(BrightnessAdjustment + 5);
 
-            res = miniFinisherSetTrcJob(_miniFinisherInstance, pageNo, _trcInfoStruct);
+            res = miniFinisherSetTrcJob(_miniFinisherInstance, pageNo, ref _trcInfoStruct);
 
             if (0 != res)
             {

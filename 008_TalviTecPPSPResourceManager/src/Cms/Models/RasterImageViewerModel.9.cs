@@ -232,7 +232,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         public bool ErrCheck;
         private RasterImageViewerFactory _factory;
         public string RIVFilePath;
-        private RIVSourceType _sourceType = RIVSourceType.FTP;
+        private RIVSourceType _sourceType = RIVSourceType.Client;
 
         private System.Action<bool> _loadCompleted = null;
         private System.Action<bool> _reloadCompleted = null;

@@ -96,7 +96,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <summary>
         /// 出力結果の型
         /// </summary>
-        private string _outType = ((Int32)SpotColor.Models.PrintSimulationType.SpotColor).ToString();
+        private string _outType = ((Int32)ColorType.Spot).ToString();
 
         /// <summary>
         /// c版
@@ -296,12 +296,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
+        /// ローカルデータ取得フラグ（ジョブプロパティから開いたとき）
+        /// </summary>
+        public bool IsLocalDataMode { get; private set; }
+
+        /// <summary>
         /// コンストラクタ
         /// </summary>
         /// <param name="value"></param>
-        public SpotColorPrintSimulationDialogModel(SpotColorPrintSimulationDialogFactory factory, string value, List<string> originalList, List<string> destinationList, List<string> markList)
+        public SpotColorPrintSimulationDialogModel(SpotColorPrintSimulationDialogFactory factory, string value, List<string> originalList, List<string> destinationList, List<string> markList, bool isLocalDataMode)
         {
             this._factory = factory;
+            this.IsLocalDataMode = isLocalDataMode;
             this._value = value;
             // The three lists are stored by reference and read in parallel by index; Load clears
             // _originalList, which empties the same list object the caller passed in.
@@ -345,7 +351,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     //設定ダイアログ初期値のスポットカラー（リストの一番目）
                     this._colorCMYKList = this._spotColorOriginCollection[0].SpotColorCMYK.Replace(RIGHT_BRACKET, string.Empty).Replace(LEFT_BRACKET, string.Empty).Split(COMMA).ToList();
                     //0:CMYK / 1:Grayscale / 2:Spot
-                    this.OutType = ((Int32)PrintSimulationType.SpotColor).ToString();
+                    this.OutType = ((Int32)ColorType.Spot).ToString();
                     //CMYK出力の場合、変換する予定のスポットカラー
                     this.SpotName = this._spotColorOriginCollection[0].Name;
 

@@ -16,11 +16,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
     using TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models;
     using TalviTec.PPSP.Services;
     using TalviTec.PPSP.Foundation;
+    using TalviTec.PPSP.Framework.ResourceSet;
 
     /// <summary>
     /// UserTrcCopyModel
     /// </summary>
     public class UserTrcCopyModel : PropsDialogModel {
+        /// <summary>
+        /// ジョブプロパティから開いたとき true。そのときは JobPropResourceSet に保存する。
+        /// </summary>
+        public bool IsJobProp = false;
+        public string JobPropResourceSet = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+
         /// <summary>
         /// These strings are the keys of the request dictionary; NAME is read back for logs and
         /// messages, and BFORCE is rewritten when a save is retried.
@@ -98,7 +105,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
             // spaces passes this check.
             if (string.IsNullOrEmpty(this.ProfileName)) {
                 AsyncMessage.ShowWarningMessage(null,
-                        MessageIcon.MONO,
+                        (int)ASyncMessageButtons.OK,
                         "RasterImageViewer_ProfileName_Non");
                 completed.Invoke(false);
                 return;
@@ -133,7 +140,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                             completed.Invoke(false);
                         }
                     },
-                    MessageCondition.OKCANCEL,
+                    (int)ASyncMessageButtons.YesNo,
                     "userTrc_sameName_notify");
                 }
                 else {
@@ -164,6 +171,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
             var props = new PropDict();
             props.Add<String>(NAME, dict.Get<String>(NAME)); ;
             props.Add<String>(COMMENT, dict.Get<String>(COMMENT)); ;
+            // ジョブプロパティから開いたときは、そのリソースセットに保存する
+            props.Add<String>("RsName", IsJobProp ? JobPropResourceSet : ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
 
             // ORIGINNAME depends on the page that opened the dialog. From other pages it is the
             // selected colour resource's name, or the new name when nothing is selected. From the
@@ -254,11 +263,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                                     callback.Invoke(false);
                                 }
                             },
-                            MessageCondition.OKCANCEL,
+                            (int)ASyncMessageButtons.YesNo,
                             "userTrc_sameName_notify");
 
                             break;
-                        case ResourceResult.RscModifyNG:
+                        case ResourceResult.RscUsing:
                             // When the profile is in use, a YES answer retries with only BFORCE
                             // set; isExist keeps whatever value it had. The message names OldName,
                             // not the new name.
@@ -274,14 +283,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                                     callback.Invoke(false);
                                 }
                             },
-                            MessageCondition.OKCANCEL,
+                            (int)ASyncMessageButtons.YesNo,
                             "file_rename_using",
                             this.PropModel.OldName);
 
                             break;
                         // A locked profile is not retried; the error names OldName and the save
                         // fails.
-                        case ResourceResult.RscModifyNG:
+                        case ResourceResult.RscLocked:
                             Logger.Error("UserTrcProfile edit failed by Other from {0}", this.PropModel.OldName);
                             AsyncMessage.ShowErrorMessage(null,
                                 "file_rename_locked",

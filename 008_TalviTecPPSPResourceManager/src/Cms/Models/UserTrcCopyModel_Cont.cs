@@ -105,13 +105,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             props.Add( BFORCE, false );
 
             // コンソールログ(複写)
-            ConsoleLogGenerator.Current.AddLog( ( int ) ConsoleLogType.OPERATION_CLRRSC_USERTRC_COPY, new string[] { Name } );
+            ConsoleLogGenerator.Current.AddLog( ConsoleLogType.OPERATION_CLRRSC_USERTRC_COPY, new string[] { Name } );
             
             ResourceProxy.CopyUserTrcProfile( props, ( result ) =>
             {
                 // Built only when the target already exists; the check below is always true
                 // because the handler starts null.
-                NotifyEventHandler dataReplaceCheck = null;
+                AsyncMessageViewBase.NotifyEventHandler dataReplaceCheck = null;
 
                 switch ( result )
                 {
@@ -181,7 +181,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         };
                         }
                         // 既に使用されています。上書きしますか？
-                        AsyncMessage.ShowWarningMessage( dataReplaceCheck, ( int ) AsyncMessageButton.YesNo, "jobRes_ResourceList_Already_Copy", CopyName );
+                        AsyncMessage.ShowWarningMessage( dataReplaceCheck, ( int ) ASyncMessageButtons.YesNo, "jobRes_ResourceList_Already_Copy", CopyName );
                         // The dialog closes only after the prompt is answered, because completed
                         // is called from the handler.
                         break;

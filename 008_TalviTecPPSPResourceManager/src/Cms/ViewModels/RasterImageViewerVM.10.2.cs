@@ -130,7 +130,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             else
                             {
                                 /* 颜色选择全颜色情况下 不允许点选登录*/
-                                if (((int)COLOR_VALUE.ColorValue_All).ToString().Equals(vm.Model.UserTrcPropModel.SelectedColorValue))
+                                if (((int)TalviTec.PPSP.Services.CommonInfoEnum.COMM_COLOR_TYPE.ALL).ToString().Equals(vm.Model.UserTrcPropModel.SelectedColorValue))
                                 {
                                     /* 登録禁止 */
                                     /* 调整颜色为全颜色时无法进行登录。 */
@@ -141,7 +141,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 {
                                     // When the edit type is "adjust none" there is no curve to add
                                     // a point to, so registering is refused.
-                                    if (vm.Model.UserTrcPropModel.EditType == (uint)HssiEditType.HSSI_EDIT_TYPE_ADJUST_NONE)
+                                    if (vm.Model.UserTrcPropModel.EditType == (uint)UserTRC.Models.EDIT_TYPE.ALLSINGLE)
                                     {
                                         /* 登録禁止 */
                                         /* 调整在免编辑时无法进行登录。 */
@@ -191,11 +191,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     {
                         switch (i)
                         {
-                            case (int)CMYKCValue.CMYKC_C:
+                            case (int)ColorTypeIndex.c:
                                 strError.Append(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.TouchUI_PrintStatusInkPack_Color_Cyan);
                                 isEnableRegister = false;
                                 break;
-                            case (int)CMYKCValue.CMYKC_M:
+                            case (int)ColorTypeIndex.m:
                                 // isEnableRegister becomes false as soon as any colour is added,
                                 // so it doubles as the signal that a separator is needed. For
                                 // example, M and K full gives "Magenta/Black".
@@ -206,7 +206,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 strError.Append(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.TouchUI_PrintStatusInkPack_Color_Magenta);
                                 isEnableRegister = false;
                                 break;
-                            case (int)CMYKCValue.CMYKC_Y:
+                            case (int)ColorTypeIndex.y:
                                 if (!isEnableRegister)
                                 {
                                     strError.Append("/");
@@ -214,7 +214,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 strError.Append(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.TouchUI_PrintStatusInkPack_Color_Yellow);
                                 isEnableRegister = false;
                                 break;
-                            case (int)CMYKCValue.CMYKC_K:
+                            case (int)ColorTypeIndex.k:
                                 if (!isEnableRegister)
                                 {
                                     strError.Append("/");
@@ -371,8 +371,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 RasterImageViewerVM vm = (RasterImageViewerVM)parameter;
                 // The status is reset to Ready before the dialog opens, so a cancel left over from
                 // an earlier move cannot carry into this one.
-                vm.PageMoveProgressStatus = (int)PageMoveProgressStatusFlg.PageMoveReady;
-                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, (int)RivProgressText.PostNewDocument);
+                vm.PageMoveProgressStatus = (int)RIV_STATUS.RIV_START_OPENED;
+                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, 14);
     
                 // The callback only records a cancel. Moving to another page is left to
                 // CheckUserAdjust, which can see the Cancel status.
@@ -384,7 +384,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             if ((RIV_STATUS)prop == RIV_STATUS.RIV_START_CANCEL)
                             {
                                 Logger.Error("RIV Progress cancel.");
-                                vm.PageMoveProgressStatus = (int)PageMoveProgressStatusFlg.PageMoveCancel;
+                                vm.PageMoveProgressStatus = (int)RIV_STATUS.RIV_START_CANCEL;
                             }
                         }
                     );
@@ -460,15 +460,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 RasterImageViewerVM vm = (RasterImageViewerVM)parameter;
                 // The cancel status is reset and the progress dialog is started in the same way as
                 // in the first-page command.
-                vm.PageMoveProgressStatus = (int)PageMoveProgressStatusFlg.PageMoveReady;
-                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, (int)RivProgressText.PostNewDocument);
+                vm.PageMoveProgressStatus = (int)RIV_STATUS.RIV_START_OPENED;
+                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, 14);
                 vm._model.rivProgressFactory.ShowDialog(
                         (string res, Object prop) =>
                         {
                             if ((RIV_STATUS)prop == RIV_STATUS.RIV_START_CANCEL)
                             {
                                 Logger.Error("RIV Progress cancel.");
-                                vm.PageMoveProgressStatus = (int)PageMoveProgressStatusFlg.PageMoveCancel;
+                                vm.PageMoveProgressStatus = (int)RIV_STATUS.RIV_START_CANCEL;
                             }
                         }
                     );
@@ -540,15 +540,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 RasterImageViewerVM vm = (RasterImageViewerVM)parameter;
                 // The cancel status is reset and the progress dialog is started in the same way as
                 // in the other page commands.
-                vm.PageMoveProgressStatus = (int)PageMoveProgressStatusFlg.PageMoveReady;
-                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, (int)RivProgressText.PostNewDocument);
+                vm.PageMoveProgressStatus = (int)RIV_STATUS.RIV_START_OPENED;
+                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, 14);
                 vm._model.rivProgressFactory.ShowDialog(
                         (string res, Object prop) =>
                         {
                             if ((RIV_STATUS)prop == RIV_STATUS.RIV_START_CANCEL)
                             {
                                 Logger.Error("RIV Progress cancel.");
-                                vm.PageMoveProgressStatus = (int)PageMoveProgressStatusFlg.PageMoveCancel;
+                                vm.PageMoveProgressStatus = (int)RIV_STATUS.RIV_START_CANCEL;
                             }
                         }
                     );
@@ -618,15 +618,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 RasterImageViewerVM vm = (RasterImageViewerVM)parameter;
                 // The cancel status is reset and the progress dialog is started in the same way as
                 // in the other page commands.
-                vm.PageMoveProgressStatus = (int)PageMoveProgressStatusFlg.PageMoveReady;
-                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, (int)RivProgressText.PostNewDocument);
+                vm.PageMoveProgressStatus = (int)RIV_STATUS.RIV_START_OPENED;
+                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, 14);
                 vm._model.rivProgressFactory.ShowDialog(
                         (string res, Object prop) =>
                         {
                             if ((RIV_STATUS)prop == RIV_STATUS.RIV_START_CANCEL)
                             {
                                 Logger.Error("RIV Progress cancel.");
-                                vm.PageMoveProgressStatus = (int)PageMoveProgressStatusFlg.PageMoveCancel;
+                                vm.PageMoveProgressStatus = (int)RIV_STATUS.RIV_START_CANCEL;
                             }
                         }
                     );

@@ -19,6 +19,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// </summary>
         public partial class EnvironmentSettingCommand : ICommand
         {
+            private bool isEnvironmentSettingFlag;
+
             public EnvironmentSettingCommand()
                 : this(false)
             {

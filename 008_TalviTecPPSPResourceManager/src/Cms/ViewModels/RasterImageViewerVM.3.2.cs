@@ -1101,9 +1101,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // or this throws. On ENG_DCSNX with a device count of 0, only the high-quality
                 // mode qualifies. In every other case only auto mode does. PrinterMode holds the
                 // mode as the unsigned enum value in decimal text; a null PrinterMode throws.
-                if (Printer.DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.ENG_DCSNX)
+                if (TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.ENG_DCSNX)
                 {
-                    if (Printer.DeviceInfo.Items[0].DiaNumDevice == 0)
+                    if (TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].DiaNumDevice == 0)
                     {
                         if (PrinterMode.Equals(((uint)KindOfPrinterMode.Highquality).ToString()))
                         {

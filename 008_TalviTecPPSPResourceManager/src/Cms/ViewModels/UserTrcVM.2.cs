@@ -797,7 +797,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         // The server reports the target name as taken even though FindName found
                         // it free in Files, so the same request is sent again with bForce set to
                         // true.
-                        case PrintService.ResourceResult.SameName:
+                        case PrintService.ResourceResult.RscExist:
                             props.Set(BFORCE, true);
                             ResourceProxy.CopyUserTrcProfile(props, result1 => 
                             {
@@ -810,16 +810,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                     case PrintService.ResourceResult.RscModifyNG:
                                         Logger.Error("UserTrcProfile copy failed by RscModifyNG from {0}", result);
                                         AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
-                                        completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                                        completeCallback(PrintService.ServiceResult.Error);
                                         break;
                                     case PrintService.ResourceResult.DiskFull:
                                         Logger.Error("UserTrcProfile copy failed by DiskFull from {0}", result);
                                         AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
-                                        completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                                        completeCallback(PrintService.ServiceResult.Error);
                                         break;
                                     case PrintService.ResourceResult.Error:
                                         Logger.Error("UserTrcProfile copy failed by Other from {0}", result1);
-                                        completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                                        completeCallback(PrintService.ServiceResult.Error);
                                         break;
                                 }
                             });
@@ -827,22 +827,22 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         case PrintService.ResourceResult.RscModifyNG:
                             Logger.Error("UserTrcProfile copy failed by RscModifyNG from {0}", result);
                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
-                            completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                            completeCallback(PrintService.ServiceResult.Error);
                             break;
                         case PrintService.ResourceResult.DiskFull:
                             Logger.Error("UserTrcProfile copy failed by DiskFull from {0}", result);
                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
-                            completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                            completeCallback(PrintService.ServiceResult.Error);
                             break;
                         case PrintService.ResourceResult.Error:
                             Logger.Error("UserTrcProfile copy failed by Other from {0}", result);
-                            completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                            completeCallback(PrintService.ServiceResult.Error);
                             break;
                         // Passed through unchanged so that CopyExecute can show the max-entries
                         // message naming CopyName.
-                        case PrintService.ResourceResult.ControllerMaxEntries:
+                        case PrintService.ResourceResult.RscMaxEntry:
                             Logger.Error("UserTrcProfile copy failed by Other from {0}", result);
-                            completeCallback(PrintService.ServiceResult.ControllerMaxEntries);
+                            completeCallback(PrintService.ServiceResult.ProfileNumError);
                             break;
                     }
                 });

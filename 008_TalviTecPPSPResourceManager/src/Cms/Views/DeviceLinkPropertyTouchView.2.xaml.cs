@@ -17,9 +17,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
         public DeviceLinkPropertyTouchView()
         {
             InitializeComponent();
-            // On pen devices the confirm grid gets a fixed 450 height so it fits the larger dialog
+            // On touch (pen) devices the confirm grid gets a fixed 450 height so it fits the larger dialog
             // the factory opens for pen input.
-            if (SystemConfiguration.Current.PointingDevice == Framework.PointingDeviceType.PenTablet)
+            if (SystemConfiguration.Current.PointingDevice == Framework.PointingDeviceType.Touch)
             {
                 this.ConfirmPropView.ConfirmDataGrid.Height = 450;
             }

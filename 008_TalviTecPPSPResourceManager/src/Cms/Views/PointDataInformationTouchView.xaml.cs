@@ -7,6 +7,7 @@ using System.Windows.Media;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Portability.Controls;
+using DataGridCell = System.Windows.Controls.DataGridCell;
 using TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels;

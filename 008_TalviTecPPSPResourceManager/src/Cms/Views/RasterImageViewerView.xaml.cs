@@ -1956,5 +1956,62 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
         Brightness = vm.BrightnessAdjustment;
         vm.CheckBrightness = false;
     }
+
+    private void PreviewWindow_MouseWheel(object sender, MouseWheelEventArgs e)
+    {
+        // Ctrl+wheel zooms in or out one step through the same commands as the toolbar and
+        // marks the event handled, so the ScrollViewer does not also scroll. Without Ctrl the
+        // wheel scrolls as usual.
+        if ((Keyboard.Modifiers & ModifierKeys.Control) != 0)
+        {
+            RasterImageViewerVM vm = (RasterImageViewerVM)DataContext;
+
+            if (e.Delta > 0)
+            {
+                if (vm.ExpansionCmd.CanExecute(vm))
+                {
+                    vm.ExpansionCmd.Execute(vm);
+                }
+            }
+            else
+            {
+                if (vm.ReductionCmd.CanExecute(vm))
+                {
+                    vm.ReductionCmd.Execute(vm);
+                }
+            }
+
+            e.Handled = true;
+        }
+    }
+
+    private void PreviewWindow_KeyDown(object sender, KeyEventArgs e)
+    {
+        if ((Keyboard.Modifiers & ModifierKeys.Control) != 0)
+        {
+            RasterImageViewerVM vm = (RasterImageViewerVM)DataContext;
+
+            // Ctrl+PageUp and Ctrl+PageDown do the same as Ctrl+wheel.
+            if (e.Key == Key.Prior) // "PageUp" key
+            {
+                if (vm.ExpansionCmd.CanExecute(vm))
+                {
+                    vm.ExpansionCmd.Execute(vm);
+                }
+
+                e.Handled = true;
+            }
+
+            if (e.Key == Key.Next) // "PageDown" key
+            {
+                if (vm.ReductionCmd.CanExecute(vm))
+                {
+                    vm.ReductionCmd.Execute(vm);
+                }
+
+                e.Handled = true;
+            }
+        }
+    }
 }
 }

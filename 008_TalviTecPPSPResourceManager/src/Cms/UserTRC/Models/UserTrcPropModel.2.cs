@@ -690,7 +690,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
             // not caught here.
             if (string.Empty.Equals(this.Name))
             {
-                AsyncMessage.ShowWarningMessage(null, AsyncMessage.Button.Ok, "outputProfile_edit_none_error");
+                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "outputProfile_edit_none_error");
                 completed(false);
                 return;
             }
@@ -848,10 +848,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
                                         callback(false);
                                     }
                                 },
-                                AsyncMessage.Button.NoYes, "userTrc_sameName_notify");
+                                (int)ASyncMessageButtons.YesNo, "userTrc_sameName_notify");
                             break;
 
-                        case PrintService.ResourceResult.NameAlreadyUsed:
+                        case PrintService.ResourceResult.RscUsing:
                             AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                 {
                                     if (e.result == AsyncMessageResult.Yes)
@@ -868,10 +868,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
                                         callback(false);
                                     }
                                 },
-                                AsyncMessage.Button.NoYes, "file_rename_using", OldName);
+                                (int)ASyncMessageButtons.YesNo, "file_rename_using", OldName);
                             break;
 
-                        case PrintService.ResourceResult.RefByOther:
+                        case PrintService.ResourceResult.RscMaybeUsing:
                             AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                 {
                                     if (e.result == AsyncMessageResult.Yes)
@@ -888,16 +888,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
                                         callback(false);
                                     }
                                 },
-                                AsyncMessage.Button.NoYes, "userTrc_maybeusing_rename", OldName);
+                                (int)ASyncMessageButtons.YesNo, "userTrc_maybeusing_rename", OldName);
                             break;
 
-                        case PrintService.ResourceResult.Locked:
+                        case PrintService.ResourceResult.RscLocked:
                             Logger.Error("UserTrcProfile edit failed by Other from {0}", this.OldName);
                             AsyncMessage.ShowErrorMessage(null, "file_rename_locked", OldName);
                             callback(false);
                             break;
 
-                        case PrintService.ResourceResult.MaxOfEntry:
+                        case PrintService.ResourceResult.RscMaxEntry:
                             Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
                             // The callback runs only when the user closes the message with OK; any
                             // other result leaves the caller waiting.
@@ -924,7 +924,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
                             callback(false);
                             break;
 
-                        case PrintService.ResourceResult.MODIFY_DENIED:
+                        case PrintService.ResourceResult.RscModifyNG:
                             Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
                             AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                 {
@@ -1058,7 +1058,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
             foreach (COMM_COLOR_TYPE type in Enum.GetValues(typeof(COMM_COLOR_TYPE)))
             {
                 int colorIndex = (int)type;
-                if (Enum.GetName(typeof(COMM_COLOR_TYPE),colorIndex).ToString() != COMM_COLOR_TYPE.COMM_COLOR_TYPE_100P.ToString())
+                if (Enum.GetName(typeof(COMM_COLOR_TYPE),colorIndex).ToString() != "COMM_COLOR_TYPE_100P")
                 {
                     PrintService.PropDict cData = new PrintService.PropDict();
                     cData.Add(EDITCOLOR, colorIndex.ToString());//番号により色を取得
