@@ -189,6 +189,11 @@ namespace TalviTec.PPSP.Services
 			CEP_MEASURETOOL_DENSITOR_A,
 			CEP_MEASURETOOL_DENSITOR_M1,
 			CEP_MEASURETOOL_DENSITOR_M2,
+			// No file gives the numbers of the four tools below (CalibCreationVM.2 names them).
+			LIS2,
+			LISns,
+			LIS310,
+			IS310TR,
 		};
 		
 		/// <summary>

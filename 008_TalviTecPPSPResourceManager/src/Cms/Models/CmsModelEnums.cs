@@ -46,6 +46,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         DELETEFILE = 4,
         ENDJOB = 8,
         OK = 16,
+        CurrentPageSave = 32,   // 値はどのファイルにも無い(次の空きビット)
     }
 
     /// <summary>

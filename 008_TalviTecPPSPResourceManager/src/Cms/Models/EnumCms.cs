@@ -646,7 +646,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// </summary>
         NULL = 0,
         PREVIEW,
-        ORIGINAL_PREVIEW
+        ORIGINAL_PREVIEW,
+        UAC_TRC
     }
 
     public enum SpotType : int

@@ -10,6 +10,7 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
@@ -28,6 +29,145 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// クライアント側のRIVデータフォルダ (UnZipFile の展開先と同じ)
         /// </summary>
         public static readonly string LOCAL_RIV_PATH = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\RasterImageViewer";
+
+        /// <summary>
+        /// サーバー機のRIVデータフォルダ (BeginPageInfoResult の ServerPC_BaseDir で受け取る)
+        /// </summary>
+        public static string SERVICE_RIV_PATH = string.Empty;
+
+        /// <summary>
+        /// BeginPageInfoResult イベント: 初期ページの読み込み (ページ収集からTRC・画像取得までは Reload と同じ手順)
+        /// </summary>
+        private void WaitBeginPageInfo(ServerEventArgs e)
+        {
+            ServiceLocator.Event.RemoveEventHandler("BeginPageInfoResult", WaitBeginPageInfo);
+            AddProgressStep();
+            if (ProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
+            {
+                EndRasterImageViewer(RIVParamLevel);
+                _loadCompleted(false);
+                return;
+            }
+            // "Result" は他の …Result / …End イベントと同じく 0 が成功 (推測)
+            if (e.args.Contains("Result") && e.args.Get<int>("Result") != 0)
+            {
+                Logger.Error("BeginPageInfoResult failed: id={0}, result={1}", JobId, e.args.Get<int>("Result"));
+                EndRasterImageViewer(RIVParamLevel);
+                _loadCompleted(false);
+                return;
+            }
+            if (e.args.Contains(PAGECOUNT_KEY))
+            {
+                PageCount = e.args.Get<int>(PAGECOUNT_KEY);
+            }
+            if (e.args.Contains(TEMPPATH_KEY))
+            {
+                _tempPath = e.args.Get<string>(TEMPPATH_KEY);
+            }
+            if (e.args.Contains(SERVERPC_BASEDIR_KEY))
+            {
+                SERVICE_RIV_PATH = e.args.Get<string>(SERVERPC_BASEDIR_KEY);
+            }
+            if (!InitMiniFinisher())
+            {
+                EndRasterImageViewer(EndRasterImageViewerParam.FINALIZE_NO_NEED);
+                _loadCompleted(false);
+                return;
+            }
+            RIVParamLevel = EndRasterImageViewerParam.FINALIZE_MINIFINISHER;
+            Reload(string.Empty, DateTime.Now, PageNo, (reloadResult) =>
+            {
+                if (reloadResult)
+                {
+                    SetCurrentBuildJobMemberId();
+                    reloadResult = GetMiniFinisherOrgData();
+                }
+                _loadCompleted(reloadResult);
+            });
+        }
+
+        /// <summary>
+        /// ディレクトリ名を指定してプロファイル情報を取得する ("UAC" ユーザー調整カーブ、"DLP" デバイスリンク)
+        /// </summary>
+        public void GetProfileInfo(string profileName, string dirName, Action<bool> getProfileInfoResult)
+        {
+            _jobInfoDict.Set("DirName", dirName);    // キー名はどのファイルにも無い (推測)
+            GetProfileInfo(profileName, getProfileInfoResult);
+        }
+
+        /// <summary>
+        /// デバイスリンク調整の作業ファイル(filePath)のプロファイル情報を取得する
+        /// </summary>
+        public void GetProfileDeviceLinkEditFileInfo(string profileName, string dirName, string filePath, Action<bool> getProfileInfoResult)
+        {
+            // 調整モデルが応答から読むキーと同じ名前 (推測)
+            _jobInfoDict.Set("DeviceLinkEditFilePath", filePath);
+            GetProfileInfo(profileName, dirName, getProfileInfoResult);
+        }
+
+        /// <summary>
+        /// デバイスリンク補正線の編集画像を取得し直す
+        /// </summary>
+        public void GetDeviceLinkEditImageData(Action<bool> completed)
+        {
+            GetMiniFinisherImageFromDLPDataAsync((sender, e) => completed(MiniFinisherAsyncResult));
+        }
+
+        /// <summary>
+        /// ユーザー調整カーブの制御点を初期値 (0,0)-(100,100) に戻す
+        /// </summary>
+        public void SetDefaultPointDict()
+        {
+            if (UserTrcPropModel == null)
+            {
+                return;
+            }
+            foreach (UserTrcPropItemModel item in UserTrcPropModel.Collection)
+            {
+                PropArray points = new PropArray();
+                PropDict p = new PropDict();
+                p.Add("InValue", (double)0);
+                p.Add("OutValue", (double)0);
+                points.Add(p);
+                p = new PropDict();
+                p.Add("InValue", (double)100);
+                p.Add("OutValue", (double)100);
+                points.Add(p);
+                item.ControlPointCollection = UserTrcPropModel.CoverToObservableCollection(points);
+            }
+        }
+
+        /// <summary>
+        /// ビルドジョブのメンバー情報を取得し、表示ページのメンバーIDを設定する
+        /// </summary>
+        public void GetBuildJobMember()
+        {
+            ResourceProxy.GetBuildMemberListInfo(_jobInfoDict, (array, result) =>
+            {
+                if (result == ServiceResult.OK)
+                {
+                    _buildJobMemberInfoArray = array;
+                    SetCurrentBuildJobMemberId();
+                }
+                else
+                {
+                    Logger.Error("GetBuildMemberListInfo failed: {0}", result);
+                }
+            });
+        }
+
+        /// <summary>
+        /// 表示ページのビルドメンバーIDを BuildMemberId に設定する (ビルドジョブ以外は何もしない)
+        /// </summary>
+        public void SetCurrentBuildJobMemberId()
+        {
+            // _buildJobMemberInfoArray はページ順のメンバー番号とみなす (推測)
+            if (JobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.BUILD && _buildJobMemberInfoArray != null
+                && PageNo > 0 && PageNo <= _buildJobMemberInfoArray.Length)
+            {
+                BuildMemberId = _buildJobMemberInfoArray.Get<UInt16>(PageNo - 1);
+            }
+        }
 
         /// <summary>
         /// ページデータの取得元 (サーバー機かクライアントか)

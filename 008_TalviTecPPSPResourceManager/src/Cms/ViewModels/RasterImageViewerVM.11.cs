@@ -354,6 +354,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// </summary>
         private sealed partial class xy
         {
+            public RasterImageViewerVM gkx;
+
+            public int index;
+
             /// <summary>
             /// Inserts the item after the last inserted position.
             /// </summary>

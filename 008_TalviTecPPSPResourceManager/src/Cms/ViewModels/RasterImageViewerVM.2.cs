@@ -415,14 +415,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             // Converts the model's file-save result to a bool. On success the cursor is left as
             // Wait, because the following SaveJob call resets it.
-            Model.SaveTrcInfo(delegate(RasterImageViewerModel.SaveTrcFileResult saveTrcInfoResult, string FullName)
+            Model.SaveTrcInfo(delegate(SaveTrcFileResult saveTrcInfoResult, string FullName)
             {
-                if (saveTrcInfoResult == RasterImageViewerModel.SaveTrcFileResult.SAVE_RESULT_SUCCESS)
+                if (saveTrcInfoResult == SaveTrcFileResult.SAVE_RESULT_SUCCESS)
                 {
                     completed(true);
                     return ;
                 }
-                else if (saveTrcInfoResult == RasterImageViewerModel.SaveTrcFileResult.SAVE_RESULT_UACCESSEXCEPTION)
+                else if (saveTrcInfoResult == SaveTrcFileResult.SAVE_RESULT_UACCESSEXCEPTION)
                 {
                     // Both exception results show a dialog naming the file path the model reports
                     // as FullName.
@@ -431,14 +431,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", FullName);
                     return;
                 }
-                else if (saveTrcInfoResult == RasterImageViewerModel.SaveTrcFileResult.SAVE_RESULT_EXCEPTION)
+                else if (saveTrcInfoResult == SaveTrcFileResult.SAVE_RESULT_EXCEPTION)
                 {
                     RIVPageCursor = Cursors.Arrow;
                     completed(false);
                     AsyncMessage.ShowErrorMessage(null, "common_file_generalException", FullName);
                     return;
                 }
-                else if (saveTrcInfoResult == RasterImageViewerModel.SaveTrcFileResult.SAVE_RESULT_ERRO)
+                else if (saveTrcInfoResult == SaveTrcFileResult.SAVE_RESULT_ERRO)
                 {
                     // SAVE_RESULT_ERRO logs and shows the general save-fail dialog.
                     RIVPageCursor = Cursors.Arrow;

@@ -454,11 +454,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     }
 
                     // ページ番号取得要求のデータを作成
-                    PropDict dict = new PropDict()
-                    {
-                        { "ClientUniqueID", SystemConfiguration.Current.ClientUniqueID },
-                        { "RivPageNo", (uint)preparedNumber },
-                    };
+                    PropDict dict = new PropDict();
+                    dict.Set("ClientUniqueID", SystemConfiguration.Current.ClientUniqueID);
+                    dict.Set("RivPageNo", (uint)preparedNumber);
 
                     // 出力ページ番号の取得を試みる
                     ResourceProxy.GetRivOutputPageNumber(dict, (PropDict outputDict, ResourceResult _ret) =>

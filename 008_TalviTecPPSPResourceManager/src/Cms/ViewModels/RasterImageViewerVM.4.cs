@@ -592,6 +592,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
+        /// OldPixelInformation
+        /// </summary>
+        public string OldPixelInformation
+        {
+            get { return _model.OldPixelInformation; }
+            set { _model.OldPixelInformation = value; }
+        }
+
+        /// <summary>
         /// ColorConcentrationData
         /// </summary>
         public ObservableCollection<ColorConcentrationItemModel> ColorConcentrationData
@@ -620,7 +629,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             set
             {
                 _model.IsCheckedC = value;
-                ChangeColorImage((int)ColorType.CYAN, value);
+                ChangeColorImage((int)IMAGEDECOMPOSITION_COLOR_TYPE.CYAN, value);
             }
         }
         /// <summary>
@@ -632,7 +641,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             set
             {
                 _model.IsCheckedM = value;
-                ChangeColorImage((int)ColorType.MAGENTA, value);
+                ChangeColorImage((int)IMAGEDECOMPOSITION_COLOR_TYPE.MAGENTA, value);
             }
         }
 
@@ -645,7 +654,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             set
             {
                 _model.IsCheckedY = value;
-                ChangeColorImage((int)ColorType.YELLOW, value);
+                ChangeColorImage((int)IMAGEDECOMPOSITION_COLOR_TYPE.YELLOW, value);
             }
         }
         /// <summary>
@@ -657,7 +666,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             set
             {
                 _model.IsCheckedK = value;
-                ChangeColorImage((int)ColorType.BLACK, value);
+                ChangeColorImage((int)IMAGEDECOMPOSITION_COLOR_TYPE.BLACK, value);
             }
         }
         /// <summary>
@@ -669,7 +678,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             set
             {
                 _model.IsCheckedCT = value;
-                ChangeColorImage((int)ColorType.CT, value);
+                ChangeColorImage((int)IMAGEDECOMPOSITION_COLOR_TYPE.CT, value);
             }
         }
 

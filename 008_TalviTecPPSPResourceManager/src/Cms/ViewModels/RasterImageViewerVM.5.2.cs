@@ -16,6 +16,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
     using System.Linq;
     using Telerik.Windows.Controls;
     using TalviTec.PPSP.Portability;
+    using BitmapImage = System.Windows.Media.Imaging.BitmapImage;
     using TalviTec.PPSP.ResourceManager.Cms;
 
     /// <summary>
@@ -45,11 +46,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 {
                     // Any integer outside the three known layouts reaches the default branch and
                     // changes nothing.
-                    var sliderColor = (ColorSettingEnum)colorSettingValue;
+                    var sliderColor = (SelectedColorSetting)colorSettingValue;
                     switch (sliderColor)
                     {
                         //1プレビュー表示
-                        case ColorSettingEnum.ONEPREVIEW:
+                        case SelectedColorSetting.VERTICALLY:
                             // With one preview, the preview spans all three rows of column 0, a
                             // vertical splitter sits in column 1, and the original image sits in
                             // column 2.
@@ -74,7 +75,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             CurrentPreView = string.Empty;
                             break;
                         //2プレビュー表示
-                        case ColorSettingEnum.TWOPREVIEW:
+                        case SelectedColorSetting.HORIZONTALLY:
                             // With two previews, the preview spans all three columns of row 0, a
                             // horizontal splitter sits in row 1, and the original image sits in
                             // row 2.
@@ -97,7 +98,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             CurrentPreView = string.Empty;
                             break;
                         //プレビュー非表示
-                        case ColorSettingEnum.NOPREVIEW:
+                        case SelectedColorSetting.ALTERNATELY:
                             // With no preview, the image fills the whole 3×3 grid and the second
                             // pane is collapsed.
                             PreViewOriginalRow = 0;
@@ -145,22 +146,22 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             switch (colorListIndex)
             {
                 //Magenta
-                case (int)ColorTypeNum.M:
+                case (int)IMAGEDECOMPOSITION_COLOR_TYPE.MAGENTA:
                     CONTROL_PANEL_BUTTON_IMAGE_SELECTED = "RIV_ProcessButton_MagentaON";
                     CONTROL_PANEL_BUTTON_IMAGE_UNSELECTED = "RIV_ProcessButton_MagentaOFF";
                     break;
                 //Yellow
-                case (int)ColorTypeNum.Y:
+                case (int)IMAGEDECOMPOSITION_COLOR_TYPE.YELLOW:
                     CONTROL_PANEL_BUTTON_IMAGE_SELECTED = "RIV_ProcessButton_YellowON";
                     CONTROL_PANEL_BUTTON_IMAGE_UNSELECTED = "RIV_ProcessButton_YellowOFF";
                     break;
                 //Black
-                case (int)ColorTypeNum.K:
+                case (int)IMAGEDECOMPOSITION_COLOR_TYPE.BLACK:
                     CONTROL_PANEL_BUTTON_IMAGE_SELECTED = "RIV_ProcessButton_BlackON";
                     CONTROL_PANEL_BUTTON_IMAGE_UNSELECTED = "RIV_ProcessButton_BlackOFF";
                     break;
                 //Clear
-                case (int)ColorTypeNum.CT:
+                case (int)IMAGEDECOMPOSITION_COLOR_TYPE.CT:
                     CONTROL_PANEL_BUTTON_IMAGE_SELECTED = "RIV_ProcessButton_ClearON";
                     CONTROL_PANEL_BUTTON_IMAGE_UNSELECTED = "RIV_ProcessButton_ClearOFF";
                     break;

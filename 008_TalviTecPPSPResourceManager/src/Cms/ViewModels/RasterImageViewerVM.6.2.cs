@@ -397,12 +397,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     itemModel.Attribute.Equals(ApplicationStrings.RasterImageViewer_Color_PixlInformation_Photo))
                 {
                     itemModel.UserTrcName = this.UserAdjustmentPhotoCurveName;
-                    itemModel.ProfileName = this._model.GetProfileName((int)curveType.photo);
+                    itemModel.ProfileName = this._model.GetProfileName((int)CheckType.Photo);
                 }
                 else
                 {
                     itemModel.UserTrcName = this.UserAdjustmentTextCurveName;
-                    itemModel.ProfileName = this._model.GetProfileName((int)curveType.text);
+                    itemModel.ProfileName = this._model.GetProfileName((int)CheckType.Text);
                 }
                 itemModel.IsPageAdjustmentChecked = IsPageAdjustmentChecked;
                 ColorAdjustmentData.Add(itemModel);
@@ -548,7 +548,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     // DevicelinkProfileから開いている場合はプロファイルのほうから原稿を取ってくる
                     if (this.OpeningType == OPENING_DIALOG_TYPE.DEVICELINK_PROFILE_OPENING)
                     {
-                        this._model.ShowRIVProgressFactory((int)RasterMode.NormalRaster,false);
+                        this._model.ShowRIVProgressFactory((int)RIV_API_NAME.MINIFINISHERGETIMAGEFROMDLP,false);
                         this._model.GetMiniFinisherImageFromDLPDataAsync((o, e) =>
                         {
                             // Each branch reports true only from the async callback, so the
@@ -559,7 +559,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     else
                     {
                         // 網点除去原稿で表示するので網点除去指定。
-                        this._model.ShowRIVProgressFactory((int)RasterMode.ColortoneRemove,false);
+                        this._model.ShowRIVProgressFactory((int)RIV_API_NAME.MINIFINISHERGETIMAGE,false);
                         this._model.GetMiniFinisherDataAsync((o, e) =>
                         {
                             completed.Invoke(true); // 処理完了のため最後に呼び出される
@@ -569,7 +569,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 else
                 {
                     // 表示中は「表示画像（校正用(RIV用JOB)」なので通常原稿（カラーモード指定なし）に切替える
-                    this._model.ShowRIVProgressFactory((int)RasterMode.OrgNormalRaster,false);
+                    this._model.ShowRIVProgressFactory((int)RIV_API_NAME.MINIFINISHERGETORIGINALIMAGE,false);
                     this._model.GetMiniFinisherOrgDataAsync((o, e) =>
                     {
                         completed.Invoke(true); // 処理完了のため最後に呼び出される

@@ -68,7 +68,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // Only items whose point number is flagged visible are sorted here. The byte casts
                 // compare the underlying values of the item's field and EditRegisterPointModel's
                 // enum.
-                if ((byte)item.PointNumVisibility == (byte)EditRegisterPointModel.PointNumberVisibilityEnum.Visible)
+                if ((byte)item.PointNumVisibility == (byte)Visibility.Visible)
                 {
                     // Page is held as text, so it is compared with PageNo's string form.
                     if (item.Page.Equals(PageNo.ToString()))
@@ -354,16 +354,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // Any other type toggles the clear-toner flag.
             switch (SelectedColorItem.ColorType)
             {
-                case (int)ColorMode.C:
+                case (int)IMAGEDECOMPOSITION_COLOR_TYPE.CYAN:
                     IsCheckedC = !IsCheckedC;
                     break;
-                case (int)ColorMode.M:
+                case (int)IMAGEDECOMPOSITION_COLOR_TYPE.MAGENTA:
                     IsCheckedM = !IsCheckedM;
                     break;
-                case (int)ColorMode.Y:
+                case (int)IMAGEDECOMPOSITION_COLOR_TYPE.YELLOW:
                     IsCheckedY = !IsCheckedY;
                     break;
-                case (int)ColorMode.K:
+                case (int)IMAGEDECOMPOSITION_COLOR_TYPE.BLACK:
                     IsCheckedK = !IsCheckedK;
                     break;
                 default:

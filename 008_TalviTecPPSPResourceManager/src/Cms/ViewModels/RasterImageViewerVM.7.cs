@@ -127,7 +127,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             _model = model;
             _defaultUserAdjustmentPhotoCurveName = UserAdjustmentPhotoCurveName;
             _defaultUserAdjustmentTextCurveName = UserAdjustmentTextCurveName;
-            PropertyDependencyManager pdm = DependentPropertyAttribute.Initialize(this, model);
+            DependentPropertyAttribute.DependencyCollection pdm = DependentPropertyAttribute.Initialize(this, model);
             pdm.PropertyChanged += DependentPropertyChanged;
             _showColorImageCmd = new DelegateCommand<ColorConcentrationItemModel>(ShowColorImageExecute, ShowColorImageCanExecute);
             IsColorSettingChecked = true;
@@ -198,7 +198,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 int colorSettingValue = 0;
                 if (int.TryParse(SelectedColorSettingValue, out colorSettingValue))
                 {
-                    if ((int)EnumColorSetting.Color != (int)colorSettingValue)
+                    if ((int)SelectedColorSetting.ALTERNATELY != (int)colorSettingValue)
                     {
                         CurrentPreView = string.Empty;
                         return;
@@ -349,7 +349,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             getRivOutputPageNumberInputDict,
             (dict, ret) =>
             {
-                if (PrintServiceResults.RESULT_SUCCESS == ret)
+                if (ResourceResult.OK == ret)
                 {
                     // The service returns the page number as unsigned, so it is converted to int
                     // for the model lookup.

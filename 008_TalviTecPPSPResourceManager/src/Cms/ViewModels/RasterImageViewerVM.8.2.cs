@@ -47,7 +47,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // Reloads the whole page when no collected page data file exists. The reload's result
             // decides whether the preview images are fetched at all; on failure the layout is
             // still recalculated so the view matches the page number that was set.
-            _model.Reload(_model.ButtonName, _model.ButtonBeginTime, PageNo, 19, (result) =>
+            _model.Reload(_model.ButtonName, _model.ButtonBeginTime, PageNo, (result) =>
             {
                 if (result)
                 {
@@ -204,7 +204,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                           GetProfileFromFileService(completed, TRCInfoDict);
                       }
                   }
-                  else if (getTrcFileResult == PrintService.ResourceResult.ResourceNotFound)
+                  else if (getTrcFileResult == PrintService.ResourceResult.RscNotExist)
                   {
                       // TrcFile取得時、カールが存在しなかった場合の処理
                       TalviTec.PPSP.Foundation.Logger.Error("ChangPageInfo ResourceProxy.GetTrcFile: Error");

@@ -33,6 +33,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
             }
 
+            private bool isSwitchFlag = false;
+            private RasterImageViewerVM viewModel;
+
+            /// <summary>
+            /// Constructor
+            /// </summary>
+            public SwitchCommand(bool isSwitchFlag, RasterImageViewerVM viewModel)
+            {
+                this.isSwitchFlag = isSwitchFlag;
+                this.viewModel = viewModel;
+            }
+
             /// <summary>
             /// ICommandのExecuteの実現メソッド,画面切り替え
             /// </summary>

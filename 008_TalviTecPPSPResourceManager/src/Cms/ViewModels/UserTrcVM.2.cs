@@ -604,7 +604,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         public void ColorResourceRefreshEventReceived(ServerEventArgs e)
         {
             // Only refresh events for this resource kind reload the list.
-            if (e.id == (int)ColorResourceKinds.Userttc)
+            if (e.id == (int)CmsCommonDefines.COLOR_RESOURCE_ID.USERTRC)
             {
                 base.Load(
                 completed =>

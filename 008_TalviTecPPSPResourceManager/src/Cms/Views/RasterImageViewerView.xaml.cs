@@ -701,6 +701,10 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
         vm.NavigatorPointHeight = this.NavigatorWindowView.RegisterPoint1.NavigatorRegisterPoint.Height;
         // The "StartOK" property is set on vm.factory only after all the setup above has finished.
         vm.factory.SetFactoryProps("StartOK", null);
+        // The column-visibility routine is stored on the view model so the view model can run
+        // it again, and it is also run once now for the current opening type.
+        vm.ViewColmunSettingApply = new Action(this.SetVersionDecompositionColumnApply);
+        SetVersionDecompositionColumnApply();
     }
 
     /// <summary>
@@ -2010,6 +2014,78 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
                 }
 
                 e.Handled = true;
+            }
+        }
+    }
+
+    /// <summary>
+    /// For a device-link profile the CMYK before, CMYK after and colour after columns are shown
+    /// and the unapplied and applied columns are hidden; for any other opening type it is the
+    /// reverse. Columns are matched by their header text, and other columns are left alone.
+    /// </summary>
+    private void SetVersionDecompositionColumnApply()
+    {
+        RasterImageViewerVM vm = (RasterImageViewerVM)DataContext;
+        if (vm.OpeningType == OPENING_DIALOG_TYPE.DEVICELINK_PROFILE_OPENING)
+        {
+            foreach (var dcol in this.ImageDegradationWindowView.VersionDecomposition.Columns.ToList())
+            {
+                if (dcol.Header.ToString() == TalviTec.PPSP.Foundation.Resources.Messages.DataGridStrings.RasterImageViewer_VersionDecompositionDataGrid_Unapplied_Title)
+                {
+                    dcol.Visibility = Visibility.Collapsed;
+                    continue;
+                }
+                else if (dcol.Header.ToString() == TalviTec.PPSP.Foundation.Resources.Messages.DataGridStrings.RasterImageViewer_VersionDecompositionDataGrid_Applied_Title)
+                {
+                    dcol.Visibility = Visibility.Collapsed;
+                    continue;
+                }
+                else if (dcol.Header.ToString() == TalviTec.PPSP.Foundation.Resources.Messages.DataGridStrings.RasterImageViewer_VersionDecompositionDataGrid_CMYKBefore_Title)
+                {
+                    dcol.Visibility = Visibility.Visible;
+                    continue;
+                }
+                else if (dcol.Header.ToString() == TalviTec.PPSP.Foundation.Resources.Messages.DataGridStrings.RasterImageViewer_VersionDecompositionDataGrid_CMYKAfter_Title)
+                {
+                    dcol.Visibility = Visibility.Visible;
+                    continue;
+                }
+                else if (dcol.Header.ToString() == TalviTec.PPSP.Foundation.Resources.Messages.DataGridStrings.RasterImageViewer_VersionDecompositionDataGrid_ColorAfter_Title)
+                {
+                    dcol.Visibility = Visibility.Visible;
+                    continue;
+                }
+            }
+        }
+        else
+        {
+            foreach (var dcol in this.ImageDegradationWindowView.VersionDecomposition.Columns.ToList())
+            {
+                if (dcol.Header.ToString() == TalviTec.PPSP.Foundation.Resources.Messages.DataGridStrings.RasterImageViewer_VersionDecompositionDataGrid_Unapplied_Title)
+                {
+                    dcol.Visibility = Visibility.Visible;
+                    continue;
+                }
+                else if (dcol.Header.ToString() == TalviTec.PPSP.Foundation.Resources.Messages.DataGridStrings.RasterImageViewer_VersionDecompositionDataGrid_Applied_Title)
+                {
+                    dcol.Visibility = Visibility.Visible;
+                    continue;
+                }
+                else if (dcol.Header.ToString() == TalviTec.PPSP.Foundation.Resources.Messages.DataGridStrings.RasterImageViewer_VersionDecompositionDataGrid_CMYKBefore_Title)
+                {
+                    dcol.Visibility = Visibility.Collapsed;
+                    continue;
+                }
+                else if (dcol.Header.ToString() == TalviTec.PPSP.Foundation.Resources.Messages.DataGridStrings.RasterImageViewer_VersionDecompositionDataGrid_CMYKAfter_Title)
+                {
+                    dcol.Visibility = Visibility.Collapsed;
+                    continue;
+                }
+                else if (dcol.Header.ToString() == TalviTec.PPSP.Foundation.Resources.Messages.DataGridStrings.RasterImageViewer_VersionDecompositionDataGrid_ColorAfter_Title)
+                {
+                    dcol.Visibility = Visibility.Collapsed;
+                    continue;
+                }
             }
         }
     }
