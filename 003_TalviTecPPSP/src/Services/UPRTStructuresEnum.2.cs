@@ -300,6 +300,8 @@ namespace TalviTec.PPSP.Services
             Electronic_Inkjet,
             B2_Roller,
             Electronic_Inkjet_Schedule,
+            PHENIX,
+            MATTERHORN,
         };
         public enum UPD_ERR : uint
         {

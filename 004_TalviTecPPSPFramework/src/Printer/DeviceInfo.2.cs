@@ -220,6 +220,39 @@ namespace TalviTec.PPSP.Framework.Printer
 
 		private DeviceInfo() { }
 
+		/// <summary>後処理機・前処理機のミミック画像キー（postDevのビット値と同じ）</summary>
+		public enum DynamicDevice
+		{
+			DFinisher = 0x1, Oct = 0x2, Post = 0x4, HighCapacityStacker = 0x10, HighCapacityStacker2 = 0x20,
+			Trimmer = 0x40, NewDFinisher = 0x80, OptionalPaperPath = 0x100, PFIM = 0x200, CDM = 0x400,
+			Interposer2 = 0x1000, TCBM = 0x2000, FinisherBranch = 0x4000,
+		}
+
+		/// <summary>フィニッシャーの分岐（outputOptのビット値と同じ）</summary>
+		public enum Branch
+		{
+			Folder = 0x2, Booklet = 0x4,
+		}
+
+		/// <summary>preDevのビット</summary>
+		public enum PreDeviceEnum
+		{
+			Hcf = 0x1, HcfSecond = 0x2,
+		}
+
+		/// <summary>postDevのビット</summary>
+		public enum PostDeviceEnum
+		{
+			DFinisher = 0x1, Oct = 0x2, Post = 0x4, HighCapacityStacker = 0x10, HighCapacityStacker2 = 0x20,
+			NewDFinisher = 0x80, OptionalPaperPath = 0x100, PFIM = 0x200, CDM = 0x400, TCBM = 0x2000, FinisherBranch = 0x4000,
+		}
+
+		/// <summary>outputOptのビット</summary>
+		public enum OutputOptionEnum
+		{
+			Interposer = 0x1, Folder = 0x2, Booklet = 0x4, Trimmer = 0x40,
+		}
+
 		public uint Id { get; private set; }
 
 		public UPRTStructuresEnum.UPD_ENGINE EngineType { get; private set; }

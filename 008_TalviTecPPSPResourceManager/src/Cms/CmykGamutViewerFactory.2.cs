@@ -36,7 +36,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             _selectedItem = (ProFileItemModel)selectedItem;
             this.Title = ApplicationStrings.cmykGamutViewer_title;
             this.Height = 275;
-            this.Buttons = OkButton | CancelButton;
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             _selectedItem = (ProFileItemModel)selectedItem;
             // The pen pointing device gets the no-spot title; every other device gets the standard
             // gamut viewer title.
-            Title = SystemConfiguration.Current.PointingDevice == PointingDeviceType.Pen ? ApplicationStrings.outputGamutViewer_NoSpot_title : ApplicationStrings.outputGamutViewer_title;
+            Title = SystemConfiguration.Current.PointingDevice == PointingDeviceType.PenTablet ? ApplicationStrings.outputGamutViewer_NoSpot_title : ApplicationStrings.outputGamutViewer_title;
             Height = 275;
             Buttons = (int)DialogViewButtons.Close;
         }

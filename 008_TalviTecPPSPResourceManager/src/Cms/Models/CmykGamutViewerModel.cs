@@ -13,6 +13,7 @@ using System.Diagnostics;
 using TalviTec.PPSP.Portability.Controls;
 using System.Threading;
 using System.Windows.Controls;
+using Grid = System.Windows.Controls.Grid;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Threading;
@@ -312,7 +313,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // 比較ファイル指定が正しいかチェック
                         if (CompareTargetRscName == "")
                         {
-                            AsyncMessage.ShowWarningMessage(null, NotifyButton.Ok,
+                            AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN,
                                 "GamutViewer_not_file_selected_error"
                                 );
                             break;

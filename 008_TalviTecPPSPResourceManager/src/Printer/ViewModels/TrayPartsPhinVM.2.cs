@@ -561,7 +561,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 }
             }
 
-            ServiceLocator.Event.AddEventHandler<ServerEventArgs>("PrinterInfo", TrayListRefreshHandler);
+            ServiceLocator.Event.AddEventHandler("PrinterInfo", TrayListRefreshHandler);
         }
 
         /// <summary>

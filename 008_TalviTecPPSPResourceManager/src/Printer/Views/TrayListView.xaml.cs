@@ -11,6 +11,7 @@ using TalviTec.PPSP.ResourceManager.Printer.Models;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Services;
+using EngineType = TalviTec.PPSP.Services.UPRTStructuresEnum.UPD_ENGINE;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Views
 {
