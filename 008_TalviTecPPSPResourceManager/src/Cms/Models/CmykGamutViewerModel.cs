@@ -23,7 +23,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
     /// <summary>
     /// CMYK色域表示・Model
     /// </summary>
-    public class CmykGamutViewerModel : PropsDialogModel
+    public class CmykGamutViewerModel : PropsDialogModel, ViewModels.IGamutViewerCompareTarget
     {
         /// <summary>
         /// Drives the dialog that launches the external GamutViewer.exe for the selected profile or

@@ -19,7 +19,7 @@ using TalviTec.PPSP.Framework;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
-    public class OutputGamutViewerModel : PropsDialogModel
+    public class OutputGamutViewerModel : PropsDialogModel, ViewModels.IGamutViewerCompareTarget
     {
         /// <summary>
         /// Only the type string "ICC" maps to valICC and everything else maps to valMes. In the

@@ -850,7 +850,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// BLEED at 1_0 X8, is false, while [4, 6], REPEAT at FinXc, is true, because the last four
         /// rows are true everywhere.
         /// </summary>
-        private bool[,] BleedEnableCheckTable = new bool[,]{
+        internal static readonly bool[,] BleedEnableCheckTable = new bool[,]{
     //						1_1,	1_0 X2,  1_0 X4, 1_0 X8,  Side,	  SadXc, FinXc
 /*	BLEED		*/		{		true,	true,	 true,	  false,  false,  false,  false   },
 /*	SADDLE		*/		{		true,	true,	 true,	  false,  false,  false,  false   },
@@ -866,7 +866,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// LINE and N_UP rows are false everywhere, and only MARK&amp;TEXT reaches past the first
         /// three columns, to 1_0 X8 and Side.
         /// </summary>
-        private bool[,] FoldCropMarkEnableCheckTable = new bool[,]{
+        internal static readonly bool[,] FoldCropMarkEnableCheckTable = new bool[,]{
     //		  			1_1,	1_0 X2,  1_0 X4, 1_0 X8,  Side,	  SadXc, FinXc
 /*	NONE 		*/	   { 	  true,	    true,	  true,	  false,  false,   false,  false  },
 /*	INSIDE  	*/	   { 	  true,	    true,	  true,	  false,  false,   false,  false  },
@@ -882,7 +882,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// TEXT is true in the first five columns, S_TYPE and B_TYPE in the first four, and no row
         /// allows SadXc or FinXc.
         /// </summary>
-        private bool[,] CropMarkEnableCheckTable = new bool[,]{
+        internal static readonly bool[,] CropMarkEnableCheckTable = new bool[,]{
     //						1_1,	1_0 X2,  1_0 X4, 1_0 X8,  Side,	  SadXc, FinXc
 /*	NONE 		*/		{ 	true,	 true,	  true,	  false,  false,  false,  false  },
 /*	CIRCLE  	*/		{ 	true,	 true,	  true,	  false,  false,  false,  false  },
@@ -897,7 +897,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// Repeat crop mark allowance; its cells match the fold crop mark table, so a change to one
         /// does not carry over to the other.
         /// </summary>
-        private bool[,] RepeatCropMarkEnableCheckTable = new bool[,]{
+        internal static readonly bool[,] RepeatCropMarkEnableCheckTable = new bool[,]{
     //		  			1_1,	1_0 X2,  1_0 X4, 1_0 X8,  Side,	  SadXc, FinXc
 /*	NONE 		*/	   { 	  true,	    true,	  true,	  false,  false,  false,   false  },
 /*	INSIDE  	*/	   { 	  true,	    true,	  true,	  false,  false,  false,   false  },
@@ -913,7 +913,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// three columns, so for example [5, 0], MARK&amp;TEXT at 1_1, is false here though it is
         /// true in the fold table.
         /// </summary>
-        private bool[,] PositionCropMarkEnableCheckTable = new bool[,]{
+        internal static readonly bool[,] PositionCropMarkEnableCheckTable = new bool[,]{
     //		  			1_1,	1_0 X2,  1_0 X4, 1_0 X8,  Side,	  SadXc, FinXc
 /*	NONE 		*/	   { 	  true,	    true,	  true,	  false,  false,  false,  false  },
 /*	INSIDE  	*/	   { 	  true,	    true,	  true,	  false,  false,  false,  false  },
@@ -930,7 +930,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// while OUTSIDE and IN_OUTSIDE are true for all three first columns, so [0, 0] is false
         /// and [2, 0] is true.
         /// </summary>
-        private bool[,] BackMarkEnableCheckTable = new bool[,]{
+        internal static readonly bool[,] BackMarkEnableCheckTable = new bool[,]{
     //		  			1_1,	1_0 X2,  1_0 X4, 1_0 X8,  Side,	  SadXc, FinXc
 /*	NONE 		*/	   { 	  false,    true,	  true,	  false,  false,   false,  false  },
 /*	INSIDE  	*/	   { 	  false,    true,	  true,	  false,  false,   false,  false  },
@@ -944,7 +944,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <summary>
         /// Back signature allowance, cell for cell the same as the back mark table.
         /// </summary>
-        private bool[,] BackSignatureEnableCheckTable = new bool[,]{
+        internal static readonly bool[,] BackSignatureEnableCheckTable = new bool[,]{
     //		  			1_1,	1_0 X2,  1_0 X4, 1_0 X8,  Side,	  SadXc, FinXc
 /*	NONE 		*/	   { 	  false,    true,	  true,	  false,  false,  false,   false  },
 /*	INSIDE  	*/	   { 	  false,    true,	  true,	  false,  false,  false,   false  },
@@ -961,7 +961,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// the first three, LINE in the first four and MARK&amp;TEXT in the first five, so this is
         /// the only mark table that reaches FinXc.
         /// </summary>
-        private bool[,] ColorStripEnableCheckTable = new bool[,]{
+        internal static readonly bool[,] ColorStripEnableCheckTable = new bool[,]{
     //		  			1_1,	1_0 X2,  1_0 X4, 1_0 X8,  Side,	  SadXc, FinXc
 /*	NONE 		*/	   { 	  true,     true,	  true,	  true,   true,	   true,    true   },
 /*	INSIDE  	*/	   { 	  true,	    true,	  true,	  true,   true,	   true,    true   },
@@ -976,7 +976,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <summary>
         /// Job info allowance, cell for cell the same as the colour strip table.
         /// </summary>
-        private bool[,] JobInfoEnableCheckTable = new bool[,]{
+        internal static readonly bool[,] JobInfoEnableCheckTable = new bool[,]{
     //		  			1_1,	1_0 X2,  1_0 X4, 1_0 X8,  Side,	  SadXc, FinXc
 /*	NONE 		*/	   { 	  true,     true,	  true,	  true,   true,	   true,    true   },
 /*	INSIDE  	*/	   { 	  true,	    true,	  true,	  true,   true,	   true,    true   },
@@ -992,7 +992,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// Allowance for page numbers outside the trim, with the same cells as the fold and repeat
         /// crop mark tables.
         /// </summary>
-        private bool[,] PageNumberOutsideTrimEnableCheckTable = new bool[,]{
+        internal static readonly bool[,] PageNumberOutsideTrimEnableCheckTable = new bool[,]{
     //		  			1_1,	1_0 X2,  1_0 X4, 1_0 X8,  Side,	  SadXc, FinXc
 /*	NONE 		*/	   { 	  true,	    true,	  true,	  false,  false,  false,  false  },
 /*	INSIDE  	*/	   { 	  true,	    true,	  true,	  false,  false,  false,  false  },
@@ -1008,7 +1008,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// Groove allowance; only the 1_0 X2 and 1_0 X4 columns of the first four rows are true, so
         /// the 1_1 column is false for every row.
         /// </summary>
-        private bool[,] GrooveEnableCheckTable = new bool[,]{
+        internal static readonly bool[,] GrooveEnableCheckTable = new bool[,]{
     //		  			1_1,	1_0 X2,  1_0 X4, 1_0 X8,  SIDE,   SadXc, FinXc
 /*	NONE 		*/	   { 	  false,    true,	  true,	  false,  false,   false,  false },
 /*	INSIDE  	*/	   { 	  false,    true,	  true,	  false,  false,   false,  false },
@@ -1024,7 +1024,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// Spine allowance; only OUTSIDE and IN_OUTSIDE are true, each in the first three columns,
         /// so [0, 0] is false and [2, 0] is true.
         /// </summary>
-        private bool[,] SpineEnableCheckTable = new bool[,]{
+        internal static readonly bool[,] SpineEnableCheckTable = new bool[,]{
     //		  			1_1,	1_0 X2,  1_0 X4, 1_0 X8,  SIDE,   SadXc, FinXc
 /*	NONE 		*/	   { 	  false,    false,	  false,  false,  false,   false,  false },
 /*	INSIDE  	*/	   { 	  false,    false,	  false,  false,  false,   false,  false },
@@ -1040,7 +1040,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// Creep allowance; only NONE and INSIDE are true, each in the first three columns, the
         /// reverse of the spine table's rows.
         /// </summary>
-        private bool[,] CreepEnableCheckTable = new bool[,]{
+        internal static readonly bool[,] CreepEnableCheckTable = new bool[,]{
     //		  			1_1,	1_0 X2,  1_0 X4, 1_0 X8,  SIDE,   SadXc, FinXc
 /*	NONE 		*/	   { 	  true,     true,	  true,   false,  false,   false,  false },
 /*	INSIDE  	*/	   { 	  true,     true,	  true,   false,  false,   false,  false },
@@ -1056,7 +1056,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// Image shift allowance; the first five rows and N_UP are true in the first three columns,
         /// LINE in the first four, and MARK&amp;TEXT is false everywhere.
         /// </summary>
-        private bool[,] ImageShiftEnableCheckTable = new bool[,]{
+        internal static readonly bool[,] ImageShiftEnableCheckTable = new bool[,]{
     //		  			1_1,	1_0 X2,  1_0 X4, 1_0 X8,  SIDE,   SadXc, FinXc
 /*	NONE 		*/	   { 	  true,     true,	  true,	  false,  false,   false,  false },
 /*	INSIDE  	*/	   { 	  true,	    true,	  true,	  false,  false,   false,  false },

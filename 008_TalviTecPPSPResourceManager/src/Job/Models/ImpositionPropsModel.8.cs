@@ -607,7 +607,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <summary>
         /// テンプレートからForeGroundの色を決める
         /// </summary>
-        private SolidColorBrush CheckForeGroundColor(int textType)
+        internal static SolidColorBrush CheckForeGroundColor(int textType)
         {
             // Black is also the result for any textType other than 0, 1 or 2. Example: the
             // foreground getters pass 0 for an enabled flag and 1 for a disabled one, giving black

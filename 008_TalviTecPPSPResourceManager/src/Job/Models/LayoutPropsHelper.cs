@@ -1,7 +1,7 @@
 /*
  * Rules and arithmetic shared by the layout settings (LayoutPropsModel, ImpositionEditorModel and
- * ImpositionEditorViewModel). The enable rules are the fold-type by template tables of the older
- * imposition settings (ImpositionPropsModel: 0/1 saddle stitch, 2/3 side stitch with spine,
+ * ImpositionEditorViewModel). The enable rules are ImpositionPropsModel's fold-type by template tables
+ * (the older imposition settings: 0/1 saddle stitch, 2/3 side stitch with spine,
  * 4 repeat, 5 special fold, 7 cut), looked up through the binding method. Left and right binding
  * give the same rows there, so the orientation does not change a result. Methods with no row
  * (Normal, Custom, Default) allow none of the template-bound settings.
@@ -16,104 +16,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
     public static class LayoutPropsHelper
     {
-        #region 面付けスタイル情報
-        //				1_1,	1_0 X2,	1_0 X4,	1_0 X8,	Side,	SadXc,	FinXc
-        private static readonly bool[,] BleedTable = {
-/* 中綴じ(左)	*/	{ true,	true,	true,	false,	false,	false,	false },
-/* 中綴じ(右)	*/	{ true,	true,	true,	false,	false,	false,	false },
-/* 無線綴じ(左)	*/	{ true,	true,	true,	false,	false,	false,	false },
-/* 無線綴じ(右)	*/	{ true,	true,	true,	false,	false,	false,	false },
-/* 繰り返し	*/	{ true,	true,	true,	true,	true,	true,	true },
-/* 特殊折り	*/	{ true,	true,	true,	true,	true,	true,	true },
-/* 複数用紙	*/	{ true,	true,	true,	true,	true,	true,	true },
-/* カット		*/	{ true,	true,	true,	true,	true,	true,	true } };
-        private static readonly bool[,] FoldCropMarkTable = {
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { true,	true,	true,	true,	true,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false } };
-        private static readonly bool[,] CropMarkTable = {
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	true,	true,	false,	false },
-            { true,	true,	true,	true,	false,	false,	false },
-            { true,	true,	true,	true,	false,	false,	false } };
-        private static readonly bool[,] RepeatCropMarkTable = FoldCropMarkTable;
-        private static readonly bool[,] PositionCropMarkTable = {
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false } };
-        private static readonly bool[,] BackMarkTable = {
-            { false,	true,	true,	false,	false,	false,	false },
-            { false,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false } };
-        private static readonly bool[,] BackSignatureTable = BackMarkTable;
-        private static readonly bool[,] ColorStripTable = {
-            { true,	true,	true,	true,	true,	true,	true },
-            { true,	true,	true,	true,	true,	true,	true },
-            { true,	true,	true,	true,	true,	true,	true },
-            { true,	true,	true,	true,	true,	true,	true },
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	true,	true,	false,	false },
-            { true,	true,	true,	true,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false } };
-        private static readonly bool[,] JobInfoTable = ColorStripTable;
-        private static readonly bool[,] PageNumberOutsideTrimTable = FoldCropMarkTable;
-        private static readonly bool[,] GrooveTable = {
-            { false,	true,	true,	false,	false,	false,	false },
-            { false,	true,	true,	false,	false,	false,	false },
-            { false,	true,	true,	false,	false,	false,	false },
-            { false,	true,	true,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false } };
-        private static readonly bool[,] SpineTable = {
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false } };
-        private static readonly bool[,] CreepTable = {
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false } };
-        private static readonly bool[,] ImageShiftTable = {
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false },
-            { false,	false,	false,	false,	false,	false,	false },
-            { true,	true,	true,	true,	false,	false,	false },
-            { true,	true,	true,	false,	false,	false,	false } };
-        #endregion
-
         /// <summary>
         /// 製本方法から旧面付け設定の折り種別（表の行）を求める。対応する行がなければ -1
         /// </summary>
@@ -153,22 +55,22 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
         public static bool CanEditBleed(int bookBind, int bindOrientation, int bindTemplate)
         {
-            return Lookup(BleedTable, bookBind, bindOrientation, bindTemplate);
+            return Lookup(ImpositionPropsModel.BleedEnableCheckTable, bookBind, bindOrientation, bindTemplate);
         }
 
         public static bool CanEditFoldCropMark(int bookBind, int bindOrientation, int bindTemplate)
         {
-            return Lookup(FoldCropMarkTable, bookBind, bindOrientation, bindTemplate);
+            return Lookup(ImpositionPropsModel.FoldCropMarkEnableCheckTable, bookBind, bindOrientation, bindTemplate);
         }
 
         public static bool CanEditCropMark(int bookBind, int bindOrientation, int bindTemplate)
         {
-            return Lookup(CropMarkTable, bookBind, bindOrientation, bindTemplate);
+            return Lookup(ImpositionPropsModel.CropMarkEnableCheckTable, bookBind, bindOrientation, bindTemplate);
         }
 
         public static bool CanEditRepeatCropMark(int bookBind, int bindOrientation, int bindTemplate)
         {
-            return Lookup(RepeatCropMarkTable, bookBind, bindOrientation, bindTemplate);
+            return Lookup(ImpositionPropsModel.RepeatCropMarkEnableCheckTable, bookBind, bindOrientation, bindTemplate);
         }
 
         /// <summary>
@@ -176,27 +78,27 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public static bool CanEditPositionCropMark(int bookBind, int bindOrientation, int bindTemplate, bool cropPage)
         {
-            return !cropPage && Lookup(PositionCropMarkTable, bookBind, bindOrientation, bindTemplate);
+            return !cropPage && Lookup(ImpositionPropsModel.PositionCropMarkEnableCheckTable, bookBind, bindOrientation, bindTemplate);
         }
 
         public static bool CanEditBackMark(int bookBind, int bindOrientation, int bindTemplate)
         {
-            return Lookup(BackMarkTable, bookBind, bindOrientation, bindTemplate);
+            return Lookup(ImpositionPropsModel.BackMarkEnableCheckTable, bookBind, bindOrientation, bindTemplate);
         }
 
         public static bool CanEditBackSignature(int bookBind, int bindOrientation, int bindTemplate)
         {
-            return Lookup(BackSignatureTable, bookBind, bindOrientation, bindTemplate);
+            return Lookup(ImpositionPropsModel.BackSignatureEnableCheckTable, bookBind, bindOrientation, bindTemplate);
         }
 
         public static bool CanEditColorStrip(int bookBind, int bindOrientation, int bindTemplate)
         {
-            return Lookup(ColorStripTable, bookBind, bindOrientation, bindTemplate);
+            return Lookup(ImpositionPropsModel.ColorStripEnableCheckTable, bookBind, bindOrientation, bindTemplate);
         }
 
         public static bool CanEditJobInfo(int bookBind, int bindOrientation, int bindTemplate)
         {
-            return Lookup(JobInfoTable, bookBind, bindOrientation, bindTemplate);
+            return Lookup(ImpositionPropsModel.JobInfoEnableCheckTable, bookBind, bindOrientation, bindTemplate);
         }
 
         /// <summary>
@@ -209,27 +111,27 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 return false;
             }
-            return Lookup(PageNumberOutsideTrimTable, bookBind, bindOrientation, bindTemplate);
+            return Lookup(ImpositionPropsModel.PageNumberOutsideTrimEnableCheckTable, bookBind, bindOrientation, bindTemplate);
         }
 
         public static bool CanEditGroove(int bookBind, int bindOrientation, int bindTemplate)
         {
-            return Lookup(GrooveTable, bookBind, bindOrientation, bindTemplate);
+            return Lookup(ImpositionPropsModel.GrooveEnableCheckTable, bookBind, bindOrientation, bindTemplate);
         }
 
         public static bool CanEditSpine(int bookBind, int bindOrientation, int bindTemplate)
         {
-            return Lookup(SpineTable, bookBind, bindOrientation, bindTemplate);
+            return Lookup(ImpositionPropsModel.SpineEnableCheckTable, bookBind, bindOrientation, bindTemplate);
         }
 
         public static bool CanEditCreep(int bookBind, int bindOrientation, int bindTemplate)
         {
-            return Lookup(CreepTable, bookBind, bindOrientation, bindTemplate);
+            return Lookup(ImpositionPropsModel.CreepEnableCheckTable, bookBind, bindOrientation, bindTemplate);
         }
 
         public static bool CanEditImageShift(int bookBind, int bindOrientation, int bindTemplate)
         {
-            return Lookup(ImageShiftTable, bookBind, bindOrientation, bindTemplate);
+            return Lookup(ImpositionPropsModel.ImageShiftEnableCheckTable, bookBind, bindOrientation, bindTemplate);
         }
 
         /// <summary>
@@ -276,15 +178,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public static SolidColorBrush CheckForeGroundColor(int textType)
         {
-            switch (textType)
-            {
-                case 1:
-                    return new SolidColorBrush(Colors.Gray);
-                case 2:
-                    return new SolidColorBrush(Colors.Red);
-                default:
-                    return new SolidColorBrush(Colors.Black);
-            }
+            return ImpositionPropsModel.CheckForeGroundColor(textType);
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 /*
- * 出力色域表示の「比較対象ファイル」参照コマンド。比較対象カテゴリ "0" は CMYK 入力プロファイル、
+ * CMYK色域表示・出力色域表示の「比較対象ファイル」参照コマンド。比較対象カテゴリ "0" は CMYK 入力プロファイル、
  * "1" は出力プロファイルの一覧を選択用に開き、選んだリソースのパスをサーバーに問い合わせて
  * GamutViewer\File2 へダウンロードし、名前・ローカルパス・種類 (ICC:1, それ以外:2) をモデルに渡す。
  * 「他のファイル」("2") と比較なしの時は実行できない。
@@ -17,11 +17,33 @@ using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
-    public class OutputGamutViewerComptTargetFileSelectCommand : CommandBase
+    /// <summary>
+    /// 比較対象ファイルを持つ色域表示モデル（CmykGamutViewerModel, OutputGamutViewerModel）
+    /// </summary>
+    public interface IGamutViewerCompareTarget
     {
-        private readonly OutputGamutViewerModel _model;
+        bool IsCompareWithOtherFileCheck { get; }
+        string CompareTargetFileCategorySelected { get; }
+        string CompareTargetRscName { get; set; }
+        string CompareTargetFilePath { get; set; }
+        uint CompareTargetFileType { get; set; }
+    }
 
-        public OutputGamutViewerComptTargetFileSelectCommand(OutputGamutViewerModel model)
+    public class CmykGamutViewerComptTargetFileSelectCommand : GamutViewerComptTargetFileSelectCommand
+    {
+        public CmykGamutViewerComptTargetFileSelectCommand(CmykGamutViewerModel model) : base(model) { }
+    }
+
+    public class OutputGamutViewerComptTargetFileSelectCommand : GamutViewerComptTargetFileSelectCommand
+    {
+        public OutputGamutViewerComptTargetFileSelectCommand(OutputGamutViewerModel model) : base(model) { }
+    }
+
+    public class GamutViewerComptTargetFileSelectCommand : CommandBase
+    {
+        private readonly IGamutViewerCompareTarget _model;
+
+        protected GamutViewerComptTargetFileSelectCommand(IGamutViewerCompareTarget model)
         {
             _model = model;
         }
