@@ -8,6 +8,7 @@ namespace ClientTool.Tests.Framework
 {
     // Dates, numbers and lengths shown to the user follow the server's international settings;
     // lengths travel as CEP units (14400 per inch).
+    [Collection("InternationalPreference")]
     public class InternationalPreferenceTests
     {
         private static InternationalPreference Set(string unit, string format = "ja-JP")

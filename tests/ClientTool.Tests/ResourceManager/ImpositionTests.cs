@@ -4,6 +4,8 @@ using Xunit;
 
 namespace ClientTool.Tests.ResourceManager
 {
+    // Shares the one InternationalPreference with InternationalPreferenceTests, so the two never run at once.
+    [Collection("InternationalPreference")]
     public class ImpositionTests
     {
         [Fact]
