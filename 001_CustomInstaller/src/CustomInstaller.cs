@@ -205,8 +205,8 @@ namespace CustomInstaller
             finally
             {
                 // Each COM wrapper is released in finally, so the WSH objects are freed even if
-                // CreateShortcut or Save throws. Only COM objects that were actually created are
-                // released (the IWshRuntimeLibrary stand-in's objects are managed).
+                // CreateShortcut or Save throws. Only objects that are COM objects are released; a
+                // managed object holds no COM reference to release.
                 if (shortcut != null && Marshal.IsComObject(shortcut)) Marshal.ReleaseComObject(shortcut);
                 if (shell != null && Marshal.IsComObject(shell)) Marshal.ReleaseComObject(shell);
             }

@@ -104,6 +104,11 @@ namespace TalviTec.ClientTool
         /// the process.
         /// </summary>
         private int retryCounter = 10;
+        /// <summary>
+        /// Standalone mode of this run: true only when -mock is given (the last of -mock and -impl
+        /// wins); the setting that AppSettings keeps from earlier runs is not read.
+        /// </summary>
+        private bool isStandaloneMode = false;
 
         public ItemsSettingsDictionary ItemsSettingsDict { get; set; }
 
@@ -204,12 +209,14 @@ namespace TalviTec.ClientTool
                 switch (e.Args[i])
                 {
                     case "-mock":
-                        // -mock and -impl set AppSettings.Current.IsStandaloneMode, which the
-                        // setup below hands to MainWindow; whichever appears last on the command
-                        // line wins.
+                        // -mock and -impl set this run's mode, which the setup below hands to
+                        // MainWindow, and AppSettings.Current.IsStandaloneMode; whichever appears
+                        // last on the command line wins.
+                        isStandaloneMode = true;
                         AppSettings.Current.IsStandaloneMode = true;
                         break;
                     case "-impl":
+                        isStandaloneMode = false;
                         AppSettings.Current.IsStandaloneMode = false;
                         break;
                     // Each option that takes a number advances i to read the following argument;
@@ -319,10 +326,11 @@ namespace TalviTec.ClientTool
                     // MainWindow.
                     var form = new MainWindow();
 
-                    // The window's controls are filled as if entered by hand: standalone as -mock
-                    // or -impl set it, server address from DataManager, the ServiceBase default
-                    // port and template "default"; PropClicked is then invoked on the form.
-                    form.standaloneCheckBox.IsChecked = AppSettings.Current.IsStandaloneMode;
+                    // The window's controls are filled as if entered by hand: standalone as this
+                    // run's -mock or -impl set it (off without either), server address from
+                    // DataManager, the ServiceBase default port and template "default";
+                    // PropClicked is then invoked on the form.
+                    form.standaloneCheckBox.IsChecked = isStandaloneMode;
                     form.serverAddrTextBox.Text = Common.DataManager.GetServerAddress();
                     m_Logger.LogWrite("{0} IP:{1}", MethodBase.GetCurrentMethod().Name, form.serverAddrTextBox.Text);
                     form.portTextBox.Text = ServiceBase.DEFAULT_SERVER_PORT.ToString();
@@ -413,6 +421,11 @@ namespace TalviTec.ClientTool
                     // 現在のエンジン種別を文字列にして、変数として扱えるようにしておく
                     CurrentEngineType = DeviceInfo.FindDeviceById((uint)DeviceKindKey.PRINT_ENGINE).StringEngineType;
 
+                    // All three requests are counted before the first goes out, so a callback
+                    // that runs at once (as the mock services answer) cannot bring the count to
+                    // zero early; RequestCompleted takes it 3, 2, 1, 0 and acts on the third
+                    // success.
+                    _numCompleted += 3;
                     // ジョブ実行リソース情報を取得する
                     GetResourceInfo((result5) =>
                     {
@@ -426,10 +439,6 @@ namespace TalviTec.ClientTool
                         }
                         RequestCompleted(templateName);
                     });
-                    // Each increment follows its request, so the count reaches three only if none
-                    // of the three callbacks runs before the increments; RequestCompleted then
-                    // takes it 3, 2, 1, 0 and acts on the third success.
-                    _numCompleted++;
 
                     // 利用可能なフォント一覧情報を取得する
                     GetFontListInfo((result7) =>
@@ -442,7 +451,6 @@ namespace TalviTec.ClientTool
                         }
                         RequestCompleted(templateName);
                     });
-                    _numCompleted++;
 
                     // 用紙サイズ一覧情報を取得する
                     GetPaperSizeInfo((result8) =>
@@ -455,7 +463,6 @@ namespace TalviTec.ClientTool
                         }
                         RequestCompleted(templateName);
                     });
-                    _numCompleted++;
                 });
             });
 
@@ -681,6 +688,9 @@ namespace TalviTec.ClientTool
         private void CreatePropDialog(string templateName)
         {
             _propModel = new PropModel(templateName);
+
+            // マイ設定タブの項目（JobPropsBaseModel.ViewContents）を作成する
+            TalviTec.PPSP.JobProperty.Models.JobPropsBaseModel.SetMySettings();
 
             // PrecreateView runs once here, before any PropModel.Load, for both the immediate and
             // the IPC-triggered show.

@@ -1,6 +1,6 @@
-// The client side of the stock-library, tray and calibration operations whose events
-// PrintServicePortTypeClient.12.cs declares: taken from the client part of PrintServiceProxy.2.cs,
-// which stays out of the build (its contract and message types are another version's).
+// The client side of the printer-resource, stock-library, tray and calibration operations whose
+// completed events PrintServicePortTypeClient.12.cs declares: for each, the Begin/End pair, the
+// event-based Async form and, but for GetPrinterResourceList, the synchronous call.
 namespace TalviTec.PPSP.PrintService {
     
     

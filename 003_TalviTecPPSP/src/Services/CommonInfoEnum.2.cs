@@ -722,8 +722,9 @@ namespace TalviTec.PPSP.Services
             NONE = 0x01,                          /*  FASICLE_NONE */
             MANUAL = 0x02,                          /*  FASICLE_MANUAL */
             AUTO = 0x03,                           /*  FASICLE_AUTO */
-            COMM_FASICLE_MODE_ON,
-            SUBSET,
+            // No file gives ON a number: the subset count that it enables is the manual division.
+            COMM_FASICLE_MODE_ON = MANUAL,
+            SUBSET = 0x05,
             MAX_SHEET_SUBSET,
             NUMBER_OF_FASCICLE,
             MAX_NUMBER_OF_FASCICLE,
@@ -1021,19 +1022,23 @@ namespace TalviTec.PPSP.Services
         {
             NORMAL,                      /* JOB_TYPE_NORMAL */
             CARIB                        /* JOB_TYPE_CARIB */,
-            PAGE_NUMBER,
-            PDF_PREFLIGHT,
-            TRAPPING,
-            CUSTOM_NOTE,
-            NOTE,
-            COLOR_PATCH,
-            WATERMARK,
-            FORM,
-            CLEAR_PATTERN,
-            USER_REGISTMARK,
-            PICTURE_INSERT,
-            IMPOSITION,
-            NORMALIZER,
+            // The job-resource kinds that the job mock's GetJobResourceList compares against: they
+            // take the numbers that JobServiceMock.12.cs's cases (CResourceInfo) give each kind, as
+            // 008's JOB_RESOURCE_ID does. PICTURE_INSERT answers the LCDS list, so it is taken to
+            // be LCDS's 18.
+            PAGE_NUMBER = 14,
+            PDF_PREFLIGHT = 8,
+            TRAPPING = 4,
+            CUSTOM_NOTE = 15,
+            NOTE = 16,
+            COLOR_PATCH = 17,
+            WATERMARK = 6,
+            FORM = 9,
+            CLEAR_PATTERN = 7,
+            USER_REGISTMARK = 5,
+            PICTURE_INSERT = 18,
+            IMPOSITION = 2,
+            NORMALIZER = 3,
         };
 
         /// <summary>
@@ -2672,18 +2677,23 @@ namespace TalviTec.PPSP.Services
             COMM_ACCEPTED,
         }
 
+        /// <summary>
+        /// The job-resource kinds that the job mock's JobResourceListCopy compares against, with the
+        /// numbers that JobServiceMock.12.cs's cases (CResourceInfo) give each kind, as 008's
+        /// JOB_RESOURCE_ID does.
+        /// </summary>
         public enum PPSP_SETTING_TYPE
         {
-            TRAP_NORMALIZER,
-            IMPOSITION,
-            PAGE_NUMBER,
-            TRAPPING,
-            CUSTOM_NOTE,
-            NOTE,
-            COLOR_PATCH,
-            WATERMARK,
-            FORM,
-            CLEAR_PATTERN,
+            TRAP_NORMALIZER = 3,
+            IMPOSITION = 2,
+            PAGE_NUMBER = 14,
+            TRAPPING = 4,
+            CUSTOM_NOTE = 15,
+            NOTE = 16,
+            COLOR_PATCH = 17,
+            WATERMARK = 6,
+            FORM = 9,
+            CLEAR_PATTERN = 7,
         }
 
         public enum PPSP_DETAIL_INFO
@@ -2698,7 +2708,8 @@ namespace TalviTec.PPSP.Services
 
         public enum COMM_AUTO_TRAP_SELECTION
         {
-            COMM_AUTO_TRAP_ON_SELECTION,
+            // TrappingSettingCommand opens the trapping dialog for mode 1, trapping on.
+            COMM_AUTO_TRAP_ON_SELECTION = 1,
         }
 
         public enum COMM_PAGE_SELECTION
@@ -2710,7 +2721,8 @@ namespace TalviTec.PPSP.Services
 
         public enum COMM_PAGINATION_MODE
         {
-            CMON_PAGINATION_CUSTOM_SETTING,
+            // Inferred: IsImpositionPaginationEnabled, the layout twin of the check that reads this, compares with 1.
+            CMON_PAGINATION_CUSTOM_SETTING = 1,
         }
 
         public enum COMM_PGREGION_MODE

@@ -575,12 +575,14 @@ namespace TalviTec.PPSP.Services
 
         public enum CmndOption_Profile_Selector
         {
-            PROFILE_SELECTOR_CUSTOM,
+            // The calibration select commands open their dialog for 2.
+            PROFILE_SELECTOR_CUSTOM = 2,
         }
 
         public enum CmndOption_ColorEmulationType
         {
-            COLOR_EMULATION_TYPE_CUSTOM,
+            // SpotSelectProfileCommand opens the profile dialog for 2.
+            COLOR_EMULATION_TYPE_CUSTOM = 2,
         }
 
         public enum UPD_PRINTER

@@ -598,61 +598,62 @@ namespace TalviTec.PPSP.JobProperty.Models
         }
 
         /// <summary>
-        /// Matches the stored size first by name. With no name, it matches by type, where type 20
-        /// is looked up as the user-defined entry by its name. If nothing matches, it falls back to
-        /// the user-defined entry. If that entry is also absent, the selection keeps its earlier
-        /// value.
+        /// Selects the list item of the stored size (see FindPaperSizeItem). If nothing matches
+        /// and the user-defined entry is also absent, the selection keeps its earlier value.
         /// </summary>
         public void InitPaperSizeSelection()
         {
-            bool found = false;
+            var item = FindPaperSizeItem(this._paperSizeCollection, this.StockPaperSizeName, this.StockPaperSizeType);
+            if (item != null)
+            {
+                this._selectedPaperSizeItem = item;
+            }
 
-            foreach (var item in this._paperSizeCollection)
+            Logger.Info("_selectedPaperSizeItem selected.");
+        }
+
+        /// <summary>
+        /// Matches the stored size first by name. With no name, it matches by type, where type 20
+        /// is looked up as the user-defined entry by its name. If nothing matches, it falls back to
+        /// the user-defined entry, and returns null if that entry is also absent.
+        /// </summary>
+        public static PaperSizeItemModel FindPaperSizeItem(PaperSizeListModel paperSizeCollection, string paperSizeName, int paperSizeType)
+        {
+            foreach (var item in paperSizeCollection)
             {
                 // An empty name means a predefined size identified only by its type.
-                if (this.StockPaperSizeName != "")
+                if (paperSizeName != "")
                 {
-                    if (item.PaperSizeName == this.StockPaperSizeName)
+                    if (item.PaperSizeName == paperSizeName)
                     {
-                        this._selectedPaperSizeItem = item;
-                        found = true;
-                        break;
+                        return item;
                     }
                 }
                 else
                 {
-                    if (this.StockPaperSizeType == 20)
+                    if (paperSizeType == 20)
                     {
                         if (item.PaperSizeName == EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM))
                         {
-                            this._selectedPaperSizeItem = item;
-                            found = true;
-                            break;
+                            return item;
                         }
                     }
-                    else if ((int)item.PaperSizeValue == this.StockPaperSizeType)
+                    else if ((int)item.PaperSizeValue == paperSizeType)
                     {
-                        this._selectedPaperSizeItem = item;
-                        found = true;
-                        break;
+                        return item;
                     }
                 }
             }
 
-            if (!found)
+            // if not found, fall back to the user defined paper size
+            foreach (var item in paperSizeCollection)
             {
-                // if not found, fall back to the user defined paper size
-                foreach (var item in this._paperSizeCollection)
+                if (item.PaperSizeName == EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM))
                 {
-                    if (item.PaperSizeName == EnumUtility.GetString(CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM))
-                    {
-                        this._selectedPaperSizeItem = item;
-                        break;
-                    }
+                    return item;
                 }
             }
-
-            Logger.Info("_selectedPaperSizeItem selected.");
+            return null;
         }
 
 

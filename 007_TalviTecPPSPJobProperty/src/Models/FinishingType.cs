@@ -6,8 +6,9 @@ namespace TalviTec.PPSP.JobProperty.Models
     public enum FinishingType
     {
         /// <summary>
-        /// No finishing.
+        /// No finishing; an item's value is this number as text ("0", as PunchCollection.2.cs
+        /// compares).
         /// </summary>
-        None
+        None = 0
     }
 }

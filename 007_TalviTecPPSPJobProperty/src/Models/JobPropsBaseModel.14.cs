@@ -172,13 +172,15 @@ namespace TalviTec.PPSP.JobProperty.Models
         }
 
         /// <summary>
-        /// Creates and loads the paper size list.
+        /// Creates and loads the paper size list, then selects the item of the current paper size
+        /// (ChgPrintPaperSizeName/Type) as the stock dialog does for its list.
         /// </summary>
         protected void InitializePaperSizeCollection(Action<bool> completed)
         {
             _paperSizeCollection = new PaperSizeListModel(1, false, false, true, true, false, false);
             _paperSizeCollection.Load(result =>
             {
+                _selectedPaperSizeItem = CustomStockModel.FindPaperSizeItem(_paperSizeCollection, this.ChgPrintPaperSizeName, this.ChgPrintPaperSizeType);
                 completed(result);
             });
         }
@@ -235,12 +237,14 @@ namespace TalviTec.PPSP.JobProperty.Models
         }
 
         /// <summary>
-        /// ジョブ名、ページ範囲とレコード指定の値を検証します。
+        /// ジョブ名（ジョブを編集する場合のみ。ドライバとドロップユーティリティはジョブ名を持たない）、
+        /// ページ範囲とレコード指定の値を検証します。
         /// </summary>
         private PropertyValidator CreatePropertyValidator()
         {
             var validator = new PropertyValidator();
-            if (validator.ValidateMandatory(this.Name, "JobProps_Name_no_msg"))
+            if (this.OptionKind != PrintOptionKind.Driver && this.OptionKind != PrintOptionKind.DropUtility
+                && validator.ValidateMandatory(this.Name, "JobProps_Name_no_msg"))
             {
                 validator.ValidateProhibitCharacters(this.Name, DISABLETEXT, "JobProps_Name_invalidate");
             }

@@ -50,11 +50,11 @@ namespace TalviTec.PPSP.JobProperty.Models
                         getItem.ItemImage = (BitmapImage) TalviTec.PPSP.Portability.Application.Current.Resources[item.Attribute(XName.Get("Icon")).Value];
                         
                         getItem.Available = true;
-                        // When neither finisher is on, only the FinishingType.None value stays
-                        // available.
+                        // When neither finisher is on, only the FinishingType.None value ("0")
+                        // stays available.
                         if (!DeviceInfo.Items[0].PaperDestinations.IsDFinisherOn && !DeviceInfo.Items[0].PaperDestinations.IsCHFinisherOn)
                         {
-                            if (itemValue != FinishingType.None.ToString())
+                            if (itemValue != ((int)FinishingType.None).ToString())
                                 getItem.Available = false;
                         }
                         else if(itemValue.IndexOf('_') >= 0)

@@ -1,6 +1,6 @@
 /*
- * Code-behind that only loads its markup, which holds nothing but an empty LayoutRoot Grid from
- * the JobProperty controls namespace; the class also implements IJobProperty.
+ * Code-behind that only loads its markup, whose unit holds a LayoutRoot Grid from the JobProperty
+ * controls namespace; the class also implements IJobProperty.
  */
 using System.Windows;
 using System.Windows.Controls;

@@ -1,5 +1,5 @@
 /*
- * Collation setting panel implementing IJobProperty; the constructor only loads its empty markup.
+ * Collation setting panel implementing IJobProperty; the constructor only loads its markup.
  */
 namespace TalviTec.PPSP.JobProperty.Views {
 	

@@ -1,6 +1,6 @@
 /*
- * An IJobProperty user control whose constructor only loads its XAML markup, which declares no
- * child elements.
+ * An IJobProperty user control whose constructor only loads its XAML markup (the mirror-image
+ * unit and its check box).
  */
 using System.Windows;
 using System.Windows.Controls;

@@ -91,6 +91,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
             var model = new ColorPatchModel(this, localEx);
 
             model.IsJobProp = true;     // Job属性
+            model.SetModel(model.JobRecType);
+            model.JobRecSetName = _strRecSetName;
 
             ((DialogModel)model).Load((result) =>
             {

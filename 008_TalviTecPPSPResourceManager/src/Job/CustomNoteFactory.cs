@@ -37,8 +37,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             _strRecSetName = "SYSTEM_DEFAULT";
             this.Title = ApplicationStrings.CustomNote_Setting_title;
-            // In property mode only an Apply button is offered instead of OK and Cancel.
-            this.Buttons = (int)((isProp) ? DialogViewButtons.Apply : DialogViewButtons.OKCancel);
+            // OK carries the choice back through CustomNoteModel.Apply in property mode too.
+            this.Buttons = (int)DialogViewButtons.OKCancel;
             this.Width = 950;
             this.Height = 600;
         }
@@ -96,6 +96,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
             bool isLocalJobProperty = _IsLocalDataMode && ServiceLocator.Standalone;
             var model = new CustomNoteModel(this, isLocalJobProperty);
             model.IsJobProp = true;
+            model.SetModel(model.JobRecType);
+            model.JobRecSetName = _strRecSetName;
             // The view is built only after the model loads; on failure the opening state is
             // released so the dialog can be opened again.
             model.Load((result) =>

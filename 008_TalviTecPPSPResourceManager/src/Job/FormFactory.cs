@@ -137,6 +137,9 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
             var model = new FormModel(this, bLocalMode);
             model.IsJobProp = true;
+            model.SetModel(model.JobRecType);
+            model.JobRecSetName = _strRecSetName;
+            model.JobPropResourceSet = _strRecSetName;
             // Load reports its result through the callback, so the view is built only after the
             // data has arrived.
             model.Load((res) =>

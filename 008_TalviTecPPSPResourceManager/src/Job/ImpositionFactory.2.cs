@@ -125,6 +125,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
             model.IsJobProp = true;
             model.JobPropId = jobId;
             model.JobPropResourceSet = _strRecSetName;
+            model.SetModel(model.JobRecType);
+            model.JobRecSetName = _strRecSetName;
             model.Load((result) =>
             {
                 if (result)

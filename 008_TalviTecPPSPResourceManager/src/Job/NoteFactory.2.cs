@@ -40,7 +40,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             _strRecSetName = "SYSTEM_DEFAULT";
             this.Title = ApplicationStrings.Note_Setting_title;
-            this.Buttons = (int)(isProp ? DialogViewButtons.Close : DialogViewButtons.OK | DialogViewButtons.Cancel);
+            // With isProp the dialog offers OK and Cancel, so OK can hand the choice back.
+            this.Buttons = (int)(isProp ? DialogViewButtons.OK | DialogViewButtons.Cancel : DialogViewButtons.Close);
 
             this.Width = 900d;
             this.Height = 600d;
@@ -103,6 +104,9 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
             NoteModel model = new NoteModel(this, localData);
             model.IsJobProp = true;
+            model.SetModel(model.JobRecType);
+            model.JobRecSetName = _strRecSetName;
+            model.JobPropResourceSet = _strRecSetName;
 			// The dialog is created only inside the load callback, after the model has its data.
 			model.Load(delegate(bool result)
 			{

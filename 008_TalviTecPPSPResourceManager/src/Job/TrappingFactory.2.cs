@@ -93,6 +93,9 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
       TrappingModel trapModel = new TrappingModel(this, bMode);
       trapModel.IsJobProp = true;
+      trapModel.SetModel(trapModel.JobRecType);
+      trapModel.JobRecSetName = _strRecSetName;
+      trapModel.JobPropResourceSet = _strRecSetName;
 
       trapModel.Load(
           (result) =>

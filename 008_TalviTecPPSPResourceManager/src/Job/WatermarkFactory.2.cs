@@ -117,6 +117,9 @@ namespace TalviTec.PPSP.ResourceManager.Job
             var model = new WatermarkModel(this, isLocalDataMode);
             // property applicationi description only
             model.IsJobProp = true;
+            model.SetModel(model.JobRecType);
+            model.JobRecSetName = _strRecSetName;
+            model.JobPropResourceSet = _strRecSetName;
 
             // Load ResourceList
             model.Load((result) =>

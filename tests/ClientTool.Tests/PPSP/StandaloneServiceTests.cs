@@ -34,7 +34,7 @@ namespace ClientTool.Tests.PPSP
             ServiceLocator.Printer.GetDeviceInfo((r, a) => devices = a);
             PropDict dev = (PropDict)devices.item[0];
             Assert.Equal(1u, dev.Get<uint>("Id"));
-            Assert.Equal((uint)UPRTStructuresEnum.UPD_FEED.CONT, dev.Get<uint>("FeedType"));
+            Assert.Equal((uint)UPRTStructuresEnum.UPD_FEED.CUT, dev.Get<uint>("FeedType"));
 
             PropArray std = null;
             ServiceLocator.SystemSetting.GetFontList("ja-JP", (r, s, o) => std = s);
@@ -57,15 +57,30 @@ namespace ClientTool.Tests.PPSP
             Assert.Equal(112, options.Get<int>("NumOfCopies"));
         }
 
+        // Holds what is posted to it until Run, as the program's UI thread runs posted work after the current work.
+        private class HeldContext : System.Threading.SynchronizationContext
+        {
+            private readonly System.Collections.Generic.List<Action> _posted = new System.Collections.Generic.List<Action>();
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { _posted.Add(() => d(state)); }
+            public void Run() { _posted.ForEach(a => a()); }
+        }
+
         // The resource-set list that the dialogs load finds its list and system default in the mock's answer.
+        // The list posts a load of its own to the current context when created; it runs after this one, as in the program.
         [Fact]
         public void ResourceSetListLoads()
         {
             bool ok = false;
+            var previous = System.Threading.SynchronizationContext.Current;
+            var held = new HeldContext();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(held);
             var list = new TalviTec.PPSP.Framework.ResourceSet.Models.ResourceSetListModel();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
             list.LoadAsync(r => ok = r);
+            held.Run();
             Assert.True(ok);
-            Assert.Equal("", list.SelectedResourceSet);
+            Assert.Equal("SYSTEM_DEFAULT", list.SelectedResourceSet);
+            Assert.Contains(list, m => m.ResourceSetName == "SYSTEM_DEFAULT");
         }
 
         // A wrong password is refused with an error and no user level.

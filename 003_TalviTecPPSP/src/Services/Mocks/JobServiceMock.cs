@@ -339,6 +339,11 @@ namespace TalviTec.PPSP.Services.Mocks
                 tagdata.Add<int>("DesignationColor", 0);
                 TagList.Add<PropDict>(tagdata);
             }
+
+            // The job-resource sets and lists are built here, as GetJobResourceSetList builds them,
+            // so that GetJobResourceList and the other calls that read them answer even when no
+            // set list was asked for first.
+            GetJobResourceSetList(0, (sets, result) => { });
         }
 
         public void AddDummyJob(PropDict props)

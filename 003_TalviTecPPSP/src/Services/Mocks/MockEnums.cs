@@ -1,7 +1,11 @@
 namespace TalviTec.PPSP.Services.Mocks
 {
     // The values that the mock services put into their sample data. Their definitions are not in
-    // the project: only the mocks use them, and the numbers run in the order of the names.
+    // the project: only the mocks use them, and the numbers run in the order of the names, but for
+    // ApplicationEnum and PrintMgr.RSTTYPE, the job-resource kinds that the job mock compares
+    // against: they take the numbers that JobServiceMock.12.cs's cases (CResourceInfo) and
+    // JobServiceMock.13.cs's region labels give each kind, as 008's JOB_RESOURCE_ID does. KVERIFY
+    // works on the PDF preflight lists, so it is taken to be PDF preflight's 8.
 
     public enum ServerEventKind
     {
@@ -58,35 +62,35 @@ namespace TalviTec.PPSP.Services.Mocks
 
     public enum ApplicationEnum
     {
-        KNORMALIZER,
-        KIMPOSITION,
-        KPAGENUMBER,
-        KVERIFY,
-        KTRAPPING,
-        KCUSTOMNOTE,
-        KNOTE,
-        KCOLORPATCH,
-        KWATERMARK,
-        KFORM,
-        KCLEARPATTERN,
-        KLCDS,
+        KNORMALIZER = 3,
+        KIMPOSITION = 2,
+        KPAGENUMBER = 14,
+        KVERIFY = 8,
+        KTRAPPING = 4,
+        KCUSTOMNOTE = 15,
+        KNOTE = 16,
+        KCOLORPATCH = 17,
+        KWATERMARK = 6,
+        KFORM = 9,
+        KCLEARPATTERN = 7,
+        KLCDS = 18,
     }
 
     public class PrintMgr
     {
         public enum RSTTYPE
         {
-            PDFPREFLIGHT,
-            WATERMARK,
-            FORM,
-            CLEARPATTERN,
-            NORMALIZER,
-            IMPOSITION,
-            PAGENUMBER,
-            TRAPPING,
-            CUSTOMNOTE,
-            NOTE,
-            COLORPATCH,
+            PDFPREFLIGHT = 8,
+            WATERMARK = 6,
+            FORM = 9,
+            CLEARPATTERN = 7,
+            NORMALIZER = 3,
+            IMPOSITION = 2,
+            PAGENUMBER = 14,
+            TRAPPING = 4,
+            CUSTOMNOTE = 15,
+            NOTE = 16,
+            COLORPATCH = 17,
         }
     }
 

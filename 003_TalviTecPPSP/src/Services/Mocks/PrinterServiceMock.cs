@@ -1,14 +1,73 @@
 using System;
+using System.Collections.Generic;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.Services.Mocks
 {
     /// <summary>
     /// Standalone (mock) mode stand-in for the printer service of the print server: each call reports
-    /// OK; the device list and the status describe one idle printer, the other data is empty.
+    /// OK; the device list and the status describe one idle printer, the stock lists hold what they
+    /// were given, the other data is empty.
     /// </summary>
     public class PrinterServiceMock : IPrinterService
     {
+        /// <summary>
+        /// The stocks that SetStkResourceList was given (it names no resource set), and those that
+        /// SetStkCfResourceList was given, by resource set.
+        /// </summary>
+        private PropArray _stkList = new PropArray();
+        private Dictionary<string, PropArray> _stkCfLists = new Dictionary<string, PropArray>();
+
+        private PropArray StkCfList(string select)
+        {
+            PropArray list;
+            if (!_stkCfLists.TryGetValue(select, out list))
+            {
+                list = new PropArray();
+                _stkCfLists[select] = list;
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The position of the stock named name in list, or -1.
+        /// </summary>
+        private static int IndexOfStock(PropArray list, string name)
+        {
+            for (int i = 0; i < list.Length; i++)
+            {
+                if (list.Get<PropDict>(i).Get<string>("StockName") == name)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Puts the stock in place of the one of the same name, or adds it.
+        /// </summary>
+        private static void PutStock(PropArray list, PropDict stock)
+        {
+            int index = IndexOfStock(list, stock.Get<string>("StockName"));
+            if (index < 0)
+            {
+                list.Add(stock);
+            }
+            else
+            {
+                list.Set(index, stock);
+            }
+        }
+
+        private static PropDict StkResult()
+        {
+            var result = new PropDict();
+            result.Add("bResult", true);
+            result.Add("nDetail", 0);
+            return result;
+        }
+
         /// <summary>
         /// The number of printers (IOTs) of the mock server; their ids run from 1.
         /// </summary>
@@ -18,7 +77,7 @@ namespace TalviTec.PPSP.Services.Mocks
         }
 
         /// <summary>
-        /// One continuous-feed, duplex, four-colour printer for each IOT id.
+        /// One cut-sheet, duplex, four-colour printer for each IOT id (the job-resource pickers list only on a cut-sheet device).
         /// </summary>
         public void GetDeviceInfo(Action<ServiceResult, PropArray> callback)
         {
@@ -28,7 +87,7 @@ namespace TalviTec.PPSP.Services.Mocks
                 PropDict dev = new PropDict();
                 dev.Add("Id", id);
                 dev.Add("EngineType", (uint)UPRTStructuresEnum.UPD_ENGINE.EPCH);
-                dev.Add("FeedType", (uint)UPRTStructuresEnum.UPD_FEED.CONT);
+                dev.Add("FeedType", (uint)UPRTStructuresEnum.UPD_FEED.CUT);
                 dev.Add("Sides", 2u);
                 dev.Add("Colors", 4u);
                 dev.Add("MaxMonoSpped", 150u);
@@ -188,12 +247,13 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetStkResourceList(uint iotid, string select, Action<PropArray, bool> callback)
         {
-            callback(new PropArray(), true);
+            callback(_stkList, true);
         }
 
         public void SetStkResourceList(uint iotid, PropDict list, Action<PropDict> callback)
         {
-            callback(new PropDict());
+            PutStock(_stkList, list);
+            callback(StkResult());
         }
 
         public void StkResourceListCopy(string strSrcSet, string strSrcList, string strDistSet, string strDistList, Action<bool> result)
@@ -298,7 +358,12 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetDefaultPrinterResourceList(uint iotid, int type, Action<PropDict> callback)
         {
-            callback(new PropDict());
+            // The mock holds no printer defaults: it answers failure, and the callers take their own
+            // fallback values.
+            var result = new PropDict();
+            result.Add("bResult", false);
+            result.Add("nDetail", 0);
+            callback(result);
         }
 
         public void GetPrinterResourceList(uint iotid, int type, string rscSetName, Action<ResourceResult, PropArray> callback)
@@ -338,27 +403,50 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetStkCfResourceList(uint iotid, string select, Action<PropArray, bool> callback)
         {
-            callback(new PropArray(), true);
+            callback(StkCfList(select), true);
         }
 
         public void SetStkCfResourceList(uint iotid, string select, PropDict list, bool bForce, Action<PropDict> callback)
         {
-            callback(new PropDict());
+            PutStock(StkCfList(select), list);
+            callback(StkResult());
         }
 
         public void EditStkCfResourceList(uint iotid, string select, PropDict list_src, PropDict list_dist, bool bForce, Action<PropDict> callback)
         {
-            callback(new PropDict());
+            PropArray list = StkCfList(select);
+            int index = IndexOfStock(list, list_src.Get<string>("StockName"));
+            if (index >= 0)
+            {
+                list.Remove(index);
+            }
+            PutStock(list, list_dist);
+            callback(StkResult());
         }
 
         public void StkCfResourceListDelete(uint iotid, string recSet, string select, bool bForce, Action<PropDict> callback)
         {
-            callback(new PropDict());
+            PropArray list = StkCfList(recSet);
+            int index = IndexOfStock(list, select);
+            if (index >= 0)
+            {
+                list.Remove(index);
+            }
+            callback(StkResult());
         }
 
         public void StkCfResourceListCopy(uint iotid, string strSrcSet, string strSrcList, string strDistSet, string strDistList, bool bForce, Action<PropDict> callback)
         {
-            callback(new PropDict());
+            PropArray src = StkCfList(strSrcSet);
+            int index = IndexOfStock(src, strSrcList);
+            if (index >= 0)
+            {
+                var copy = new PropDict();
+                copy.Merge(src.Get<PropDict>(index));
+                copy.Set("StockName", strDistList);
+                PutStock(StkCfList(strDistSet), copy);
+            }
+            callback(StkResult());
         }
 
         public void StkCfResourceListExport(uint iotid, string recSet, string select, string recPath, int nMode, bool bForce, Action<PropDict> callback)

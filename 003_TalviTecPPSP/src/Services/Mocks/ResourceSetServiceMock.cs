@@ -4,7 +4,8 @@ using TalviTec.PPSP.PrintService;
 namespace TalviTec.PPSP.Services.Mocks
 {
     /// <summary>
-    /// Standalone (mock) mode stand-in for the resource set service of the print server: each call reports OK with empty data (an empty resource-set list).
+    /// Standalone (mock) mode stand-in for the resource set service of the print server: the resource-set list is the
+    /// job mock's; the other calls report OK with empty data.
     /// </summary>
     public class ResourceSetServiceMock : IResourceSetService
     {
@@ -20,10 +21,22 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetResourceSetList(Action<PropDict, bool> callback)
         {
-            // An empty list: no resource set is registered and none is the system default.
+            // The resource sets are the sets that the job mock holds, by their JobRecSetName (the sets
+            // it builds first carry the same name as ResourceSetName, the sets added later only the
+            // JobRecSetName); SYSTEM_DEFAULT is the name it gives its common system-default set.
+            var list = new PropArray();
+            ServiceLocator.Job.GetJobResourceSetList(999, (sets, result) =>
+            {
+                foreach (PropDict set in sets.item ?? new object[0])
+                {
+                    var item = new PropDict();
+                    item.Add("ResourceSetName", set.Get<string>("JobRecSetName"));
+                    list.Add(item);
+                }
+            });
             var dict = new PropDict();
-            dict.Add("ResourceSetList", new PropArray());
-            dict.Add("SystemDefault", "");
+            dict.Add("ResourceSetList", list);
+            dict.Add("SystemDefault", "SYSTEM_DEFAULT");
             callback(dict, true);
         }
 

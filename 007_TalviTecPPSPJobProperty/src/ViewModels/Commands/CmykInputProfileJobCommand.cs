@@ -55,9 +55,10 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
             }
             _factory.IsFromJobProps = true;
             // The current type code, parsed with int.Parse, and the current name are passed in as
-            // the starting selection. The callback ignores a null list and applies only a two-item
-            // list of name, then type. It maps ICC to "0" and Colorimetry to "1". Any other type
-            // string keeps the old type but still takes the new name.
+            // the starting selection. The callback ignores a null list and shorter lists; the list
+            // starts with the name, then the type (the profile dialog sends display name, type and
+            // file name). It maps ICC to "0" and Colorimetry to "1". Any other type string keeps
+            // the old type but still takes the new name.
             _factory.ShowDialog((result, list) =>
             {
                 if (list == null)
@@ -65,7 +66,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                     return;
                 }
                 List<string> newlist = (List<string>)list;
-                if (newlist.Count == 2)
+                if (newlist.Count >= 2)
                 {
                     _viewModel.CmykProfileName = newlist[0];
                     switch (newlist[1])

@@ -183,7 +183,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 dict.Add<ItemModel>("SelectedItem", vm.SelectedDeviceLinkItem);
                 vm.DLinkProfilefactory = new DeviceLinkProfileAdjustFactory(dict, true);
                 vm.DLinkProfilefactory.parent_RasterImageViewerVM = vm;
-                vm.DLinkProfilefactory.ShowDialog();
+                vm.DLinkProfilefactory.ShowDialog(null);
             }
 
             public event EventHandler CanExecuteChanged;

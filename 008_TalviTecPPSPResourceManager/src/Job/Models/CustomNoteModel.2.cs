@@ -50,7 +50,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             // Both constructors register the refresh handlers, and the handlers filter events by
             // this type.
-            this.JobRecType = (int)ResourceType.CustomNote;
+            this.JobRecType = (int)JOB_RESOURCE_ID.CUSTOM_NOTE;
             if (this.customnoteModel == null)
             {
                 // The list is created here only in this constructor. The factory constructor
@@ -69,7 +69,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <param name="bMode">編集モード　＝　true</param>
         public CustomNoteModel(CustomNoteFactory customNoteFactory, bool bMode = false)
         {
-            this.JobRecType = (int)ResourceType.CustomNote;
+            this.JobRecType = (int)JOB_RESOURCE_ID.CUSTOM_NOTE;
 
             this._customNoteFactory = customNoteFactory;
             this.IsLocalDataMode = bMode;

@@ -70,16 +70,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <param name="completed">読み込み完了後のイベント</param>
         public override void LoadAsync(Action<bool> completed)
         {
-            // The list loads only on cut-sheet devices and only when a callback is supplied;
-            // otherwise completed is never called, and callers waiting on it get no answer.
+            // The list loads only on cut-sheet devices and only when a callback is supplied; on a
+            // device of another feed type, or with no resource set, completed receives false.
             if ((false != Framework.Printer.DeviceInfo.Items[0].IsCutSheet) && (null != completed))
             {
                 string resSelect = "";
                 if (_model != null)
                 {
-                    resSelect = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-                    // If no resource set is selected the request is skipped and completed is never
-                    // called.
+                    // A job-property context uses the job's own resource set.
+                    resSelect = _model.IsJobProp ? _model.JobPropResourceSet : ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
                     if (resSelect != "")
                     {
                         int jobType = 9;
@@ -143,7 +142,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             completed(true);
                         });
                     }
+                    else
+                    {
+                        completed(false);
+                    }
                 }
+            }
+            else if (null != completed)
+            {
+                completed(false);
             }
         }
 

@@ -67,16 +67,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         public override void LoadAsync(Action<bool> completed)
         {
             // The list loads only when the first device is cut-sheet and a callback is given.
-            // Otherwise the list is left as is and completed is never called.
+            // Otherwise the list is left as is and completed, if given, receives false.
             if ((TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].IsCutSheet) && (completed != null))
             {
                 // reset
                 string selectName = "";
                 if (this._model != null)
                 {
-                    selectName = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-                    // With no selected resource set, no request is made and completed is not
-                    // called.
+                    // A job-property context uses the job's own resource set.
+                    selectName = this._model.IsJobProp ? this._model.JobPropResourceSet : ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+                    // With no resource set, no request is made and completed receives false.
                     if (selectName != "")
                     {
                         int mediaType = 16;
@@ -132,7 +132,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
                         });//GetJobResourceList
                     }//if (selectName != "")
+                    else
+                    {
+                        completed(false);
+                    }
                 }//if (this._model != null)
+            }
+            else if (completed != null)
+            {
+                completed(false);
             }
         }
 

@@ -51,8 +51,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         // 一覧データ・ローカルモード時は、ローカルパスから読み込む
         public override void LoadAsync(Action<bool> completed)
         {
-            // Loads only for cut-sheet devices and only when a callback was given; otherwise
-            // completed is never called.
+            // Loads only for cut-sheet devices and only when a callback was given; on a device of
+            // another feed type, or with no resource set, completed receives false.
             if (TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].IsCutSheet)
             {
                 if (completed != null)
@@ -60,9 +60,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     string resourceSet = "";
                     if (_model != null)
                     {
-                        resourceSet = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-                        // An empty resource set name makes no server call, and completed is not
-                        // invoked.
+                        // A job-property context uses the job's own resource set.
+                        resourceSet = _model.IsJobProp ? _model.JobPropResourceSet : ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
                         if (resourceSet != "")
                         {
                             int resourceType = (int)JobResourceType.TrappingStyle;
@@ -111,8 +110,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                             });
                         }
+                        else
+                        {
+                            completed(false);
+                        }
                     }
                 }
+            }
+            else if (completed != null)
+            {
+                completed(false);
             }
         }
         /// <summary>

@@ -48,15 +48,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public override void LoadAsync(Action<bool> completed)
         {
-            // Does nothing, and never calls completed, unless the first device is cut-sheet, a
-            // callback is given, and a resource set is selected.
+            // Loads only when the first device is cut-sheet, a callback is given and a resource set
+            // is known (the job's set in job-property mode); otherwise completed receives false.
             if (DeviceInfo.Items[0].IsCutSheet && null != completed)
             {
                 string sResourceSetName = "";
 
                 if (_model != null)
                 {
-                    sResourceSetName = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+                    sResourceSetName = _model.IsJobProp ? _model.JobPropResourceSet : ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
                     if (sResourceSetName != "")
                     {
                         // Resource list type 6 is requested for the selected set.
@@ -129,7 +129,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
                         });
                     }
+                    else
+                    {
+                        completed(false);
+                    }
                 }
+            }
+            else if (null != completed)
+            {
+                completed(false);
             }
         }
 
