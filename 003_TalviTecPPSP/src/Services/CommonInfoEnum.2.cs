@@ -2716,7 +2716,8 @@ namespace TalviTec.PPSP.Services
         {
             COMM_PAGE_SELECTION_ALL_PAGES,
             COMM_PAGE_SELECTION_CURRENT,
-            COMM_PAGE_SELECTION_NUMBER,
+            // The page-number mode is the specified-pages value of COMM_PAGE_RANGE, which the range check and the strings use.
+            COMM_PAGE_SELECTION_NUMBER = 3,
         }
 
         public enum COMM_PAGINATION_MODE
@@ -2727,7 +2728,8 @@ namespace TalviTec.PPSP.Services
 
         public enum COMM_PGREGION_MODE
         {
-            COMM_PGREGION_USER_SPECIFIED_PAGE,
+            // The user-specified mode is the specified-pages value of COMM_PAGE_RANGE, which the range check and the strings use.
+            COMM_PGREGION_USER_SPECIFIED_PAGE = 3,
         }
 
         public enum COMM_PRINT_PROTOCOL
