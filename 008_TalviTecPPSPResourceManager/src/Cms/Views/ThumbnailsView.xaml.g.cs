@@ -24,31 +24,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views {
     /// <summary>
     /// ThumbnailsView
     /// </summary>
-    [GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-    public class ThumbnailsView : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector {
+    // The named elements, InitializeComponent and Connect come from ThumbnailsView.xaml.
+    public partial class ThumbnailsView : System.Windows.Controls.UserControl {
         
-        internal TalviTec.PPSP.Controls.Label lblThumbnailsYComment;
-        
-        internal TalviTec.PPSP.Controls.Label lblThumbnailsYMiddle;
-        
-        internal TalviTec.PPSP.Controls.Label lblThumbnailsStart;
-        
-        internal TalviTec.PPSP.Controls.Label lblThumbnailsXMiddle;
-        
-        internal TalviTec.PPSP.Controls.Label lblThumbnailsXEnd;
-        
-        internal TalviTec.PPSP.Controls.Label lblThumbnailsYEnd;
-        
-        internal System.Windows.Controls.Canvas DrawingSurfaceThumbnails;
-        
-        internal System.Windows.Shapes.Polyline DrawingSurfaceThumbnailsH;
-        
-        internal System.Windows.Shapes.Polyline DrawingSurfaceThumbnailsV;
-        
-        internal System.Windows.Controls.Canvas ThumbnailsCurve;
-        
-        private bool _contentLoaded;
-
         public Dictionary<TalviTec.PPSP.Services.CommonInfoEnum.COMM_COLOR_TYPE, TalviTec.PPSP.Framework.ObservableCollectionWithSort<TalviTec.PPSP.Framework.Models.ControlPointItem>> AllItemsSource
         {
             get { return (Dictionary<TalviTec.PPSP.Services.CommonInfoEnum.COMM_COLOR_TYPE, TalviTec.PPSP.Framework.ObservableCollectionWithSort<TalviTec.PPSP.Framework.Models.ControlPointItem>>)GetValue(AllItemsSourceProperty); }
@@ -544,66 +522,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views {
                     aThumbnailsView.AllItemsSource[(TalviTec.PPSP.Services.CommonInfoEnum.COMM_COLOR_TYPE)Enum.Parse(typeof(TalviTec.PPSP.Services.CommonInfoEnum.COMM_COLOR_TYPE), aThumbnailsView.ColorTypeValue, true)] = aThumbnailsView.CurrentItemsSource;
                 aThumbnailsView.DrawThumbnailSingleLineOrAllLine();
             }
-        }
-
-
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [DebuggerNonUserCodeAttribute()]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/TalviTec.PPSP.ResourceManager;component/cms/views/thumbnailsview.xaml", System.UriKind.Relative);
-            
-            #line 1 "..\..\..\cms\Views\ThumbnailsView.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            
-            #line default
-            #line hidden
-        }
-        
-        [GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [DebuggerNonUserCodeAttribute()]
-        [EditorBrowsableAttribute(EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-            switch (connectionId)
-            {
-            case 1:
-            this.lblThumbnailsYComment = ((TalviTec.PPSP.Controls.Label)(target));
-            return;
-            case 2:
-            this.lblThumbnailsYMiddle = ((TalviTec.PPSP.Controls.Label)(target));
-            return;
-            case 3:
-            this.lblThumbnailsStart = ((TalviTec.PPSP.Controls.Label)(target));
-            return;
-            case 4:
-            this.lblThumbnailsXMiddle = ((TalviTec.PPSP.Controls.Label)(target));
-            return;
-            case 5:
-            this.lblThumbnailsXEnd = ((TalviTec.PPSP.Controls.Label)(target));
-            return;
-            case 6:
-            this.lblThumbnailsYEnd = ((TalviTec.PPSP.Controls.Label)(target));
-            return;
-            case 7:
-            this.DrawingSurfaceThumbnails = ((System.Windows.Controls.Canvas)(target));
-            return;
-            case 8:
-            this.DrawingSurfaceThumbnailsH = ((System.Windows.Shapes.Polyline)(target));
-            return;
-            case 9:
-            this.DrawingSurfaceThumbnailsV = ((System.Windows.Shapes.Polyline)(target));
-            return;
-            case 10:
-            this.ThumbnailsCurve = ((System.Windows.Controls.Canvas)(target));
-            return;
-            }
-            this._contentLoaded = true;
         }
     }
 }
