@@ -69,7 +69,7 @@ namespace TalviTec.PPSP.JobProperty
 					{
                         // The change is approved at once unless BookBind is 4 and the job has a
                         // sheet break page. For example, BookBind 2 is approved, but BookBind 4
-                        // with a break page asks the user, and only OK approves.
+                        // with a break page asks the user, and only Yes approves.
                         model.GetHaveSheetBreakPage(jobId, (breakPage) => 
                         {
                             const int BOOKBIND_BOOK_BIND_NONE = 4;
@@ -81,7 +81,7 @@ namespace TalviTec.PPSP.JobProperty
                             {
                                 AsyncMessage.ShowMessageQuestion((s, e) =>
                                 {
-                                    if (e.result == AsyncMessageResult.OK)
+                                    if (e.result == AsyncMessageResult.Yes)
                                     {
                                         bookBindChangeOk(true);
                                     }

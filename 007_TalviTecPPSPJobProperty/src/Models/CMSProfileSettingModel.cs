@@ -342,19 +342,19 @@ namespace TalviTec.PPSP.JobProperty.Models
                     AsyncMessageViewBase.NotifyEventHandler callback = null;
                     if (callback == null)
                     {
-                        // On OK, CmykAdjustmentSpotColor is set before saving, and SaveSetting
-                        // never writes that key, so true stays. Cancel reports false and writes
+                        // On Yes, CmykAdjustmentSpotColor is set before saving, and SaveSetting
+                        // never writes that key, so true stays. No reports false and writes
                         // nothing, leaving _modifiedDict as it was. Only these two results are
                         // handled.
                         callback = delegate(object sender, AsyncMessageNotifyEventArgs e)
                         {
-                            if (e.result == AsyncMessageResult.OK)
+                            if (e.result == AsyncMessageResult.Yes)
                             {
                                 _parentModel.SetParameter<bool>("CmykAdjustmentSpotColor", true);
                                 SaveSetting();
                                 completed.Invoke(true);
                             }
-                            else if (e.result == AsyncMessageResult.Cancel)
+                            else if (e.result == AsyncMessageResult.No)
                             {
                                 completed.Invoke(false);
                             }

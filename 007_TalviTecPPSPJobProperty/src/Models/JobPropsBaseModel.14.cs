@@ -190,9 +190,14 @@ namespace TalviTec.PPSP.JobProperty.Models
         /// </summary>
         protected void ConvertPropertyFromServiceGetter(Action<bool> completed)
         {
-            if (string.IsNullOrEmpty(this.Get<string>("ImpositionTypeUI")))
+            if (!this.Contains("ImpositionTypeUI") || string.IsNullOrEmpty(this.Get<string>("ImpositionTypeUI")))
             {
                 this.SetDefault<string>("ImpositionTypeUI", ((int)ImpositionType.None).ToString());
+            }
+            // パンチは画面では "<Punch>_<PunchHoles>"（オフは "0"）で扱います。サービスの値からの組み立ては推定です。
+            if (!this.Contains("PunchUI"))
+            {
+                this.SetDefault<string>("PunchUI", this.Punch == "0" ? "0" : this.Punch + "_" + this.PunchHoles);
             }
             completed(true);
         }
@@ -202,6 +207,10 @@ namespace TalviTec.PPSP.JobProperty.Models
         /// </summary>
         protected void ConvertPropertyForServiceSetter(Action<bool> completed)
         {
+            // 画面のパンチ値をサービスの Punch / PunchHoles に戻します（"0" はオフ）。
+            var punch = this.PunchUI.Split('_');
+            this.Punch = punch[0];
+            if (punch.Length > 1) this.PunchHoles = punch[1];
             int type;
             int.TryParse(this.ImpositionTypeUI, out type);
             if (type == (int)ImpositionType.Nup)

@@ -215,10 +215,10 @@ namespace TalviTec.PPSP.JobProperty.Models
 											AsyncMessageViewBase.NotifyEventHandler handler1 = ( sender , e ) =>
 											{
 												var res = e.result;
-												// On OK the new value is stored first, and then each
+												// On Yes the new value is stored first, and then each
 												// substitution is applied in entry order. Entries
 												// without a Substitution keep their current values.
-												if( res == AsyncMessageResult.OK )
+												if( res == AsyncMessageResult.Yes )
 												{
 													this.Set<T>( key , val );
 													foreach( PropDict dic in ( (object[] )conflictionArray.item ) )
@@ -246,7 +246,7 @@ namespace TalviTec.PPSP.JobProperty.Models
 														}
 													}
 												}
-												else if( res == AsyncMessageResult.Cancel )
+												else if( res == AsyncMessageResult.No )
 												{
 													var _key = key;
 													OnPropertyChanged( _key );

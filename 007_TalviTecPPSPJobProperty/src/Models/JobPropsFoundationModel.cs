@@ -277,7 +277,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                                             // ダイアログ
                                             AsyncMessage.ShowMessageQuestion(delegate(object sender, AsyncMessageNotifyEventArgs e)
                                             {
-                                                if (e.result == AsyncMessageResult.OK)
+                                                if (e.result == AsyncMessageResult.Yes)
                                                 {
                                                     // 値を再度セット
                                                     Set(key, val);
@@ -343,7 +343,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                                                         changed.Invoke(true);
                                                     }
                                                 }
-                                                else if (e.result == AsyncMessageResult.Cancel)
+                                                else if (e.result == AsyncMessageResult.No)
                                                 {
                                                     // プロパティ変更通知
                                                     OnPropertyChanged(key);

@@ -1223,13 +1223,13 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                         string ImpositionTypeUIPopUpStr = string.Format("[{0}] : [{1}]\n" , vm.Model.GetKeyString("ImpositionTypeUI") , vm.Model.GetKeyValueString<string>("ImpositionTypeUI" , vm.Model.ImpositionTypeUI));
                         //[Use File Properties]
                         string ImpositionTypeUI2PopUpStr = string.Format("[{0}] : [{1}]\n" , vm.Model.GetKeyString("ImpositionTypeUI") , vm.Model.GetKeyValueString<string>("ImpositionTypeUI" , "0"));
-                        // Runs later, when the user answers; only OK resets the imposition type
+                        // Runs later, when the user answers; only Yes resets the imposition type
                         // and opens the dialog. Any other result leaves the Model unchanged and
                         // opens nothing.
                         AsyncMessageViewBase.NotifyEventHandler handler = (sender, e) =>
                         {
                             AsyncMessageResult result = e.result;
-                            if (result == AsyncMessageResult.OK)
+                            if (result == AsyncMessageResult.Yes)
                             {
                                 // ImpositionTypeUI is reset before the factory is built, so the
                                 // factory receives a Model already switched to "0".
@@ -1318,7 +1318,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                     JobPropsViewModel vm = (JobPropsViewModel)parameter;
                     
                     // Same conflict flow as InsertsCommandImpl: a non-zero imposition type
-                    // triggers the asynchronous question, and the dialog opens only after OK.
+                    // triggers the asynchronous question, and the dialog opens only after Yes.
                     if (int.Parse(vm.Model.ImpositionTypeUI) != 0)
                     {
                         //[Insert Cover/Blank Sheets],[Insert Page Divider],[Select Page Exceptions]
@@ -1328,7 +1328,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                         AsyncMessageViewBase.NotifyEventHandler handler = (sender, e) =>
                         {
                             AsyncMessageResult result = e.result;
-                            if (result == AsyncMessageResult.OK)
+                            if (result == AsyncMessageResult.Yes)
                             {
                                 vm.Model.ImpositionTypeUI = "0";//Use File Properties
                                 // Unlike the inserts factory, the exceptions factory is also

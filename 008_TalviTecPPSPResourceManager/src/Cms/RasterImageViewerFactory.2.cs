@@ -369,7 +369,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 if ((_viewModel.Model.ImageWarning) && (JobInfo.Current.ImageWarningConfirm))
                 {
                     AsyncMessage.ShowMessageQuestion(
-                        (sender, e) => { if (e.result == AsyncMessageResult.OK) { _execute(parameter); } }
+                        (sender, e) => { if (e.result == AsyncMessageResult.Yes) { _execute(parameter); } }
                         , "jobList_imageWarning_confirm");
                 }
                 else

@@ -352,10 +352,10 @@ namespace TalviTec.PPSP.ResourceManager.Job
 				AsyncMessage.ShowWarningMessageForMultiSelection(
 					delegate(object sender ,AsyncMessageNotifyEventArgs e)
 					{
-						// On OK, the names captured before the message was shown are deleted
+						// On Yes, the names captured before the message was shown are deleted
 						// through the model. On any other answer, the toolbar flags are reset:
 						// every button is enabled except copy, which is disabled.
-						if (AsyncMessageResult.OK == e.result)
+						if (AsyncMessageResult.Yes == e.result)
 						{
 							_clearModel.DeleteJobResourceList(names);
 						}

@@ -328,9 +328,9 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
                 AsyncMessage.ShowWarningMessageForMultiSelection(delegate(object sender, AsyncMessageNotifyEventArgs e)
                 {
-                    if (e.result == AsyncMessageResult.OK)
+                    if (e.result == AsyncMessageResult.Yes)
                     {
-                        // The delete runs only when the user confirms with Ok.
+                        // The delete runs only when the user confirms with Yes.
                         _colorpatchModel.DeleteJobResourceList((int)JobResourceType.ClpRsc, names);
                     }
                     else

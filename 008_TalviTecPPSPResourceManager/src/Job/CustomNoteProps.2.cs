@@ -286,7 +286,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessageForMultiSelection(
                     delegate(object sender, AsyncMessageNotifyEventArgs e)
                     {
-                        if (e.result == AsyncMessageResult.OK)
+                        if (e.result == AsyncMessageResult.Yes)
                         {
                             _customnoteModel.DeleteJobResourceList((int)JobResourceType.Customnote, names);
                         }

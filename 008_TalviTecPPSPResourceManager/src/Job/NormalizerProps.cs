@@ -133,9 +133,9 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 } 
                 AsyncMessage.ShowWarningMessageForMultiSelection((object sender, AsyncMessageNotifyEventArgs e) =>
                 {
-                    if (e.result == AsyncMessageResult.OK)
+                    if (e.result == AsyncMessageResult.Yes)
                     {
-                        // Deletes only after the user confirms with OK, passing all names to the
+                        // Deletes only after the user confirms with Yes, passing all names to the
                         // list model in one call.
                         _normalModel.DeleteJobResourceList(names);
                     }

@@ -145,8 +145,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
 					(sender, e) =>
 					{
 						AsyncMessageResult result = e.result;
-						// Any answer other than OK leaves the list untouched.
-						if (result == AsyncMessageResult.OK)
+						// Any answer other than Yes leaves the list untouched.
+						if (result == AsyncMessageResult.Yes)
 						{
 							_pdfModel.DeleteJobResourceList(names);
 						}

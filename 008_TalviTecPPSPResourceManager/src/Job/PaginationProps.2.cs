@@ -400,11 +400,11 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 {
                     switch (e.result)
                     {
-                        case AsyncMessageResult.OK:
+                        case AsyncMessageResult.Yes:
                             //削除処理
                             _pageModel.DeleteJobResourceList(14, names);
                             break;
-                        // Any result other than OK re-enables all list buttons.
+                        // Any result other than Yes re-enables all list buttons.
                         default:
                             //キャンセル
                             _pageModel.IsBtnRscNew = true;

@@ -362,7 +362,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 // names go to the multi-selection warning.
                 AsyncMessage.ShowWarningMessageForMultiSelection((sender, e) =>
                 {
-                    if (e.result == AsyncMessageResult.OK)
+                    if (e.result == AsyncMessageResult.Yes)
                     {
                         _trapModel.DeleteJobResourceList(names);
                     }

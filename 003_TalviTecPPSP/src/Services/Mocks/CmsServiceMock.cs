@@ -4,10 +4,136 @@ using TalviTec.PPSP.PrintService;
 namespace TalviTec.PPSP.Services.Mocks
 {
     /// <summary>
-    /// Standalone (mock) mode stand-in for the CMS service of the print server: each call reports OK with empty data.
+    /// Standalone (mock) mode stand-in for the CMS service of the print server: each call reports OK. The colour
+    /// resources that the job-property pickers list are held here, a few of each kind, and a delete takes its
+    /// entry out; the other data is empty.
     /// </summary>
     public class CmsServiceMock : ICmsService
     {
+        // Names from the job template (MockCommonUtil) where it names one: rendering profile and device link
+        // "T01", spot profile and colour replace "Default", RGB custom profile "User Profile", calibration
+        // "Selected calibration file", two-colour spot "Spot Color Text". The other names, and the profile
+        // types of the template's names, are inferred.
+        private PropArray _outputProfiles = Resources("T01", "ICC", "Default", "Colorimetry");
+        private PropArray _cmykInputProfiles = Resources("CmykInput1", "Colorimetry", "CmykInput2", "ICC");
+        private PropArray _rgbInputProfiles = Resources("User Profile", "ICC", "RgbInput2", "ICC");
+        private PropArray _deviceLinkProfiles = DeviceLinks("T01", "T02");
+        private PropArray _userTrcs = Resources("UserTrc1", null, "UserTrc2", null);
+        private PropArray _densityAdjusts = Resources("DensityAdjust1", null, "DensityAdjust2", null);
+        private PropArray _colorReplaces = Resources("Default", null, "ColorReplace1", null);
+        private PropArray _calibFiles = CalibFiles("Selected calibration file", "Calibration2");
+        private PropArray _spotColors = SpotColors();
+
+        // The time of the job resources of JobServiceMock (1318586400).
+        private static readonly DateTime Updated = new DateTime(2011, 10, 14, 10, 0, 0, DateTimeKind.Utc);
+
+        /// <summary>
+        /// A colour resource list of name/type pairs; a null type adds "File" in place of "Type" (the user TRC,
+        /// density adjust and colour replace lists read no type).
+        /// </summary>
+        private static PropArray Resources(params string[] nameTypes)
+        {
+            PropArray list = new PropArray();
+            for (int i = 0; i < nameTypes.Length; i += 2)
+            {
+                PropDict resource = new PropDict();
+                resource.Add("Name", nameTypes[i]);
+                resource.Add("Comment", "");
+                resource.Add("UpdatedDateTime", Updated);
+                if (nameTypes[i + 1] != null)
+                {
+                    resource.Add("Type", nameTypes[i + 1]);
+                }
+                else
+                {
+                    resource.Add("File", nameTypes[i]);
+                }
+                list.Add(resource);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// CMYK device links; the time is seconds since 1970 as a ulong.
+        /// </summary>
+        private static PropArray DeviceLinks(params string[] names)
+        {
+            PropArray list = new PropArray();
+            foreach (string name in names)
+            {
+                PropDict profile = new PropDict();
+                profile.Add("Name", name);
+                profile.Add("Comment", "");
+                profile.Add("Type", "CMYK");
+                profile.Add("CreateTime", 1318586400UL);
+                list.Add(profile);
+            }
+            return list;
+        }
+
+        private static PropArray CalibFiles(params string[] names)
+        {
+            PropArray list = new PropArray();
+            foreach (string name in names)
+            {
+                PropDict calib = new PropDict();
+                calib.Add("FileName", name);
+                calib.Add("Comment", "");
+                calib.Add("UpdatedDateTime", Updated);
+                list.Add(calib);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The spot colour list: the first item carries only the tint curve name that the others share
+        /// (inferred name), the spot colours (standard, type 0) follow. The CMYK and Lab values are inferred.
+        /// </summary>
+        private static PropArray SpotColors()
+        {
+            PropArray list = new PropArray();
+            PropDict head = new PropDict();
+            head.Add("TintCurveName", "DEFAULT");
+            list.Add(head);
+            list.Add(SpotColor("Spot Color Text", 0.0, 100.0, 100.0, 0.0, 47.0, 68.0, 48.0));
+            list.Add(SpotColor("Spot Color 2", 100.0, 60.0, 0.0, 0.0, 38.0, 4.0, -52.0));
+            return list;
+        }
+
+        private static PropDict SpotColor(string name, double c, double m, double y, double k, double l, double a, double b)
+        {
+            PropDict spot = new PropDict();
+            spot.Add("Name", name);
+            spot.Add("type", 0);
+            spot.Add("SpotColorC", c);
+            spot.Add("SpotColorM", m);
+            spot.Add("SpotColorY", y);
+            spot.Add("SpotColorK", k);
+            spot.Add("SpotColorLabL", l);
+            spot.Add("SpotColorLabA", a);
+            spot.Add("SpotColorLabB", b);
+            spot.Add("IsTintUsed", 0);
+            spot.Add("TintCurveName", "DEFAULT");
+            return spot;
+        }
+
+        /// <summary>
+        /// Takes out the entries of the request's "Name" (and "Type", where it names one).
+        /// </summary>
+        private static void Delete(PropArray list, PropDict request)
+        {
+            string name = request.Get<string>("Name");
+            string type = request.Contains("Type") ? request.Get<string>("Type") : null;
+            for (int i = list.Length - 1; i >= 0; i--)
+            {
+                PropDict resource = list.Get<PropDict>(i);
+                if (resource.Get<string>("Name") == name && (type == null || resource.Get<string>("Type") == type))
+                {
+                    list.Remove(i);
+                }
+            }
+        }
+
         public void BeginPageInfo(PropDict jobInfoDict, Action<PropDict, CmsResResult> callback)
         {
             callback(new PropDict(), default(CmsResResult));
@@ -35,7 +161,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetCmsSpotGetAllListData(PropDict dict, Action<ServiceResult, PropArray> callback)
         {
-            callback(ServiceResult.OK, new PropArray());
+            callback(ServiceResult.OK, _spotColors);
         }
 
         public void GetCmsSpotSingleData(PropDict dict, Action<ServiceResult, PropDict> callback)
@@ -115,7 +241,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetColorSubstListData(PropDict dict, Action<ResourceResult, PropArray> callback)
         {
-            callback(ResourceResult.OK, new PropArray());
+            callback(ResourceResult.OK, _colorReplaces);
         }
 
         public void GetJobPropatyInfo(PropDict jobInfoDict, Action<ResourceResult, PropDict> callback)
@@ -200,11 +326,13 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void DeleteDensityAdjustProfile(PropDict dict, Action<ResourceResult> callback)
         {
+            Delete(_densityAdjusts, dict);
             callback(ResourceResult.OK);
         }
 
         public void DeleteUserTrcProfile(PropDict props, Action<ResourceResult> callback)
         {
+            Delete(_userTrcs, props);
             callback(ResourceResult.OK);
         }
 
@@ -220,7 +348,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetCmykInputProfileResourceList(PropDict p, Action<ResourceResult, PropArray> callback)
         {
-            callback(ResourceResult.OK, new PropArray());
+            callback(ResourceResult.OK, _cmykInputProfiles);
         }
 
         public void GetColorReplaceProfileProp(string resSet, string resFile, Action<ServiceResult, PropDict> callback)
@@ -240,7 +368,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetDensityAdjustProfileList(string resSet, Action<ResourceResult, PropArray> callback)
         {
-            callback(ResourceResult.OK, new PropArray());
+            callback(ResourceResult.OK, _densityAdjusts);
         }
 
         public void GetDensityAdjustmentPropertyList(string name, string comment, Action<ServiceResult, PropDict> callback)
@@ -260,7 +388,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetUserTrcResourceList(string resSet, Action<ResourceResult, PropArray> callback)
         {
-            callback(ResourceResult.OK, new PropArray());
+            callback(ResourceResult.OK, _userTrcs);
         }
 
         public void ImportDensityAdjustProfile(PropDict dict, Action<ResourceResult> callback)
@@ -300,11 +428,13 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void DeleteSingleCMYKInputProfile(PrintService.PropDict paramDict, Action<PrintService.ResourceResult> callback)
         {
+            Delete(_cmykInputProfiles, paramDict);
             callback(ResourceResult.OK);
         }
 
         public void DeleteSingleRgbInputProfile(PrintService.PropDict paramDict, Action<PrintService.ResourceResult> callback)
         {
+            Delete(_rgbInputProfiles, paramDict);
             callback(ResourceResult.OK);
         }
 
@@ -325,12 +455,12 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetOutputProfileResourceList(PrintService.PropDict props, Action<PrintService.ResourceResult, PrintService.PropArray> callback)
         {
-            callback(ResourceResult.OK, new PropArray());
+            callback(ResourceResult.OK, _outputProfiles);
         }
 
         public void GetRgbInputProfileResourceList(PrintService.PropDict p, Action<PrintService.ResourceResult, PrintService.PropArray> callback)
         {
-            callback(ResourceResult.OK, new PropArray());
+            callback(ResourceResult.OK, _rgbInputProfiles);
         }
 
         public void GetRgbInputProperties(PrintService.PropDict props, Action<PrintService.ResourceResult, PrintService.PropDict> callback)
@@ -380,6 +510,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void DeleteSingleOutputProfile(PropDict paramDict, Action<ResourceResult> callback)
         {
+            Delete(_outputProfiles, paramDict);
             callback(ResourceResult.OK);
         }
 
@@ -405,7 +536,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetDeviceLinkProfileResourceList(PropDict reqInfo, Action<CmsResResult, PropArray> callback)
         {
-            callback(default(CmsResResult), new PropArray());
+            callback(CmsResResult.OK, _deviceLinkProfiles);
         }
 
         public void GetOutputProfCreationParam(PropDict props, Action<ResourceResult,PropDict> callback)
@@ -455,6 +586,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void DeleteSingleDeviceLinkProfile(PropDict paramDict, Action<ResourceResult> callback)
         {
+            Delete(_deviceLinkProfiles, paramDict);
             callback(ResourceResult.OK);
         }
 
@@ -560,7 +692,10 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetFeedBackProfileList(TalviTec.PPSP.PrintService.PropDict paramDict, Action<TalviTec.PPSP.PrintService.PropDict, TalviTec.PPSP.PrintService.ResourceResult> callback)
         {
-            callback(new PropDict(), ResourceResult.OK);
+            // The device links held here have no feedback correction.
+            PropDict result = new PropDict();
+            result.Add("FeedBackStatus", false);
+            callback(result, ResourceResult.OK);
         }
 
         public void GetSelectUserAdjustmentCurve(TalviTec.PPSP.PrintService.PropDict props, Action<TalviTec.PPSP.PrintService.CmsResDlpAdjustResult, TalviTec.PPSP.PrintService.PropDict> callback)
@@ -645,7 +780,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetCalibFileList(TalviTec.PPSP.PrintService.PropDict reqInfo, System.Action<TalviTec.PPSP.PrintService.ResourceResult , TalviTec.PPSP.PrintService.PropArray> callback)
         {
-            callback(ResourceResult.OK, new PropArray());
+            callback(ResourceResult.OK, _calibFiles);
         }
 
         public void GetCalibInitData(TalviTec.PPSP.PrintService.PropDict reqInfo, System.Action<TalviTec.PPSP.PrintService.CmsResResult , TalviTec.PPSP.PrintService.PropDict> callback)

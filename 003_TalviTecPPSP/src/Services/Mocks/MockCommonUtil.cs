@@ -564,6 +564,12 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<string>("CoverPageComment", "test");
             prop.Add<string>("UserComment", "");
             prop.Add<int>("Tray", 1); //Tray1
+            // Screen keys (*UI) that the dialog's commands read when they are created: the tray shown,
+            // and whether the printer's standard rendering profile is used (not while "T01" is named).
+            // Inferred from the service keys beside them.
+            prop.Add<int>("TrayUI", 1);
+            prop.Add<bool>("PrinterStandardUI", false);
+            prop.Add<bool>("PrinterStandardBackSideUI", false);
             // The main stock block sets a name and type, a paper size of 168378 by 119055, and
             // colour, type and weight codes. It sets weight value 90 and sequence 1. The same
             // numbers are repeated for blank front and back pages, separators, both covers and the

@@ -6,17 +6,132 @@ namespace TalviTec.PPSP.Services.Mocks
 {
     /// <summary>
     /// Standalone (mock) mode stand-in for the printer service of the print server: each call reports
-    /// OK; the device list and the status describe one idle printer, the stock lists hold what they
-    /// were given, the other data is empty.
+    /// OK; the device list and the status describe one idle printer, whose trays, paper sizes and
+    /// stocks are held here (the stock lists also hold what they were given), the other data is empty.
     /// </summary>
     public class PrinterServiceMock : IPrinterService
     {
         /// <summary>
-        /// The stocks that SetStkResourceList was given (it names no resource set), and those that
-        /// SetStkCfResourceList was given, by resource set.
+        /// The sheet stocks (SetStkResourceList names no resource set; it adds to or replaces them),
+        /// and those that SetStkCfResourceList was given, by resource set.
         /// </summary>
-        private PropArray _stkList = new PropArray();
+        private PropArray _stkList = InitStocks();
         private Dictionary<string, PropArray> _stkCfLists = new Dictionary<string, PropArray>();
+
+        /// <summary>
+        /// The trays of the printer and the paper sizes it knows.
+        /// </summary>
+        private PropArray _feeders = InitFeeders();
+        private PropArray _paperSizes = InitPaperSizes();
+
+        // The sizes of the job template (MockCommonUtil) in 1/14400 inch: its stocks are
+        // 168378 x 119055 (A4 long edge first), and A3 (ChgPrintPaperSizeType 1) is 297 x 420 mm.
+        private const uint A4_LONG = 168378;
+        private const uint A4_SHORT = 119055;
+        private const uint A3_LONG = 238110;
+
+        /// <summary>
+        /// The template's stocks, with its paper colour "1", paper type "0" and weight 90.
+        /// </summary>
+        private static PropArray InitStocks()
+        {
+            PropArray stocks = new PropArray();
+            foreach (string name in new[] { "Selected stock name", "Selected Front Cover Stock Name", "Selected Back Cover Stock Name" })
+            {
+                PropDict stock = new PropDict();
+                stock.Add("StockName", name);
+                stock.Add("StockComment", "");
+                stock.Add("PaperSizeId", (uint)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A4_LEF);
+                stock.Add("PaperWidthValue", A4_LONG);
+                stock.Add("PaperLengthValue", A4_SHORT);
+                stock.Add("PaperType", (uint)CommonInfoEnum.COMM_MEDIA_TYPE.STATIONERY_HIGH);
+                stock.Add("PaperColor", (uint)CommonInfoEnum.COMM_MEDIA_COLOR.WHITE);
+                stock.Add("PaperGsm", 90u);
+                stocks.Add(stock);
+            }
+            return stocks;
+        }
+
+        /// <summary>
+        /// Trays 1 to 4 (inferred from the template, which feeds from tray 1, the front cover from
+        /// tray 2 and the back cover from tray 4): 1, 2 and 4 hold A4 with the template's stocks,
+        /// 3 holds A3 with none. The levels (sheets) are inferred.
+        /// </summary>
+        private static PropArray InitFeeders()
+        {
+            string[] stockNames = { "Selected stock name", "Selected Front Cover Stock Name", "", "Selected Back Cover Stock Name" };
+            PropArray feeders = new PropArray();
+            for (uint number = 1; number <= 4; number++)
+            {
+                bool a3 = number == 3;
+                PropDict feeder = new PropDict();
+                feeder.Add("Number", number);
+                feeder.Add("Status", (int)UPRTStructuresEnum.UPD_FEEDER_STS.READY);
+                feeder.Add("Size", (uint)(a3 ? CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A3 : CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A4_LEF));
+                // A4 long edge first and A3 short edge first are both 297 mm wide.
+                feeder.Add("Width", A4_LONG);
+                feeder.Add("Height", a3 ? A3_LONG : A4_SHORT);
+                feeder.Add("TypeFront", (uint)CommonInfoEnum.COMM_MEDIA_TYPE.STATIONERY_HIGH);
+                feeder.Add("TypeBack", (uint)CommonInfoEnum.COMM_MEDIA_TYPE.STATIONERY_HIGH);
+                feeder.Add("ColorFront", (uint)CommonInfoEnum.COMM_MEDIA_COLOR.WHITE);
+                feeder.Add("ColorBack", (uint)CommonInfoEnum.COMM_MEDIA_COLOR.WHITE);
+                feeder.Add("Tab", (uint)CommonInfoEnum.COMM_MEDIA_TABBED.OFF);
+                feeder.Add("Preprint", (uint)CommonInfoEnum.COMM_MEDIA_PREPRINTED.OFF);
+                feeder.Add("CoatFront", (uint)CommonInfoEnum.COMM_MEDIA_COATING_MATERIAL.UNCOATED);
+                feeder.Add("CoatBack", (uint)CommonInfoEnum.COMM_MEDIA_COATING_MATERIAL.UNCOATED);
+                feeder.Add("Hole", (uint)CommonInfoEnum.COMM_MEDIA_DRILLED.DRILLED_NONE);
+                feeder.Add("Weight", (uint)CommonInfoEnum.COMM_MEDIA_WEIGHT.MEDIA_WEIGHT_USER_CURRENT);
+                feeder.Add("WeightVal", 90u);
+                feeder.Add("CurrentLevel", 400u);
+                feeder.Add("MaxLevel", 500u);
+                feeder.Add("StockName", stockNames[number - 1]);
+                feeder.Add("CalibName", "");
+                feeders.Add(feeder);
+            }
+            return feeders;
+        }
+
+        /// <summary>
+        /// A3 and A4 both ways, predefined (type 0) and shown. Direction is 004's
+        /// XYZ_RSC_PAPERSIZE_DIRECTION: 1 short edge first, 2 long edge first.
+        /// </summary>
+        private static PropArray InitPaperSizes()
+        {
+            PropArray sizes = new PropArray();
+            sizes.Add(PaperSize("A3", CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A3, A4_LONG, A3_LONG, 1u));
+            sizes.Add(PaperSize("A4", CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A4_LEF, A4_LONG, A4_SHORT, 2u));
+            sizes.Add(PaperSize("A4", CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A4_SEF, A4_SHORT, A4_LONG, 1u));
+            return sizes;
+        }
+
+        private static PropDict PaperSize(string name, CommonInfoEnum.COMM_MEDIA_SIZE size, uint width, uint height, uint direction)
+        {
+            PropDict paperSize = new PropDict();
+            paperSize.Add("PaperSizeName", name);
+            paperSize.Add("PaperSizeComment", "");
+            paperSize.Add("PaperSizeValue", (uint)size);
+            paperSize.Add("nPaperSizeWidth", width);
+            paperSize.Add("nPaperSizeHeight", height);
+            paperSize.Add("bPaperSizeVisible", true);
+            paperSize.Add("nPaperSizeType", 0u);
+            paperSize.Add("Direction", direction);
+            return paperSize;
+        }
+
+        /// <summary>
+        /// The tray of the given number, or null.
+        /// </summary>
+        private PropDict Feeder(uint number)
+        {
+            foreach (PropDict feeder in _feeders.item)
+            {
+                if (feeder.Get<uint>("Number") == number)
+                {
+                    return feeder;
+                }
+            }
+            return null;
+        }
 
         private PropArray StkCfList(string select)
         {
@@ -123,7 +238,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void GetFeederInfoList(uint iotId, Action<PropArray, ServiceResult> callback)
         {
-            callback(new PropArray(), ServiceResult.OK);
+            callback(_feeders, ServiceResult.OK);
         }
 
         public void GetStackerInfoList(uint iotId, Action<PropArray, ServiceResult> callback)
@@ -281,19 +396,35 @@ namespace TalviTec.PPSP.Services.Mocks
             callback(new PropArray());
         }
 
+        /// <summary>
+        /// The stock library puts the named stock in the listed trays, and takes it out again.
+        /// </summary>
         public void SetTrayInfoList(uint iotid, PropArray list, PropDict stock, Action<PropDict> result)
         {
-            result(new PropDict());
+            foreach (object number in list.item)
+            {
+                PropDict feeder = Feeder((uint)number);
+                if (feeder != null)
+                {
+                    feeder.Set("StockName", stock.Get<string>("StockName"));
+                }
+            }
+            result(StkResult());
         }
 
         public void ReleaseTrayInfo(uint iotid, uint trayid, Action<PropDict> result)
         {
-            result(new PropDict());
+            PropDict feeder = Feeder(trayid);
+            if (feeder != null)
+            {
+                feeder.Set("StockName", "");
+            }
+            result(StkResult());
         }
 
         public void GetPaperSizeInfoList(uint iotid, Action<PropArray> callback)
         {
-            callback(new PropArray());
+            callback(_paperSizes);
         }
 
         public void SetPaperSizeList(uint iotid, PropDict list, bool bForce, Action<PropDict> result)

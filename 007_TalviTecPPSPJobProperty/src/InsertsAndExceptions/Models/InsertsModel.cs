@@ -146,7 +146,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
             }
             if (this._isNew)
             {
-                // Overwrite path: on Yes the old insert is removed, the new one added, the list
+                // Overwrite path: on OK the old insert is removed, the new one added, the list
                 // sorted and the new item selected. Any other answer reports completed(false).
                 if (existingItem != null)
                 {
@@ -154,7 +154,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                     {
                         var result = e.result;
                         // yes
-                        if (result == AsyncMessageResult.Yes)
+                        if (result == AsyncMessageResult.OK)
                         {
                             baseModel.RemoveSpecialPage(existingItem);
                             baseModel.AddSpecialPage(Item);

@@ -212,15 +212,14 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
 
                 AsyncMessage.ShowMessageQuestion(new AsyncMessageViewBase.NotifyEventHandler((sender, e) =>
                 {
-                    // Any result other than OK or CANCEL never calls completed, so the command
-                    // stops there.
+                    // Yes goes on with the changes listed; No stops the command.
                     switch (e.result)
                     {
-                        case AsyncMessageResult.OK:
+                        case AsyncMessageResult.Yes:
                             completed(true);
                             break;
 
-                        case AsyncMessageResult.Cancel:
+                        case AsyncMessageResult.No:
                             completed(false);
                             break;
                     }
@@ -240,11 +239,11 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                 {
                     switch (e.result)
                     {
-                        case AsyncMessageResult.OK:
+                        case AsyncMessageResult.Yes:
                             completed(true);
                             break;
 
-                        case AsyncMessageResult.Cancel:
+                        case AsyncMessageResult.No:
                             completed(false);
                             break;
                     }

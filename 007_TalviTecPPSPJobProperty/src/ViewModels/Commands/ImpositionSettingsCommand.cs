@@ -67,7 +67,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                         // value from being written to the model.
                         properties1.Set("ImpositionMode", model.ImpositionMode);
 
-                        model.SetModifiedDict(properties1);
+                        model.SetModifiedDict(properties1, true);
                         // BookBind is copied back only when the returned dictionary contains it.
                         if (properties1.Contains("BookBind"))
                         {

@@ -90,7 +90,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                         // for 1.
                         dictAfterCallback.Set("ImpositionMode", "2");
                         dictAfterCallback.Set("ImpositionTypeUI", "2");
-                        _viewModel.Model.SetModifiedDict(dictAfterCallback);
+                        _viewModel.Model.SetModifiedDict(dictAfterCallback, true);
                         // Find Book
                         if (dictAfterCallback.Contains("BookBind"))
                         {

@@ -452,13 +452,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // When there is a file with the same name, confirmation dialog
             if (!this._bOverwriteAll && fInfo.Exists && !this._bNoOverwriteAll)
             {
-                // With a single profile a plain OK/Cancel question is shown. With several, the
+                // With a single profile a plain Yes/No question is shown. With several, the
                 // question offers an option to apply the answer to all remaining profiles.
                 if (this.fileItemsTotalNum == 1)
                 {
                     AsyncMessage.ShowMessageQuestion((sender, args) =>
                     {
-                        if (args.result == AsyncMessageResult.OK)
+                        if (args.result == AsyncMessageResult.Yes)
                         {
                             try
                             {
@@ -491,9 +491,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     (sender, args) =>
                     {
                         bool isSame = args.sameway;
-                        if (args.result == AsyncMessageResult.OK)
+                        if (args.result == AsyncMessageResult.Yes)
                         {
-                            // Ok means overwrite. When "same way" is ticked, later conflicts
+                            // Yes means overwrite. When "same way" is ticked, later conflicts
                             // overwrite without asking.
                             this._bOverwriteAll = isSame;
                             // The download removes the head of the queue only on success, so the
@@ -523,9 +523,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 }
                             });
                         }
-                        else if (args.result == AsyncMessageResult.Yes)
+                        else if (args.result == AsyncMessageResult.No)
                         {
-                            // Yes means skip this profile. With "same way" ticked, later existing
+                            // No means skip this profile. With "same way" ticked, later existing
                             // files are skipped silently.
                             this._bNoOverwriteAll = isSame;
                             // A skipped item is removed here because no download happens to remove
@@ -767,7 +767,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         (sender, overwriteRet) =>
                         {
                             var ans = overwriteRet.result;
-                            if (ans == AsyncMessageResult.OK)
+                            if (ans == AsyncMessageResult.Yes)
                             {
                                 // Retrying with Overwrite=true sends the same request again, now
                                 // allowing the existing file to be replaced.
@@ -789,13 +789,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         (sender, ev) =>
                         {
                             bool isSame = ev.sameway;
-                            if (ev.result == AsyncMessageResult.OK)
+                            if (ev.result == AsyncMessageResult.Yes)
                             {
                                 this._bOverwriteAll = isSame;
                                 dict.Set<bool>("Overwrite", true);
                                 this.SaveDensityAdjustProf(dict, completed);
                             }
-                            else if (ev.result == AsyncMessageResult.Yes)
+                            else if (ev.result == AsyncMessageResult.No)
                             {
                                 // Skip. OK is reported without adding the name to
                                 // finallyExportNameList.

@@ -221,15 +221,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                             return;
                         }
-                        // While more names are queued, the dialog also offers a skip option. OK
-                        // retries with force and records IsDelete true, OPTION_NO skips and
+                        // While more names are queued, the dialog also offers a skip option. Yes
+                        // retries with force and records IsDelete true, No skips and
                         // records false, and any other answer reloads and stops the chain.
                         if (names.Count > 1)
                         {
                             AsyncMessageViewBase.NotifyEventHandler callerbackOptionMore = (sender, e) =>
                             {
                                 bool sameway = e.sameway;
-                                if (e.result == AsyncMessageResult.OK)
+                                if (e.result == AsyncMessageResult.Yes)
                                 {
                                     this.DeleteColorResourceSelectedItems(names, true, sameway, unShowAskLock, unShowError, true);
                                 }
@@ -299,10 +299,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             AsyncMessageViewBase.NotifyEventHandler callerbackOptionMore = (sender, e) =>
                             {
                                 bool sameway = e.sameway;
-                                // YES skips the locked name and continues; sameway becomes
+                                // OK skips the locked name and continues; sameway becomes
                                 // unShowAskLock, so later locked names are skipped without a
                                 // prompt.
-                                if (e.result == AsyncMessageResult.Yes)
+                                if (e.result == AsyncMessageResult.OK)
                                 {
                                     names.RemoveAt(0);
                                     this.DeleteColorResourceSelectedItems(names, false, unShowAskUsing, sameway, unShowError, IsDelete);
@@ -351,7 +351,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 AsyncMessageViewBase.NotifyEventHandler callerbacks = (sender, e) =>
                                 {
                                     bool sameway = e.sameway;
-                                    if (e.result == AsyncMessageResult.Yes)
+                                    if (e.result == AsyncMessageResult.OK)
                                     {
                                         names.RemoveAt(0);
                                         this.DeleteColorResourceSelectedItems(names, false, unShowAskUsing, unShowAskLock, sameway, IsDelete);

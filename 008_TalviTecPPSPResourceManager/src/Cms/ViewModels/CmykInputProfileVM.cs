@@ -35,6 +35,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             set
             {
                 _tabSelectedIndex = value;
+                // Apply は Model.SelectedItem を読むので、表示中のタブの選択をそこへ渡す。
+                Model.SelectedItem = value == 0 ? SelectedItemColorimetry : SelectedItemICC;
                 OnPropertyChanged("TabSelectedIndex");
             }
         }
@@ -56,6 +58,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         public IList SelectedItemsICC
         {
             get { return Model.SelectedItems; }
+            set { Model.SelectedItems = value; }
         }
 
         private static bool Filter(ProFileItemModel item, string kwd)
@@ -71,6 +74,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             set
             {
                 Model.SelectedItemColorimetry = value;
+                Model.SelectedItem = value;
                 OnPropertyChanged("SelectedItemColorimetry");
             }
         }
@@ -81,6 +85,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             set
             {
                 Model.SelectedItemICC = value;
+                Model.SelectedItem = value;
                 OnPropertyChanged("SelectedItemICC");
             }
         }

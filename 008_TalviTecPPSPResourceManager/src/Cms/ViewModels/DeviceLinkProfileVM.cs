@@ -42,6 +42,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             set
             {
                 Model.SelectedItemCMYK = value;
+                // Apply は Model.SelectedItem を読む。
+                Model.SelectedItem = value;
                 OnPropertyChanged("SelectedItemCMYK");
             }
         }

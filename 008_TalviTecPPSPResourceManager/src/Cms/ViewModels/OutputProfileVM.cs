@@ -38,6 +38,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             set
             {
                 _tabSelectedIndex = value;
+                // Apply は Model.SelectedItem を読むので、表示中のタブの選択をそこへ渡す。
+                Model.SelectedItem = value == 0 ? SelectedItemColorimetry : SelectedItemICC;
                 OnPropertyChanged("TabSelectedIndex");
             }
         }
@@ -60,6 +62,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             set
             {
                 Model.SelectedItemColorimetry = value;
+                Model.SelectedItem = value;
                 OnPropertyChanged("SelectedItemColorimetry");
             }
         }
@@ -70,6 +73,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             set
             {
                 Model.SelectedItemICC = value;
+                Model.SelectedItem = value;
                 OnPropertyChanged("SelectedItemICC");
             }
         }

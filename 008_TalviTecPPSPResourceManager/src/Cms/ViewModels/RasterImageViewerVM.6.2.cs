@@ -508,7 +508,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         TalviTec.PPSP.Framework.Views.AsyncMessageViewBase.NotifyEventHandler resultAction = (msg_sender, msg_e) =>
                         {
                             var result = msg_e.result;
-                            if (AsyncMessageResult.OK == result)
+                            if (AsyncMessageResult.Yes == result)
                             {
                                 this.Model.SetDefaultTrcProperty();
                                 this.Model.SetDefaultPointDict();

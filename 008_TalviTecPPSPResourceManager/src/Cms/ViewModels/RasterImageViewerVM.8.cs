@@ -46,7 +46,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 AsyncMessage.ShowMessageQuestion((msg_sender, msg_e) =>
                 {
                     var msg_result = msg_e.result;
-                    if (msg_result == AsyncMessageResult.OK)
+                    if (msg_result == AsyncMessageResult.Yes)
                     {
                         // Each flag is tested again so that only the adjustment with an empty
                         // curve name is turned off. Going through the property setter also
@@ -97,9 +97,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             AsyncMessage.ShowMessageQuestion((msg_sender, msg_e) =>
             {
                 var msg_result = msg_e.result;
-                if (msg_result == AsyncMessageResult.OK)
+                if (msg_result == AsyncMessageResult.Yes)
                 {
-                    // OK drops the missing curve: the model's tone settings and point dictionary
+                    // Yes drops the missing curve: the model's tone settings and point dictionary
                     // go back to defaults before the points are recomputed below.
                     Model.SetDefaultTrcProperty();
                     Model.SetDefaultPointDict();

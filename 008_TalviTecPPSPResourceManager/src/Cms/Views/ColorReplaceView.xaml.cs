@@ -18,7 +18,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
     public partial class ColorReplaceView : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
-        /// Bare view whose XAML holds only an empty layout grid.
+        /// Colour-replacement list view; its XAML declares the list and buttons bound to ColorReplaceVM.
         /// </summary>
         public ColorReplaceView()
         {

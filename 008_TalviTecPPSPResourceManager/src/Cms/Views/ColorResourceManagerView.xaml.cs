@@ -1,7 +1,8 @@
 /*
  * Base view shared by the colour-management dialogs; DeviceLinkAdjustSaveView and
- * DensityAdjustView derive from it. Its markup holds only an empty LayoutRoot grid. Its
- * constructor only runs InitializeComponent, so derived views start from this empty layout.
+ * DensityAdjustView derive from it. Its markup declares the resource list and buttons bound to
+ * ColorResourceManagerVM. Its constructor only runs InitializeComponent, so derived views start from
+ * this layout.
  */
 using System.Windows;
 using System.Windows.Controls;

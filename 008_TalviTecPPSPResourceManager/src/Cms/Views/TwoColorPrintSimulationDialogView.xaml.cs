@@ -5,7 +5,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
     public partial class TwoColorPrintSimulationDialogView : UserControl
     {
         /// <summary>
-        /// The view's layout is only an empty root grid.
+        /// The view's layout is declared in its XAML, bound to TwoColorPrintSimulationDialogVM.
         /// </summary>
         public TwoColorPrintSimulationDialogView()
         {

@@ -655,17 +655,17 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     return;
                                 }
                                 // With other items still waiting, the dialog offers to continue.
-                                // OK drops this item and passes the option checkbox as
+                                // Yes drops this item and passes the option checkbox as
                                 // unShowError, so later errors of this kind are not shown. Any
                                 // other answer stops and refreshes. For example, with 3 names
-                                // where the first is missing, ticking the option and pressing OK
+                                // where the first is missing, ticking the option and pressing Yes
                                 // deletes the other two without more error dialogs.
                                 if (selNodes.Count > 1)
                                 {
                                     AsyncMessage.ShowWarningMessageWithOption((sender, e) =>
                                     {
                                         bool sameway = e.sameway;
-                                        if (e.result == AsyncMessageResult.OK)
+                                        if (e.result == AsyncMessageResult.Yes)
                                         {
                                             selNodes.RemoveAt(0);
                                             DeleteJobResource(type, recSet, selNodes, false, unShowAsk, sameway);
@@ -703,7 +703,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     AsyncMessage.ShowWarningMessageWithOption((sender, e) =>
                                     {
                                         bool sameway = e.sameway;
-                                        if (e.result == AsyncMessageResult.OK)
+                                        if (e.result == AsyncMessageResult.Yes)
                                         {
                                             selNodes.RemoveAt(0);
                                             DeleteJobResource(type, recSet, selNodes, false, unShowAsk, sameway);

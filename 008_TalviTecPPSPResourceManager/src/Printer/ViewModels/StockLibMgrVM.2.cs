@@ -933,7 +933,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                                 AsyncMessage.ShowWarningMessageWithOption((sender, e) =>
                                                 {
                                                     bool newunShowError = e.sameway;
-                                                    if (e.result == AsyncMessageResult.OK)
+                                                    if (e.result == AsyncMessageResult.Yes)
                                                     {
                                                         // Yes
                                                         selNodes.RemoveAt(0);
@@ -970,7 +970,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                                 AsyncMessage.ShowWarningMessageWithOption((sender, e) =>
                                                 {
                                                     bool newunShowError = e.sameway;
-                                                    if (e.result == AsyncMessageResult.OK)
+                                                    if (e.result == AsyncMessageResult.Yes)
                                                     {
                                                         // Yes
                                                         selNodes.RemoveAt(0);

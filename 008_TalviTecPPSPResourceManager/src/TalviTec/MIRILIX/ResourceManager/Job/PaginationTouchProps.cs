@@ -114,8 +114,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 }
                 AsyncMessage.ShowWarningMessageForMultiSelection((sender, e) =>
                 {
-                    // Only OK deletes; any other answer leaves the resources in place.
-                    if (e.result == AsyncMessageResult.OK)
+                    // Only Yes deletes; any other answer leaves the resources in place.
+                    if (e.result == AsyncMessageResult.Yes)
                     {
                         _pageModel.DeleteJobResourceList(14, names);
                     }

@@ -419,7 +419,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 // even if the selection changes while the prompt is open.
                 AsyncMessage.ShowWarningMessageForMultiSelection((sender, e) =>
                 {
-                    if (e.result == AsyncMessageResult.OK)
+                    if (e.result == AsyncMessageResult.Yes)
                     {
                         //削除処理実施
                         _waterModel.DeleteJobResourceList((int)SettingCommonModel.JOB_RESOURCE_ID.WATERMARK, names);
