@@ -564,12 +564,25 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<string>("CoverPageComment", "test");
             prop.Add<string>("UserComment", "");
             prop.Add<int>("Tray", 1); //Tray1
-            // Screen keys (*UI) that the dialog's commands read when they are created: the tray shown,
-            // and whether the printer's standard rendering profile is used (not while "T01" is named).
-            // Inferred from the service keys beside them.
+            // Screen keys (*UI) that the dialog reads beside the service keys, each inferred from its service
+            // key: the tray shown, whether the printer's standard rendering profile is used (not while "T01"
+            // is named), the paper types as "<type>_<tabbed>", the N-up type, binding and margin that OK
+            // turns into the layout keys, the form names and the password and user entries.
             prop.Add<int>("TrayUI", 1);
             prop.Add<bool>("PrinterStandardUI", false);
             prop.Add<bool>("PrinterStandardBackSideUI", false);
+            prop.Add<string>("PaperTypeUI", "0_0");
+            prop.Add<string>("StockPaperTypeUI", "0_0");
+            prop.Add<string>("NupTypeUI", "2");
+            prop.Add<string>("BindingUI", "0");
+            prop.Add<int>("MarginUI", 0);
+            prop.Add<string>("FormNameUI", "Default Form Name");
+            prop.Add<string>("ImpositionFormNameUI", "Default Form Name");
+            prop.Add<string>("SecurityPrintPasswordUI", "");
+            prop.Add<string>("RscPasswordUI", "");
+            prop.Add<string>("AuthJobUserIdUI", "");
+            prop.Add<string>("AuthJobPasswordUI", "");
+            prop.Add<string>("AuthJobAccountUI", "");
             // The main stock block sets a name and type, a paper size of 168378 by 119055, and
             // colour, type and weight codes. It sets weight value 90 and sequence 1. The same
             // numbers are repeated for blank front and back pages, separators, both covers and the
