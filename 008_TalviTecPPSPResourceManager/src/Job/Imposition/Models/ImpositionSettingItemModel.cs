@@ -186,7 +186,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 
                     //重送調整追加
                     //重送用ラベルのプロパティ名チェック
-                    if(((ImpositionEditorViewModel)panel.DataContext).RepeatLandscape_PropertyUnit.Equals(panel))
+                    if(panel.Equals(((ImpositionEditorViewModel)panel.DataContext).RepeatLandscape_PropertyUnit))
                     {
                         var labelName = ((ImpositionEditorViewModel)panel.DataContext).ImpositionRepeatLandscapeTitle;
                         if (this.PropertyName != labelName)
@@ -194,7 +194,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
                             this.PropertyName = labelName;
                         }
                     }
-                    else if (((ImpositionEditorViewModel)panel.DataContext).RepeatPortrait_PropertyUnit.Equals(panel))
+                    else if (panel.Equals(((ImpositionEditorViewModel)panel.DataContext).RepeatPortrait_PropertyUnit))
                     {
                         var labelName = ((ImpositionEditorViewModel)panel.DataContext).ImpositionRepeatPortraitTitle;
 
