@@ -45,6 +45,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
         {
             // The dialog is told it was opened from the job properties page.
             ResourceCms.UserTrcFactory factory = new ResourceCms.UserTrcFactory(ResourceCms_Enum.CmsShowFromPage.JOBPROPERTY);
+            factory.SetJobPropRecSetName(_viewModel.Model.JobRscSetName);
             // Stays null when no parameter is given. The dialog then opens with no preselected
             // name, and the callback below changes nothing.
             string trcName = null;

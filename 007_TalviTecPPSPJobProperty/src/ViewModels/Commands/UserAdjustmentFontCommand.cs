@@ -41,6 +41,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
         public override void Execute(object parameter)
         {
             UserTrcFactory uf = new UserTrcFactory(CmsShowFromPage.JOBPROPERTY);
+            uf.SetJobPropRecSetName(this._viewModel.Model.JobRscSetName);
             // Stays null when there is no parameter; it is then passed as null, and the callback
             // changes nothing in either branch.
             string strFilename = null;
