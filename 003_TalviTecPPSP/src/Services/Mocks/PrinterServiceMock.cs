@@ -30,13 +30,16 @@ namespace TalviTec.PPSP.Services.Mocks
         private const uint A4_SHORT = 119055;
         private const uint A3_LONG = 238110;
 
+        // The stock names of the template: the job's, the front cover's and the back cover's.
+        private static readonly string[] StockNames = { "Selected stock name", "Selected Front Cover Stock Name", "Selected Back Cover Stock Name" };
+
         /// <summary>
         /// The template's stocks, with its paper colour "1", paper type "0" and weight 90.
         /// </summary>
         private static PropArray InitStocks()
         {
             PropArray stocks = new PropArray();
-            foreach (string name in new[] { "Selected stock name", "Selected Front Cover Stock Name", "Selected Back Cover Stock Name" })
+            foreach (string name in StockNames)
             {
                 PropDict stock = new PropDict();
                 stock.Add("StockName", name);
@@ -59,7 +62,7 @@ namespace TalviTec.PPSP.Services.Mocks
         /// </summary>
         private static PropArray InitFeeders()
         {
-            string[] stockNames = { "Selected stock name", "Selected Front Cover Stock Name", "", "Selected Back Cover Stock Name" };
+            string[] stockNames = { StockNames[0], StockNames[1], "", StockNames[2] };
             PropArray feeders = new PropArray();
             for (uint number = 1; number <= 4; number++)
             {
