@@ -9,8 +9,8 @@ using Application = TalviTec.PPSP.Portability.Application;
 namespace TalviTec.PPSP.Framework.ViewModels
 {
 	/// <summary>
-	/// View model behind the asynchronous message dialog; SetMessageParams must be called before
-	/// the view reads any property, since every getter works off the fields it fills.
+	/// View model behind the asynchronous message dialog; every getter works off the fields that
+	/// SetMessageParams fills, and SetMessageParams tells the view that they changed.
 	/// </summary>
 	public class AsyncMessageVM : ViewModelBase
 	{
@@ -361,6 +361,8 @@ namespace TalviTec.PPSP.Framework.ViewModels
 			// in SameOption, which this call leaves unchanged.
 			mSameOptionVisibility = sameOption;
 			mOptionMsgTag = optionMsgTag;	// Windows版のみ
+			// The view is given this model as DataContext before this call, so it reads every property again.
+			OnPropertyChanged(null);
 		}
 
 		static private string TitleString(AsyncMessageType type, string titleTag)
