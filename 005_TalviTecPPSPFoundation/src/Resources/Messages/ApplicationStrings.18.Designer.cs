@@ -563,7 +563,7 @@ namespace TalviTec.PPSP.Foundation.Resources.Messages {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to CMYK.
+        ///   Looks up a localized string similar to ({0},{1},{2},{3}).
         /// </summary>
         public static string spotColorManager_CMYK_Value {
             get {
@@ -581,7 +581,7 @@ namespace TalviTec.PPSP.Foundation.Resources.Messages {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Lab.
+        ///   Looks up a localized string similar to ({0},{1},{2}).
         /// </summary>
         public static string spotColorManager_Lab_Value {
             get {
