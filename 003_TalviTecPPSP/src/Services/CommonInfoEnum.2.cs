@@ -2586,15 +2586,9 @@ namespace TalviTec.PPSP.Services
             TI_TRAY_UPPER,
             TRAY,
             TRAY_5_MSI,
-            BY_NONE,
             COMM_SPECIAL_TRAY,
             COMM_TRAY_FEEDER,
             COMM_TRAY_OUTPUTTRAY_LARGE_A4_CROSS_SINGLEFOLDON_OPTGRP,
-            CUSTOM_PARAMETER,
-            OTHER_TRAY_1,
-            STOCKLIB_BYPASS,
-            TRAY_BYPASS,
-            COMMTRAY_FD_STOCK_TRAY,
             ONTRAY,
             HORIZONTAL_TRAY,
             HORIZONTAL_REAR_TRAY,
@@ -2603,6 +2597,14 @@ namespace TalviTec.PPSP.Services
             Hcf_2nd,
             TRAY_11,
             TRAY_12,
+            // The numbers below are inferred: each command that tests one of these trays opens the
+            // stock library for TRAY_STOCK's number (25) and the custom stock dialog for TRAY_CUSTOM's (200).
+            BY_NONE = TRAY_STOCK,               // InsertsCommand: enabled for BY_NONE, opens the stock library for 25
+            CUSTOM_PARAMETER = TRAY_STOCK,      // PaperTrayCommand: opens the stock library
+            OTHER_TRAY_1 = TRAY_CUSTOM,         // PaperTrayCommand: opens the custom stock dialog
+            STOCKLIB_BYPASS = TRAY_STOCK,       // AddBackCoverCommand: enabled for it, opens the stock library for 25
+            TRAY_BYPASS = TRAY_STOCK,           // ExceptionsViewModel enables the stock button, ExceptionsCommand takes 25
+            COMMTRAY_FD_STOCK_TRAY = TRAY_STOCK,// AddFrontCoverViewModel enables the stock button, AddFrontCoverCommand takes 25
         };
 
         /// <summary>

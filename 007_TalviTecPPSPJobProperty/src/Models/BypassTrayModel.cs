@@ -5,8 +5,8 @@
  * seeds into _originalDict. The paper selection lives in PaperTypeBypassUI as one combined code.
  * On engine 103 that code is the converted media type enum, with a custom-number suffix, and the
  * paper type and weight lists are built. On other engines it is the paper type and tabbed codes
- * joined by an underscore. Apply expands the code back into the separate fields before passing the
- * modified set on.
+ * joined by an underscore, and the paper type list holds those codes. Apply expands the code back
+ * into the separate fields before passing the modified set on.
  */
 using System;
 using TalviTec.PPSP.Framework;
@@ -35,7 +35,8 @@ namespace TalviTec.PPSP.JobProperty.Models
         BypassTrayDialogFactory _factory;
 
         /// <summary>
-        /// Both lists are built only on engine 103 and stay null on every other engine.
+        /// The weight list is built only on engine 103 and stays null on every other engine; the
+        /// paper type list holds the codes of the form PaperTypeBypassUI has on the engine.
         /// </summary>
         private ObservableCollection<PaperTypeItemModel> _paperTypeCollection;
         private ObservableCollection<PaperWeightItemModel> _paperWeightCollection;
@@ -96,7 +97,7 @@ namespace TalviTec.PPSP.JobProperty.Models
 
                 // Each list reads the ComboBoxItems settings on its own, so the settings are read
                 // once per list.
-                initializePaperTypeCollection();
+                initializePaperTypeCollection("JobPropCombo_PaperTypeNumber");
                 initializePaperWeightCollection();
             }
             else
@@ -104,6 +105,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                 // Other engines join the raw paper type and tabbed codes, so "2" and "1" become
                 // "2_1"; Apply splits at the underscore to restore them.
                 _originalDict.Add("PaperTypeBypassUI", this.PaperTypeBypass + "_" + this.MediaTypeTabbedBypass);
+                initializePaperTypeCollection("JobPropCombo_PaperType");
             }
         }
 
@@ -120,10 +122,10 @@ namespace TalviTec.PPSP.JobProperty.Models
         }
 
         /// <summary>
-        /// Builds the paper type choices: the fixed items from the JobPropCombo_PaperTypeNumber
-        /// settings group come first, then the first device's custom paper types.
+        /// Builds the paper type choices: the fixed items from the given settings group come
+        /// first, then, for JobPropCombo_PaperTypeNumber, the first device's custom paper types.
         /// </summary>
-        private void initializePaperTypeCollection()
+        private void initializePaperTypeCollection(string keyName)
         {
             _paperTypeCollection = new ObservableCollection<PaperTypeItemModel>();
 
@@ -134,7 +136,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                 // Every group needs a KeyName attribute; for a group without one, Attribute
                 // returns null and reading Value throws.
                 string keyValue = group.Attribute("KeyName").Value;
-                if (keyValue == "JobPropCombo_PaperTypeNumber")
+                if (keyValue == keyName)
                 {
                     foreach (XElement item in group.Elements("Item"))
                     {
@@ -152,6 +154,11 @@ namespace TalviTec.PPSP.JobProperty.Models
                         _paperTypeCollection.Add(paperType);
                     }
                 }
+            }
+            // The custom paper type codes have the converted form only.
+            if (keyName != "JobPropCombo_PaperTypeNumber")
+            {
+                return;
             }
             foreach (PaperTypeItem item in DeviceInfo.Items[0].PaperDestinations.CustomPaperTypeList)
             {

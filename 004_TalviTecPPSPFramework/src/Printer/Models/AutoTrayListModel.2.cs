@@ -16,6 +16,9 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             Insert(0, new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.TRAY));
             Add(new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.MANUAL_TRAY));
             Add(new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.AUTO_TRAY));
+            // The stock library and custom stock choices, which PaperTrayCommand opens.
+            Add(new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.CUSTOM_PARAMETER));
+            Add(new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.OTHER_TRAY_1));
 
             // オートでは ラージ.フィーダーとフィニッシャー.トレイは除外
         }
