@@ -2588,7 +2588,6 @@ namespace TalviTec.PPSP.Services
             TRAY_5_MSI,
             COMM_SPECIAL_TRAY,
             COMM_TRAY_FEEDER,
-            COMM_TRAY_OUTPUTTRAY_LARGE_A4_CROSS_SINGLEFOLDON_OPTGRP,
             ONTRAY,
             HORIZONTAL_TRAY,
             HORIZONTAL_REAR_TRAY,
@@ -2605,6 +2604,7 @@ namespace TalviTec.PPSP.Services
             STOCKLIB_BYPASS = TRAY_STOCK,       // AddBackCoverCommand: enabled for it, opens the stock library for 25
             TRAY_BYPASS = TRAY_STOCK,           // ExceptionsViewModel enables the stock button, ExceptionsCommand takes 25
             COMMTRAY_FD_STOCK_TRAY = TRAY_STOCK,// AddFrontCoverViewModel enables the stock button, AddFrontCoverCommand takes 25
+            COMM_TRAY_OUTPUTTRAY_LARGE_A4_CROSS_SINGLEFOLDON_OPTGRP = TRAY_STOCK, // AddBackCoverViewModel enables the stock button, AddBackCoverCommand opens the stock library for 25
         };
 
         /// <summary>
