@@ -1156,15 +1156,23 @@ namespace TalviTec.PPSP.JobProperty.Models
         }
 
         /// <summary>
-        /// Starts empty, so bindings have a collection before Tags is ever assigned.
+        /// Null until the first read, which builds it from the stored Tags (ResetTags), since the
+        /// template's Tags arrives through the dictionary and not through the Tags setter.
         /// </summary>
-        private ObservableCollection<string> _selectedTags = new ObservableCollection<string>();
+        private ObservableCollection<string> _selectedTags;
         /// <summary>
         /// SelectedTags(Read/Write)
         /// </summary>
         public ObservableCollection<string> SelectedTags
         {
-            get { return _selectedTags; }
+            get
+            {
+                if (_selectedTags == null)
+                {
+                    ResetTags();
+                }
+                return _selectedTags;
+            }
             set
             {
                 // Replaces the instance. Handlers attached to the old collection's

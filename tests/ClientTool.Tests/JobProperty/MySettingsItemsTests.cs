@@ -50,6 +50,8 @@ namespace ClientTool.Tests.JobProperty
             }
             Assert.Contains("TalviTec.PPSP.JobProperty.Views.Copies", views);
             Assert.Contains("TalviTec.PPSP.JobProperty.Views.BothSidedPrint", views);
+            // The driver hides the special pages (PaperGroup binds IsSpecialPagesViewVisibled), so My settings can't offer them.
+            Assert.DoesNotContain("TalviTec.PPSP.JobProperty.Views.SpecialPagesView", views);
         }
 
         private static void Walk(XElement root, string category, XElement entry, List<string> views)
