@@ -3,8 +3,9 @@
  * whether some of the settings' units and preset icons are enabled, the ICustomStockModel access
  * for the stock dialog, writing a dialog's result dictionary into the
  * modified settings, a merged copy of the settings, the paper size list, the conversion of the
- * layout settings before they are saved, the validation of the typed settings against the limits
- * declared in JobPropsBaseModel.cs, and the first tab that the dialog opens on.
+ * layout settings as they are loaded and before they are saved, the validation of the typed
+ * settings against the limits declared in JobPropsBaseModel.cs, and the first tab that the dialog
+ * opens on.
  */
 using System;
 using System.Runtime.CompilerServices;
@@ -186,13 +187,26 @@ namespace TalviTec.PPSP.JobProperty.Models
         }
 
         /// <summary>
-        /// サービスから取得した設定値を画面用に変換します。面付けの種類が未設定の場合は面付けなしとします。
+        /// サービスから取得した設定値を画面用に変換します。面付けの種類が未設定の場合は製本の種類から戻します
+        /// （SetNupProperties / SetBookletProperties の逆。どちらでもなければ面付けなし）。
         /// </summary>
         protected void ConvertPropertyFromServiceGetter(Action<bool> completed)
         {
             if (!this.Contains("ImpositionTypeUI") || string.IsNullOrEmpty(this.Get<string>("ImpositionTypeUI")))
             {
-                this.SetDefault<string>("ImpositionTypeUI", ((int)ImpositionType.None).ToString());
+                var type = this.BookBind == "4" ? ImpositionType.Nup : this.BookBind == "1" ? ImpositionType.Booklet : ImpositionType.None;
+                this.SetDefault<string>("ImpositionTypeUI", ((int)type).ToString());
+                if (type == ImpositionType.Nup)
+                {
+                    // 割付数は横と縦の繰り返し数の積です（2×2 は 4）。
+                    this.SetDefault<string>("NupTypeUI", (this.LayoutRepeatX * this.LayoutRepeatY).ToString());
+                }
+                else if (type == ImpositionType.Booklet)
+                {
+                    // とじ方向はそのまま、余白はクリープ量の符号を戻した値です。
+                    this.SetDefault<string>("BindingUI", this.BindOrientation);
+                    this.SetDefault<int>("MarginUI", -this.CreepTotalOffset);
+                }
             }
             // パンチは画面では "<Punch>_<PunchHoles>"（オフは "0"）で扱います。サービスの値からの組み立ては推定です。
             if (!this.Contains("PunchUI"))
@@ -220,6 +234,15 @@ namespace TalviTec.PPSP.JobProperty.Models
             else if (type == (int)ImpositionType.Booklet)
             {
                 this.SetBookletProperties(completed);
+            }
+            else if (type == (int)ImpositionType.None)
+            {
+                // 面付けなし: 割付・ブックレットの基準値のうちレイアウトファイルなし、製本 "0"、繰り返し 1×1 を書き戻します。
+                this._modifiedDict.Set<string>("LayoutBaseFile", "");
+                this._modifiedDict.Set<string>("BookBind", "0");
+                this._modifiedDict.Set<int>("LayoutRepeatX", 1);
+                this._modifiedDict.Set<int>("LayoutRepeatY", 1);
+                completed(true);
             }
             else
             {
