@@ -508,11 +508,10 @@ namespace TalviTec.ClientTool
                 m_Logger.LogWrite("{0} KW={1} 用紙サイズの変更={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.CHGPRINTPAPERSIZETYPE, obj);
                 modifiedDict.Set("ChgPrintPaperSizeType", System.Convert.ToInt32(obj));
 
-                // FixedForm is narrowed to UInt16, so a negative read or one above 65535 throws
-                // OverflowException and ends the sequence. 65535 is the largest value that fits.
+                // FixedForm is stored as the text of the size code, as the model reads it.
                 obj = Common.DataManager.GetCurrent((int)ItemSetKW.FIXED_FORM);
                 m_Logger.LogWrite("{0} KW={1} 出力用紙サイズ={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.FIXED_FORM, obj);
-                modifiedDict.Set<UInt16>("FixedForm", System.Convert.ToUInt16(obj));
+                modifiedDict.Set("FixedForm", System.Convert.ToString(obj));
 
                 obj = Common.DataManager.GetSheetSizeName();
                 m_Logger.LogWrite("{0} KW={1} 出力用紙サイズ名={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.SHEETSIZE_NAME, obj);
@@ -782,26 +781,23 @@ namespace TalviTec.ClientTool
                 m_Logger.LogWrite("{0} KW={1} 仕上がりの向き={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.FINISH_SHEET_DIRECTION, obj);
                 modifiedDict.Set("FinishSheetDirection", (COMM_FINISH_SHEET_DIRECTION)obj);
 
-                // FinishFixedForm is narrowed to Int16, so values outside -32,768 to 32,767 throw
-                // OverflowException. The paper FixedForm above uses UInt16 instead, so the two
-                // form codes accept different ranges.
+                // FinishFixedForm is stored as text like the paper FixedForm above.
                 obj = Common.DataManager.GetCurrent((int)ItemSetKW.FINISH_FIXED_FORM);
                 m_Logger.LogWrite("{0} KW={1} 仕上がり用紙サイズ={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.FINISH_FIXED_FORM, obj);
-                modifiedDict.Set<Int16>("FinishFixedForm", System.Convert.ToInt16(obj));
+                modifiedDict.Set("FinishFixedForm", System.Convert.ToString(obj));
 
                 obj = Common.DataManager.GetFinishedSizeName();
                 m_Logger.LogWrite("{0} KW={1} 仕上がり用紙サイズ名={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.FINISH_SIZE_NAME, obj);
                 modifiedDict.Set("FinishedSizeName", obj.ToString());
 
-                // Finished height and width are signed Int32, unlike the UInt32 sheet size above.
-                // A negative finished size is stored as it is rather than throwing.
+                // Finished height and width are UInt32, like the sheet size above.
                 obj = Common.DataManager.GetFinishedSizeHeight();
                 m_Logger.LogWrite("{0} KW={1} 仕上がり用紙サイズ高さ={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.FINISH_SIZE_HEIGHT, obj);
-                modifiedDict.Set("FinishedSizeHeight", System.Convert.ToInt32(obj));
+                modifiedDict.Set("FinishedSizeHeight", System.Convert.ToUInt32(obj));
 
                 obj = Common.DataManager.GetFinishedSizeWidth();
                 m_Logger.LogWrite("{0} KW={1} 仕上がり用紙サイズ幅={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.FINISH_SIZE_WIDTH, obj);
-                modifiedDict.Set("FinishedSizeWidth", System.Convert.ToInt32(obj));
+                modifiedDict.Set("FinishedSizeWidth", System.Convert.ToUInt32(obj));
 
                 // The base layout file name is stored as text from its own getter.
                 obj = Common.DataManager.GetLayoutBaseFile();
@@ -850,11 +846,10 @@ namespace TalviTec.ClientTool
                 m_Logger.LogWrite("{0} KW={1} クリープ初期移動量(天地)={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.CREEP_INITIAL_OFFSET_Y, obj);
                 modifiedDict.Set("CreepInitialOffsetY", System.Convert.ToInt32(obj));
 
-                // RotationAngle is narrowed to UInt16, so any read from 0 to 65535 is accepted and
-                // a negative angle throws OverflowException.
+                // RotationAngle is stored as COMM_ROTATE, whose values are the degrees.
                 obj = Common.DataManager.GetCurrent((int)ItemSetKW.ROTATION_ANGLE);
                 m_Logger.LogWrite("{0} KW={1} 配置するページの回転={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.ROTATION_ANGLE, obj);
-                modifiedDict.Set<UInt16>("RotationAngle", Convert.ToUInt16(obj));
+                modifiedDict.Set("RotationAngle", (COMM_ROTATE)Convert.ToUInt32(obj));
 
                 // AUTOINSERT_POS is cast by unboxing to COMM_AUTOINSERT_POS and stored under
                 // AutoInsertWhitePaperPosition.

@@ -244,16 +244,16 @@ namespace TalviTec.ClientTool
             _modifiedDict.Set<int>("CreepInitialOffsetY", 0);
             _modifiedDict.Set<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection",
                 (TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION)0);
-            _modifiedDict.Set<short>("FinishFixedForm", 3);
+            _modifiedDict.Set<string>("FinishFixedForm", "3");
             _modifiedDict.Set<string>("FinishedSizeName", "");
-            _modifiedDict.Set<int>("FinishedSizeHeight", 168377);
-            _modifiedDict.Set<int>("FinishedSizeWidth", 119055);
+            _modifiedDict.Set<uint>("FinishedSizeHeight", 168377);
+            _modifiedDict.Set<uint>("FinishedSizeWidth", 119055);
             _modifiedDict.Set<COMM_SHEET_DIRECTION>("SheetDirection", COMM_SHEET_DIRECTION.LANDSCAPE);
-            _modifiedDict.Set<ushort>("FixedForm", 1);
+            _modifiedDict.Set<string>("FixedForm", "1");
             _modifiedDict.Set<string>("SheetSizeName", "");
             _modifiedDict.Set<uint>("SheetSizeHeight", 238110);
             _modifiedDict.Set<uint>("SheetSizeWidth", 168378);
-            _modifiedDict.Set<ushort>("RotationAngle", 0);
+            _modifiedDict.Set<COMM_ROTATE>("RotationAngle", COMM_ROTATE.ROTATE_0);
             _modifiedDict.Set<int>("LayoutRepeatX", 1);
             _modifiedDict.Set<int>("LayoutRepeatY", 1);
             _modifiedDict.Set<TalviTec.PPSP.Services.CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout",
@@ -534,16 +534,16 @@ namespace TalviTec.ClientTool
             _modifiedDict.Set<int>("CreepInitialOffsetY", 0);
             _modifiedDict.Set<TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection",
                 (TalviTec.PPSP.Services.CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION)0);
-            _modifiedDict.Set<short>("FinishFixedForm", 3);
+            _modifiedDict.Set<string>("FinishFixedForm", "3");
             _modifiedDict.Set<string>("FinishedSizeName", "");
-            _modifiedDict.Set<int>("FinishedSizeHeight", 168377);
-            _modifiedDict.Set<int>("FinishedSizeWidth", 119055);
+            _modifiedDict.Set<uint>("FinishedSizeHeight", 168377);
+            _modifiedDict.Set<uint>("FinishedSizeWidth", 119055);
             _modifiedDict.Set<COMM_SHEET_DIRECTION>("SheetDirection", COMM_SHEET_DIRECTION.LANDSCAPE);
-            _modifiedDict.Set<ushort>("FixedForm", 1);
+            _modifiedDict.Set<string>("FixedForm", "1");
             _modifiedDict.Set<string>("SheetSizeName", "");
             _modifiedDict.Set<uint>("SheetSizeHeight", 238110);
             _modifiedDict.Set<uint>("SheetSizeWidth", 168378);
-            _modifiedDict.Set<ushort>("RotationAngle", 0);
+            _modifiedDict.Set<COMM_ROTATE>("RotationAngle", COMM_ROTATE.ROTATE_0);
             _modifiedDict.Set<int>("LayoutRepeatX", 1);
             _modifiedDict.Set<int>("LayoutRepeatY", 1);
             _modifiedDict.Set<TalviTec.PPSP.Services.CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout",

@@ -9,6 +9,7 @@ using Xunit;
 namespace ClientTool.Tests.ClientTool
 {
     // Runs on Mono's own registry (~/.mono/registry for HKCU), under a key of its own.
+    [Collection("DataManager registry")]
     public class DataManagerTests : IDisposable
     {
         readonly string key = @"Software\TalviTec\ClientToolTests\" + Guid.NewGuid().ToString("N");

@@ -10,7 +10,9 @@ namespace TalviTec.PPSP.Services.Mocks
         /// Looks up one stored preset and hands it back through callback. It finds the record set
         /// whose JobRecSetName equals recSet among the arrays for category type. It then finds the
         /// record in that set's list whose JobRecListName equals select. It copies a fixed set of
-        /// keys from that record into a new PropDict, adds bResult, and calls callback with it.
+        /// keys from that record into a new PropDict, adds bResult, and calls callback with it. When
+        /// nothing is copied, it answers as the server does for a resource that does not exist:
+        /// bResult false with nDetail -17.
         /// Which keys are copied, and with which type argument, depends on type. A caller reads
         /// each key with the type given to Add here; for example, BlankSpaceUpAndDown is a uint and
         /// TomboMarkOffsetX an int.
@@ -27,8 +29,8 @@ namespace TalviTec.PPSP.Services.Mocks
             // the keys it copies.
             switch(type)
             {
-                // If a value appears in no case, the switch does nothing and the result holds only
-                // bResult.
+                // If a value appears in no case, the switch does nothing and the result is the
+                // not-found answer.
                 case (int)ApplicationEnum.KNORMALIZER:
                     count = RecSetAry_Normalizer.Length;
                     // count is read once from the record set array's Length. The loop walks the
@@ -41,8 +43,8 @@ namespace TalviTec.PPSP.Services.Mocks
                         // Equals is called on recSet, so a null recSet throws
                         // NullReferenceException as soon as one record set exists. The string
                         // comparison is ordinal and case-sensitive, so "Default" does not match
-                        // "default". If the set array is empty, no comparison runs and only
-                        // bResult comes back.
+                        // "default". If the set array is empty, no comparison runs and the
+                        // not-found answer comes back.
                         if(recSet.Equals(recordSet.Get<string>("JobRecSetName")))
                         {
                             // The list array is indexed by the position of the matching record
@@ -98,7 +100,7 @@ namespace TalviTec.PPSP.Services.Mocks
                         }
                     }
                     // Reached when no group, or no record in the group, matched. The result is
-                    // still empty here and gets only bResult.
+                    // still empty here and gets the not-found answer.
                     break;
                 case (int)ApplicationEnum.KIMPOSITION: 
                     // Same search as the normalizer case, over RecSetAry_Imposition paired by
@@ -702,11 +704,18 @@ namespace TalviTec.PPSP.Services.Mocks
             }
 
             // Every path ends here, whether a preset matched, the names matched nothing, or type
-            // matched no case. So bResult is always true, and a caller can tell a miss only by the
-            // missing keys. For example, an unknown type value yields a dictionary holding bResult
-            // alone.
+            // matched no case. A result with nothing copied is a miss: the resource does not exist
+            // (RSC_NOT_EXIST, -17).
             end_function:
-            result.Add<bool>("bResult",true);
+            if (result.Length == 0)
+            {
+                result.Add<bool>("bResult", false);
+                result.Add<int>("nDetail", -17);
+            }
+            else
+            {
+                result.Add<bool>("bResult", true);
+            }
             // The callback runs synchronously on the calling thread, once per call, after bResult
             // is added. A null callback throws NullReferenceException only here, after all the
             // lookups are done.

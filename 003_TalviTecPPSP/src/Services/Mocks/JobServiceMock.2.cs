@@ -31,8 +31,8 @@ namespace TalviTec.PPSP.Services.Mocks
             // The cast to int happens before the multiply. From id 214748365 upward the product
             // exceeds int.MaxValue and wraps in unchecked arithmetic.
             jobProps.Add<int>("NumOfPages", (int)id * 10);
-            jobProps.Add<string>("UserName", "user");
-            jobProps.Add<string>("Account", "account");
+            jobProps.Set<string>("UserName", "user");
+            jobProps.Set<string>("Account", "account");
             jobProps.Add<string>("FileName", "file name");
             jobProps.Add<string>("LogicalPrinterName", "received printer");
             jobProps.Add<string>("AppliedTemplateName", "applied template");

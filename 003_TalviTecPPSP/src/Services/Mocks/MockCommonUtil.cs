@@ -89,9 +89,6 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<bool>("CoverPageCommentOverwrite", true);
             prop.Add<bool>("UserCommentOverwrite", true);
             prop.Add<bool>("TrayOverwrite", true);
-            // StockTrayOverwrite is listed, but CommonGetProps adds no "StockTray" value. Among
-            // the stock blocks, only the Imposition1st block has both a StockTray flag and a
-            // StockTray value.
             prop.Add<bool>("StockTrayOverwrite", false);
             prop.Add<bool>("StockTypeOverwrite", false);
             prop.Add<bool>("StockNameOverwrite", false);
@@ -284,8 +281,6 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<bool>("ImpositionWaterMarkNameOverwrite", false);
             prop.Add<bool>("ImpositionWaterMarkPositionOverwrite", false);
             prop.Add<bool>("ImpositionWaterMarkOrderOverwrite", false);
-            // The Imposition1st block is the only stock block whose StockTray flag has a matching
-            // value in CommonGetProps (Imposition1stStockTray, int 1).
             prop.Add<bool>("Imposition1stTrayOverwrite", false);
             prop.Add<bool>("Imposition1stStockTrayOverwrite", false);
             prop.Add<bool>("Imposition1stStockTypeOverwrite", false);
@@ -308,7 +303,6 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<bool>("Imposition1stStockSequenceOverwrite", false);
             prop.Add<bool>("Imposition1stStockGlossFineOverwrite", false);
             // ImpositionOther has only four flags, Tray, StockTray, StockType and StockName.
-            // CommonGetProps adds no ImpositionOther values.
             prop.Add<bool>("ImpositionOtherTrayOverwrite", false);
             prop.Add<bool>("ImpositionOtherStockTrayOverwrite", false);
             prop.Add<bool>("ImpositionOtherStockTypeOverwrite", false);
@@ -497,8 +491,8 @@ namespace TalviTec.PPSP.Services.Mocks
         /// Returns one sample value per setting name. The type argument of each Add is written out,
         /// so a value must match it at compile time: Add&lt;int&gt;("Tray", "1") would not compile.
         /// Most selection-style settings are stored as numeric strings such as "0", "1" or "2".
-        /// Counts, sizes and offsets are int or uint, the repeat origin and margin values are
-        /// double, and several imposition choices use CommonInfoEnum members instead of strings.
+        /// Counts, sizes and offsets are int or uint, the repeat origin values are double, and
+        /// several imposition choices use CommonInfoEnum members instead of strings.
         /// </summary>
         public PropDict CommonGetProps()
         {
@@ -563,16 +557,23 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<bool>("CoverPagePrint", true);
             prop.Add<string>("CoverPageComment", "test");
             prop.Add<string>("UserComment", "");
+            prop.Add<string>("UserName", "");
+            prop.Add<string>("Account", "");
             prop.Add<int>("Tray", 1); //Tray1
             // Screen keys (*UI) that the dialog reads beside the service keys, each inferred from its service
-            // key: the tray shown, whether the printer's standard rendering profile is used (not while "T01"
+            // key: the trays shown, whether the printer's standard rendering profile is used (not while "T01"
             // is named), the paper types as "<type>_<tabbed>", the N-up type, binding and margin that OK
             // turns into the layout keys, the form names and the password and user entries.
             prop.Add<int>("TrayUI", 1);
+            prop.Add<int>("BlankPapersFrontTrayUI", 1);
+            prop.Add<int>("BlankPapersBackTrayUI", 1);
+            prop.Add<int>("SeparatorsTrayUI", 1);
+            prop.Add<int>("Imposition1stTrayUI", 1);
             prop.Add<bool>("PrinterStandardUI", false);
             prop.Add<bool>("PrinterStandardBackSideUI", false);
             prop.Add<string>("PaperTypeUI", "0_0");
             prop.Add<string>("StockPaperTypeUI", "0_0");
+            prop.Add<string>("PaperTypeBypassUI", "0_0");
             prop.Add<string>("NupTypeUI", "2");
             prop.Add<string>("BindingUI", "0");
             prop.Add<int>("MarginUI", 0);
@@ -586,7 +587,8 @@ namespace TalviTec.PPSP.Services.Mocks
             // The main stock block sets a name and type, a paper size of 168378 by 119055, and
             // colour, type and weight codes. It sets weight value 90 and sequence 1. The same
             // numbers are repeated for blank front and back pages, separators, both covers and the
-            // first imposition stock.
+            // first imposition stock. Each block's stock tray is the tray it feeds from (inferred).
+            prop.Add<int>("StockTray", 1);
             prop.Add<string>("StockName", "Selected stock name");
             prop.Add<int>("StockType", 1);
             prop.Add<int>("StockPaperSizeType", 0);
@@ -670,6 +672,7 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<bool>("BlankPapersFront", true);
 
             prop.Add<int>("BlankPapersFrontTray", 1); //Tray1
+            prop.Add<int>("BlankPapersFrontStockTray", 1);
             prop.Add<string>("BlankPapersFrontStockName", "Selected stock name");
             prop.Add<int>("BlankPapersFrontStockType", 1);
             prop.Add<int>("BlankPapersFrontStockPaperSizeType", 0);
@@ -695,6 +698,7 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<bool>("BlankPapersBack", true);
 
             prop.Add<int>("BlankPapersBackTray", 1); //Tray1
+            prop.Add<int>("BlankPapersBackStockTray", 1);
             prop.Add<string>("BlankPapersBackStockName", "Selected stock name");
             prop.Add<int>("BlankPapersBackStockType", 1);
             prop.Add<int>("BlankPapersBackStockPaperSizeType", 0);
@@ -722,6 +726,7 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<string>("SeparatorsPosition", "1");
 
             prop.Add<int>("SeparatorsTray", 1); //Tray1
+            prop.Add<int>("SeparatorsStockTray", 1);
             prop.Add<string>("SeparatorsStockName", "Selected stock name");
             prop.Add<int>("SeparatorsStockType", 1);
             prop.Add<int>("SeparatorsStockPaperSizeType", 0);
@@ -746,9 +751,11 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<bool>("AddFrontCover", false);
             prop.Add<string>("PrintFrontCoverSide", "1");
             prop.Add<int>("FrontCoverTray", 2); //Tray2
-            // The cover stock name key starts with "AddFrontCover", while every other front-cover
-            // stock key starts with "FrontCoverStock". A lookup must use this exact key.
+            // The cover stock name is held both as "AddFrontCoverStockName" and, like every other
+            // front-cover stock key, as "FrontCoverStockName".
             prop.Add<string>("AddFrontCoverStockName", "Selected Front Cover Stock Name");
+            prop.Add<string>("FrontCoverStockName", "Selected Front Cover Stock Name");
+            prop.Add<int>("FrontCoverStockTray", 2);
             prop.Add<int>("FrontCoverStockType", 1);
             prop.Add<int>("FrontCoverStockPaperSizeType", 0);
             prop.Add<string>("FrontCoverStockPaperSizeName", "");
@@ -769,11 +776,13 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<string>("FrontCoverStockGlossFine", "0");
 
             // AddBackCover is also false. It uses tray 4, and its stock block has the "BackCover"
-            // prefix, except that the name key starts with "AddBackCover".
+            // prefix, with the name also under "AddBackCoverStockName".
             prop.Add<bool>("AddBackCover", false);
             prop.Add<string>("PrintBackCoverSide", "1");
             prop.Add<int>("BackCoverTray", 4); //Tray4
             prop.Add<string>("AddBackCoverStockName", "Selected Back Cover Stock Name");
+            prop.Add<string>("BackCoverStockName", "Selected Back Cover Stock Name");
+            prop.Add<int>("BackCoverStockTray", 4);
             prop.Add<int>("BackCoverStockType", 1);
             prop.Add<int>("BackCoverStockPaperSizeType", 0);
             prop.Add<string>("BackCoverStockPaperSizeName", "");
@@ -824,6 +833,10 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<int>("TrimmerCutSize", 4535);
             prop.Add<bool>("SquareFold", true);
             prop.Add<string>("SquareFoldStrength", "5");
+            // Mixed-size output, creasing and top-and-tail trimming are off (inferred).
+            prop.Add<bool>("MixSizePrint", false);
+            prop.Add<bool>("Crease", false);
+            prop.Add<bool>("TopAndTailTrim", false);
             // The eight print-position ints are all different, from 573 to 2381. A value read into
             // the wrong front, back, width, length or Mag slot therefore shows up as a different
             // number.
@@ -850,6 +863,11 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<string>("RgbImageWhitePoint", "2");
             prop.Add<bool>("RgbMakeUpPriority", false);
             prop.Add<string>("RgbRenderingIntent", "2");
+            // The RGB profile types are those of CMYK ("1") and no RGB device link is named
+            // (inferred).
+            prop.Add<int>("RgbColorCorrectionProfileType", 1);
+            prop.Add<string>("RgbDeviceLinkProfile", "");
+            prop.Add<int>("RgbImageProfileType", 1);
             prop.Add<bool>("ImagePhotoAutoCorrection", true);
             prop.Add<string>("ImagePhotoType", "2");
             prop.Add<string>("ImagePhotoTextureType", "2");
@@ -873,6 +891,10 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<string>("CmykImageProfileName", "1");
             prop.Add<bool>("CmykQuickProfileGeneration", true);
             prop.Add<string>("CmykRenderingIntent", "0");
+            // K preservation and the K resets are off (inferred).
+            prop.Add<bool>("CmykKPreservation", false);
+            prop.Add<bool>("CmykKReset", false);
+            prop.Add<uint>("CmykK100Reset", 0);
             prop.Add<string>("RenderingProfileType", "1");
             prop.Add<string>("RenderingProfileName", "T01");
             prop.Add<bool>("RenderingProfileToBackSide", true);
@@ -926,9 +948,12 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<string>("TextScreen", "5");
             prop.Add<string>("TextCalibrationType", "2");
             prop.Add<string>("TextCalibration", "Selected calibration file");
-            // PrinterMode is "3". KOverPrint is on with threshold 100, and OutlineEmphasis is on
-            // at level 2. GlossControl "1" has no override flag.
+            // PrinterMode is "3", and the save-file DPI and resolution codes are "0" (inferred).
+            // KOverPrint is on with threshold 100, and OutlineEmphasis is on at level 2.
+            // GlossControl "1" has no override flag.
             prop.Add<string>("PrinterMode", "3");
+            prop.Add<string>("SaveFileDpi", "0");
+            prop.Add<string>("Resolution", "0");
             prop.Add<bool>("PsOverPrint", false);
             prop.Add<bool>("WhiteObjectKnockout", true);
             prop.Add<bool>("KOverPrint", true);
@@ -970,6 +995,13 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<uint>("PaginationBackPosition", 1);
             prop.Add<int>("PaginationDistanceX", 2834);
             prop.Add<int>("PaginationDistanceY", 2834);
+            // The layout model reads the background under "BackGround", and the page range and
+            // format set that the job's layout data (GetLayoutPropsData) gives.
+            prop.Add<uint>("PaginationBackGround", 0);
+            prop.Add<uint>("PaginationBackGroundColor", 1);
+            prop.Add<string>("PaginationRangeMode", "2");
+            prop.Add<string>("PaginationRange", "1,3,5-12");
+            prop.Add<string>("PaginationRscSet", "Default");
             // Form, watermark, colour patch and memo values follow. Form positions are 0, fitting
             // is on, and each file-type setting is named "Default".
             prop.Add<bool>("VariablePrintMode", false);
@@ -998,12 +1030,12 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<string>("MemoFontName", "Arial");
             prop.Add<int>("MemoFontSize", 10);
             prop.Add<string>("MemoPosition", "0");
-            // ImpositionMode is "1" with template "Default". The Imposition-prefixed form,
-            // pagination and watermark values that follow repeat the unprefixed ones exactly,
-            // including 2834 for both distances.
+            // ImpositionMode is "1" with the job mock's first imposition preset as template. The
+            // Imposition-prefixed form, pagination and watermark values that follow repeat the
+            // unprefixed ones exactly, including 2834 for both distances.
             prop.Add<string>("ImpositionMode", "1");
             prop.Add<string>("ImpositionCustomMode", "0");
-            prop.Add<string>("ImpositionTemplate", "Default");
+            prop.Add<string>("ImpositionTemplate", "#A3-A4 2x1Repeat");
             prop.Add<bool>("ImpositionAutoDuplex", true);
             prop.Add<bool>("ImpositionVariablePrintMode", false);
             prop.Add<string>("ImpositionFormName", "Default Form Name");
@@ -1036,8 +1068,7 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<string>("ImpositionWaterMarkPosition", "0");
 
             // The first imposition stock differs from the other stock blocks in two ways: its name
-            // is "Default Stock" and its StockType is 0. It also adds Imposition1stStockTray, the
-            // only stock-tray value in this method.
+            // is "Default Stock" and its StockType is 0.
             prop.Add<int>("Imposition1stTray", 1); //Tray1
             prop.Add<string>("Imposition1stStockName", "Default Stock");
             prop.Add<int>("Imposition1stStockTray", 1);
@@ -1059,6 +1090,11 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<string>("Imposition1stStockCoatingMaterial", "0");
             prop.Add<int>("Imposition1stStockSequence", 1);
             prop.Add<string>("Imposition1stStockGlossFine", "0");
+            // The other imposition pages take the first one's tray and stock (inferred).
+            prop.Add<int>("ImpositionOtherTray", 1);
+            prop.Add<int>("ImpositionOtherStockTray", 1);
+            prop.Add<int>("ImpositionOtherStockType", 0);
+            prop.Add<string>("ImpositionOtherStockName", "Default Stock");
 
             // BookBind, BindOrientation and BindTemplate are string codes "0". The separate Duplex
             // is an int (1), and EvenRotate and AutoInsertWhitePaper are true.
@@ -1104,8 +1140,10 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<bool>("Fitting", false);
             prop.Add<CommonInfoEnum.COMM_FITTING>("FittingMethod", CommonInfoEnum.COMM_FITTING.FIT_TO_FINISHED_PAGE);
             prop.Add<bool>("PageSizeErrStop", true);
-            // PageBleedSize and VirtualPageSize are both 1701, and RotationAngle is ROTATE_0.
+            // PageBleedSize, BleedSize and VirtualPageSize are all 1701, and RotationAngle is
+            // ROTATE_0.
             prop.Add<uint>("PageBleedSize", 1701);
+            prop.Add<uint>("BleedSize", 1701);
             prop.Add<uint>("VirtualPageSize", 1701);
             prop.Add<CommonInfoEnum.COMM_ROTATE>("RotationAngle", CommonInfoEnum.COMM_ROTATE.ROTATE_0);
             // The registration and print mark switches are mostly true. RepeatRegiMark,
@@ -1129,23 +1167,60 @@ namespace TalviTec.PPSP.Services.Mocks
             prop.Add<int>("CreepTotalOffset", 0);
             // Each margin is twice another value in this method. BindingMargin 5668 is 2 times
             // 2834, the pagination distance. BackMargin 3402 is 2 times 1701, the bleed size.
-            prop.Add<uint>("BindingMargin", 5668);
-            prop.Add<uint>("BackMargin", 3402);
-            prop.Add<uint>("GapX", 0);
-            prop.Add<uint>("GapY", 0);
+            prop.Add<int>("BindingMargin", 5668);
+            prop.Add<int>("BackMargin", 3402);
+            prop.Add<int>("GapX", 0);
+            prop.Add<int>("GapY", 0);
             prop.Add<bool>("BleedInsert", true);
             prop.Add<int>("CreepInitialOffsetX", 0);
             prop.Add<int>("CreepInitialOffsetY", 0);
             prop.Add<bool>("RepeatFlipHalf", true);
             prop.Add<bool>("RepeatAllowRotate", true);
             prop.Add<bool>("RepeatLayoutEvenly", true);
-            // These four are the only double values in the dictionary. They are all different
-            // (1.01, 1.02, 2.01, 2.02), so a width and length swap shows up as a different number.
+            // The repeat origins are the only double values in the dictionary (1.01, 1.02), so a
+            // width and length swap shows up as a different number. The repeat margins are uint, as
+            // the layout model reads them, and 0.
             prop.Add<double>("RepeatOriginWidth", 1.01);
             prop.Add<double>("RepeatOriginLength", 1.02);
-            prop.Add<double>("RepeatMarginWidth", 2.01);
-            prop.Add<double>("RepeatMarginLength", 2.02);
+            prop.Add<uint>("RepeatMarginWidth", 0);
+            prop.Add<uint>("RepeatMarginLength", 0);
             prop.Add<bool>("ImpositionExceptionPage", false);
+            // The other keys that the imposition editor's layout model reads, with the values of
+            // the job's layout data (GetLayoutPropsData), typed as the model reads them: the
+            // template's name, template and fold-print type "0", no base layout file, marks at the
+            // bleed, no barcode (and no barcode content) or cut mark.
+            prop.Add<string>("ImpositionTemplateName", "#A3-A4 2x1Repeat");
+            prop.Add<string>("Templates", "0");
+            prop.Add<string>("BindFoldPrintType", "0");
+            prop.Add<string>("LayoutBaseFile", "");
+            prop.Add<bool>("RepeatAuto", false);
+            prop.Add<bool>("FlipBackCover", false);
+            prop.Add<uint>("ImpositionMagnification", 100);
+            prop.Add<uint>("NumberOfCustomSheet", 1);
+            prop.Add<uint>("NumberOfRelativePage", 1);
+            prop.Add<uint>("InvalidSizeWidth", 0);
+            prop.Add<uint>("InvalidSizeLength", 0);
+            prop.Add<uint>("LayoutOrientation", 0);
+            prop.Add<uint>("LayoutAdjustOffsetFrontX", 0);
+            prop.Add<uint>("LayoutAdjustOffsetFrontY", 0);
+            prop.Add<uint>("LayoutAdjustOffsetBackX", 0);
+            prop.Add<uint>("LayoutAdjustOffsetBackY", 0);
+            prop.Add<CommonInfoEnum.COMM_TOMBO_MARK_PRINT_SIDE>("TomboMarkPrintSide", CommonInfoEnum.COMM_TOMBO_MARK_PRINT_SIDE.BOTH);
+            prop.Add<CommonInfoEnum.COMM_TOMBO_MARK_POSITION_MODE>("TomboMarkPositionMode", CommonInfoEnum.COMM_TOMBO_MARK_POSITION_MODE.COMM_TOMBO_MARK_POS_MODE_BLEED);
+            prop.Add<int>("TomboMarkOffsetX", 5000);
+            prop.Add<int>("TomboMarkOffsetY", 5500);
+            prop.Add<bool>("Barcode", false);
+            prop.Add<string>("BarcodeContent", "");
+            prop.Add<bool>("BarcodeTextPrint", true);
+            prop.Add<int>("BarcodeOffsetX", 56693);
+            prop.Add<int>("BarcodeOffsetY", 5669);
+            prop.Add<uint>("BarcodeCutMarkOrigin", 0);
+            prop.Add<uint>("BarcodeCutMarkPrintSide", 0);
+            prop.Add<bool>("CutMark", false);
+            prop.Add<uint>("CutMarkWidth", 8504);
+            prop.Add<uint>("CutMarkHeight", 2835);
+            prop.Add<int>("CutMarkOffSetX", 5669);
+            prop.Add<int>("CutMarkOffSetY", 5669);
 
             // SelectedLayout is an int (2) and PrinterProfile is a string ("2"). Neither has an
             // override flag.

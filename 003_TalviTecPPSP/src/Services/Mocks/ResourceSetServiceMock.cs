@@ -23,7 +23,9 @@ namespace TalviTec.PPSP.Services.Mocks
         {
             // The resource sets are the sets that the job mock holds, by their JobRecSetName (the sets
             // it builds first carry the same name as ResourceSetName, the sets added later only the
-            // JobRecSetName); SYSTEM_DEFAULT is the name it gives its common system-default set.
+            // JobRecSetName), with its memo as comment (none for a set copied from a missing one) and
+            // its time (seconds since 1970) as the update time; SYSTEM_DEFAULT is the name it gives
+            // its common system-default set.
             var list = new PropArray();
             ServiceLocator.Job.GetJobResourceSetList(999, (sets, result) =>
             {
@@ -31,6 +33,8 @@ namespace TalviTec.PPSP.Services.Mocks
                 {
                     var item = new PropDict();
                     item.Add("ResourceSetName", set.Get<string>("JobRecSetName"));
+                    item.Add("ResourceSetComment", set.Contains("JobRecSetMemo") ? set.Get<string>("JobRecSetMemo") : "");
+                    item.Add("ResourceSetDateTime", new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(set.Get<int>("JobRecSetDateTimeValue")));
                     list.Add(item);
                 }
             });
