@@ -916,19 +916,19 @@ namespace TalviTec.ClientTool
 
                 obj = Common.DataManager.GetBindingMargin();
                 m_Logger.LogWrite("{0} KW={1} 綴じ幅(ドブ幅)={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.BINDING_MARGIN, obj);
-                modifiedDict.Set("BindingMargin", System.Convert.ToUInt32(obj));
+                modifiedDict.Set("BindingMargin", System.Convert.ToInt32(obj));
 
                 obj = Common.DataManager.GetBackMargin();
                 m_Logger.LogWrite("{0} KW={1} 背幅={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.BACK_MARGIN, obj);
-                modifiedDict.Set("BackMargin", System.Convert.ToUInt32(obj));
+                modifiedDict.Set("BackMargin", System.Convert.ToInt32(obj));
 
                 obj = Common.DataManager.GetGapX();
                 m_Logger.LogWrite("{0} KW={1} ギャップ幅(横) ={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.GAP_X, obj);
-                modifiedDict.Set("GapX", System.Convert.ToUInt32(obj));
+                modifiedDict.Set("GapX", System.Convert.ToInt32(obj));
 
                 obj = Common.DataManager.GetGapY();
                 m_Logger.LogWrite("{0} KW={1} ギャップ幅(縦)={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.GAP_Y, obj);
-                modifiedDict.Set("GapY", System.Convert.ToUInt32(obj));
+                modifiedDict.Set("GapY", System.Convert.ToInt32(obj));
 
                 // BleedInsert is a Boolean written separately from the bleed size above.
                 obj = Common.DataManager.GetCurrent((int)ItemSetKW.BLEED_INSERT);
@@ -945,23 +945,23 @@ namespace TalviTec.ClientTool
                 m_Logger.LogWrite("{0} KW={1} 最低余白縦={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.INVALID_SIZE_LENGTH, obj);
                 modifiedDict.Set("InvalidSizeLength", System.Convert.ToUInt32(obj));
 
-                // The four layout adjustments, front and back in X and Y, are signed Int32, so
-                // offsets in either direction are kept unchanged.
+                // The four layout adjustments, front and back in X and Y, are UInt32, as the imposition
+                // editor (LayoutPropsModel) reads them.
                 obj = Common.DataManager.GetLayoutAdjustOffsetFrontX();
                 m_Logger.LogWrite("{0} KW={1} 論理ページおもて面配置位置調整(左右)={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.LAYOUT_ADJUST_OFFSET_FRONT_X, obj);
-                modifiedDict.Set("LayoutAdjustOffsetFrontX", System.Convert.ToInt32(obj));
+                modifiedDict.Set("LayoutAdjustOffsetFrontX", System.Convert.ToUInt32(obj));
 
                 obj = Common.DataManager.GetLayoutAdjustOffsetFrontY();
                 m_Logger.LogWrite("{0} KW={1} 論理ページおもて面配置位置調整(上下)={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.LAYOUT_ADJUST_OFFSET_FRONT_Y, obj);
-                modifiedDict.Set("LayoutAdjustOffsetFrontY", System.Convert.ToInt32(obj));
+                modifiedDict.Set("LayoutAdjustOffsetFrontY", System.Convert.ToUInt32(obj));
 
                 obj = Common.DataManager.GetLayoutAdjustOffsetBackX();
                 m_Logger.LogWrite("{0} KW={1} 論理ページうら面配置位置調整(左右)={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.LAYOUT_ADJUST_OFFSET_BACK_X, obj);
-                modifiedDict.Set("LayoutAdjustOffsetBackX", System.Convert.ToInt32(obj));
+                modifiedDict.Set("LayoutAdjustOffsetBackX", System.Convert.ToUInt32(obj));
 
                 obj = Common.DataManager.GetLayoutAdjustOffsetBackY();
                 m_Logger.LogWrite("{0} KW={1} 論理ページうら面配置位置調整(上下)={2}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.LAYOUT_ADJUST_OFFSET_BACK_Y, obj);
-                modifiedDict.Set("LayoutAdjustOffsetBackY", System.Convert.ToInt32(obj));
+                modifiedDict.Set("LayoutAdjustOffsetBackY", System.Convert.ToUInt32(obj));
 
                 // The exception-page flag for imposition is a Boolean.
                 obj = Common.DataManager.GetCurrent((int)ItemSetKW.IMPOSITION_EXCEPTION_PAGE);

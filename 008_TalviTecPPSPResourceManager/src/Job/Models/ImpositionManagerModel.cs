@@ -513,10 +513,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             _impItem.nJobInformationFontSize = (int)result.Get<uint>("JobInformationFontSize");
                             _impItem.bColorStrip = result.Get<bool>("ImpositionColorPatch");
                             _impItem.bPrintPageNumberOutsideTrim = result.Get<bool>("PrintPageNumberOutsideTrim");
-                            _impItem.nGroove = (int)result.Get<uint>("BindingMargin");
-                            _impItem.nSpine = (int)result.Get<uint>("BackMargin");
-                            _impItem.nGapX = (int)result.Get<uint>("GapX");
-                            _impItem.nGapY = (int)result.Get<uint>("GapY");
+                            _impItem.nGroove = result.Get<int>("BindingMargin");
+                            _impItem.nSpine = result.Get<int>("BackMargin");
+                            _impItem.nGapX = result.Get<int>("GapX");
+                            _impItem.nGapY = result.Get<int>("GapY");
                             _impItem.bCreepAdjustment = result.Get<bool>("CreepSetting");
                             _impItem.nCreepAdjustmentTotal = result.Get<int>("CreepTotalOffset");
                             _impItem.nImageShiftY = result.Get<int>("CreepInitialOffsetY");
