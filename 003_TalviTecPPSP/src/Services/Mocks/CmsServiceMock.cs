@@ -221,6 +221,20 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void CreateColorSubstData(PropDict dict, Action<ResourceResult> callback)
         {
+            // The saved set takes the place of the one of its original name (an edit) or of its own name, and is
+            // listed with its comment and the time of now.
+            foreach (string key in new[] { "OriginalName", "Name" })
+            {
+                PropDict old = new PropDict();
+                old.Add("Name", dict.Get<string>(key));
+                Delete(_colorReplaces, old);
+            }
+            PropDict set = new PropDict();
+            set.Add("Name", dict.Get<string>("Name"));
+            set.Add("Comment", dict.Get<string>("Comment"));
+            set.Add("UpdatedDateTime", DateTime.UtcNow);
+            set.Add("File", dict.Get<string>("Name"));
+            _colorReplaces.Add(set);
             callback(ResourceResult.OK);
         }
 
