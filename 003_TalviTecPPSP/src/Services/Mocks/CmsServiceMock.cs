@@ -403,12 +403,30 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void UpdateDensityAdjustProfile(PropDict dict, Action<ResourceResult> callback)
         {
+            Save(_densityAdjusts, dict);
             callback(ResourceResult.OK);
         }
 
         public void UpdateUserTrcProfile(PropDict props, Action<ResourceResult> callback)
         {
+            Save(_userTrcs, props);
             callback(ResourceResult.OK);
+        }
+
+        /// <summary>
+        /// A saved profile: the entries of its "OriginName" (empty for a new one) and of its "Name" go, and a list
+        /// entry of its name and comment, saved now, is added.
+        /// </summary>
+        private static void Save(PropArray list, PropDict request)
+        {
+            PropDict origin = new PropDict();
+            origin.Add("Name", request.Get<string>("OriginName"));
+            Delete(list, origin);
+            Delete(list, request);
+            PropDict resource = Resources(request.Get<string>("Name"), null).Get<PropDict>(0);
+            resource.Set("Comment", request.Get<string>("Comment"));
+            resource.Set("UpdatedDateTime", DateTime.UtcNow);
+            list.Add(resource);
         }
 
         public void CheckSelectedFileType(PrintService.PropDict paramDict, Action<PrintService.PropDict, PrintService.ResourceResult> callback)

@@ -750,9 +750,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
 
             // The indices into Collection must match the order in which the items were added. Load
             // adds cyan, magenta, yellow, black, then two extra curves, so in edit mode index 0 is
-            // cyan. With UNDEFINED the first item is read as black and the next three as cyan,
-            // magenta and yellow.
-            if (PageKind == ShowPageKind.UNDEFINED)
+            // cyan. A new profile keeps the enum order of InitDensityAdjustmentInformation, so its
+            // first item is black and the next three are cyan, magenta and yellow.
+            if (PageKind == ShowPageKind.NEW)
             {
                 CreatePointData(PointDataBlack, Collection[0]);
                 CreatePointData(PointDataJung, Collection[1]);
