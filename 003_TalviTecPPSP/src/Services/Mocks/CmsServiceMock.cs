@@ -335,6 +335,11 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void CopyUserTrcProfile(PropDict props, Action<ResourceResult> callback)
         {
+            PropDict copy = new PropDict();
+            copy.Add("Name", props.Get<string>("ToName"));
+            copy.Add("OriginName", "");
+            copy.Add("Comment", props.Get<string>("Comment"));
+            Save(_userTrcs, copy);
             callback(ResourceResult.OK);
         }
 
