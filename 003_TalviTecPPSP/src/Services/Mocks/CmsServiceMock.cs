@@ -78,6 +78,7 @@ namespace TalviTec.PPSP.Services.Mocks
             {
                 PropDict calib = new PropDict();
                 calib.Add("FileName", name);
+                calib.Add("CalibName", name);
                 calib.Add("Comment", "");
                 calib.Add("UpdatedDateTime", Updated);
                 list.Add(calib);

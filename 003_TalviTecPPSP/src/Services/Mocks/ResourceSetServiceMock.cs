@@ -1,11 +1,12 @@
 using System;
+using System.Windows.Threading;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.Services.Mocks
 {
     /// <summary>
     /// Standalone (mock) mode stand-in for the resource set service of the print server: the resource-set list is the
-    /// job mock's; the other calls report OK with empty data.
+    /// job mock's, which the copy, add and edit calls change; the other calls report OK with empty data.
     /// </summary>
     public class ResourceSetServiceMock : IResourceSetService
     {
@@ -16,7 +17,19 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void EditResourceSet(PropDict recSrcSet, PropDict recDistSet, bool bForce, Action<PropDict> result)
         {
-            result(new PropDict());
+            // The set keeps its place and gets the new name and comment; a new name that another set
+            // has is refused as the server does (-14).
+            PropArray sets = Sets();
+            int index = IndexOfSet(sets, recSrcSet.Get<string>("ResourceSetName"));
+            string name = recDistSet.Get<string>("ResourceSetName");
+            int other = IndexOfSet(sets, name);
+            if (index < 0 || (other >= 0 && other != index))
+            {
+                result(SetResult(false, index < 0 ? -15 : -14));
+                return;
+            }
+            sets.Set(index, NewSet(name, recDistSet.Get<string>("ResourceSetComment"), recDistSet));
+            result(SetResult(true, 0));
         }
 
         public void GetResourceSetList(Action<PropDict, bool> callback)
@@ -35,6 +48,12 @@ namespace TalviTec.PPSP.Services.Mocks
                     item.Add("ResourceSetName", set.Get<string>("JobRecSetName"));
                     item.Add("ResourceSetComment", set.Contains("JobRecSetMemo") ? set.Get<string>("JobRecSetMemo") : "");
                     item.Add("ResourceSetDateTime", new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(set.Get<int>("JobRecSetDateTimeValue")));
+                    // The LCDS page size and character code sets: those the set was given, else those a new
+                    // set gets (ResourceSetSettingModel: PAPERSIZE.FXA4, CHAR_CODE_SET.FONT_YEAR_83).
+                    foreach (string key in LcdsKeys)
+                    {
+                        item.Add(key, set.Contains(key) ? set.Get<uint>(key) : (key == "PaperSize" ? 1u : 83u));
+                    }
                     list.Add(item);
                 }
             });
@@ -46,7 +65,44 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void ResourceSetCopy(string strSrcSet, string strDistSet, bool bForce, Action<PropDict> result)
         {
-            result(new PropDict());
+            // The copy gets the source's comment; a name in use is refused (-14) unless forced, and
+            // then replaced. The server's progress event follows, completed, for ticket 1.
+            PropArray sets = Sets();
+            int index = IndexOfSet(sets, strSrcSet);
+            int dist = IndexOfSet(sets, strDistSet);
+            if (index < 0 || (dist >= 0 && !bForce))
+            {
+                result(SetResult(false, index < 0 ? -15 : -14));
+                return;
+            }
+            PropDict src = (PropDict)sets.item[index];
+            PropDict copy = NewSet(strDistSet, src.Contains("JobRecSetMemo") ? src.Get<string>("JobRecSetMemo") : "", src);
+            if (dist >= 0)
+            {
+                sets.Set(dist, copy);
+            }
+            else
+            {
+                sets.Add(copy);
+            }
+            PropDict answer = SetResult(true, 0);
+            answer.Add("TicketId", 1u);
+            result(answer);
+
+            var timer = new DispatcherTimer();
+            timer.Interval = new TimeSpan(0, 0, 0, 0, 200);
+            timer.Tick += (sender, e) =>
+            {
+                timer.Stop();
+                PropDict progress = new PropDict();
+                progress.Add("TicketId", 1u);
+                progress.Add("Status", 0u);
+                progress.Add("Persent", 10000u);
+                progress.Add("RscType", 0u);
+                progress.Add("ErrorCode", 0);
+                ServiceLocator.Event.DispatchEvent(new ServerEvent { type = "ResourceSetProgress", args = progress });
+            };
+            timer.Start();
         }
 
         public void ResourceSetDelete(string select, bool bForce, Action<PropDict> result)
@@ -56,7 +112,68 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void SetResourceSet(PropDict props, Action<PropDict> result)
         {
-            result(new PropDict());
+            // A new set of that name and comment; a name in use is refused (-14).
+            PropArray sets = Sets();
+            string name = props.Get<string>("ResourceSetName");
+            if (IndexOfSet(sets, name) >= 0)
+            {
+                result(SetResult(false, -14));
+                return;
+            }
+            sets.Add(NewSet(name, props.Get<string>("ResourceSetComment"), props));
+            result(SetResult(true, 0));
+        }
+
+        /// <summary>
+        /// The job mock's common resource sets, the list GetResourceSetList reads.
+        /// </summary>
+        private static PropArray Sets()
+        {
+            PropArray sets = null;
+            ServiceLocator.Job.GetJobResourceSetList(999, (list, result) => sets = list);
+            return sets;
+        }
+
+        private static int IndexOfSet(PropArray sets, string name)
+        {
+            for (int i = 0; i < sets.Length; i++)
+            {
+                if (((PropDict)sets.item[i]).Get<string>("JobRecSetName") == name)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        private static readonly string[] LcdsKeys = { "PaperSize", "IBM_CharCode", "JEF_CharCode", "KEIS_CharCode", "JISEUC_CharCode", "SJIS_CharCode" };
+
+        /// <summary>
+        /// A set as the job mock holds them, updated now, with the LCDS values that values holds.
+        /// </summary>
+        private static PropDict NewSet(string name, string comment, PropDict values)
+        {
+            PropDict set = new PropDict();
+            set.Add("JobRecSetName", name);
+            set.Add("ResourceSetName", name);
+            set.Add("JobRecSetMemo", comment ?? "");
+            set.Add("JobRecSetDateTimeValue", (int)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds);
+            foreach (string key in LcdsKeys)
+            {
+                if (values.Contains(key))
+                {
+                    set.Add(key, values.Get<uint>(key));
+                }
+            }
+            return set;
+        }
+
+        private static PropDict SetResult(bool ok, int detail)
+        {
+            PropDict result = new PropDict();
+            result.Add("bResult", ok);
+            result.Add("nDetail", detail);
+            return result;
         }
     }
 }

@@ -133,6 +133,10 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                 {
                     _listModel.AssignStockToTray(list, new List<FeederTrayItemModel> { _tray });
                 }
+                // 一覧を更新し、保存した用紙を選択する (StockLibPropCfModel と同じ通知)
+                PropDict args = new PropDict();
+                args.Add("SelResName", list.Get<string>("StockName"));
+                ServiceLocator.Event.DispatchEvent(new ServerEvent { type = "StockLib_Refresh", args = args });
                 completed(true);
             });
         }
