@@ -254,8 +254,9 @@ namespace TalviTec.PPSP.Services.Mocks
                 list = InitJobResourceLcds();
             }
 
-            // The flag is always true and the code always 0, even when the returned list is empty.
-            callback(list, true, 0);
+            // The flag is always true and the code always 0, even when the returned list is empty. A set
+            // added or copied through the resource-set service has no lists here: it answers an empty list.
+            callback(list ?? new PropArray(), true, 0);
         }
 
         /// <summary>

@@ -65,8 +65,9 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void ResourceSetCopy(string strSrcSet, string strDistSet, bool bForce, Action<PropDict> result)
         {
-            // The copy gets the source's comment; a name in use is refused (-14) unless forced, and
-            // then replaced. The server's progress event follows, completed, for ticket 1.
+            // The copy gets the source's comment (not its job resources: the job mock lists none for it);
+            // a name in use is refused (-14) unless forced, and then replaced. The server's progress
+            // event follows, completed, for ticket 1.
             PropArray sets = Sets();
             int index = IndexOfSet(sets, strSrcSet);
             int dist = IndexOfSet(sets, strDistSet);
