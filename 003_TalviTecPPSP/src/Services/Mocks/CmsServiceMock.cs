@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.Services.Mocks
@@ -448,9 +449,42 @@ namespace TalviTec.PPSP.Services.Mocks
             callback(ResourceResult.OK, new PropDict());
         }
 
+        /// <summary>
+        /// The held profile of a list whose "Name" (and "Type", where one is given) match, or null.
+        /// </summary>
+        private static PropDict HeldProfile(PropArray list, string name, string type)
+        {
+            for (int i = 0; i < list.Length; i++)
+            {
+                PropDict resource = list.Get<PropDict>(i);
+                if (resource.Get<string>("Name") == name && (type == null || resource.Get<string>("Type") == type))
+                {
+                    return resource;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The held profile's name and comment; the list holds no more of a profile, so its ICC and measurement
+        /// texts are empty, its patch count 0 and its creation date the list's update time.
+        /// </summary>
         public void GetCmykInputProperties(PrintService.PropDict props, Action<PrintService.ResourceResult, PrintService.PropDict> callback)
         {
-            callback(ResourceResult.OK, new PropDict());
+            PropDict properties = new PropDict();
+            PropDict held = HeldProfile(_cmykInputProfiles, props.Get<string>("Name"), props.Get<string>("Type"));
+            if (held != null)
+            {
+                properties.Add("Name", held.Get<string>("Name"));
+                properties.Add("Comment", held.Get<string>("Comment"));
+                foreach (string key in new[] { "Copyright", "Description", "ColorSpaceStrings", "Instrumentation", "Illuminant", "ObserberAngle", "MesurementSource" })
+                {
+                    properties.Add(key, "");
+                }
+                properties.Add("CreatedDate", held.Get<DateTime>("UpdatedDateTime").ToString());
+                properties.Add("NumOfPatch", (ushort)0);
+            }
+            callback(ResourceResult.OK, properties);
         }
 
         public void GetOutputProfileResourceList(PrintService.PropDict props, Action<PrintService.ResourceResult, PrintService.PropArray> callback)
@@ -463,9 +497,21 @@ namespace TalviTec.PPSP.Services.Mocks
             callback(ResourceResult.OK, _rgbInputProfiles);
         }
 
+        /// <summary>
+        /// The held profile's name and comment; its ICC texts are empty.
+        /// </summary>
         public void GetRgbInputProperties(PrintService.PropDict props, Action<PrintService.ResourceResult, PrintService.PropDict> callback)
         {
-            callback(ResourceResult.OK, new PropDict());
+            PropDict properties = new PropDict();
+            PropDict held = HeldProfile(_rgbInputProfiles, props.Get<string>("Name"), null);
+            if (held != null)
+            {
+                properties.Add("Name", held.Get<string>("Name"));
+                properties.Add("Comment", held.Get<string>("Comment"));
+                properties.Add("Copyright", "");
+                properties.Add("Description", "");
+            }
+            callback(ResourceResult.OK, properties);
         }
 
         public void ImportCMYKInputICCProfile(PrintService.PropDict props, Action<PrintService.ResourceResult> callback)
@@ -483,14 +529,28 @@ namespace TalviTec.PPSP.Services.Mocks
             callback(ResourceResult.OK);
         }
 
+        /// <summary>
+        /// Renames the held profile of "FromName" to "ToName" and gives it the comment.
+        /// </summary>
         public void UpdateCmykInputProfile(bool bForce, bool updateFlag, string rscName, PrintService.PropDict props, Action<PrintService.ResourceResult> callback)
         {
+            Rename(HeldProfile(_cmykInputProfiles, props.Get<string>("FromName"), props.Get<string>("Type")), props);
             callback(ResourceResult.OK);
         }
 
         public void UpdateRgbInputProfile(Boolean bForce, bool updateFlag, string rscName, PrintService.PropDict props, Action<PrintService.ResourceResult> callback)
         {
+            Rename(HeldProfile(_rgbInputProfiles, props.Get<string>("FromName"), null), props);
             callback(ResourceResult.OK);
+        }
+
+        private static void Rename(PropDict held, PropDict props)
+        {
+            if (held != null)
+            {
+                held.Set("Name", props.Get<string>("ToName"));
+                held.Set("Comment", props.Get<string>("Comment"));
+            }
         }
 
         public void CancelCreateOutputProfile(PropDict paramDict, Action<ResourceResult> callback)
@@ -514,9 +574,42 @@ namespace TalviTec.PPSP.Services.Mocks
             callback(ResourceResult.OK);
         }
 
+        /// <summary>
+        /// Keeps the profile's purpose (AnPurpose). A measured profile is made anew for it: the answer carries the
+        /// ticket that the creation's progress events name, and the end event follows once the caller has it.
+        /// </summary>
         public void EditOutputProperties(PropDict paramDict, Action<ResourceResult,PropDict> callback)
         {
-            callback(ResourceResult.OK, new PropDict());
+            PropDict result = new PropDict();
+            PropDict held = HeldProfile(_outputProfiles, paramDict.Get<string>("Name"), paramDict.Get<string>("Type"));
+            if (held != null)
+            {
+                held.Set("AnPurpose", paramDict.Get<uint>("AnPurpose"));
+            }
+            if (paramDict.Get<string>("Type") == "ICC")
+            {
+                callback(ResourceResult.OK, result);
+                return;
+            }
+            result.Add("TicketId", 1u);
+            callback(ResourceResult.OK, result);
+            PropDict status = new PropDict();
+            status.Add("TicketID", 1u);
+            status.Add("Status", 0);
+            foreach (string key in new[] { "TotalPhase", "NowPhase", "TotalProgress", "NowProgress", "NowProgressPercent" })
+            {
+                status.Add(key, key.EndsWith("Phase") ? 1u : 100u);
+            }
+            ServerEvent end = new ServerEvent() { type = "DeviceLinkProfileStatus", args = status };
+            SynchronizationContext context = SynchronizationContext.Current;
+            if (context != null)
+            {
+                context.Post(delegate { ServiceLocator.Event.DispatchEvent(end); }, null);
+            }
+            else
+            {
+                ServiceLocator.Event.DispatchEvent(end);
+            }
         }
 
         public void ExportOutputProfile(PropDict dict, Action<ResourceResult> callback)
@@ -549,9 +642,23 @@ namespace TalviTec.PPSP.Services.Mocks
             callback(ResourceResult.OK, new PropDict());
         }
 
+        /// <summary>
+        /// The held profile's name, comment and, once set, its purpose.
+        /// </summary>
         public void GetOutputProperties(PropDict props, Action<ResourceResult,PropDict> callback)
         {
-            callback(ResourceResult.OK, new PropDict());
+            PropDict properties = new PropDict();
+            PropDict held = HeldProfile(_outputProfiles, props.Get<string>("Name"), props.Get<string>("Type"));
+            if (held != null)
+            {
+                properties.Add("Name", held.Get<string>("Name"));
+                properties.Add("Comment", held.Get<string>("Comment"));
+                if (held.Contains("AnPurpose"))
+                {
+                    properties.Add("AnPurpose", held.Get<uint>("AnPurpose"));
+                }
+            }
+            callback(ResourceResult.OK, properties);
         }
 
         public void GetPrinterMesTonerInfo(PropDict inData, Action<ResourceResult, PropDict> callback)
@@ -571,6 +678,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void UpdateOutputProfile(bool bForce, bool updateFlag, string rscName, PropDict props, Action<ResourceResult> callback)
         {
+            Rename(HeldProfile(_outputProfiles, props.Get<string>("FromName"), props.Get<string>("Type")), props);
             callback(ResourceResult.OK);
         }
 
@@ -590,14 +698,27 @@ namespace TalviTec.PPSP.Services.Mocks
             callback(ResourceResult.OK);
         }
 
+        /// <summary>
+        /// Renames the held device link of "OriginName" to "ProfileName" and gives it the comment.
+        /// </summary>
         public void EditDeviceLinkProfileProperty(PropDict props, Action<ResourceResult> callback)
         {
+            PropDict held = HeldProfile(_deviceLinkProfiles, props.Get<string>("OriginName"), null);
+            if (held != null)
+            {
+                held.Set("Name", props.Get<string>("ProfileName"));
+                held.Set("Comment", props.Get<string>("Comment"));
+            }
             callback(ResourceResult.OK);
         }
 
+        /// <summary>
+        /// The held device links are taken for ICC device-link profiles (format 1; inferred, the list holds no
+        /// format).
+        /// </summary>
         public void GetCMYKDLPDataFormat(PropDict profileDict, Action<uint, ResourceResult> callback)
         {
-            callback(default(uint), ResourceResult.OK);
+            callback(1u, ResourceResult.OK);
         }
 
         public void GetDeviceLinkProfile(PropDict props, Action<CmsResDlpAdjustResult, PropDict> callback)
@@ -605,9 +726,21 @@ namespace TalviTec.PPSP.Services.Mocks
             callback(default(CmsResDlpAdjustResult), new PropDict());
         }
 
+        /// <summary>
+        /// The held device link's name and comment; its ICC texts are empty.
+        /// </summary>
         public void GetDeviceLinkProfileAttribute(PropDict props, Action<ServiceResult, PropDict> callback)
         {
-            callback(ServiceResult.OK, new PropDict());
+            PropDict attribute = new PropDict();
+            PropDict held = HeldProfile(_deviceLinkProfiles, props.Get<string>("Name"), null);
+            if (held != null)
+            {
+                attribute.Add("ProfileName", held.Get<string>("Name"));
+                attribute.Add("Comment", held.Get<string>("Comment"));
+                attribute.Add("Copyright", "");
+                attribute.Add("Description", "");
+            }
+            callback(ServiceResult.OK, attribute);
         }
 
         public void GetDeviceLinkProfileDefaultData(PropDict inData, Action<ResourceResult, PropDict> callback)
