@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.Services.Mocks
@@ -601,7 +600,7 @@ namespace TalviTec.PPSP.Services.Mocks
                 status.Add(key, key.EndsWith("Phase") ? 1u : 100u);
             }
             ServerEvent end = new ServerEvent() { type = "DeviceLinkProfileStatus", args = status };
-            SynchronizationContext context = SynchronizationContext.Current;
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
             if (context != null)
             {
                 context.Post(delegate { ServiceLocator.Event.DispatchEvent(end); }, null);
