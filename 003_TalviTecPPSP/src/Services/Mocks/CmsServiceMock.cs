@@ -1,5 +1,6 @@
 using System;
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.Services.Mocks
 {
@@ -87,7 +88,8 @@ namespace TalviTec.PPSP.Services.Mocks
 
         /// <summary>
         /// The spot colour list: the first item carries only the tint curve name that the others share
-        /// (inferred name), the spot colours (standard, type 0) follow. The CMYK and Lab values are inferred.
+        /// (inferred name), the spot colours (standard, type 0) follow. The CMYK and Lab values are inferred; the
+        /// category is the one the spot colour manager shows first.
         /// </summary>
         private static PropArray SpotColors()
         {
@@ -114,6 +116,7 @@ namespace TalviTec.PPSP.Services.Mocks
             spot.Add("SpotColorLabB", b);
             spot.Add("IsTintUsed", 0);
             spot.Add("TintCurveName", "DEFAULT");
+            spot.Add("SpotColorCategory", ApplicationStrings.spotColorManager_Category_Dic_Selected_Value);
             return spot;
         }
 
@@ -1023,9 +1026,26 @@ namespace TalviTec.PPSP.Services.Mocks
             callback(ResourceResult.OK, new PropArray(), new PropDict());
         }
 
+        /// <summary>
+        /// The categories of the spot colours held, once each (standard, spot type 1).
+        /// </summary>
         public void GetSpotColorAllInfoListData(PropDict dict, Action<ResourceResult, PropArray> callback)
         {
-            callback(ResourceResult.OK, new PropArray());
+            PropArray categories = new PropArray();
+            System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+            for (int i = 1; i < _spotColors.Length; i++)
+            {
+                string name = _spotColors.Get<PropDict>(i).Get<string>("SpotColorCategory");
+                if (!names.Contains(name))
+                {
+                    names.Add(name);
+                    PropDict category = new PropDict();
+                    category.Add("SpotType", 1u);
+                    category.Add("Name", name);
+                    categories.Add(category);
+                }
+            }
+            callback(ResourceResult.OK, categories);
         }
 
         public void GetSpotColorUserTintListData(PropDict dict, Action<ResourceResult, PropArray> callback)

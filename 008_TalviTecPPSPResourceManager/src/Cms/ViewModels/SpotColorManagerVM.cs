@@ -899,9 +899,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// </summary>
         public void SetCommandsSelectable()
         {
-            // These fields are only created when the matching command property is first read, so
-            // this throws NullReferenceException if it runs before the view has bound to Edit,
-            // Palette, Delete and SpotRestore.
+            // These fields are only created when the matching command property is first read;
+            // SpotColorManagerView binds Edit, Palette, Delete and SpotRestore, so they exist before
+            // the first selection.
             this._editCommand.RaiseCanExecuteChanged();
             this._paletteCommand.RaiseCanExecuteChanged();
             this._deleteCommand.RaiseCanExecuteChanged();
