@@ -29,23 +29,25 @@ namespace TalviTec.PPSP.Framework.Printer
                 Size = CommonInfoEnum.COMM_MEDIA_SIZE.other,
             },
 
+            // Rows 01 to 03 are codes 1 to 3 (A3, A4 LEF, A4 SEF), the numbers the paper-size lists, the
+            // job and the n-up/booklet reset use; the numbered rows below count the same way (32 is A3 LEF).
             /*01*/ new MediaSizeInfo {
                 Width =  2970, Height =  4200, 
-                Size = CommonInfoEnum.COMM_MEDIA_SIZE.ta3,
+                Size = CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A3,
                 Direction = XYZ_RSC_PAPERSIZE_DIRECTION.SEF,
                 PairingSize = (CommonInfoEnum.COMM_MEDIA_SIZE)32,
             },
             /*02*/ new MediaSizeInfo {
                 Width =  2970, Height =  2100, 
-                Size = CommonInfoEnum.COMM_MEDIA_SIZE.ta3Rotated,
+                Size = CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A4_LEF,
                 Direction = XYZ_RSC_PAPERSIZE_DIRECTION.LEF,
-                PairingSize = CommonInfoEnum.COMM_MEDIA_SIZE.ta3Rotated90Rotation,
+                PairingSize = CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A4_SEF,
             },
             /*03*/ new MediaSizeInfo{
                 Width =  2100, Height =  2970, 
-                Size = CommonInfoEnum.COMM_MEDIA_SIZE.ta3Rotated90Rotation,
+                Size = CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A4_SEF,
                 Direction = XYZ_RSC_PAPERSIZE_DIRECTION.SEF,
-                PairingSize = CommonInfoEnum.COMM_MEDIA_SIZE.ta3Rotated,
+                PairingSize = CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A4_LEF,
             },
             /*04*/ new MediaSizeInfo{
                 Width =  1480, Height =  2100, 
@@ -209,7 +211,7 @@ namespace TalviTec.PPSP.Framework.Printer
                 Width =  4200, Height =  2970, 
                 Size = (CommonInfoEnum.COMM_MEDIA_SIZE)32,
                 Direction = XYZ_RSC_PAPERSIZE_DIRECTION.LEF,
-                PairingSize = CommonInfoEnum.COMM_MEDIA_SIZE.ta3,
+                PairingSize = CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A3,
             },
             /*32*/ new MediaSizeInfo {
                 Width = 10300, Height = 14560, 
@@ -672,6 +674,18 @@ namespace TalviTec.PPSP.Framework.Printer
                 Width = 0, Height = 0, 
                 Size = (CommonInfoEnum.COMM_MEDIA_SIZE)127,
             },
+            // The sheet and the finished size that the imposition editor resets to (LayoutPropsModel's
+            // ResetOutputPaperSize and ResetFinishedSize): 297 x 420, and the page image's bounds, which
+            // have no size of their own (0 x 0, as 127 above).
+            /*116*/ new MediaSizeInfo {
+                Width =  2970, Height =  4200, 
+                Size = CommonInfoEnum.COMM_MEDIA_SIZE.CS0297X0420,
+                Direction = XYZ_RSC_PAPERSIZE_DIRECTION.SEF,
+            },
+            /*117*/ new MediaSizeInfo {
+                Width = 0, Height = 0, 
+                Size = CommonInfoEnum.COMM_MEDIA_SIZE.CS_Screen_image_pg_bounds,
+            },
         };
 
         /// <summary>
@@ -758,8 +772,8 @@ namespace TalviTec.PPSP.Framework.Printer
             // reported by the log line below.
             if (q.FirstOrDefault() != null)
             {
-                // Pairs are meant to be mutual: ta3Rotated names ta3Rotated90Rotation and that
-                // entry names ta3Rotated back. When adding an entry, update both sides of a pair.
+                // Pairs are meant to be mutual: SIZE_A4_LEF names SIZE_A4_SEF and that
+                // entry names SIZE_A4_LEF back. When adding an entry, update both sides of a pair.
                 return q.FirstOrDefault().PairingSize;
             }
             // Reached only when the code has no table entry at all.
@@ -786,7 +800,7 @@ namespace TalviTec.PPSP.Framework.Printer
             // around to a huge unsigned number.
             var q = _mediaSizeTable.Where(x => Math.Abs(x.Width - width) <= allowance && Math.Abs(x.Height - height) <= allowance);
             // The first entry in table order within tolerance wins, not the nearest one. Several
-            // entries share dimensions (2970 x 2100 appears under ta3Rotated and again further
+            // entries share dimensions (2970 x 2100 appears under SIZE_A4_LEF and again further
             // down), so the earlier entry always shadows the later ones. Returns null when nothing
             // is within tolerance.
             return (q.FirstOrDefault());

@@ -95,8 +95,9 @@ namespace TalviTec.PPSP.Services.Mocks
         }
 
         /// <summary>
-        /// A3 and A4 both ways, predefined (type 0) and shown. Direction is 004's
-        /// XYZ_RSC_PAPERSIZE_DIRECTION: 1 short edge first, 2 long edge first.
+        /// A3 and A4 both ways, predefined (type 0) and shown, and the sheet and the finished size
+        /// that the imposition editor resets to (297 x 420, and the page image's bounds, 0 x 0).
+        /// Direction is 004's XYZ_RSC_PAPERSIZE_DIRECTION: 1 short edge first, 2 long edge first.
         /// </summary>
         private static PropArray InitPaperSizes()
         {
@@ -104,6 +105,8 @@ namespace TalviTec.PPSP.Services.Mocks
             sizes.Add(PaperSize("A3", CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A3, A4_LONG, A3_LONG, 1u));
             sizes.Add(PaperSize("A4", CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A4_LEF, A4_LONG, A4_SHORT, 2u));
             sizes.Add(PaperSize("A4", CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_A4_SEF, A4_SHORT, A4_LONG, 1u));
+            sizes.Add(PaperSize("297x420", CommonInfoEnum.COMM_MEDIA_SIZE.CS0297X0420, A4_LONG, A3_LONG, 1u));
+            sizes.Add(PaperSize("Image bounds", CommonInfoEnum.COMM_MEDIA_SIZE.CS_Screen_image_pg_bounds, 0u, 0u, 0u));
             return sizes;
         }
 
