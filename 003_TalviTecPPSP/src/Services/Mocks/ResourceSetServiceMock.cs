@@ -6,7 +6,7 @@ namespace TalviTec.PPSP.Services.Mocks
 {
     /// <summary>
     /// Standalone (mock) mode stand-in for the resource set service of the print server: the resource-set list is the
-    /// job mock's, which the copy, add and edit calls change; the other calls report OK with empty data.
+    /// job mock's, which the copy, add, edit and delete calls change; the other calls report OK with empty data.
     /// </summary>
     public class ResourceSetServiceMock : IResourceSetService
     {
@@ -108,7 +108,14 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void ResourceSetDelete(string select, bool bForce, Action<PropDict> result)
         {
-            result(new PropDict());
+            // The set leaves the list; a name the list does not hold is refused (-15).
+            PropArray sets = Sets();
+            int index = IndexOfSet(sets, select);
+            if (index >= 0)
+            {
+                sets.Remove(index);
+            }
+            result(SetResult(index >= 0, index >= 0 ? 0 : -15));
         }
 
         public void SetResourceSet(PropDict props, Action<PropDict> result)
