@@ -186,7 +186,17 @@ namespace TalviTec.PPSP.Services.Mocks
         public override void DownloadAndSave(string uriString, Stream writer, Action<long> progressCallback, Action<ServiceResult> completeCallback, Func<bool> isCancel=null)
         {
             Logger.Debug("download from stream to {0}", uriString);
-            // The caller's stream is disposed here even though nothing is written to it.
+            // A file in the client's temp folder on the server (LocalPath) is copied into the caller's stream;
+            // for any other path nothing is written. The stream is disposed here.
+            string file = LocalPath(uriString);
+            if (file != null && File.Exists(file))
+            {
+                using (Stream source = File.OpenRead(file))
+                {
+                    source.CopyTo(writer);
+                }
+                progressCallback(new FileInfo(file).Length);
+            }
             writer.Dispose();
             completeCallback(ServiceResult.OK);
         }
@@ -194,8 +204,17 @@ namespace TalviTec.PPSP.Services.Mocks
         public override void Upload(string uriString, Stream reader, Action<int, long, long> progressCallback, Action<ServiceResult> completeCallback, long length = 0, int sleep_time = 0, Func<bool> isCancel=null)
         {
             Logger.Debug("upload from stream to {0}", uriString);
-            // Completes at once and synchronously without reading the stream; progress is never
-            // reported.
+            // Completes at once and synchronously; a file for the client's temp folder on the server (LocalPath)
+            // is written there, other streams are not read. Progress is never reported.
+            string file = LocalPath(uriString);
+            if (file != null)
+            {
+                Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+                using (Stream target = File.Create(file))
+                {
+                    reader.CopyTo(target);
+                }
+            }
             completeCallback(ServiceResult.OK);
         }
 
@@ -299,7 +318,22 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public override void RemoveTempFolder(string path, Action<ServiceResult> callback)
         {
+            string folder = LocalPath(path);
+            if (folder != null && Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
             callback(ServiceResult.OK);
+        }
+
+        /// <summary>
+        /// The local folder that stands for the server's per-client temp folder ("/UI/...", where the backup is
+        /// downloaded from and the restore files are uploaded to), under the user's temp folder; null for any
+        /// other path.
+        /// </summary>
+        internal static string LocalPath(string uri)
+        {
+            return uri.StartsWith("/UI/") ? System.IO.Path.GetTempPath() + "MockServer" + uri : null;
         }
 
         public override void GetNetworkFolders(Action<ServiceResult, PropArray> callback)

@@ -1,14 +1,24 @@
 using System;
+using System.IO;
+using System.IO.Compression;
+using System.Windows.Threading;
+using System.Xml.Linq;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.Services.Mocks
 {
     /// <summary>
     /// Standalone (mock) mode stand-in for the system setting service of the print server: each call
-    /// reports OK; the font list holds two fonts, the other data is empty.
+    /// reports OK; the font list holds two fonts, the other data is empty. The resource-set backup and
+    /// restore write and read a zip of the job mock's set, with the server's events.
     /// </summary>
     public class SystemSettingServiceMock : ISystemSettingService
     {
+        /// <summary>
+        /// The zip of the backup last started: a path on the server, or in the client's temp folder ("/UI/...").
+        /// </summary>
+        private string _backupFile;
+
         public void PrintStartupPage(uint tray, Action<ServiceResult> callback)
         {
             callback(ServiceResult.OK);
@@ -287,7 +297,38 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void StartBackup(PropDict dict, Action<ServiceResult> callback)
         {
+            // The set is written as a zip of one entry: the job mock's set as PropDict XML, named with "Stock" as its
+            // third part, a part name the import keeps (stock library). A server target (IsLocal) is written where the
+            // user chose, and refused when a file is there unless forced; else into the client's temp folder
+            // (LocalPath), which the client downloads after the end. The progress (100%) follows; for a name the
+            // list does not hold, the not-exist error (-15).
+            string path = dict.Get<string>("Path");
+            bool onServer = dict.Get<bool>("IsLocal");
+            if (onServer && File.Exists(path) && !dict.Get<bool>("IsForce"))
+            {
+                callback(ServiceResult.Fail_AlreadyExist);
+                return;
+            }
+            PropArray sets;
+            int index = IndexOfSet(dict.Get<string>("RscSetName"), out sets);
+            _backupFile = onServer ? path : "/UI/" + dict.Get<int>("ClientID") + "/Backup/" + Path.GetFileName(path);
+            if (index >= 0)
+            {
+                string file = FileServiceMock.LocalPath(_backupFile) ?? _backupFile;
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                using (ZipArchive zip = new ZipArchive(File.Create(file), ZipArchiveMode.Create))
+                using (StreamWriter writer = new StreamWriter(zip.CreateEntry("RscSet_Printer_Stock").Open()))
+                {
+                    writer.Write(((PropDict)sets.item[index]).Serialize().ToString());
+                }
+            }
             callback(ServiceResult.OK);
+            PropDict progress = new PropDict();
+            progress.Add("Result", index >= 0 ? 0 : 1);
+            progress.Add("ErrorCode", index >= 0 ? 0 : -15);
+            progress.Add("Progress", 100);
+            progress.Add("Path", _backupFile);
+            Post("BackupProgress", progress);
         }
 
         public void ContinueBackup(Action<ServiceResult> callback)
@@ -297,22 +338,86 @@ namespace TalviTec.PPSP.Services.Mocks
 
         public void CancelBackup(Action<ServiceResult> callback)
         {
+            // A cancelled backup leaves no zip; the cancel and then (EndBackup) the end follow.
+            File.Delete(FileServiceMock.LocalPath(_backupFile) ?? _backupFile);
             callback(ServiceResult.OK);
+            Post("BackupCancel", new PropDict());
         }
 
         public void EndBackup(bool doCompress, Action<ServiceResult> callback)
         {
+            // The end names the backup's zip and its size.
             callback(ServiceResult.OK);
+            string file = FileServiceMock.LocalPath(_backupFile) ?? _backupFile;
+            PropDict end = new PropDict();
+            end.Add("Result", 0);
+            end.Add("Path", _backupFile);
+            end.Add("Size", File.Exists(file) ? new FileInfo(file).Length : 0L);
+            Post("BackupEnd", end);
         }
 
         public void GetRestoreFiles(string path, Action<ServiceResult, PropArray> callback)
         {
-            callback(ServiceResult.OK, new PropArray());
+            // The entries of the zip on the server; a file that is no zip gives an error.
+            PropArray names = new PropArray();
+            try
+            {
+                using (ZipArchive zip = new ZipArchive(File.OpenRead(path)))
+                {
+                    foreach (ZipArchiveEntry entry in zip.Entries)
+                    {
+                        names.Add(entry.FullName);
+                    }
+                }
+            }
+            catch (InvalidDataException)
+            {
+                callback(ServiceResult.Error, names);
+                return;
+            }
+            callback(ServiceResult.OK, names);
         }
 
         public void StartRestore(PropDict props, Action<ServiceResult> callback)
         {
+            // The restore file is a set as the backup wrote it, read from the zip on the server (ZipFilePath) or
+            // from the client's upload; it goes to the job mock's list under the name and comment given, in place
+            // of the set of that name (the import overwrites). The progress (this file done) follows.
+            string file = props.Get<string>("RestoreFile");
+            string zipPath = props.Get<string>("ZipFilePath");
+            string text;
+            if (zipPath != "")
+            {
+                using (ZipArchive zip = new ZipArchive(File.OpenRead(zipPath)))
+                using (StreamReader reader = new StreamReader(zip.GetEntry(file).Open()))
+                {
+                    text = reader.ReadToEnd();
+                }
+            }
+            else
+            {
+                text = File.ReadAllText(FileServiceMock.LocalPath("/UI/" + props.Get<int>("ClientId") + "/Restore/" + file));
+            }
+            PropDict set = PropDict.Deserialize(XElement.Parse(text));
+            string name = props.Get<string>("RscSetName");
+            set.Set("JobRecSetName", name);
+            set.Set("ResourceSetName", name);
+            set.Set("JobRecSetMemo", props.Get<string>("RscSetComment"));
+            PropArray sets;
+            int index = IndexOfSet(name, out sets);
+            if (index >= 0)
+            {
+                sets.Set(index, set);
+            }
+            else
+            {
+                sets.Add(set);
+            }
             callback(ServiceResult.OK);
+            PropDict progress = new PropDict();
+            progress.Add("Result", (int)ServiceResult.OK);
+            progress.Add("ErrorCode", 0);
+            Post("RestoreProgress", progress);
         }
 
         public void ContinueRestore(string fileName, Action<ServiceResult> callback)
@@ -323,11 +428,13 @@ namespace TalviTec.PPSP.Services.Mocks
         public void CancelRestore(Action<ServiceResult> callback)
         {
             callback(ServiceResult.OK);
+            Post("RestoreCancel", new PropDict());
         }
 
         public void EndRestore(Action<ServiceResult> callback)
         {
             callback(ServiceResult.OK);
+            Post("RestoreEnd", new PropDict());
         }
 
         public void GetMessageSettingList(Action<ServiceResult, PropArray> callback)
@@ -348,6 +455,39 @@ namespace TalviTec.PPSP.Services.Mocks
         public void SetIotTrcMode(uint nValue, Action<ServiceResult, int> callback)
         {
             callback(ServiceResult.OK, default(int));
+        }
+
+        /// <summary>
+        /// The job mock's common resource sets (the resource-set list) and the index of the set of that name, or -1.
+        /// </summary>
+        private static int IndexOfSet(string name, out PropArray sets)
+        {
+            PropArray list = null;
+            ServiceLocator.Job.GetJobResourceSetList(999, (ary, result) => list = ary);
+            sets = list;
+            for (int i = 0; i < sets.Length; i++)
+            {
+                if (((PropDict)sets.item[i]).Get<string>("JobRecSetName") == name)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Sends the server's event a moment later, as the server does after its answer.
+        /// </summary>
+        private static void Post(string type, PropDict args)
+        {
+            var timer = new DispatcherTimer();
+            timer.Interval = new TimeSpan(0, 0, 0, 0, 200);
+            timer.Tick += (sender, e) =>
+            {
+                timer.Stop();
+                ServiceLocator.Event.DispatchEvent(new ServerEvent { type = type, args = args });
+            };
+            timer.Start();
         }
     }
 }
