@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Threading;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.Services.Mocks
@@ -90,20 +89,13 @@ namespace TalviTec.PPSP.Services.Mocks
             answer.Add("TicketId", 1u);
             result(answer);
 
-            var timer = new DispatcherTimer();
-            timer.Interval = new TimeSpan(0, 0, 0, 0, 200);
-            timer.Tick += (sender, e) =>
-            {
-                timer.Stop();
-                PropDict progress = new PropDict();
-                progress.Add("TicketId", 1u);
-                progress.Add("Status", 0u);
-                progress.Add("Persent", 10000u);
-                progress.Add("RscType", 0u);
-                progress.Add("ErrorCode", 0);
-                ServiceLocator.Event.DispatchEvent(new ServerEvent { type = "ResourceSetProgress", args = progress });
-            };
-            timer.Start();
+            PropDict progress = new PropDict();
+            progress.Add("TicketId", 1u);
+            progress.Add("Status", 0u);
+            progress.Add("Persent", 10000u);
+            progress.Add("RscType", 0u);
+            progress.Add("ErrorCode", 0);
+            SystemSettingServiceMock.Post("ResourceSetProgress", progress);
         }
 
         public void ResourceSetDelete(string select, bool bForce, Action<PropDict> result)
@@ -135,14 +127,14 @@ namespace TalviTec.PPSP.Services.Mocks
         /// <summary>
         /// The job mock's common resource sets, the list GetResourceSetList reads.
         /// </summary>
-        private static PropArray Sets()
+        internal static PropArray Sets()
         {
             PropArray sets = null;
             ServiceLocator.Job.GetJobResourceSetList(999, (list, result) => sets = list);
             return sets;
         }
 
-        private static int IndexOfSet(PropArray sets, string name)
+        internal static int IndexOfSet(PropArray sets, string name)
         {
             for (int i = 0; i < sets.Length; i++)
             {

@@ -309,8 +309,8 @@ namespace TalviTec.PPSP.Services.Mocks
                 callback(ServiceResult.Fail_AlreadyExist);
                 return;
             }
-            PropArray sets;
-            int index = IndexOfSet(dict.Get<string>("RscSetName"), out sets);
+            PropArray sets = ResourceSetServiceMock.Sets();
+            int index = ResourceSetServiceMock.IndexOfSet(sets, dict.Get<string>("RscSetName"));
             _backupFile = onServer ? path : "/UI/" + dict.Get<int>("ClientID") + "/Backup/" + Path.GetFileName(path);
             if (index >= 0)
             {
@@ -403,8 +403,8 @@ namespace TalviTec.PPSP.Services.Mocks
             set.Set("JobRecSetName", name);
             set.Set("ResourceSetName", name);
             set.Set("JobRecSetMemo", props.Get<string>("RscSetComment"));
-            PropArray sets;
-            int index = IndexOfSet(name, out sets);
+            PropArray sets = ResourceSetServiceMock.Sets();
+            int index = ResourceSetServiceMock.IndexOfSet(sets, name);
             if (index >= 0)
             {
                 sets.Set(index, set);
@@ -458,27 +458,9 @@ namespace TalviTec.PPSP.Services.Mocks
         }
 
         /// <summary>
-        /// The job mock's common resource sets (the resource-set list) and the index of the set of that name, or -1.
-        /// </summary>
-        private static int IndexOfSet(string name, out PropArray sets)
-        {
-            PropArray list = null;
-            ServiceLocator.Job.GetJobResourceSetList(999, (ary, result) => list = ary);
-            sets = list;
-            for (int i = 0; i < sets.Length; i++)
-            {
-                if (((PropDict)sets.item[i]).Get<string>("JobRecSetName") == name)
-                {
-                    return i;
-                }
-            }
-            return -1;
-        }
-
-        /// <summary>
         /// Sends the server's event a moment later, as the server does after its answer.
         /// </summary>
-        private static void Post(string type, PropDict args)
+        internal static void Post(string type, PropDict args)
         {
             var timer = new DispatcherTimer();
             timer.Interval = new TimeSpan(0, 0, 0, 0, 200);
