@@ -167,6 +167,16 @@ namespace TalviTec.PPSP.Framework.Views
             this.HandleEnterKeyPressed();
         }
 
+        private void fileList_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var vm = DataContext as FileSelectionViewModel;
+            if (vm != null)
+            {
+                // The view model takes the selected rows and puts their names in the name box.
+                vm.FileSelectionChangedCommand.Execute(fileList.SelectedItems);
+            }
+        }
+
         private void HandleEnterKeyPressed()
         {
             var vm = DataContext as FileSelectionViewModel;
