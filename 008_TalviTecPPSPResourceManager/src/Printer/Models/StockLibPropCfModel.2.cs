@@ -1679,6 +1679,12 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                     list.Add("PrtRecVersion", this._distItem.PrtRecVersion);
                     list.Add("PaperLengthValue", this._distItem.PaperLengthValue);
                     list.Add("PaperWidthValue", this._distItem.PaperWidthValue);
+                    // The whole and sub parts that PaperSizeLength_*/PaperSizeWidth_* read: the
+                    // length in sixths and the width in tenths of 14400.
+                    list.Add("PaperSizeLength_Int", (this._distItem.PaperLengthValue / 14400).ToString());
+                    list.Add("PaperSizeLength_Num", ((this._distItem.PaperLengthValue % 14400) / 2400).ToString());
+                    list.Add("PaperSizeWidth_Int", (this._distItem.PaperWidthValue / 14400).ToString());
+                    list.Add("PaperSizeWidth_Num", ((this._distItem.PaperWidthValue % 14400) / 1440).ToString());
                     list.Add("StockSizeUnit", this._distItem.StockSizeUnit);
                     list.Add("PinHole", this._distItem.PinHole);
                     list.Add("SetSheetNum", this._distItem.SetSheetNum);
