@@ -65,14 +65,17 @@ namespace TalviTec.PPSP.Services.Mocks
         public void ResourceSetCopy(string strSrcSet, string strDistSet, bool bForce, Action<PropDict> result)
         {
             // The copy gets the source's comment (not its job resources: the job mock lists none for it);
-            // a name in use is refused (-14) unless forced, and then replaced. The server's progress
-            // event follows, completed, for ticket 1.
+            // a name in use is refused (-14) unless forced, and then replaced. The answer carries ticket 1,
+            // a refusal too; the server's progress event follows an accepted copy, completed.
             PropArray sets = Sets();
             int index = IndexOfSet(sets, strSrcSet);
             int dist = IndexOfSet(sets, strDistSet);
-            if (index < 0 || (dist >= 0 && !bForce))
+            bool ok = index >= 0 && (dist < 0 || bForce);
+            PropDict answer = SetResult(ok, ok ? 0 : index < 0 ? -15 : -14);
+            answer.Add("TicketId", 1u);
+            if (!ok)
             {
-                result(SetResult(false, index < 0 ? -15 : -14));
+                result(answer);
                 return;
             }
             PropDict src = (PropDict)sets.item[index];
@@ -85,8 +88,6 @@ namespace TalviTec.PPSP.Services.Mocks
             {
                 sets.Add(copy);
             }
-            PropDict answer = SetResult(true, 0);
-            answer.Add("TicketId", 1u);
             result(answer);
 
             PropDict progress = new PropDict();
