@@ -230,9 +230,9 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels
                 // 同名の資源セットが存在する場合はメッセージを表示し、選択によって動作を切替る。
                 AsyncMessageViewBase.NotifyEventHandler notify = (s, e) =>
                 {
-                    if (e.result == AsyncMessageResult.OK)
+                    if (e.result == AsyncMessageResult.Yes)
                     {
-                        // Ok means overwrite: the import runs under the existing name. Any other
+                        // Yes means overwrite: the import runs under the existing name. Any other
                         // answer cancels it.
                         Model.Apply(completed);
                     }
