@@ -117,12 +117,18 @@ namespace CustomInstaller
             // ショートカットデータを削除OK
             string shortcutfilepath = dropappsetup.GetShortCutPath();
             // The shortcut is deleted only if it exists, so uninstall still succeeds when the user
-            // has already removed it. Only the desktop shortcut is removed here; the Send To
-            // shortcut is not.
+            // has already removed it. Both the desktop shortcut and the Send To shortcut are
+            // removed here.
             if (System.IO.File.Exists(shortcutfilepath))
             {
                 System.IO.File.Delete(shortcutfilepath);
                 mLogger.LogWrite("ShortCut File Delete");
+            }
+            string sendtofilepath = dropappsetup.GetSendToPath();
+            if (System.IO.File.Exists(sendtofilepath))
+            {
+                System.IO.File.Delete(sendtofilepath);
+                mLogger.LogWrite("SendTo ShortCut File Delete");
             }
 
             // 本体をデリートしようとしたけれど、CustomInstallerが残る為に、できないので、普通に残す。
