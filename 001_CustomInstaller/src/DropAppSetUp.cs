@@ -207,11 +207,11 @@ namespace CustomInstaller
         {
             mLogger.LogWrite("UnRegister start");
             #region 拡張子とドロップ可能な拡張子を持つファイルタイプの削除
-            // One try covers three deletions; if the extension key is missing, DeleteSubKeyTree
-            // throws and the CLSID and file type keys in this block are skipped.
+            // One try covers three deletions; a missing extension key is a no-op, but any other
+            // exception skips the remaining deletions in this block.
             try
             {
-                Registry.ClassesRoot.DeleteSubKeyTree(productinfo.Extension);
+                Registry.ClassesRoot.DeleteSubKeyTree(productinfo.Extension, false);
                 RegistryKey rkclsid = Registry.ClassesRoot.OpenSubKey("CLSID", true);
                 // The false argument makes a missing CLSID key a no-op instead of an exception.
                 rkclsid.DeleteSubKeyTree(productinfo.ProductCLSID, false);

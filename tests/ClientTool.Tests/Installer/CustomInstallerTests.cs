@@ -103,6 +103,21 @@ namespace ClientTool.Tests.Installer
         }
 
         [Fact]
+        public void UninstallTakesBackTheRestWhenAnExtensionIsAlreadyGone()
+        {
+            var installer = Create(false);
+            installer.Install(new Hashtable());
+            string fileType = (string)Registry.ClassesRoot.OpenSubKey(".phin").GetValue("");
+            string clsid = (string)Registry.ClassesRoot.OpenSubKey(fileType + @"\ShellEx\DropHandler").GetValue("");
+            Registry.ClassesRoot.DeleteSubKeyTree(".phin");
+
+            installer.Uninstall(new Hashtable());
+
+            Assert.Null(Registry.ClassesRoot.OpenSubKey(@"CLSID\" + clsid));
+            Assert.False(File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.SendTo), "DropUtility.lnk")));
+        }
+
+        [Fact]
         public void UninstallDeletesTheSavedDataOnYes()
         {
             Registry.CurrentUser.CreateSubKey(SaveData).SetValue("productindex", 1);
