@@ -76,7 +76,7 @@ namespace TalviTec.PPSP.Portability
         {
             ApplicationUnhandledExceptionEventArgs arg = new ApplicationUnhandledExceptionEventArgs();
             arg.ExceptionObject = e.Exception;
-            this.UnhandledException(sender, arg);
+            if (this.UnhandledException != null) this.UnhandledException(sender, arg);
         }
 
         #endregion
@@ -97,6 +97,8 @@ namespace TalviTec.PPSP.Portability
             {
                 System.Deployment.Application.ApplicationDeployment ad =
                     System.Deployment.Application.ApplicationDeployment.CurrentDeployment;
+                ad.CheckForUpdateCompleted -=
+                    new System.Deployment.Application.CheckForUpdateCompletedEventHandler(ad_CheckForUpdateCompleted);
                 ad.CheckForUpdateCompleted +=
                     new System.Deployment.Application.CheckForUpdateCompletedEventHandler(ad_CheckForUpdateCompleted);
                 ad.CheckForUpdateAsync();
@@ -113,20 +115,21 @@ namespace TalviTec.PPSP.Portability
             {
                 CheckAndDownloadUpdateCompletedEventArgs arg
                     = new CheckAndDownloadUpdateCompletedEventArgs(e.Error, false);
-                this.CheckAndDownloadUpdateCompleted(sender, arg);
+                if (this.CheckAndDownloadUpdateCompleted != null) this.CheckAndDownloadUpdateCompleted(sender, arg);
                 return;
             }
             if(e.UpdateAvailable)
             {
                 System.Deployment.Application.ApplicationDeployment ad =
                     System.Deployment.Application.ApplicationDeployment.CurrentDeployment;
+                ad.UpdateCompleted -= new System.ComponentModel.AsyncCompletedEventHandler(ad_UpdateCompleted);
                 ad.UpdateCompleted += new System.ComponentModel.AsyncCompletedEventHandler(ad_UpdateCompleted);
                 ad.UpdateAsync();
             }else
             {
                 CheckAndDownloadUpdateCompletedEventArgs arg
                    = new CheckAndDownloadUpdateCompletedEventArgs(null, false);
-                this.CheckAndDownloadUpdateCompleted(sender, arg);
+                if (this.CheckAndDownloadUpdateCompleted != null) this.CheckAndDownloadUpdateCompleted(sender, arg);
             }
 
         }
@@ -147,7 +150,7 @@ namespace TalviTec.PPSP.Portability
             }
             CheckAndDownloadUpdateCompletedEventArgs arg
                 = new CheckAndDownloadUpdateCompletedEventArgs(e.Error, true);
-            this.CheckAndDownloadUpdateCompleted(sender, arg);
+            if (this.CheckAndDownloadUpdateCompleted != null) this.CheckAndDownloadUpdateCompleted(sender, arg);
         }
         public static bool IsWpf
         {
