@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Windows.Interop;
+using System.Runtime.InteropServices;
 
 namespace TalviTec.PPSP.Portability
 {
@@ -18,6 +19,9 @@ namespace TalviTec.PPSP.Portability
     {
         System.Windows.Media.Imaging.BitmapImage _bmi;
         BitmapSource _source;
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         /// <summary>
         /// コンストラクタです
@@ -44,6 +48,7 @@ namespace TalviTec.PPSP.Portability
         /// <param name="interpolationMode"></param>
         public void SetSource(Stream stream, int decodePixeHeight = -1, InterpolationMode interpolationMode = InterpolationMode.Bicubic)
         {
+            _source = null;
             // A target height with any mode other than Bilinear goes through a System.Drawing
             // resample. Bilinear uses WPF's DecodePixelHeight instead.
             if (decodePixeHeight != -1 && interpolationMode != InterpolationMode.Bilinear)
@@ -62,6 +67,10 @@ namespace TalviTec.PPSP.Portability
                 // The result goes to _source only. It is read back through DecodeSource, not
                 // Image.
                 _source = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(pBitmap, IntPtr.Zero, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+                DeleteObject(pBitmap);
+                g.Dispose();
+                bitmap.Dispose();
+                b.Dispose();
             }
             else if (decodePixeHeight != -1 && interpolationMode == InterpolationMode.Bilinear)
             {
