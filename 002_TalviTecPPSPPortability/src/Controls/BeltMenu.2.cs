@@ -76,11 +76,12 @@ namespace TalviTec.PPSP.Portability.Controls
         {
             // Required to initialize variables
             this.DefaultStyleKey = typeof(BeltMenu);
+            this.Loaded += new RoutedEventHandler(BeltMenu_Loaded);
+            this.Unloaded += new RoutedEventHandler(BeltMenu_Unloaded);
         }
 
         /// <summary>
-        /// Nothing in the shown code attaches this handler or BeltMenu_Unloaded to Loaded or
-        /// Unloaded.
+        /// Attached to Loaded in the constructor, as BeltMenu_Unloaded is to Unloaded.
         /// </summary>
         private void BeltMenu_Loaded(object sender, RoutedEventArgs e)
         {

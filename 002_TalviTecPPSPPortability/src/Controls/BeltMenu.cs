@@ -88,6 +88,8 @@ namespace TalviTec.PPSP.Portability.Controls
         public BeltMenu()
         {
             this.DefaultStyleKey = typeof(BeltMenu);
+            this.Loaded += BeltMenu_Loaded;
+            this.Unloaded += BeltMenu_Unloaded;
         }
 
         private void BeltMenu_Loaded(object sender, RoutedEventArgs e)
