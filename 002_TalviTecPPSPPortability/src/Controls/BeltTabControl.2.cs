@@ -41,9 +41,9 @@ namespace TalviTec.PPSP.Portability.Controls
 
         private void BeltTabControl_Loaded(object sender, RoutedEventArgs e)
         {
-            // All tabs of this control share one tick-based group name, so their headers form one
-            // group apart from controls loaded at other ticks.
-            string currentTicks = DateTime.Now.Ticks.ToString();
+            // All tabs of this control share one new GUID as group name, so their headers form one
+            // group apart from every other control's.
+            string currentTicks = Guid.NewGuid().ToString();
             // Every item must be a BeltTabItem, because this foreach casts each one.
             foreach (BeltTabItem item in Items)
             {

@@ -49,9 +49,9 @@ namespace TalviTec.PPSP.Portability.Controls
 
         private void BeltTabControl_Loaded(object sender, RoutedEventArgs e)
         {
-            // The group name comes from the current tick count, so controls loaded at different
-            // times put their headers in separate radio groups.
-            var groupName = DateTime.Now.Ticks.ToString();
+            // The group name is a new GUID, so each control puts its headers in a separate
+            // radio group.
+            var groupName = Guid.NewGuid().ToString();
             // The foreach casts every item to BeltTabItem, so any other kind of item throws
             // InvalidCastException here and in Unloaded.
             foreach (BeltTabItem header in this.Items)
