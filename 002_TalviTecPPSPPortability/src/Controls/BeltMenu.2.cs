@@ -118,6 +118,8 @@ namespace TalviTec.PPSP.Portability.Controls
                     }
                 }
             }
+
+            RootVisual = null;
         }
 
         /// <summary>

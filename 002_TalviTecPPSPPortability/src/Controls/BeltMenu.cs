@@ -129,6 +129,7 @@ namespace TalviTec.PPSP.Portability.Controls
                 }
             }
 
+            RootVisual = null;
         }
 
         /// <summary>

@@ -356,6 +356,8 @@ namespace TalviTec.PPSP.Portability.Controls
                     }
                 }
             }
+
+            RootVisual = null;
         }
 
         /// <summary>
