@@ -31,14 +31,13 @@ namespace TalviTec.PPSP.Portability.Controls
                 "GroupName",
                 typeof(string),
                 typeof(BeltTabItem),
-                new PropertyMetadata(string.Empty, null));
+                new PropertyMetadata(string.Empty, (d, e) => { var item = (BeltTabItem)d; if (item.ButtonElement != null) item.ButtonElement.GroupName = (string)e.NewValue; }));
 
         public string GroupName
         {
             get { return (string)GetValue(GroupNameProperty); }
-            // Only this CLR setter pushes the value to the header. A value that arrives through a
-            // binding, a style or SetValue reaches the header only when the template is applied
-            // again.
+            // The change callback pushes the value to the header, also one that arrives through a
+            // binding, a style or SetValue.
             set
             {
                 SetValue(GroupNameProperty, value);
@@ -54,13 +53,12 @@ namespace TalviTec.PPSP.Portability.Controls
                 "IsChecked",
                 typeof(bool),
                 typeof(BeltTabItem),
-                new PropertyMetadata(false, null));
+                new PropertyMetadata(false, (d, e) => { var item = (BeltTabItem)d; if (item.ButtonElement != null) item.ButtonElement.IsChecked = (bool)e.NewValue; }));
 
         public bool IsChecked
         {
             get { return (bool)GetValue(IsCheckedProperty); }
-            // As with GroupName, only this setter pushes the value to the header. Other ways of
-            // setting it wait for the next template application.
+            // As with GroupName, the change callback pushes the value to the header.
             set
             {
                 SetValue(IsCheckedProperty, value);

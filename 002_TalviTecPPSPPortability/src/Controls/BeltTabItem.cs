@@ -148,7 +148,17 @@ namespace TalviTec.PPSP.Portability.Controls
         /// to the header when the template is already applied; the ButtonElement setter copies it
         /// when the header arrives later.
         /// </summary>
-        public static readonly DependencyProperty GroupNameProperty = DependencyProperty.Register("GroupName", typeof(string), typeof(BeltTabItem), new PropertyMetadata(string.Empty, null));
+        public static readonly DependencyProperty GroupNameProperty = DependencyProperty.Register("GroupName", typeof(string), typeof(BeltTabItem), new PropertyMetadata(string.Empty, OnGroupNameChanged));
+
+        private static void OnGroupNameChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var item = d as BeltTabItem;
+            if (item != null && item.ButtonElement != null)
+            {
+                item.ButtonElement.GroupName = (string)e.NewValue;
+            }
+        }
+
         public string GroupName
         {
             get { return (string)GetValue(GroupNameProperty); }
@@ -167,7 +177,17 @@ namespace TalviTec.PPSP.Portability.Controls
         /// the same way as GroupName: here if the header exists, otherwise in the ButtonElement
         /// setter.
         /// </summary>
-        public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.Register("IsChecked", typeof(bool), typeof(BeltTabItem), new PropertyMetadata(false, null));
+        public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.Register("IsChecked", typeof(bool), typeof(BeltTabItem), new PropertyMetadata(false, OnIsCheckedChanged));
+
+        private static void OnIsCheckedChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var item = d as BeltTabItem;
+            if (item != null && item.ButtonElement != null)
+            {
+                item.ButtonElement.IsChecked = (bool)e.NewValue;
+            }
+        }
+
         public bool IsChecked
         {
             get { return (bool)GetValue(IsCheckedProperty); }
@@ -438,6 +458,8 @@ namespace TalviTec.PPSP.Portability.Controls
                     }
                 }
             }
+
+            RootVisual = null;
         }
 
         /// <summary>
