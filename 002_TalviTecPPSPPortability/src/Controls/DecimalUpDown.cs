@@ -95,7 +95,7 @@ namespace TalviTec.PPSP.Portability.Controls
         #region Methods
         protected virtual void OnValueChanged(DependencyPropertyChangedEventArgs e)
         {
-            var oldValue = Value;
+            var oldValue = (double)e.OldValue;
             UpdateText((double)e.NewValue);
             EnableControls();
             if (ValueChanged != null)
