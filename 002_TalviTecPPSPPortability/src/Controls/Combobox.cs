@@ -116,10 +116,10 @@ namespace TalviTec.PPSP.Portability.Controls
             double doubleValue = 0.0;
             string tempString = Text;
 
-            // Non-numeric text, including text with a percent sign, fails TryParse and is written
-            // back unchanged. Example with MinValue 0 and MaxValue 100: "150" becomes "100", "-5"
-            // becomes "0", and "50" stays as it is.
-            if (double.TryParse(Text, out doubleValue))
+            // Percent signs are removed before parsing, as in DoubleValue; non-numeric text is
+            // written back unchanged. Example with MinValue 0 and MaxValue 100: "150" becomes "100",
+            // "-5" becomes "0", and "50" stays as it is.
+            if (double.TryParse(Text.Replace("%", ""), out doubleValue))
             {
                 if (double.IsNaN(MinValue) == false)
                 {

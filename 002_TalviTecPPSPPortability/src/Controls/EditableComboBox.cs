@@ -104,7 +104,7 @@ namespace TalviTec.PPSP.Portability.Controls
             double d = 0;
             string checkedValue = this.Text;
             // Non-numeric text is left as typed. Only numbers are clamped.
-            if (Double.TryParse(this.Text, out d))
+            if (Double.TryParse(this.Text.Replace("%", ""), out d))
             {
                 if (!double.IsNaN(MinValue) && d < MinValue)
                 {
