@@ -357,8 +357,11 @@ namespace TalviTec.PPSP.Portability.Controls
 		{
 			if (ScrollViewElement != null)
 			{
-				// The strip starts at the left end whenever content is wider than the viewport.
-				_scrollState = (ScrollViewElement.ViewportWidth < ScrollViewElement.ExtentWidth) ? ScrollStates.LeftEnd : ScrollStates.NoScroll;
+				// When content is wider than the viewport, the state follows the current offset.
+				_scrollState = (ScrollViewElement.ViewportWidth < ScrollViewElement.ExtentWidth)
+					? (ScrollViewElement.HorizontalOffset <= 0 ? ScrollStates.LeftEnd
+						: (ScrollViewElement.HorizontalOffset + ScrollViewElement.ViewportWidth >= ScrollViewElement.ExtentWidth ? ScrollStates.RightEnd : ScrollStates.Others))
+					: ScrollStates.NoScroll;
 
 				UpdateVisualState(false);
 
@@ -378,7 +381,7 @@ namespace TalviTec.PPSP.Portability.Controls
 					else
 					{
 						RightPageButtonState = false;
-						if (offset == 0) { LeftPageButtonState = false; }
+						LeftPageButtonState = offset != 0;
 					}
 				}
 				else
