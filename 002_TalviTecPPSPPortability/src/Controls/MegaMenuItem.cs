@@ -32,6 +32,20 @@ namespace TalviTec.PPSP.Portability.Controls
 
         private static void OnCommandPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
+            MegaMenuItem item = d as MegaMenuItem;
+            if ((null != item) && (true == item.IsLoaded))
+            {
+                ICommand oldCommand = e.OldValue as ICommand;
+                if (null != oldCommand)
+                {
+                    oldCommand.CanExecuteChanged -= new EventHandler(item.Command_CanExecuteChanged);
+                }
+                ICommand newCommand = e.NewValue as ICommand;
+                if (null != newCommand)
+                {
+                    newCommand.CanExecuteChanged += new EventHandler(item.Command_CanExecuteChanged);
+                }
+            }
         }
 
         private static void OnCommandParameterPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
@@ -347,8 +361,8 @@ namespace TalviTec.PPSP.Portability.Controls
 
             if (null != Command)
             {
-                // Unsubscribes from the Command set now; if Command changed since loading, the
-                // earlier subscription stays.
+                // Unsubscribes from the Command set now; a Command changed while loaded has
+                // already been resubscribed.
                 Command.CanExecuteChanged -= new EventHandler(Command_CanExecuteChanged);
             }
         }
@@ -386,7 +400,8 @@ namespace TalviTec.PPSP.Portability.Controls
 
         /// <summary>
         /// Mouse-over needs the "border" part; otherwise the state is Normal only if the item is
-        /// enabled and has a runnable Command, and Disabled if the "textBlock" part exists.
+        /// enabled and has no Command or a runnable one, and Disabled if the "textBlock" part
+        /// exists.
         /// </summary>
         private void UpdateCommonState(bool mouseEnter)
         {
@@ -399,7 +414,7 @@ namespace TalviTec.PPSP.Portability.Controls
             }
             else
             {
-                if ((this.IsEnabled) && (null != Command) && (true == Command.CanExecute(CommandParameter)))
+                if ((this.IsEnabled) && ((null == Command) || (true == Command.CanExecute(CommandParameter))))
                 {
                     VisualStateManager.GoToState(this, "Normal", true);
                 }
@@ -449,8 +464,9 @@ namespace TalviTec.PPSP.Portability.Controls
         {
             if (null != Command)
             {
-                // Passes true, so the MouseOver state is entered whatever the command can do now.
-                UpdateCommonState(true);
+                // MouseOver is kept only while the pointer is over the item; otherwise the state
+                // follows what the command can do now.
+                UpdateCommonState(IsMouseOver);
             }
         }
 
@@ -513,10 +529,9 @@ namespace TalviTec.PPSP.Portability.Controls
             // 表示状態が Open であれば, 再描画命令を与える
             // 本メソッドは, Window の LocationChanged イベントが発火する際に呼び出される
             //
-            if (null != PopupElement)
+            if ((null != PopupElement) && (true == PopupElement.IsOpen))
             {
-                // Closing and reopening makes the popup compute its position again; a closed popup
-                // gets opened too.
+                // Closing and reopening makes an open popup compute its position again.
                 PopupElement.IsOpen = false;
                 PopupElement.IsOpen = true;
             }
