@@ -61,7 +61,7 @@ namespace TalviTec.PPSP.Portability.Controls
         }
 
         public static readonly DependencyProperty GroupNameProperty =
-            DependencyProperty.Register("GroupName", typeof(string), typeof(MegaMenuRadioButton), new PropertyMetadata(string.Empty, null));
+            DependencyProperty.Register("GroupName", typeof(string), typeof(MegaMenuRadioButton), new PropertyMetadata(string.Empty, (d, e) => { MegaMenuRadioButton theSender = d as MegaMenuRadioButton; if (theSender != null && theSender.ButtonElement != null) theSender.ButtonElement.GroupName = (string)e.NewValue; }));
 
         /// <summary>
         /// IsChecked
