@@ -6,6 +6,7 @@ using System.Windows.Input;
 using System.Windows.Markup;
 using System.Text.RegularExpressions;
 using System.ComponentModel;
+using System.Globalization;
 
 namespace TalviTec.PPSP.Portability.Controls
 {
@@ -113,7 +114,7 @@ namespace TalviTec.PPSP.Portability.Controls
         /// </summary>
         protected virtual void OnValueChanged(DependencyPropertyChangedEventArgs e)
         {
-            double oldValue = Value;
+            double oldValue = (double)e.OldValue;
             CompensateText((double)e.NewValue);
             EnableControls();
             if (ValueChanged != null)
@@ -252,7 +253,7 @@ namespace TalviTec.PPSP.Portability.Controls
         /// </summary>
         private string FormatValue(double value)
         {
-            return value.ToString("f" + DecimalPlaces.ToString());
+            return value.ToString("f" + DecimalPlaces.ToString(), CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -347,7 +348,7 @@ namespace TalviTec.PPSP.Portability.Controls
                 ChangeDefaultValue();
             }
             CompensateText(ValueTextBox.Text);
-            double tempValue = double.Parse(valueTextBox.Text);
+            double tempValue = double.Parse(valueTextBox.Text, CultureInfo.InvariantCulture);
             if (Value != tempValue)
                 Value = tempValue;
         }
@@ -401,7 +402,7 @@ namespace TalviTec.PPSP.Portability.Controls
                 return;
 
             double textV;
-            bool parseB = double.TryParse(valueTextBox.Text, out textV);
+            bool parseB = double.TryParse(valueTextBox.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out textV);
             upButton.IsEnabled = (!parseB) || textV < Maximum;
             downButton.IsEnabled = (!parseB) || textV > Minimum;
 
@@ -421,7 +422,7 @@ namespace TalviTec.PPSP.Portability.Controls
             // 0..100 with 2 places, "abc" and "-5" become "0.00", "123" becomes "100.00", and
             // "7.5" becomes "7.50".
             double textV = Minimum;
-            bool parseB = double.TryParse(textValue, out textV);
+            bool parseB = double.TryParse(textValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out textV);
 
             if ("" == textValue || !parseB)
             {
