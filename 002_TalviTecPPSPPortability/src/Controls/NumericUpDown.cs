@@ -13,6 +13,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Input;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace TalviTec.PPSP.Portability.Controls
 {
@@ -229,7 +230,7 @@ namespace TalviTec.PPSP.Portability.Controls
         /// <param name="e">Event args.</param>
         protected virtual void OnValueChanged(DependencyPropertyChangedEventArgs e)
         {
-            double temp = Value;
+            double temp = (double)e.OldValue;
             // The new value is formatted and clamped into the text box. That assignment raises
             // TextChanged, which runs Restract on the text.
             CompensateText((double)e.NewValue);
@@ -457,10 +458,12 @@ namespace TalviTec.PPSP.Portability.Controls
         {
             _isProcessing = true;
 
-            // Every character except digits, '.' and '-' is removed. A '-' is allowed anywhere, so
+            // Every character except digits, '.', '-' and the current culture's decimal separator
+            // is removed. A '-' is allowed anywhere, so
             // text such as "1-2" survives here and is later replaced by Minimum because it fails
             // to parse.
-            string result = Regex.Replace(valueTextBox.Text, @"[^0-9.-]", "", RegexOptions.Compiled);
+            string result = Regex.Replace(valueTextBox.Text,
+                @"[^0-9.\-" + Regex.Escape(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator) + "]", "", RegexOptions.Compiled);
             string[] list = result.Split('.');
             // Only the first dot is kept. For example, "1.2.3" splits into three parts; removing
             // all dots gives "123", and putting one back at the first dot's index 1 gives "1.23".
@@ -476,7 +479,7 @@ namespace TalviTec.PPSP.Portability.Controls
                 // with the caret at 3 becomes "123" with the caret at 3 - 1 = 2.
                 var pos = valueTextBox.SelectionStart;
                 var offset = valueTextBox.Text.Length - result.Length;
-                var newpos = pos - offset;
+                var newpos = Math.Max(0, pos - offset);
                 valueTextBox.Text = result;
                 valueTextBox.SelectionStart = newpos;
             }
