@@ -134,11 +134,16 @@ namespace TalviTec.PPSP.Portability.Controls
             return value.ToString("t", dtInfo);
         }
 
+        private static string GetTimeSeparator()
+        {
+            return Thread.CurrentThread.CurrentCulture.DateTimeFormat.TimeSeparator;
+        }
+
 
         /// <summary>
         /// The caret position picks the part that is stepped. AddHour reselects the hour, which
         /// keeps the minute check that follows false, so only one part moves per click. With no
-        /// colon in the text, nothing moves.
+        /// time separator in the text, nothing moves.
         /// </summary>
         private void upButton_Click(object sender, RoutedEventArgs e)
         {
@@ -189,8 +194,8 @@ namespace TalviTec.PPSP.Portability.Controls
 
         /// <summary>
         /// This runs only when keyboard focus leaves the box. Parsed text replaces only the time of
-        /// day, and Value keeps its date and Kind. Unparsable text reverts to the last parsed
-        /// value.
+        /// day, and Value keeps its date and Kind. Unparsable text reverts to the current
+        /// Value.
         /// </summary>
         private void valueTextBox_IsKeyboardFocusChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
@@ -218,7 +223,7 @@ namespace TalviTec.PPSP.Portability.Controls
                     );
                     return;
                 }
-                valueTextBox.Text = FormatValue(this._lastAvaliableValue);
+                valueTextBox.Text = FormatValue(Value);
             }
         }
 
@@ -254,10 +259,10 @@ namespace TalviTec.PPSP.Portability.Controls
         /// </summary>
         protected bool IsSelectedHours()
         {
-            // A caret at or before the first colon counts as the hour. In "10:30", positions 0 to
-            // 2 pick hours and 3 to 5 pick minutes.
+            // A caret at or before the first time separator counts as the hour. In "10:30",
+            // positions 0 to 2 pick hours and 3 to 5 pick minutes.
             int start = valueTextBox.SelectionStart;
-            int pos_colon = valueTextBox.Text.IndexOf(":");
+            int pos_colon = valueTextBox.Text.IndexOf(GetTimeSeparator());
             if (start < 0 || pos_colon < 0)
             {
                 return false;
@@ -272,7 +277,7 @@ namespace TalviTec.PPSP.Portability.Controls
         protected bool IsSelectedMinutes()
         {
             int start = valueTextBox.SelectionStart;
-            int pos_colon = valueTextBox.Text.IndexOf(":");
+            int pos_colon = valueTextBox.Text.IndexOf(GetTimeSeparator());
             if (start < 0 || pos_colon < 0)
             {
                 return false;
@@ -286,7 +291,7 @@ namespace TalviTec.PPSP.Portability.Controls
         /// </summary>
         protected void SelectHour()
         {
-            int pos_colon = valueTextBox.Text.IndexOf(":");
+            int pos_colon = valueTextBox.Text.IndexOf(GetTimeSeparator());
             if (pos_colon < 0)
             {
                 return;
@@ -303,7 +308,7 @@ namespace TalviTec.PPSP.Portability.Controls
         /// </summary>
         protected void SelectMinute()
         {
-            int pos_colon = valueTextBox.Text.IndexOf(":");
+            int pos_colon = valueTextBox.Text.IndexOf(GetTimeSeparator());
             if (pos_colon < 0)
             {
                 return;
@@ -332,7 +337,7 @@ namespace TalviTec.PPSP.Portability.Controls
 
             // The designators sit inside a character class, so each of their characters is allowed
             // on its own, not as a whole word.
-            string regPatBase = "[^0-9: " + dignatorAM + dignatorPM + "]";
+            string regPatBase = "[^0-9: " + Regex.Escape(dtInfo.TimeSeparator) + dignatorAM + dignatorPM + "]";
             string resultStr = Regex.Replace(valueTextBox.Text, regPatBase, "", RegexOptions.Compiled);
 
             string[] anyColonArray = resultStr.Split(new char[] { ':' });
