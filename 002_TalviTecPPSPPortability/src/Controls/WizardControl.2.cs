@@ -474,14 +474,14 @@ namespace TalviTec.PPSP.Portability.Controls
         private static void OnCurrentStepChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             WizardControl wizard = d as WizardControl;
-            // CurrentStep here is the value mapped by the getter, not the stored one. With
-            // Introduction only mapped steps above 0 move the wizard, which means stored values of
-            // 2 or more. Without it any step from 0 up does. Negative values never index Items.
+            // With Introduction the stored value is used as the index, since the getter maps it.
+            // Only stored steps above 0 move the wizard, so the introduction is never returned to
+            // here. Without it any step from 0 up does. Negative values never index Items.
             if (wizard.Introduction)
             {
-                if (wizard.CurrentStep > 0)
+                if ((int)e.NewValue > 0)
                 {
-                    wizard.ChangeCurrentStep(wizard._currentStep, wizard.CurrentStep);
+                    wizard.ChangeCurrentStep(wizard._currentStep, (int)e.NewValue);
                 }
             }
             else
