@@ -125,8 +125,8 @@ namespace TalviTec.PPSP.Portability.Controls
 
         private void AddEventHandler()
         {
-            // Loaded can fire again when the control re-enters a visual tree. Each time,
-            // WizardStepInitialize returns the wizard to the first item.
+            // Loaded can fire again when the control re-enters a visual tree; the handler removes
+            // itself, so only the first one returns the wizard to the first item.
             this.Loaded += new RoutedEventHandler(WizardControl_Loaded);
         }
 
@@ -137,6 +137,7 @@ namespace TalviTec.PPSP.Portability.Controls
 
         private void WizardControl_Loaded(object sender, RoutedEventArgs e)
         {
+            this.Loaded -= WizardControl_Loaded;
             this.WizardStepInitialize();
         }
 

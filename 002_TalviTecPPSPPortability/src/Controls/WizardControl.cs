@@ -341,18 +341,19 @@ namespace TalviTec.PPSP.Portability.Controls
         private static void OnCurrentStepChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var d2 = d as WizardControl;
+            var newStep = (int)e.NewValue;
             if (d2.Introduction)
             {
-                if (d2.CurrentStep > 0)
+                if (newStep > 0)
                 {
-                    d2.ChangeCurrentStep(d2._currentStep, d2.CurrentStep);
+                    d2.ChangeCurrentStep(d2._currentStep, newStep);
                 }
             }
             else
             {
-                if (d2.CurrentStep >= 0)
+                if (newStep >= 0)
                 {
-                    d2.ChangeCurrentStep(d2._currentStep, d2.CurrentStep);
+                    d2.ChangeCurrentStep(d2._currentStep, newStep);
                 }
             }
         }
@@ -876,6 +877,7 @@ namespace TalviTec.PPSP.Portability.Controls
         /// <param name="e">イベントの状態を格納する RoutedEventArgs オブジェクトです。</param>
         private void WizardControl_Loaded(object sender, RoutedEventArgs e)
         {
+            this.Loaded -= WizardControl_Loaded;
             WizardStepInitialize();
         }
         #endregion
