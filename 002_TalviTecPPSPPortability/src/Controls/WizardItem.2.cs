@@ -23,16 +23,20 @@ namespace TalviTec.PPSP.Portability.Controls
         #region Dependency Properties
 
         /// <summary>
-        /// Registered without a change callback, so only the CLR setter switches visual state.
-        /// Bindings or styles change the value without switching until the template is applied
-        /// again.
+        /// Registered with a change callback, so bindings and styles switch visual state as well
+        /// as the CLR setter.
         /// </summary>
         public static readonly DependencyProperty IsProcessedProperty =
             DependencyProperty.Register
             ("IsProcessed",
             typeof(bool),
             typeof(WizardItem),
-            new PropertyMetadata(false, null));
+            new PropertyMetadata(false, OnIsProcessedChanged));
+
+        private static void OnIsProcessedChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ((WizardItem)d).UpdateVisualState(true);
+        }
 
         public bool IsProcessed
         {

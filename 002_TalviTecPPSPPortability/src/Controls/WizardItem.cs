@@ -24,11 +24,10 @@ namespace TalviTec.PPSP.Portability.Controls
     public class WizardItem : HeaderedContentControl
     {
         public static readonly DependencyProperty IsProcessedProperty
-            = DependencyProperty.Register(nameof(IsProcessed), typeof(bool), typeof(WizardItem), new PropertyMetadata(false, null));
+            = DependencyProperty.Register(nameof(IsProcessed), typeof(bool), typeof(WizardItem), new PropertyMetadata(false, (d, e) => ((WizardItem)d).UpdateVisualState(true)));
         /// <summary>
-        /// The visual state follows the value only when it is set through this setter. The metadata
-        /// has no change callback, so a value set by binding or SetValue appears at the next
-        /// template application.
+        /// The visual state follows the value however it is set: the change callback switches it
+        /// for a binding or SetValue as well as for this setter.
         /// </summary>
         public bool IsProcessed
         {
