@@ -416,7 +416,7 @@ namespace TalviTec.PPSP.PrintService
             if (item == null) return -1;
             for (int i = 0; i < item.Length; i++)
             {
-                if (item[i] == obj)
+                if (object.Equals(item[i], obj))
                     return i;
             }
             return -1;
