@@ -172,7 +172,7 @@ namespace TalviTec.PPSP.PrintService
                 {
                     res.Append(pair.key.ToString());
                     res.Append("=");
-                    res.Append(pair.val.ToString());
+                    res.Append(pair.val);
                     res.Append(" ");
                 }
             }
@@ -199,6 +199,11 @@ namespace TalviTec.PPSP.PrintService
                 {
                     System.Type underlyingType = System.Enum.GetUnderlyingType(val.GetType());
                     val = System.Convert.ChangeType(val, underlyingType);
+                }
+                if (val == null)
+                {
+                    pairElem.Add(valElem);
+                    continue;
                 }
                 string type = val.GetType().FullName;
                 valElem.Add(new System.Xml.Linq.XAttribute("type", type));
@@ -242,9 +247,13 @@ namespace TalviTec.PPSP.PrintService
                 System.Xml.Linq.XElement keyElem = pairElem.Element("key");
                 string key = keyElem.Value;
                 System.Xml.Linq.XElement valElem = pairElem.Element("val");
-                string type = valElem.Attribute("type").Value;
+                string type = (string)valElem.Attribute("type");
                 object val = null;
-                if (type == typeof(PropDict).FullName)
+                if (type == null)
+                {
+                    val = null;
+                }
+                else if (type == typeof(PropDict).FullName)
                 {
                     val = PropDict.Deserialize(System.Linq.Enumerable.First(valElem.Elements()));
                 }
@@ -483,7 +492,7 @@ namespace TalviTec.PPSP.PrintService
                 res.Append("[");
                 res.Append(i);
                 res.Append("]=");
-                res.Append(item[i].ToString());
+                res.Append(item[i]);
                 res.Append(" ");
             }
             res.Append("}");
@@ -505,6 +514,10 @@ namespace TalviTec.PPSP.PrintService
                 {
                     System.Type underlyingType = System.Enum.GetUnderlyingType(item.GetType());
                     item = System.Convert.ChangeType(item, underlyingType);
+                }
+                if (item == null)
+                {
+                    continue;
                 }
                 string type = item.GetType().FullName;
                 itemElem.Add(new System.Xml.Linq.XAttribute("type", type));
@@ -545,9 +558,13 @@ namespace TalviTec.PPSP.PrintService
             foreach (System.Xml.Linq.XElement itemElem in rootElem.Elements("item"))
             {
                 
-                string type = itemElem.Attribute("type").Value;
+                string type = (string)itemElem.Attribute("type");
                 object val = null;
-                if (type == typeof(PropDict).FullName)
+                if (type == null)
+                {
+                    val = null;
+                }
+                else if (type == typeof(PropDict).FullName)
                 {
                     val = PropDict.Deserialize(System.Linq.Enumerable.First(itemElem.Elements()));
                 }

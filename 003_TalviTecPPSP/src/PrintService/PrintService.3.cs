@@ -189,7 +189,7 @@ namespace TalviTec.PPSP.PrintService {
                 foreach (PropKeyValue kv in item) {
                     sb.Append(kv.key.ToString());
                     sb.Append("=");
-                    sb.Append(kv.val.ToString());
+                    sb.Append(kv.val);
                     sb.Append(" ");
                 }
             }
@@ -216,6 +216,11 @@ namespace TalviTec.PPSP.PrintService {
                     // Enumがそのまま格納されずにintにCastされている場合があるので変換しておく
                     Type e = Enum.GetUnderlyingType(v.GetType());
                     v = Convert.ChangeType(v, e, null);
+                }
+                if (v == null)
+                {
+                    pair.Add(val);
+                    continue;
                 }
                 string type = v.GetType().FullName;
                 val.Add(new System.Xml.Linq.XAttribute("type", type));
@@ -255,9 +260,14 @@ namespace TalviTec.PPSP.PrintService {
                 System.Xml.Linq.XElement key = pair.Element("key");
                 string k = key.Value;
                 System.Xml.Linq.XElement val = pair.Element("val");
-                string type = val.Attribute("type").Value;
+                System.Xml.Linq.XAttribute typeAttr = val.Attribute("type");
+                string type = (typeAttr == null) ? null : typeAttr.Value;
                 object v = null;
-                if (type == typeof(PropDict).FullName)
+                if (type == null)
+                {
+                    v = null;
+                }
+                else if (type == typeof(PropDict).FullName)
                 {
                     v = PropDict.Deserialize(val.Elements().First());
                 }
@@ -408,7 +418,7 @@ namespace TalviTec.PPSP.PrintService {
                 return -1;
             }
             for (int counter = 0; (counter < this.item.Length); counter = (counter + 1)) {
-                if ((this.item[counter] == obj)) {
+                if ((object.Equals(this.item[counter], obj))) {
                     return counter;
                 }
             }
@@ -489,6 +499,10 @@ namespace TalviTec.PPSP.PrintService {
                     Type e = Enum.GetUnderlyingType(val.GetType());
                     val = Convert.ChangeType(val, e, null);
                 }
+                if (val == null)
+                {
+                    continue;
+                }
                 string type = val.GetType().FullName;
                 item.Add(new System.Xml.Linq.XAttribute("type", type));
                 
@@ -523,9 +537,14 @@ namespace TalviTec.PPSP.PrintService {
             int index = 0;
             foreach (System.Xml.Linq.XElement item in rootElem.Elements("item"))
             {
-                string type = item.Attribute("type").Value;
+                System.Xml.Linq.XAttribute typeAttr = item.Attribute("type");
+                string type = (typeAttr == null) ? null : typeAttr.Value;
                 object v = null;
-                if (type == typeof(PropDict).FullName)
+                if (type == null)
+                {
+                    v = null;
+                }
+                else if (type == typeof(PropDict).FullName)
                 {
                     v = PropDict.Deserialize(item.Elements().First());
                 }

@@ -70,6 +70,21 @@ namespace ClientTool.Tests.PPSP
             Assert.Equal(3, a.Get<int>(1));
         }
 
+        // A null value is written without a type and read back as null, and ToString shows it.
+        [Fact]
+        public void NullValueRoundTrip()
+        {
+            var arr = new PropArray();
+            arr.Add<object>(null);
+            var d = new PropDict();
+            d.Add("Memo", (object)null);
+            d.Add("Arr", arr);
+            var back = PropDict.Deserialize(d.Serialize());
+            Assert.Null(back.Get<string>("Memo"));
+            Assert.Null(back.Get<PropArray>("Arr").item[0]);
+            Assert.Contains("Memo=", d.ToString());
+        }
+
         // A count larger than the pairs present is refused.
         [Fact]
         public void DeserializeRejectsBadCount()
