@@ -195,7 +195,7 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/GetPrinterResou" +
             "rceList", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/GetPrinterResou" +
-            "rceListResponse")]
+            "rceListResponse", AsyncPattern=true)]
         System.IAsyncResult BeginGetPrinterResourceList(GetPrinterResourceListRequest request, System.AsyncCallback callback, object asyncState);
         
         GetPrinterResourceListResponse EndGetPrinterResourceList(System.IAsyncResult result);
@@ -207,7 +207,7 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/GetStkResource" +
             "List", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/GetStkResource" +
-            "ListResponse")]
+            "ListResponse", AsyncPattern=true)]
         System.IAsyncResult BeginGetStkResourceList(GetStkResourceListRequest request, System.AsyncCallback callback, object asyncState);
         
         GetStkResourceListResponse EndGetStkResourceList(System.IAsyncResult result);
@@ -219,7 +219,7 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/GetStkCfResour" +
             "ceList", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/GetStkCfResour" +
-            "ceListResponse")]
+            "ceListResponse", AsyncPattern=true)]
         System.IAsyncResult BeginGetStkCfResourceList(GetStkCfResourceListRequest request, System.AsyncCallback callback, object asyncState);
         
         GetStkCfResourceListResponse EndGetStkCfResourceList(System.IAsyncResult result);
@@ -231,7 +231,7 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/getStockCalibIn" +
             "fo", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/getStockCalibIn" +
-            "foResponse")]
+            "foResponse", AsyncPattern=true)]
         System.IAsyncResult BegingetStockCalibInfo(getStockCalibInfoRequest request, System.AsyncCallback callback, object asyncState);
         
         getStockCalibInfoResponse EndgetStockCalibInfo(System.IAsyncResult result);
@@ -273,7 +273,7 @@ namespace TalviTec.PPSP.PrintService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/SetStkCfResou" +
             "rceList", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/SetStkCfResou" +
-            "rceListResponse")]
+            "rceListResponse", AsyncPattern=true)]
         System.IAsyncResult BeginSetStkCfResourceList(SetStkCfResourceListRequest request, System.AsyncCallback callback, object asyncState);
         
         SetStkCfResourceListResponse EndSetStkCfResourceList(System.IAsyncResult result);
