@@ -126,7 +126,7 @@ namespace TalviTec.PPSP.PrintService
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="getOutputPropertiesPCFPathResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="getOutputProfilePCFPathResponse", WrapperNamespace="talvitec:ppsp", IsWrapped=true)]
     public class getOutputProfilePCFPathResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="talvitec:ppsp", Order=0)]
