@@ -78,10 +78,9 @@ namespace TalviTec.PPSP.Services
             {
                 var uriString = enumerator.Current;
 
-                // Per-file progress is dropped here. The caller's progressCallback is passed along
-                // the chain but never invoked by this method.
+                // Per-file progress is forwarded to the caller's progressCallback.
                 Download(uriString
-                       , (progress, curr, total) => {}
+                       , progressCallback
                        , (result, stream) => {
                            if (result == ServiceResult.OK)
                            {
@@ -150,6 +149,7 @@ namespace TalviTec.PPSP.Services
                 if (isCancel != null && isCancel())
                 {
                     completeCallback(ServiceResult.Error);
+                    return;
                 }
 
                 var filePath = enumerator.Current;
@@ -517,7 +517,7 @@ namespace TalviTec.PPSP.Services
             int index = Path.LastIndexOf("/");
             // This keeps the text after the last '/' of Path. For example, "a/b/7" gives "7". When
             // Path has no '/', LastIndexOf returns -1 and the whole Path is kept. The value is
-            // stored in the field and read later, inside the download callback.
+            // stored in the field and read when the download is started.
             clientUniqueID = Path.Substring(index + 1, Path.Length - index - 1);
 
             _CreatCMYKProfileTempFiles(CheckFile,paths, progressCallback, completeCallback);
@@ -528,6 +528,7 @@ namespace TalviTec.PPSP.Services
                                      , Action<ServiceResult, string> completeCallback)
         {
             string maxFile = string.Empty; // for max file
+            string uniqueID = clientUniqueID;
 
             // The path list is downloaded one entry at a time, and each file is written once its
             // download completes.
@@ -542,12 +543,12 @@ namespace TalviTec.PPSP.Services
                                           if (CheckFile)
                                           {
                                               clientDir = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)
-                                                     + @"\GamutViewer_" + clientUniqueID+@"\File1";
+                                                     + @"\GamutViewer_" + uniqueID+@"\File1";
                                           }
                                           else
                                           {
                                               clientDir = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) 
-                                                    + @"\GamutViewer_" + clientUniqueID + @"\File2";
+                                                    + @"\GamutViewer_" + uniqueID + @"\File2";
                                           }
                                           var dir = new DirectoryInfo(clientDir);
                                           // DirectoryInfo.Create does nothing when the folder

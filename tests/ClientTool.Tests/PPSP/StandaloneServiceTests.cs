@@ -94,6 +94,17 @@ namespace ClientTool.Tests.PPSP
             Assert.Equal(0u, level);
         }
 
+        // A cancelled upload reports Error once and uploads nothing.
+        [Fact]
+        public void CancelledUploadEndsWithOneError()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            var results = new System.Collections.Generic.List<ServiceResult>();
+            ServiceLocator.File.UploadFiles("/Hot/", new[] { file }, (p, c, t) => { }, r => results.Add(r), () => true);
+            System.IO.File.Delete(file);
+            Assert.Equal(new[] { ServiceResult.Error }, results.ToArray());
+        }
+
         // Every service interface names an implementation and a mock that implement it.
         [Fact]
         public void EveryServiceHasImplAndMock()
