@@ -143,6 +143,7 @@ public abstract class FileServiceBase : ServiceBase, IFileService
                 Download(uriString,
                 (progress, curr, total) =>
                 {
+                    if (progressCallback != null) progressCallback(progress, curr, total);
                 }
                 ,
                 (result, stream) =>
