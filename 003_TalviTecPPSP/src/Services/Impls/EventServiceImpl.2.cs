@@ -99,8 +99,8 @@ namespace TalviTec.PPSP.Services.Impls
                             RetryableServiceProxy.start(
                                 "getNextEvents",
                                 () => ServiceProxy.getNextEventsAsync(
-                                        _lastEventId,  // clientUniqueId shouldn't be changed
-                                        _lastEventId,  // _lastEventId must equal to clientUniqueId in this case
+                                        _clientUniqueId,  // clientUniqueId shouldn't be changed
+                                        _lastEventId,  // _lastEventId is the last id seen before the error
                                         new Action<PrintService.ServiceResult>(result => { }))
                             );
                         };
