@@ -33,11 +33,13 @@ namespace TalviTec.PPSP.Services.Impls
         {
             Logger.Info("start event polling");
             _clientUniqueId = clientUniqueId;
+            _retryCount = 0;
             _pollEvent = true;
-            // The completion handler is attached on every start, so a second start without a
-            // matching detach dispatches each result twice.
+            // The completion handler is detached before it is attached, so a second start does
+            // not dispatch each result twice.
             if (!DesignerProperties.IsInDesignTool)
             {
+                ServiceProxy.getNextEventsCompleted -= new EventHandler<PrintService.getNextEventsCompletedEventArgs>(svc_getNextEventsCompleted);
                 ServiceProxy.getNextEventsCompleted += new EventHandler<PrintService.getNextEventsCompletedEventArgs>(svc_getNextEventsCompleted);
                 RetryableServiceProxy.start(
                     "getNextEvents",
@@ -96,6 +98,10 @@ namespace TalviTec.PPSP.Services.Impls
                         retryTimer.Tick += (sender2, e2) =>
                         {
                             retryTimer.Stop();
+                            if (!_pollEvent)
+                            {
+                                return;
+                            }
                             RetryableServiceProxy.start(
                                 "getNextEvents",
                                 () => ServiceProxy.getNextEventsAsync(

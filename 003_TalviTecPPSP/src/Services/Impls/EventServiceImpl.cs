@@ -45,11 +45,14 @@ namespace TalviTec.PPSP.Services.Impls
         {
             Logger.Info("start event polling");
             _clientUniqueId = clientUniqueId;
+            _retryCount = 0;
             _pollEvent = true;
 
             // Inside a design tool the fields are set, but no handler is attached and no poll is
             // made.
             if (!DesignerProperties.IsInDesignTool) {
+                ServiceProxy.getNextEventsCompleted -=
+                    new EventHandler<getNextEventsCompletedEventArgs>(svc_getNextEventsCompleted);
                 ServiceProxy.getNextEventsCompleted +=
                     new EventHandler<getNextEventsCompletedEventArgs>(svc_getNextEventsCompleted);
                 RetryableServiceProxy.start(
@@ -119,6 +122,10 @@ namespace TalviTec.PPSP.Services.Impls
                         retryTimer.Tick += (sender2, e2) =>
                         {
                             retryTimer.Stop();
+                            if (!_pollEvent)
+                            {
+                                return;
+                            }
                             RetryableServiceProxy.start(
                                 "getNextEvents",
                                 delegate()
