@@ -216,6 +216,10 @@ namespace TalviTec.PPSP.Services.Impls
             } catch(Exception exp){
                 // This path runs on the caller's thread, not through the dispatcher.
                 Logger.Error("Get Request error: {0}", exp);
+                if (writer != null)
+                {
+                    writer.Dispose();
+                }
                 completeCallback(ServiceResult.Error);
             }
         }
@@ -975,15 +979,14 @@ namespace TalviTec.PPSP.Services.Impls
 
                                 // ダウンロード中にURIのリソースの差し替えが発生した場合、描画に失敗する
                                 // WriteableBitmapを作りっぱなしだと、Freezerエクセプションがおきている
+                                var page = curPage;
                                 System.EventHandler resourceChanged = null;
                                 resourceChanged = (s, e) =>
                                 {
                                     // The handler removes itself first so that it reports the page
                                     // only once, even if the source changes again.
                                     bmp.DecodeSource.Changed -= resourceChanged;
-                                    completeCallback(ServiceResult.OK, curPage, bmp);
-
-                                    curPage++;
+                                    completeCallback(ServiceResult.OK, page, bmp);
                                 };
                                 if (bmp.DecodeSource.CanFreeze)
                                 {
@@ -994,6 +997,7 @@ namespace TalviTec.PPSP.Services.Impls
                                 else
                                 {
                                     bmp.DecodeSource.Changed += resourceChanged;
+                                    curPage++;
                                 }
                                 
                                 // Returning here skips the shared close and curPage++ below,

@@ -278,8 +278,9 @@ namespace TalviTec.PPSP.Services.Impls
             catch (Exception e)
             {
                 // This start-up failure is reported synchronously: it does not go through the
-                // dispatcher, and writer is not closed.
+                // dispatcher. The writer is disposed first, as on the other failure paths.
                 Logger.Error("Get Request error: {0}", e);
+                if (writer != null) writer.Dispose();
                 completeCallback(ServiceResult.Error);
             }
         }
