@@ -913,6 +913,12 @@ namespace TalviTec.PPSP.Services.Impls
         void ServiceProxy_getMsgLogCompleted(object sender, getMsgLogCompletedEventArgs e)
         {
             var callback = e.UserState as Action<ServiceResult, PropDict, Stream>;
+            if (e.Error != null)
+            {
+                Logger.Error(e.Error.ToString());
+                callback(ServiceResult.Error, new PropDict(), null);
+                return;
+            }
             // Only an OK result leads to a download. The URI value in the returned props is
             // fetched with DownloadFiles, and the resulting stream is passed on together with
             // those props.
@@ -965,6 +971,12 @@ namespace TalviTec.PPSP.Services.Impls
         {
             RetryableServiceProxy.stop("FileService_removeFiles");
             var callback = e.UserState as Action<ServiceResult, PropDict>;
+            if (e.Error != null)
+            {
+                Logger.Error(e.Error.ToString());
+                callback(ServiceResult.Error, new PropDict());
+                return;
+            }
             // The server's result and props are passed straight to the callback.
             callback(e.Result, e.props);
         }
@@ -995,6 +1007,12 @@ namespace TalviTec.PPSP.Services.Impls
         {
             RetryableServiceProxy.stop("FileService_exportFiles");
             var callback = e.UserState as Action<ServiceResult, PropDict>;
+            if (e.Error != null)
+            {
+                Logger.Error(e.Error.ToString());
+                callback(ServiceResult.Error, new PropDict());
+                return;
+            }
             // The server's result and props are passed straight to the callback.
             callback(e.Result, e.props);
         }
