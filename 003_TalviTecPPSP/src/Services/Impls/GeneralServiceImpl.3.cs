@@ -360,10 +360,10 @@ namespace TalviTec.PPSP.Services.Impls
 							Logger.Info("{0} retry(only once)", key);
 							RetryableServiceProxy.start(key, retry, false);
 						} else {
-							// Unlike the other methods, the failure path still passes e.props and
-							// not null. Callers must check the result before trusting the
+							// As in the other methods, the failure path passes null for the
+							// dictionary. Callers must check the result before trusting the
 							// dictionary.
-							callback(e.props, ServiceResult.Error);
+							callback(null, ServiceResult.Error);
 						}
 					} else {
 						callback(e.props, e.status);
