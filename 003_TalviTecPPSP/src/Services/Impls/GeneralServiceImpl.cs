@@ -791,14 +791,14 @@ namespace TalviTec.PPSP.Services.Impls {
         }
 
         /// <summary>
-        /// Passes e.props to the callback on both branches, so a dictionary is handed back even
-        /// when the status is ServiceResult.Error. On success the status is e.status.
+        /// Passes e.props to the callback only on success; on failure the dictionary is null and
+        /// the status is ServiceResult.Error. On success the status is e.status.
         /// </summary>
         private void ServiceProxy_saveConsoleLogCompleted(object sender, saveConsoleLogCompletedEventArgs e) {
             Action<PropDict, ServiceResult> callback = e.UserState as Action<PropDict, ServiceResult>;
             if (e.Error != null) {
                 Logger.Error(e.Error.ToString());
-                callback(e.props, ServiceResult.Error);
+                callback(null, ServiceResult.Error);
             }
             else {
                 callback(e.props, e.status);
