@@ -65,9 +65,9 @@ namespace TalviTec.PPSP.Services.Impls
         {
             Logger.Debug("calling getUserDefinitionSize");
             
-            // This id reuses the getJobHistory prefix, so log lines and retry state for this call
-            // carry that name.
-            string cmdId_ = String.Format("JobService_getJobHistory_{0}", RetryableServiceProxy.cmdId);
+            // This id carries the getUserDefinitionSize prefix, so log lines and retry state for
+            // this call carry that name.
+            string cmdId_ = String.Format("JobService_getUserDefinitionSize_{0}", RetryableServiceProxy.cmdId);
             RetryableServiceProxy.start(cmdId_, () =>
                 ServiceProxy.getUserDefinitionSizeAsync(props,
                     new Action<PrintService.getUserDefinitionSizeCompletedEventArgs>(e =>
