@@ -155,6 +155,7 @@ namespace TalviTec.PPSP.Services.Impls
 						// The timer is stopped inside its own Tick so it fires only once; each
 						// connection error creates a new timer.
 						retryTimer.Stop();
+						if (!_pollEvent) return;
 						RetryableServiceProxy.start(_retryTimerKeyName, () => {
 							System.Action<ServiceResult> fn = (result) => {};
 							RemoteServiceProxy.getNextRemoteStatusEventsAsync(_lastEventId, fn);
