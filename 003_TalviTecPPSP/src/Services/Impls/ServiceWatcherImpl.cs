@@ -171,6 +171,7 @@ namespace TalviTec.PPSP.Services.Impls
                     retryTimer.Tick += ((object sender2, EventArgs e2) =>
                     {
                         retryTimer.Stop();
+                        if (!_pollEvent) return;
 
                         RetryableServiceProxy.start(_retryTimerKeyName, new Action(() =>
                         {
