@@ -377,6 +377,7 @@ namespace TalviTec.PPSP.Services.Mocks
         public void Logoff(Action<ServiceResult> callback)
         {
             Logger.Debug("logout");
+            callback(ServiceResult.OK);
         }
 
         /// <summary>
@@ -1000,7 +1001,7 @@ namespace TalviTec.PPSP.Services.Mocks
                 p1.Add("Index", i); 
                 p1.Add("Name", "Network " + i);
                 p1.Add("IsDHCPv4", i % 2 == 0);
-                p1.Add("Ipv4", i % 2 != 0 ? "172.27.57. " + i : ""); 
+                p1.Add("Ipv4", i % 2 != 0 ? "172.27.57." + i : ""); 
                 p1.Add("SubnetMask",i % 2 != 0 ? "255.255.255.0" : "");
                 p1.Add("GatewayV4", i % 2 != 0 ? "172.27.57.0" : ""); 
                 // The v4 DNS server is filled only for indices 0 and 4, and the v6 one only for 1
