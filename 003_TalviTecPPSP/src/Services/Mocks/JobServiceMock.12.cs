@@ -181,8 +181,8 @@ namespace TalviTec.PPSP.Services.Mocks
                     Impsition.Add<int>("LayoutRepeatY", list.Get<int>("LayoutRepeatY"));
                     Impsition.Add<int>("LayoutRepeatX", list.Get<int>("LayoutRepeatX"));
                     Impsition.Add<bool>("LayoutRepeatAutoCalculatation", list.Get<bool>("LayoutRepeatAutoCalculatation"));
-                    // Always stored as true. Any FlipBackCover value in list is not read.
-                    Impsition.Add<bool>("FlipBackCover", true);
+                    // Copied from list like the neighbouring settings.
+                    Impsition.Add<bool>("FlipBackCover", list.Get<bool>("FlipBackCover"));
                     Impsition.Add<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout", list.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"));
                     Impsition.Add<string>("FixedForm", list.Get<string>("FixedForm"));
                     Impsition.Add<string>("SheetSizeName", list.Get<string>("SheetSizeName"));

@@ -189,9 +189,8 @@ namespace TalviTec.PPSP.Services.Mocks
                                                 d.Add<int>("LayoutRepeatY",ld.Get<int>("LayoutRepeatY"));
                                                 d.Add<int>("LayoutRepeatX",ld.Get<int>("LayoutRepeatX"));
                                                 d.Add<bool>("LayoutRepeatAutoCalculatation",ld.Get<bool>("LayoutRepeatAutoCalculatation"));
-                                                // FlipBackCover is always true in the copy, whatever
-                                                // the source list holds.
-                                                d.Add<bool>("FlipBackCover", true);                                                
+                                                // FlipBackCover is copied from the source list.
+                                                d.Add<bool>("FlipBackCover", ld.Get<bool>("FlipBackCover"));                                                
                                                 d.Add<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout", ld.Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout"));
 
                                                 d.Add<string>("FixedForm",ld.Get<string>("FixedForm"));
