@@ -23,7 +23,7 @@ namespace TalviTec.PPSP.Services.Mocks {
       int i = 0, j = 0;                       // 検索数, 検索中数
       int ei;
       int fi;
-      int ii = 0, ij = 0;
+      int ii = -1, ij = -1;
 
       // Only these four types are edited. Any other type changes nothing and still gets the
       // success result below.
@@ -124,7 +124,7 @@ namespace TalviTec.PPSP.Services.Mocks {
           #endregion
           // Set replaces the entry at position ii in place, so the entry keeps its position in the
           // list even when its name changes.
-          RecListAry_PDFPreflight[ij].Set<PropDict>(ii, dict);
+          if (ij >= 0 && ii >= 0) RecListAry_PDFPreflight[ij].Set<PropDict>(ii, dict);
           break;
         #endregion
         #region : 6 : 透かし合成
@@ -174,7 +174,7 @@ namespace TalviTec.PPSP.Services.Mocks {
           #endregion
 
           // As for preflight, the entry at position ii of set ij is replaced in place.
-          RecListAry_Watermark[ij].Set<PropDict>(ii, dict);
+          if (ij >= 0 && ii >= 0) RecListAry_Watermark[ij].Set<PropDict>(ii, dict);
           break;
         #endregion
         #region : 9 : フォーム
@@ -231,7 +231,7 @@ namespace TalviTec.PPSP.Services.Mocks {
           #endregion
 
           // The entry at position ii of set ij is replaced in place.
-          RecListAry_Form[ij].Set<PropDict>(ii, dict);
+          if (ij >= 0 && ii >= 0) RecListAry_Form[ij].Set<PropDict>(ii, dict);
           break;
         #endregion
         #region : 7 : 欠け埋め
@@ -282,7 +282,7 @@ namespace TalviTec.PPSP.Services.Mocks {
           #endregion
 
           // The entry at position ii of set ij is replaced in place.
-          RecListAry_ClearPattern[ij].Set<PropDict>(ii, dict);
+          if (ij >= 0 && ii >= 0) RecListAry_ClearPattern[ij].Set<PropDict>(ii, dict);
           break;
           #endregion
       }
