@@ -65,6 +65,16 @@ namespace ClientTool.Tests.PPSP
             Assert.False(Listed(List(9, "JOB_RECSET1"), "MockResourceTests_Set"));
         }
 
+        // An imposition preset copied into another set is listed there under the new name.
+        [Fact]
+        public void CopiedImpositionIsListed()
+        {
+            PropDict result = null;
+            ServiceLocator.Job.JobResourceListCopy(2, "SYSTEM_DEFAULT", "#A3-A4 2x1Repeat", "JOB_RECSET1", "MockResourceTests_Copy", false, r => result = r);
+            Assert.True(result.Get<bool>("bResult"));
+            Assert.True(Listed(List(2, "JOB_RECSET1"), "MockResourceTests_Copy"));
+        }
+
         private static PropDict Stock(string name)
         {
             var stock = new PropDict();

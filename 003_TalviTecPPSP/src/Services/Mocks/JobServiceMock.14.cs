@@ -242,7 +242,6 @@ namespace TalviTec.PPSP.Services.Mocks
                                                // for these keys.
                                                d.Add<uint>("BarcodeCutMarkOrigin", 0);
                                                d.Add<uint>("BarcodeCutMarkPrintSide",0);
-                                               d.Add<string>("BarcodeContent", "abc");
                                                d.Add<bool>("BarcodeTextPrint", true);
                                                d.Add<int>("BarcodeOffsetX", 56693);
                                                d.Add<int>("BarcodeOffsetY",5669);
