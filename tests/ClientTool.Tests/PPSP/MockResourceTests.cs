@@ -75,6 +75,17 @@ namespace ClientTool.Tests.PPSP
             Assert.True(Listed(List(2, "JOB_RECSET1"), "MockResourceTests_Copy"));
         }
 
+        // The imposition preview reads the job's special-page list from the answer.
+        [Fact]
+        public void SpecialPageListIsAnswered()
+        {
+            var req = new PropDict();
+            req.Add<uint>("JobId", 1);
+            PropDict res = null;
+            ServiceLocator.Job.GetImpositionSpecialPageList(req, (r, d) => res = d);
+            Assert.Equal(0, res.Get<PropArray>("SpecialPageList").Length);
+        }
+
         private static PropDict Stock(string name)
         {
             var stock = new PropDict();

@@ -247,7 +247,7 @@ namespace TalviTec.PPSP.Services.Mocks
             data.Add("InsertSheetPositionMode", (uint)0);
             data.Add("AlreadyExist", false);
 
-            callback(ServiceResult.OK, props);
+            callback(ServiceResult.OK, data);
         }
 
         public void SetImpositionSpecialPages(PropDict props, Action<ServiceResult, PropDict> callback)
@@ -262,7 +262,7 @@ namespace TalviTec.PPSP.Services.Mocks
             PropDict data = new PropDict();
             data.Add("SpecialPageList", new PropArray());
 
-            callback(ServiceResult.OK, props);
+            callback(ServiceResult.OK, data);
         }
 
         public void SetImpositionSpecialPageList(PropDict props, Action<ServiceResult, PropDict> callback)
@@ -596,6 +596,7 @@ namespace TalviTec.PPSP.Services.Mocks
 
                 PropDict item = new PropDict();
                 item.Add("TagName", tag.Get<string>("Name"));
+                item.Add("Name", tag.Get<string>("Name"));
                 item.Add("Red", int.Parse(colorItems[0]));
                 item.Add("Green", int.Parse(colorItems[1]));
                 item.Add("Blue", int.Parse(colorItems[2]));

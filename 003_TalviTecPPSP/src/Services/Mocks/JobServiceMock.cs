@@ -332,6 +332,7 @@ namespace TalviTec.PPSP.Services.Mocks
                 PropDict tagdata = new PropDict();
                 string tagname = "TAG_" + i;
                 tagdata.Add<string>("TagName", tagname);
+                tagdata.Add<string>("Name", tagname);
                 tagdata.Add<int>("Red", (100 + ((i + 1) * 30)) % 256);
                 tagdata.Add<int>("Green", (100 + ((i + 2) * 50)) % 256);
                 tagdata.Add<int>("Blue", (100 + ((i + 3) * 70)) % 256);
