@@ -130,7 +130,7 @@ namespace TalviTec.PPSP.Services.Mocks
                                 case 5:
                                     tmpData.Add("JobRecListName", "#A4-Namecard 4x2Repeat");
                                     tmpData.Add("JobRecListComment", "Standard Setting File.");
-                                    tmpData.Add("BlankSpaceUpAndDown", (uint)114740);
+                                    tmpData.Add("BlankSpaceUpAndDown", (uint)14740);
                                     tmpData.Add("BlankSpaceRightAndLeft", (uint)2551);
                                     break;
                                 case 6:
