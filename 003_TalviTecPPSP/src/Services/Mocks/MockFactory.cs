@@ -94,12 +94,12 @@ namespace TalviTec.PPSP.Services.Mocks
             res += _getCode(name, "uint", val.ToString(), key);
         }
         /// <summary>
-        /// The string is inserted as-is with no quotes or escaping, so the generated line holds its
-        /// raw text.
+        /// The string is written as a verbatim literal with inner quotes doubled, so the generated
+        /// line holds its exact text.
         /// </summary>
         void _add(string name, string key, string val, ref string res)
         {
-            res += _getCode(name, "string", val.ToString(), key);
+            res += _getCode(name, "string", "@\"" + val.Replace("\"", "\"\"") + "\"", key);
         }
 
         string PropDictName { get { return "dict" + (++_dictId).ToString(); } }
