@@ -107,7 +107,7 @@ namespace TalviTec.PPSP.Services
                 Uri uri =  GetServerAddress();
                 // Uri.IsLoopback is true for localhost and for loopback IP addresses such as
                 // DEFAULT_SERVER_ADDRESS.
-                return uri.IsLoopback;
+                return uri != null && uri.IsLoopback;
             }
         }
 
@@ -178,8 +178,8 @@ namespace TalviTec.PPSP.Services
             {
                 // Release時
                 var timeOutSecond = ServiceSettings.Current.ConnectionTimeOut;
-                // The same ConnectionTimeOut setting feeds the open, receive and send timeouts
-                // alike.
+                // The same ConnectionTimeOut setting, in minutes as RetryableServiceProxy reads it,
+                // feeds the open, receive and send timeouts alike.
                 localBasicHttpBinding.OpenTimeout = new TimeSpan(0, timeOutSecond, 0);
                 localBasicHttpBinding.ReceiveTimeout = new TimeSpan(0, timeOutSecond, 0);
                 localBasicHttpBinding.SendTimeout = new TimeSpan(0, timeOutSecond, 0);
