@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -20,6 +21,7 @@ namespace TalviTec.PPSP.Framework
         bool _isImeInput;
         bool _isTextChanged;
         string _permittedChars = "";
+        readonly ConditionalWeakTable<TalviTec.PPSP.Controls.TextBox, string> _lastTexts = new ConditionalWeakTable<TalviTec.PPSP.Controls.TextBox, string>();
 
         public enum TYPE
         {
@@ -65,6 +67,7 @@ namespace TalviTec.PPSP.Framework
             {
                 return;
             }
+            SwapLastText(t);
 
             TextCompositionManager.AddPreviewTextInputHandler(t, OnPreviewTextInput);
             TextCompositionManager.AddPreviewTextInputStartHandler(t, OnPreviewTextInputStart);
@@ -74,6 +77,8 @@ namespace TalviTec.PPSP.Framework
 
         private void OnTextChanged(object sender, TextChangedEventArgs e)
         {
+            TalviTec.PPSP.Controls.TextBox box = sender as TalviTec.PPSP.Controls.TextBox;
+            string previousTxt = box == null ? null : SwapLastText(box);
             // Text composed through the IME is not checked until the composition has ended.
             if (_isImeInput)
             {
@@ -99,9 +104,13 @@ namespace TalviTec.PPSP.Framework
                 int changeLen = change.AddedLength;
                 int offset = change.Offset;
                 string addedTxt = currentTxt.Substring(offset, changeLen);
-                // The text with the added run removed becomes the value restored when a rejected
-                // entry is reverted.
+                // The text with the added run removed, and any selection it replaced put back,
+                // becomes the value restored when a rejected entry is reverted.
                 string removedTxt = currentTxt.Remove(offset, changeLen);
+                if (previousTxt != null && change.RemovedLength > 0 && offset + change.RemovedLength <= previousTxt.Length)
+                {
+                    removedTxt = removedTxt.Insert(offset, previousTxt.Substring(offset, change.RemovedLength));
+                }
 
                 if (!String.IsNullOrEmpty(addedTxt))
                 {
@@ -110,7 +119,7 @@ namespace TalviTec.PPSP.Framework
                         currentTxt = removedTxt;
                         System.Console.Beep();
                         //元に戻す
-                        t.Dispatcher.BeginInvoke((Action)(() => { _isTextChanged = true; t.Text = currentTxt; t.CaretIndex = offset; }));
+                        t.Dispatcher.BeginInvoke((Action)(() => { _isTextChanged = t.Text != currentTxt; t.Text = currentTxt; t.CaretIndex = offset; }));
                     }
                 } 
             }
@@ -118,6 +127,15 @@ namespace TalviTec.PPSP.Framework
             {
             }
 
+        }
+
+        private string SwapLastText(TalviTec.PPSP.Controls.TextBox t)
+        {
+            string prev;
+            _lastTexts.TryGetValue(t, out prev);
+            _lastTexts.Remove(t);
+            _lastTexts.Add(t, t.Text);
+            return prev;
         }
         /// <summary>
         /// 変更が指定文字に該当するか評価する。

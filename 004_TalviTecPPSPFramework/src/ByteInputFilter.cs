@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
@@ -28,6 +29,7 @@ namespace TalviTec.PPSP.Framework
         private bool _isTextChanged;
         private Encoding _encoding;
         private string _prohibitedChars = "";
+        private readonly ConditionalWeakTable<TextBox, string> _lastTexts = new ConditionalWeakTable<TextBox, string>();
 
         public ByteInputFilter()
             : this(null)
@@ -61,6 +63,7 @@ namespace TalviTec.PPSP.Framework
         public void AddTextChangedEventHander(TextBox t)
         {
             if (t == null) return;
+            SwapLastText(t);
             // The composition handlers track IME state so that unfinished composition text is not
             // checked.
             TextCompositionManager.AddPreviewTextInputHandler(t, OnPreviewTextInput);
@@ -71,6 +74,8 @@ namespace TalviTec.PPSP.Framework
 
         private void OnTextChanged(object sender, TextChangedEventArgs e)
         {
+            TextBox box = sender as TextBox;
+            string previousTxt = box == null ? null : SwapLastText(box);
             // Text is checked only once the composition is committed and PreviewTextInput has
             // cleared the flag.
             if (_isImeInput) return; // Skip if IME in action:
@@ -96,11 +101,17 @@ namespace TalviTec.PPSP.Framework
                 string addedText = currentTxt.Substring(offset, addedLength);
 
                 string orignalText = currentTxt.Remove(offset, addedLength);
+                // Undoing an insertion that replaced a selection brings the selection back.
+                string undoneText = orignalText;
+                if (addedLength > 0 && previousTxt != null && change.RemovedLength > 0 && offset + change.RemovedLength <= previousTxt.Length)
+                {
+                    undoneText = orignalText.Insert(offset, previousTxt.Substring(offset, change.RemovedLength));
+                }
 #region フィルタチェック
                 // A single prohibited character drops the whole insertion.
                 if (HasProhibitedChar(addedText))
                 {
-                    currentTxt = orignalText;
+                    currentTxt = undoneText;
                     System.Console.Beep();
                 }
                 else
@@ -113,8 +124,10 @@ namespace TalviTec.PPSP.Framework
                     {
                         return;
                     }
-                    // Keeps the longest prefix of the inserted text that still fits.
+                    // Keeps the longest prefix of the inserted text that still fits; when none of it
+                    // fits, the edit is undone.
                     currentTxt = getText(orignalText, addedText, offset, maxByteLength);
+                    if (currentTxt.Length == orignalText.Length) currentTxt = undoneText;
                     System.Console.Beep();
                 }
 #endregion
@@ -122,7 +135,7 @@ namespace TalviTec.PPSP.Framework
                 // caret goes back to the start of the edit.
                 t.Dispatcher.BeginInvoke((Action)(() =>
                 {
-                    _isTextChanged = true;
+                    _isTextChanged = t.Text != currentTxt;
                     t.Text = currentTxt;
                     t.CaretIndex = offset;
                 }));
@@ -130,6 +143,15 @@ namespace TalviTec.PPSP.Framework
             catch (Exception)
             {
             }
+        }
+
+        private string SwapLastText(TextBox t)
+        {
+            string prev;
+            _lastTexts.TryGetValue(t, out prev);
+            _lastTexts.Remove(t);
+            _lastTexts.Add(t, t.Text);
+            return prev;
         }
 
         private string getText(string target, int byteCount)

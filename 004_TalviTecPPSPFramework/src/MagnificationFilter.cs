@@ -14,6 +14,7 @@ namespace TalviTec.PPSP.Framework
         #endregion
         #region TextChanged
         private bool _isTextChanged = false;
+        private string _lastTxt = null;
         #endregion
 
         #region length
@@ -61,6 +62,7 @@ namespace TalviTec.PPSP.Framework
             t.AddHandler(TextCompositionManager.PreviewTextInputStartEvent, new TextCompositionEventHandler(OnPreviewTextInputStart));  
             t.AddHandler(TextCompositionManager.PreviewTextInputUpdateEvent, new TextCompositionEventHandler(OnPreviewTextInputUpdate)); 
             t.TextChanged += new TextChangedEventHandler(OnTextChanged);
+            _lastTxt = t.Text;
         }
         #endregion
 
@@ -68,6 +70,8 @@ namespace TalviTec.PPSP.Framework
 
         private void OnTextChanged(object sender, TextChangedEventArgs e)
         {
+            var prevTxt = _lastTxt;
+            _lastTxt = (sender as TalviTec.PPSP.Controls.TextBox)?.Text;
             if (_isImeInput)
             {
                 return;
@@ -88,6 +92,11 @@ namespace TalviTec.PPSP.Framework
                 //BackSpace, Delete
                 // AddedLength = 0 (Removed 1)
                 var oldTxt = currentTxt.Remove(idx, l);
+                // Typing over a selection: undoing it brings the selection back.
+                if (l > 0 && c.RemovedLength > 0 && prevTxt != null)
+                {
+                    oldTxt = prevTxt;
+                }
                 //Space & JPN, ENG KeyBoard Shift & alphabet
                 // AddedLength = 1 (Removed 0)
 

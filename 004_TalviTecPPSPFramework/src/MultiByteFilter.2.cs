@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -16,6 +17,7 @@ namespace TalviTec.PPSP.Framework
     private Boolean _isImeInput = false;
     private Boolean _isTextChanged = false;
     private System.Text.Encoding _encoding;
+    private readonly ConditionalWeakTable<TalviTec.PPSP.Controls.TextBox, String> _lastTexts = new ConditionalWeakTable<TalviTec.PPSP.Controls.TextBox, String>();
 
     public MultiByteFilter():this("utf-8")
     {
@@ -42,6 +44,7 @@ namespace TalviTec.PPSP.Framework
       {
         return;
       }
+      SwapLastText(t);
 
       TextCompositionManager.AddPreviewTextInputHandler(t, new TextCompositionEventHandler(OnPreviewTextInput));
       TextCompositionManager.AddPreviewTextInputStartHandler(t, new TextCompositionEventHandler(OnPreviewTextInputStart));
@@ -52,6 +55,8 @@ namespace TalviTec.PPSP.Framework
 
     private void OnTextChanged(object sender, TextChangedEventArgs e)
     {
+      TalviTec.PPSP.Controls.TextBox box = sender as TalviTec.PPSP.Controls.TextBox;
+      String previousTxt = box == null ? null : SwapLastText(box);
       if (_isImeInput)
       {
         return;
@@ -74,6 +79,11 @@ namespace TalviTec.PPSP.Framework
         int offset = tc.Offset;
         String addedTxt = currentTxt.Substring(offset, addedLength);
         String txtUndoAdded = currentTxt.Remove(offset, addedLength);
+        // Undoing an insertion that replaced a selection brings the selection back.
+        if (previousTxt != null && tc.RemovedLength > 0 && offset + tc.RemovedLength <= previousTxt.Length)
+        {
+          txtUndoAdded = txtUndoAdded.Insert(offset, previousTxt.Substring(offset, tc.RemovedLength));
+        }
  
         if (HasProhibitedChar(addedTxt))
         {
@@ -85,10 +95,10 @@ namespace TalviTec.PPSP.Framework
           return;
         }
         // Deferred so the box is rewritten after the current change event finishes. The flag is
-        // set just before, so the resulting TextChanged is skipped.
+        // set just before, when the text differs, so the resulting TextChanged is skipped.
         t.Dispatcher.BeginInvoke((Action)(() =>
                                             {
-                                              this._isTextChanged = true;
+                                              this._isTextChanged = t.Text != currentTxt;
                                               t.Text = currentTxt;
                                               t.CaretIndex = offset;
                                             } ));
@@ -96,6 +106,15 @@ namespace TalviTec.PPSP.Framework
       catch(Exception)
       {
       }
+    }
+
+    private String SwapLastText(TalviTec.PPSP.Controls.TextBox t)
+    {
+      String prev;
+      _lastTexts.TryGetValue(t, out prev);
+      _lastTexts.Remove(t);
+      _lastTexts.Add(t, t.Text);
+      return prev;
     }
 
     /// <summary>

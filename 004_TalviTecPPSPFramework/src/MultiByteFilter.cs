@@ -7,6 +7,7 @@
  */
 using System;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -28,6 +29,7 @@ namespace TalviTec.PPSP.Framework {
         /// Defaults to UTF-8, also when the named charset is unknown and GetEncoding throws.
         /// </summary>
         private Encoding _encoding;
+        private readonly ConditionalWeakTable<TalviTec.PPSP.Controls.TextBox, string> _lastTexts = new ConditionalWeakTable<TalviTec.PPSP.Controls.TextBox, string>();
 
         public MultiByteFilter()
             : this("utf-8") {
@@ -48,6 +50,7 @@ namespace TalviTec.PPSP.Framework {
         /// </summary>
         public void AddTextChangedEventHander(TalviTec.PPSP.Controls.TextBox t) {
             if (null == t) { return; }
+            SwapLastText(t);
             // Composition events are tracked through TextCompositionManager, separately from
             // TextChanged, to know when an IME is composing.
             TextCompositionManager.AddPreviewTextInputHandler(t, OnPreviewTextInput);
@@ -56,6 +59,8 @@ namespace TalviTec.PPSP.Framework {
             t.TextChanged += new TextChangedEventHandler(OnTextChanged);
         }
         private void OnTextChanged(object sender, TextChangedEventArgs e) {
+            var box = sender as TalviTec.PPSP.Controls.TextBox;
+            string previousTxt = box == null ? null : SwapLastText(box);
 
             if (_isImeInput) {
                 // ignore if it is Input Method Editor
@@ -80,6 +85,10 @@ namespace TalviTec.PPSP.Framework {
                 // returns to "ab" with the caret at 1.
                 inputString = currentTxt.Substring(cOffset, cLength);
                 resultString = currentTxt.Remove(cOffset, cLength);
+                // Undoing an insertion that replaced a selection brings the selection back.
+                if (previousTxt != null && c.RemovedLength > 0 && cOffset + c.RemovedLength <= previousTxt.Length) {
+                    resultString = resultString.Insert(cOffset, previousTxt.Substring(cOffset, c.RemovedLength));
+                }
 
                 if (HasProhibitedChar(inputString)) {
                     currentTxt = resultString;
@@ -89,16 +98,24 @@ namespace TalviTec.PPSP.Framework {
                     return;
                 }
                 // Deferred with BeginInvoke so the text is not reassigned inside its own
-                // TextChanged handler. The flag is set just before the assignment so the resulting
-                // event is skipped.
+                // TextChanged handler. The flag is set just before an assignment that changes the
+                // text, so the resulting event is skipped.
                 t.Dispatcher.BeginInvoke(new Action(() => {
-                    _isTextChanged = true;
+                    _isTextChanged = t.Text != currentTxt;
                     t.Text = currentTxt;
                     t.CaretIndex = cOffset;
                 }));
             }
             catch (Exception) {
             }
+        }
+
+        private string SwapLastText(TalviTec.PPSP.Controls.TextBox t) {
+            string prev;
+            _lastTexts.TryGetValue(t, out prev);
+            _lastTexts.Remove(t);
+            _lastTexts.Add(t, t.Text);
+            return prev;
         }
 
         /// <summary>

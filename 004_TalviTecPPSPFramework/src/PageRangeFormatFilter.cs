@@ -7,6 +7,7 @@
  */
 using System;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
@@ -36,6 +37,7 @@ namespace TalviTec.PPSP.Framework
         private bool _isTextChanged;
 
         private Encoding _encoding;
+        private readonly ConditionalWeakTable<TextBox, string> _lastTexts = new ConditionalWeakTable<TextBox, string>();
 
         public PageRangeFormatFilter() : this("shift_jis") { }
         /// <summary>
@@ -66,6 +68,7 @@ namespace TalviTec.PPSP.Framework
             {
                 return;
             }
+            SwapLastText(t);
             TextCompositionManager.AddPreviewTextInputHandler(t, OnPreviewTextInput);
             TextCompositionManager.AddPreviewTextInputStartHandler(t, OnPreviewTextInputStart);
             TextCompositionManager.AddPreviewTextInputUpdateHandler(t, OnPreviewTextInputUpdate);
@@ -82,6 +85,8 @@ namespace TalviTec.PPSP.Framework
         /// <param name="e"></param>
         void OnTextChanged(object sender, TextChangedEventArgs e)
         {
+            TextBox box = sender as TextBox;
+            string previousTxt = box == null ? null : SwapLastText(box);
             // Text under IME composition is left unfiltered.
             if (_isImeInput)
             {
@@ -108,6 +113,11 @@ namespace TalviTec.PPSP.Framework
                 var addedLength = textChange.AddedLength;
                 var start = textChange.Offset;
                 string newTxt = currentTxt.Remove(start, addedLength);
+                // Undoing an insertion that replaced a selection brings the selection back.
+                if (addedLength > 0 && previousTxt != null && textChange.RemovedLength > 0 && start + textChange.RemovedLength <= previousTxt.Length)
+                {
+                    newTxt = newTxt.Insert(start, previousTxt.Substring(start, textChange.RemovedLength));
+                }
                
                 // Text that passes the rules is kept unchanged and nothing is scheduled.
                 if (HasProhibitedChar(currentTxt))
@@ -133,6 +143,15 @@ namespace TalviTec.PPSP.Framework
             catch (Exception)
             {
             }
+        }
+
+        private string SwapLastText(TextBox t)
+        {
+            string prev;
+            _lastTexts.TryGetValue(t, out prev);
+            _lastTexts.Remove(t);
+            _lastTexts.Add(t, t.Text);
+            return prev;
         }
 
         private bool HasProhibitedChar(string txt)
