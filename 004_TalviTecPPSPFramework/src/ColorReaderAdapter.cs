@@ -107,7 +107,7 @@ namespace TalviTec.PPSP.Framework
                 {
                     // Above the threshold the value is gamma encoded and scaled to 0-255. Both
                     // branches floor negatives at 0.
-                    OUT[i] = 255 * (Math.Pow(R[i], 1 / 2.2) * 1.055 - 0.055);
+                    OUT[i] = 255 * (Math.Pow(R[i], 1 / 2.4) * 1.055 - 0.055);
                     if (OUT[i] < 0)
                         OUT[i] = 0;
                 }

@@ -109,7 +109,7 @@ namespace TalviTec.PPSP.Framework
                 }
                 else
                 {
-                    Rsrgb[i] = bpist * (Math.Pow(RGB[i], (1.0 / 2.2)) * 1.055 - 0.055);
+                    Rsrgb[i] = bpist * (Math.Pow(RGB[i], (1.0 / 2.4)) * 1.055 - 0.055);
                     if(Rsrgb[i] < 0.0)
                     {
                         Rsrgb[i] = 0.0;
