@@ -75,6 +75,7 @@ namespace TalviTec.PPSP.Framework
             // select only supported IOT.
             if (StartOpening())
                 return;
+            this.CancelOpening();
         }
     }
 }

@@ -97,6 +97,7 @@ namespace TalviTec.PPSP.Framework
             }
 
             // 直接呼び出し禁止
+            this.CancelOpening();
             throw new NotSupportedException();
         }
     }
