@@ -118,6 +118,7 @@ namespace TalviTec.PPSP.Framework
             List<double> pfq = new List<double>();
 
             // 给列表分配空间,清空用户列表
+            pfSlope.Clear();
             for (int i = 0; i < POINTDATA_ITEMS_COUNT_MAX; i++)
             {
                 pfSlope.Add(0);
@@ -212,15 +213,9 @@ namespace TalviTec.PPSP.Framework
             short wTmp = (short)0;
             double dResult1, dResult2, dResult3, dResult4;
 
-            // Entries are added in this order: the flat tail from 1023 down to the last X, then
-            // the flat head below the first X, then the interpolated span. The list index
-            // therefore does not match X.
-            for (int j = MAX_NUM_PBUT1; j >= spLine[((int)n - 1)].InValue; j--)
-            {
-                wTmp = (short)(spLine[((int)n - 1)].OutValue / GAMMA_OUT_VALUE_RADIO);
-                gammaDatas.Add(ClipCurveGraph(wTmp));
-            }
-
+            // Entries are added in this order: the flat head below the first X, then the
+            // interpolated span, then the flat tail from the last X up to 1023, so the list
+            // index matches X.
             for (int j = 0; j < spLine[0].InValue; j++)
             {
                 wTmp = (short)(spLine[0].OutValue / GAMMA_OUT_VALUE_RADIO);
@@ -233,6 +228,11 @@ namespace TalviTec.PPSP.Framework
                 for (int j = (int)spLine[0].InValue; j < spLine[((int)n - 1)].InValue; j++)
                 {
                     wTmp = (short)((j - spLine[0].InValue) * decDouble(spLine[((int)C1)].OutValue - spLine[0].OutValue) / (spLine[((int)C1)].InValue - spLine[0].InValue) + decDouble(spLine[0].OutValue));
+                    gammaDatas.Add(ClipCurveGraph(wTmp));
+                }
+                for (int j = MAX_NUM_PBUT1; j >= spLine[((int)n - 1)].InValue; j--)
+                {
+                    wTmp = (short)(spLine[((int)n - 1)].OutValue / GAMMA_OUT_VALUE_RADIO);
                     gammaDatas.Add(ClipCurveGraph(wTmp));
                 }
                 return gammaDatas;
@@ -270,6 +270,11 @@ namespace TalviTec.PPSP.Framework
                         gammaDatas.Add(ClipCurveGraph(wTmp));
                     }
                     i++;
+                }
+                for (int j = MAX_NUM_PBUT1; j >= spLine[((int)n - 1)].InValue; j--)
+                {
+                    wTmp = (short)(spLine[((int)n - 1)].OutValue / GAMMA_OUT_VALUE_RADIO);
+                    gammaDatas.Add(ClipCurveGraph(wTmp));
                 }
                 return gammaDatas;
             }
