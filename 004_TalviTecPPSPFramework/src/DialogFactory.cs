@@ -300,6 +300,9 @@ namespace TalviTec.PPSP.Framework
             if (this.Title != null)
             {
                 this._dialogView.Title = this.Title;
+            }
+            if (this.Title != null && viewModel != null)
+            {
                 viewModel.DialogTitle = this.Title;
                 // The title is compared with the level strings to choose icons: error and fatal
                 // show the error icon, info and warning show their own. Every non-null title
