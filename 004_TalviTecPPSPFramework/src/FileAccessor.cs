@@ -156,7 +156,17 @@ namespace TalviTec.PPSP.Framework
                                 if (pair.Length == 3)
                                 {
                                     var type1 = Type.GetType(pair[0]);
-                                    if (type1 == typeof(short) || type1 == typeof(int) || type1 == typeof(long))
+                                    int iv;
+                                    uint uv;
+                                    if (type1 == typeof(long) && !int.TryParse(pair[2], out iv))
+                                    {
+                                        dict.Add<long>(pair[1], long.Parse(pair[2]));
+                                    }
+                                    else if (type1 == typeof(ulong) && !uint.TryParse(pair[2], out uv))
+                                    {
+                                        dict.Add<ulong>(pair[1], ulong.Parse(pair[2]));
+                                    }
+                                    else if (type1 == typeof(short) || type1 == typeof(int) || type1 == typeof(long))
                                     {
                                         dict.Add<int>(pair[1], int.Parse(pair[2]));
                                     }
@@ -180,9 +190,13 @@ namespace TalviTec.PPSP.Framework
                                     {
                                         dict.Add<double>(pair[1], double.Parse(pair[2]));
                                     }
+                                    else if (type1 == null)
+                                    {
+                                        Logger.Error("{0} is not supported by FileAccessor.", pair[0]);
+                                    }
                                     else if (type1.IsEnum)
                                     {
-                                        dict.Add<uint>(pair[1], uint.Parse(pair[2]));
+                                        dict.Add<uint>(pair[1], Convert.ToUInt32(Enum.Parse(type1, pair[2])));
                                     }
                                     else
                                     {
@@ -237,13 +251,21 @@ namespace TalviTec.PPSP.Framework
                                     Logger.Error("{0} is not supported by FileAccessor", pair[0]);
                                 }
                             }
-                            else if (type1 == typeof(int))
+                            else if (type1 == typeof(short) || type1 == typeof(int))
                             {
                                 dict.Add<int>(pair[1], int.Parse(pair[2]));
                             }
-                            else if (type1 == typeof(uint))
+                            else if (type1 == typeof(long))
+                            {
+                                dict.Add<long>(pair[1], long.Parse(pair[2]));
+                            }
+                            else if (type1 == typeof(ushort) || type1 == typeof(uint))
                             {
                                 dict.Add<uint>(pair[1], uint.Parse(pair[2]));
+                            }
+                            else if (type1 == typeof(ulong))
+                            {
+                                dict.Add<ulong>(pair[1], ulong.Parse(pair[2]));
                             }
                             else if (type1 == typeof(string))
                             {
@@ -263,7 +285,7 @@ namespace TalviTec.PPSP.Framework
                             }
                             else if (type1.IsEnum)
                             {
-                                dict.Add<uint>(pair[1], uint.Parse(pair[2]));
+                                dict.Add<uint>(pair[1], Convert.ToUInt32(Enum.Parse(type1, pair[2])));
                             }
                             else
                             {

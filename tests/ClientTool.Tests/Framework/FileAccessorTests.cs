@@ -45,5 +45,37 @@ namespace ClientTool.Tests.Framework
                 if (Directory.Exists(dir)) Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void SavedLongValuesLoadBack()
+        {
+            string name = "test-" + Guid.NewGuid().ToString("N");
+            FileAccessor.Initialize(name);
+            try
+            {
+                var file = new PropDict();
+                file.Add<long>("Size", 5000000000L);
+                file.Add<uint>("Id", 4u);
+                var rows = new PropArray();
+                rows.Add(file);
+                var dict = new PropDict();
+                dict.Add<long>("Total", 5000000000L);
+                dict.Add<PropArray>("Files", rows);
+                Assert.Equal(0, FileAccessor.Save(ResourceType.Platform, dict));
+
+                object obj;
+                FileAccessor.Load(ResourceType.Platform, out obj);
+                var loaded = (PropDict)obj;
+                Assert.Equal(5000000000L, loaded.Get<long>("Total"));
+                var files = loaded.Get<PropArray>("Files");
+                Assert.Equal(5000000000L, ((PropDict)files.item[0]).Get<long>("Size"));
+                Assert.Equal(4u, ((PropDict)files.item[0]).Get<uint>("Id"));
+            }
+            finally
+            {
+                string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PrtSrv", "DriverResource", name);
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
     }
 }
