@@ -533,17 +533,17 @@ namespace TalviTec.PPSP.Framework
             get
             {
                 // Example: on a machine at UTC+9 the fixed instant becomes 09:00 local time, so
-                // the result is 9 - 0 = 9.
-                return _date.ToLocalTime().Hour - _date.Hour;
+                // the result is 9; at UTC-5 it is -5.
+                return (_date.ToLocalTime() - _date).Hours;
             }
         }
         public int DiffMinBetweenLocalAndUtc
         {
             get
             {
-                // Example: at UTC+5:30 the local minute is 30, giving 30; whole-hour offsets give
+                // Example: at UTC+5:30 this gives 30 and at UTC-3:30 -30; whole-hour offsets give
                 // 0.
-                return _date.ToLocalTime().Minute - _date.Minute;
+                return (_date.ToLocalTime() - _date).Minutes;
             }
         }
         public string getCurrentDatedString()
@@ -551,12 +551,13 @@ namespace TalviTec.PPSP.Framework
             // Builds a stamp from a four-digit year, a two-digit month and day, a hyphen, and then
             // a 24-hour hour, minute and second, 15 characters in all.
             string str;
-            str = (System.DateTime.Now.Year).ToString("0000") 
-                + (System.DateTime.Now.Month).ToString("00") + 
-                (System.DateTime.Now.Day).ToString("00") + "-" 
-                + (System.DateTime.Now.Hour).ToString("00") 
-                + (System.DateTime.Now.Minute).ToString("00") 
-                + (System.DateTime.Now.Second).ToString("00");
+            System.DateTime now = System.DateTime.Now;
+            str = (now.Year).ToString("0000") 
+                + (now.Month).ToString("00") + 
+                (now.Day).ToString("00") + "-" 
+                + (now.Hour).ToString("00") 
+                + (now.Minute).ToString("00") 
+                + (now.Second).ToString("00");
             return str;
         }
 

@@ -49,5 +49,25 @@ namespace ClientTool.Tests.Framework
             Assert.Equal(date.ToString("d", new CultureInfo("en-US")), Set("mm", "en-US").ConvertShortDateString(date));
             Assert.Equal("1234.5", Set("mm", "xx").ConvertNumFormat(1234.5));
         }
+
+        [Fact]
+        public void TimeDifferenceWestOfUtcIsNegative()
+        {
+            // Mono takes the local time zone from TZ.
+            string tz = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "America/St_Johns");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                var pref = Set("mm");
+                Assert.Equal(-3, pref.DiffHourBetweenLocalAndUtc);
+                Assert.Equal(-30, pref.DiffMinBetweenLocalAndUtc);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", tz);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
     }
 }
