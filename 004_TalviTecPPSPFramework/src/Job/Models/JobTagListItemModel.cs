@@ -36,8 +36,9 @@ namespace TalviTec.PPSP.Framework.Job.Models
             {
                 Set<int>("Red", value);
                 // Colour inputs raise a change for Color so bound brushes refresh; TextColor is
-                // not re-announced.
+                // re-announced as well.
                 OnPropertyChanged("Color");
+                OnPropertyChanged("TextColor");
             }
         }
 
@@ -51,6 +52,7 @@ namespace TalviTec.PPSP.Framework.Job.Models
             {
                 Set<int>("Green", value);
                 OnPropertyChanged("Color");
+                OnPropertyChanged("TextColor");
             }
         }
 
@@ -64,6 +66,7 @@ namespace TalviTec.PPSP.Framework.Job.Models
             {
                 Set<int>("Blue", value);
                 OnPropertyChanged("Color");
+                OnPropertyChanged("TextColor");
             }
         }
 
@@ -77,6 +80,7 @@ namespace TalviTec.PPSP.Framework.Job.Models
             {
                 Set<int>("IsDesignation", value);
                 OnPropertyChanged("Color");
+                OnPropertyChanged("TextColor");
             }
         }
 
