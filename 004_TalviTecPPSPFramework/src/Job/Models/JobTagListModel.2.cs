@@ -45,10 +45,10 @@ namespace TalviTec.PPSP.Framework.Job.Models
 				return;
 			}
             // 情報の初期化
-            this._completed = completed;
+            this._completed += completed;
 
-            // Only one callback is held; a second LoadAsync before the reply replaces it, and the
-            // earlier callback is never called.
+            // Callbacks are combined; a second LoadAsync before the reply adds its callback, and all
+            // waiting callbacks are called with the first reply.
             ServiceLocator.Job.GetTagList(_load);
         }
 
