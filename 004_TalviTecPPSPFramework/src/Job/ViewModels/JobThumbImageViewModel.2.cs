@@ -662,6 +662,7 @@ namespace TalviTec.PPSP.Framework.Job.ViewModels
                 // stay as they were.
                 if (e.Cancel)
                 {
+                    this.IsPageChanging = false;
                     return false;
                 }
 
