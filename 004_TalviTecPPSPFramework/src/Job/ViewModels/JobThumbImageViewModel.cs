@@ -125,7 +125,12 @@ namespace TalviTec.PPSP.Framework.Job.ViewModels {
 
             // The list is replaced only inside the callback, using the PageNum and MemberID the
             // service returns rather than the requested member.
+            uint requestJobId = _jobId;
+            uint requestMemberId = _memberId;
             ServiceLocator.Job.GetJobThumbImageCount(_jobId, _memberId, (result, dict) => {
+                if (requestJobId != _jobId || requestMemberId != _memberId) {
+                    return;
+                }
                 if (result == ServiceResult.Succeeded) {
                     uint page = dict.Get<uint>("PageNum");
                     uint memberId = dict.Get<uint>("MemberID");
@@ -442,6 +447,7 @@ namespace TalviTec.PPSP.Framework.Job.ViewModels {
                 var args = new PageChangingEventArgs(pageIndex);
                 OnPageChanging(args);
                 if (args.Cancel) {
+                    IsPageChanging = false;
                     return false;
                 }
 
