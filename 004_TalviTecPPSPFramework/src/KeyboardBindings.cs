@@ -158,9 +158,11 @@ namespace TalviTec.PPSP.Framework
             {
                 if (resource == itemsSettingFile)
                 {
-                        Stream stream = assembly.GetManifestResourceStream(itemsSettingFile);
-                        XDocument xDocument = XDocument.Load(stream);
-                        return xDocument;
+                        using (Stream stream = assembly.GetManifestResourceStream(itemsSettingFile))
+                        {
+                            XDocument xDocument = XDocument.Load(stream);
+                            return xDocument;
+                        }
                 }
             }
 

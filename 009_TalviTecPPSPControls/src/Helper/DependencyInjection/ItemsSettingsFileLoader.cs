@@ -28,8 +28,8 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
                 if (name == itemsSettingFile)
                 {
                     // 别アセンブリからの読み込みの場合
-                    var stream = assembly.GetManifestResourceStream(itemsSettingFile);
-                    return XDocument.Load(stream);
+                    using (var stream = assembly.GetManifestResourceStream(itemsSettingFile))
+                        return XDocument.Load(stream);
                 }
             }
             
@@ -40,8 +40,8 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
                 FileInfo items = new FileInfo(directory + @"\" + itemsSettingFile);
                 if (items.Exists)
                 {
-                    var reader = items.OpenText();
-                    return XDocument.Load(reader);
+                    using (var reader = items.OpenText())
+                        return XDocument.Load(reader);
                 }
             }
             return null;
