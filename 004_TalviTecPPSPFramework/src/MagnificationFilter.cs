@@ -112,7 +112,7 @@ namespace TalviTec.PPSP.Framework
 
                 t.Dispatcher.BeginInvoke(new Action(() =>
                 {
-                    _isTextChanged = true;
+                    _isTextChanged = t.Text != currentTxt;
                     t.Text = currentTxt;
                     t.CaretIndex = idx;
                 }));

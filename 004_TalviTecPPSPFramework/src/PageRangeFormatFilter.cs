@@ -132,8 +132,8 @@ namespace TalviTec.PPSP.Framework
                 t.Dispatcher.BeginInvoke(new Action(() =>
                 {
                     // Set just before assigning Text so the TextChanged that the assignment raises
-                    // is the one swallowed.
-                    _isTextChanged = true;
+                    // is the one swallowed; writing back the same text raises none.
+                    _isTextChanged = t.Text != currentTxt;
                     t.Text = currentTxt;
                     // The caret goes back to where the rejected text had been inserted.
                     t.CaretIndex = start;
