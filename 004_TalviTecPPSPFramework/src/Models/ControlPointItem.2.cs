@@ -43,10 +43,10 @@ namespace TalviTec.PPSP.Framework.Models
                         this.OutValue = (System.Double)kv.val;
                         break;
                     case "MaxOutValue":
-                        this.MaxOutValue = 100d;
+                        this.MaxOutValue = (System.Double)kv.val;
                         break;
                     case "MinOutValue":
-                        this.MinOutValue = 0d;
+                        this.MinOutValue = (System.Double)kv.val;
                         break;
                     case "No":
                         this.No = (System.String)kv.val;
