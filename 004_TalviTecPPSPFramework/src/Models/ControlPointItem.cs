@@ -86,8 +86,8 @@ namespace TalviTec.PPSP.Framework.Models
                 {
                     case "InValue": InValue = (double)val.val; break;
                     case "OutValue": OutValue = (double)val.val; break;
-                    case "MaxOutValue": MaxOutValue = 0; break;
-                    case "MinOutValue": MinOutValue = 0; break;
+                    case "MaxOutValue": MaxOutValue = (double)val.val; break;
+                    case "MinOutValue": MinOutValue = (double)val.val; break;
                     case "No": No = (string)val.val; break;
                     case "SelectedNo": SelectedNo = (int)val.val; break;
                     default: break;
