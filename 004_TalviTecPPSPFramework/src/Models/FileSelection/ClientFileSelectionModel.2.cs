@@ -91,7 +91,7 @@ namespace TalviTec.PPSP.Framework.Models.FileSelection
                             // to start with "name". A pattern shorter than two characters that is
                             // not "*" throws here.
                             if (p == "*" || p == "*.*" ||
-                                fileInfo.Name.EndsWith(p.Substring(1), StringComparison.CurrentCultureIgnoreCase) ||
+                                fileInfo.Name.EndsWith(p.Substring(p.LastIndexOfAny(new char[] { '*', '?' }) + 1), StringComparison.CurrentCultureIgnoreCase) ||
                                 (p.Substring(p.Length - 2, 2) == ".*" && fileInfo.Name.StartsWith(p.Substring(0, p.Length - 2), StringComparison.CurrentCultureIgnoreCase))
                                )
                             {

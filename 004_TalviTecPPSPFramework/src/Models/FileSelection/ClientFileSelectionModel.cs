@@ -93,7 +93,7 @@ namespace TalviTec.PPSP.Framework.Models.FileSelection
 						// ".pdf" case-insensitively, dropping longer extensions that the Windows
 						// three-letter wildcard rule lets through, and "report.*" keeps names
 						// starting with "report".
-						if ((fileInfo.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden && (text == "*" || text == "*.*" || fileInfo.Name.EndsWith(text.Substring(1), StringComparison.CurrentCultureIgnoreCase) || (text.Substring(text.Length - 2, 2) == ".*" && fileInfo.Name.StartsWith(text.Substring(0, text.Length - 2), StringComparison.CurrentCultureIgnoreCase))))
+						if ((fileInfo.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden && (text == "*" || text == "*.*" || fileInfo.Name.EndsWith(text.Substring(text.LastIndexOfAny(new char[] { '*', '?' }) + 1), StringComparison.CurrentCultureIgnoreCase) || (text.Substring(text.Length - 2, 2) == ".*" && fileInfo.Name.StartsWith(text.Substring(0, text.Length - 2), StringComparison.CurrentCultureIgnoreCase))))
 						{
 							PropDict propDict = new PropDict();
 							propDict.Add<string>("Name", fileInfo.Name);
