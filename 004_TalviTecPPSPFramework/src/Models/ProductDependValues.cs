@@ -5,6 +5,7 @@ using System.Reflection;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Portability.Helper;
 using System.IO;
+using System.Globalization;
 
 namespace TalviTec.PPSP.Framework.Models
 {
@@ -86,9 +87,11 @@ namespace TalviTec.PPSP.Framework.Models
             {
                 if (resource.Equals(itemsSettingFile))
                 {
-                    Stream stream = assembly.GetManifestResourceStream(itemsSettingFile);
-                    XDocument document = XDocument.Load(stream);
-                    return document;
+                    using (Stream stream = assembly.GetManifestResourceStream(itemsSettingFile))
+                    {
+                        XDocument document = XDocument.Load(stream);
+                        return document;
+                    }
                 }
             }
 
@@ -155,9 +158,9 @@ namespace TalviTec.PPSP.Framework.Models
             if (!_dict.ContainsKey(key))
                 return 0;
 
-            // Double.Parse uses the current culture, so "1.5" is not read as one and a half where
+            // Double.Parse uses the invariant culture, so "1.5" is read as one and a half even where
             // the decimal separator is a comma.
-            return Double.Parse(_dict[key]);
+            return Double.Parse(_dict[key], CultureInfo.InvariantCulture);
         }
     }
 }
