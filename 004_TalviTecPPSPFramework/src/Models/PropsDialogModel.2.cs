@@ -142,14 +142,14 @@ namespace TalviTec.PPSP.Framework.Models
         /// </summary>
         protected void SetNullable<T>(string key, T? val) where T : struct
         {
-            // Null removes the edit, and Remove raises no property change.
+            // Null removes the edit, and removing one raises the property change.
             if (val.HasValue)
             {
                 this.Set<T>(key, (T)val);
             }
-            else
+            else if (this.Remove(key))
             {
-                this.Remove(key);
+                OnPropertyChanged(key);
             }
         }
 

@@ -102,7 +102,10 @@ namespace TalviTec.PPSP.Framework.Models
 				this.Set<T>(key, val.Value);
 				return;
 			}
-			this.Remove(key);
+			if (this.Remove(key))
+			{
+				base.OnPropertyChanged(key);
+			}
 		}
 		protected bool Contains(string key)
 		{
