@@ -520,6 +520,7 @@ namespace TalviTec.PPSP.Framework.Printer
                 Width =  1480, Height =  1000, 
                 Size = (CommonInfoEnum.COMM_MEDIA_SIZE)90,
                 Direction = XYZ_RSC_PAPERSIZE_DIRECTION.LEF,
+                PairingSize = CommonInfoEnum.COMM_MEDIA_SIZE.naIndexCardSize4x6,
             },
             /*88*/ new MediaSizeInfo {
                 Width =  1270, Height =  1880, 
