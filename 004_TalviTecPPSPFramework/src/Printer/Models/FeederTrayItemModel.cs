@@ -578,9 +578,9 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 		{
 			get
 			{
-				if (this.SourceType.ToString().IndexOf("TRAY_MSI").Equals(0))
+				if (this.SourceType == CommonInfoEnum.COMM_TRAY.TRAY_5_MSI)
 					return TRAY_CATEGORY.TRAY_MSI;
-				if (this.SourceType.ToString().IndexOf("TRAY_INTERPOSER").Equals(0))
+				if ((this.SourceType == CommonInfoEnum.COMM_TRAY.TI_TRAY_UPPER) || (this.SourceType == CommonInfoEnum.COMM_TRAY.TI_TRAY_LOWER))
 					return TRAY_CATEGORY.TRAY_INTERPOSER;
 				return TRAY_CATEGORY.TRAY_NOMAL;
 			}
@@ -685,7 +685,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 				try
 				{
 					string trayName = Foundation.Localizability.EnumUtility.GetString(SourceType);
-					if (string.IsNullOrEmpty(StockName))
+					if (string.IsNullOrEmpty(StockName) || StockName.Equals(DataGridStrings.resource_Stock_None))
 					{
 						result = string.Format(ApplicationStrings.feederList_selection_item, trayName, SizeText, TypeText, ColorText, WeightText);
 					}
@@ -943,7 +943,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 		{
 			get
 			{
-				if (string.IsNullOrEmpty(StockName))
+				if (string.IsNullOrEmpty(StockName) || StockName.Equals(DataGridStrings.resource_Stock_None))
 				{
 					return SizeText;
 				}
@@ -958,7 +958,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 		{
 			get
 			{
-				if (string.IsNullOrEmpty(StockName))
+				if (string.IsNullOrEmpty(StockName) || StockName.Equals(DataGridStrings.resource_Stock_None))
 				{
 					return TypeText + " " + ColorText + " " + WeightText;
 				}
