@@ -117,6 +117,11 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 			{
 				this.Add( dustInfo );
 			}
+
+			if ( completed != null )
+			{
+				completed( true );
+			}
 		}
 
 		/// <summary>
