@@ -64,6 +64,11 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             {
                 this.Add(deviceInfo);
             }
+
+            if (completed != null)
+            {
+                completed(true);
+            }
         }
 
         /// <summary>
