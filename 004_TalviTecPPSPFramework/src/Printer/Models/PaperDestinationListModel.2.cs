@@ -406,11 +406,15 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 			// コントロールボードがない機種はロードしない
 			if (this._noLoad)
 			{
+				if (completed != null)
+				{
+					completed(true);
+				}
 				return;
 			}
 
-			// Only the first device's type is checked, not this IotId's. For other devices and on
-			// non-OK results completed is never called.
+			// Only the first device's type is checked, not this IotId's. Otherwise nothing is loaded
+			// and completed is reported at once.
 			if (DeviceInfo.Items[0].IsCutSheet) // For T-Series.
 			{
 				ServiceLocator.Printer.GetPrePostDeviceList(IotId,
@@ -420,7 +424,15 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 																			{
 																				this.UpdatePrePostDevice(completed, props);
 																			}
+																			else if (completed != null)
+																			{
+																				completed(false);
+																			}
 																		});
+			}
+			else if (completed != null)
+			{
+				completed(true);
 			}
 		}
 
