@@ -374,7 +374,7 @@ namespace TalviTec.PPSP.Framework
         /// <summary>
         /// True only when strA is numerically greater than strB. Leading zeros are ignored, so
         /// "012" against "9" compares 12 with 9 and returns true; equal values return false.
-        /// Callers pass only digit runs, which int.Parse accepts.
+        /// Callers pass only digit runs, which are compared digit by digit.
         /// </summary>
         private bool CompareStrSize(string strA, string strB)
         {
@@ -390,11 +390,11 @@ namespace TalviTec.PPSP.Framework
             {
                 for(int i = 0; i<a.Length;i++)
                 {
-                    if (int.Parse(a.Substring(i)) > int.Parse(b.Substring(i)))
+                    if (a[i] > b[i])
                     {
                         return true;
                     }
-                    else if (int.Parse(a.Substring(i)) < int.Parse(b.Substring(i)))
+                    else if (a[i] < b[i])
                     {
                         return false;
                     }

@@ -11,6 +11,7 @@ namespace ClientTool.Tests.Framework
         [InlineData("1-3,5", true)]
         [InlineData("3-3", true)]
         [InlineData("5-3", false)]
+        [InlineData("2222222222-3333333333", true)]
         [InlineData("1-3-5", false)]
         [InlineData("0,1", false)]
         [InlineData("1,,2", false)]
