@@ -387,11 +387,11 @@ namespace TalviTec.PPSP.Framework
             {
                 for (int i = 0; i < strAValue.Length; i++)
                 {
-                    if (int.Parse(strAValue.Substring(i)) > int.Parse(strBValue.Substring(i)))
+                    if (string.CompareOrdinal(strAValue.Substring(i), strBValue.Substring(i)) > 0)
                     {
                         return true;
                     }
-                    else if (int.Parse(strAValue.Substring(i)) < int.Parse(strBValue.Substring(i)))
+                    else if (string.CompareOrdinal(strAValue.Substring(i), strBValue.Substring(i)) < 0)
                     {
                         return false;
                     }
