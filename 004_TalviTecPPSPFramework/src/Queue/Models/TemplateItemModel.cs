@@ -19,10 +19,10 @@ namespace TalviTec.PPSP.Framework.Queue.Models
         public string TemplateId
         {
             get { return _templateId; }
-            // A value written here is not stored; the field takes the current _name.
+            // A value written here is stored as the template id.
             set
             {
-                _templateId = _name;
+                _templateId = value;
                 OnPropertyChanged("TemplateId");
             }
         }
