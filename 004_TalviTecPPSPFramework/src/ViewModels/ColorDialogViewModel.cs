@@ -613,7 +613,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
                 }
             }
         }
-        private Visibility _IsVisibleInfo;
+        private Visibility _IsVisibleInfo = Visibility.Collapsed;
         public Visibility IsVisibleInfo
         {
             get { return _IsVisibleInfo; }
