@@ -35,8 +35,10 @@ namespace TalviTec.PPSP.Framework.ViewModels
 
         public override void Reset(Action<bool> completed)
         {
-            // Reset never calls completed, so a caller waiting on the callback gets none.
+            // The model resets synchronously, so completed is reported straight after.
             Model.Reset();
+            if (completed != null)
+                completed(true);
         }
 
         public override void Cancel(Action<bool> completed)
