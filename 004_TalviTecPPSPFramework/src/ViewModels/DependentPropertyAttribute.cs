@@ -153,8 +153,8 @@ namespace TalviTec.PPSP.Framework.ViewModels
 
             private void PropertyChangedOnTargetObject(object sender, PropertyChangedEventArgs e)
             {
-                // A null name means every property changed, so every recorded child is announced.
-                if (e.PropertyName == null)
+                // A null or empty name means every property changed, so every recorded child is announced.
+                if (string.IsNullOrEmpty(e.PropertyName))
                 {
                     AllPropertyChanged();
                     return;
@@ -571,7 +571,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
 
                 public override MethodInfo GetSetMethod(bool nonPublic)
                 {
-                    return _basePropertyInfo.GetSetMethod();
+                    return _basePropertyInfo.GetSetMethod(nonPublic);
                 }
 
                 public override object GetValue(object obj, BindingFlags invokeAttr, Binder binder, object[] index, System.Globalization.CultureInfo culture)
