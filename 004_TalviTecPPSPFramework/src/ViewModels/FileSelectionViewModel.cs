@@ -110,8 +110,8 @@ namespace TalviTec.PPSP.Framework.ViewModels
         /// <summary>
         /// Builds the allowed sources in a fixed order: touch or browser use drops Client, the
         /// loopback case drops Client, non-XCP/XGP engines drop Network, and FileSaveToUICDrive
-        /// then overrides all of that. The starting model is the server model only when exactly
-        /// Server is left. Both, All and Client start on the client model.
+        /// then overrides all of that. The starting model is the server model when Server is
+        /// allowed and Client is not. Otherwise it starts on the client model.
         /// </summary>
         public FileSelectionViewModel(bool multiSelect, SelectableSourceType selectableType = SelectableSourceType.Both, bool isTextBoxReadOnly = false, bool enableSaveToServerFolder = false, bool useURIEncode = false)
         {
@@ -162,9 +162,10 @@ namespace TalviTec.PPSP.Framework.ViewModels
             _loadAllFolders = SystemConfiguration.Current.LoadAllFolders;
             _isURIEncode = useURIEncode;
             this.FilterItems = new List<FilterItem>();
-            // Only a pure Server selection starts on the server side. Mixed sets default to the
-            // client view.
-            if (_selectableType == SelectableSourceType.Server)
+            // A selection with Server but without Client starts on the server side. Other sets
+            // default to the client view.
+            if (((_selectableType & SelectableSourceType.Client) == 0) &&
+                ((_selectableType & SelectableSourceType.Server) != 0))
             {
                 _sourceType = FileSelectionSourceType.Server;
                 this._model = new ServerFileSelectionModel();
@@ -321,7 +322,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
                     }
                     // The requested value can be replaced before it is stored, so reading
                     // SourceType back may not return what was set.
-                    if (ProductDepend.Current.FileSaveToUICDrive)
+                    if ((ProductDepend.Current != null) && ProductDepend.Current.FileSaveToUICDrive)
                     {
                         if ((ServiceBase.IsLoopback) || ((!EnableSaveToServerFolder) && (!SystemConfiguration.Current.AllowServerFullAccess))) //開発機または、保存場所の選択でサーバフォルダへ保存しない場合は、ソースタイプをクライアントのみにする。
                         {
@@ -455,6 +456,9 @@ namespace TalviTec.PPSP.Framework.ViewModels
                 {
                     _folderItems = value;
                     OnPropertyChanged("FolderItems");
+                    _selectedFolderItem = null;
+                    OnPropertyChanged("SelectedFolderItem");
+                    SelectedFolderItemTree = new List<FolderItem>();
 
                     ReloadRootFolders();
                     ReloadFiles(null);
@@ -571,7 +575,12 @@ namespace TalviTec.PPSP.Framework.ViewModels
                         {
                             model2.ConnectNetworkFolder(tmpfolder.Get<string>("DestName"), (resC) =>
                             {
-                                FolderItem folderItem = new FolderItem(_model, _loadAllFolders, _isURIEncode) { Name = tmpfolder.Get<string>("Path"), DisplayName = tmpfolder.Get<string>("DestName") };
+                                if (model.IsCanceled)
+                                {
+                                    Logger.Warn("reload folder canceled");
+                                    return;
+                                }
+                                FolderItem folderItem = new FolderItem(model, _loadAllFolders, _isURIEncode) { Name = tmpfolder.Get<string>("Path"), DisplayName = tmpfolder.Get<string>("DestName") };
                                 FolderItems.Add(folderItem);
 
 
