@@ -83,11 +83,9 @@ namespace TalviTec.PPSP.Framework.ViewModels
                     break;
                 case NotifyCollectionChangedAction.Remove:
                     var removedItem = (TItemModel)e.OldItems[0];
-                    // The filter is checked again when an item is removed. If the item no longer
-                    // passes the filter, it stays in Items.
-                    if (!this.FilterItem(removedItem))
+                    // The item is removed from Items whenever Items holds it, whatever its current filter state.
+                    if (!this.Items.Remove(removedItem))
                         break;
-                    this.Items.Remove(removedItem);
                     this.OnPropertyChanged("ItemNum");
                     break;
                 // A Reset event rebuilds the whole filtered list.
@@ -126,7 +124,15 @@ namespace TalviTec.PPSP.Framework.ViewModels
             {
                 if (_model != value)
                 {
+                    if (_model != null)
+                        _model.CollectionChanged -= _items_CollectionChanged;
                     _model = value;
+                    if (_model != null)
+                    {
+                        _model.CollectionChanged += _items_CollectionChanged;
+                        if (_items != null)
+                            ApplyFilter();
+                    }
                     OnPropertyChanged("Model");
                 }
             }
