@@ -939,9 +939,8 @@ namespace TalviTec.PPSP.Framework.ViewModels
         {
             if (FolderItems != null)
             {
-                // Uses the first root, in list order, whose name starts the path, ignoring case.
-                // An earlier shorter root can win over a longer one.
-                var rootFolder = FolderItems.Where(x => path.StartsWith(x.Name, StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
+                // Uses the longest-named root whose name starts the path, ignoring case.
+                var rootFolder = FolderItems.Where(x => path.StartsWith(x.Name, StringComparison.CurrentCultureIgnoreCase)).OrderByDescending(x => x.Name.Length).FirstOrDefault();
                 if (rootFolder == null)
                 {
                     Logger.Error("root folder not found: {0}", path);
@@ -974,7 +973,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
             {
                 // Same root matching as for local folders, applied to share paths. It is called
                 // again each time another share is added.
-                var rootFolder = FolderItems.Where(x => folder_name.StartsWith(x.Name, StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
+                var rootFolder = FolderItems.Where(x => folder_name.StartsWith(x.Name, StringComparison.CurrentCultureIgnoreCase)).OrderByDescending(x => x.Name.Length).FirstOrDefault();
                 if (rootFolder == null)
                 {
                     Logger.Error("root folder not found: {0}", folder_name);

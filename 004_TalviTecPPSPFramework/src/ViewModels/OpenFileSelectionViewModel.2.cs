@@ -52,9 +52,9 @@ namespace TalviTec.PPSP.Framework.ViewModels
                 {
                     //if network folder
                     var model = _model as NetworkFileSelectionModel;
-                    // The root folder is the first folder item whose name is a prefix of the
+                    // The root folder is the longest-named folder item whose name is a prefix of the
                     // selected path, compared without regard to case.
-                    var wf = FolderItems.Where(x => SelectedFolderItem.FullName.StartsWith(x.Name, StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
+                    var wf = FolderItems.Where(x => SelectedFolderItem.FullName.StartsWith(x.Name, StringComparison.CurrentCultureIgnoreCase)).OrderByDescending(x => x.Name.Length).FirstOrDefault();
                     if (wf == null)
                     {
                         Logger.Error("root folder not found: {0}", SelectedFolderItem.FullName);

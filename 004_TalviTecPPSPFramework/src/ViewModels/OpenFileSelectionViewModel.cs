@@ -54,10 +54,10 @@ namespace TalviTec.PPSP.Framework.ViewModels {
             }
             if (FileSelectionSourceType.Network == SourceType) {
                 var model = _model as NetworkFileSelectionModel;
-                // Takes the first root in FolderItems whose Name is a prefix of the selected path,
+                // Takes the longest-named root in FolderItems whose Name is a prefix of the selected path,
                 // compared case-insensitively under the current culture. The root's DisplayName,
                 // not its Name, is what gets connected and disconnected below.
-                var rootFolder = FolderItems.Where(x => SelectedFolderItem.FullName.StartsWith(x.Name, System.StringComparison.CurrentCultureIgnoreCase)).FirstOrDefault();
+                var rootFolder = FolderItems.Where(x => SelectedFolderItem.FullName.StartsWith(x.Name, System.StringComparison.CurrentCultureIgnoreCase)).OrderByDescending(x => x.Name.Length).FirstOrDefault();
                 if (rootFolder == null) {
                     Logger.Error("root folder not found: {0}", SelectedFolderItem.FullName);
                     if (completed != null) {
