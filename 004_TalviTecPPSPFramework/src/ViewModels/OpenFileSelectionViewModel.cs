@@ -3,7 +3,7 @@
  * FilterItems. ReloadFiles refills FileItems for the selected folder through the shared model's
  * asynchronous GetFiles call and then its GetFolders call, so folders end up ahead of files. For a
  * network source it first connects the root folder that the selected path starts with, and
- * disconnects it again on success or on cancel. Selection changes rebuild SelectedFileName, which
+ * disconnects it again when the reload ends. Selection changes rebuild SelectedFileName, which
  * SelectedFilePath appends to the selected folder's FullName.
  */
 using System.Linq;
@@ -156,6 +156,13 @@ namespace TalviTec.PPSP.Framework.ViewModels {
                                     // A folder-list failure shows an error message by resource
                                     // key, while a file-list failure is only logged.
                                     AsyncMessage.ShowErrorMessage(null, "fileSelection_folderList_failed");
+                                    if (isConnect) {
+                                        model.DisconnectNetworkFolder(rootFolder.DisplayName, resDC => {
+                                            if (resDC != ServiceResult.SUCCESS) {
+                                                Logger.Warn("failed Disconnect : {0}", rootFolder.DisplayName);
+                                            }
+                                        });
+                                    }
                                     if (completed != null) {
                                         completed(false);
                                     }
@@ -165,6 +172,13 @@ namespace TalviTec.PPSP.Framework.ViewModels {
                         }
                         // Reached only when GetFiles did not return SUCCESS.
                         Logger.Error("failed to get flies: {0}", SelectedFolderItem.FullName);
+                        if (isConnect) {
+                            model.DisconnectNetworkFolder(rootFolder.DisplayName, resDC => {
+                                if (resDC != ServiceResult.SUCCESS) {
+                                    Logger.Warn("failed Disconnect : {0}", rootFolder.DisplayName);
+                                }
+                            });
+                        }
                         if (completed != null) {
                             completed(false);
                         }
