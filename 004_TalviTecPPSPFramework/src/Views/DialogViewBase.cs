@@ -125,6 +125,7 @@ namespace TalviTec.PPSP.Framework.Views
             OKButton.Visibility = ((buttons & ( int )DialogViewButtons.OK) > 0) ? Visibility.Visible : Visibility.Collapsed;
             ApplyButton.Visibility = ((buttons & ( int )DialogViewButtons.Apply) > 0) ? Visibility.Visible : Visibility.Collapsed;
             ResetButton.Visibility = ((buttons & ( int )DialogViewButtons.Reset) > 0) ? Visibility.Visible : Visibility.Collapsed;
+            HelpButton.Visibility = ((buttons & ( int )DialogViewButtons.Help) > 0) ? Visibility.Visible : Visibility.Collapsed;
             // Close reuses the Cancel button, so either flag shows it.
             CancelButton.Visibility = (((buttons & ( int )DialogViewButtons.Cancel) > 0)
                 || ((buttons & ( int )DialogViewButtons.Close) > 0)
