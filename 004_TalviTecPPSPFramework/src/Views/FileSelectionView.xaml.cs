@@ -18,6 +18,7 @@ namespace TalviTec.PPSP.Framework.Views
         /// </summary>
         private string _searchText = "";
         private System.Windows.Threading.DispatcherTimer _timer;
+        private FileSelectionViewModel _subscribedViewModel;
 
         public FileSelectionView()
         {
@@ -26,14 +27,15 @@ namespace TalviTec.PPSP.Framework.Views
         }
 
         /// <summary>
-        /// The FileItemsLoaded handler is attached on every Loaded event, so a view loaded more
-        /// than once adds one more handler each time.
+        /// The FileItemsLoaded handler is attached once per view model, so a view loaded more
+        /// than once does not add another handler each time.
         /// </summary>
         void FileSelectionView_Loaded(object sender, RoutedEventArgs e)
         {
-            if (DataContext is FileSelectionViewModel)
+            if (DataContext is FileSelectionViewModel && DataContext != _subscribedViewModel)
             {
                 var vm = DataContext as FileSelectionViewModel;
+                _subscribedViewModel = vm;
                 vm.FileItemsLoaded += (sender2, e2) =>
                     {
                         // Setting the current cell to the first row after a load lets keyboard
@@ -71,7 +73,7 @@ namespace TalviTec.PPSP.Framework.Views
             {
                 _timer = new System.Windows.Threading.DispatcherTimer();
                 _timer.Interval = new TimeSpan(0, 0, 1);
-                _timer.Tick += (sender2, e2) => _searchText = "";
+                _timer.Tick += (sender2, e2) => { _searchText = ""; _timer.Stop(); };
                 _timer.Start();
             }
 
@@ -108,10 +110,10 @@ namespace TalviTec.PPSP.Framework.Views
                 }
                 else
                 {
-                    // From right after the current selection to the end
+                    // From the current selection (right after it for a single character) to the end
                     var fileItem2 = vm.FileItems
                         .SkipWhile(item => item != vm.InternalSelectedFileItem)
-                        .Skip(1)
+                        .Skip(_searchText.Length > 1 ? 0 : 1)
                         .Where(item => item.Name.StartsWith(_searchText, StringComparison.CurrentCultureIgnoreCase))
                         .FirstOrDefault();
 
