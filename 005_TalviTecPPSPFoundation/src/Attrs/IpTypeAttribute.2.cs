@@ -285,10 +285,10 @@ namespace TalviTec.PPSP.Foundation.Attrs
                                         return false;
                                     }
                                 }
-                                // The IPv4 tail takes two of the eight groups, so at most 7 - 3 =
-                                // 4 hex groups remain beside "::", leaving at least one group for
-                                // the zero run.
-                                if (v6_s2.Length > (IPV6_COLON_NUM - IPV4_PERIOD_NUM))
+                                // The IPv4 tail takes two of the eight groups, so at most 8 - 2 -
+                                // 1 = 5 hex groups remain beside "::", leaving at least one group
+                                // for the zero run.
+                                if (v6_s2.Length > (IPV6_COLON_NUM - 2))
                                 {
                                     return false;
                                 }
@@ -310,7 +310,7 @@ namespace TalviTec.PPSP.Foundation.Attrs
                                         return false;
                                     }
                                 }
-                                if (v6_s1.Length > (IPV6_COLON_NUM - IPV4_PERIOD_NUM))
+                                if (v6_s1.Length > (IPV6_COLON_NUM - 2))
                                 {
                                     return false;
                                 }
@@ -347,7 +347,7 @@ namespace TalviTec.PPSP.Foundation.Attrs
                                         return false;
                                     }
                                 }
-                                if ((v6_s1.Length + v6_s2.Length) > (IPV6_COLON_NUM - IPV4_PERIOD_NUM))
+                                if ((v6_s1.Length + v6_s2.Length) > (IPV6_COLON_NUM - 2))
                                 {
                                     return false;
                                 }
@@ -357,11 +357,10 @@ namespace TalviTec.PPSP.Foundation.Attrs
                     }
                     else
                     {
-                        // Without "::", six groups plus the IPv4 tail need exactly 7 - 3 = 4
+                        // Without "::", six groups plus the IPv4 tail need exactly 7 - 1 = 6
                         // colons before it, e.g. "0:0:0:0:0:ffff:" plus the tail means the colon
-                        // count must be six; the constant gives four, which is what is compared
-                        // here.
-                        if (colon_num != IPV6_COLON_NUM - IPV4_PERIOD_NUM)
+                        // count must be six, which is what is compared here.
+                        if (colon_num != IPV6_COLON_NUM - 1)
                         {
                             return false;
                         }

@@ -24,6 +24,7 @@ namespace ClientTool.Tests.Foundation
         [InlineData("192.168.0.1", true, false)]
         [InlineData("256.1.1.1", false, false)]
         [InlineData("::1", false, true)]
+        [InlineData("0:0:0:0:0:ffff:192.168.0.1", false, true)]
         [InlineData("fe80::1%3", false, false)]
         public void AddressCheckTellsTheFamily(string value, bool v4, bool v6)
         {
