@@ -13,6 +13,16 @@ namespace TalviTec.PPSP.Foundation.Attrs
     {
         private string ipTypeProperty;
 
+        private readonly object typeId = new object();
+
+        /// <summary>
+        /// Unique per instance, so several of these checks on one property all stay.
+        /// </summary>
+        public override object TypeId
+        {
+            get { return this.typeId; }
+        }
+
         /// <summary>
         /// errorMsg is a resource key looked up in ValidationStrings, not the message text itself.
         /// </summary>

@@ -25,6 +25,19 @@ namespace TalviTec.PPSP.Foundation.Attrs
         private string ipTypeProperty;
 
         /// <summary>
+        /// Identity of this instance, so several instances on one property stay distinct.
+        /// </summary>
+        private readonly object typeId = new object();
+
+        /// <summary>
+        /// Unique identifier of this attribute instance.
+        /// </summary>
+        public override object TypeId
+        {
+            get { return this.typeId; }
+        }
+
+        /// <summary>
         /// IpTypeAttribute Constructor.
         /// </summary>
         /// <param name="ipTypeProperty">validation property</param>
@@ -100,8 +113,8 @@ namespace TalviTec.PPSP.Foundation.Attrs
                         {
                             if (!(ipAddrData.Ipv6Match || ipAddrData.Ipv4Match))
                             {
-                                // The failure result has an empty message and names no members.
-                                return new ValidationResult(string.Empty);
+                                // The failure result carries the configured error message and names no members.
+                                return new ValidationResult(this.FormatErrorMessage(validationContext.DisplayName));
                             }
                         }
 
@@ -110,7 +123,7 @@ namespace TalviTec.PPSP.Foundation.Attrs
                         {
                             if (!ipAddrData.Ipv4Match)
                             {
-                                return new ValidationResult(string.Empty);
+                                return new ValidationResult(this.FormatErrorMessage(validationContext.DisplayName));
                             }
                         }
 
@@ -119,7 +132,7 @@ namespace TalviTec.PPSP.Foundation.Attrs
                         {
                             if (!ipAddrData.Ipv6Match)
                             {
-                                return new ValidationResult(string.Empty);
+                                return new ValidationResult(this.FormatErrorMessage(validationContext.DisplayName));
                             }
                         }
 
