@@ -44,10 +44,12 @@ namespace TalviTec.PPSP.Foundation.Collections
 
                     if (!FilterItem(addItem)) return;
 
-                    int index = e.NewStartingIndex;
+                    int index = e.NewStartingIndex == -1
+                        ? -1
+                        : this.Where(x => this.SourceItems.IndexOf(x) < e.NewStartingIndex).Count();
 
-                    // NewStartingIndex is a source index, so it is used only as a position hint;
-                    // -1 or an index past the end appends instead.
+                    // NewStartingIndex is a source index, so it is mapped to the number of shown
+                    // items that precede it in the source; -1 or an index past the end appends instead.
                     if (this.Count <= index || index == -1)
                     {
                         this.Add(addItem);
@@ -63,9 +65,7 @@ namespace TalviTec.PPSP.Foundation.Collections
 
                     TItem removeItem = (TItem)e.OldItems[0];
 
-                    // Items that fail the current filter are assumed absent and skipped.
-                    if (!FilterItem(removeItem)) return;
-
+                    // Items are removed whenever shown, whether or not they pass the current filter.
                     if (this.Contains(removeItem))
                     {
                         this.Remove(removeItem);
@@ -73,6 +73,8 @@ namespace TalviTec.PPSP.Foundation.Collections
 
                     break;
 
+                case NotifyCollectionChangedAction.Replace:
+                case NotifyCollectionChangedAction.Move:
                 case NotifyCollectionChangedAction.Reset:
                     this.ApplyFilter();
                     break;
