@@ -28,9 +28,8 @@ namespace TalviTec.PPSP.Foundation.Localizability
                 {
                     resMgr = EnumStrings.ResourceManager;
                 }
-                // A key missing from the resources returns null here rather than reaching the
-                // catch.
-                return resMgr.GetString(resname);
+                // A key missing from the resources gives the raw key too.
+                return resMgr.GetString(resname) ?? resname;
             }
             catch (Exception)
             {

@@ -32,7 +32,7 @@ namespace TalviTec.PPSP.Foundation.Localizability
                     //指定されていない場合は、PPSP.Foundation.dll版を適用
                     resMgr = EnumStrings.ResourceManager;
                 }
-                return resMgr.GetString(item);
+                return resMgr.GetString(item) ?? item;
             }
             catch (System.Exception)
             {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Attrs;
+using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.Foundation.Security;
 using Xunit;
 
@@ -31,6 +32,15 @@ namespace ClientTool.Tests.Foundation
             var check = new CIPAddressCheck(value);
             Assert.Equal(v4, check.Ipv4Match);
             Assert.Equal(v6, check.Ipv6Match);
+        }
+
+        private enum Unlisted { Value }
+
+        // A value that the string table does not hold reads as its key, not null.
+        [Fact]
+        public void EnumWithoutAnEntryReadsAsItsKey()
+        {
+            Assert.Equal("Unlisted_Value", EnumUtility.GetString(Unlisted.Value));
         }
 
         // Whitespace splits every time, so two spaces give an empty token.
