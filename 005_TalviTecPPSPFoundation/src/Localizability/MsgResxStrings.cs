@@ -77,14 +77,17 @@ namespace TalviTec.PPSP.Foundation.Localizability
         {
             // Managers are created once per name and kept for the process lifetime. Creating one
             // does not check that the resource exists; that surfaces on the first lookup.
-            if (_resMgrDict.ContainsKey(resxName))
+            lock (_resMgrDict)
             {
-                return _resMgrDict[resxName];
-            }
+                if (_resMgrDict.ContainsKey(resxName))
+                {
+                    return _resMgrDict[resxName];
+                }
 
-            ResourceManager resMgr = new ResourceManager(resxName, typeof(ApplicationStrings).Assembly);
-            _resMgrDict[resxName] = resMgr;
-            return resMgr;
+                ResourceManager resMgr = new ResourceManager(resxName, typeof(ApplicationStrings).Assembly);
+                _resMgrDict[resxName] = resMgr;
+                return resMgr;
+            }
         }
 
         /// <summary>
