@@ -294,9 +294,9 @@ namespace TalviTec.PPSP.Foundation
             var m = new Localizability.BindingMessage(target);
             var windowTitle = m.GetWindowTitleText();
             var isChecked = target.IsChecked;
-            // IsChecked is nullable. For a toggle in the indeterminate state, Value throws instead
-            // of logging.
-            if (isChecked.Value) {
+            // IsChecked is nullable. A toggle in the indeterminate state is logged as
+            // unselected.
+            if (isChecked == true) {
                 OperationLogger.WriteLine("{0}: togglebutton '{1}' selected: {2} ({3})",
                                           windowTitle,
                                           target.Name,
@@ -429,8 +429,8 @@ namespace TalviTec.PPSP.Foundation
             var windowTitle = m.GetWindowTitleText();
             var isChecked = target.IsChecked;
             // The same holds here: an indeterminate (three-state) checkbox has a null IsChecked,
-            // and reading Value throws.
-            if (isChecked.Value) {
+            // and it is logged as unselected.
+            if (isChecked == true) {
                 OperationLogger.WriteLine("{0}: checkbox '{1}' selected: {2} ({3})",
                                           windowTitle,
                                           target.Name,

@@ -175,7 +175,7 @@ namespace TalviTec.PPSP.Foundation
 
             string winTitle = binding.GetWindowTitleText();
 
-            if (target.IsChecked.Value)
+            if (target.IsChecked == true)
             {
                 WriteLine("{0}: togglebutton '{1}' selected: {2} ({3})",
                     winTitle,
@@ -282,7 +282,7 @@ namespace TalviTec.PPSP.Foundation
 
             string winTitle = binding.GetWindowTitleText();
 
-            if (target.IsChecked.Value)
+            if (target.IsChecked == true)
             {
                 WriteLine("{0}: checkbox '{1}' selected: {2} ({3})",
                     winTitle,
