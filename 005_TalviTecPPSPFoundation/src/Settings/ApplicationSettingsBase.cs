@@ -39,9 +39,9 @@ namespace TalviTec.PPSP.Foundation.Settings
             }
             set
             {
-                // This compares object references, so a boxed value equal to the stored one still
-                // counts as a change and notifies.
-                if (_settings[key] != value)
+                // This compares values, so a boxed value equal to the stored one does not count
+                // as a change.
+                if (!Equals(_settings[key], value))
                 {
                     _settings[key] = value;
                     OnPropertyChanged(key);
