@@ -100,14 +100,14 @@ namespace TalviTec.PPSP.Foundation.States
         }
 
         /// <summary>
-        /// The display name is used only in Printer mode and only when it is not empty; otherwise
+        /// The display name is used only in Server mode and only when it is not empty; otherwise
         /// the user name is shown. This value raises no change notification of its own.
         /// </summary>
         public string UserNameForDisplay
         {
             get
             {
-                if (Mode == AuthentificationMode.Printer && 
+                if (Mode == AuthentificationMode.Server && 
                     !string.IsNullOrEmpty(this._displayName))
                 {
                     return this._displayName;

@@ -76,10 +76,10 @@ namespace TalviTec.PPSP.Foundation.States
         {
             get 
             {
-                // The display name replaces the user name only in Printer mode and only when it is
-                // non-empty: Server mode with a display name set still returns the user name. No
+                // The display name replaces the user name only in Server mode and only when it is
+                // non-empty: other modes with a display name set still return the user name. No
                 // setter notifies this property's name.
-                if (this.Mode == AuthentificationMode.Printer && !string.IsNullOrEmpty(_displayName))
+                if (this.Mode == AuthentificationMode.Server && !string.IsNullOrEmpty(_displayName))
                 {
                     return _displayName;
                 }
