@@ -15,7 +15,7 @@ namespace TalviTec.PPSP.Foundation.States
             /// </summary>
             private Dictionary<string,List<string>> _currentGroupList = new Dictionary<String,List<string>>();
             private ObservableCollection<String> _addAuthorities = new ObservableCollection<String>();
-            private Dictionary<string, List<string>> _preGroupList;
+            private Dictionary<string, List<string>> _preGroupList = new Dictionary<string, List<string>>();
             private string _preUserName = "";
             public readonly IDictionary<LogonLevel, string> DefaultGroupName = new Dictionary<LogonLevel, string> { { LogonLevel.Administrator, "Administrators" }, {LogonLevel.Engineer,"ceusers"}, { LogonLevel.Operator, "Operators" }, { LogonLevel.User, "Users" } };
 

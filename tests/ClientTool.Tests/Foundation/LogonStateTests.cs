@@ -31,6 +31,15 @@ namespace ClientTool.Tests.Foundation
             Assert.Equal("first", state.CurrentUserName);
         }
 
+        // A cancel before any groups were set leaves no groups, and the state stays usable.
+        [Fact]
+        public void CancelBeforeAnyGroupsLeavesNone()
+        {
+            var state = NewState();
+            state.CancelLogon();
+            Assert.Empty(state.CurrentGroupNameList);
+        }
+
         // Reset takes the defaults set before it, and tells listeners of the new level.
         [Fact]
         public void ResetTakesTheDefaults()
