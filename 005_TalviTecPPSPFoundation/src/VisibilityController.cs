@@ -340,8 +340,8 @@ namespace TalviTec.PPSP.Foundation
                     if (!SystemState.FeatureState.ContainsKey(featureIDKey.Value))
                     {
                         SystemState.FeatureState.SetValidation(featureIDKey.Value, true);
-                        SystemState.FeatureState.SetName(featureIDKey.Value, GetStringsOfResources(featureNameKey.Value));
-                        SystemState.FeatureState.SetComment(featureIDKey.Value, GetStringsOfResources(featureCommentKey.Value));
+                        SystemState.FeatureState.SetName(featureIDKey.Value, featureNameKey != null ? GetStringsOfResources(featureNameKey.Value) : "");
+                        SystemState.FeatureState.SetComment(featureIDKey.Value, featureCommentKey != null ? GetStringsOfResources(featureCommentKey.Value) : "");
                     }
 
                     // feature check
