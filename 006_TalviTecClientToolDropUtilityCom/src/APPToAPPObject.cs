@@ -195,9 +195,9 @@ namespace TalviTec.ClientTool.DropUtilityCommon
             mLogger.LogWrite("NextObject Regstry path {0}", Path);
             if (WriteToRegstry(Path,
                 DROPUTILITY_REGISTRY_KEY_SAMESETTING, printfileinfo)
-                && printdataprop != null
-                && WriteToRegstryDataContract(Path,
-                DROPUTILITY_REGISTRY_KEY_NEXTOPTION, printdataprop))
+                && (printdataprop == null
+                || WriteToRegstryDataContract(Path,
+                DROPUTILITY_REGISTRY_KEY_NEXTOPTION, printdataprop)))
             {
                 mLogger.LogWrite("NextObject Regstry set End");
                 return Path;
@@ -268,6 +268,7 @@ namespace TalviTec.ClientTool.DropUtilityCommon
             catch (Exception ex)
             {
                 mLogger.LogWrite(string.Format("WriteToRegstry error message[{0}]", ex.Message));
+                return false;
             }
             finally
             {
@@ -338,6 +339,7 @@ namespace TalviTec.ClientTool.DropUtilityCommon
             catch (Exception ex)
             {
                 mLogger.LogWrite(string.Format("WriteToRegstry error message[{0}]", ex.Message));
+                return false;
             }
             finally
             {
