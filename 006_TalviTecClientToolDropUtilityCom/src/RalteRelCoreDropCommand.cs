@@ -429,13 +429,12 @@ namespace TalviTec.ClientTool.DropUtilityCommon
             {
                 // A non-success HTTP status makes GetResponse throw, which becomes 3002. Such
                 // replies never reach parsing.
-                HttpWebResponse httpres = (HttpWebResponse)httpreq.GetResponse();
-
+                using (HttpWebResponse httpres = (HttpWebResponse)httpreq.GetResponse())
                 // 指定したURLからのレスポンスのストリームを取得する
-                Stream httpresst = httpres.GetResponseStream();
-
+                using (Stream httpresst = httpres.GetResponseStream())
                 //ストリームから文字を読み込む際に，文字コードをUTF-8とする
-                StreamReader sr = new StreamReader(httpresst, Encoding.GetEncoding("utf-8"));
+                using (StreamReader sr = new StreamReader(httpresst, Encoding.GetEncoding("utf-8")))
+                {
 
 
                 //JPEG，PDFなどのバイナリーデータを充てるのはまずいので、
@@ -445,6 +444,7 @@ namespace TalviTec.ClientTool.DropUtilityCommon
                 sr.Close();
                 httpresst.Close();
                 httpres.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -565,12 +565,14 @@ namespace TalviTec.ClientTool.DropUtilityCommon
         {
             //エラー処理
 
-            Console.WriteLine("{0},parameter = {1}", REPLY_PARAM_KEY_RECOVER, parseData[REPLY_PARAM_KEY_RECOVER]);
+            string recover;
+            parseData.TryGetValue(REPLY_PARAM_KEY_RECOVER, out recover);
+            Console.WriteLine("{0},parameter = {1}", REPLY_PARAM_KEY_RECOVER, recover);
 
             //再受け付けチェック
             bool ret = false;
 
-            if (parseData[REPLY_PARAM_KEY_RECOVER]  == "1")
+            if (recover == "1")
             {
                 ret = true;
             }
