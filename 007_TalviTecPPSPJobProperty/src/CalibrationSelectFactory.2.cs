@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.JobProperty.Views;
 using TalviTec.PPSP.JobProperty.ViewModels;
@@ -26,7 +27,7 @@ namespace TalviTec.PPSP.JobProperty {
             this.Width = 800d;
             this.Height = 400d;
             this.Title = JobPropertyStrings.CalibrationSelectDialog_Title;
-            this.Buttons = MessageBoxButton.OKCancelApply;
+            this.Buttons = (int)DialogViewButtons.OKCancel;
         }
 
         /// <summary>
@@ -36,7 +37,7 @@ namespace TalviTec.PPSP.JobProperty {
             this.Width = 800d;
             this.Height = 400d;
             this.Title = JobPropertyStrings.CalibrationSelectDialog_Title;
-            this.Buttons = MessageBoxButton.OKCancelApply;
+            this.Buttons = (int)DialogViewButtons.OKCancel;
             _isLocalDataMode = isLocalDataMode;
         }
 
