@@ -48,7 +48,9 @@ namespace TalviTec.PPSP.JobProperty.Comparer
                     {
                         // Between two exception pages, range mode 1 sorts first, then mode 2.
                         // Int32.Parse throws if a mode is not a number.
-                        if (Int32.Parse(x.ExceptionsPageRangeMode) == 1)
+                        if (Int32.Parse(x.ExceptionsPageRangeMode) == Int32.Parse(y.ExceptionsPageRangeMode))
+                            result = 0;
+                        else if (Int32.Parse(x.ExceptionsPageRangeMode) == 1)
                             result = -1;
                         else if (Int32.Parse(y.ExceptionsPageRangeMode) == 1)
                             result = 1;

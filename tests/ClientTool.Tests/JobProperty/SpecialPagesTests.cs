@@ -59,6 +59,13 @@ namespace ClientTool.Tests.JobProperty
         }
 
         [Fact]
+        public void ExceptionPagesOfRangeModeOneCompareEqual()
+        {
+            var comparer = new SpecialPagesComparer();
+            Assert.Equal(0, comparer.Compare(Item(SpecialPageTypeEnum.TYPE_EXCEPTIONS, 3, rangeMode: "1"), Item(SpecialPageTypeEnum.TYPE_EXCEPTIONS, 3, rangeMode: "1")));
+        }
+
+        [Fact]
         public void InsertsSortByIndex()
         {
             var inserts = new List<SpecialPagesItemModel> { new SpecialPagesItemModel(new PropDict()) { InsertsIndex = 4 }, new SpecialPagesItemModel(new PropDict()) { InsertsIndex = 0 } };
