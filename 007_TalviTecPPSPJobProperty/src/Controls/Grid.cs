@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Media;
 
 namespace TalviTec.PPSP.JobProperty.Controls
@@ -81,9 +82,12 @@ namespace TalviTec.PPSP.JobProperty.Controls
                     {
                         for (int i = grid.ColumnDefinitions.Count; i < this.columnDefinitionCollection.Count; i++)
                         {
-                            // The same ColumnDefinition instance is added to each grid that lacks
-                            // it.
-                            grid.ColumnDefinitions.Add(this.columnDefinitionCollection[i].Column);
+                            // Each grid that lacks the column gets its own ColumnDefinition whose
+                            // MinWidth follows the shared definition.
+                            ColumnDefinition column = new ColumnDefinition();
+                            column.Width = this.columnDefinitionCollection[i].Column.Width;
+                            column.SetBinding(ColumnDefinition.MinWidthProperty, new Binding("MinWidth") { Source = this.columnDefinitionCollection[i].Column });
+                            grid.ColumnDefinitions.Add(column);
                         }
                     }
                 }
