@@ -177,6 +177,7 @@ namespace TalviTec.PPSP.JobProperty.Controls
                 // The index decides both how many units lie above the target and which unit to
                 // highlight, so the mapping holds only when each top-level child produced exactly
                 // one button.
+                unitCollection[selectBtn].Background = null;
                 selectBtn = int.Parse((sender as TalviTec.PPSP.Controls.Button).KeyName);
 
                 double offset = 0;
@@ -387,14 +388,21 @@ namespace TalviTec.PPSP.JobProperty.Controls
                 return;
             }
 
+            if (current.GetType() == typeof(System.Windows.Controls.CheckBox))
+            {
+                System.Windows.Controls.CheckBox cb = current as System.Windows.Controls.CheckBox;
+                buttonCollection.Add(new TalviTec.PPSP.Controls.Button() { Content = cb.Content });
+                return;
+            }
+
             if (LogicalTreeHelper.GetChildren(current) == null)
             {
                 return;
             }
 
             // Direct children are checked before descending. A checkbox child of either the
-            // project type or the WPF type ends this call, while a checkbox found deeper ends only
-            // that branch, so the remaining siblings are still searched.
+            // project type or the WPF type ends this call, and a checkbox found deeper ends it as
+            // well, so the remaining siblings are not searched.
             foreach (object tc in LogicalTreeHelper.GetChildren(current))
             {
                 if (tc == null)
@@ -413,7 +421,12 @@ namespace TalviTec.PPSP.JobProperty.Controls
                     buttonCollection.Add(new TalviTec.PPSP.Controls.Button() { Content = cb.Content });
                     return;
                 }
+                int found = buttonCollection.Count;
                 FindChildCheckBoxTitle(tc as DependencyObject);
+                if (buttonCollection.Count > found)
+                {
+                    return;
+                }
             }
         }
     }
