@@ -209,8 +209,9 @@ namespace TalviTec.PPSP.JobProperty.Controls
             unit.titleLabel.IsEnabled = unit.IsEnabled;
 
             unit.titleLabel.VerticalAlignment = VerticalAlignment.Center;
-            // Each call adds titleLabel to TitleContent, so Title is expected to be set once.
-            unit.TitleContent.Children.Add(unit.titleLabel);
+            // titleLabel is added to TitleContent only the first time Title is set.
+            if (!unit.TitleContent.Children.Contains(unit.titleLabel))
+                unit.TitleContent.Children.Add(unit.titleLabel);
         }
 
         public bool IsEnabled
@@ -253,8 +254,10 @@ namespace TalviTec.PPSP.JobProperty.Controls
         {
             PropertyItemUnit unit = d as PropertyItemUnit;
             var content = (FrameworkElement)d.GetValue(ContentProperty);
-            // Puts the edit control under the title. It is added to TitleContent without removing
-            // any earlier content.
+            // Puts the edit control under the title, replacing any earlier content.
+            var oldContent = e.OldValue as FrameworkElement;
+            if (oldContent != null)
+                unit.TitleContent.Children.Remove(oldContent);
             content.SetValue(RowProperty, 1);
             unit.TitleContent.Children.Add(content);
         }
