@@ -131,12 +131,11 @@ namespace TalviTec.PPSP.JobProperty.Controls
             PreviewKeyUp += new KeyEventHandler(TokenizingControl_PreviewKeyUp);
             LostFocus += new RoutedEventHandler(TokenizingControl_LostFocus);
 
-            // All three handlers are attached to the same preview text-input event and run in this
-            // order for each input. The last one therefore decides the outcome: _imeFlag ends true
-            // only when the input carries non-empty composition text.
+            // The handlers follow the composition: its start sets _imeFlag, and an empty update or
+            // the final text input clears it.
             TextCompositionManager.AddPreviewTextInputHandler(this, OnPreviewTextInput);
-            TextCompositionManager.AddPreviewTextInputHandler(this, OnPreviewTextInputStart);
-            TextCompositionManager.AddPreviewTextInputHandler(this, OnPreviewTextInputUpdate);
+            TextCompositionManager.AddPreviewTextInputStartHandler(this, OnPreviewTextInputStart);
+            TextCompositionManager.AddPreviewTextInputUpdateHandler(this, OnPreviewTextInputUpdate);
         }
 
         /// <summary>
@@ -361,6 +360,7 @@ namespace TalviTec.PPSP.JobProperty.Controls
             Paragraph myPara = document.Blocks.FirstBlock as Paragraph;
             if (myPara == null)
             {
+                this.TextChanged += OnTokenTextChanged;
                 return;
             }
 
@@ -404,16 +404,17 @@ namespace TalviTec.PPSP.JobProperty.Controls
                 var ttext = Texts.Replace(",", "");
                 string tempString = "";
                 
-                // Overflow count, with the removal starting one character before the caret. For
+                // Overflow count; up to that many characters just before the caret are removed. For
                 // example, with MaxLength 10, Texts "AB,CDE" (5 characters without commas), run
                 // "ABCDEF" (6) and the caret at its end (itemPos 0), lenTemp = 5 + 6 - 10 = 1, and
                 // Remove(5, 1) drops the F just typed.
                 int lenTemp = ttext.Length + text.Length - MaxLength;
                 if (lenTemp > 0)
                 {
-                    tempString = text.Remove(text.Length - itemPos - 1, lenTemp);
+                    int cut = Math.Min(lenTemp, text.Length - itemPos);
+                    tempString = text.Remove(text.Length - itemPos - cut, cut);
                     matchedRun.Text = tempString;
-                    CaretPosition = CaretPosition.GetPositionAtOffset(text.Length - itemPos - 1, LogicalDirection.Forward);
+                    CaretPosition = CaretPosition.GetPositionAtOffset(text.Length - itemPos - cut, LogicalDirection.Forward);
                     System.Console.Beep();
                 }
 
