@@ -672,9 +672,9 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
             {
                 if (_isNew)
                 {
-                    // Adding stops once the list is over the special page limit; items added
+                    // Adding stops once the list has reached the special page limit; items added
                     // earlier in this loop stay.
-                    if (baseModel.SpecialPageItems.Count > SPECIALPAGES_MAX)
+                    if (baseModel.SpecialPageItems.Count >= SPECIALPAGES_MAX)
                     {
                         //Show message.
                         AsyncMessage.ShowWarningMessage(null, 1, "specialPages_Over_Max_Error");
@@ -687,12 +687,12 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                 }
                 else
                 {
-                    // For an edit, the exception at the same page is replaced at the same index,
-                    // keeping list order; if none matches nothing is inserted.
+                    // For an edit, the exception at the original item's page is replaced at the
+                    // same index, keeping list order; if none matches nothing is inserted.
                     int index = -1;
                     foreach (var spItem in baseModel.SpecialPageItems)
                     {
-                        if (spItem.Page.Equals(item.Page) && spItem.SpecialPageType == SpecialPageTypeEnum.TYPE_EXCEPTIONS)
+                        if (spItem.Page.Equals(origItem.Page) && spItem.SpecialPageType == SpecialPageTypeEnum.TYPE_EXCEPTIONS)
                         {
                             index = baseModel.SpecialPageItems.IndexOf(spItem);
                             baseModel.RemoveSpecialPage(spItem);
