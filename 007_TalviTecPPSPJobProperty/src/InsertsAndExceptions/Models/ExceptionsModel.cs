@@ -418,7 +418,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                 {
                     // The limit is checked before each add, so items added earlier in the same
                     // call stay in the list when a later one is rejected.
-                    if (baseModel.SpecialPageItems.Count > SPECIALPAGES_MAX)
+                    if (baseModel.SpecialPageItems.Count >= SPECIALPAGES_MAX)
                     {
                         AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "specialPages_Over_Max_Error");
                         return false;
@@ -431,13 +431,13 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                 }
                 else
                 {
-                    // Replaces the first exception item with the same IndexPage at its old
+                    // Replaces the first exception item with the original item's IndexPage at its old
                     // position; if none matches, the edited item is not put back, though selItem
                     // is still selected.
                     int origIndex = -1;
                     foreach (SpecialPagesItemModel sItem in baseModel.SpecialPageItems)
                     {
-                        if (sItem.IndexPage == model.IndexPage && sItem.SpecialPageType == SpecialPageTypeEnum.TYPE_EXCEPTIONS)
+                        if (sItem.IndexPage == this.origItem.IndexPage && sItem.SpecialPageType == SpecialPageTypeEnum.TYPE_EXCEPTIONS)
                         {
                             origIndex = baseModel.SpecialPageItems.IndexOf(sItem);
                             baseModel.RemoveSpecialPage(sItem);

@@ -222,13 +222,15 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                     return;
                 }
 
-                // Over the limit only an error is shown and the item is not added, yet completion
-                // still reports true.
-                if (this.baseModel.SpecialPageItems.Count > SPECIALPAGES_MAX)
+                // At the limit only an error is shown, the item is not added and completion
+                // reports false.
+                if (this.baseModel.SpecialPageItems.Count >= SPECIALPAGES_MAX)
                 {
                     AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                     {
                     }, "specialPages_Over_Max_Error");
+                    completed(false);
+                    return;
                 }
                 else
                 {

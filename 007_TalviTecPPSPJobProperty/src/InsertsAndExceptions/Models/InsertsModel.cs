@@ -3,7 +3,7 @@
  * for a job's special-pages list. Load fills the fields with starting values for a new insert or
  * copies them from the original item. Apply validates the input, builds a fresh item from the
  * fields, and passes it to Expansion, which places it in the base model's list. A new insert asks
- * before overwriting one with the same page index and is refused once the list is over its limit.
+ * before overwriting one with the same page index and is refused once the list has reached its limit.
  * An edited insert replaces the existing entry at its position. The ICustomStockModel members let
  * custom stock code read and write this model's properties and reach the job's paper size list.
  */
@@ -170,7 +170,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                     },
                     "specialPages_Inserts_Overwrite_Comfirm");
                 }
-                else if (baseModel.SpecialPageItems.Count > SPECIALPAGES_MAX)
+                else if (baseModel.SpecialPageItems.Count >= SPECIALPAGES_MAX)
                 {
                     AsyncMessage.ShowErrorMessage((sender, e) =>
                     {
