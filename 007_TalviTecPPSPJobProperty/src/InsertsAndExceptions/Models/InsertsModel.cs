@@ -176,9 +176,9 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                     {
 
                     }, "specialPages_Over_Max_Error");
-                    // Success is reported right after the error box opens, without waiting for it,
+                    // Failure is reported right after the error box opens, without waiting for it,
                     // and nothing is added.
-                    completed(true);
+                    completed(false);
                 }
                 else
                 {
@@ -190,15 +190,16 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
             }
             else
             {
-                // Editing replaces the entry at the same index, so its place is kept without
-                // re-sorting. If no insert has that IndexPage, nothing changes and success is
-                // still reported.
+                // Editing replaces the original entry at its index, so its place is kept without
+                // re-sorting. If the original entry is not in the list, nothing changes and
+                // failure is reported.
+                index = baseModel.SpecialPageItems.IndexOf(origItem);
                 if (index > -1)
                 {
                     baseModel.RemoveSpecialPageAt(index);
                     baseModel.InsertSpecialPage(index, Item);
                 }
-                completed(true);
+                completed(index > -1);
             }
         }
 
