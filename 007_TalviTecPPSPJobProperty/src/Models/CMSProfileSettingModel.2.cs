@@ -492,7 +492,7 @@ namespace TalviTec.PPSP.JobProperty.Models
 
                 if (isImagePhotoTypeConflict)
                 {
-                    newValues = String.Format("[{0}] : [{1}]\n",
+                    newValues += String.Format("[{0}] : [{1}]\n",
                                         this._parentModel.GetKeyString("ImagePhotoAutoCorrection"),
                                         this._parentModel.GetKeyValueString("ImagePhotoAutoCorrection", false));
                 }
