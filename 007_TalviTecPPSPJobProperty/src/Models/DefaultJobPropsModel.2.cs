@@ -25,20 +25,37 @@ namespace TalviTec.PPSP.JobProperty.Models
             // after both finish.
             Services.ServiceLocator.Queue.GetTemplateJobProps(props, (res1, props1) =>
             {
+                if (!res1 || props1 == null)
+                {
+                    completed(false);
+                    return;
+                }
+
                 _originalDict = props1;
                 _modifiedDict = new PropDict();
 
                 InitializePaperSizeCollection(res2 =>
                 {
+                    if (!res2)
+                    {
+                        completed(false);
+                        return;
+                    }
+
                     ConvertPropertyFromServiceGetter(res3 =>
                     {
+                        if (!res3)
+                        {
+                            completed(false);
+                            return;
+                        }
+
                         // Initで不要な何か
                         _originalDict.Set("FittingUI", true);
 
                         JobPropsBaseModel.DefaultPropertyDict = _originalDict;
 
-                        // Passes true whenever this point is reached; res1, res2 and res3 are not
-                        // examined.
+                        // Passes true only when res1, res2 and res3 all succeeded.
                         completed(true);
                     });
                 });

@@ -1,8 +1,8 @@
 /*
  * Loads the print queue's template job properties as the default settings, passing an empty name,
  * resource set and type. It then runs paper size setup and property conversion in sequence.
- * completed(true) is called only after all three callbacks have run, and the res1 to res3 results
- * are never checked.
+ * completed(true) is called only after all three callbacks have run and succeeded; a failed result
+ * or a null dictionary gives completed(false).
  */
 using System;
 using System.Collections.Generic;
@@ -24,14 +24,17 @@ namespace TalviTec.PPSP.JobProperty.Models
             dic.Add<string>("VpType", "");
             ServiceLocator.Queue.GetTemplateJobProps(dic, (res1, props) =>
             {
+                if (res1 != ServiceResult.OK || props == null) { completed(false); return; }
                 this._originalDict = props;
                 // Starts with an empty modified dictionary so no earlier edits carry into the
                 // defaults.
                 this._modifiedDict = new PropDict();
                 InitializePaperSizeCollection((res2) =>
                 {
+                    if (!res2) { completed(false); return; }
                     ConvertPropertyFromServiceGetter((res3) =>
                     {
+                        if (!res3) { completed(false); return; }
                         DefaultPropertyDict = _originalDict;
                         completed(true);
                     });
