@@ -42,6 +42,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                 {
                     Logger.Error("GetImpositionDefaultJobProps failed.");
                     completed(false);
+                    return;
                 }
 
                 // Set new values to change dictionary
@@ -377,6 +378,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                 {
                     Logger.Error("GetImpositionDefaultJobProps failed.");
                     completed(false);
+                    return;
                 }
 
                 // Set new values to change dictionary
@@ -721,6 +723,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                                     "GetHaveSheetBreakPage is failed. id:{0}",
                                     jobId);
                                 completed(false);
+                                return;
                             }
                             // A job without break pages has nothing to remove, so the edit goes
                             // on.
@@ -790,6 +793,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                         Logger.Error("GetHaveThumbnailInfo is failed. id:{0}", jobId);
                         // ※continue process "ignoreError=true"
                         completed(false, false);
+                        return;
                     }
 
                     if (dict.Get<bool>("HaveThumbnailInfo") == false)
