@@ -327,9 +327,8 @@ namespace TalviTec.PPSP.JobProperty.Models
 			BackCoverStockSequence = coverData.StockSequence;
 			BackCoverStockGlossFine = coverData.StockGlossFine;
 
-            // A new back cover is appended so it ends the list. Replacing removes whatever item is
-            // last without checking its type, so replace mode relies on the back cover being the
-            // last item; on an empty list the index becomes -1.
+            // A new back cover is appended so it ends the list. Replacing removes the existing
+            // back cover entry and appends the new one at the end of the list.
             if (isNew)
             {
                 this.AddSpecialPage(coverData);
@@ -337,7 +336,8 @@ namespace TalviTec.PPSP.JobProperty.Models
             else
             {
                 //Replace
-                this.RemoveSpecialPageAt(SpecialPageItems.Count - 1);
+                var coveritem = SpecialPageItems.First(item => item.SpecialPageType == SpecialPageTypeEnum.TYPE_BACKCOVER);
+                this.RemoveSpecialPageAt(SpecialPageItems.IndexOf(coveritem));
                 this.AddSpecialPage(coverData);
             }
         }

@@ -344,9 +344,10 @@ namespace TalviTec.PPSP.JobProperty.Models
             }
             else
             {
-                // Replacing a back cover removes whatever entry is last in the list, so this
-                // relies on the back cover being the final entry.
-                this.RemoveSpecialPageAt(this.SpecialPageItems.Count - 1);
+                // Replacing a back cover removes the existing back cover entry and appends the
+                // new one at the end of the list.
+                var coveritem = this.SpecialPageItems.First(item => item.SpecialPageType == SpecialPageTypeEnum.TYPE_BACKCOVER);
+                this.RemoveSpecialPageAt(this.SpecialPageItems.IndexOf(coveritem));
                 this.AddSpecialPage(coverData);
             }
         }
