@@ -640,6 +640,11 @@ namespace TalviTec.PPSP.JobProperty.Models
 
                 ServiceLocator.Job.GetDefaultMySettings(engineType, (result, props) =>
                 {
+                    if (result != ServiceResult.Success)
+                    {
+                        Logger.Error("GetDefaultMySettings failed.");
+                        return;
+                    }
                     string[] readFiles = (props.Get<string>("MySettings")).Split(',');
                     if (readFiles.Length > 0)
                     {

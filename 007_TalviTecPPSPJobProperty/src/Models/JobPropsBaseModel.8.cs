@@ -570,6 +570,11 @@ namespace TalviTec.PPSP.JobProperty.Models
                                         : DeviceInfo.Items[0].EngineType.ToString();
                 ServiceLocator.Job.GetDefaultMySettings(inputType, (result, props) =>
                 {
+                    if (result != ServiceResult.OK)
+                    {
+                        Logger.Error("GetDefaultMySettings failed.");
+                        return;
+                    }
                     // The reply is read for a MySettings string holding the same comma-separated
                     // form as the stored setting.
                     string[] MySettings = props.Get<string>("MySettings").Split(',');
