@@ -434,8 +434,8 @@ namespace TalviTec.PPSP.JobProperty.MySettings.Models
 
         /// <summary>
         /// Records one entry per visible PropertyItemUnit. A null child ends the scan of a level.
-        /// So does a DynamicViewSwitcher, or a unit that fails CheckVisibility, and none of these
-        /// looks at the remaining siblings. A unit's children are not walked; only its Content is
+        /// So does a DynamicViewSwitcher, and neither looks at the remaining siblings; a unit that
+        /// fails CheckVisibility is skipped. A unit's children are not walked; only its Content is
         /// searched for a checkbox title when Title is null.
         /// </summary>
         private void FindChildPropertyItemUnits(DependencyObject current, string category, Type type)
@@ -470,7 +470,7 @@ namespace TalviTec.PPSP.JobProperty.MySettings.Models
 
                     if (!CheckVisibility(propertyItem))
                     {
-                        return;
+                        continue;
                     }
 
 
