@@ -26,7 +26,8 @@ namespace TalviTec.PPSP.JobProperty.MySettings.ViewModels.Commands
 
         void UpModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            this.CanExecuteChanged(this, new EventArgs());
+            EventHandler handler = this.CanExecuteChanged;
+            if (handler != null) handler(this, new EventArgs());
         }
         public bool CanExecute(object parameter)
         {
