@@ -51,10 +51,6 @@ namespace TalviTec.PPSP.JobProperty.Summary
             {
                 vm.Model.PropertyChanged -= SummaryModel_PropertyChanged;
             };
-
-            // Any property change on the job model refreshes the selected summary items while the
-            // dialog is open.
-            vm.Model.PropertyChanged += SummaryModel_PropertyChanged;
         }
 
         /// <summary>
@@ -67,6 +63,11 @@ namespace TalviTec.PPSP.JobProperty.Summary
             {
                 return;
             }
+
+            // Any property change on the job model refreshes the selected summary items while the
+            // dialog is open.
+            _vm.Model.PropertyChanged -= SummaryModel_PropertyChanged;
+            _vm.Model.PropertyChanged += SummaryModel_PropertyChanged;
             var dvm = new SummaryEditViewModel(_vm);
             // In read-only mode the view is built with the read-only view key, so the same view
             // model is shown without editing.
