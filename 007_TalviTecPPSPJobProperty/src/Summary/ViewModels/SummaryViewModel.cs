@@ -251,8 +251,8 @@ namespace TalviTec.PPSP.JobProperty.Summary.ViewModels
 
 					if (!CheckVisibility(propertyItem))
 					{
-						// One hidden unit also ends the scan of its remaining siblings.
-						return;
+						// A hidden unit is skipped; its remaining siblings are still scanned.
+						continue;
 					}
 
 					if (propertyItem.Title == null)    // その他のコントロール（CheckBoxとか）は
