@@ -53,14 +53,15 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                 // at least one entry, and other engines keep the weight already set.
                 if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.DXIII)
                 {
-                    // The whole value is compared with "3", "21", "22", "7" and "5" without
-                    // splitting at the underscore. A match sets weight "5" and anything else sets
-                    // "3"; for example "21" gives "5" and "1" gives "3".
-                    if (value == 3.ToString()
-                        || value == 21.ToString()
-                        || value == 22.ToString()
-                        || value == 7.ToString()
-                        || value == 5.ToString())
+                    // The type part before the underscore is compared with "3", "21", "22", "7"
+                    // and "5". A match sets weight "5" and anything else sets "3"; for example
+                    // "21_0" gives "5" and "1_0" gives "3".
+                    string typePart = value.Split(new char[] { '_' })[0];
+                    if (typePart == 3.ToString()
+                        || typePart == 21.ToString()
+                        || typePart == 22.ToString()
+                        || typePart == 7.ToString()
+                        || typePart == 5.ToString())
                     {
                         MediaTypeWeightBypass = 5.ToString();
                     }
