@@ -747,7 +747,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
             set
             {
                 this.Model.SpotColorCorrectionProfileName = value;
-                this.OnPropertyChanged("RenderingProfileName");
+                this.OnPropertyChanged("SpotColorCorrectionProfileName");
             }
         }
 
