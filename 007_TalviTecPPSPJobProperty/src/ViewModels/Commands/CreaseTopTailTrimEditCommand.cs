@@ -139,10 +139,12 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
             // all count as a clash. A size where either dimension is 0 is only checked through the
             // custom size below.
             _isSelectedPaperSizeConflict = itemModel.IsSplitPaper || (itemModel.PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE._DEFAULT || ((itemModel.nPaperSizeWidth != 0) && (itemModel.nPaperSizeHeight != 0) && ((itemModel.nPaperSizeWidth < SIZE_PAPER_WIDTH_MIN) || (itemModel.nPaperSizeHeight < SIZE_PAPER_HEIGHT_MIN) || (itemModel.nPaperSizeHeight > SIZE_PAPER_HEIGHT_MAX))));
+            _isPaperSizeLengthConflict = false;
+            _isPaperSizeWidthConflict = false;
             if (_isSelectedPaperSizeConflict == false)
             {
                 // The custom output width and length are checked only when the selected size
-                // itself passed, so these two flags keep their old values otherwise.
+                // itself passed, so these two flags stay false otherwise.
                 _isPaperSizeLengthConflict = (_viewModel.Model.ChgPrintPaperSizeLength < SIZE_PAPER_HEIGHT_MIN) || (_viewModel.Model.ChgPrintPaperSizeLength > SIZE_PAPER_HEIGHT_MAX);
                 _isPaperSizeWidthConflict = (_viewModel.Model.ChgPrintPaperSizeWidth < SIZE_PAPER_WIDTH_MIN);
                 _isSelectedPaperSizeConflict = _isPaperSizeLengthConflict || _isPaperSizeWidthConflict;
