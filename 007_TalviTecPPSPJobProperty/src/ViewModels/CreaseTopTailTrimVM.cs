@@ -462,6 +462,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
         /// without crease.
         /// </summary>
         [DependentProperty("Crease")]
+        [DependentProperty("TopAndTailTrim")]
         public bool ShowCreasePreview { get { return Crease || (!Crease && !TopAndTailTrim); } }
 
         [DependentProperty("Crease")]
@@ -703,6 +704,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
         /// This is the complement of ShowCreasePreview.
         /// </summary>
         [DependentProperty("Crease")]
+        [DependentProperty("TopAndTailTrim")]
         public bool ShowTrimPreview { get { return !Crease && TopAndTailTrim; } }
         [DependentProperty("TopAndTailTrimFinishSize")]
         [DependentProperty("TopAndTailTrimMode")]
