@@ -8,6 +8,7 @@
  * level.
  */
 using System;
+using System.Globalization;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
@@ -1097,10 +1098,10 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
             get { return (this.Model.HairLineWarningPoint / 1000.0).ToString("N3"); }
             // Parses with the current culture, multiplies by 1000 and floors, so extra digits are
             // cut rather than rounded. For example, "0.2507" gives 250.7 and stores 250, and
-            // "-0.0015" floors to -2. Double.Parse throws on null or unparsable text. Its default
-            // style accepts the group separators that N3 writes, so a value from the getter parses
+            // "-0.0015" floors to -2. Decimal.Parse throws on null or unparsable text. The style
+            // used accepts the group separators that N3 writes, so a value from the getter parses
             // back.
-            set { this.Model.HairLineWarningPoint = (int)Math.Floor(Double.Parse(value) * 1000); }
+            set { this.Model.HairLineWarningPoint = (int)Math.Floor(Decimal.Parse(value, NumberStyles.Float | NumberStyles.AllowThousands) * 1000); }
         }
     }
 }

@@ -603,7 +603,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                 // stored as 250. A negative input also floors downward, so "-0.0001" becomes -1.
                 // Text that does not parse throws FormatException before the model is touched.
                 Model.HairLineWarningPoint =
-                    (int)Math.Floor(Double.Parse(value) * 1000);
+                    (int)Math.Floor(Decimal.Parse(value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands) * 1000);
             }
         }
 
