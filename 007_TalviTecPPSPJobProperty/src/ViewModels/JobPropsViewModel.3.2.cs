@@ -261,7 +261,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                 // The local-to-UTC offsets from InternationalPreference are subtracted from the
                 // picked date before the stored hour and minute are added back.
                 date = date.AddHours(-InternationalPreference.Current.DiffHourBetweenLocalAndUtc);
-                date = date.AddHours(-InternationalPreference.Current.DiffMinBetweenLocalAndUtc);
+                date = date.AddMinutes(-InternationalPreference.Current.DiffMinBetweenLocalAndUtc);
                 date = date.AddHours(time.Hour);
                 date = date.AddMinutes(time.Minute);
                 Model.AutoJobStartSpecifiedDayAndTime = date;
