@@ -54,7 +54,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                      // falls through to the plain path.
                      if (Model.OrgPaperSizeType == (int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_NO_CHANGE
                     && value.PaperSizeName == Messages.EnumStrings.COMM_MEDIA_SIZE_SIZE_NO_CHANGE
-                    && Model.SelectedPaperSizeItem.PaperSizeName != Messages.EnumStrings.COMM_MEDIA_SIZE_SIZE_NO_CHANGE)
+                    && (Model.SelectedPaperSizeItem == null || Model.SelectedPaperSizeItem.PaperSizeName != Messages.EnumStrings.COMM_MEDIA_SIZE_SIZE_NO_CHANGE))
                     {
                         // Only imposition values "3" and "4" trigger the question; any other
                         // imposition value takes the plain path even when the size conditions
@@ -331,6 +331,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
         /// enabled, front blank sheets are on, and the tray is the feeder.
         /// </summary>
         [DependentProperty("BlankPapersFrontTrayUI")]
+        [DependentProperty("BlankPapersFront")]
         [DependentProperty("IsSlipSheetInsertBeforeJobUnitEnabled")]
         public bool IsBlankPapersFrontTrayUIEnable
         {
@@ -419,6 +420,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
         /// any other tray gives false.
         /// </summary>
         [DependentProperty("BlankPapersBackTrayUI")]
+        [DependentProperty("BlankPapersBack")]
         [DependentProperty("IsSlipSheetInsertAfterJobUnitEnabled")]
         public bool IsBlankPapersBackTrayUIEnable
         {
