@@ -136,10 +136,10 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
                 return RoundNum(Model.MinimumLineWidthValue / 1000.0, 3).ToString("F3");
             }
             // The text is read in the same units the getter shows and scaled by 1000, for example
-            // "1.234" becomes 1234. RoundNum works at three decimals of that scaled value, and the
-            // uint cast then drops any fraction, so "1.2345" stores 1234. double.Parse uses the
+            // "1.234" becomes 1234. RoundNum rounds that scaled value half up to a whole number
+            // before the uint cast, so "1.2346" stores 1235. double.Parse uses the
             // current culture and throws FormatException on text that is not a number.
-            set { Model.MinimumLineWidthValue = (uint)RoundNum(double.Parse(value) * 1000.0, 3); }
+            set { Model.MinimumLineWidthValue = (uint)RoundNum(double.Parse(value) * 1000.0, 0); }
         }
 
 
