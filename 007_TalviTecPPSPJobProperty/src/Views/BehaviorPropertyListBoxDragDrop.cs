@@ -143,6 +143,14 @@ namespace TalviTec.PPSP.JobProperty.Views
             // sees clicks that ListBox and ListBoxItem have already marked handled for selection.
             this.AssociatedObject.Loaded += (s, e) =>
             {
+                if (this.AssociatedObject == null)
+                {
+                    return;
+                }
+
+                this.AssociatedObject.RemoveHandler(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventHandler(this.AssociatedObject_MouseLeftButtonDown));
+                this.AssociatedObject.RemoveHandler(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventHandler(this.AssociatedObject_MouseLeftButtonUp));
+
                 // Add an event handler on this RoutedEvent always accept completed
                 this.AssociatedObject.AddHandler(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventHandler(this.AssociatedObject_MouseLeftButtonDown), true);
 
@@ -362,14 +370,15 @@ namespace TalviTec.PPSP.JobProperty.Views
         private void DragImage_MouseMove(object sender, MouseEventArgs e)
         {
             // Relative cursor position
-            Point pos = e.GetPosition(this.AssociatedObject);
+            Point pos = e.GetPosition(this.Boundary);
 
             // The ghost is shown only after a squared distance of at least 100, a 10-pixel move;
             // for example dx 6 and dy 8 gives 36 + 64 = 100, which reveals it.
             if ((this.DragImage != null) && (this.itemGrid.Visibility != Visibility.Visible))
             {
-                var x = pos.X - this.DragStartPoint.X;
-                var y = pos.Y - this.DragStartPoint.Y;
+                Point listPos = e.GetPosition(this.AssociatedObject);
+                var x = listPos.X - this.DragStartPoint.X;
+                var y = listPos.Y - this.DragStartPoint.Y;
                 var leng = (x * x) + (y * y);
                 if (leng >= 100)
                 {
