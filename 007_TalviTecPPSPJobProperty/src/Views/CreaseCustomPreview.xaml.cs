@@ -190,8 +190,8 @@ namespace TalviTec.PPSP.JobProperty.Views
         /// </summary>
         private void UpdateChildItem()
         {
-            // Only the canvas borders are cleared here; template controls already in the grid and
-            // the map are kept, so an item seen before keeps its template.
+            // The canvas borders are cleared here; template controls in the grid and the map are
+            // kept for items still in the source, so an item seen before keeps its template.
             if (!_init || this.Visibility != Visibility.Visible)
             {
                 return;
@@ -199,6 +199,15 @@ namespace TalviTec.PPSP.JobProperty.Views
 
             // Clear old item.
             CvsPaper.Children.Clear();
+            var current = new HashSet<ICreaseLayoutItem>(ItemsSource ?? new ICreaseLayoutItem[0]);
+            foreach (var old in new List<ICreaseLayoutItem>(_ctrlMap.Keys))
+            {
+                if (!current.Contains(old))
+                {
+                    GrdPreviewArea.Children.Remove(_ctrlMap[old].tmpCtrl);
+                    _ctrlMap.Remove(old);
+                }
+            }
 
             if (ItemsSource != null)
             {
