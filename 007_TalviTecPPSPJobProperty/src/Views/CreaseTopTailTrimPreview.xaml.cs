@@ -17,22 +17,30 @@ namespace TalviTec.PPSP.JobProperty.Views
         }
 
         /// <summary>
-        /// Subscribes whenever a JobPropsViewModel becomes the DataContext. Earlier view models are
-        /// never unsubscribed, so they keep this view alive and still trigger its redraws.
+        /// Subscribes whenever a JobPropsViewModel becomes the DataContext. The previous view model
+        /// is unsubscribed, so it no longer keeps this view alive or triggers its redraws.
         /// </summary>
         private void CreaseTopTailTrimPreview_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            JobPropsViewModel oldServices = e.OldValue as JobPropsViewModel;
+            if (oldServices != null)
+            {
+                oldServices.CreaseCustomPreviewChanged -= OnCreaseCustomPreviewChanged;
+            }
             JobPropsViewModel uServices = DataContext as JobPropsViewModel;
             if (uServices != null)
             {
                 // Both previews redraw together, because the crease and trim settings share one
                 // change event.
-                uServices.CreaseCustomPreviewChanged += (_s, _e) =>
-                {
-                    creasePreview.customPreview.Redraw();
-                    topAndTailTrimPreview.customPreview.Redraw();
-                };
+                uServices.CreaseCustomPreviewChanged -= OnCreaseCustomPreviewChanged;
+                uServices.CreaseCustomPreviewChanged += OnCreaseCustomPreviewChanged;
             }
+        }
+
+        private void OnCreaseCustomPreviewChanged(object _s, System.EventArgs _e)
+        {
+            creasePreview.customPreview.Redraw();
+            topAndTailTrimPreview.customPreview.Redraw();
         }
     }
 }
