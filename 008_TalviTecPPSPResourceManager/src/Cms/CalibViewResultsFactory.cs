@@ -54,7 +54,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             // 通常市場以外で CalibMode が 6 または 4 のとき、ダイアログ高さを小さくする。
             if (SystemConfiguration.Current.MarketRegion != MarketRegionType.Normal)
             {
-                if (CalibMode == 6 || CalibMode == 4)
+                if (calibModeId == 6 || calibModeId == 4)
                 {
                     Height = DIALOG_HEIGHT_IBG;
                 }
