@@ -33,7 +33,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         {
             // The height depends on the market region; the width and buttons are the same in every
             // region.
-            if(SystemConfiguration.Current.MarketRegion != MarketRegionType.IBG)
+            if(SystemConfiguration.Current.MarketRegion == MarketRegionType.IBG)
             {
                 this.Height = DIALOG_HEIGHT_IBG;
             }
