@@ -96,6 +96,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
             // Only the overload taking a callback is supported; this one still honours an open
             // already in progress before throwing.
+            this.CancelOpening();
             throw new NotSupportedException();
         }
     }
