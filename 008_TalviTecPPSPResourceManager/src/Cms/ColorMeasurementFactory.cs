@@ -18,7 +18,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         /// <summary>
         /// IOT ID.
         /// </summary>
-        private uint _iotId = DeviceInfo.Items[0].Id;
+        private uint _iotId;
 
         /// <summary>
         /// Where from.
@@ -46,8 +46,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
         /// <param name="iotId">The IOT ID</param>
         public ColorMeasurementFactory(uint iotId)
         {
-            // Replaces the default taken from DeviceInfo.Items[0], which is computed during
-            // construction and throws if no device is listed.
+            // Takes the IOT ID given by the caller, without reading the device list.
             this._iotId = iotId;
             this.Title = ApplicationStrings.colorMeasurementView_title;
 
