@@ -37,25 +37,25 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 				dblBValue = 0.0;
 
 				// A component that fails to parse is logged and treated as 0. TryParse reads the
-				// string using the current culture.
-				if (Double.TryParse(strArray[0], out dblLValue) == false)
+				// string using the invariant culture.
+				if (Double.TryParse(strArray[0], NumberStyles.Float, CultureInfo.InvariantCulture, out dblLValue) == false)
 				{
 					Logger.Error("ColortoRGBConverter: dblLValue={0}", dblLValue );
 				}
 
-				if (Double.TryParse(strArray[1], out dblAValue) == false)
+				if (Double.TryParse(strArray[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dblAValue) == false)
 				{
 					Logger.Error("ColortoRGBConverter: dblAValue={0}", dblAValue );
 				}
 
-				if (Double.TryParse(strArray[2], out dblBValue) == false)
+				if (Double.TryParse(strArray[2], NumberStyles.Float, CultureInfo.InvariantCulture, out dblBValue) == false)
 				{
 					Logger.Error("ColortoRGBConverter: dblBValue={0}", dblBValue );
 				}
 
-                double.TryParse(strArray[0], out dblLValue);
-                double.TryParse(strArray[1], out dblAValue);
-                double.TryParse(strArray[2], out dblBValue);
+                double.TryParse(strArray[0], NumberStyles.Float, CultureInfo.InvariantCulture, out dblLValue);
+                double.TryParse(strArray[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dblAValue);
+                double.TryParse(strArray[2], NumberStyles.Float, CultureInfo.InvariantCulture, out dblBValue);
 
                 double r;
 				double g;
@@ -80,30 +80,30 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 				dblYValue = 0.0;
 				dblKValue = 0.0;
 
-				if (Double.TryParse(strArray[0], out dblCValue) == false)
+				if (Double.TryParse(strArray[0], NumberStyles.Float, CultureInfo.InvariantCulture, out dblCValue) == false)
 				{
 					Logger.Error("ColortoRGBConverter: dblCValue={0}", dblCValue );
 				}
 
-				if (Double.TryParse(strArray[1], out dblMValue) == false)
+				if (Double.TryParse(strArray[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dblMValue) == false)
 				{
 					Logger.Error("ColortoRGBConverter: dblMValue={0}", dblMValue );
 				}
 
-				if (Double.TryParse(strArray[2], out dblYValue) == false)
+				if (Double.TryParse(strArray[2], NumberStyles.Float, CultureInfo.InvariantCulture, out dblYValue) == false)
 				{
 					Logger.Error("ColortoRGBConverter: dblYValue={0}", dblYValue );
 				}
 
-				if (Double.TryParse(strArray[3], out dblKValue) == false)
+				if (Double.TryParse(strArray[3], NumberStyles.Float, CultureInfo.InvariantCulture, out dblKValue) == false)
 				{
 					Logger.Error("ColortoRGBConverter: dblKValue={0}", dblKValue );
 				}
 
-                double.TryParse(strArray[0], out dblCValue);
-                double.TryParse(strArray[1], out dblMValue);
-                double.TryParse(strArray[2], out dblYValue);
-                double.TryParse(strArray[3], out dblKValue);
+                double.TryParse(strArray[0], NumberStyles.Float, CultureInfo.InvariantCulture, out dblCValue);
+                double.TryParse(strArray[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dblMValue);
+                double.TryParse(strArray[2], NumberStyles.Float, CultureInfo.InvariantCulture, out dblYValue);
+                double.TryParse(strArray[3], NumberStyles.Float, CultureInfo.InvariantCulture, out dblKValue);
 
                 ColorUtils.CMYKtoRGB(dblCValue, dblMValue, dblYValue, dblKValue, out nRed, out nGreen, out nBlue);
                 System.Windows.Media.Color color = System.Windows.Media.Color.FromArgb(255, (byte)nRed, (byte)nGreen, (byte)nBlue);
