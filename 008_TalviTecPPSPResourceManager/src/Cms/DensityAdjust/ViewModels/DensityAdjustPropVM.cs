@@ -1082,7 +1082,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
                 }
 
                 // ポイントが33点以上になった時にエラーを発生させる
-                if (vm.PointData.Count == POINTDATA_ITEMS_COUNT_MAX)
+                if (vm.PointData.Count >= POINTDATA_ITEMS_COUNT_MAX)
                 {
                     AsyncMessage.ShowErrorMessage(
                         (sender, e) => { var ret = e.result; },

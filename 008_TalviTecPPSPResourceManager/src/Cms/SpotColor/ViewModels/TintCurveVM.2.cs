@@ -862,7 +862,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
                 }
 
                 // ポイント数が上限に達している
-                if (vm.PointData.Count == POINTDATA_ITEMS_COUNT_MAX)
+                if (vm.PointData.Count >= POINTDATA_ITEMS_COUNT_MAX)
                 {
                     AsyncMessage.ShowErrorMessage(
                         new AsyncMessageViewBase.NotifyEventHandler((sender, e) => { }),

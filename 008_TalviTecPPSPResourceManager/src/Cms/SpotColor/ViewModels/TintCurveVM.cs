@@ -751,7 +751,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
 
                 // The limit is checked after the duplicate check, so a duplicate entered at 32
                 // points reports the duplicate message.
-                if (vm.PointData.Count == POINTDATA_ITEMS_COUNT_MAX)
+                if (vm.PointData.Count >= POINTDATA_ITEMS_COUNT_MAX)
                 {
                     AsyncMessage.ShowErrorMessage(
                         delegate(object sender, AsyncMessageNotifyEventArgs e)

@@ -992,7 +992,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels
                 {
                     // At most 32 control points are allowed per curve. The point is rejected when
                     // the count reaches that limit.
-                    if (options.PointData.Count == POINTDATA_ITEMS_COUNT_MAX)
+                    if (options.PointData.Count >= POINTDATA_ITEMS_COUNT_MAX)
                     {
                         AsyncMessageViewBase.NotifyEventHandler callback = (sender, e) => { var m = e.result; };
                         AsyncMessage.ShowErrorMessage(callback, "userTrc_prop_add_point", new object[] { TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.user_adjustment_curve_title });

@@ -1144,9 +1144,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels
                 }
                 else
                 {
-                    // Tests for exactly 32, so the cap holds only while points are added one at a
-                    // time through this command.
-                    if (tempModel.PointData.Count == POINTDATA_ITEMS_COUNT_MAX)
+                    // At 32 points or more no point is added.
+                    if (tempModel.PointData.Count >= POINTDATA_ITEMS_COUNT_MAX)
                     {
                         AsyncMessage.ShowErrorMessage((sender, e) =>
                         {
