@@ -28,9 +28,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             this.Title = Foundation.Resources.Messages.ApplicationStrings.printChart_title;
             this.Width = 400;
 
-            // The height is set only for continuous-sheet devices, and that check always looks at
-            // the first device, not at the iotId passed in.
-            if (DeviceInfo.Items[0].IsContinuousSheet)
+            // The height is set only for continuous-sheet devices, and that check looks at
+            // the device matching the iotId passed in.
+            if (DeviceInfo.Items.Any(d => d.Id == iotId && d.IsContinuousSheet))
             {
                 this.Height = 320;
             }

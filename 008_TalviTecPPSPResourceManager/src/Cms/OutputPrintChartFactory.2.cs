@@ -42,8 +42,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
             Width = 400;
             // Only continuous-sheet devices get a fixed height of 260; otherwise the default
-            // height is kept.
-            if (DeviceInfo.Items[0].IsContinuousSheet)
+            // height is kept. The device is the one matching the iotId passed in.
+            if (DeviceInfo.Items.Any(d => d.Id == iotId && d.IsContinuousSheet))
             {
                 this.Height = 260;
             }

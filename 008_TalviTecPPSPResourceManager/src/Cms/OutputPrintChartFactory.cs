@@ -11,6 +11,7 @@ using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using System;
+using System.Linq;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
@@ -26,8 +27,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             _iotId = iotId;
             this.Title = ApplicationStrings.printChart_title;
             Width = 400;
-            // Height follows the first entry of DeviceInfo.Items, not the device named by iotId.
-            if (DeviceInfo.Items[0].IsContinuousSheet) {
+            // Height follows the device named by iotId.
+            if (DeviceInfo.Items.Any(d => d.Id == iotId && d.IsContinuousSheet)) {
                 Height = 260;
             } else {
                 Height = 470;
