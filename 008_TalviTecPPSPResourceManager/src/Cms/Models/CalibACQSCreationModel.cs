@@ -848,8 +848,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <summary>
         /// Reads the printer's target chart list first, then the stored calibration settings. Then
         /// it either checks the target chart (measure start) or loads the saved table info (other
-        /// starts). completed gets true or false on every path except one: when GetCalibInitData
-        /// succeeds but returns a dictionary with no items, completed is not called.
+        /// starts). completed gets true or false on every path. When GetCalibInitData succeeds
+        /// but returns a dictionary with no items, completed gets false.
         /// </summary>
         public override void Load(Action<bool> completed)
         {
@@ -1105,6 +1105,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 {
                                     this._height = dict.Get<uint>("FWAminSize100Y") * 1440 / 254;
                                 }
+                            }
+                            else
+                            {
+                                Logger.Error("Get calib init data failed.");
+                                completed.Invoke(false);
                             }
                         }
                         else
