@@ -781,10 +781,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             if (e.result == AsyncMessageResult.OK)
                             {
-                                // callback receives null here and in the timeout and generic
-                                // cases. Callers that read Result from dict on failure must be
-                                // given a dictionary.
-                                callback(false, null);
+                                // callback receives a dictionary holding only Result here and in
+                                // the timeout and generic cases, because callers read Result from
+                                // dict on failure.
+                                PropDict printProps = new PropDict();
+                                printProps.Add("Result", (int)result);
+                                callback(false, printProps);
                             }
                         };
                         AsyncMessage.ShowErrorMessage(CoPaperSizeInvailNotifyChange, "calib_notUse_selectOtherTray");
@@ -795,7 +797,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                         AsyncMessageViewBase.NotifyEventHandler coPrintTimeOverNotifyComplete = delegate(object s, AsyncMessageNotifyEventArgs e)
                         {
-                            callback(false, null);
+                            PropDict printProps = new PropDict();
+                            printProps.Add("Result", (int)result);
+                            callback(false, printProps);
                         };
                         AsyncMessage.ShowErrorMessage(coPrintTimeOverNotifyComplete, "calib_printTimeOut_error");
 
@@ -809,7 +813,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             if (e.result == AsyncMessageResult.OK)
                             {
-                                callback(false, null);
+                                PropDict printProps = new PropDict();
+                                printProps.Add("Result", (int)result);
+                                callback(false, printProps);
                             }
                         };
                         AsyncMessage.ShowErrorMessage(CoConfirmErrorNotifyChange, "calibConfirmPrint_startPrint_error");
