@@ -924,9 +924,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     }
 
                                     // Falls back to the first offered algorithm. If the printer
-                                    // sends no algorithms, the list is empty and indexing [0]
-                                    // throws.
-                                    if (!algoState)
+                                    // sends no algorithms, Algorithm keeps its current value.
+                                    if (!algoState && this.AlgorithmItems.Count > 0)
                                     {
                                         this.Algorithm = this.AlgorithmItems[0].Value;
                                     }
@@ -1156,13 +1155,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // names joined by commas.
                         IEnumerable<uint> warns = ((object[])warnNum.item).Select(x => (uint)x);
                         var sb = new StringBuilder();
+                        int index = 0;
                         foreach (var c in warns)
                         {
                             sb.Append(EnumUtility.GetString((CalibCalcMismatchType)(int)c));
-                            // The comma is left out by comparing each value to the last one in the
-                            // array, not by position. If the last value also occurs earlier in the
-                            // list, no comma follows that earlier entry either.
-                            if (c != (uint)((object[])warnNum.item)[warnNum.Length - 1])
+                            // The comma is left out only after the entry in the last position.
+                            if (++index < warnNum.Length)
                             {
                                 sb.Append(ApplicationStrings.punctuation_Comma);
                             }

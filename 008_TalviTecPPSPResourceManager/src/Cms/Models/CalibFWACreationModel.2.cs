@@ -733,9 +733,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                                         }
                                     }
                                     // Falls back to the first algorithm when the saved one is not
-                                    // offered. If the service returns no algorithms at all this
-                                    // index throws.
-                                    if (!hasCalibAlgoValue) {
+                                    // offered. If the service returns no algorithms at all,
+                                    // Algorithm keeps its current value.
+                                    if (!hasCalibAlgoValue && AlgorithmItems.Count > 0) {
                                         Algorithm = AlgorithmItems[0].Value;
                                     }
 
@@ -930,6 +930,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                                     // Height change notification is raised here.
                                     _height = dict.Get<uint>("FWAminSize100Y") * 1440 / 254;
                                 }
+                            } else {
+                                Logger.Error("Get calib init data failed.");
+                                completed(false);
                             }
                         } else {
                             Logger.Error("Get calib init data failed.");
@@ -962,13 +965,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                                 PropArray warnList = dict.Get<PropArray>("WarnList");
                                 var targetFileMismatchArray = ((object[])warnList.item).Select(x => ((UInt32)x));
                                 StringBuilder sb = new StringBuilder();
+                                int index = 0;
                                 foreach (var result in targetFileMismatchArray) {
                                     sb.Append(EnumUtility.GetString((CalibCalcMismatchType)((UInt32)result)));
-                                    // The comma is skipped after each code equal to the last
-                                    // entry, not only after the last position. If the last code
-                                    // also appears earlier in the list, that earlier entry loses
-                                    // its separator.
-                                    if (result != (UInt32)((object[])warnList.item)[warnList.Length - 1]) {
+                                    // The comma is skipped only after the entry in the last
+                                    // position.
+                                    if (++index < warnList.Length) {
                                         sb.Append(ApplicationStrings.punctuation_Comma);
                                     }                           
                                 }
@@ -1130,11 +1132,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                     default:
                         Logger.Error($"Calib start calc failed.");
                         string certainDetailError = "calibCreation_calcUICalibLut_error";
-                        // This test runs before the null checks that guard the branches below it,
-                        // so it relies on dict being present whenever the call fails. The
+                        // Each test checks that dict is present first. The
                         // calcResult codes are tested in order and the first match wins; an
                         // unknown code keeps the general calculation message.
-                        if (dict.Contains("Target_Mismatch") && dict.Get<int>("Target_Mismatch") == TARGET_MISMATCH) {
+                        if (dict != null && dict.Contains("Target_Mismatch") && dict.Get<int>("Target_Mismatch") == TARGET_MISMATCH) {
                             certainDetailError = "calibCreation_Target_Mismatch_error";
                         } else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == DIFF_PAPER_WHITE) {// 明度差 > 1  L*値の変化が平均で1以上異なったとき
                             certainDetailError = "calibCreation_diffPaperWhite_error";

@@ -967,11 +967,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             }
                                         }
                                     }
-                                    if (!isExist)
+                                    if (!isExist && AlgorithmItems.Count > 0)
                                     {
-                                        // When the stored algorithm is not offered, at least one
-                                        // offered algorithm is needed here; indexing an empty list
-                                        // throws ArgumentOutOfRangeException.
+                                        // When the stored algorithm is not offered, the first
+                                        // offered one is taken; with none offered, Algorithm keeps
+                                        // its current value.
                                         Algorithm = AlgorithmItems[0].Value;
                                     }
 
@@ -1335,16 +1335,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         //Warning message of repeating to get the target log
                         PropArray itemPropArray = dict.Get<PropArray>("WarnList");
                         // WarnList items are boxed uint values of CalibCalcMismatchType. Their
-                        // display names are joined with a comma after every name whose value
-                        // differs from the array's last value; for example, [1, 4, 2] gives three
-                        // names with commas after the first two.
+                        // display names are joined with a comma after every name but the one in
+                        // the last position; for example, [1, 4, 2] gives three names with commas
+                        // after the first two.
                         var ary = ((object[])itemPropArray.item).Select(x => (uint)x);
                         StringBuilder builder = new StringBuilder();
+                        int index = 0;
                         //change PropArray into object array
                         foreach (uint i in ary)
                         {
                             builder.Append(EnumUtility.GetString((CalibCalcMismatchType)i));
-                            if (i != (uint)((object[])itemPropArray.item)[itemPropArray.Length - 1])
+                            if (++index < itemPropArray.Length)
                             {
                                 builder.Append(ApplicationStrings.punctuation_Comma);
                             }
@@ -1562,7 +1563,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // The mismatch message is shown only when the reply holds Target_Mismatch
                     // equal to TARGET_MISMATCH. Any other failure gets the generic calculation
                     // error, and both end with callback(false, null).
-                    if (dict.Contains("Target_Mismatch") && dict.Get<int>("Target_Mismatch") == TARGET_MISMATCH)
+                    if (dict != null && dict.Contains("Target_Mismatch") && dict.Get<int>("Target_Mismatch") == TARGET_MISMATCH)
                     {
                         AsyncMessage.ShowErrorMessage(null, "calibCreation_Target_Mismatch_error"); 
                     }

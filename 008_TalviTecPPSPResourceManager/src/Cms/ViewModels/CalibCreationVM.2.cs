@@ -1830,14 +1830,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         // mismatch enum only to get their display text.
                         var list = from x in (object[])array.item select (uint)x;
                         StringBuilder builder = new StringBuilder();
+                        int index = 0;
 
                         foreach (var warningID in list)
                         {
                             builder.Append(EnumUtility.GetString<CalibCalcMismatchType>((CalibCalcMismatchType)(int)warningID));
-                            // The separator is skipped only when the value equals the last array
-                            // element. If the last ID also appears earlier in the list, that
-                            // earlier entry gets no comma either.
-                            if (warningID != (uint)((object[])array.item)[array.Length - 1])
+                            // The separator is skipped only after the element in the last
+                            // position.
+                            if (++index < array.Length)
                             {
                                 builder.Append(ApplicationStrings.punctuation_Comma);
                             }
@@ -2051,7 +2051,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     string errorMessage = "calibCreation_Target_Mismatch_error";
                     // Target_Mismatch is checked before calcResult, so a mismatch takes priority
                     // over any calculation code.
-                    if (dict.Contains("Target_Mismatch") && dict.Get<int>("Target_Mismatch") == TARGET_MISMATCH)
+                    if (dict != null && dict.Contains("Target_Mismatch") && dict.Get<int>("Target_Mismatch") == TARGET_MISMATCH)
                     {
                         errorMessage = "calibCreation_Target_Mismatch_error";
                     }

@@ -1571,13 +1571,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             var types = ((IEnumerable<object>)((object[])array.item)).Select(x => (uint)x);
 
                             var code = new StringBuilder();
+                            int index = 0;
 
                             foreach (var type in types)
                             {
                                 code.Append(EnumUtility.GetString((CalibCalcMismatchType)type, null));
 
                                 //Checking for last item to avoid comma
-                                if (type != (uint)((object[])array.item)[array.Length - 1])
+                                if (++index < array.Length)
                                 {
                                     code.Append(ApplicationStrings.punctuation_Comma);
                                 }
@@ -1783,7 +1784,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     Logger.Error("Calib start calc failed.");
                     // The specific mismatch message needs both the key and the matching code.
                     // callback(false, null) then leaves the creation dialog open.
-                    if (dict.Contains("Target_Mismatch") && dict.Get<int>("Target_Mismatch") == TARGET_MISMATCH)
+                    if (dict != null && dict.Contains("Target_Mismatch") && dict.Get<int>("Target_Mismatch") == TARGET_MISMATCH)
                     {
                         AsyncMessage.ShowErrorMessage(null, "calibCreation_Target_Mismatch_error");
                     }
