@@ -1244,6 +1244,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                                 }
                             }
+                            else
+                            {
+                                Logger.Error("Get calib init data failed.");
+                                completed(false);
+                            }
                         }
                         else
                         {
@@ -1505,6 +1510,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 PreferredEnabled = false;
                                 TargetEnabled = false;
                                 TrayEnabled = true;
+                                IsScanEnabled = false;
                                 callback(false, null);
                             }
                             else
@@ -1515,7 +1521,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 string screenType = EnumUtility.GetString((COMM_SCREEN_TYPE)uint.Parse(ScreenType));
                                 string calibAlgo = EnumUtility.GetString((CEP_CALIB_CALIBALGO)uint.Parse(Algorithm));
                                 string trayNumber = EnumUtility.GetString((COMM_TRAY)SelectedTrayNum);
-                                string mesDevice = EnumUtility.GetString((CEP_MEASURETOOL)uint.Parse(MesDevice));
+                                string mesDevice = string.IsNullOrEmpty(MesDevice) ? string.Empty : EnumUtility.GetString((CEP_MEASURETOOL)uint.Parse(MesDevice));
                                 // The save dialog receives both the display strings and the raw
                                 // ids, plus the settings dictionary built by SetCalibUIParams and
                                 // the comment read for an existing LUT.
