@@ -313,13 +313,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // one step.
                         if (CurrentCount >= 100)
                         {
+                            this.Timer.Stop();
                             CurrentCount = TotalCount;
                             IsAutoWindowClose = true;
-                            ((Window)_factory.DialogView).Close();
                             _factory.DialogView.Closed += (s, evt) =>
                             {
                                 this._factory.SetFactoryProps(null, PROGRESS_RESULT.OK);
                             };
+                            ((Window)_factory.DialogView).Close();
                         }
                     };
                     Timer.Start();
@@ -353,13 +354,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         CurrentCount++;
                         if (CurrentCount >= 100)
                         {
+                            this.Timer.Stop();
                             CurrentCount = TotalCount;
                             IsAutoWindowClose = true;
-                            ((Window)_factory.DialogView).Close();
                             _factory.DialogView.Closed += (s, evt) =>
                             {
                                 this._factory.SetFactoryProps(null, PROGRESS_RESULT.OK);
                             };
+                            ((Window)_factory.DialogView).Close();
                         }
                     };
                     Timer.Start();
@@ -432,13 +434,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 CurrentCount = TotalCount;
                 IsAutoWindowClose = true;
                 ServiceLocator.Event.RemoveEventHandler("JobStatus", new Action<ServerEventArgs>(this.JobStatusEventReceived));
-                ((Window)_factory.DialogView).Close();
                 // The result is passed to the factory from the Closed handler, not right after
                 // Close, so the factory sees the outcome once the window is gone.
                 _factory.DialogView.Closed += (sender, e) =>
                 {
                     this._factory.SetFactoryProps(null, retType);
                 };
+                ((Window)_factory.DialogView).Close();
             }
         }
 
@@ -712,23 +714,23 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 ResourceProxy.EndCalibILS(inputProps, endILSResult =>
                 {
                     IsAutoWindowClose = true;
-                    ((Window)_factory.DialogView).Close();
                     // For both branches the result is reported only from the window's Closed
                     // event.
                     _factory.DialogView.Closed += (sender, e) =>
                     {
                         this._factory.SetFactoryProps(FilePath, retType);
                     };
+                    ((Window)_factory.DialogView).Close();
                 });
             }
             else
             {
                 IsAutoWindowClose = true;
-                ((Window)_factory.DialogView).Close();
                 _factory.DialogView.Closed += (sender, e) =>
                 {
                     this._factory.SetFactoryProps(FilePath, retType);
                 };
+                ((Window)_factory.DialogView).Close();
             }
         }
 
@@ -1281,21 +1283,21 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 ResourceProxy.EndCalibACQS(inputProps, endACQSResult =>
                 {
                     IsAutoWindowClose = true;
-                    ((Window)_factory.DialogView).Close();
                     _factory.DialogView.Closed += (sender, e) =>
                     {
                         this._factory.SetFactoryProps(FilePath, retType);
                     };
+                    ((Window)_factory.DialogView).Close();
                 });
             }
             else
             {
                 IsAutoWindowClose = true;
-                ((Window)_factory.DialogView).Close();
                 _factory.DialogView.Closed += (sender, e) =>
                 {
                     this._factory.SetFactoryProps(FilePath, retType);
                 };
+                ((Window)_factory.DialogView).Close();
             }
         }
 
@@ -1316,6 +1318,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // completed is called before the factory gets the result, in every branch. For
                     // CREATION_START and FWASCAN_START the Cancel button is hidden in Processing,
                     // so this is reached only if Cancel is called in another way.
+                    this.Timer.Stop();
                     completed(true);
                     this._factory.SetFactoryProps(null, PROGRESS_RESULT.CANCEL);
                     break;
@@ -1417,6 +1420,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // Phases not listed above, including the timed ACQS result phase and the spot
                     // colour reading phase, send no cancel to any device. They report plain
                     // CANCEL.
+                    this.Timer.Stop();
                     completed(true);
                     this._factory.SetFactoryProps(null, PROGRESS_RESULT.CANCEL);
                     break;
