@@ -1045,6 +1045,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 case PROGRESS_TYPE.CREATION_START:
                 case PROGRESS_TYPE.FWACREATION_CREATRESULT:
                 case PROGRESS_TYPE.FWASCAN_START:
+                    Timer.Stop();
                     completed(true);
                     _factory.SetFactoryProps(null, PROGRESS_RESULT.CANCEL);
                     break;
