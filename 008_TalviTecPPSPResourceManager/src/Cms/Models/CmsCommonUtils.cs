@@ -459,15 +459,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
 
             // Set the first tray as default
-            if (null != trayList && trayList.Count > 0)
+            if (info.TrayList.Count > 0)
             {
-                // The default comes from the unfiltered list, so it can be a horizontal tray that
-                // is not in TrayList.
-                info.SelectedTray = trayList[0].Number;
+                // The default comes from the selectable list, so it is always a tray in
+                // TrayList.
+                info.SelectedTray = info.TrayList[0].Number;
             }
             else
             {
-                // With no trays at all, tray number 1 is used.
+                // With no selectable trays, tray number 1 is used.
                 info.SelectedTray = 1;
             }
 
