@@ -538,13 +538,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 // The row span of 10 is meant to cover every row of the root grid.
                 Grid.SetRowSpan(_dialogViewLockObject, 10);
             }
+            _dialogViewLockObject.Visibility = Visibility.Visible;
             _factory.DialogView.HasCloseButton = false;
         }
 
         private void UnLockDialogView()
         {
             // The overlay is collapsed, not removed; LockDialogView finds it still in Children and
-            // does not make it visible again.
+            // makes it visible again.
             if (_dialogViewLockObject != null)
             {
                 _dialogViewLockObject.Visibility = Visibility.Collapsed;
