@@ -327,10 +327,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
 
             string importname = string.Empty;
-            // The user-entered ProfileName is used only when exactly one item is left and the name
+            // The user-entered ProfileName is used only for a one-file import and when the name
             // is not empty. Otherwise the file name without its last extension is used, for
             // example "Coated.icc" gives "Coated". A name with no dot leaves importname empty.
-            if (fileItems.Count == 1 && !string.Empty.Equals(this.ProfileName))
+            if (this.FileItemsTotalNum == 1 && fileItems.Count == 1 && !string.IsNullOrEmpty(this.ProfileName))
             {
                 importname = this.ProfileName;
             }
