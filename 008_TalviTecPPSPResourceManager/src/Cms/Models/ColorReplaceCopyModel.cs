@@ -116,6 +116,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // IsEdit is false so the server treats the request as a new copy rather than an edit
             // of the source.
             _info.Set<bool>("IsEdit", false);
+            _info.Set<bool>("bForce", false);
 
             // Keeping the original name means overwriting the source, so the user must confirm
             // first and bForce is set before the name is validated.
