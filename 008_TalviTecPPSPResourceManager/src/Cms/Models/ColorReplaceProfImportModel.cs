@@ -313,7 +313,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             string importName = string.Empty;
             // The typed profile name is used only for a single-file import; in a batch every
             // profile takes its file name without extension, e.g. "photo.icc" becomes "photo".
-            if (fileItems.Count == 1 && !string.Empty.Equals(this.ProfileName))
+            if (fileItems.Count == 1 && FileItemsTotalNum <= 1 && !string.IsNullOrEmpty(this.ProfileName))
             {
                 importName = this.ProfileName;
             }
