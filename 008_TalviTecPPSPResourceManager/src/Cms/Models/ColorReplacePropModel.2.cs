@@ -347,7 +347,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 switch (result)
                 {
                     case ResourceResult.OK:
-                        _colorReplacePropFactory.SetFactoryProps(null, Name);
+                        if (_colorReplacePropFactory != null)
+                        {
+                            _colorReplacePropFactory.SetFactoryProps(null, Name);
+                        }
                         Logger.Debug("OutputProfile edit succeeded from {0}", Name);
                         callback(true);
                         break;

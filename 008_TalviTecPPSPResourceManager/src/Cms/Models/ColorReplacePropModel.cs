@@ -325,7 +325,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // On success the saved name is handed to the factory before true is reported.
                     case ResourceResult.Success:
                         //在后台属性上记录增加项
-                        _colorReplacePropFactory.SetFactoryProps(null, Name);
+                        if (_colorReplacePropFactory != null)
+                        {
+                            _colorReplacePropFactory.SetFactoryProps(null, Name);
+                        }
                         Logger.Debug("OutputProfile edit succeeded from {0}", Name);
                         callback(true);
                         break;
