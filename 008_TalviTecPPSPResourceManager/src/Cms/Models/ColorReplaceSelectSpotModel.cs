@@ -90,8 +90,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                 AsyncMessageButton.OK_BTN,
                                                 "bothColorPrint_equalComma_warning");
                     
-                    // リモートイベントの登録を削除する
-                    ServiceLocator.Event.RemoveEventHandler("SColor_LogIn_Refresh", ((SpotColorManagerVM)queueview.DataContext).SColorListRefresh);
                     //SpotCOlorManagerの値を参照しても意味が無い為OK抜け出来ない様にする
                     completed.Invoke(false);
                     return;
@@ -116,9 +114,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 // ユーザー選択無しの場合 注意勧告終了してください。
                 AsyncMessage.ShowErrorMessage(null, "colorReplaceSelectSpot_Select_failed");
-
-                // リモートイベントの登録を削除する
-                ServiceLocator.Event.RemoveEventHandler("SColor_LogIn_Refresh", ((SpotColorManagerVM)queueview.DataContext).SColorListRefresh);
 
                 completed.Invoke(false);
             }
