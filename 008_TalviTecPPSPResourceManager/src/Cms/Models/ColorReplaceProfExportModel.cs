@@ -346,10 +346,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 {
                                     try
                                     {
-                                        // The existing file is deleted before the export starts,
-                                        // so a failed download after this point leaves no local
-                                        // file.
-                                        fInfo.Delete();
+                                        // The existing file is checked for write access before the
+                                        // export starts; the download replaces it.
+                                        fInfo.Open(FileMode.Open, FileAccess.ReadWrite).Close();
                                     }
                                     catch (Exception ex)
                                     {
@@ -476,13 +475,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
             else
             {
-                // In overwrite-all mode a local file left from earlier is deleted first; a delete
-                // failure ends the run as ERROR after the message is closed.
+                // In overwrite-all mode a local file left from earlier is checked for write access
+                // first; a failure ends the run as ERROR after the message is closed.
                 if (fInfo.Exists)
                 {
                     try
                     {
-                        fInfo.Delete();
+                        fInfo.Open(FileMode.Open, FileAccess.ReadWrite).Close();
                     }
                     catch (Exception e)
                     {

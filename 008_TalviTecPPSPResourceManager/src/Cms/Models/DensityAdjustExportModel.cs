@@ -462,10 +462,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             try
                             {
-                                // The existing local file is deleted before the download. The
-                                // download opens it with FileMode.Create, but deleting first means
-                                // a locked file fails here, before any server export.
-                                fInfo.Delete();
+                                // The existing local file is checked for write access before the
+                                // download, which replaces it with FileMode.Create, so a locked
+                                // file fails here, before any server export.
+                                using (fInfo.Open(FileMode.Open, FileAccess.ReadWrite))
+                                {
+                                }
                             }
                             catch (Exception e)
                             {
@@ -578,10 +580,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 else if (fInfo.Exists)
                 {
                     // Reached when "overwrite all" is set, or when no local file exists. In the
-                    // first case the old file is removed before downloading.
+                    // first case the old file is checked for write access before downloading; the
+                    // download replaces it.
                     try
                     {
-                        fInfo.Delete();
+                        fInfo.Open(FileMode.Open, FileAccess.ReadWrite).Close();
                     }
                     catch (Exception e)
                     {

@@ -566,9 +566,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 // yesだったら、上書き確認し、ファイル削除
                                 try
                                 {
-                                    // If the local file cannot be deleted, an error is shown and
+                                    // If the local file cannot be written, an error is shown and
                                     // the chain stops with ERROR, so no later items are processed.
-                                    fInfo.Delete();
+                                    fInfo.Open(FileMode.Open, FileAccess.ReadWrite).Close();
                                 }
                                 catch (Exception ex)
                                 {
@@ -675,9 +675,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     try
                     {
-                        // Reached with overwrite-all or with no existing file. A delete failure
-                        // ends the whole chain the same way as above.
-                        fInfo.Delete();
+                        // Reached with overwrite-all or with no existing file. A file that cannot
+                        // be written ends the whole chain the same way as above.
+                        fInfo.Open(FileMode.Open, FileAccess.ReadWrite).Close();
                     }
                     catch (Exception ex)
                     {

@@ -380,10 +380,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 {
                                     try
                                     {
-                                        // The local file is deleted before the download. If the
-                                        // delete fails, the error is reported and nothing is saved
-                                        // on the server.
-                                        fInfo.Delete();
+                                        // The local file is checked for write access before the
+                                        // download. If that fails, the error is reported and
+                                        // nothing is saved on the server.
+                                        fInfo.Open(FileMode.Open, FileAccess.ReadWrite).Close();
                                     }
                                     catch (System.Exception ex)
                                     {
@@ -476,12 +476,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             else
             {
                 // This branch is reached when the file is absent or "overwrite all" was chosen. An
-                // existing file is removed first so the download can write it fresh.
+                // existing file is checked for write access first; the download replaces it.
                 if (fInfo.Exists)
                 {
                     try
                     {
-                        fInfo.Delete();
+                        fInfo.Open(FileMode.Open, FileAccess.ReadWrite).Close();
                     }
                     catch (System.Exception ex)
                     {

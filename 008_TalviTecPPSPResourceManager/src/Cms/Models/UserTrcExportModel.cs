@@ -358,9 +358,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             {
                                 try
                                 {
-                                    // The existing local file is deleted before download. A
-                                    // failure is reported and stops the run as ERROR.
-                                    fInfo.Delete();
+                                    // The existing local file is checked for write access
+                                    // before download. A failure is reported and stops the run
+                                    // as ERROR.
+                                    fInfo.Open(FileMode.Open, FileAccess.ReadWrite).Close();
                                 }
                                 catch (Exception exception)
                                 {
@@ -452,12 +453,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             else
             {
                 // This is reached with overwrite-all set or with no existing file; the file is
-                // deleted only in the overwrite case.
+                // checked for write access only in the overwrite case.
                 if (fInfo.Exists)
                 {
                     try
                     {
-                        fInfo.Delete();
+                        fInfo.Open(FileMode.Open, FileAccess.ReadWrite).Close();
                     }
                     catch (Exception exception)
                     {

@@ -383,10 +383,10 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                 {
                                     try
                                     {
-                                        // The existing file is deleted before downloading. If the
-                                        // delete fails, the user sees an error and ERROR is
-                                        // reported, and nothing is downloaded.
-                                        fInfo.Delete();
+                                        // The existing file is checked for write access before
+                                        // downloading. If that fails, the user sees an error and
+                                        // ERROR is reported, and nothing is downloaded.
+                                        fInfo.Open(FileMode.Open, FileAccess.ReadWrite).Close();
                                     }
                                     catch (Exception ex)
                                     {
@@ -502,7 +502,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                 {
                     try
                     {
-                        fInfo.Delete();
+                        fInfo.Open(FileMode.Open, FileAccess.ReadWrite).Close();
                     }
                     catch (Exception ex)
                     {

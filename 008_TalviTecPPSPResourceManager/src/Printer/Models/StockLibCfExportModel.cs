@@ -301,10 +301,11 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                 if (ret2 == AsyncMessageResult.Yes) {
                                     //Over-write the file
                                     try {
-                                        // The existing local file is deleted before the download
-                                        // recreates it. If the delete fails, the export stops with
-                                        // ERROR after the message is acknowledged.
-                                        fInfo.Delete();
+                                        // The existing local file is checked for write access
+                                        // before the download recreates it. If that fails, the
+                                        // export stops with ERROR after the message is
+                                        // acknowledged.
+                                        fInfo.Open(FileMode.Open, FileAccess.ReadWrite).Close();
                                     } catch (Exception ex) {
                                         Logger.Error(ex.ToString());
                                         AsyncMessage.ShowErrorMessage((s, ev) => {
@@ -325,7 +326,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                             AsyncMessage.ShowQuestionMessageWithOption((sender, e) => {
                                 if (e.result == AsyncMessageResult.Yes) {
                                     // "Same way" ticked with Yes makes every later existing file
-                                    // be deleted and replaced without asking.
+                                    // be replaced without asking.
                                     _bOverwriteAll = e.sameway;
 
                                     // Here the existing file is not deleted first. FileMode.Create
@@ -394,7 +395,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             } else {
                 if (fInfo.Exists) {
                     try {
-                        fInfo.Delete();
+                        fInfo.Open(FileMode.Open, FileAccess.ReadWrite).Close();
                     } catch (Exception ex) {
                         Logger.Error(ex.ToString());
                         AsyncMessage.ShowErrorMessage((sender, e) => {
