@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -21,7 +20,7 @@ namespace TalviTec.PPSP.Framework
         bool _isImeInput;
         bool _isTextChanged;
         string _permittedChars = "";
-        readonly ConditionalWeakTable<TalviTec.PPSP.Controls.TextBox, string> _lastTexts = new ConditionalWeakTable<TalviTec.PPSP.Controls.TextBox, string>();
+        readonly LastTextTracker _lastTexts = new LastTextTracker();
 
         public enum TYPE
         {
@@ -67,7 +66,7 @@ namespace TalviTec.PPSP.Framework
             {
                 return;
             }
-            SwapLastText(t);
+            _lastTexts.Swap(t);
 
             TextCompositionManager.AddPreviewTextInputHandler(t, OnPreviewTextInput);
             TextCompositionManager.AddPreviewTextInputStartHandler(t, OnPreviewTextInputStart);
@@ -77,8 +76,7 @@ namespace TalviTec.PPSP.Framework
 
         private void OnTextChanged(object sender, TextChangedEventArgs e)
         {
-            TalviTec.PPSP.Controls.TextBox box = sender as TalviTec.PPSP.Controls.TextBox;
-            string previousTxt = box == null ? null : SwapLastText(box);
+            string previousTxt = _lastTexts.Swap(sender as TalviTec.PPSP.Controls.TextBox);
             // Text composed through the IME is not checked until the composition has ended.
             if (_isImeInput)
             {
@@ -106,11 +104,7 @@ namespace TalviTec.PPSP.Framework
                 string addedTxt = currentTxt.Substring(offset, changeLen);
                 // The text with the added run removed, and any selection it replaced put back,
                 // becomes the value restored when a rejected entry is reverted.
-                string removedTxt = currentTxt.Remove(offset, changeLen);
-                if (previousTxt != null && change.RemovedLength > 0 && offset + change.RemovedLength <= previousTxt.Length)
-                {
-                    removedTxt = removedTxt.Insert(offset, previousTxt.Substring(offset, change.RemovedLength));
-                }
+                string removedTxt = LastTextTracker.RestoreSelection(currentTxt.Remove(offset, changeLen), previousTxt, offset, change.RemovedLength);
 
                 if (!String.IsNullOrEmpty(addedTxt))
                 {
@@ -127,15 +121,6 @@ namespace TalviTec.PPSP.Framework
             {
             }
 
-        }
-
-        private string SwapLastText(TalviTec.PPSP.Controls.TextBox t)
-        {
-            string prev;
-            _lastTexts.TryGetValue(t, out prev);
-            _lastTexts.Remove(t);
-            _lastTexts.Add(t, t.Text);
-            return prev;
         }
         /// <summary>
         /// 変更が指定文字に該当するか評価する。

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
@@ -29,7 +28,7 @@ namespace TalviTec.PPSP.Framework
         private bool _isTextChanged;
         private Encoding _encoding;
         private string _prohibitedChars = "";
-        private readonly ConditionalWeakTable<TextBox, string> _lastTexts = new ConditionalWeakTable<TextBox, string>();
+        private readonly LastTextTracker _lastTexts = new LastTextTracker();
 
         public ByteInputFilter()
             : this(null)
@@ -63,7 +62,7 @@ namespace TalviTec.PPSP.Framework
         public void AddTextChangedEventHander(TextBox t)
         {
             if (t == null) return;
-            SwapLastText(t);
+            _lastTexts.Swap(t);
             // The composition handlers track IME state so that unfinished composition text is not
             // checked.
             TextCompositionManager.AddPreviewTextInputHandler(t, OnPreviewTextInput);
@@ -74,8 +73,7 @@ namespace TalviTec.PPSP.Framework
 
         private void OnTextChanged(object sender, TextChangedEventArgs e)
         {
-            TextBox box = sender as TextBox;
-            string previousTxt = box == null ? null : SwapLastText(box);
+            string previousTxt = _lastTexts.Swap(sender as TextBox);
             // Text is checked only once the composition is committed and PreviewTextInput has
             // cleared the flag.
             if (_isImeInput) return; // Skip if IME in action:
@@ -102,11 +100,7 @@ namespace TalviTec.PPSP.Framework
 
                 string orignalText = currentTxt.Remove(offset, addedLength);
                 // Undoing an insertion that replaced a selection brings the selection back.
-                string undoneText = orignalText;
-                if (addedLength > 0 && previousTxt != null && change.RemovedLength > 0 && offset + change.RemovedLength <= previousTxt.Length)
-                {
-                    undoneText = orignalText.Insert(offset, previousTxt.Substring(offset, change.RemovedLength));
-                }
+                string undoneText = addedLength > 0 ? LastTextTracker.RestoreSelection(orignalText, previousTxt, offset, change.RemovedLength) : orignalText;
 #region フィルタチェック
                 // A single prohibited character drops the whole insertion.
                 if (HasProhibitedChar(addedText))
@@ -143,15 +137,6 @@ namespace TalviTec.PPSP.Framework
             catch (Exception)
             {
             }
-        }
-
-        private string SwapLastText(TextBox t)
-        {
-            string prev;
-            _lastTexts.TryGetValue(t, out prev);
-            _lastTexts.Remove(t);
-            _lastTexts.Add(t, t.Text);
-            return prev;
         }
 
         private string getText(string target, int byteCount)

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -17,7 +16,7 @@ namespace TalviTec.PPSP.Framework
     private Boolean _isImeInput = false;
     private Boolean _isTextChanged = false;
     private System.Text.Encoding _encoding;
-    private readonly ConditionalWeakTable<TalviTec.PPSP.Controls.TextBox, String> _lastTexts = new ConditionalWeakTable<TalviTec.PPSP.Controls.TextBox, String>();
+    private readonly LastTextTracker _lastTexts = new LastTextTracker();
 
     public MultiByteFilter():this("utf-8")
     {
@@ -44,7 +43,7 @@ namespace TalviTec.PPSP.Framework
       {
         return;
       }
-      SwapLastText(t);
+      _lastTexts.Swap(t);
 
       TextCompositionManager.AddPreviewTextInputHandler(t, new TextCompositionEventHandler(OnPreviewTextInput));
       TextCompositionManager.AddPreviewTextInputStartHandler(t, new TextCompositionEventHandler(OnPreviewTextInputStart));
@@ -55,8 +54,7 @@ namespace TalviTec.PPSP.Framework
 
     private void OnTextChanged(object sender, TextChangedEventArgs e)
     {
-      TalviTec.PPSP.Controls.TextBox box = sender as TalviTec.PPSP.Controls.TextBox;
-      String previousTxt = box == null ? null : SwapLastText(box);
+      String previousTxt = _lastTexts.Swap(sender as TalviTec.PPSP.Controls.TextBox);
       if (_isImeInput)
       {
         return;
@@ -78,12 +76,8 @@ namespace TalviTec.PPSP.Framework
         int addedLength =  tc.AddedLength;
         int offset = tc.Offset;
         String addedTxt = currentTxt.Substring(offset, addedLength);
-        String txtUndoAdded = currentTxt.Remove(offset, addedLength);
         // Undoing an insertion that replaced a selection brings the selection back.
-        if (previousTxt != null && tc.RemovedLength > 0 && offset + tc.RemovedLength <= previousTxt.Length)
-        {
-          txtUndoAdded = txtUndoAdded.Insert(offset, previousTxt.Substring(offset, tc.RemovedLength));
-        }
+        String txtUndoAdded = LastTextTracker.RestoreSelection(currentTxt.Remove(offset, addedLength), previousTxt, offset, tc.RemovedLength);
  
         if (HasProhibitedChar(addedTxt))
         {
@@ -106,15 +100,6 @@ namespace TalviTec.PPSP.Framework
       catch(Exception)
       {
       }
-    }
-
-    private String SwapLastText(TalviTec.PPSP.Controls.TextBox t)
-    {
-      String prev;
-      _lastTexts.TryGetValue(t, out prev);
-      _lastTexts.Remove(t);
-      _lastTexts.Add(t, t.Text);
-      return prev;
     }
 
     /// <summary>

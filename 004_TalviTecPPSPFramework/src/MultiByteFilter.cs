@@ -7,7 +7,6 @@
  */
 using System;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -29,7 +28,7 @@ namespace TalviTec.PPSP.Framework {
         /// Defaults to UTF-8, also when the named charset is unknown and GetEncoding throws.
         /// </summary>
         private Encoding _encoding;
-        private readonly ConditionalWeakTable<TalviTec.PPSP.Controls.TextBox, string> _lastTexts = new ConditionalWeakTable<TalviTec.PPSP.Controls.TextBox, string>();
+        private readonly LastTextTracker _lastTexts = new LastTextTracker();
 
         public MultiByteFilter()
             : this("utf-8") {
@@ -50,7 +49,7 @@ namespace TalviTec.PPSP.Framework {
         /// </summary>
         public void AddTextChangedEventHander(TalviTec.PPSP.Controls.TextBox t) {
             if (null == t) { return; }
-            SwapLastText(t);
+            _lastTexts.Swap(t);
             // Composition events are tracked through TextCompositionManager, separately from
             // TextChanged, to know when an IME is composing.
             TextCompositionManager.AddPreviewTextInputHandler(t, OnPreviewTextInput);
@@ -59,8 +58,7 @@ namespace TalviTec.PPSP.Framework {
             t.TextChanged += new TextChangedEventHandler(OnTextChanged);
         }
         private void OnTextChanged(object sender, TextChangedEventArgs e) {
-            var box = sender as TalviTec.PPSP.Controls.TextBox;
-            string previousTxt = box == null ? null : SwapLastText(box);
+            string previousTxt = _lastTexts.Swap(sender as TalviTec.PPSP.Controls.TextBox);
 
             if (_isImeInput) {
                 // ignore if it is Input Method Editor
@@ -84,11 +82,8 @@ namespace TalviTec.PPSP.Framework {
                 // Example: typing one character into "ab" at offset 1; if it is rejected, the text
                 // returns to "ab" with the caret at 1.
                 inputString = currentTxt.Substring(cOffset, cLength);
-                resultString = currentTxt.Remove(cOffset, cLength);
                 // Undoing an insertion that replaced a selection brings the selection back.
-                if (previousTxt != null && c.RemovedLength > 0 && cOffset + c.RemovedLength <= previousTxt.Length) {
-                    resultString = resultString.Insert(cOffset, previousTxt.Substring(cOffset, c.RemovedLength));
-                }
+                resultString = LastTextTracker.RestoreSelection(currentTxt.Remove(cOffset, cLength), previousTxt, cOffset, c.RemovedLength);
 
                 if (HasProhibitedChar(inputString)) {
                     currentTxt = resultString;
@@ -108,14 +103,6 @@ namespace TalviTec.PPSP.Framework {
             }
             catch (Exception) {
             }
-        }
-
-        private string SwapLastText(TalviTec.PPSP.Controls.TextBox t) {
-            string prev;
-            _lastTexts.TryGetValue(t, out prev);
-            _lastTexts.Remove(t);
-            _lastTexts.Add(t, t.Text);
-            return prev;
         }
 
         /// <summary>

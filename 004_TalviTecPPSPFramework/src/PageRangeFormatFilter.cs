@@ -7,7 +7,6 @@
  */
 using System;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
@@ -37,7 +36,7 @@ namespace TalviTec.PPSP.Framework
         private bool _isTextChanged;
 
         private Encoding _encoding;
-        private readonly ConditionalWeakTable<TextBox, string> _lastTexts = new ConditionalWeakTable<TextBox, string>();
+        private readonly LastTextTracker _lastTexts = new LastTextTracker();
 
         public PageRangeFormatFilter() : this("shift_jis") { }
         /// <summary>
@@ -68,7 +67,7 @@ namespace TalviTec.PPSP.Framework
             {
                 return;
             }
-            SwapLastText(t);
+            _lastTexts.Swap(t);
             TextCompositionManager.AddPreviewTextInputHandler(t, OnPreviewTextInput);
             TextCompositionManager.AddPreviewTextInputStartHandler(t, OnPreviewTextInputStart);
             TextCompositionManager.AddPreviewTextInputUpdateHandler(t, OnPreviewTextInputUpdate);
@@ -85,8 +84,7 @@ namespace TalviTec.PPSP.Framework
         /// <param name="e"></param>
         void OnTextChanged(object sender, TextChangedEventArgs e)
         {
-            TextBox box = sender as TextBox;
-            string previousTxt = box == null ? null : SwapLastText(box);
+            string previousTxt = _lastTexts.Swap(sender as TextBox);
             // Text under IME composition is left unfiltered.
             if (_isImeInput)
             {
@@ -114,9 +112,9 @@ namespace TalviTec.PPSP.Framework
                 var start = textChange.Offset;
                 string newTxt = currentTxt.Remove(start, addedLength);
                 // Undoing an insertion that replaced a selection brings the selection back.
-                if (addedLength > 0 && previousTxt != null && textChange.RemovedLength > 0 && start + textChange.RemovedLength <= previousTxt.Length)
+                if (addedLength > 0)
                 {
-                    newTxt = newTxt.Insert(start, previousTxt.Substring(start, textChange.RemovedLength));
+                    newTxt = LastTextTracker.RestoreSelection(newTxt, previousTxt, start, textChange.RemovedLength);
                 }
                
                 // Text that passes the rules is kept unchanged and nothing is scheduled.
@@ -143,15 +141,6 @@ namespace TalviTec.PPSP.Framework
             catch (Exception)
             {
             }
-        }
-
-        private string SwapLastText(TextBox t)
-        {
-            string prev;
-            _lastTexts.TryGetValue(t, out prev);
-            _lastTexts.Remove(t);
-            _lastTexts.Add(t, t.Text);
-            return prev;
         }
 
         private bool HasProhibitedChar(string txt)
