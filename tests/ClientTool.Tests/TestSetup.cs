@@ -1,5 +1,9 @@
 using TalviTec.PPSP.Services;
 
+// One test at a time: a test switches the process's time zone and the logger writes one shared
+// file, and Mono now and then fails to load a method or a resource while classes run side by side.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace System.Runtime.CompilerServices
 {
     // net48 lacks the attribute; the compiler only needs its name.
