@@ -1161,15 +1161,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 case (int)PRINT_XYZ_VAL.USEVAL:
                     StringBuilder sb = new StringBuilder();
                     sb.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
-                    // The stored XYZ components are read as unsigned integers and appended as they
+                    // The stored XYZ components are read as doubles and appended as they
                     // come.
-                    sb.Append(conditionDict.Get<ulong>("dIn_XYZ_X"));
+                    sb.Append(conditionDict.Get<double>("dIn_XYZ_X"));
                     sb.Append(SPACE);
                     sb.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
-                    sb.Append(conditionDict.Get<ulong>("dIn_XYZ_Y"));
+                    sb.Append(conditionDict.Get<double>("dIn_XYZ_Y"));
                     sb.Append(SPACE);
                     sb.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
-                    sb.Append(conditionDict.Get<ulong>("dIn_XYZ_Z"));
+                    sb.Append(conditionDict.Get<double>("dIn_XYZ_Z"));
                     this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, sb.ToString());
                     break;
                 default:
@@ -1185,13 +1185,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 case (int)PRINT_XYZ_VAL.USEVAL:
                     StringBuilder sb = new StringBuilder();
                     sb.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
-                    sb.Append(conditionDict.Get<ulong>("dOut_XYZ_X"));
+                    sb.Append(conditionDict.Get<double>("dOut_XYZ_X"));
                     sb.Append(SPACE);
                     sb.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
-                    sb.Append(conditionDict.Get<ulong>("dOut_XYZ_Y"));
+                    sb.Append(conditionDict.Get<double>("dOut_XYZ_Y"));
                     sb.Append(SPACE);
                     sb.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
-                    sb.Append(conditionDict.Get<ulong>("dOut_XYZ_Z"));
+                    sb.Append(conditionDict.Get<double>("dOut_XYZ_Z"));
                     this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, sb.ToString());
                     break;
                 default:

@@ -1086,15 +1086,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         StringBuilder strPrintXYZ = new StringBuilder();
                         // X= ? Y= ? Z= ?
                         strPrintXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
-                        // Stored XYZ components are read as ulong, so they are listed as whole
-                        // numbers.
-                        strPrintXYZ.Append(conditionDict.Get<ulong>("dIn_XYZ_X"));
+                        // Stored XYZ components are read as doubles and listed as they come.
+                        strPrintXYZ.Append(conditionDict.Get<double>("dIn_XYZ_X"));
                         strPrintXYZ.Append(SPACE);
                         strPrintXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
-                        strPrintXYZ.Append(conditionDict.Get<ulong>("dIn_XYZ_Y"));
+                        strPrintXYZ.Append(conditionDict.Get<double>("dIn_XYZ_Y"));
                         strPrintXYZ.Append(SPACE);
                         strPrintXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
-                        strPrintXYZ.Append(conditionDict.Get<ulong>("dIn_XYZ_Z"));
+                        strPrintXYZ.Append(conditionDict.Get<double>("dIn_XYZ_Z"));
                         SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, strPrintXYZ.ToString());
                         break;
                     default:
@@ -1121,13 +1120,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         StringBuilder strPrinterXYZ = new StringBuilder();
                         // X= ? Y= ? Z= ?
                         strPrinterXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
-                        strPrinterXYZ.Append(conditionDict.Get<ulong>("dOut_XYZ_X"));
+                        strPrinterXYZ.Append(conditionDict.Get<double>("dOut_XYZ_X"));
                         strPrinterXYZ.Append(SPACE);
                         strPrinterXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
-                        strPrinterXYZ.Append(conditionDict.Get<ulong>("dOut_XYZ_Y"));
+                        strPrinterXYZ.Append(conditionDict.Get<double>("dOut_XYZ_Y"));
                         strPrinterXYZ.Append(SPACE);
                         strPrinterXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
-                        strPrinterXYZ.Append(conditionDict.Get<ulong>("dOut_XYZ_Z"));
+                        strPrinterXYZ.Append(conditionDict.Get<double>("dOut_XYZ_Z"));
                         SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, strPrinterXYZ.ToString());
                         break;
                     default:
