@@ -528,7 +528,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// Feedback-mode K colour section. The print-K-only row reads the K_K100_ONLY bit, and the
+        /// Feedback-mode K colour section. The print-K-only row reads the K_PRINTK_ONLY bit, and the
         /// K100 row is derived from two bits: both clear gives No, only K_K100_ONLY gives K100
         /// only, only K_K100 gives K100, and both set leaves the content empty. The keep-K value
         /// comes from unK_Preservation as text, so a value other than 0 or 1 shows empty content.
@@ -541,7 +541,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             //whether preserve K setting
             AdjustYesOrNo(conditionDict.Get<ulong>("unK_Preservation").ToString(), ApplicationStrings.deviceLinkNew_K_KeepK_lbl);
             //print K only setting
-            AdjustYesOrNo(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100_ONLY], ApplicationStrings.deviceLinkNew_K_PrintKOnly_lbl.Replace(":", string.Empty));
+            AdjustYesOrNo(_resetFlagList[(int)RESET_FLAG_ENUM.K_PRINTK_ONLY], ApplicationStrings.deviceLinkNew_K_PrintKOnly_lbl.Replace(":", string.Empty));
             //print K100 setting
             if (ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100_ONLY]) && ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100]))
             {
