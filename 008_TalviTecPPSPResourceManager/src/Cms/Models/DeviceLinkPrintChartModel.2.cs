@@ -258,8 +258,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         if (string.IsNullOrEmpty(AppSettings.Current.HighDefinitionPrintChartType))
                         {
                             // With no saved choice, the last chart in the list is selected by
-                            // default. If the list is empty, the index is -1 and this throws.
-                            ChartTypeValue = ChartTypeItems[ChartTypeItems.Count - 1].Value;
+                            // default. If the list is empty, nothing is selected.
+                            if (ChartTypeItems.Count > 0)
+                            {
+                                ChartTypeValue = ChartTypeItems[ChartTypeItems.Count - 1].Value;
+                            }
                         }
                         else
                         {
