@@ -735,18 +735,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 // FileMode.Create truncates any file at this path, so an existing
                                 // local file is replaced at this point whether or not it was
                                 // deleted earlier.
-                                FileStream outStream = new FileStream(fInfo.FullName, FileMode.Create);
-                                int bufSize = 1024;
-                                byte[] buf = new byte[bufSize];
-                                int len, j;
-                                while ((len = inStream.Read(buf, 0, bufSize)) > 0)
+                                using (FileStream outStream = new FileStream(fInfo.FullName, FileMode.Create))
                                 {
-                                    for (j = 0; j < len; j++)
+                                    int bufSize = 1024;
+                                    byte[] buf = new byte[bufSize];
+                                    int len, j;
+                                    while ((len = inStream.Read(buf, 0, bufSize)) > 0)
                                     {
-                                        outStream.WriteByte(buf[j]);
+                                        for (j = 0; j < len; j++)
+                                        {
+                                            outStream.WriteByte(buf[j]);
+                                        }
                                     }
                                 }
-                                outStream.Close();
                                 Logger.Info("Download Succeeded.");
                                 // The head of the queue is removed only after the local file has
                                 // been written, so the caller's count check and the next item's

@@ -341,7 +341,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     else
                     {
                         SetBusyState(_exportItemList);
-                        ExportDeviceLinkProfileOnServer(SetExportInfo(_exportItemList), completed);
+                        PropDict nextInfo = SetExportInfo(_exportItemList);
+                        nextInfo.Add<string>("RsName", exportInfo.Get<string>("RsName"));
+                        ExportDeviceLinkProfileOnServer(nextInfo, completed);
                     }
                 }
                 else if (ret == PROGRESS_RESULT.ERROR)
@@ -754,19 +756,21 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             try
                             {
-                                FileStream sfs = new FileStream(fInfo.FullName, FileMode.Create);
-                                int Length = 1024;
-                                int len;
-                                byte[] buffer = new byte[Length];
-                                while ((len = inStream.Read(buffer, 0, Length)) > 0)
+                                using (FileStream sfs = new FileStream(fInfo.FullName, FileMode.Create))
                                 {
-                                    for (int i = 0; i < len; i++)
+                                    int Length = 1024;
+                                    int len;
+                                    byte[] buffer = new byte[Length];
+                                    while ((len = inStream.Read(buffer, 0, Length)) > 0)
                                     {
-                                        sfs.WriteByte(buffer[i]);
+                                        for (int i = 0; i < len; i++)
+                                        {
+                                            sfs.WriteByte(buffer[i]);
+                                        }
                                     }
+                                    
+                                    sfs.Close();
                                 }
-                                
-                                sfs.Close();
                                 Logger.Info("Download Succeeded.");
 
                                 // The head is removed only after the local file has been written,
