@@ -161,13 +161,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <returns></returns>
         private string ColorDifferenceDiagnosisA(double thisTimeVal)
         {
-            // A value exactly equal to 1.6 fails both tests and gets A3, the same message as
-            // values of 2.0 and above.
+            // A value exactly equal to 1.6 gets A2; values of 2.0 and above get A3.
             if (thisTimeVal < COLOR_DIFF_MIN)
             {
                 return ApplicationStrings.deviceLink_FeedBack_ColorDifferenceA1;
             }
-            else if (thisTimeVal > COLOR_DIFF_MIN && thisTimeVal < COLOR_DIFF_MID)
+            else if (thisTimeVal >= COLOR_DIFF_MIN && thisTimeVal < COLOR_DIFF_MID)
             {
                 return ApplicationStrings.deviceLink_FeedBack_ColorDifferenceA2;
             }
@@ -184,13 +183,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <returns></returns>
         public string ColorDifferenceDiagnosisB(double thisTimeVal)
         {
-            // A value exactly equal to 2.0 fails both tests and gets B3, the same message as
-            // values of 2.5 and above.
+            // A value exactly equal to 2.0 gets B2; values of 2.5 and above get B3.
             if (thisTimeVal < COLOR_DIFF_MID)
             {
                 return ApplicationStrings.deviceLink_FeedBack_ColorDifferenceB1;
             }
-            else if (thisTimeVal > COLOR_DIFF_MID && thisTimeVal < COLOR_DIFF_MAX)
+            else if (thisTimeVal >= COLOR_DIFF_MID && thisTimeVal < COLOR_DIFF_MAX)
             {
                 return ApplicationStrings.deviceLink_FeedBack_ColorDifferenceB2;
             }
@@ -411,14 +409,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             this.ColorDifferenceThisTime = resDict.Get<double>("m_now").ToString(DOUBLE_FORMAT);
                                             this.ColorDifferenceLastTime = resDict.Get<double>("m_old").ToString(DOUBLE_FORMAT);
                                             this.ColorDifferenceTimeBeforeLast = resDict.Get<double>("m_older").ToString(DOUBLE_FORMAT);
-                                            // Reads the two characters after the last "_FB",
+                                            // Reads up to two characters after the last "_FB",
                                             // ignoring case; for example "Prof_FB03" gives 3.
-                                            // Substring throws if fewer than two characters follow
-                                            // "_FB", or if "_FB" is absent and the name is shorter
-                                            // than 4.
+                                            // Nothing is parsed if "_FB" is absent.
                                             int startIndex = this.FeedBackName.ToUpper().LastIndexOf("_FB");
-                                            int feedBackCount;
-                                            var result2 = int.TryParse(this.FeedBackName.Substring(startIndex + 3, 2), out feedBackCount);
+                                            int feedBackCount = 0;
+                                            var result2 = startIndex >= 0 && int.TryParse(this.FeedBackName.Substring(startIndex + 3, Math.Min(2, this.FeedBackName.Length - startIndex - 3)), out feedBackCount);
                                             // If the two characters are not digits, the difference
                                             // values are still shown but no diagnosis message is
                                             // set.
@@ -558,9 +554,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 // For client data the local file is first uploaded under /ColorProfileUploads/
                 // with its bare file name, and the server compares against that uploaded path.
-                FileInfo fi = new FileInfo(ColorDataFileName);
                 try
                 {
+                    FileInfo fi = new FileInfo(ColorDataFileName);
                     FileStream inputStream = new FileStream(
                         fi.FullName,
                         FileMode.Open,
@@ -698,16 +694,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             ColorDifferenceTimeBeforeLast = resultDict.Get<double>("m_older").ToString(DOUBLE_FORMAT);
                             _colorDataFullPathForService = resultDict.Get<string>("ColorDataFullPath");
                             // Takes the text after the last "_" and strips "FB"; for example
-                            // "Prof_FB3" gives 3. Convert.ToInt16 throws if the rest is not
-                            // numeric, for example "Prof_v2".
+                            // "Prof_FB3" gives 3. If the rest is not numeric, for example
+                            // "Prof_v2", no diagnosis message is set.
                             string str = FeedBackName.Substring(FeedBackName.LastIndexOf("_") + 1, FeedBackName.Length - FeedBackName.LastIndexOf("_") - 1);
-                            int feedBackCount = Convert.ToInt16(str.Replace("FB", string.Empty));
-
-                            ShowMessage(feedBackCount,
-                                resultDict.Get<double>("m_comp_now"),
-                                resultDict.Get<double>("m_comp_old"),
-                                resultDict.Get<double>("m_comp_older")
-                               );
+                            int feedBackCount;
+                            if (int.TryParse(str.Replace("FB", string.Empty), out feedBackCount))
+                            {
+                                ShowMessage(feedBackCount,
+                                    resultDict.Get<double>("m_comp_now"),
+                                    resultDict.Get<double>("m_comp_old"),
+                                    resultDict.Get<double>("m_comp_older")
+                                   );
+                            }
                             completed(true);
                             break;
                         case ResourceResult.Error:

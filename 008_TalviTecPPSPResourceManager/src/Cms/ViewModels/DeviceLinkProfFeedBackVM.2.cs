@@ -268,14 +268,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 // and the whole name is taken.
                                 string strNum = vm.FeedBackName.Substring(vm.FeedBackName.LastIndexOf("_") + 1, vm.FeedBackName.Length - vm.FeedBackName.LastIndexOf("_") - 1);
 
-                                // Strips "FB" and converts the rest to Int16, e.g. "FB3" becomes
-                                // 3. A remainder that is not a number in the Int16 range throws
-                                // here, inside the dialog callback.
-                                int intNum = Convert.ToInt16(strNum.Replace("FB", string.Empty));
+                                // Strips "FB" and converts the rest, e.g. "FB3" becomes 3. A
+                                // remainder that is not a number sets no diagnosis message.
+                                int intNum;
 
                                 // Only "m_comp_now" is checked. "m_comp_old" and "m_comp_older"
                                 // are read as if they are present whenever it is.
-                                if (props.Contains("m_comp_now"))
+                                if (int.TryParse(strNum.Replace("FB", string.Empty), out intNum) && props.Contains("m_comp_now"))
                                 {
                                     vm.Model.ShowMessage(intNum,
                                         props.Get<double>("m_comp_now"),

@@ -320,15 +320,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 // The profile number is the text after the last underscore with FB
                                 // removed: a name ending in _FB03 gives FB03, then 03, then 3.
                                 // Without an underscore, the whole name is used. Any text that is
-                                // not numeric once FB is removed, including a lowercase fb, makes
-                                // Convert.ToInt16 throw FormatException.
+                                // not numeric once FB is removed, including a lowercase fb, sets
+                                // no diagnosis message.
                                 string tmpFBNo = vm.FeedBackName.Substring(vm.FeedBackName.LastIndexOf("_") + 1, vm.FeedBackName.Length - vm.FeedBackName.LastIndexOf("_") - 1);//fb0X
-                                int selectFeedbackProfileNo = Convert.ToInt16(tmpFBNo.Replace("FB", string.Empty));
+                                int selectFeedbackProfileNo;
                                 /* 色差量差分メッセージ */
-                                vm.Model.ShowMessage(selectFeedbackProfileNo,
-                                    result.Get<double>("m_comp_now"),
-                                    result.Get<double>("m_comp_old"),
-                                    result.Get<double>("m_comp_older"));
+                                if (int.TryParse(tmpFBNo.Replace("FB", string.Empty), out selectFeedbackProfileNo))
+                                {
+                                    vm.Model.ShowMessage(selectFeedbackProfileNo,
+                                        result.Get<double>("m_comp_now"),
+                                        result.Get<double>("m_comp_old"),
+                                        result.Get<double>("m_comp_older"));
+                                }
                             }
                             else
                             {
