@@ -346,7 +346,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             string name = string.Empty;
             // A typed profile name is used only when a single file is imported. With several
             // files, each profile takes its file name without the extension.
-            if ((fileItems.Count == 1) && (!(string.Empty.Equals(ProfileName))))
+            if ((FileItemsTotalNum == 1) && (!(string.Empty.Equals(ProfileName))))
             {
                 name = ProfileName;
             }
