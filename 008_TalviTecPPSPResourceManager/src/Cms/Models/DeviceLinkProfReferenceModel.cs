@@ -615,6 +615,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             this.KKeepRadio = dict.Get<string>("KKeepRadio");
             this.KOneColorRadio = dict.Get<string>("KOneColorRadio");
             this.K100Radio = dict.Get<string>("K100Radio");
+            this.KColorCtrlSelected = dict.Get<string>("KColorCtrlSelected");
             this.TonerCtrlRadio = dict.Get<string>("TonerCtrlRadio");
             this.SplitControlValue = dict.Get<uint>("SplitControlValue");
             this.TonerRegulateSelected = dict.Get<string>("TonerRegulateSelected");
