@@ -196,14 +196,32 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // model is created.
             IotId = (int)DeviceInfo.Items[0].Id; IsFromJobProps = isFromJobProps; IsFromPrintChart = isFromPrintChart; IsFromFeedBack = isFromFeedBack; _factory = factory;
             // Subscribes to the shared resource-set list so that changing sets reloads the profile
-            // list. The handler is never removed here, so the event keeps this model alive.
-            ResourceSetInfo.Current.RscSetList.ResourceSetChanged += new EventHandler(RscSetList_ResourceSetChanged);
+            // list. The handler holds this model weakly, so the event does not keep it alive.
+            SubscribeResourceSetChanged(this);
         }
 
         public DeviceLinkProfileModel(bool isFromJobProps, bool isFromPrintChart, bool isFromFeedBack, bool isLocalDataMode, DeviceLinkProfileFactory factory)
         {
             IotId = (int)DeviceInfo.Items[0].Id; IsFromJobProps = isFromJobProps; IsFromPrintChart = isFromPrintChart; IsFromFeedBack = isFromFeedBack; _factory = factory; IsLocalDataMode = isLocalDataMode;
-            ResourceSetInfo.Current.RscSetList.ResourceSetChanged += new EventHandler(RscSetList_ResourceSetChanged);
+            SubscribeResourceSetChanged(this);
+        }
+
+        private static void SubscribeResourceSetChanged(DeviceLinkProfileModel model)
+        {
+            var weak = new WeakReference(model);
+            var list = ResourceSetInfo.Current.RscSetList;
+            EventHandler handler = null;
+            handler = (sender, e) =>
+            {
+                var target = weak.Target as DeviceLinkProfileModel;
+                if (target == null)
+                {
+                    list.ResourceSetChanged -= handler;
+                    return;
+                }
+                target.RscSetList_ResourceSetChanged(sender, e);
+            };
+            list.ResourceSetChanged += handler;
         }
 
         public void GetCMYKDLPDataFormat(Action<uint, ResourceResult> complete)
