@@ -274,16 +274,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     if (result == ServiceResult.OK)
                     {
                         // The locale-specific name and comment are taken from the attribute reply
-                        // and written back into the reply. Because of this, orgName and
-                        // orgComment, and therefore the original dict, hold the displayed text
-                        // rather than the raw stored value.
-                        _displayName = CmsCommonUtils.GetCurrentLocaleName(resinfo, resinfo.Get<string>("ProfileName"));
-                        _displayComment = CmsCommonUtils.GetCurrentLocaleComment(resinfo, resinfo.Get<string>("Comment"));
-                        resinfo.Set<string>("ProfileName", _displayName);
-                        resinfo.Set<string>("Comment", _displayComment);
-
+                        // and written back into the reply. Because of this, the original dict
+                        // holds the displayed text, while orgName and orgComment keep the raw
+                        // stored value.
                         orgName = resinfo.Get<string>("ProfileName");
                         orgComment = resinfo.Get<string>("Comment");
+                        _displayName = CmsCommonUtils.GetCurrentLocaleName(resinfo, orgName);
+                        _displayComment = CmsCommonUtils.GetCurrentLocaleComment(resinfo, orgComment);
+                        resinfo.Set<string>("ProfileName", _displayName);
+                        resinfo.Set<string>("Comment", _displayComment);
 
                         // ORIGINALDICT SET
                         SetOriginalDict(resinfo);
@@ -598,7 +597,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     //①Regulate
                     case (int)TONER_CONTROL.LOW_CONTROL:
                         SetConfirmContent(
-                            ApplicationStrings.deviceLinkNew_Toner_Control_lbl,
+                            ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(COLON, string.Empty),
                             ApplicationStrings.deviceLinkNew_Toner_DoRegulate_lbl);
                         SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_RegulateValue_lbl.Replace(COLON, string.Empty),
                             conditionDict.Get<ulong>("unToner_Limit_Value") + PERCENT);
@@ -1083,11 +1082,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <returns>CMS Property　更新時刻情報</returns>
         private ulong SetUpdateDateTime()
         {
-            // This gives seconds since the Unix epoch. The Utc epoch is subtracted from local
-            // DateTime.Now without conversion, so the result is shifted by the local UTC offset.
-            // The cast drops fractional seconds.
+            // This gives seconds since the Unix epoch. The Utc epoch is subtracted from
+            // DateTime.UtcNow. The cast drops fractional seconds.
             DateTime d1 = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            DateTime d2 = System.DateTime.Now;
+            DateTime d2 = System.DateTime.UtcNow;
             TimeSpan span = d2.Subtract(d1);
             ulong updatetime = (ulong)span.TotalSeconds;
             return updatetime;
