@@ -1217,9 +1217,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <returns>Modify Time</returns>
         private ulong SetUpdateDateTime()
         {
-            // Counts seconds from the Unix epoch start to the moment read from DateTime.Now.
+            // Counts seconds from the Unix epoch start to the moment read from DateTime.UtcNow.
             DateTime start = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc); 
-            DateTime end = DateTime.Now; 
+            DateTime end = DateTime.UtcNow; 
             // The cast drops the fraction, so a difference of 90.7 seconds gives 90.
             ulong result = (ulong)(end - start).TotalSeconds;
             return result;
