@@ -125,9 +125,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             get { return _selectedNavigatorColor; }
             set
             {
-                // Unlike the other two selections, this setter raises no property change, so the
-                // view does not learn when Load changes it.
                 _selectedNavigatorColor = value;
+                OnPropertyChanged("SelectedNavigatorColor");
             }
         }
         #endregion
