@@ -375,9 +375,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             props.Set("Comment", _outputCreationModel.Comment);
             props.Set("Updated", _outputCreationModel.FileName);
             props.Set("SourceType", (uint)_outputCreationModel.SourceType);
-            // uint.Parse throws when TonerCtrlRadio is null, empty or non-numeric, unlike the
-            // confirmation display which skips an empty value.
-            props.Set("TonerCtrlRadio", uint.Parse(_outputCreationModel.TonerCtrlRadio));
+            // An empty TonerCtrlRadio is skipped, like the confirmation display; uint.Parse throws
+            // when it is non-numeric.
+            if (!string.IsNullOrEmpty(_outputCreationModel.TonerCtrlRadio))
+                props.Set("TonerCtrlRadio", uint.Parse(_outputCreationModel.TonerCtrlRadio));
             props.Set("RsName", Framework.ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
             // SplitControlValue means the split value for mode 1 and the regulate selection for
             // mode 2; for any other mode it is not set at all.
