@@ -356,7 +356,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             props.Set<uint>("SourceType", (uint)_outputCreationModel.SourceType);
             // TonerCtrlRadio is held as a string and parsed to uint here. The tests below compare
             // it as a string against "1" and "2".
-            props.Set<uint>("TonerCtrlRadio", uint.Parse(_outputCreationModel.TonerCtrlRadio));
+            if (!string.IsNullOrEmpty(_outputCreationModel.TonerCtrlRadio))
+            {
+                props.Set<uint>("TonerCtrlRadio", uint.Parse(_outputCreationModel.TonerCtrlRadio));
+            }
             if (_outputCreationModel.TonerCtrlRadio == 1.ToString())
             {
                 props.Set<uint>("SplitControlValue", _outputCreationModel.SplitControlValue);
