@@ -294,9 +294,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 if (result == ResourceResult.OK)
                 {
                     GetProperties(resinfo);
-                    // Passes ResourceName as the PCF name, unlike the PrinterConfigurationFile
-                    // setter, which passes the file name.
-                    this.GetOutputProfilePCF(ResourceName, 2, (pcfresult) =>
+                    // Passes the printer configuration file as the PCF name, like the
+                    // PrinterConfigurationFile setter.
+                    this.GetOutputProfilePCF(PrinterConfigurationFile, 2, (pcfresult) =>
                     {
                         completed(pcfresult);
                     });
