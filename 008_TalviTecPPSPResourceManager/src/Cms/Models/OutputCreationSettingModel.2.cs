@@ -137,6 +137,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     if (resinfo != null)
                     {
                         DeviceInfoNameList.Clear();
+                        DeviceInfoOrgNameList.Clear();
                         // Assumes each index has both a name key and a display-name key, so the
                         // entry count is half the key count; for example, 6 keys give indices 0 to
                         // 2.
@@ -144,9 +145,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             if (resinfo.Contains("DeviceInfoName" + i))
                             {
-                                // DeviceInfoOrgNameList is never cleared, so a second Load adds
-                                // the names again and the indices no longer match
-                                // DeviceInfoNameList.
+                                // DeviceInfoOrgNameList is cleared with DeviceInfoNameList, so its
+                                // indices match DeviceInfoNameList.
                                 DeviceInfoOrgNameList.Add(resinfo.Get<string>("DeviceInfoName" + i));
                                 if (this.SelectedDeviceInfoName.Equals(resinfo.Get<string>("DeviceInfoName" + i)))
                                 {
