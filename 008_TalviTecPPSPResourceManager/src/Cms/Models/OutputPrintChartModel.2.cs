@@ -296,7 +296,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             if (string.IsNullOrEmpty(AppSettings.Current.OutputPrintChartType))
                             {
                                 //insure 'default' select last chart in combo
-                                ChartTypeValue = ChartTypeItems[ChartTypeItems.Count - 1].Value;
+                                if (ChartTypeItems.Count > 0)
+                                {
+                                    ChartTypeValue = ChartTypeItems[ChartTypeItems.Count - 1].Value;
+                                }
                             }
                             else
                             {
