@@ -573,7 +573,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // The typed ProfileName is used only for a single-file import. Otherwise each profile
             // takes its file name without the last extension, so "a.b.icc" becomes "a.b", and a
             // name with no dot leaves name empty.
-            if (fileItems.Count == 1 && !string.Empty.Equals(ProfileName))
+            if (fileItems.Count == 1 && this.FileItemsTotalNum <= 1 && !string.IsNullOrEmpty(ProfileName))
             {
                 name = ProfileName;
             }
