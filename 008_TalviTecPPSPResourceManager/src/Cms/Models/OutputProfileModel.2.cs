@@ -174,10 +174,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                     // ColorimetryFiles[comid] is la itself; this holds
                                                     // only because the list was cleared above.
                                                     comid++;
-                                                    // Only the text between the first and second "-" is
-                                                    // compared, so a name that itself contains "-" is
-                                                    // never matched.
-                                                    if (ProfileText.Split(SPLIT_CHAR)[1].Trim() == la.Name)
+                                                    // All text after the first "-" is compared, so a
+                                                    // name that itself contains "-" is matched too.
+                                                    if (ProfileText.Split(new[] { SPLIT_CHAR }, 2)[1].Trim() == la.Name)
                                                     {
                                                         SelectedItemColorimetry = ColorimetryFiles[comid];
                                                     }
@@ -191,7 +190,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             if (ProfileText.Split(SPLIT_CHAR).Length > 1)
                                             {
                                                 iccid++;
-                                                if (ProfileText.Split(SPLIT_CHAR)[1].Trim() == la.Name)
+                                                if (ProfileText.Split(new[] { SPLIT_CHAR }, 2)[1].Trim() == la.Name)
                                                 {
                                                     SelectedItemICC = IccFiles[iccid];
                                                 }
@@ -242,7 +241,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             if (ProfileText.Split(SPLIT_CHAR).Length > 1)
                                             {
                                                 comid++;
-                                                if (ProfileText.Split(SPLIT_CHAR)[1].Trim() == la.Name)
+                                                if (ProfileText.Split(new[] { SPLIT_CHAR }, 2)[1].Trim() == la.Name)
                                                 {
                                                     SelectedItemColorimetry = ColorimetryFiles[comid];
                                                 }
@@ -256,7 +255,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         if (ProfileText.Split(SPLIT_CHAR).Length > 1)
                                         {
                                             iccid++;
-                                            if (ProfileText.Split(SPLIT_CHAR)[1].Trim() == la.Name)
+                                            if (ProfileText.Split(new[] { SPLIT_CHAR }, 2)[1].Trim() == la.Name)
                                             {
                                                 SelectedItemICC = IccFiles[iccid];
                                             }
