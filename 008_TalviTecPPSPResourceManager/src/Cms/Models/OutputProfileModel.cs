@@ -150,7 +150,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     if (ProfileText.Split(new char[] { SPLIT_CHAR }).Length > 1)
                                     {
                                         ColorValue++;
-                                        if (ProfileText.Split(new char[] { SPLIT_CHAR })[1].Trim() == item.Name)
+                                        if (ProfileText.Split(new char[] { SPLIT_CHAR }, 2)[1].Trim() == item.Name)
                                         {
                                             //set select state for Colorimetry.
                                             SelectedItemColorimetry = ColorimetryFiles[ColorValue];
@@ -162,7 +162,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     if (ProfileText.Split(new char[] { SPLIT_CHAR }).Length > 1)
                                     {
                                         ICCValue++;
-                                        if (ProfileText.Split(new char[] { SPLIT_CHAR })[1].Trim() == item.Name)
+                                        if (ProfileText.Split(new char[] { SPLIT_CHAR }, 2)[1].Trim() == item.Name)
                                         {
                                             //set select state for ICC.
                                             SelectedItemICC = IccFiles[ICCValue];
