@@ -507,6 +507,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                         GetOutputProfilePCF(ShowComplete);
                     }
+                    else
+                    {
+                        Logger.Error("Get Output properties failed : Name = {0}", this.SelectedItem.Name);
+                        completed.Invoke(false);
+                    }
                 }
                 else
                 {
@@ -640,9 +645,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             // Set info
             PropDict setInfo = new PropDict();
-            // The PCF lookup uses the possibly localized display name loaded into this.Name.
+            // The PCF lookup uses the raw stored name read at load.
             setInfo.Set<uint>(IOTID, DeviceInfo.Items[0].Id);
-            setInfo.Set<string>(NAME, this.Name);
+            setInfo.Set<string>(NAME, _oldName);
             setInfo.Set<uint>("PCFFileId", this.PcfFileKind);
             setInfo.Set<string>("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
             ResourceProxy.GetOutputProfilePCFPath(setInfo, (result, dict) =>
