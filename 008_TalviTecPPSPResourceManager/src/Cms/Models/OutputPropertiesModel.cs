@@ -754,6 +754,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // handling below.
                         return;
                     }
+
+                    Logger.Error("Get Output properties failed : Name = {0}", SelectedItem.Name);
+                    AsyncMessage.ShowErrorMessage(null, "profile_getProps_error");
+                    completed(false);
                 }
                 else
                 {
