@@ -148,7 +148,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <summary>
         /// This walks the build members one at a time. The next member is started only from the
         /// SetJobProps callback, so the property writes never overlap. completeCallback runs once,
-        /// after the enumerator is used up.
+        /// after the enumerator is used up or when a change option cannot be read.
         /// </summary>
         public void SaveBuildJobPropsStart(IEnumerator<ushort> enumerator, Action<JobPropServiceResult> completeCallback, int listCount)
         {
@@ -207,20 +207,22 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
                 else
                 {
-                    // A failed GetChangeOption ends the chain without calling completeCallback.
-                    // The only thing that happens is that the dialog closes after the error
+                    // A failed GetChangeOption ends the chain and reports Error through
+                    // completeCallback. The dialog also closes after the error
                     // message.
                     if (factory.DialogView != null)
                     {
                         AsyncMessage.ShowErrorMessage((sendr, ex) => 
                         { 
+                            completeCallback(JobPropServiceResult.Error);
                             factory.DialogView.Close(); 
                         }, "RasterImageViewer_ImageData_Error");
                     }
                     else
                     {
                         // When there is no dialog view, the chain stops here and completeCallback
-                        // is never called.
+                        // reports Error at once.
+                        completeCallback(JobPropServiceResult.Error);
                         return;
                     }
                 }
