@@ -415,7 +415,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 // A user-entered ProfileName is used only when one file is imported. With several
                 // files, each profile is named after its file name without the extension, so
                 // "a.icc" becomes "a". A file name with no dot leaves the name empty.
-                if (fileItems.Count == 1 && !string.Empty.Equals(this.ProfileName))
+                if (fileItems.Count == 1 && this.FileItemsTotalNum <= 1 && !string.IsNullOrEmpty(this.ProfileName))
                 {
                     name = this.ProfileName;
                 }
