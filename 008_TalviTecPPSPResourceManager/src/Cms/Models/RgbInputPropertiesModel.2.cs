@@ -81,9 +81,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// Fetches the profile's properties from the selected resource set. completed is called
-        /// only on success with a non-null item or on failure. A successful result with no item
-        /// never calls it.
+        /// Fetches the profile's properties from the selected resource set. completed gets true
+        /// on success with a non-null item and false otherwise.
         /// </summary>
         public override void Load(Action<bool> completed)
         {
@@ -108,6 +107,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         this.Copyright = resinfo.Get<string>("Copyright");
                         this.Description = resinfo.Get<string>("Description");
                         completed(true);
+                    }
+                    else
+                    {
+                        completed(false);
                     }
                 }
                 else

@@ -136,6 +136,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                         completed(true);
                     }
+                    else
+                    {
+                        completed(false);
+                    }
                 }
                 else
                 {
