@@ -390,7 +390,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             set
             {
                 this._inkType = value;
-                this.OnPropertyChanged("SpotColorLValue");
+                this.OnPropertyChanged("InkType");
             }
         }
 
@@ -1053,6 +1053,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 InternationalPreference.Current.ConvertNumFormat(dict.Get<double>("SpotColorK"), DECIMAL_DIGITS));
 
             string dotGainOrTargetValue = dict.Get<string>("TintCurveName");
+            this._defaultTintCurveName = this.SelectedItem.DefaultTintCurveName;
             // A tint curve whose name matches the item's default curve name, compared
             // case-insensitively through ToUpper, is treated as no curve. The halftone then falls
             // back to the tint-used check below.

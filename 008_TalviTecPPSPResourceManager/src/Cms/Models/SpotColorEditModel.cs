@@ -790,6 +790,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // A curve name equal to the item's default curve (compared case-insensitively) is
             // treated as having no halftone curve.
             string halfTone = dict.Get<string>("TintCurveName");
+            _defaultTintCurveName = this.SelectedItem.DefaultTintCurveName;
             if (halfTone.ToUpper().Equals(this.SelectedItem.DefaultTintCurveName.ToUpper()))
             {
                 halfTone = string.Empty;
@@ -1410,9 +1411,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 // Targetの場合
                 else if (this.DotGainCurveOrTarget == SELECTED_TARGET)
                 {
-                    // The target mode sends _defaultTintCurveName as the curve name. It starts
-                    // empty. The line count is taken as in AddListData: the trailing piece after
-                    // the last '\n' is dropped.
+                    // The target mode sends _defaultTintCurveName as the curve name, which
+                    // GetCmsSpotSingleData takes from the item. The line count is taken as in
+                    // AddListData: the trailing piece after the last '\n' is dropped.
                     setDict.Set<string>("TintCurveName", _defaultTintCurveName);
 
                     // Targetから値を設定する。
