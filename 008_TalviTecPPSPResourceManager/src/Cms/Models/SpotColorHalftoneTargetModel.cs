@@ -957,7 +957,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         public void SpotGetCMYKColorInfo(bool loadFlag, Action<bool> completed)
         {
             DateTime startTime = DateTime.Now;
-            // This stays true until a successful reply arrives. On a failed reply it is not reset.
+            // This stays true until the reply arrives.
             IsLabChanging = true;
             /* パラメタ準備 */
             PropDict inputDict = new PropDict();
@@ -1058,6 +1058,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // ApplyEditData shows its own messages on failure, and the dialog stays open.
                     if (IsApplyRun)
                     {
+                        IsApplyRun = false;
                         ApplyEditData((isApply)=>
                         {
                             if (isApply)
@@ -1069,12 +1070,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
                 else
                 {
+                    // A failed reply also ends the wait, and an OK press made meanwhile is dropped.
+                    IsLabChanging = false;
+                    IsApplyRun = false;
                     // The PPSP is not exist.
                     if (result == ResourceResult.Error)
                     {
                         Logger.Error("SpotGetCMYKColorInfo failed by Other from {0}", result);
                         _isRscNotExistFlg = true;
                         resultFlag = false;
+                        labValueList.Clear();
                         completed(resultFlag);
                         return;
                     }
