@@ -196,6 +196,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
                 // The "All" choice copies every CategoryName0..n entry from categoryNameAll. Any
                 // other choice sends just that one category as CategoryName0.
+                this.categoryNameProp = new PropDict();
                 if (this.SelectedCategory.Equals(ApplicationStrings.spotColorManager_Category_All_Selected_Value))
                 {
                     for (int i = 0; i < this.categoryNameAll.Length; i++)
