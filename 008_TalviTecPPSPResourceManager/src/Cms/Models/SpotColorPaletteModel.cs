@@ -73,7 +73,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <summary>
         /// The Paper Tray List
         /// </summary>
-        private FeederTrayListModel _feederTray = new FeederTrayListModel(DeviceInfo.Items[0].Id);
+        private FeederTrayListModel _feederTray = DeviceInfo.Items.Count != 0 ? new FeederTrayListModel(DeviceInfo.Items[0].Id) : null;
 
         /// <summary>
         /// The Tray Collection
@@ -384,9 +384,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // The tray collection is refilled in place rather than replaced, so the setter's
             // notification is raised by hand afterwards.
             this.TrayCollection.Clear();
-            foreach (FeederTrayItemModel tray in this.FeederTray)
+            if (this.FeederTray != null)
             {
-                this.TrayCollection.Add(tray);
+                foreach (FeederTrayItemModel tray in this.FeederTray)
+                {
+                    this.TrayCollection.Add(tray);
+                }
             }
             this.OnPropertyChanged("TrayCollection");
 
@@ -498,9 +501,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 || !float.TryParse(this.SpotColorStep2AValue, out spotColorStep2AValue)
                 || !float.TryParse(this.SpotColorStep2BValue, out spotColorStep2BValue))
             {
-                // On a parse failure only an error is shown and completed is never called, so the
-                // caller gets no result.
+                // On a parse failure an error is shown and completed(false) is called.
                 AsyncMessage.ShowErrorMessage(null, "spotColorPalette_outside_error");
+                completed(false);
                 return;
             }
 
@@ -611,7 +614,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             case CmsResResult.NgtMemoryFull:
                                                 AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
                                                 {
-                                                    Logger.Error("CmsSpot Update failed by Other from {0}", resultUpdate);
+                                                    Logger.Error("CmsSpot Update failed by Other from {0}", result);
                                                     completed(false);
                                                     ((Window)_spotColorPaletteFactory.DialogView).Close();
                                                 }, "spotColor_preference_notExist_notContinue_error");
