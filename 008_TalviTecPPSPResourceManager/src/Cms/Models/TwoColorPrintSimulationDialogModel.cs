@@ -277,9 +277,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 if (res)
                 {
                     // An empty value means nothing was chosen yet, so the first registered colour
-                    // becomes the default; this needs at least one registered colour, or index 0
-                    // throws.
-                    if (string.IsNullOrEmpty(this._value))
+                    // becomes the default; with no registered colour the plates fall back to zeros
+                    // below.
+                    if (string.IsNullOrEmpty(this._value) && this._spotColorOriginCollection.Count > 0)
                     {
                         //設定ダイアログ初期値のスポットカラー（リストの一番目）
                         this._colorCMYKList = this._spotColorOriginCollection[0].SpotColorCMYK.Replace(RIGHT_BRACKET, string.Empty).Replace(LEFT_BRACKET, string.Empty).Split(COMMA).ToList();
