@@ -695,9 +695,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     {
                         if (result == ServiceResult.OK)
                         {
+                            FileStream fsLocal = null;
                             try
                             {
-                                FileStream fsLocal = new FileStream(fInfo.FullName, FileMode.Create);
+                                fsLocal = new FileStream(fInfo.FullName, FileMode.Create);
                                 int bufferSize = 1024;
                                 byte[] buf = new byte[bufferSize];
                                 int readOneLen;
@@ -737,6 +738,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             }
                             finally
                             {
+                                if (fsLocal != null)
+                                {
+                                    fsLocal.Dispose();
+                                }
                                 inStream.Close();
                             }
                         }

@@ -1207,12 +1207,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // separator.
                                     string savePath = this.FolderSelection.SelectedFilePath + "\\" + strFile;
 
+                                    System.IO.FileStream fs = null;
                                     try
                                     {
                                         try
                                         {
                                             // Download file saving process
-                                            System.IO.FileStream fs = new System.IO.FileStream(savePath, System.IO.FileMode.Create);
+                                            fs = new System.IO.FileStream(savePath, System.IO.FileMode.Create);
                                             // Copies the download in 1000-byte chunks until Read
                                             // returns 0. A 2500-byte stream, for example, is read
                                             // as 1000, 1000 and 500 bytes, then 0 ends the loop,
@@ -1283,8 +1284,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     }
                                     finally
                                     {
-                                        // The download stream is closed whether or not saving the
-                                        // file succeeded.
+                                        // The download stream and the file are closed whether or
+                                        // not saving the file succeeded.
+                                        if (fs != null)
+                                        {
+                                            fs.Dispose();
+                                        }
                                         stream_download.Close();
                                     }
                                 }

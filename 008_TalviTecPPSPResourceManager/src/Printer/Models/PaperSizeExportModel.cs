@@ -803,9 +803,10 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                         {
                             //保存文件到目录
                             PROGRESS_RESULT tryResult = PROGRESS_RESULT.ERROR;
+                            FileStream fs = null;
                             try
                             {
-                                FileStream fs = new FileStream(fInfo.FullName, FileMode.Create);
+                                fs = new FileStream(fInfo.FullName, FileMode.Create);
                                 int size;
                                 int BUFFERSIZE = 1024;
                                 byte[] buf = new byte[BUFFERSIZE];
@@ -847,6 +848,10 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                             }
                             finally
                             {
+                                if (fs != null)
+                                {
+                                    fs.Dispose();
+                                }
                                 inStream.Close();
                                 // This removal is what moves the client-side queue forward. The
                                 // caller then re-checks the queue count, so this must happen
@@ -916,10 +921,11 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                 {
                     //保存文件到目录
                     bool bError = false;
+                    FileStream fs = null;
 
                     try
                     {
-                        FileStream fs = new FileStream(strExportPath, FileMode.Create);
+                        fs = new FileStream(strExportPath, FileMode.Create);
                         int size;
                         int BUFFERSIZE = 1024;
                         byte[] buf = new byte[BUFFERSIZE];
@@ -966,6 +972,10 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                     }
                     finally
                     {
+                        if ( fs != null )
+                        {
+                            fs.Dispose();
+                        }
                         inStream.Close();
                     }
 

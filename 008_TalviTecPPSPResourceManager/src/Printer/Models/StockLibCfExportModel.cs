@@ -550,11 +550,11 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                         },
                         (result, inStream) => {
                             if (result == ServiceResult.OK) {
+                                FileStream sw = null;
                                 try {
-                                    // FileMode.Create replaces or truncates an existing file. The
-                                    // stream is closed only on the success path, and inStream is
-                                    // closed in finally on every path.
-                                    FileStream sw = new FileStream(fInfo.FullName, FileMode.Create);
+                                    // FileMode.Create replaces or truncates an existing file. Both
+                                    // streams are closed in finally on every path.
+                                    sw = new FileStream(fInfo.FullName, FileMode.Create);
                                     int iBufSize = 1024;
                                     int iLen;
                                     byte[] bData = new byte[iBufSize];
@@ -590,6 +590,9 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                     }, "common_file_generalException", fInfo.FullName);
                                 }
                                 finally {
+                                    if (sw != null) {
+                                        sw.Dispose();
+                                    }
                                     inStream.Close();
                                 }
                             } else if (result == ServiceResult.DiskFull) {
