@@ -317,7 +317,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // A typed profile name is used only when exactly one file is imported; with several
             // files each profile is named after its file name without the extension. A file name
             // with no dot leaves the name empty.
-            if (fileItems.Count == 1 && !string.Empty.Equals(ProfileName))
+            if (fileItems.Count == 1 && FileItemsTotalNum <= 1 && !string.IsNullOrEmpty(ProfileName))
             {
                 importFileName = ProfileName;
             }
