@@ -89,10 +89,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     {
                         // A cancel during the lock request is only noticed once the server has
                         // answered, so the job is unlocked here in case the lock was taken. No
-                        // view is created and the callback is not called on this path.
+                        // view is created; the opening is released and the caller is called back.
                         if (_model.ProgressStatus == (int)RIV_STATUS.RIV_START_CANCEL)
                         {
                             UnlockJob();
+                            CancelOpening();
+                            callerback("StartOK", null);
                             return;
                         }
 
@@ -435,15 +437,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 // page's adjustments.
                 vm._model.AddOrgAdjustInfo();
 
-                // Only the failure of this save is handled in this callback.
+                // A failed save ends the preparation; the rest runs only after a successful save.
                 vm.Model.SaveTrcInfoWithMinifinisher(vm.PageNo, (ret) =>
                 {
                     if(!ret)
                     {
                         Logger.Error("Save TRC Info Property Is Failed: JobId={0}, PageNo={1}.", vm.JobId,vm.PageNo);
                         completed(false, new RasterImagePrintInfo());
+                        return;
                     }
-                });
 
 
                 // Read-only jobs need a change option built before printing. Other job types go
@@ -479,6 +481,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 {
                     completed(true, SetPrintInfo());
                 }
+                });
             }
         }
     }

@@ -96,6 +96,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms  {
 				        if (_model.ProgressStatus == PROGRESS_STATUS.START_PROGRESS_CANCEL) {
 				            // unlock job
 				            UnlockJob();
+				            CancelOpening();
+				            callerback(MessageConstants.START_OK, null);
 				            return;
 				        }
 
@@ -324,8 +326,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms  {
 					if (!ret) {
 						Logger.Error("Save TRC Info Property Is Failed: JobId={0}, PageNo={1}.", vm.JobId, vm.PageNo);
 						completed(false, default(RasterImagePrintInfo));
+						return;
 					}
-				});
 				
 				// Build jobs fetch change options first: a service error shows the save-failure
 				// message and a mini-finisher error only logs, and both report false. Other job
@@ -346,6 +348,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms  {
 				} else {
 					completed(true, SetPrintInfo());
 				}
+				});
 			}
 		}
 	}
