@@ -349,6 +349,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
             set
             {
                 this._isTintUsed = value;
+                if (String.IsNullOrEmpty(this._tintCurveName))
+                {
+                    SpotColorHalfTone = this._isTintUsed == 0 ? "" : Foundation.Resources.Messages.ApplicationStrings.spotColor_Halftone_data;
+                }
             }
         }
         /// <summary>
