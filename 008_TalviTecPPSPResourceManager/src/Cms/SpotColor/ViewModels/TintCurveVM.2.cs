@@ -537,6 +537,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
             // The colour map must be built before SetPointDataInformation, which indexes it by
             // colour.
             GetPointData();            
+            // Starts from the selected colour's own points so that the snapshot exists before
+            // SetPointDataInformation runs and that colour's list is the one kept as the source.
+            strBeforeColorValue = SelectedColorValue.ToString();
+            this.PointData = pointItem[(CommonInfoEnum.COMM_COLOR_TYPE)Convert.ToInt32(SelectedColorValue)].ControlPointCollection;
             SetPointDataInformation(SelectedColorValue.ToString());
             this.addPointCmd = new AddPointCommandImpl();
             // Delete and Edit are created in their checking mode, so they require a TintCurveVM
