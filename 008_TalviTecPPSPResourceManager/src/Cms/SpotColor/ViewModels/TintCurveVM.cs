@@ -465,8 +465,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
 
             // get data by color
             GetPointData();
-            // sets point data by selectedcolorvalue
-            SetPointDataInformation(SelectedColorValue.ToString());
+            // The snapshot starts as a copy of the current list so that the PointData getter
+            // always has something to compare with.
+            CopyPointData(ref collection, pointData);
+            // sets point data by selectedcolorvalue; with the exceptional colour there is no
+            // previous list yet, so no channel is overwritten.
+            if (!((int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_Exceptional_Color).ToString().Equals(SelectedColorValue.ToString()))
+            {
+                SetPointDataInformation(SelectedColorValue.ToString());
+            }
             
             // Delete and edit commands are built in checking mode here, so their lazy getters
             // never create the unchecked variants; these fields must exist before
