@@ -533,8 +533,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
             {
                 if (value != null)
                 {
-                    // Switching to ALL asks for confirmation until the user ticks the same-way
-                    // option; switching to EACH, or any change after that option is set, applies
+                    // Switching to ALL asks for confirmation until the user answers YES with the
+                    // same-way option ticked; switching to EACH, or any change after that, applies
                     // at once.
                     if (this.EditTypeNoAlert == false && uint.Parse(value) == (uint)ColorEditType.ALL_COLOR)
                     {
@@ -543,7 +543,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.ViewModels
                         // re-read it.
                         AsyncMessageViewBase.NotifyEventHandler okAction = (sender, ret) =>
                         {
-                            this.EditTypeNoAlert = ret.sameway;
+                            this.EditTypeNoAlert = ret.sameway && ret.result == AsyncMessageResult.Yes;
 
                             if (ret.result == AsyncMessageResult.Yes)
                             {

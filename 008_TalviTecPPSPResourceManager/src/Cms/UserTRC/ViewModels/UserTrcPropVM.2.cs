@@ -475,11 +475,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels
                         if (Callback == null)
                         {
                             // The callback runs after the dialog closes, so the change is applied
-                            // later than the property set. "Same way" is remembered whatever the
-                            // answer is.
+                            // later than the property set. "Same way" is remembered only for a
+                            // Yes answer.
                             Callback = (sender, ret) =>
                             {
-                                this.EditTypeNoAlert = ret.sameway;
+                                this.EditTypeNoAlert = ret.sameway && ret.result == AsyncMessageResult.Yes;
                                 if (ret.result == AsyncMessageResult.Yes)
                                 {
                                     // The wait cursor is cleared only if it is still the one set
@@ -894,11 +894,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels
 
         public void UserTrcPropClose(object sender, EventArgs e)
         {
-            // In edit mode the viewer leaves modeless state first. This dereferences RivModel
-            // without a null check.
+            // In edit mode the viewer leaves modeless state first, when a viewer is attached.
             if (model.PageKind == ShowPageKind.EDIT)
             {
-                this.RivModel.IsModeless = false;
+                if (this.RivModel != null)
+                {
+                    this.RivModel.IsModeless = false;
+                }
                 this.IsModeless = false;
             }
             // When CloseFlag is not set, closing is treated as cancel: the stored values are

@@ -639,9 +639,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels
                         AsyncMessage.ShowWarningMessageWithCustomOption((AsyncMessageViewBase.NotifyEventHandler)
                             ((sender, ret) =>
                             {
-                                // The "same way" choice is stored here, so later switches to 0
-                                // skip the prompt and go straight to SetEditType.
-                                this.EditTypeNoAlert = ret.sameway;
+                                // The "same way" choice is stored only for a YES answer, so later
+                                // switches to 0 then skip the prompt and go straight to SetEditType.
+                                this.EditTypeNoAlert = ret.sameway && ret.result == AsyncMessageResult.YES;
                                 if (ret.result == AsyncMessageResult.YES)
                                 {
                                     this.SetEditType(value);
