@@ -594,6 +594,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     {
                         // Re-enable target selection so the user can pick a replacement file.
                         this.TargetEnabled = true;
+                        this._targetSelectCommand.RaiseCanExecuteChanged();
 
                         AsyncMessage.ShowErrorMessage(null, "calib_oneInfoNotExist_run_error", ApplicationStrings.targetFile, ApplicationStrings.create);
                         this._isOpening = false;

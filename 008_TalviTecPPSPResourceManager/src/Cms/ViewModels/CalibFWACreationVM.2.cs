@@ -809,6 +809,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             // Target selection is re-enabled so the user can pick a replacement
                             // file.
                             this.TargetEnabled = true;
+                            this._targetSelectCommand.RaiseCanExecuteChanged();
                             AsyncMessage.ShowErrorMessage(null, "calib_oneInfoNotExist_run_error", ApplicationStrings.targetFile, ApplicationStrings.create);
                             this._isOpening = false;
                             return;

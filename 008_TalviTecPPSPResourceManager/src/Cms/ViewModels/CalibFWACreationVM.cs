@@ -685,6 +685,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     if (!this.Model.isConTargetFile)
                     {
                         this.TargetEnabled = true;
+                        this._targetSelectCommand.RaiseCanExecuteChanged();
                         AsyncMessage.ShowErrorMessage(null, "calib_oneInfoNotExist_run_error", ApplicationStrings.targetFile, ApplicationStrings.create);
                         _isOpening = false;
                         return;
