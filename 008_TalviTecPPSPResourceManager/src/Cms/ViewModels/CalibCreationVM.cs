@@ -391,8 +391,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             get { return this._model.TargetFile; }
             set 
             { 
+                bool isTargetChanged = this._model.TargetFile != value;
                 this._model.TargetFile = value;
-                if (string.Empty.Equals(value) || this.TargetFile != value)
+                if (string.Empty.Equals(value) || isTargetChanged)
                 {
                     // Clearing the target also clears the scan adjustment file and returns the
                     // scan choice to NONE, because ScanSelectExecute lists adjustment files for
@@ -911,6 +912,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 this.progressFactory /** Sets the progress factory object.if parameter is not empty irrespective of progress window creation, it gets set. */, 
                 (ret,name) =>
                 {
+                    this._isOpening = false;
                     // ret is true both when a file name was saved and when the user left the
                     // results or save dialog without saving (name null). In both cases the
                     // creation dialog closes and the name, possibly null, goes to SetFactoryProps.
@@ -1421,6 +1423,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                                 bool isReturn = false;
                                                 this.StartLUTFile(colorimetryFilePath, isReturn, this.progressFactory, (ret, name) =>
                                                 {
+                                                    this._isOpening = false;
                                                     if (ret)
                                                     {
                                                         ((Window)this.Factory.DialogView).Close();
@@ -1483,6 +1486,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                         // creation dialog open, and only a true result closes it.
                                         this.StartLUTFile(filePath, isReturn, this.progressFactory, (ret, name) =>
                                         {
+                                            this._isOpening = false;
                                             if (ret)
                                             {
                                                 ((Window)this.Factory.DialogView).Close();
@@ -1493,7 +1497,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 }
                             });
                         }
-                        this._isOpening = false;
+                        else
+                        {
+                            this._isOpening = false;
+                        }
                     });
                 }
                 else
@@ -1828,16 +1835,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         else if (result == CEP_FSTREAM_EXCEPTION.ACCESS_DENIED)
                         {
                             ((Window)this.progressFactory.DialogView).Close();
+                            this._isOpening = false;
                             AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", FullName);
                         }
                         else if (result == CEP_FSTREAM_EXCEPTION.GENERIC)
                         {
                             ((Window)this.progressFactory.DialogView).Close();
+                            this._isOpening = false;
                             AsyncMessage.ShowErrorMessage(null, "common_file_generalException", FullName);
                         }
                         else
                         {
                             ((Window)this.progressFactory.DialogView).Close();
+                            this._isOpening = false;
                             AsyncMessage.ShowErrorMessage(null, "calibEyeOne_File_UpLoadError");
                         }
                     });
