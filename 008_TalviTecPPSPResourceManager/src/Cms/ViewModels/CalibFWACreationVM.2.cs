@@ -950,13 +950,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                     Logger.Debug("Repetitive processing or failed.");
                                 }
                             });
+                            return;
                         }
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELOK)
                         {
-                            // This branch does not return, so after the cancel message the shared
-                            // error message below is also shown.
+                            // This branch returns, so only the cancel message is shown.
                             AsyncMessage.ShowInformationMessage(null, "calib_printCancel_success");
                             Logger.Info("Calib print cancel success.");
+                            return;
                         }
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELNG)
                         {
@@ -965,25 +966,25 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         }
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.PAPSIZE_INVAL)
                         {
-                            // This branch also falls through, so the shared error message is shown
-                            // as well.
+                            // This branch returns, so only its own message is shown.
                             ShowPapSizeTooSmallError((e) =>
                             {
                                 _model.progressFactory.IsAutoWindowClose = true;
                                 (_model.progressFactory.DialogView as Window).Close();
                             });
                             Logger.Error("CalibFWA print Papsize Too Small.");
+                            return;
                         }
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.ALREADY)
                         {
                             Logger.Warn("Calib print chart is already.");
-                            // This branch also falls through, so the shared error message is shown
-                            // as well.
+                            // This branch returns, so only its own message is shown.
                             AsyncMessage.ShowWarningMessage((s, e) =>
                            {
                                _model.progressFactory.IsAutoWindowClose = true;
                                (_model.progressFactory.DialogView as Window).Close();
                            }, 1, "calibFWA_already_warning");
+                            return;
                         }
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_ERROR)
                         {
@@ -1014,8 +1015,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.MAXPAPSIZE_INVAL)
                         {
                             Logger.Error("Calib max paper size inval.");
-                            // This is the only failure branch that returns, so it shows only its
-                            // own message. The limit is shown in the user's current unit.
+                            // This branch returns, so it shows only its own message. The limit is
+                            // shown in the user's current unit.
                             AsyncMessage.ShowErrorMessage((s, e) =>
                             {
                                 _model.progressFactory.IsAutoWindowClose = true;
