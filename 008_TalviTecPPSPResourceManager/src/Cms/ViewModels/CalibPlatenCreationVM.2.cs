@@ -827,9 +827,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // pass the existence checks below.
             base.Model.isConTargetFile = false;
             base.Model.isConScanner = false;
-            // _isOpening makes a second Start a no-op while the target or scanner list lookups are
-            // still pending; every early return below resets it, or Start would stay disabled for
-            // good.
+            // _isOpening makes a second Start a no-op while an earlier run is still going; every
+            // early return and every end of the run below resets it, or Start would stay disabled
+            // for good.
             if (_isOpening)
             {
                 Logger.Warn("another dialog opening is progress");
@@ -1063,11 +1063,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                             }
                                         }));
                                     }
+                                    else
+                                    {
+                                        _isOpening = false;
+                                    }
                                 });
-                                // This runs as soon as the precheck request is issued, not after
-                                // the scan finishes, so a second Start can pass the _isOpening
-                                // guard while the progress dialog from this run is still open.
-                                _isOpening = false;
                             }
                             else
                             {
@@ -1207,10 +1207,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 }
                             }));
                         }
+                        else
+                        {
+                            _isOpening = false;
+                        }
                     });
-                    // Same as the scanner branch: the flag is reset right after the precheck is
-                    // requested, before the progress dialog or any of its callbacks report back.
-                    _isOpening = false;
                 }
                 else
                 {

@@ -1022,8 +1022,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                     else
                                     {
                                         // The model's precheck decides whether the scan and
-                                        // calculation may start. On false this branch does nothing
-                                        // further.
+                                        // calculation may start. On false only the guard is
+                                        // released.
                                         this._model.CalcUICalibLutPreCheck((retPrecheck) =>
                                         {
                                             if (retPrecheck)
@@ -1152,8 +1152,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                                     }
                                                 });   // ScanCtrl + create LUT
                                             }
+                                            else
+                                            {
+                                                this._isOpening = false;
+                                            }
                                         });
-                                        this._isOpening = false;
                                     }
                                 }
                                 else
@@ -1281,8 +1284,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                         }
                                     });  // ScanCtrl + create LUT
                                 }
+                                else
+                                {
+                                    this._isOpening = false;
+                                }
                             });
-                            this._isOpening = false;
                         }
                     }
                     else
