@@ -462,8 +462,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
               // This is logged as soon as a dialog is opened, before the operator finishes it.
               Logger.Info("Get ui calib lut info success.");
             } else {
-              // Scheduling was stopped above, but this failure path does not restart it.
+              // Scheduling was stopped above, so this failure path restarts it.
               AsyncMessage.ShowErrorMessage(null, "calib_creation_error");
+              ServiceLocator.Cms.StartCalibSchedule(pros, (ret) => {
+                if (!ret.Equals(ServiceResult.OK)) {
+                  AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
+                }
+              });
             }
           });
         } else if (res.Equals(ServiceResult.ScheduleOperationError)) {
@@ -511,6 +516,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
       ServiceLocator.Cms.StopCalibSchedule(pros, (res) => {
         if (res.Equals(ServiceResult.OK)) {
+          // The stopped schedule is started again once the answer has been handled.
+          Action restartSchedule = () => {
+            ServiceLocator.Cms.StartCalibSchedule(pros, (resu) => {
+              if (!resu.Equals(ServiceResult.OK)) {
+                AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
+              }
+            });
+          };
           // The restore runs only on YES. It uses SelectedItem as it is when the answer arrives.
           AsyncMessage.ShowMessageQuestion((sender, e) => {
             AsyncMessageResult result = e.result;
@@ -519,6 +532,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
               props.Add<UInt32>("IotId", this._model.IotId);
               props.Add<String>("FileName", SelectedItem.FileName);
               ResourceProxy.RestoreCalibLutFile(props, (ret, dict) => {
+                restartSchedule();
                 if (ret.Equals(CmsResResult.OK)) {
                   Logger.Debug("Restore calib lut file succeeded.");
                   // データ再取得
@@ -535,15 +549,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                   AsyncMessage.ShowErrorMessage(null, "calibUpdateRestore_undo_other_error");
                 }
               });
+            } else {
+              restartSchedule();
             }
           }, "calibUpdateRestore_undo_confirm");
-          // 始めたStopしていた場合はStartにもどす。
-
-          ServiceLocator.Cms.StartCalibSchedule(pros, (resu) => {
-            if (!resu.Equals(ServiceResult.OK)) {
-              AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
-            }
-          });
         } else if (res.Equals(ServiceResult.ScheduleOperationError)) {
           Logger.Error("Calib stopScheduling jobs exist failed: result={0}", res);
           AsyncMessage.ShowErrorMessage(null, "calib_stopScheduling_jobs_exist_fail");

@@ -439,6 +439,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
                             // A failed or empty LUT-info reply shows a creation error and opens no
                             // dialog.
                             AsyncMessage.ShowErrorMessage(null, "calib_creation_error");
+                            ServiceLocator.Cms.StartCalibSchedule(pros, delegate (ServiceResult ret) {
+                                if (ret != ServiceResult.OK) {
+                                    AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
+                                }
+                            });
                         }
 
                 });
@@ -465,14 +470,21 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
         public CalibrationCommand<CalibrationVM> ReturnCommand { get { return this._returnCommand; } }
         /// <summary>
         /// Restores the selected calibration's previous LUT after the user confirms. The question
-        /// dialog is asynchronous: the schedule is stopped, the question shown and the restart
-        /// requested right away, and the restore itself runs only when the user answers OK.
+        /// dialog is asynchronous: the schedule is stopped and the question shown; the restore runs
+        /// only when the user answers OK, and the schedule is restarted once the answer is handled.
         /// </summary>
         public void ReturnExecute(object parameter) {
             PropDict pros = new PropDict();
             pros.Add("IotId", _model.IotId);
             ServiceLocator.Cms.StopCalibSchedule(pros, delegate (ServiceResult res) {
                 if (res == ServiceResult.OK) {
+                    Action restartSchedule = delegate {
+                        ServiceLocator.Cms.StartCalibSchedule(pros, delegate (ServiceResult resu) {
+                            if (resu != ServiceResult.OK) {
+                                AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
+                            }
+                        });
+                    };
                     // Runs when the question closes; any answer other than OK leaves the file
                     // untouched.
                     AsyncMessageViewBase.NotifyEventHandler notifyEventHandler = delegate (object send, AsyncMessageNotifyEventArgs f) {
@@ -484,6 +496,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
                             // A separate dictionary carries the file name, read from SelectedItem
                             // at answer time rather than when the command started.
                             ResourceProxy.RestoreCalibLutFile(props, delegate (CmsResResult result, PropDict dict) {
+                                restartSchedule();
                                 if (result == CmsResResult.OK) {
                                     Logger.Debug("Restore calib lut file succeeded.");
                                     // After a successful restore, the list is reloaded and the
@@ -501,16 +514,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
                                     AsyncMessage.ShowErrorMessage(null, "calibUpdateRestore_undo_other_error");
                                 }
                             });
+                        } else {
+                            restartSchedule();
                         }
                     };
-                    // ShowMessageQuestion returns without waiting for the answer, so the next call
-                    // runs while the question is still open.
+                    // ShowMessageQuestion returns without waiting for the answer, so the schedule
+                    // is restarted from the handler once the answer has been handled.
                     AsyncMessage.ShowMessageQuestion(notifyEventHandler, "calibUpdateRestore_undo_confirm");
-                    ServiceLocator.Cms.StartCalibSchedule(pros, delegate (ServiceResult resu) {
-                        if (resu != ServiceResult.OK) {
-                            AsyncMessage.ShowErrorMessage(null, "calib_startScheduling_fail");
-                        }
-                    });
                 } else {
                     Logger.Error("Restore calib lut file failed: result={0}", res);
                     // pops up the stop scheduling error message.
