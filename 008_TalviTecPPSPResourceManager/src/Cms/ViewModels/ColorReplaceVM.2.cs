@@ -617,7 +617,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                                 if (e.result == AsyncMessageResult.OK)
                                                 {
                                                     names.RemoveAt(0);
-                                                    this.DeleteColorReplaces(names, false, unShowAskUsing, sameway, unShowError, false);
+                                                    this.DeleteColorReplaces(names, false, unShowAskUsing, sameway, unShowError, IsDelete);
                                                 }
                                                 else
                                                 {

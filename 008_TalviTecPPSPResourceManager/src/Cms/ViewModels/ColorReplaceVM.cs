@@ -481,7 +481,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                                             // ignore locked, continue on delete
                                             names.RemoveAt(0);
-                                            DeleteColorReplaces(names, false, unShowAskUsing, sameway, unShowError);
+                                            DeleteColorReplaces(names, false, unShowAskUsing, sameway, unShowError, IsDelete);
                                         }
                                         else
                                         {
@@ -743,6 +743,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                         TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by Other from {0}", result1);
                                         completeCallback(ServiceResult.PathError);
                                         break;
+
+                                    case ResourceResult.MaxEntries:
+                                        TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by Other from {0}", result1);
+                                        completeCallback(ServiceResult.MaxEntries);
+                                        break;
+
+                                    default:
+                                        TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by Other from {0}", result1);
+                                        completeCallback(ServiceResult.PathError);
+                                        break;
                                 }
                             });
                             break;
@@ -770,6 +780,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             break;
 
                         default:
+                            Logger.Error("ColorSubst copy failed by Other from {0}", result);
+                            completeCallback(ServiceResult.PathError);
                             break;
                     }
                 });
