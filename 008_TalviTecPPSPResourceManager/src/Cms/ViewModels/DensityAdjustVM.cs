@@ -374,6 +374,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                         completeCallback(ServiceResult.SS_RSC_MODIFY_NG);
                                         break;
                                     case ResourceResult.RSC_FAILED:
+                                    default:
                                         Logger.Error("DensityAdjustProfile copy failed by Other from {0}", result1);
                                         completeCallback(ServiceResult.SS_RSC_MODIFY_NG);
                                         break;
@@ -387,16 +388,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         case ResourceResult.RSC_MODIFY_NG:
                             AsyncMessage.ShowErrorMessage((AsyncMessageViewBase.NotifyEventHandler)null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
                             Logger.Error("DensityAdjustProfile copy failed by RscModifyNG from {0}", result);
-                            completeCallback(ServiceResult.SS_ENTRY_MAXOVER);
+                            completeCallback(ServiceResult.SS_RSC_MODIFY_NG);
                             break;
                         case ResourceResult.RSC_DISK_FULL:
                             AsyncMessage.ShowErrorMessage((AsyncMessageViewBase.NotifyEventHandler)null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
                             Logger.Error("DensityAdjustProfile copy failed by DiskFull from {0}", result);
-                            completeCallback(ServiceResult.SS_ENTRY_MAXOVER);
+                            completeCallback(ServiceResult.SS_RSC_MODIFY_NG);
                             break;
                         case ResourceResult.RSC_ERROR:
+                        default:
                             Logger.Error("DensityAdjustProfile copy failed by Other from {0}", result);
-                            completeCallback(ServiceResult.SS_ENTRY_MAXOVER);
+                            completeCallback(ServiceResult.SS_RSC_MODIFY_NG);
                             break;
                     }
                 });
