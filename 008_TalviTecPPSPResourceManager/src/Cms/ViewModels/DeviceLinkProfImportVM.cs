@@ -154,8 +154,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 base.Model.UploadProfileName = this.FileSelection.UploadProfileName;
                 base.Model.Comment        = this.FileSelection.Comment;
                 base.Model.SourceType = FileSelection.SourceType;
-                // Assumes a folder item is selected even when a full path was given directly.
-                base.Model.FolderPath = FileSelection.SelectedFolderItem.FullName;
+                // Falls back to the directory of the given path when no folder item is selected.
+                base.Model.FolderPath = FileSelection.SelectedFolderItem?.FullName ?? System.IO.Path.GetDirectoryName(FullPath);
 
                 base.Model.FileItems.Clear();
                 foreach (FileItem fItem in FileSelection.SelectedFileItems)
