@@ -39,9 +39,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             switch (e.PropertyName)
             {
                 // The label properties are computed from the raw radio values, so a change to the
-                // raw value must also raise the *Str name, or the bound label stays stale. Only
-                // these four raw values are mapped here; any other name, including the raw value
-                // itself, goes to the default branch.
+                // raw value must also raise the *Str name, or the bound label stays stale. The raw
+                // name itself is already raised by the base class, which passes on every model
+                // change; any other name goes to the default branch.
                 case "KOneColorRadio":
                     OnPropertyChanged("KOneColorRadioStr");
                     break;
@@ -56,6 +56,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                 case "PureColorYRadio":
                     OnPropertyChanged("PureColorYRadioStr");
+                    break;
+
+                case "KKeepRadio":
+                    OnPropertyChanged("KKeepRadioStr");
+                    break;
+
+                case "K100Radio":
+                    OnPropertyChanged("K100RadioStr");
+                    break;
+
+                case "BlackPointRadio":
+                    OnPropertyChanged("BlackPointRadioStr");
                     break;
 
                 // Names not listed are raised as they come, which works only while the view-model
@@ -617,8 +629,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
         /// <summary>
-        /// Label for BlackPointRadio. It is raised only when the view model itself raises it,
-        /// because the model-change switch does not map BlackPointRadio to it.
+        /// Label for BlackPointRadio. It is raised when the model-change switch sees a
+        /// BlackPointRadio change.
         /// </summary>
         public string BlackPointRadioStr
         {
