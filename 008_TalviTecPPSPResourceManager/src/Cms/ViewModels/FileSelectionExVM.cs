@@ -45,10 +45,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 }
                 if (_profileName.Equals(value)) return;  // not changed.
 
-                // A non-empty value is ignored apart from the change check: the stored name is
-                // always taken from the selected file's name without extension, so
-                // SelectedFileItem must be set at this point.
-                string filename = System.IO.Path.GetFileNameWithoutExtension(SelectedFileItem.FullName);
+                // A non-empty value is stored after being cut to the resource-name byte limit.
+                string filename = value;
                 int nByte = 0;
                 int byte_length = 0;
                 for (int i = 0; i < filename.Length; i++)
