@@ -54,9 +54,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             set
             {
                 base.Model.IsCompareWithOtherFileCheck = value;
-                // The command is made only when CompTargetFileSelectCommand is first read; until
-                // then this field is null.
-                _compTargetFileSelectCommand.RaiseCanExecuteChanged();
+                // The command is made only when CompTargetFileSelectCommand is first read, so it
+                // is reached through that property here.
+                CompTargetFileSelectCommand.RaiseCanExecuteChanged();
             }
         }
 
@@ -72,7 +72,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 if (value != null)
                 {
                     base.Model.CompareTargetFileCategorySelected = value;
-                    _compTargetFileSelectCommand.RaiseCanExecuteChanged();
+                    CompTargetFileSelectCommand.RaiseCanExecuteChanged();
                 }
             }
         }
