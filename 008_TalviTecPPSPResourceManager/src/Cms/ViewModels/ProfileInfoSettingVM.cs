@@ -124,7 +124,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-        [DependentPropertyAttribute("SetMode")]
+        [DependentPropertyAttribute("PrinterConfigFileTonerLimitMax")]
         public string TonerCtrlValRangeLabel
         {
             get
