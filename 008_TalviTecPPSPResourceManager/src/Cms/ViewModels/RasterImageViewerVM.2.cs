@@ -344,6 +344,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 });
                             }
                         }
+                        else
+                        {
+                            RIVPageCursor = Cursors.Arrow;
+                            Logger.Error("Get Adjust Per Page Is Failed: JobId={0}, PageNo={1}.",
+                                JobId, PageNo);
+                            completed(RIV_STATUS.RIV_END_ERROR);
+                            AsyncMessage.ShowErrorMessage(null, "RasterImageViewer_Save_Fail");
+                            return;
+                        }
                     });
                 }
             });
@@ -372,10 +381,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         }
                         else
                         {
-                            // A failed property write is reported as OPTION_UNCHANGED, not as an
-                            // error. SaveJobProps has already logged the failure and, for some
-                            // results, shown a dialog.
-                            completed(RasterImageViewerModel.ChangeOptionResult.OPTION_UNCHANGED);
+                            // A failed property write is reported as SERVICE_ERRO, so the caller
+                            // treats it as an error. SaveJobProps has already logged the failure
+                            // and, for some results, shown a dialog.
+                            completed(RasterImageViewerModel.ChangeOptionResult.SERVICE_ERRO);
                             return;
                         }
                     });
