@@ -287,12 +287,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     result = Model.UpdateEditPointDataForAllPoint(key, Model._registerPointDict[key], updateData[0], false);
                 }
 
-                // Type 2 is passed here whatever value was, so the corrected color info is updated
-                // as photo even when the text curve was restored.
+                // The type passed here matches the profile chosen above: 2 when value is true,
+                // 1 when the text curve was restored.
                 if (result)
                 {
                     //色補正情報更新
-                    Model.UpdateCorrectedColorInfo(key, Model._registerPointDict[key], updateData[0], 2);
+                    Model.UpdateCorrectedColorInfo(key, Model._registerPointDict[key], updateData[0], value ? 2 : 1);
                 }
             }
         }
