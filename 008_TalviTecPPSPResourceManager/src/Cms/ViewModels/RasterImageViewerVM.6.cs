@@ -255,7 +255,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 _selectedMagnificationChanged = true;
                 // Setting Magnification while the flag is true marks this as a preset-driven
                 // change before Magnification_SelChange applies it.
-                Magnification = (roundMagnification * 100) + "%";
+                Magnification = Math.Round(roundMagnification * 100) + "%";
                 Magnification_SelChange();
 
                 // The ACTUAL_PIXEL label is reset to the fixed 100% string, and FIT_TO_WINDOW's
@@ -312,7 +312,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             _magnificationDict[MagnificationEnum.FIT_TO_WINDOW] = _viewMagnificationValue;
 
             // 全体表示する倍率設定
-            Magnification = (roundMagnification * 100) + "%";
+            Magnification = Math.Round(roundMagnification * 100) + "%";
             Magnification_SelChange();
 
             _magnificationSelectionDict[MagnificationEnum.ACTUAL_PIXEL] = ComboStrings.RasterImageViewerMagnification_100;
@@ -474,7 +474,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             set
             {
                 _preViewWindowViewWidth = value;
-                this.OnPropertyChanged("PreViewWindowViewWith");
+                this.OnPropertyChanged("PreViewWindowViewWidth");
                 // ScrollNotExistPreViewWidth is computed from this field, so its binding is told
                 // to refresh as well.
                 this.OnPropertyChanged("ScrollNotExistPreViewWidth");
