@@ -516,6 +516,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 return;
             }
 
+            // A failed read is not displayed while the earlier error dialog is still open.
+            if (strCcentration == null)
+            {
+                return;
+            }
+
             // The concentration text and both colour infos are handed on together for display.
             SetColorConcentrationData(strCcentration, redColorInfo, blueColorInfo);
         }
