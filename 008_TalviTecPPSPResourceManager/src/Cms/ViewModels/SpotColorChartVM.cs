@@ -329,10 +329,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
                             if (model.SpotColorManagerAllCollection[i].SpotColorName.Equals(item.SpotColorName))
                             {
                                 model.SpotColorManagerAllCollection.RemoveAt(i);
-                                // The same position i is removed from SpotColorCurrentCollection.
-                                // This relies on the reloaded current collection being in the same
-                                // order as the manager list.
-                                SpotColorCurrentCollection.RemoveAt(i);
+                                // The matching color is removed from SpotColorCurrentCollection by
+                                // SpotColorName, since it may hold only a subset of the manager list.
+                                SpotColorListItemModel currentItem = SpotColorCurrentCollection.FirstOrDefault(c => c.SpotColorName.Equals(item.SpotColorName));
+                                if (currentItem != null)
+                                {
+                                    SpotColorCurrentCollection.Remove(currentItem);
+                                }
                                 break;
                             }
                         }
