@@ -1295,6 +1295,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     // save reports success.
                     if(model.IsApplyRun)
                     {
+                        model.IsApplyRun = false;
                         model.ApplyAddEditData((res)=> { 
                             if(res)
                             {
@@ -1321,6 +1322,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 {
                     Logger.Error("SpotGetCMYKColorInfo faile.");
                     resultFlag = false;
+                    model.IsLabChanging = false;
+                    model.IsApplyRun = false;
                 }
 
                 /*----------Time counting, Queue -----------------*/
@@ -1890,8 +1893,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
         /// <summary>
         /// Sends the oldest queued Lab snapshot, not the live values, together with printer, colour
-        /// mode, profile, intent and client ID. IsLabChanging is set here and cleared in the
-        /// success branch. TargetEditCommandImpl waits while it is set.
+        /// mode, profile, intent and client ID. IsLabChanging is set here and cleared when the
+        /// reply arrives. TargetEditCommandImpl waits while it is set.
         /// </summary>
         private void SpotGetCMYKColorInfo()
         {
@@ -1980,6 +1983,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         // edit dialog if the apply reports success.
                         if (model.IsApplyRun)
                         {
+                            model.IsApplyRun = false;
                             model.ApplyAddEditData((res) => { if (res) { ((Window)model._spotColorEditFactory.DialogView).Close(); } });
                         }
 
@@ -1987,6 +1991,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     else
                     {
                         Logger.Error("SpotGetCMYKColorInfo faile.");
+                        this.model.IsLabChanging = false;
+                        model.IsApplyRun = false;
                     }
 
 
