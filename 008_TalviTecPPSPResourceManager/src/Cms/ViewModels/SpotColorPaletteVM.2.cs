@@ -179,6 +179,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
         }
 
         private uint _jobId;
+        private int _printRequestNo;
         public uint JobId {
             get {
                 return _jobId;
@@ -238,20 +239,26 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
 
         public void PrintExecute(object parameter) {
 
-            // Print stays disabled until the service call fails or the job reaches a final status,
-            // so one chart job runs at a time.
+            float spotInL, spotInA, spotInB;
+            if (!float.TryParse(SpotColorListLValue, out spotInL) || !float.TryParse(SpotColorListAValue, out spotInA) || !float.TryParse(SpotColorListBValue, out spotInB)) {
+                return;
+            }
+
+            // Print stays disabled until the service call fails or returns no chart, or the job
+            // reaches a final status, so one chart job runs at a time.
             this.IsPrintEnable = false;
             this.PrintCommand.RaiseCanExecuteChanged();
+            int requestNo = ++_printRequestNo;
 
             PropDict request = new PropDict();
             request.Add<uint>("iotId", DeviceInfo.Items[0].Id);
             request.Add<uint>("trayId", SelectedTrayNum);
             request.Add<string>("isPrintAndSave", PrintAndSave.ToString().ToUpper());
-            // float.Parse uses the current culture and throws on empty or non-numeric text, which
-            // leaves Print disabled because IsPrintEnable was already cleared.
-            request.Add<float>("pSpotInL", float.Parse(SpotColorListLValue));
-            request.Add<float>("pSpotInA", float.Parse(SpotColorListAValue));
-            request.Add<float>("pSpotInB", float.Parse(SpotColorListBValue));
+            // float.TryParse uses the current culture; empty or non-numeric text returns above,
+            // before Print is disabled.
+            request.Add<float>("pSpotInL", spotInL);
+            request.Add<float>("pSpotInA", spotInA);
+            request.Add<float>("pSpotInB", spotInB);
             request.Add<uint>("nColordiff", (uint)SpecifyLab);
             request.Add<uint>("nBrightness", (uint)SpecifyBrightness);
 
@@ -298,6 +305,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
             // On success the last element of the result array is the job id and every element
             // before it is one patch entry, so a result of n elements gives n - 1 patches.
             ResourceProxy.SpotPrintValiationChart(request, (ServiceResult result, PropArray arySpotOut) => {
+                if (requestNo != _printRequestNo) {
+                    return;
+                }
                 if (result == ServiceResult.OK) {
                     SpotOutList.Clear();
 
@@ -313,6 +323,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
                         }
 
                         OnPropertyChanged("SpotOutList");
+                    } else {
+                        IsPrintEnable = true;
+                        PrintCommand.RaiseCanExecuteChanged();
                     }
                 } else {
                     IsPrintEnable =true;
@@ -432,14 +445,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
             set {
                 this.model.PaletteRegistNo = value;
 
-                // The value is used directly as an index into SpotOutList, so entry 0 is never
-                // shown and values outside 1 to Count - 1 leave the labels as they are.
-                if (this.SpotOutList.Count > value && value > 0) {
+                // Palette number n shows entry n - 1 of SpotOutList; values outside 1 to Count leave
+                // the labels as they are.
+                if (this.SpotOutList.Count >= value && value > 0) {
                     // Each value is formatted to DECIMAL_DIGITS places, here 2, in the current
                     // number format.
-                    this.SpotColorStep2LValue = InternationalPreference.Current.ConvertNumFormat(SpotOutList[value].SpotLValue, DECIMAL_DIGITS);
-                    this.SpotColorStep2AValue = InternationalPreference.Current.ConvertNumFormat(SpotOutList[value].SpotAValue, DECIMAL_DIGITS);
-                    this.SpotColorStep2BValue = InternationalPreference.Current.ConvertNumFormat(SpotOutList[value].SpotBValue, DECIMAL_DIGITS);
+                    this.SpotColorStep2LValue = InternationalPreference.Current.ConvertNumFormat(SpotOutList[value - 1].SpotLValue, DECIMAL_DIGITS);
+                    this.SpotColorStep2AValue = InternationalPreference.Current.ConvertNumFormat(SpotOutList[value - 1].SpotAValue, DECIMAL_DIGITS);
+                    this.SpotColorStep2BValue = InternationalPreference.Current.ConvertNumFormat(SpotOutList[value - 1].SpotBValue, DECIMAL_DIGITS);
                 }
 
                 // Change notifications go out even when the labels did not change, so bindings
@@ -545,6 +558,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
             // Print is disabled only while a job is pending, so the handler is removed only then
             // before the dialog closes.
             if (!this.IsPrintEnable) {
+                _printRequestNo++;
                 ServiceLocator.Event.RemoveEventHandler("JobStatus", this.JobStatusEventReceived);
             }
             completed(true);

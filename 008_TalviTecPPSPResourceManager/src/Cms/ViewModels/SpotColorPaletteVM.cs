@@ -83,6 +83,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// </summary>
         private ObservableCollection<SpotOutItemModel> _spotOutList = new ObservableCollection<SpotOutItemModel>();
         private uint _jobId;
+        private int _printRequestNo;
         /// <summary>
         /// Range 1 to 26 exposed for the palette number input; the setter does not enforce it.
         /// </summary>
@@ -262,9 +263,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // by ReturnToStepOneExecute, leaves the strings untouched.
                 if (SpotOutList.Count >= value && value > 0)
                 {
-                    SpotColorStep2LValue = InternationalPreference.Current.ConvertNumFormat((double)SpotOutList[value].SpotLValue, DECIMAL_DIGITS);
-                    SpotColorStep2AValue = InternationalPreference.Current.ConvertNumFormat((double)SpotOutList[value].SpotAValue, DECIMAL_DIGITS);
-                    SpotColorStep2BValue = InternationalPreference.Current.ConvertNumFormat((double)SpotOutList[value].SpotBValue, DECIMAL_DIGITS);
+                    SpotColorStep2LValue = InternationalPreference.Current.ConvertNumFormat((double)SpotOutList[value - 1].SpotLValue, DECIMAL_DIGITS);
+                    SpotColorStep2AValue = InternationalPreference.Current.ConvertNumFormat((double)SpotOutList[value - 1].SpotAValue, DECIMAL_DIGITS);
+                    SpotColorStep2BValue = InternationalPreference.Current.ConvertNumFormat((double)SpotOutList[value - 1].SpotBValue, DECIMAL_DIGITS);
                 }
                 // The step-two setters write only to the model, so change notifications for all
                 // three values are raised here in every case.
@@ -370,20 +371,26 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
         public void PrintExecute(object parameter)
         {
+            float spotInL, spotInA, spotInB;
+            if (!float.TryParse(SpotColorListLValue, out spotInL) || !float.TryParse(SpotColorListAValue, out spotInA) || !float.TryParse(SpotColorListBValue, out spotInB))
+            {
+                return;
+            }
             // Print is disabled before the request, so the command cannot send another chart while
             // this one is pending or printing.
             IsPrintEnable = false;
             PrintCommand.RaiseCanExecuteChanged();
+            int requestNo = ++_printRequestNo;
             PropDict props = new PropDict();
             props.Add<uint>("iotId", DeviceInfo.Items[0].Id);
             props.Add<uint>("trayId", SelectedTrayNum);
             // bool.ToString gives True or False, which is sent upper-cased as TRUE or FALSE.
             props.Add<string>("isPrintAndSave", PrintAndSave.ToString().ToUpper());
-            // float.Parse uses the current culture, so the entered L, a and b text must be a
+            // float.TryParse uses the current culture, so the entered L, a and b text must be a
             // number in that culture's format.
-            props.Add<float>("pSpotInL", float.Parse(SpotColorListLValue));
-            props.Add<float>("pSpotInA", float.Parse(SpotColorListAValue));
-            props.Add<float>("pSpotInB", float.Parse(SpotColorListBValue));
+            props.Add<float>("pSpotInL", spotInL);
+            props.Add<float>("pSpotInA", spotInA);
+            props.Add<float>("pSpotInB", spotInB);
             props.Add<uint>("nColordiff", (uint)SpecifyLab);
             props.Add<uint>("nBrightness", (uint)SpecifyBrightness);
 
@@ -431,10 +438,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
             
             props.Add<uint>("Intent", (uint)AppSettings.Current.SpotColorPreferencesIntent);
-            // The callback runs when the service answers; after a successful answer print stays
-            // disabled, because only the job status events re-enable it.
+            // The callback runs when the service answers; after a successful answer with items
+            // print stays disabled, because only the job status events re-enable it.
             ResourceProxy.SpotPrintValiationChart(props, (result, arySpotOut) =>
             {
+                if (requestNo != _printRequestNo)
+                {
+                    return;
+                }
                 if (result == ServiceResult.SUCCESS)
                 {
                     SpotOutList.Clear();
@@ -450,6 +461,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             SpotOutList.Add(temp);
                         }
                         OnPropertyChanged("SpotOutList");
+                    }
+                    else
+                    {
+                        IsPrintEnable = true;
+                        PrintCommand.RaiseCanExecuteChanged();
                     }
                 }
                 else
@@ -560,6 +576,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // allowed.
             if (!IsPrintEnable)
             {
+                _printRequestNo++;
                 ServiceLocator.Event.RemoveEventHandler("JobStatus", JobStatusEventReceived);
             }
 
