@@ -396,6 +396,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                         Logger.Error("UserTrcProfile copy failed by Other from {0}", result1);
                                         completeCallback(PrintService.ServiceResult.CopyFilesFailed);
                                         break;
+                                    case PrintService.ResourceResult.ControllerMaxEntries:
+                                        Logger.Error("UserTrcProfile copy failed by Other from {0}", result1);
+                                        completeCallback(PrintService.ServiceResult.ControllerMaxEntries);
+                                        break;
                                 }
                             });
                             break;
