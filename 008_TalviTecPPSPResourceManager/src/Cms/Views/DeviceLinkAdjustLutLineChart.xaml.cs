@@ -141,8 +141,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
         /// </summary>
         private void DeviceLinkAdjustLutLineChart_Loaded(object sender, RoutedEventArgs e)
         {
-            // The grid is drawn once on Loaded; a second Loaded event, such as after the control
-            // is removed and re-added, adds a second set of lines to the canvas.
+            // The grid is drawn on Loaded; a second Loaded event, such as after the control
+            // is removed and re-added, replaces the lines already on the canvas.
             this.DrawBackGround();
         }
 
@@ -151,6 +151,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
         /// </summary>
         private void DrawBackGround()
         {
+            this.BackGroundCanvas.Children.Clear();
+
             int hCount = 0;
             int wCount = 0;
             Color bgColor = default(Color);
@@ -189,10 +191,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
                 if (i > 1)
                 {
                     // A horizontal line is solid where the value it marks is a multiple of 100 or
-                    // zero; with the defaults the second line marks 100 - 25 = 75 and stays
+                    // zero; with the defaults the second line marks 100 - 50 = 50 and stays
                     // dotted.
-                    if ((((this.CanvasYMaxValue - offsetModY) - (i - 1) * this.CanvasIntervalValue) % 100) == 0 ||
-                        ((this.CanvasYMaxValue - offsetModY) - (i - 1) * this.CanvasIntervalValue) == 0)
+                    if ((((this.CanvasYMaxValue - offsetModY) - ((offsetModY == 0) ? i : i - 1) * this.CanvasIntervalValue) % 100) == 0 ||
+                        ((this.CanvasYMaxValue - offsetModY) - ((offsetModY == 0) ? i : i - 1) * this.CanvasIntervalValue) == 0)
                     {
                         poly.StrokeDashArray.Add(0);
                     }
