@@ -15,9 +15,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
             InitializeComponent();
 
             // The handler is attached whenever the DataContext changes to a DeviceLinkProfileVM;
-            // it is never detached from the previous model.
+            // it is detached from the previous model.
             this.DataContextChanged += (s, e) =>
             {
+                var oldVm = e.OldValue as DeviceLinkProfileVM;
+                if (null != oldVm) oldVm.OnSelectedItemsChanged -= this.OnItemsSelectedChanged;
+
                 var vm = this.DataContext as DeviceLinkProfileVM;
                 if (null == vm) return;
 
