@@ -22,10 +22,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
         public CmykInputColorimetryFileTouchView()
         {
             InitializeComponent();
-            // Same subscription as the desktop view; repeated context changes can attach the
-            // handler more than once.
+            // Same subscription as the desktop view; the handler is detached from the previous
+            // view model.
             this.DataContextChanged += (s, e) =>
             {
+                var oldVm = e.OldValue as CmykInputProfileVM;
+                if (oldVm != null)
+                {
+                    oldVm.OnSelectedItemsChanged -= OnItemsSelectedChanged;
+                }
                 var vm = DataContext as CmykInputProfileVM;
                 if (vm == null)
                 {

@@ -23,11 +23,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
     {
         public CmykInputColorimetryFileView()
         {
-            // The handler is attached on each data-context change, so a context set again to the
-            // same view model adds it twice.
+            // The handler is attached on each data-context change and detached from the previous
+            // view model.
             InitializeComponent();
             this.DataContextChanged += (s, e) =>
             {
+                var oldVm = e.OldValue as CmykInputProfileVM;
+                if (oldVm != null)
+                {
+                    oldVm.OnSelectedItemsChanged -= OnItemsSelectedChanged;
+                }
                 // Contexts that are not a CmykInputProfileVM are ignored.
                 var vm = DataContext as CmykInputProfileVM;
                 if (vm == null)

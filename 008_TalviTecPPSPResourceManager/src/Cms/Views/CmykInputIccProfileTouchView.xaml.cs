@@ -22,10 +22,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
 		public CmykInputIccProfileTouchView()
 		{
 			this.InitializeComponent();
-            // Each time a CmykInputProfileVM becomes the DataContext, another subscription is
-            // added; any other DataContext is ignored.
+            // Each time a CmykInputProfileVM becomes the DataContext, it is subscribed and the
+            // previous one unsubscribed; any other DataContext is ignored.
             this.DataContextChanged += (s, e) =>
             {
+                CmykInputProfileVM oldVm = e.OldValue as CmykInputProfileVM;
+                if (oldVm != null)
+                {
+                    oldVm.OnSelectedItemsChanged -= new EventHandler<LayoutItemOrderChangedEventArgs>(OnItemsSelectedChanged);
+                }
                 CmykInputProfileVM vm = this.DataContext as CmykInputProfileVM;
                 if (vm == null)
                 {

@@ -16,9 +16,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
         {
             this.InitializeComponent();
             // The selection handler is attached whenever a CmykInputProfileVM becomes the
-            // DataContext; other contexts are ignored.
+            // DataContext, and detached from the previous one; other contexts are ignored.
             this.DataContextChanged += new DependencyPropertyChangedEventHandler((s, e) =>
             {
+                CmykInputProfileVM oldDatacontext = e.OldValue as CmykInputProfileVM;
+                if (oldDatacontext != null)
+                {
+                    oldDatacontext.OnSelectedItemsChanged -= new EventHandler<LayoutItemOrderChangedEventArgs>(this.OnItemsSelectedChanged);
+                }
                 CmykInputProfileVM datacontext = this.DataContext as CmykInputProfileVM;
                 if (datacontext == null)
                 {

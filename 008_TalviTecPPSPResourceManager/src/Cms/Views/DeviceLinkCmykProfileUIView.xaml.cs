@@ -12,10 +12,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
         {
             InitializeComponent();
 
-            // The handler is attached on every data context change and never detached, so a view
-            // model reused after switching away and back raises it twice.
+            // The handler is attached on every data context change and detached from the previous
+            // view model, so each view model raises it once.
             DataContextChanged += (s, e) =>
             {
+                var oldVm = e.OldValue as DeviceLinkProfileVM;
+                if (oldVm != null)
+                    oldVm.OnSelectedItemsChanged -= OnItemsSelectedChanged;
+
                 var vm = DataContext as DeviceLinkProfileVM;
                 if (vm == null)
                     return;

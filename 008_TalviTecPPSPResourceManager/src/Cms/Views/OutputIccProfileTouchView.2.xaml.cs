@@ -18,6 +18,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
             // from outside.
             this.DataContextChanged += (s, e) =>
             {
+                var oldViewModel = e.OldValue as OutputProfileVM;
+                if (oldViewModel != null)
+                {
+                    oldViewModel.OnSelectedItemsChanged -= this.OnItemsSelectedChanged;
+                }
                 var ViewModel = this.DataContext as OutputProfileVM;
                 // A DataContext that is not an OutputProfileVM, or is null, is passed over without
                 // error.
@@ -25,8 +30,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
                 {
                     return;
                 }
-                // The handler is not removed from an earlier view model when the DataContext
-                // changes.
+                // The handler was removed from an earlier view model above.
                 ViewModel.OnSelectedItemsChanged += this.OnItemsSelectedChanged;
             };
         }

@@ -14,10 +14,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
         public OutputIccProfileView()
         {
             InitializeComponent();
-            // The handler is attached whenever an OutputProfileVM becomes the DataContext. It is
-            // never detached, so a view model set again gets a second subscription.
+            // The handler is attached whenever an OutputProfileVM becomes the DataContext, and
+            // detached from the previous one.
             this.DataContextChanged += (s, e) =>
             {
+                var oldVm = e.OldValue as OutputProfileVM;
+                if (oldVm != null) oldVm.OnSelectedItemsChanged -= new EventHandler<LayoutItemOrderChangedEventArgs>(OnItemsSelectedChanged);
                 var vm = this.DataContext as OutputProfileVM;
                 if (vm == null) return;
                 vm.OnSelectedItemsChanged += new EventHandler<LayoutItemOrderChangedEventArgs>(OnItemsSelectedChanged);

@@ -21,10 +21,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
         public RgbInputIccProfileView()
         {
             this.InitializeComponent();
-            // Subscribes whenever the DataContext becomes an RgbInputProfileVM, so setting the
-            // same view model again adds a second handler.
+            // Subscribes whenever the DataContext becomes an RgbInputProfileVM, and unsubscribes
+            // the previous one.
             DataContextChanged += (s, e) =>
             {
+                RgbInputProfileVM oldVM = e.OldValue as RgbInputProfileVM;
+                if (oldVM != null)
+                {
+                    oldVM.OnSelectedItemsChanged -= new System.EventHandler<LayoutItemOrderChangedEventArgs>(OnItemsSelectedChanged);
+                }
+
                 RgbInputProfileVM profileVM = DataContext as RgbInputProfileVM;
                 if (profileVM == null)
                 {
