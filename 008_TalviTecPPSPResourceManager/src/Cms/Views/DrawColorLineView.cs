@@ -47,6 +47,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
             DrawScale();
 
             // 双击弹出色密度折线图
+            if (_candidateListClickManager != null)
+            {
+                this.MouseLeftButtonUp -= _candidateListClickManager.HandleClick;
+            }
             _candidateListClickManager = new MouseClickManager(this);
             _candidateListClickManager.DoubleClick += (c, et) =>
             {
@@ -57,8 +61,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
                     this.ShowDensityColorsDialog();
                 }
             };
-            // A new manager and handler are attached on every Loaded event, so if the view is
-            // loaded more than once, each click reaches several managers.
+            // A new manager and handler are attached on every Loaded event and the previous
+            // handler is detached first, so each click reaches only one manager.
             this.MouseLeftButtonUp += _candidateListClickManager.HandleClick;
 
             // 绘制坐标轴 实线
@@ -147,10 +151,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
                     // height, so on a 220-pixel chart one pixel is 0.01 and a density of 1.1 sits
                     // 110 pixels above the bottom.
                     double coefficient = MAXVALUE / ThumbnailCurvesWidthAndHeight;
-                    // Exactly 256 points are read from every collection regardless of its Count,
-                    // so each point collection must hold at least 256 entries or the indexer
-                    // throws.
-                    for (int j = 0; j < 256; j++)
+                    // Every point in the collection is read, matching the Count used for n.
+                    for (int j = 0; j < pointCollectionTemp.Count; j++)
                     {
                         Point point = new Point();
                         point.X = (double)(pointCollectionTemp[j].X / n);
