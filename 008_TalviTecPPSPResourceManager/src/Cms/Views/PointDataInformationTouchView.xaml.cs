@@ -333,7 +333,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
 
                     if (editCell == null)
                     {
-                        this.PointDataGrid.ScrollIntoView(editRow, this.PointDataGrid.Columns[column]);
+                        this.PointDataGrid.ScrollIntoView(editRow.Item, this.PointDataGrid.Columns[column]);
 
                         editCell = (DataGridCell)dataGridCellsPresenter.ItemContainerGenerator.ContainerFromIndex(column);
                     }
