@@ -408,7 +408,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
                     if (cell == null)
                     {
                         // スクロールする
-                        PointDataGrid.ScrollIntoView(editRow, PointDataGrid.Columns[column]);
+                        PointDataGrid.ScrollIntoView(editRow.Item, PointDataGrid.Columns[column]);
                         cell = (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(column);
                     }
                     return cell;
