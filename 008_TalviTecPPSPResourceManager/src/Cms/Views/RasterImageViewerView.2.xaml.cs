@@ -136,6 +136,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
         private int _clickTime = 0;
 
         /// <summary>
+        /// Timer started by the latest click.
+        /// </summary>
+        private System.Timers.Timer _clickTimer = null;
+
+        /// <summary>
         /// Page number before change
         /// </summary>
         private int copyPageNo = 1;
@@ -1731,18 +1736,29 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
             }
 
             // A double click is detected by counting left-button releases. Each release starts a
-            // 600 ms System.Timers.Timer whose Elapsed handler runs on a thread-pool thread and
-            // resets the count. An even count within that window counts as a double click. Every
-            // release creates a new timer, and an earlier timer can reset the count left by a
-            // later click.
+            // 600 ms System.Timers.Timer whose Elapsed handler resets the count on the UI
+            // thread. An even count within that window counts as a double click. Every
+            // release creates a new timer and stops the previous one, so only the latest
+            // timer resets the count.
             ++this._clickTime;
             // double click
+            if (this._clickTimer != null)
+            {
+                this._clickTimer.Enabled = false;
+            }
             System.Timers.Timer spendTime = new System.Timers.Timer(600);
+            this._clickTimer = spendTime;
             spendTime.Interval = 600;
             spendTime.Elapsed += (s, ee) =>
             {
                 spendTime.Enabled = false;
-                this._clickTime = 0;
+                this.Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    if (this._clickTimer == spendTime)
+                    {
+                        this._clickTime = 0;
+                    }
+                }));
             };
             spendTime.Enabled = true;
 
@@ -1817,12 +1833,23 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
 
             ++this._clickTime;
             // double click
+            if (this._clickTimer != null)
+            {
+                this._clickTimer.Enabled = false;
+            }
             System.Timers.Timer spendTime = new System.Timers.Timer(600);
+            this._clickTimer = spendTime;
             spendTime.Interval = 600;
             spendTime.Elapsed += (s, ee) =>
             {
                 spendTime.Enabled = false;
-                this._clickTime = 0;
+                this.Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    if (this._clickTimer == spendTime)
+                    {
+                        this._clickTime = 0;
+                    }
+                }));
             };
             spendTime.Enabled = true;
 
