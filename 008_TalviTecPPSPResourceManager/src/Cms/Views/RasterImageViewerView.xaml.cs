@@ -91,6 +91,9 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
     /// <summary>ダブルクリック時間をカウントした</summary>
     private int _clickTime;
 
+    /// <summary>直近のクリックで開始したダブルクリック判定タイマー</summary>
+    private System.Timers.Timer _clickTimer;
+
     /// <summary>ページNo項目の選択前の情報
     /// 編集不可タイムアウトにて再フォーカスアウトした場合変更前ページに戻す
     /// int : ページNo</summary>
@@ -1475,6 +1478,13 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
                         // ページNoが同一値（移動前のページNo）であれば、有効制御を戻して処理終了
                         if (tempPageNo == copyPageNo)
                         {
+                            // 進捗ダイアログを閉じる
+                            if (vm._model.rivProgressFactory != null)
+                            {
+                                vm._model.rivProgressFactory.AutoClose = true;
+                                vm._model.rivProgressFactory.DialogView.Close();
+                                vm._model.rivProgressFactory.AutoClose = false;
+                            }
                             // カーソル状態を元に戻ししてください
                             vm.RIVPageCursor = Cursors.Arrow;
 
@@ -1785,12 +1795,23 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
         // second click before the reset (count 2, even) registers a point.
         this._clickTime++;
 
+        if (this._clickTimer != null)
+        {
+            this._clickTimer.Enabled = false;
+        }
         System.Timers.Timer spendTime = new System.Timers.Timer(600);
         spendTime.Interval = 600;
+        this._clickTimer = spendTime;
         spendTime.Elapsed += (s, ee) =>
             {
                 spendTime.Enabled = false;
-                this._clickTime = 0;
+                this.Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    if (this._clickTimer == spendTime)
+                    {
+                        this._clickTime = 0;
+                    }
+                }));
             };
         spendTime.Enabled = true;
 
@@ -1865,12 +1886,23 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
 
         // Timing works as in PreViewImageCanvasMouseLeftButtonUp: each click opens a 600 ms
         // window, and every even count registers a point.
+        if (this._clickTimer != null)
+        {
+            this._clickTimer.Enabled = false;
+        }
         System.Timers.Timer spendTime = new System.Timers.Timer(600);
         spendTime.Interval = 600;
+        this._clickTimer = spendTime;
         spendTime.Elapsed += (s, ee) =>
             {
                 spendTime.Enabled = false;
-                this._clickTime = 0;
+                this.Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    if (this._clickTimer == spendTime)
+                    {
+                        this._clickTime = 0;
+                    }
+                }));
             };
         spendTime.Enabled = true;
 
