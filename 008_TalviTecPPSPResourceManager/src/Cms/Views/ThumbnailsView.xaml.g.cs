@@ -451,7 +451,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views {
 
             polylineL.Stroke = new SolidColorBrush(rectColor);
             ThumbnailsCurve.Children.Add(polylineL);
-            double nCurveZoomOfMultiple = this.ThumbnailCurvesWidthAndHeight / (this.CoordinateEnd - this.CoordinateStart);
+            double nCurveZoomOfMultiple = (double)this.ThumbnailCurvesWidthAndHeight / (this.CoordinateEnd - this.CoordinateStart);
 
             foreach (TalviTec.PPSP.Framework.Models.ControlPointItem item in nAllPointList)
             {
