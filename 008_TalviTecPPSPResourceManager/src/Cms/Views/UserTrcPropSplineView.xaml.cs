@@ -225,6 +225,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
             {
                 this.vm.ExceptionalValueInMax = XY_MAX_VALUE_100;
                 this.vm.ExceptionalValueOutMax = XY_MAX_VALUE_100;
+                this.canvasXYRangeMiddleValue = 50;
+                this.canvasXYRangeMaxValue = 100;
             }
             else
             {
@@ -332,6 +334,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
             ControlPointItem cpi = e.Row.DataContext as ControlPointItem;
             if (cpi != null)
             {
+                e.Row.BorderThickness = new Thickness(0);
+
                 // Only rows with a point number are coloured by ink; rows without one fall to the
                 // white branch at the end.
                 if (!string.IsNullOrEmpty(cpi.No))
@@ -364,7 +368,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
 
                         // A calibration point is marked only when exactly one built-in adjustment
                         // with a visible point number is selected; none or several leaves the
-                        // borders unchanged.
+                        // border cleared.
                         if (buildInCals.Count == 1)
                         {
                             buildInCals.ForEach(
