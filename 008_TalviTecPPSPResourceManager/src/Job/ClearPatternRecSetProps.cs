@@ -3,7 +3,7 @@
  * pickers for .clr files. Each Show method records the operation on the shared ClearPatternModel,
  * then builds the dialog on first use. Delete asks for confirmation and calls the model only on
  * OK. When the dialog closes, a focus event and a clear-pattern list refresh go out through the
- * event service. The edit and copy paths share one dialogView, so the first to build it fixes its
+ * event service. The edit and copy paths share one dialogView, and each Show method sets its
  * content.
  */
 using System;
@@ -41,7 +41,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
         /// <summary>
         /// Created once by Init or InitCopy, whichever runs first; later Show calls reuse it and
-        /// only change the title.
+        /// set its content and title.
         /// </summary>
         private DialogView dialogView;
         private JobResourceSetItemModel _item;
@@ -74,20 +74,22 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             // Builds the new/edit view, its view model and the Closed handler once; ShowNew and
             // ShowEdit share this dialog.
-            if (dialogView == null)
+            if (view == null)
             {
                 model = new ClearPatternRecSetPropModel(_item, _clearModel);
                 vm = new ClearPatternRecSetPropVM(model);
                 view = new ClearPatternRecSetAddView();
-
+            }
+            if (dialogView == null)
+            {
                 dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel | DialogViewButtons.Help);
-                dialogView.DialogContent = view;
-                dialogView.DataContext = vm;
                 // The size is fixed when the dialog is built, and later Show calls keep it.
                 dialogView.Height = DIALOG_EDIT_HEIGHT;
                 dialogView.Width = DIALOG_EDIT_WIDTH;
                 dialogView.Closed += addDialog_Closed;
             }
+            dialogView.DialogContent = view;
+            dialogView.DataContext = vm;
         }
 
         /// <summary>
@@ -97,19 +99,21 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             // Same shape as Init but with the copy view; its size still comes from the edit
             // constants.
-            if (dialogView == null)
+            if (viewCopy == null)
             {
                 modelCopy = new ClearPatternRecSetPropModel(_item, _clearModel);
                 vmCopy = new ClearPatternRecSetPropVM(modelCopy);
                 viewCopy = new ClearPatternRecSetCopyView();
-
+            }
+            if (dialogView == null)
+            {
                 dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel | DialogViewButtons.Help);
-                dialogView.DialogContent = viewCopy;
-                dialogView.DataContext = vmCopy;
                 dialogView.Height = DIALOG_EDIT_HEIGHT;
                 dialogView.Width = DIALOG_EDIT_WIDTH;
                 dialogView.Closed += addDialog_Closed;
             }
+            dialogView.DialogContent = viewCopy;
+            dialogView.DataContext = vmCopy;
         }
 
         /// <summary>
