@@ -3,7 +3,7 @@
  * records the operation on the shared ColorPatchModel, then builds the dialog on first use and
  * shows it. Delete goes through a warning prompt and calls the model only on OK. Closing the
  * dialog sends refresh and focus events through the event service. The edit and copy paths share
- * one dialogView, so whichever builds it first fixes its content.
+ * one dialogView, and each sets its own content on it before showing.
  */
 using System;
 using System.Linq.Expressions;
@@ -41,8 +41,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
         /// <summary>
         /// Built once per instance by Init or InitCopy, whichever runs first. Both skip building
-        /// when it already exists, so later Show calls reuse the same window and only change its
-        /// title.
+        /// when it already exists, so later Show calls reuse the same window and set its content
+        /// and title.
         /// </summary>
         private DialogView dialogView;
         private JobResourceSetItemModel _item;
@@ -75,20 +75,22 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             // Wires the new/edit view, its view model and the Closed handler once; ShowNew and
             // ShowEdit share this dialog.
-            if (dialogView == null)
+            if (view == null)
             {
                 model = new ColorPatchRecSetPropModel(_item, _colorpatchModel);
                 vm = new ColorPatchRecSetPropVM(model);
                 view = new ColorPatchRecSetAddView();
-
+            }
+            if (dialogView == null)
+            {
                 dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel | DialogViewButtons.Help);
-                dialogView.DialogContent = view;
-                dialogView.DataContext = vm;
                 // The size is fixed when the dialog is built, and later Show calls keep it.
                 dialogView.Height = DIALOG_EDIT_HEIGHT;
                 dialogView.Width = DIALOG_EDIT_WIDTH;
                 dialogView.Closed += addDialog_Closed;
             }
+            dialogView.DialogContent = view;
+            dialogView.DataContext = vm;
         }
 
         /// <summary>
@@ -98,19 +100,21 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             // Same shape as Init but with the copy view; its size still comes from the edit
             // constants.
-            if (dialogView == null)
+            if (viewCopy == null)
             {
                 modelCopy = new ColorPatchRecSetPropModel(_item, _colorpatchModel);
                 vmCopy = new ColorPatchRecSetPropVM(modelCopy);
                 viewCopy = new ColorPatchRecSetCopyView();
-
+            }
+            if (dialogView == null)
+            {
                 dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel | DialogViewButtons.Help);
-                dialogView.DialogContent = viewCopy;
-                dialogView.DataContext = vmCopy;
                 dialogView.Height = DIALOG_EDIT_HEIGHT;
                 dialogView.Width = DIALOG_EDIT_WIDTH;
                 dialogView.Closed += addDialog_Closed;
             }
+            dialogView.DialogContent = viewCopy;
+            dialogView.DataContext = vmCopy;
         }
 
         /// <summary>
