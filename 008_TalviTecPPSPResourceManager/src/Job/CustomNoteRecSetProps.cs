@@ -39,7 +39,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         #region new/edit record set
 
         /// <summary>
-        /// There is one dialog per instance: whichever of Init or InitCopy runs first creates it,
+        /// Init creates it when none exists, InitCopy creates it the first time a copy is shown,
         /// and later Show calls reuse it and only change its title.
         /// </summary>
         private DialogView dialogView;
@@ -115,9 +115,9 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
         private void InitCopy()
         {
-            // Checks the same dialogView field as Init, so if this instance already built a new or
-            // edit dialog, the copy view is never created.
-            if (dialogView == null)
+            // Checks the copy view, so the copy dialog is built even if this instance already
+            // built a new or edit dialog.
+            if (this.viewCopy == null)
             {
                 // モデル生成
                 this.modelCopy = new CustomNoteRecSetPropModel(_item, _customnoteModel);
