@@ -27,7 +27,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         
         /// <summary>
         /// Created lazily by Init or InitCopy and never reset, so later Show calls reopen the same
-        /// window with the same content and view model.
+        /// window; Init and InitCopy set its content and view model on each call.
         /// </summary>
         TalviTec.PPSP.Framework.Views.DialogView dialogView = null;
         private Models.JobResourceSetItemModel _item;
@@ -48,34 +48,38 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             // The null guard makes repeated ShowNew or ShowEdit calls reuse the dialog, and Closed
             // is subscribed only when the dialog is first built, so the handler is attached once.
-            if (dialogView == null) {
+            if (view == null) {
                 model = new Models.FormRecSetPropModel(_item,_formModel);
                 vm = new ViewModels.FormRecSetPropVM(model);
                 view = new Views.FormRecSetAddView();
+            }
+            if (dialogView == null) {
                 dialogView = new TalviTec.PPSP.Framework.Views.DialogView(DialogViewButtons.OK|DialogViewButtons.Cancel);
-                dialogView.DialogContent = view;
-                dialogView.DataContext = vm;
-                dialogView.Height = DIALOG_EDIT_HEIGHT;
-                dialogView.Width = DIALOG_EDIT_WIDTH;
                 dialogView.Closed += new EventHandler(addDialog_Closed);
             }
+            dialogView.DialogContent = view;
+            dialogView.DataContext = vm;
+            dialogView.Height = DIALOG_EDIT_HEIGHT;
+            dialogView.Width = DIALOG_EDIT_WIDTH;
         }
 
         private void InitCopy()
         {
-            if (dialogView == null) {
+            if (viewCopy == null) {
                 // Builds a separate model and view model from the same item and form, using the
                 // copy size constants.
                 modelCopy = new Models.FormRecSetPropModel(_item, _formModel);
                 vmCopy = new ViewModels.FormRecSetPropVM(modelCopy);
                 viewCopy = new Views.FormRecSetCopyView();
+            }
+            if (dialogView == null) {
                 dialogView = new TalviTec.PPSP.Framework.Views.DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
-                dialogView.DialogContent = viewCopy;
-                dialogView.DataContext = vmCopy;
-                dialogView.Height = DIALOG_COPY_HEIGHT;
-                dialogView.Width = DIALOG_COPY_WIDTH;
                 dialogView.Closed += new EventHandler(addDialog_Closed);
             }
+            dialogView.DialogContent = viewCopy;
+            dialogView.DataContext = vmCopy;
+            dialogView.Height = DIALOG_COPY_HEIGHT;
+            dialogView.Width = DIALOG_COPY_WIDTH;
         }
         public void ShowNew()
         {
