@@ -421,11 +421,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
                 ResourceProxy.GetImpositionLayout(req, (result, isTimeout, resp) =>
                 {
                     EndGetLayout(jobid);
-                    // On timeout the queued requests are not replayed and IsTimeOut stays set,
-                    // which also stops later get-waits from blocking.
+                    // On timeout the queued requests are dropped instead of replayed, and
+                    // IsTimeOut stays set until the next get starts.
                     if (isTimeout)
                     {
                         Current.IsTimeOut = true;
+                        Current.RequestStack = null;
                         ServiceLocator.Event.RemoveEventHandler("GetImpositionLayoutProgress", GetImpositionLayoutProgress);
                         callback(result, isTimeout, resp);
                         return;
@@ -463,6 +464,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
         {
             Current.JobId = jobId;
             Current.NowGettingLayout = true;
+            Current.IsTimeOut = false;
             ServiceLocator.Event.AddEventHandler("GetImpositionLayoutProgress", GetImpositionLayoutProgress);
 
             ProgressMax = 1;
@@ -497,8 +499,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
         }
 
         /// <summary>
-        /// Only the newest callback is stored in Current, so overlapping waits all run the last one
-        /// registered. A different job id returns true at once.
+        /// Only the newest callback is stored in Current, but each wait runs its own callback. A
+        /// different job id returns true at once.
         /// </summary>
         public static void WaitGetLayout(uint jobId, Action<bool> callback)
         {
@@ -506,7 +508,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
             if (Current.JobId == jobId)
             {
                 Thread th = new Thread(_waitGetLayoutThread);
-                th.Start(Current);
+                th.Start(Tuple.Create(Current, callback));
             }
             else
             {
@@ -520,7 +522,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
         /// </summary>
         private static void _waitGetLayoutThread(object param)
         {
-            ImpositionProcItem cur = (ImpositionProcItem)param;
+            var p = (Tuple<ImpositionProcItem, Action<bool>>)param;
+            ImpositionProcItem cur = p.Item1;
             if (cur.NowGettingLayout)
             {
                 Logger.Info("Wait GettingLayout...");
@@ -530,7 +533,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
                 Thread.Sleep(100);
             }
 
-            view.Dispatcher.BeginInvoke(GetCallbackDelegate);
+            view.Dispatcher.BeginInvoke(new Action(() => p.Item2(true)));
         }
 
         private static CallbackDelegate GetCallbackDelegate = new CallbackDelegate(GetCallBackStart);
@@ -606,7 +609,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
             if (Current.JobId == jobId)
             {
                 Thread th = new Thread(_waitDeleteLayoutThread);
-                th.Start(Current);
+                th.Start(Tuple.Create(Current, callback));
             }
             else
             {
@@ -616,7 +619,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
 
         private static void _waitDeleteLayoutThread(object param)
         {
-            ImpositionProcItem cur = (ImpositionProcItem)param;
+            var p = (Tuple<ImpositionProcItem, Action<bool>>)param;
+            ImpositionProcItem cur = p.Item1;
             if (cur.NowDeletingLayout)
             {
                 Logger.Info("Wait DeletingImpLibInstance...");
@@ -626,7 +630,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
                 Thread.Sleep(100);
             }
 
-            view.Dispatcher.BeginInvoke(callbackDelegate);
+            view.Dispatcher.BeginInvoke(new Action(() => p.Item2(true)));
         }
 
         private static CallbackDelegate callbackDelegate = new CallbackDelegate(DeletedCallBackStart);
