@@ -91,13 +91,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
                 StartGetLayout(jobid);
                 ResourceProxy.GetImpositionLayout(req, (result, isTimeout, resp) =>
                 {
-                    // On timeout, IsTimeOut lets a waiting _waitGetLayoutThread stop, and progress
-                    // events are unsubscribed, but JobId and NowGettingLayout stay set because
-                    // EndGetLayout is not called.
+                    // On timeout, IsTimeOut lets a waiting _waitGetLayoutThread stop, the queued
+                    // requests are dropped, and EndGetLayout clears JobId and NowGettingLayout and
+                    // unsubscribes progress events.
                     if (isTimeout)
                     {
                         Current.IsTimeOut = true;
-                        ServiceLocator.Event.RemoveEventHandler("GetImpositionLayoutProgress", GetImpositionLayoutProgress);
+                        Current.RequestStack = null;
+                        EndGetLayout();
                         callback(result, isTimeout, resp);
                     }
                     else if (Current.RequestStack != null)
@@ -123,6 +124,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
         {
             Current.JobId = jobId;
             Current.NowGettingLayout = true;
+            Current.IsTimeOut = false;
             ServiceLocator.Event.AddEventHandler("GetImpositionLayoutProgress", GetImpositionLayoutProgress);
 
             ProgressMax = 1;
@@ -270,7 +272,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
             if (Current.JobId == jobId)
             {
                 Thread wt = new Thread(_waitDeleteLayoutThread);
-                wt.Start(Current);
+                wt.Start(new object[] { Current, callback });
             }
             else
             {
@@ -282,12 +284,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
         // スレッド処理
         private static void _waitDeleteLayoutThread(object param)
         {
-            var item = param as ImpositionProcItem;
+            var args = param as object[];
+            var item = args[0] as ImpositionProcItem;
+            var cb = args[1] as Action<bool>;
             while (item.NowDeletingLayout)
             {
                 Thread.Sleep(100);
             }
-            view.Dispatcher.BeginInvoke(callbackDelegate);
+            view.Dispatcher.BeginInvoke(new Action(() => cb(true)));
         }
         // メインスレッド処理
         /// <summary>
