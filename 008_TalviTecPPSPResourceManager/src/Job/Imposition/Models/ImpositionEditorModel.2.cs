@@ -53,6 +53,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 
             _mgrModel = new ImpositionManagerModel();
             _mgrModel.IsJobProp = true;
+            PhysicalPageModel = new ObservableCollection<PhysicalPagePreviewModel>();
 
             PropsSettingModeDict = new Dictionary<PROPS_SETTING_MODE, string> {
                 { PROPS_SETTING_MODE.LIGHT_USER, EnumUtility.GetString(PROPS_SETTING_MODE.LIGHT_USER)},

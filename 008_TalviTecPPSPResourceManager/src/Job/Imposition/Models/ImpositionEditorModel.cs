@@ -64,15 +64,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
         private readonly bool isTemplateMode = true;
 
         /// <summary>
-        /// Job-mode constructor: it builds only the settings-mode dictionary, so CustomLayout,
-        /// UsermarkManager, PhysicalPageModel and _mgrModel stay null and no event handlers are
-        /// attached. NotifyPropsConfigChange and LoadUserMarkFile check for those nulls and return
-        /// early.
+        /// Job-mode constructor: it builds only the settings-mode dictionary and an empty
+        /// PhysicalPageModel, so CustomLayout, UsermarkManager and _mgrModel stay null and no event
+        /// handlers are attached. NotifyPropsConfigChange and LoadUserMarkFile check for those nulls
+        /// and return early.
         /// </summary>
         public ImpositionEditorModel(uint jobId)
             : base(jobId)
         {
             isTemplateMode = false;
+            PhysicalPageModel = new ObservableCollection<PhysicalPagePreviewModel>();
             PropsSettingModeDict = new Dictionary<PROPS_SETTING_MODE, string>();
             PropsSettingModeDict.Add(PROPS_SETTING_MODE.LIGHT_USER, EnumUtility.GetString(PROPS_SETTING_MODE.LIGHT_USER));
             PropsSettingModeDict.Add(PROPS_SETTING_MODE.PROFESSIONAL_USER, EnumUtility.GetString(PROPS_SETTING_MODE.PROFESSIONAL_USER));
