@@ -243,6 +243,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
                     this._updateDisplayContent(chk);
                     if (_initialized == false)
                     {
+                        this.TargetCtrls.Add(chk);
                         chk.Checked += (s, e) =>
                         {
                             this.Changed = true;
@@ -327,8 +328,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
         /// </summary>
         public void UpdateDisplayContent()
         {
-            // TextBoxes are collected but not refreshed here, so their text is not part of the
-            // rebuilt content.
+            // TextBoxes are collected and refreshed here, so their text is part of the rebuilt
+            // content.
             if (Title.Equals(ApplicationStrings.BindFoldPrintTypeView_Title) == false)
             {
                 this.DisplayContent = "";
@@ -349,6 +350,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
                     if (child is NumericUpDown)
                     {
                         this._updateDisplayContent(child as NumericUpDown);
+                    }
+                    if (child is TextBox)
+                    {
+                        this._updateDisplayContent(child as TextBox);
                     }
                 }
             }
