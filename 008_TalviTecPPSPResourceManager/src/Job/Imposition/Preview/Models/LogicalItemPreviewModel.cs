@@ -1080,8 +1080,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 		/// <returns></returns>
 		private Brush _createBarcode()
 		{
-			// Each row is x, y, width, height in that order, because Rect takes a size rather than
-			// a second corner; the bars are drawn once as a fixed pattern and tiled across the
+			// Each row is left, top, right, bottom in that order, so the Rect is built from two
+			// corner points; the bars are drawn once as a fixed pattern and tiled across the
 			// item.
 			GeometryGroup barcodeGeometry = new GeometryGroup();
 			new List<double[]>
@@ -1110,7 +1110,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 				new double[]	{ 19750, 0, 20250,  4000}
 			}.ToList().ForEach(d =>
 			{
-				barcodeGeometry.Children.Add(new RectangleGeometry(new Rect(d[0], d[1], d[2], d[3])));
+				barcodeGeometry.Children.Add(new RectangleGeometry(new Rect(new Point(d[0], d[1]), new Point(d[2], d[3]))));
 			});
 			var drawing = new GeometryDrawing(new SolidColorBrush(Colors.Black), null, barcodeGeometry);
 			// A 0..1 viewport in relative units makes the pattern fill the target once; Tile
