@@ -123,7 +123,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.ViewModels
                             var factory = new ImpositionStockLibraryDialogFactory();
                             factory.CloseHandler += (s, e) =>
                             {
-                                if(factory.DialogView.DialogResult.Value ){
+                                if(factory.DialogView.DialogResult == true ){
                                     if (factory.SelectedItem != null) {
                                         this.StockName = factory.SelectedItem.StockName;
                                         this.StockPaperSizeType = (CommonInfoEnum.COMM_MEDIA_SIZE)factory.SelectedItem.PaperSizeId;
