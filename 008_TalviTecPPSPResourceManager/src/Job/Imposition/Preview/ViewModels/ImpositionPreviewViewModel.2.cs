@@ -315,8 +315,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.ViewModels
             PreviewWidth = newWidth - (newWidth % 4);
             // PreviewHeight keeps the aspect ratio of the largest sheet: maxheight scaled by the
             // same factor that took maxwidth to newWidth. With no pages, or with a largest width
-            // of zero, maxwidth is 0 and the division gives infinity or NaN.
-            PreviewHeight = (int)((double)maxheight * (newWidth / maxwidth));
+            // of zero, maxwidth is 0 and the height is 0.
+            PreviewHeight = (maxwidth == 0) ? 0 : (int)((double)maxheight * (newWidth / maxwidth));
 
             // With the view turned a quarter turn, the cell swaps axes. The preview width drives
             // the cell height and the preview height drives the cell width. The label allowance is
