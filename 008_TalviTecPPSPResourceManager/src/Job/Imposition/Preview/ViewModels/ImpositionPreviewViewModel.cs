@@ -389,6 +389,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.ViewModels
             {
                 model.DeleteImpositionSpecialPages((b) =>
                 {
+                    if (b != true)
+                    {
+                        return;
+                    }
                     // The dictionary read at Load time describes the sheet before deletion, so
                     // Undo can create it again.
                     this.SaveState(model.GetOriginalDict());
