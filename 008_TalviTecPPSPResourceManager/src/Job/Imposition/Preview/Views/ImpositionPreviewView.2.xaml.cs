@@ -265,8 +265,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Views
                 {
                     // Ctrl+PageUp and Ctrl+PageDown step the zoom by 10. The slider clamps the
                     // value to its 10–200 range.
-                    case Key.Prior: ZoomSlider.Value += 10; return;
-                    case Key.Next: ZoomSlider.Value -= 10; return;
+                    case Key.Prior: ZoomSlider.Value += 10; ZoomSlider_ValueChanged(); return;
+                    case Key.Next: ZoomSlider.Value -= 10; ZoomSlider_ValueChanged(); return;
                     case Key.A://ctrl+A
                         e.Handled = false; //                  .
                         return;
