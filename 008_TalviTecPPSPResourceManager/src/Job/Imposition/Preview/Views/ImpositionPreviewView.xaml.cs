@@ -44,14 +44,23 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Views
         {
             // Register the event handler of the RotateAngleHandler to perform the relayout of the image
             // when the angle of the pages were changed
+            var oldViewModel = e.OldValue as ViewModels.ImpositionPreviewViewModel;
+            if (oldViewModel != null)
+            {
+                oldViewModel.RotateAngleHandler -= ViewModel_RotateAngleHandler;
+            }
+
             var viewModel = this.DataContext as ViewModels.ImpositionPreviewViewModel;
             if (viewModel != null)
             {
-                viewModel.RotateAngleHandler += (s, _e) =>
-                {
-                    SetImpositionItemSize();
-                };
+                viewModel.RotateAngleHandler -= ViewModel_RotateAngleHandler;
+                viewModel.RotateAngleHandler += ViewModel_RotateAngleHandler;
             }
+        }
+
+        private void ViewModel_RotateAngleHandler(object sender, System.EventArgs e)
+        {
+            SetImpositionItemSize();
         }
 
         public double ItemWidth
