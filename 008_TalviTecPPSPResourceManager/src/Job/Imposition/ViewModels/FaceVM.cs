@@ -619,7 +619,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 
         private void MarkSizeLoaded()
         {
-            foreach (var mark in MarkItemList.Cast<ILayoutItem>())
+            foreach (var mark in MarkItemList.Cast<ILayoutItem>().Where(m => m.Deleted == false && LayoutItemList.Contains(m) == false))
             {
                 int count = LayoutItemList.Count;
                 int insertIndex = count;
