@@ -1101,7 +1101,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                 }
                 // The split flag must be read before the new size replaces it, because the width
                 // halving below depends on what the previous paper was.
-                bool prevPaperSplit = this.Model.SelectedOutputPaperSize.IsSplitPaper;
+                bool prevPaperSplit = this.Model.SelectedOutputPaperSize != null && this.Model.SelectedOutputPaperSize.IsSplitPaper;
 
 
                 this.Model.SelectedOutputPaperSize = value;
@@ -1144,9 +1144,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
             }
             set
             {
-                // Reading IsSplitPaper here throws if no finish size has been selected yet,
-                // because this setter has no null guard like SelectedOutputPaperSize has.
-                var prevPaperIsSplit = this.Model.SelectedFinishSize.IsSplitPaper;
+                // When no finish size has been selected yet, the previous size counts as not split.
+                var prevPaperIsSplit = this.Model.SelectedFinishSize != null && this.Model.SelectedFinishSize.IsSplitPaper;
                 this.Model.SelectedFinishSize = value;
                 if (prevPaperIsSplit == true && PaperSizeInfoHelper.IsCustomSize(value))
                 {
