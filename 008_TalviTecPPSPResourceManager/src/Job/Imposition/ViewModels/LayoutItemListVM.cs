@@ -72,6 +72,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 
         private void MoveToPrevious(IList<uint> list)
         {
+            int top = 0;
             foreach (var zIndex in list)
             {
                 var item = this.SingleOrDefault(o => o.IndexZ == zIndex);
@@ -79,17 +80,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                 {
                     int index = IndexOf(item);
                     int v = index - 1;
-                    // An item already at the front stays there.
-                    if (v < 0) v = 0;
+                    // An item already at the front, or directly behind a selected item that stayed, stays there.
+                    if (v < top) v = index;
 
                     RemoveItem(IndexOf(item));
                     InsertItem(v, item);
+                    top = v + 1;
                 }
             }
         }
 
         private void MoveToNext(IList<uint> list)
         {
+            int bottom = Count - 1;
             foreach (var zIndex in list.OrderBy(i => i))
             {
                 var item = this.SingleOrDefault(o => o.IndexZ == zIndex);
@@ -97,11 +100,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                 {
                     int index = IndexOf(item);
                     int v = index + 1;
-                    // An item already at the back stays there.
-                    if (v >= Count) v = Count - 1;
+                    // An item already at the back, or directly in front of a selected item that stayed, stays there.
+                    if (v > bottom) v = index;
 
                     RemoveItem(IndexOf(item));
                     InsertItem(v, item);
+                    bottom = v - 1;
                 }
             }
         }
