@@ -117,11 +117,20 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                             Model.LoadResourceSetting(completed);
                             break;
                         case RscEditMode.Write:
-                            // The template name and normal mode are set straight after the
-                            // overwrite call, without waiting for its callback.
-                            Model.OverwirteResource(completed);
-                            Model.ImpositionTemplate = Model.ResourceName;
-                            Model.ImpositionMode = Services.CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.COMM_SETTING_TEMPLATE_MODE_NOMAL;
+                            // The template name and normal mode are set once the
+                            // overwrite has succeeded.
+                            Model.OverwirteResource((bool ok) =>
+                            {
+                                if (ok)
+                                {
+                                    Model.ImpositionTemplate = Model.ResourceName;
+                                    Model.ImpositionMode = Services.CommonInfoEnum.COMM_SETTING_TEMPLATE_MODE.COMM_SETTING_TEMPLATE_MODE_NOMAL;
+                                }
+                                if (completed != null)
+                                {
+                                    completed(ok);
+                                }
+                            });
                             break;
                         default:
                             // Any mode other than Read or Write just fails.
