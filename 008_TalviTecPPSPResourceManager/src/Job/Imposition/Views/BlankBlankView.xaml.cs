@@ -39,9 +39,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         {
             ImpositionEditorViewModel vm = this.DataContext as ImpositionEditorViewModel;
             // A null context, or a context of any other type, registers nothing. Units are only
-            // appended here, never removed, so setting the context to a view model again adds all
-            // nine once more.
-            if (vm != null)
+            // appended here, never removed, and only while the list does not hold them yet.
+            if (vm != null && !vm.PropertyUnitList.Contains(this.blankBleedSize))
             {   
                 // Register property unit.
                 vm.PropertyUnitList.Add(this.blankBleedSize);

@@ -37,7 +37,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         private void ViewDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             ImpositionEditorViewModel vm = (this.DataContext as ImpositionEditorViewModel);
-            if (vm != null)
+            if (vm != null && !vm.PropertyUnitList.Contains(trimOrientation))
             {
                 vm.PropertyUnitList.Add(trimOrientation);
             }

@@ -29,10 +29,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         void ViewDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             ImpositionEditorViewModel viewModel = this.DataContext as ImpositionEditorViewModel;
-            if (viewModel != null)
+            if (viewModel != null && !viewModel.PropertyUnitList.Contains(this.finishFixedForm))
             {
                 // Each change to another ImpositionEditorViewModel adds the units to that model's
-                // list again.
+                // list, unless the list already holds them.
                 viewModel.PropertyUnitList.Add(this.finishFixedForm);
                 viewModel.PropertyUnitList.Add(this.trimCustomWidth);
                 viewModel.PropertyUnitList.Add(this.trimCustomHeight);

@@ -30,10 +30,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         private void ViewDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             var vm = DataContext as ImpositionEditorViewModel;
-            if (vm != null)
+            if (vm != null && !vm.PropertyUnitList.Contains(this.trimScaleToFit))
             {
-                // Both units are added on every change to a matching view model; nothing here
-                // removes them.
+                // Both units are added once per list; nothing here removes them.
                 vm.PropertyUnitList.Add(this.trimScaleToFit);
                 vm.PropertyUnitList.Add(this.trimFittng);
             }

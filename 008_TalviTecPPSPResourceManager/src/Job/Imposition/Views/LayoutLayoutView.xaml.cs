@@ -26,19 +26,22 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
             var viewmodel = this.DataContext as ImpositionEditorViewModel;
             if (viewmodel != null)
             {
-                // Units are appended to PropertyUnitList in this order, with no check for entries
-                // added by an earlier DataContext change.
-                viewmodel.PropertyUnitList.Add(this.propBindOrientation);
-                viewmodel.PropertyUnitList.Add(this.propDuplex);
-                viewmodel.PropertyUnitList.Add(this.propEvenRotate);
-                viewmodel.PropertyUnitList.Add(this.propBindTemplate);
-                viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatAuto);
-                viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatX);
-                viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatY);
-                viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatAllowRotate);
-                viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatLayoutEvenly);
-                viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatMarginWidth);
-                viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatMarginLength);
+                // Units are appended to PropertyUnitList in this order, unless an earlier
+                // DataContext change already added them.
+                if (!viewmodel.PropertyUnitList.Contains(this.propBindOrientation))
+                {
+                    viewmodel.PropertyUnitList.Add(this.propBindOrientation);
+                    viewmodel.PropertyUnitList.Add(this.propDuplex);
+                    viewmodel.PropertyUnitList.Add(this.propEvenRotate);
+                    viewmodel.PropertyUnitList.Add(this.propBindTemplate);
+                    viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatAuto);
+                    viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatX);
+                    viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatY);
+                    viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatAllowRotate);
+                    viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatLayoutEvenly);
+                    viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatMarginWidth);
+                    viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatMarginLength);
+                }
                 // The X and Y repeat units, already in the list, are also handed to the view model
                 // as its landscape and portrait units.
                 viewmodel.RepeatLandscape_PropertyUnit = this.repeatView.layoutRepeatX;

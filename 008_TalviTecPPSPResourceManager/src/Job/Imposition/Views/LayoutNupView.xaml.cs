@@ -30,10 +30,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         void LayoutLayoutView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             ImpositionEditorViewModel vm = DataContext as ImpositionEditorViewModel;
-            if (vm != null)
+            if (vm != null && !vm.PropertyUnitList.Contains(this.nupPageOrder))
             {
-                // Every change to an editor model adds the unit without checking for an earlier
-                // entry, so switching contexts can list it more than once.
+                // A change to an editor model adds the unit only when no earlier change did.
                 vm.PropertyUnitList.Add(this.nupPageOrder);
             }
         }

@@ -25,7 +25,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         void LayoutLayoutView_DataContextChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
         {
             var viewmodel = this.DataContext as ImpositionEditorViewModel;
-            if (viewmodel != null)
+            if (viewmodel != null && !viewmodel.PropertyUnitList.Contains(this.layoutRepeatFlipHalf))
             {
                 viewmodel.PropertyUnitList.Add(this.layoutRepeatFlipHalf);
             }

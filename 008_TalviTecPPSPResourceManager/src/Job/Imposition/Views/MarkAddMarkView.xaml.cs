@@ -32,10 +32,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         private void LayoutLayoutView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             var viewmodel = DataContext as ImpositionEditorViewModel;
-            if (viewmodel != null)
+            if (viewmodel != null && !viewmodel.PropertyUnitList.Contains(this.markaddJobInfomation))
             {
-                // Each change to an ImpositionEditorViewModel context adds these four controls to
-                // its PropertyUnitList.
+                // A change to an ImpositionEditorViewModel context adds these four controls to
+                // its PropertyUnitList, unless it already holds them.
                 viewmodel.PropertyUnitList.Add(this.markaddJobInfomation);
                 viewmodel.PropertyUnitList.Add(this.markaddJobInfomationFontSize);
                 viewmodel.PropertyUnitList.Add(this.addmarkImpositionColorPatch);

@@ -43,8 +43,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
             // ビューの各項目をビューモデルの管理リストに登録する
             ImpositionEditorViewModel vm = this.DataContext as ImpositionEditorViewModel;
             // A DataContext that is not an editor view model adds nothing; otherwise the units are
-            // appended in the order they are declared in the XAML.
-            if (vm != null)
+            // appended in the order they are declared in the XAML, once per list.
+            if (vm != null && !vm.PropertyUnitList.Contains(this.cropAllSignatures))
             {
                 vm.PropertyUnitList.Add(this.cropAllSignatures);
                 vm.PropertyUnitList.Add(this.cropRegiMark);

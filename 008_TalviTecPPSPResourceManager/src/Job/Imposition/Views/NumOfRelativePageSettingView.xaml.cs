@@ -32,7 +32,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         private void NumOfRelativePageSettingView_DataContextChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
         {
             var model = DataContext as ImpositionEditorViewModel;
-            if (model != null)
+            if (model != null && !model.PropertyUnitList.Contains(NumOfRelativePage))
             {
                 model.PropertyUnitList.Add(NumOfRelativePage);
             }

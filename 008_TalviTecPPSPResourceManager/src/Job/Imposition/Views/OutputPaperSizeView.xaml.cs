@@ -32,7 +32,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         {
             var model = this.DataContext as ImpositionEditorViewModel;
 
-            if (model != null)
+            if (model != null && !model.PropertyUnitList.Contains(this.paperSizeType))
             {
                 // The units are added in the order of the grid rows: size type, then width, then
                 // height.

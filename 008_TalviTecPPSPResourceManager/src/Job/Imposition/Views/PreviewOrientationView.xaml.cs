@@ -34,7 +34,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         {
             var model = this.DataContext as ImpositionEditorViewModel;
 
-            if (model != null)
+            if (model != null && !model.PropertyUnitList.Contains(this.sheetDirection))
             {
                 model.PropertyUnitList.Add(this.sheetDirection);
             }

@@ -40,11 +40,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         private void LayoutDuplexSettingView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             var viewModel = DataContext as ImpositionEditorViewModel;
-            if (viewModel != null)
+            if (viewModel != null && !viewModel.PropertyUnitList.Contains(this.PrintingSetting))
             {
                 // Runs on every data context change whose new value is an
                 // ImpositionEditorViewModel, and adds PrintingSetting to that view model's
-                // PropertyUnitList each time.
+                // PropertyUnitList unless it is already there.
                 viewModel.PropertyUnitList.Add(this.PrintingSetting);
             }
         }
