@@ -11,7 +11,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         public delegate void CallActionHandler(object sender, CurrentSheetChangedEventArgs e);
 
         public static readonly DependencyProperty IndexProperty =
-            DependencyProperty.Register("Index", typeof (int), typeof (CurrentSheetChangeAction), new PropertyMetadata(null));
+            DependencyProperty.Register("Index", typeof (int), typeof (CurrentSheetChangeAction), new PropertyMetadata(0));
 
         public event CallActionHandler CallAction;
 

@@ -16,7 +16,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         public event CallActionHandler CallAction;
 
         public static readonly DependencyProperty IndexProperty =
-            DependencyProperty.Register("Index", typeof(int), typeof(CurrentSheetChangeAction), new PropertyMetadata(null));
+            DependencyProperty.Register("Index", typeof(int), typeof(CurrentSheetChangeAction), new PropertyMetadata(0));
 
 
         /// <summary>
