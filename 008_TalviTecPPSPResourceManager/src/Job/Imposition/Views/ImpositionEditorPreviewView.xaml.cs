@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.ViewModels;
@@ -13,21 +14,30 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
             // The preview subscribes only once the editor view model becomes the data context.
             this.DataContextChanged += (s, e) =>
             {
+                var oldVm = e.OldValue as ImpositionEditorViewModel;
+                if (oldVm != null)
+                {
+                    oldVm.Model.PhygicalPageChangedEventHandler -= OnPhygicalPageChanged;
+                }
                 var vm = this.DataContext as ImpositionEditorViewModel;
                 if (vm != null)
                 {
-                    // A change of physical page resizes the inner preview; nothing happens while
-                    // that preview has no preview view model.
-                    vm.Model.PhygicalPageChangedEventHandler += (sender, evnet) =>
-                    {
-                        var viewModel = imp.DataContext as ImpositionPreviewViewModel;
-                        if (viewModel != null)
-                        {
-                            viewModel.UpdatePreviewSize();
-                        }
-                    };
+                    vm.Model.PhygicalPageChangedEventHandler += OnPhygicalPageChanged;
                 }
             };
+        }
+
+        /// <summary>
+        /// A change of physical page resizes the inner preview; nothing happens while that preview
+        /// has no preview view model.
+        /// </summary>
+        private void OnPhygicalPageChanged(object sender, EventArgs evnet)
+        {
+            var viewModel = imp.DataContext as ImpositionPreviewViewModel;
+            if (viewModel != null)
+            {
+                viewModel.UpdatePreviewSize();
+            }
         }
     }
 }
