@@ -21,11 +21,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 
         public static readonly DependencyProperty SheetHeightProperty =
             DependencyProperty.Register("SheetHeight", typeof (uint), typeof (LayoutItemDragDropBehavior),
-                new PropertyMetadata(null));
+                new PropertyMetadata(0u));
 
         public static readonly DependencyProperty SheetWidthProperty =
             DependencyProperty.Register("SheetWidth", typeof (uint), typeof (LayoutItemDragDropBehavior),
-                new PropertyMetadata(null));
+                new PropertyMetadata(0u));
 
         private bool _isDragging;
 
@@ -196,7 +196,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
             double distanceY = GetDistance(DragStartPoint.Y, mousePoint.Y, ItemStartOffset.Y);
             // MovedPoint holds the absolute new offset, not a delta. It is raised on every move,
             // not only when the item is released.
-            cph(this.AssociatedObject, new LayoutItemDroppedEventArgs() { Item = _draggingItem, MovedPoint = new Point(distanceX, distanceY) });
+            OnItemDroppedHandler handler = this.cph;
+            if (handler != null)
+                handler(this.AssociatedObject, new LayoutItemDroppedEventArgs() { Item = _draggingItem, MovedPoint = new Point(distanceX, distanceY) });
         }
 
         private void AssociatedObject_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
