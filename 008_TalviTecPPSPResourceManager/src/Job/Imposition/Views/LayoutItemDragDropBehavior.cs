@@ -58,7 +58,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
                 "SheetHeight",
                 typeof (uint),
                 typeof (LayoutItemDragDropBehavior),
-                new PropertyMetadata(null)
+                new PropertyMetadata(default(uint))
                 );
 
         public uint SheetHeight
@@ -76,7 +76,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
                 "SheetWidth",
                 typeof (uint),
                 typeof (LayoutItemDragDropBehavior),
-                new PropertyMetadata(null)
+                new PropertyMetadata(default(uint))
                 );
 
         public uint SheetWidth
@@ -214,11 +214,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
             var x = this.GetDistance(this.DragStartPoint.X, movedPoint.X, this.ItemStartOffset.X);
             var y = this.GetDistance(this.DragStartPoint.Y, movedPoint.Y, this.ItemStartOffset.Y);
 
-            this.OnItemDropped(AssociatedObject, new LayoutItemDroppedEventArgs() 
-            { 
-                Item = _draggingItem,
-                MovedPoint = new Point(x, y),
-            });
+            if (this.OnItemDropped != null)
+            {
+                this.OnItemDropped(AssociatedObject, new LayoutItemDroppedEventArgs() 
+                { 
+                    Item = _draggingItem,
+                    MovedPoint = new Point(x, y),
+                });
+            }
         }
 
         private void AssociatedObject_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -238,7 +241,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 
         private void AssociatedObject_TouchDown(object sender, TouchEventArgs e)
         {
-            MessageBox.Show("Hello, Touch");
+            System.Console.WriteLine("Hello, Touch");
         }
 
         private void AssociatedObject_TouchMove(object sender, TouchEventArgs e)
@@ -248,7 +251,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 
         private void AssociatedObject_TouchUp(object sender, TouchEventArgs e)
         {
-            MessageBox.Show("Bye, Touch");
+            System.Console.WriteLine("Bye, Touch");
         }
 
         private OnItemDroppedHandler cph;
