@@ -11,6 +11,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
     public partial class BarcodeEditView : TalviTec.PPSP.Controls.UserControl
     {
         private bool _isProcessing;
+        private ImpositionEditorViewModel subscribedViewModel;
+        private System.ComponentModel.PropertyChangedEventHandler viewModelPropertyChanged;
 
         /// <summary>
         /// BarcodeEditView constructor.
@@ -33,6 +35,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
                 // The data context may be either view model type, so both are tried; only the
                 // imposition editor supports property units and change notification.
                 var vm = this.DataContext as ImpositionEditorViewModel;
+                if (this.subscribedViewModel != null)
+                {
+                    this.subscribedViewModel.PropertyChanged -= this.viewModelPropertyChanged;
+                    this.subscribedViewModel = null;
+                }
                 if (vm != null)
                 {
                     vm.AddPropertyUnit(barcodeCutMarkPrinting);
@@ -45,9 +52,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
                     vm.AddPropertyUnit(cutMarkOffset);
 
                     BarcodeContent.Text = vm.BarcodeContet;
-                    // This handler is never removed, so a data context set again adds another
-                    // subscription and registers the units again.
-                    vm.PropertyChanged += (s, _e) => {
+                    // The handler on the previous view model is removed above, so only the
+                    // current one holds a subscription.
+                    this.viewModelPropertyChanged = (s, _e) => {
                         if (_e.PropertyName == "BarcodeContent")
                         {
                             // Setting Text raises TextChanged, so content from the view model is
@@ -55,6 +62,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
                             BarcodeContent.Text = vm.BarcodeContet;
                         }
                     };
+                    vm.PropertyChanged += this.viewModelPropertyChanged;
+                    this.subscribedViewModel = vm;
                 }
             }
 

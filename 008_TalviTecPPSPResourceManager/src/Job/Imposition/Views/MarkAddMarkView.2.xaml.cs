@@ -6,6 +6,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
     public partial class MarkAddMarkView : TalviTec.PPSP.Controls.UserControl
     {
+        private ImpositionEditorViewModel subscribedViewModel;
+        private global::System.ComponentModel.PropertyChangedEventHandler viewModelPropertyChanged;
         public MarkAddMarkView()
         {
             this.InitializeComponent();
@@ -25,13 +27,17 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         {
             var vm = this.DataContext as ImpositionEditorViewModel;
             // Each time the data context changes to a view model, the four units are registered
-            // again and another handler is added. Earlier view models are never unsubscribed.
+            // again and the handler is added to it. The previous view model is unsubscribed first.
+            if (this.subscribedViewModel != null) {
+                this.subscribedViewModel.PropertyChanged -= this.viewModelPropertyChanged;
+                this.subscribedViewModel = null;
+            }
             if(vm != null) {
                 vm.AddPropertyUnit(this.markaddJobInfomation);
                 vm.AddPropertyUnit(this.markaddJobInfomationFontSize);
                 vm.AddPropertyUnit(this.addmarkImpositionColorPatch);
                 vm.AddPropertyUnit(this.addmarkPrintPageNumberOutsideTrim);
-                vm.PropertyChanged += (s, _e) =>
+                this.viewModelPropertyChanged = (s, _e) =>
                         {
                             // Only this property name refreshes the icon; it has no other binding
                             // to the view model.
@@ -39,6 +45,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
                                 this.BarcodeCutMarkIcon.Source = vm.BarcodeCutMarkIcon;
                             }
                         };
+                vm.PropertyChanged += this.viewModelPropertyChanged;
+                this.subscribedViewModel = vm;
             }
         }
     }
