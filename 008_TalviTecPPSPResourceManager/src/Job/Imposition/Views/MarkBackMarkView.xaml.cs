@@ -39,11 +39,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
             ImpositionEditorViewModel vm = DataContext as ImpositionEditorViewModel;
             if (vm != null)
             {
-                // Runs on every change to an editor view model, so each change adds the three
-                // units again.
-                vm.PropertyUnitList.Add(markBackMark);
-                vm.PropertyUnitList.Add(markBackSignature);
-                vm.PropertyUnitList.Add(markBackSignatureFontSize);
+                // Runs on every change to an editor view model; the three units are added only
+                // when that view model does not hold them yet.
+                if (!vm.PropertyUnitList.Contains(markBackMark))
+                {
+                    vm.PropertyUnitList.Add(markBackMark);
+                    vm.PropertyUnitList.Add(markBackSignature);
+                    vm.PropertyUnitList.Add(markBackSignatureFontSize);
+                }
             }
         }
     }
