@@ -58,6 +58,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
                 AssociatedObject.SoftkeyboardClosed -= new RoutedEventHandler(AssociatedObject_LostFocus);
             }
             AssociatedObject.ValueChanged -= new RoutedPropertyChangedEventHandler<double>(AssociatedObject_ValueChanged);
+            AssociatedObject.Loaded -= AssociatedObject_Loaded;
+            AssociatedObject.IsVisibleChanged -= AssociatedObject_IsVisibleChanged;
+            AssociatedObject.PreviewKeyDown -= AssociatedObject_PreviewKeyDown;
 
 
             base.OnDetaching();
@@ -215,8 +218,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         private void AssociatedObject_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
             //ボタンクリックされて、且かつ最大値と最小値になった時
-            if (mouseDownBtn != null && (AssociatedObject.Value == AssociatedObject.Maximum)
-                || (AssociatedObject.Value == AssociatedObject.Minimum))
+            if (mouseDownBtn != null && ((AssociatedObject.Value == AssociatedObject.Maximum)
+                || (AssociatedObject.Value == AssociatedObject.Minimum)))
             {
                 Value = AssociatedObject.Value;
                 mouseDownBtn = null;
