@@ -35,11 +35,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         void OtherSettingView_DataContextChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
         {
             ImpositionEditorViewModel vm = this.DataContext as ImpositionEditorViewModel;
-            if (vm != null )
+            if (vm != null && !vm.PropertyUnitList.Contains(othersLayoutOrientation))
             {
                 
-                // Runs on every change to an ImpositionEditorViewModel context, and nothing here
-                // removes the unit, so a second change adds it again.
+                // Runs on every change to an ImpositionEditorViewModel context, and adds the unit
+                // only when the list does not already hold it.
                 vm.PropertyUnitList.Add(othersLayoutOrientation);
             }
         }
