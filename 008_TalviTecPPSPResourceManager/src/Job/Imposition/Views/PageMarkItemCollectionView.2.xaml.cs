@@ -65,11 +65,18 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         }
 
         /// <summary>
-        /// Subscribes on every DataContext change and never unsubscribes, so a FaceVM assigned
-        /// twice raises the handler twice.
+        /// Moves the order-changed subscription from the previous FaceVM to the new one, so the
+        /// handler is attached once per model.
         /// </summary>
         private void OnDataContextChanged(object s, System.Windows.DependencyPropertyChangedEventArgs e)
         {
+            FaceVM oldFaceVM = e.OldValue as FaceVM;
+
+            if (oldFaceVM != null)
+            {
+                oldFaceVM.OnLayoutItemOrderChanged -= new System.EventHandler<LayoutItemOrderChangedEventArgs>(OnItemOrderChanged);
+            }
+
             FaceVM faceVM = this.DataContext as FaceVM;
 
             if (faceVM == null)
@@ -77,6 +84,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
                 return;
             }
 
+            faceVM.OnLayoutItemOrderChanged -= new System.EventHandler<LayoutItemOrderChangedEventArgs>(OnItemOrderChanged);
             faceVM.OnLayoutItemOrderChanged += new System.EventHandler<LayoutItemOrderChangedEventArgs>(OnItemOrderChanged);
         }
     }
