@@ -35,14 +35,20 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
             // コンストラクタの段階ではDataContextがnullなので、DataContextの更新を待機する
             DataContextChanged += (s, e) =>
             {
+                var oldVm = e.OldValue as FaceVM;
+                if (oldVm != null)
+                {
+                    oldVm.OnLayoutItemOrderChanged -= OnItemOrderChanged;
+                }
+
                 var faceVm = DataContext as FaceVM;
                 if (faceVm == null)
                 {
                     return;
                 }
 
-                // Each change of DataContext to a FaceVM adds another subscription, and none is
-                // removed in this class.
+                // The previous FaceVM is unsubscribed, and the current one holds a single subscription.
+                faceVm.OnLayoutItemOrderChanged -= OnItemOrderChanged;
                 faceVm.OnLayoutItemOrderChanged += OnItemOrderChanged;
             };
         }
