@@ -134,6 +134,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                             }
                             else
                             {
+                                this.CancelOpening();
                                 AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
                             }
                         });
