@@ -121,6 +121,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             // Local data is used only when running standalone and local mode has been requested.
             bool isLocal = ServiceLocator.Standalone && _IsLocalDataMode ? true : false;
             ImpositionManagerModel model = new ImpositionManagerModel(this, isLocal);
+            _mgrModel = model;
             model.IsSpecialPageSettings = IsSpecialPageSettings;
             model.IsJobProp = true;
             model.JobPropId = jobId;
@@ -235,6 +236,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
             // This model gets the factory itself, while the parameterless overload builds its
             // model with no arguments.
             var model = new ImpositionManagerModel(this);
+            _mgrModel = model;
 
             //JOB制御、リソース管理共通
             model.SetModel(model.JobRecType);
