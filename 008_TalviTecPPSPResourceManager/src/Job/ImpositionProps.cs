@@ -101,8 +101,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
         private void Init()
         {
             // The props dialog is built inside model.Load's callback and only when Load reports
-            // true. ShowNew and ShowEdit set Title straight after Init, so they rely on that
-            // callback having run before Init returns.
+            // true. ShowNew and ShowEdit show the dialog straight after Init only when that
+            // callback has built it before Init returns.
             if (dialogView == null)
             {
                 // 起動した際にModelを作成。
@@ -381,6 +381,11 @@ namespace TalviTec.PPSP.ResourceManager.Job
             }
             // Model、ViewModel、Viewの初期化。
             Init();
+            if (dialogView == null)
+            {
+                CancelOpening();
+                return;
+            }
 
             dialogView.Title = FrameworkStrings.Messages.ApplicationStrings.Imposition_Resource_New_title;
             dialogView.Show();
@@ -399,6 +404,11 @@ namespace TalviTec.PPSP.ResourceManager.Job
             }
             // Model、ViewModel、Viewの初期化。
             Init();
+            if (dialogView == null)
+            {
+                CancelOpening();
+                return;
+            }
 
             dialogView.Title = FrameworkStrings.Messages.ApplicationStrings.Imposition_Resource_Edit_title;
             dialogView.Show();

@@ -86,8 +86,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
         /// <summary>
         /// Load runs before the dialog is built. If it reports false, dialogView stays null, and
-        /// ShowEdit then dereferences it. The dialog is also only ready by ShowEdit if the callback
-        /// runs synchronously.
+        /// ShowEdit then cancels the opening. The dialog is also only ready by ShowEdit if the
+        /// callback runs synchronously.
         /// </summary>
         private void InitEdit()
         {
@@ -246,6 +246,11 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 return;
             }
             InitEdit();
+            if (dialogView == null)
+            {
+                CancelOpening();
+                return;
+            }
             // Switches the edit content's controls off or on before the title is chosen.
             dialogView.DisableContentExecute(dialogView.DialogContent, "UserRegistmarkPropEditView");
             // Without edit authority, the same dialog is titled as a reference view rather than an
