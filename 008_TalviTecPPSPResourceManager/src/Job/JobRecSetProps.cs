@@ -74,8 +74,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
         
         /// <summary>
         /// The dialog is created only inside the Load callback, and only when Load reports true; a
-        /// false result leaves dialogView null. ShowNew and ShowEdit read dialogView as soon as
-        /// Init returns, so they need the callback to have already run with true.
+        /// false result leaves dialogView null. When ShowNew or ShowEdit has no dialog yet, the
+        /// callback sets the title from JobRecOperate and shows the new dialog itself.
         /// </summary>
         private void Init()
         {
@@ -97,6 +97,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
                             Width = DIALOG_EDIT_WIDTH
                         };
                         this.dialogView.Closed += addDialog_Closed;
+                        this.dialogView.Title = _recsetModel.JobRecOperate == (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT ? ApplicationStrings.ResourceSet_Edit_title : ApplicationStrings.ResourceSet_New_title;
+                        this.dialogView.Show();
                     }
                 });
             }
@@ -173,7 +175,11 @@ namespace TalviTec.PPSP.ResourceManager.Job
             // when Init builds and loads the prop model from it.
             _recsetModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.NEW;
 
-			Init();
+			if (this.dialogView == null)
+			{
+				Init();
+				return;
+			}
             this.dialogView.Title = ApplicationStrings.ResourceSet_New_title;
             this.dialogView.Show();
         }
@@ -183,7 +189,11 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             _recsetModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT;
 
-            Init();
+            if (this.dialogView == null)
+            {
+                Init();
+                return;
+            }
             this.dialogView.Title = ApplicationStrings.ResourceSet_Edit_title;
             this.dialogView.Show();
         }
