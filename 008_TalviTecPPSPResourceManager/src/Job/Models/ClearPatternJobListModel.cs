@@ -172,6 +172,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     // remain.
                     this.Clear();
                 }
+
+                if (completed != null)
+                {
+                    completed(true);
+                }
             });
         }
 
