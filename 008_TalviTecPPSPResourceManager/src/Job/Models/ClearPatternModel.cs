@@ -410,7 +410,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                 _JobRecListName = value;
                 // Writes go to the selected item as well, keeping the field and the item in step.
-                JobRscListSelect.JobRecListName = _JobRecListName;
+                if (_clearItem != null)
+                    {
+                    JobRscListSelect.JobRecListName = _JobRecListName;
+                    }
                 }
             }
         public string JobRecListComment

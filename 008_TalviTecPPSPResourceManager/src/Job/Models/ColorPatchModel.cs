@@ -506,7 +506,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set
             {
                 _JobRecListName = value;
-                this.JobRscListSelect.JobRecListName = _JobRecListName;
+                if (_colorpatchItem != null)
+                {
+                    this.JobRscListSelect.JobRecListName = _JobRecListName;
+                }
             }
         }
 

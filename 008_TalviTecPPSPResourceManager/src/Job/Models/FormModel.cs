@@ -584,9 +584,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set
             {
                 _JobRecListName = value;
-               // Writes through JobRscListSelect, so a form must have been assigned first; before
-               // that the current form is null.
-               JobRscListSelect.JobRecListName = _JobRecListName;
+               // Writes through JobRscListSelect once a form has been assigned; before that only
+               // the field keeps the name.
+               if (_formItem != null)
+               {
+                   JobRscListSelect.JobRecListName = _JobRecListName;
+               }
             }
         }
 

@@ -274,7 +274,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _JobRecListName = value;
                 // The setter writes through to the selected item, so the next get returns the
                 // item's value.
-                JobRscListSelect.JobRecListName = _JobRecListName;
+                if (_normalItem != null)
+                {
+                    JobRscListSelect.JobRecListName = _JobRecListName;
+                }
             }
         }
         /// <summary>

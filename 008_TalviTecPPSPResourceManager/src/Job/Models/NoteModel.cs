@@ -482,7 +482,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _JobRecListName = value;
                 // Writes through to the selected item, so the name of that row in the list changes
                 // too.
-                JobRscListSelect.JobRecListName = _JobRecListName;
+                if (_noteItem != null)
+                {
+                    JobRscListSelect.JobRecListName = _JobRecListName;
+                }
             }
         }
         public string JobRecListComment

@@ -158,7 +158,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _JobRecListName = value;
                 // Writes into the selected item as well, so editing here changes that item
                 // directly.
-                JobRscListSelect.JobRecListName = _JobRecListName;
+                if (_pdfItem != null)
+                {
+                    JobRscListSelect.JobRecListName = _JobRecListName;
+                }
             }
         }
         string _JobRecListComment = "";

@@ -553,7 +553,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 			set
 			{
 				_JobRecListName = value;
-				JobRscListSelect.JobRecListName = _JobRecListName;
+				if (_pageItem != null)
+				{
+					JobRscListSelect.JobRecListName = _JobRecListName;
+				}
             }
 		}
 		public string JobRecListComment

@@ -509,7 +509,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // Writes through to the selected recipe, so the list item's name changes too.
                 _JobRecListName = value;
-                this.JobRscListSelect.JobRecListName = _JobRecListName;
+                if (_trapItem != null)
+                {
+                    this.JobRscListSelect.JobRecListName = _JobRecListName;
+                }
             }
         }
 

@@ -497,11 +497,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             set
             {
-                // Writes through JobRscListSelect, so a selection or placeholder must already
-                // exist; before the first assignment this dereferences null.
+                // Writes through JobRscListSelect once a selection or placeholder exists; before
+                // the first assignment only the field keeps the name.
                 _JobRecListName = value;
                 // 登録情報名称
-                JobRscListSelect.JobRecListName = _JobRecListName;
+                if (_regmarkItem != null)
+                {
+                    JobRscListSelect.JobRecListName = _JobRecListName;
+                }
             }
         }
         public string JobRecListComment

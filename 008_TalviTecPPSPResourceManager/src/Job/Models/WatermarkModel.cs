@@ -595,9 +595,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set
             {
                 _JobRecListName = value;
-                // Writes through JobRscListSelect, so this needs _waterItem to be set, which holds
-                // once the selection property has been assigned at least once.
-                JobRscListSelect.JobRecListName = _JobRecListName;     //ジョブ記録セット選択用のプロパティに受け渡し
+                // Writes through JobRscListSelect once the selection property has been assigned;
+                // before that only the field keeps the name.
+                if (_waterItem != null)
+                {
+                    JobRscListSelect.JobRecListName = _JobRecListName;     //ジョブ記録セット選択用のプロパティに受け渡し
+                }
             }
         }
 
