@@ -583,9 +583,14 @@ ClearPatternListSrc = _clearModel.ClearPatternList;
 														if (e_force.result == AsyncMessageResult.OK)
 														{
 															bRet = true;
-															// Unlike the -16 branch, this rollback restores the
-															// original name without trimming at the last dot.
+															// Like the -16 branch, this rollback restores the
+															// original name trimmed at the last dot.
 															_model.JobRscListSelect.JobRecListName = _originalDict.Get<string>(PrintTicket.JobRecListName.Attribute);
+															nPos = _model.JobRscListSelect.JobRecListName.LastIndexOf(".");
+															if (nPos > 0)
+															{
+																_model.JobRscListSelect.JobRecListName = _model.JobRscListSelect.JobRecListName.Substring(0, nPos);
+															}
 															_model.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(PrintTicket.JobRecListComment.Attribute);
 															completed(bRet);
 														}

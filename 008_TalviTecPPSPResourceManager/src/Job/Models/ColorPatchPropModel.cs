@@ -541,8 +541,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                     }
                                                                                     break;
                                                                                 // Other failures after forcing restore the selected
-                                                                                // entry's name and comment from list_src as sent,
-                                                                                // without removing any extension.
+                                                                                // entry's name and comment from list_src, the name
+                                                                                // cut at its last dot.
                                                                                 default:
                                                                                     {
                                                                                         // 「XXXXXにアクセスする権限がありません。」
@@ -553,6 +553,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                             {
                                                                                                 // 表示項目を元に戻す
                                                                                                 _colorpatchModel.JobRscListSelect.JobRecListName = list_src.Get<string>("JobRecListName");
+                                                                                                nPos = _colorpatchModel.JobRscListSelect.JobRecListName.LastIndexOf(".");
+                                                                                                if (nPos > 0)
+                                                                                                {
+                                                                                                    _colorpatchModel.JobRscListSelect.JobRecListName = _colorpatchModel.JobRscListSelect.JobRecListName.Substring(0, nPos);
+                                                                                                }
                                                                                                 _colorpatchModel.JobRscListSelect.JobRecListComment = list_src.Get<string>("JobRecListComment");
                                                                                                 completed(bRet);
                                                                                             }

@@ -494,6 +494,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                     {
                                                                         bRet = true;
                                                                         this._model.JobRscListSelect.JobRecListName = this._originalDict.Get<string>("JobRecListName");
+                                                                        nPos = this._model.JobRscListSelect.JobRecListName.LastIndexOf(".");
+                                                                        if (nPos > 0)
+                                                                        {
+                                                                            this._model.JobRscListSelect.JobRecListName = this._model.JobRscListSelect.JobRecListName.Substring(0, nPos);
+                                                                        }
                                                                         this._model.JobRscListSelect.JobRecListComment = this._originalDict.Get<string>("JobRecListComment");
                                                                         completed.Invoke(bRet);
                                                                     }

@@ -540,6 +540,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                                             // On a failed forced edit, the selected list entry
                                                                                                                                                             // goes back to its original name and comment.
                                                                                                                                                             _model.JobRscListSelect.JobRecListName = _originalDict.Get<string>("JobRecListName");
+                                                                                                                                                            nPos = _model.JobRscListSelect.JobRecListName.LastIndexOf(@".");
+                                                                                                                                                            if (nPos > 0)
+                                                                                                                                                            {
+                                                                                                                                                                _model.JobRscListSelect.JobRecListName = _model.JobRscListSelect.JobRecListName.Substring(0, nPos);
+                                                                                                                                                            }
                                                                                                                                                             _model.JobRscListSelect.JobRecListComment = _originalDict.Get<string>("JobRecListComment");
                                                                                                                                                             completed(bRet);
                                                                                                                                                         }
@@ -632,7 +637,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                                             // Here a YES answer reports true, and the selected
                                                                                                                                                             // entry is restored with its extension removed. In
                                                                                                                                                             // the resource-in-use branch above, the same case
-                                                                                                                                                            // reports false and keeps the name as it is.
+                                                                                                                                                            // reports false.
                                                                                                                                                             bRet = true;
                                                                                                                                                             _model.JobRscListSelect.JobRecListName = _originalDict.Get<string>("JobRecListName");
                                                                                                                                                             nPos = _model.JobRscListSelect.JobRecListName.LastIndexOf(@".");
