@@ -113,7 +113,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         public string ClearPatternUsedJobCount
         {
             // Counted with LINQ on every read and returned as text.
-            get { return _clearUsedJobList.Count().ToString(); }
+            get { return _clearUsedJobList == null ? "0" : _clearUsedJobList.Count().ToString(); }
         }
 
         /// <summary>
