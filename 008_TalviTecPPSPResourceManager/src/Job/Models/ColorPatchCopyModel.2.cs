@@ -121,16 +121,22 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 foreach (string oldName in nameSet)
                 {
                     newName = string.Format(ApplicationStrings.jobRes_copyName, oldName);
-                    foreach (ColorPatchItemModel tep in _colorList)
+                    bool found;
+                    do
                     {
-                        if (newName.Equals(tep.JobRecListName))
+                        found = false;
+                        foreach (ColorPatchItemModel tep in _colorList)
                         {
-                            // Only one pass is made over the list. A numbered name that itself
-                            // matches an earlier entry is not checked again.
-                            newName = string.Format(ApplicationStrings.jobRes_copyName2, oldName, i);
-                            i++;
+                            if (newName.Equals(tep.JobRecListName))
+                            {
+                                // The list is scanned again until a pass finds no match, so a
+                                // numbered name that matches an earlier entry is checked again.
+                                newName = string.Format(ApplicationStrings.jobRes_copyName2, oldName, i);
+                                i++;
+                                found = true;
+                            }
                         }
-                    }
+                    } while (found);
                     // The counter is reset so that numbering starts at 1 for each source name.
                     nameSet_Dist.Add(newName); i = 1;
                 }

@@ -137,20 +137,24 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         newName = string.Format(ApplicationStrings.jobRes_copyName
                                                     , n);
 
-                        // One pass over the list: each entry equal to the current candidate
-                        // switches it to the numbered form with i and increments i. Example: if
-                        // the plain copy name of A appears and, later in list order, the numbered
-                        // name with 1, the candidate becomes number 1 and then number 2; entries
-                        // before a match are not checked again.
-                        foreach (ColorPatchItemModel item in _colorList)
+                        // Each entry equal to the current candidate switches it to the numbered
+                        // form with i and increments i; the list is scanned again until a pass
+                        // finds no match, so every entry is checked against the final candidate.
+                        bool found;
+                        do
                         {
-                            if (newName.Equals(item.JobRecListName))
+                            found = false;
+                            foreach (ColorPatchItemModel item in _colorList)
                             {
-                                newName = String.Format(ApplicationStrings.jobRes_copyName2
-                                                            , n, i);
-                                i++;
+                                if (newName.Equals(item.JobRecListName))
+                                {
+                                    newName = String.Format(ApplicationStrings.jobRes_copyName2
+                                                                , n, i);
+                                    i++;
+                                    found = true;
+                                }
                             }
-                        }
+                        } while (found);
 
                         nameSet_Dist.Add(newName);
                         i = 1;
@@ -331,8 +335,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public JobResourceSetItemModel CopyJobRecSetSelect
         {
-            get { return _colorModel.JobRecSetSelect; }
-            // The getter reports the model's selected set, while the setter stores the destination
+            get { return _CopyJobRecSetSelect; }
+            // The getter reports the stored destination, while the setter stores the destination
             // that Apply uses and clears _colorList.
             set 
             { 

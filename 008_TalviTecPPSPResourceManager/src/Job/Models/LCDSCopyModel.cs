@@ -141,17 +141,24 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     {
                         newName = string.Format(ApplicationStrings.jobRes_copyName, name);
                         //一覧のジョブレシピと命名が被る場合
-                        foreach (LCDSListItemModel item in _lcdsList)
+                        bool found;
+                        do
                         {
-                            // On each clash the name becomes the numbered variant, and the next
-                            // clash uses the next number.
-                            if (newName.Equals(item.JobRecListName))
+                            found = false;
+                            foreach (LCDSListItemModel item in _lcdsList)
                             {
-                                newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                                i++;
+                                // On each clash the name becomes the numbered variant, and the next
+                                // clash uses the next number; the list is passed over again until
+                                // no clash is left.
+                                if (newName.Equals(item.JobRecListName))
+                                {
+                                    newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
+                                    i++;
+                                    found = true;
+                                }
+                                //継続
                             }
-                            //継続
-                        }
+                        } while (found);
                         nameSet_Dist.Add(newName);
                         // Numbering restarts at 1 for every source file.
                         i = 1;

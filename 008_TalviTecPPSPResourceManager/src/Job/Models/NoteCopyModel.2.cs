@@ -127,18 +127,24 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                     newName = string.Format( ApplicationStrings.jobRes_copyName , name );
 
-                    // This is a single pass in list order. If a numbered name added later matches
-                    // an item that was already passed, that collision goes undetected, unlike
+                    // The list is passed over in list order until a pass finds no match, so a
+                    // numbered name that matches an item already passed is detected, as in
                     // CopyRscNameCheck.
-                    foreach( NoteItemModel itemModel in this._noteList)
+                    bool found;
+                    do
                     {
-                        if( newName.Equals(itemModel.JobRecListName))
+                        found = false;
+                        foreach( NoteItemModel itemModel in this._noteList)
                         {
-                            newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
+                            if( newName.Equals(itemModel.JobRecListName))
+                            {
+                                newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
 
-                            i++;
+                                i++;
+                                found = true;
+                            }
                         }
-                    }
+                    } while (found);
 
                     nameSet_Dist.Add(newName);
 

@@ -171,18 +171,24 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 foreach (string name in nameSet)
                 {
                     newName = String.Format(ApplicationStrings.jobRes_copyName, name);  //コピー - 
-                    // Single pass over the loaded entries. Each match switches the candidate to
-                    // the numbered format with the current counter and raises it by one. For
-                    // example, if "copy of A" exists, A gets number 1. The counter is reset to 1
-                    // before the next name.
-                    foreach (PaginationItemModel item in _pageList)
+                    // Passes over the loaded entries until one finds no match. Each match switches
+                    // the candidate to the numbered format with the current counter and raises it
+                    // by one. For example, if "copy of A" exists, A gets number 1. The counter is
+                    // reset to 1 before the next name.
+                    bool found;
+                    do
                     {
-                        if (newName.Equals(item.JobRecListName))
+                        found = false;
+                        foreach (PaginationItemModel item in _pageList)
                         {
-                            newName = String.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                            i++;
+                            if (newName.Equals(item.JobRecListName))
+                            {
+                                newName = String.Format(ApplicationStrings.jobRes_copyName2, name, i);
+                                i++;
+                                found = true;
+                            }
                         }
-                    }
+                    } while (found);
                     nameSet_Dist.Add(newName);
                     i = 1;
                 }

@@ -163,19 +163,26 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // For each source name the default copy name is tried first. Each loaded list
                 // whose name equals the current candidate replaces it with the numbered form,
-                // counting up from 1, and the counter is reset before the next source name.
-                // Destination names keep the order of the source names.
+                // counting up from 1, until a pass over the lists finds no match; the counter is
+                // reset before the next source name. Destination names keep the order of the
+                // source names.
                 foreach (string str2 in nameSet)
                 {
                     newName = string.Format(Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName, str2);
-                    foreach (TrappingItemModel target in _trapList)
+                    bool found;
+                    do
                     {
-                        if (newName.Equals(target.JobRecListName))
+                        found = false;
+                        foreach (TrappingItemModel target in _trapList)
                         {
-                            newName = string.Format(Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, str2, i);
-                            i = i + 1;
+                            if (newName.Equals(target.JobRecListName))
+                            {
+                                newName = string.Format(Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, str2, i);
+                                i = i + 1;
+                                found = true;
+                            }
                         }
-                    }
+                    } while (found);
                     nameSet_Dist.Add(newName);
                     i = 1;
                 }

@@ -102,21 +102,27 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _regmarkList.LoadAsync(
                  x =>
                     {
-                        // The counter restarts for each name. A clash is checked in a single pass
-                        // over the list, so a generated numbered name is not rechecked against
+                        // The counter restarts for each name. The list is passed over until a pass
+                        // finds no clash, so a generated numbered name is rechecked against
                         // entries seen earlier.
                         int i = 1;
                         foreach (string name in nameSet)
                         {
                             newName = string.Format(ApplicationStrings.jobRes_copyName, name);
-                            foreach (UserRegistmarkItemModel item in _regmarkList)
+                            bool found;
+                            do
                             {
-                                if (newName.Equals(item.JobRecListName))
+                                found = false;
+                                foreach (UserRegistmarkItemModel item in _regmarkList)
                                 {
-                                    newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                                    i++;
+                                    if (newName.Equals(item.JobRecListName))
+                                    {
+                                        newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
+                                        i++;
+                                        found = true;
+                                    }
                                 }
-                            }
+                            } while (found);
                             nameSet_Dist.Add(newName);
                             i = 1;
                         }

@@ -123,17 +123,24 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             // The first candidate is the plain copy name. If an existing entry
                             // matches, the numbered form is used, starting at 1, and the count
-                            // goes up with each further match found in list order.
+                            // goes up with each further match; the list is scanned again until a
+                            // pass finds no match.
                             newName = string.Format(ApplicationStrings.jobRes_copyName, item);
-                            foreach (var set in _waterList)
+                            bool found;
+                            do
                             {
-                                if (newName.Equals(set.JobRecListName))
+                                found = false;
+                                foreach (var set in _waterList)
                                 {
-                                    //add count
-                                    newName = string.Format(ApplicationStrings.jobRes_copyName2, item, i);
-                                    i = i + 1;
+                                    if (newName.Equals(set.JobRecListName))
+                                    {
+                                        //add count
+                                        newName = string.Format(ApplicationStrings.jobRes_copyName2, item, i);
+                                        i = i + 1;
+                                        found = true;
+                                    }
                                 }
-                            }
+                            } while (found);
                             nameSet_Dist.Add(newName);
                             // The counter restarts for each source name.
                             i = 1;
