@@ -138,7 +138,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         public override void Load(Action<bool> completed)
             {
             // Builds and loads the list only when none exists; a failed first load is retried
-            // once, and true is reported whatever the retry returns.
+            // once, and true is reported whatever the retry returns, or at once when a list exists.
             if (clearListModel == null)
                 {
                 clearListModel = new ClearPatternListModel(this);
@@ -154,6 +154,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         }
                     completed(true);
                 });
+                }
+            else
+                {
+                completed(true);
                 }
             }
         public override void Apply(Action<bool> completed)

@@ -164,8 +164,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // カラーパッチ一覧を取得
             if (colorpatchModel == null)
             {
-                // Loading happens only on first use. Once a list exists, Load calls completed
-                // neither here nor in any other path.
+                // Loading happens only on first use. Once a list exists, Load reports success
+                // without reloading.
                 colorpatchModel = new ColorPatchListModel(this);
                 if (IsLocalDataMode == false)
                 {
@@ -204,6 +204,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         completed(false);
                     }
                 }
+            }
+            else
+            {
+                completed(true);
             }
         }
 
@@ -331,14 +335,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // データ参照モードの場合はデバイスよりリソースデータを取得
                         if (colorpatchModel == null)
                         {
-                            if (FileAccessor.Exists(ResourceType.ColorPatch))
+                            colorpatchModel = new ColorPatchListModel(this);
+                        }
+                        if (FileAccessor.Exists(ResourceType.ColorPatch))
+                        {
+                            // カラーパッチ一覧を取得
+                            GetLocalResourceList((bool result) =>
                             {
-                                // カラーパッチ一覧を取得
-                                GetLocalResourceList((bool result) =>
-                                {
-                                    OnPropertyChanged("JobRecListCount");
-                                });
-                            }
+                                OnPropertyChanged("JobRecListCount");
+                            });
                         }
                     }
                 }

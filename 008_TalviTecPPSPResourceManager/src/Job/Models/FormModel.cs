@@ -182,8 +182,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <param name="completed">初期化終了時のアクション</param>
         public override void Load(System.Action<bool> completed)
         {
-            // Acts only when no list exists yet; a failed load is retried once, and completed
-            // receives true whatever the retry returns.
+            // Loads only when no list exists yet; a failed load is retried once, and completed
+            // receives true whatever the retry returns, or at once when a list exists.
             if (formListModel == null)
             {
               
@@ -206,6 +206,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                      }        
                   }
                );
+            }
+            else
+            {
+                completed(true);
             }
         }
         

@@ -133,6 +133,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     }
                 );
             }
+            else
+            {
+                completed(true);
+            }
         }
 
         /// <summary>

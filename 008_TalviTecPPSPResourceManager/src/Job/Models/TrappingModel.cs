@@ -162,6 +162,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     }
                 });
             }
+            else
+            {
+                completed(true);
+            }
         }
 
         //適用処理

@@ -127,7 +127,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // Work happens only when no list model exists, which needs jobRecList to have been
                 // set to null because the constructor always creates one. When a list model
-                // already exists, completed is never called.
+                // already exists, completed reports success at once.
                 regmarkListModel = new UserRegistmarkListModel(this);
                 regmarkListModel.LoadAsync(result =>
                 {
@@ -146,6 +146,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         completed(true);
                     }
                 });
+            }
+            else
+            {
+                completed(true);
             }
         }
 

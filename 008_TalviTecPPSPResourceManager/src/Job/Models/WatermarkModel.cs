@@ -185,8 +185,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public override void Load(Action<bool> completed)
         {
-            // Only the first call does any work. The list is loaded, retried once if that load
-            // fails, and completed receives true either way, even if the retry fails too.
+            // Only the first call loads. The list is loaded, retried once if that load fails, and
+            // completed receives true either way, even if the retry fails too; a later call
+            // reports true at once.
             if (waterListModel == null)
             {
                 waterListModel = new WatermarkListModel(this);
@@ -204,6 +205,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             completed(true);
                         }
                     });
+            }
+            else
+            {
+                completed(true);
             }
         }
 
