@@ -223,7 +223,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             List<string> args = new List<string>();
             args.Add(resourceset);
-            if (_colorpatchItem != null)
+            if (_colorpatchItem != null && !string.IsNullOrEmpty(_colorpatchItem.JobRecListName))
             {
                 args.Add(_colorpatchItem.JobRecListName);
             }

@@ -212,6 +212,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         }
                     });
             }
+            else
+            {
+                completed.Invoke(true);
+            }
         }
 
         /// <summary>
@@ -227,7 +231,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             List<string> args = new List<string>();
             args.Add(jobRecSetName);
 
-            if (_colorpatchItem != null)
+            if (_colorpatchItem != null && !string.IsNullOrEmpty(_colorpatchItem.JobRecListName))
             {
                 args.Add(_colorpatchItem.JobRecListName);
             }

@@ -255,7 +255,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             // Apply requires a selection: the factory arguments are the resource set name followed
             // by the selected form name.
-            if (_formItem != null)
+            if (_formItem != null && !string.IsNullOrEmpty(_formItem.JobRecListName))
             {
                 args.Add(_formItem.JobRecListName);
             }

@@ -228,7 +228,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             List<string> formInfo = new List<string>();
             formInfo.Add(recSetName);
 
-            if( _formItem != null)
+            if( _formItem != null && !string.IsNullOrEmpty(_formItem.JobRecListName))
             {
                 formInfo.Add(_formItem.JobRecListName);
             }

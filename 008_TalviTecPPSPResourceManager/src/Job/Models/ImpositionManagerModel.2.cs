@@ -59,7 +59,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
     public ImpositionManagerModel(ImpositionFactory factory, Boolean bMode = false)
     {
       // This constructor does not create impListModel, so Load creates it on first use; the
-      // parameterless constructor creates it at once, which makes a later Load do nothing.
+      // parameterless constructor creates it at once, so a later Load only reports success.
       JobRecType = 2;
       _impositionFactory = factory;
       // When bMode is true the list is read from local storage through FileAccessor instead of the
@@ -186,7 +186,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
     /// <param name="completed"></param>
     public override void Load(Action<bool> completed)
     {
-      // Load does nothing, and never calls completed, when impListModel already exists.
+      // When impListModel already exists, Load reports success without reloading.
       if (impListModel == null)
       {
         impListModel = new ImpositionListModel(this);
@@ -207,6 +207,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             completed(false);
           }
         }
+      }
+      else
+      {
+        completed(true);
       }
     }
 

@@ -213,7 +213,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <param name="completed">完了時デリゲート</param>
         public override void Load(Action<bool> completed)
         {
-            // When impListModel already exists, this method returns without invoking completed.
+            // When impListModel already exists, completed is told true at once; the view model
+            // loads the list itself.
             if (impListModel == null)
             {
                 impListModel = new ImpositionListModel(this);
@@ -233,6 +234,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                  completed.Invoke(true);
                                              }
                                          });
+            }
+            else
+            {
+                completed.Invoke(true);
             }
         }
 
@@ -638,7 +643,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
     public ImpositionManagerModel(ImpositionFactory factory, Boolean bMode = false)
     {
       // This constructor does not create impListModel, so Load creates it on first use; the
-      // parameterless constructor creates it at once, which makes a later Load do nothing.
+      // parameterless constructor creates it at once, so a later Load only reports success.
       JobRecType = 2;
       _impositionFactory = factory;
       // When bMode is true the list is read from local storage through FileAccessor instead of the

@@ -149,9 +149,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             string jobRecName = this.JobRecSetName;
             List<string> settings = new List<string>();
             settings.Add(jobRecName);
-            // The JobRscListSelect setter replaces null with an empty placeholder item, so
-            // _noteItem is null only until the first selection is set.
-            if (this._noteItem != null)
+            // The JobRscListSelect setter replaces null with an empty placeholder item, so an
+            // empty name also counts as no selection.
+            if (this._noteItem != null && !string.IsNullOrEmpty(this._noteItem.JobRecListName))
             {
                 settings.Add(this._noteItem.JobRecListName);
             }

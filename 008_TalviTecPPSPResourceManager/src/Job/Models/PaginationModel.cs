@@ -245,7 +245,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             List<string> param = new List<string>();
             param.Add(strRecSetNm);
 
-            if (_pageItem != null)
+            if (_pageItem != null && !string.IsNullOrEmpty(_pageItem.JobRecListName))
             {
                 param.Add(_pageItem.JobRecListName);
             }

@@ -181,7 +181,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             // With no selected recipe, a warning is shown and the caller gets false without the
             // factory being touched.
-            if (_trapItem != null)
+            if (_trapItem != null && !string.IsNullOrEmpty(_trapItem.JobRecListName))
             {
                 _params.Add(_trapItem.JobRecListName);
             }

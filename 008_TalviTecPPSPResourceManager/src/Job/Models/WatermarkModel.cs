@@ -224,9 +224,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             lstSettingName.Add(RecSetName);
 
             // _waterItem is null only before anything has been assigned to JobRscListSelect,
-            // because that setter replaces null with a blank item. After a cleared selection, the
-            // blank item passes this check with an empty name.
-            if (_waterItem != null)
+            // because that setter replaces null with a blank item; that blank item's empty name
+            // also counts as no selection.
+            if (_waterItem != null && !string.IsNullOrEmpty(_waterItem.JobRecListName))
             {
                 lstSettingName.Add(_waterItem.JobRecListName);
             }
