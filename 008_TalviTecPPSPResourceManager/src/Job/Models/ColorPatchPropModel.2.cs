@@ -207,15 +207,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             }
                                             else
                                             {
-                                                // On upload failure completed is called with true,
-                                                // so the dialog still closes; it is called only when
-                                                // the user presses button A.
+                                                // On upload failure completed is called with false;
+                                                // it is called only when the user presses button A.
                                                 AsyncMessage.ShowErrorMessage((sender, e) =>
                                                 {
                                                     // OK
                                                     if (e.result == AsyncMessageResult.ButtonA)
                                                     {
-                                                        bRet = true;
+                                                        bRet = false;
                                                         completed(bRet);
                                                         ServiceLocator.File.RemoveTempFolder(dirPath, removeResult => { });
                                                     }

@@ -303,7 +303,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                         if (e.result == AsyncMessageResult.OK)
                                                         {
                                                             // OkButtonクリック
-                                                            bRet = true;
+                                                            bRet = false;
                                                             completed(bRet);
                                                             // プリントサーバにアップロードしたファイルを削除
                                                             ServiceLocator.File.RemoveTempFolder(dirPath, (removeResult) => { return; });

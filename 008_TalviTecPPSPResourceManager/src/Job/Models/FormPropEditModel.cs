@@ -402,7 +402,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     else
                                                     {
                                                         // When the upload fails, the dialog is completed
-                                                        // with true only once the message is acknowledged
+                                                        // with false once the message is acknowledged
                                                         // with Ok, and the temporary folder is removed.
                                                         AsyncMessage.ShowErrorMessage(
                                                             (sender, e) =>
@@ -411,7 +411,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 if (result == AsyncMessageResult.OK)
                                                                 {
                                                                     // 終了時に戻る.
-                                                                    bRet = true;
+                                                                    bRet = false;
                                                                     completed(bRet);
 
                                                                     // アプリがアップロードした一時ファイルを削除

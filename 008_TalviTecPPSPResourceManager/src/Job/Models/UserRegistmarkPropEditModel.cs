@@ -310,7 +310,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 AsyncMessageResult result_message = e.result;
                                                 if (result_message == AsyncMessageResult.OK)
                                                 {
-                                                    bRet = true;
+                                                    bRet = false;
                                                     completed.Invoke(bRet);
                                                     ServiceLocator.File.RemoveTempFolder(path, removeResult =>
                                                     {

@@ -371,9 +371,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     AsyncMessageResult result_message = e.result;
                                                     if (result_message == AsyncMessageResult.Yes)
                                                     {
-                                                        // A failed upload ends the dialog with true after
-                                                        // the user confirms the error.
-                                                        bRet = true;
+                                                        // A failed upload ends Apply with false after the
+                                                        // user confirms the error.
+                                                        bRet = false;
                                                         completed(bRet);
                                                         ServiceLocator.File.RemoveTempFolder(dirPath, delegate(ServiceResult removeResult) { /* no action */ });
                                                     }
