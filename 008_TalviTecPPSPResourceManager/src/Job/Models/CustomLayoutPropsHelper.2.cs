@@ -17,14 +17,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public static PropDict CreateCustomLayoutTemplate()
         {
-            // The front and back faces share one dictionary here, so a change to one face also
-            // shows on the other.
+            // The front and back faces each get their own dictionary.
             PropDict cpage = new PropDict();
             cpage.Add<PropArray>("LayoutPages", new PropArray());
             cpage.Add<PropArray>("Marks", new PropArray());
+            PropDict cpage2 = new PropDict();
+            cpage2.Add<PropArray>("LayoutPages", new PropArray());
+            cpage2.Add<PropArray>("Marks", new PropArray());
             PropDict page = new PropDict();
             page.Add<PropDict>("FrontFace", cpage);
-            page.Add<PropDict>("BackFace", cpage);
+            page.Add<PropDict>("BackFace", cpage2);
             PropArray sheets = new PropArray();
             sheets.Add<PropDict>(page);
             PropDict template = new PropDict();

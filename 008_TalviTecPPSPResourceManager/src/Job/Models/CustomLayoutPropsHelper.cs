@@ -31,9 +31,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             faceSide.Add<PropArray>("LayoutPages", new PropArray());
             faceSide.Add<PropArray>("Marks", marksProps);
             PropDict sheetProps = new PropDict();
-            // FrontFace and BackFace are both given the same faceSide object.
+            // FrontFace and BackFace are each given their own face dictionary.
             sheetProps.Add<PropDict>("FrontFace", faceSide);
-            sheetProps.Add<PropDict>("BackFace", faceSide);
+            PropDict backSide = new PropDict();
+            backSide.Add<PropArray>("LayoutPages", new PropArray());
+            backSide.Add<PropArray>("Marks", new PropArray());
+            sheetProps.Add<PropDict>("BackFace", backSide);
 
             PropArray sheetListProps = new PropArray();
             sheetListProps.Add<PropDict>(sheetProps);
