@@ -94,17 +94,25 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 this._customList.LoadAsync((result) =>
                 {
                     // Each name gets the copy format; every clash moves to the numbered format and
-                    // bumps the counter, which restarts at 1 per source name.
+                    // bumps the counter, which restarts at 1 per source name. The list is walked
+                    // again after each clash until no entry matches.
                     int i = 1;
                     foreach (string name in nameSet)
                     {
                         newName = String.Format(ApplicationStrings.jobRes_copyName, name);
-                        foreach (CustomNoteItemModel item in this._customList)
+                        bool renamed = true;
+                        while (renamed)
                         {
-                            if (newName.Equals(item.JobRecListName))
+                            renamed = false;
+                            foreach (CustomNoteItemModel item in this._customList)
                             {
-                                newName = String.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                                i++;
+                                if (newName.Equals(item.JobRecListName))
+                                {
+                                    newName = String.Format(ApplicationStrings.jobRes_copyName2, name, i);
+                                    i++;
+                                    renamed = true;
+                                    break;
+                                }
                             }
                         }
                         nameSet_Dist.Add(newName);

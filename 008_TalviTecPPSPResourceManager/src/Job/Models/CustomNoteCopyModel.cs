@@ -113,14 +113,21 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     {
                         // Example: for source A, if the list holds the copy-format name of A, the
                         // name becomes the numbered format of A with 1 and i goes to 2. The list
-                        // is walked once, in order.
+                        // is walked again after each rename until no entry matches.
                         newName = string.Format(ApplicationStrings.jobRes_copyName, name);
-                        foreach(CustomNoteItemModel item in _customList)
+                        bool renamed = true;
+                        while (renamed)
                         {
-                            if(newName.Equals(item.JobRecListName))
+                            renamed = false;
+                            foreach(CustomNoteItemModel item in _customList)
                             {
-                                newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                                i++;
+                                if(newName.Equals(item.JobRecListName))
+                                {
+                                    newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
+                                    i++;
+                                    renamed = true;
+                                    break;
+                                }
                             }
                         }
                         nameSet_Dist.Add(newName);
