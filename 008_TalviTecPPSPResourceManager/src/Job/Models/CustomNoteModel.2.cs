@@ -177,8 +177,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // ※プリンタのみから取得
             if (this.customnoteModel == null)
             {
-                // Loading happens only while the list is null, so a second call does nothing and
-                // never calls completed.
+                // Loading happens only while the list is null; a second call only reports
+                // success.
                 this.customnoteModel = new CustomNoteListModel(this);
                 if (!this.IsLocalDataMode)
                 {
@@ -219,6 +219,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     }
                 }
             }
+            else
+            {
+                completed(true);
+            }
         }
         /// <summary>
         /// 環境設定へのデータ書き込みを行う
@@ -235,9 +239,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             propList.Add(resName);
 
-            // _customnoteItem becomes non-null once JobRscListSelect has been set, even to null,
-            // because a null is replaced by a blank item.
-            if (_customnoteItem != null)
+            // A cleared selection is a blank item, so an empty name counts as no selection.
+            if (_customnoteItem != null && !string.IsNullOrEmpty(_customnoteItem.JobRecListName))
             {
                 propList.Add(_customnoteItem.JobRecListName);
             }
@@ -464,9 +467,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 this._JobRecListName = value;
 
-                // This writes into the selected item. With nothing selected JobRscListSelect
-                // returns null, so this throws.
-                JobRscListSelect.JobRecListName = this._JobRecListName;
+                // This writes into the selected item, if there is one.
+                if (this._customnoteItem != null)
+                {
+                    JobRscListSelect.JobRecListName = this._JobRecListName;
+                }
             }
         }
         public string JobRecListComment
@@ -483,7 +488,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 this._JobRecListComment = value;
 
-                JobRscListSelect.JobRecListComment = this._JobRecListComment;
+                if (this._customnoteItem != null)
+                {
+                    JobRscListSelect.JobRecListComment = this._JobRecListComment;
+                }
             }
         }
 

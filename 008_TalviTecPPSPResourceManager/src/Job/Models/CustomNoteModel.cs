@@ -157,6 +157,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     }
                 });
             }
+            else
+            {
+                completed(true);
+            }
         }
 
         /// <summary>
@@ -171,7 +175,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             ResNameLists.Add(RscSetName);
 
-            if (_customnoteItem != null)
+            if (_customnoteItem != null && !string.IsNullOrEmpty(_customnoteItem.JobRecListName))
             {
                 ResNameLists.Add(_customnoteItem.JobRecListName);
             }
@@ -448,7 +452,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 _JobRecListName = value;
                 // The value is stored in the cache and also written into the selected item.
-                JobRscListSelect.JobRecListName = _JobRecListName;
+                if (_customnoteItem != null)
+                {
+                    JobRscListSelect.JobRecListName = _JobRecListName;
+                }
             }
         }
 
@@ -471,7 +478,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set
             {
                 _JobRecListComment = value;
-                JobRscListSelect.JobRecListComment = _JobRecListComment;
+                if (_customnoteItem != null)
+                {
+                    JobRscListSelect.JobRecListComment = _JobRecListComment;
+                }
             }
         }
 
