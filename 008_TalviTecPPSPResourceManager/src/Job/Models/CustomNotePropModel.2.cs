@@ -315,10 +315,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             {
                                                                 if (e.result == AsyncMessageResult.okButton)
                                                                 {
-                                                                    // After a failed upload, completed receives true
+                                                                    // After a failed upload, completed receives false
                                                                     // once the user presses OK. The temp folder is
                                                                     // removed only on that path.
-                                                                    bRet = true;
+                                                                    bRet = false;
                                                                     completed(bRet);
 
                                                                     // 作成したフォルダを削除
