@@ -316,13 +316,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                              {
                                                                                  // On a failed upload the add-error message is shown.
                                                                                  // completed runs only from the OK answer, and it is
-                                                                                 // called with true; the temporary folder is then
+                                                                                 // called with false; the temporary folder is then
                                                                                  // removed as well.
                                                                                  AsyncMessageViewBase.NotifyEventHandler notify = ((sender, e) =>
                                                                                  {
                                                                                      if (e.result == AsyncMessageResult.OK)
                                                                                      {
-                                                                                         bRet = true;
+                                                                                         bRet = false;
                                                                                          completed(bRet);
                                                                                          Services.ServiceLocator.File.RemoveTempFolder(dirPath, (removeResult) => { });
                                                                                      }
