@@ -66,7 +66,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             List<string> nameSet = new List<string>();
             List<string> nameSet_Dist = new List<string>();
-            foreach (ColorPatchItemModel item in _formModel.JobRscListSelectedItems)
+            foreach (FormItemModel item in _formModel.JobRscListSelectedItems)
             {
                 nameSet.Add(item.JobRecListName);
             }
@@ -105,17 +105,24 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // Example: for name A with copyName(A) in the list, the candidate becomes
                 // copyName2(A,1) and i becomes 2. If copyName2(A,1) appears later in the list, the
-                // candidate becomes copyName2(A,2). The list is walked once, in order, so each
-                // replacement is compared only with the items that follow it.
+                // candidate becomes copyName2(A,2). After each replacement the list is walked
+                // again from the start, so each candidate is compared with every item.
                 foreach (string name in nameSet)
                 {
                     newName = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName, name);
-                    foreach (FormItemModel item in _formList)
+                    bool clash = true;
+                    while (clash)
                     {
-                        if (newName.Equals(item.JobRecListName))
+                        clash = false;
+                        foreach (FormItemModel item in _formList)
                         {
-                            newName = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, name, i);
-                            i++;
+                            if (newName.Equals(item.JobRecListName))
+                            {
+                                newName = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, name, i);
+                                i++;
+                                clash = true;
+                                break;
+                            }
                         }
                     }
                     nameSet_Dist.Add(newName);

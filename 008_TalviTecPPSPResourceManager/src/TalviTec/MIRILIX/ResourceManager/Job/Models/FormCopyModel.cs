@@ -41,9 +41,8 @@ namespace TalviTec.MIRILIX.ResourceManager.Job.Models
             int type = 9;
             List<string> nameSet = new List<string>();
             List<string> nameSet_Dist = new List<string>();
-            // Selected items are read as ColorPatchItemModel, so any selected item of another type
-            // throws an invalid cast here.
-            foreach (ColorPatchItemModel item in _formModel.JobRscListSelectedItems)
+            // Selected items are read as FormItemModel, the type of the form list's rows.
+            foreach (FormItemModel item in _formModel.JobRscListSelectedItems)
             {
                 nameSet.Add(item.JobRecListName);
             }
@@ -74,16 +73,23 @@ namespace TalviTec.MIRILIX.ResourceManager.Job.Models
                     foreach (string name in nameSet)
                     {
                         newName = string.Format(ApplicationStrings.jobRes_copyName, name);
-                        // Each clash swaps in a numbered name and raises the counter. Rows are
-                        // scanned only once, so a numbered name that matches a row seen earlier is
-                        // not checked again. For example, if the copy name is taken, the next name
-                        // is number 1, then 2 on the next clash.
-                        foreach (FormItemModel row in _formList)
+                        // Each clash swaps in a numbered name and raises the counter. The rows are
+                        // scanned again after each clash, so a numbered name is checked against
+                        // every row. For example, if the copy name is taken, the next name is
+                        // number 1, then 2 on the next clash.
+                        bool clash = true;
+                        while (clash)
                         {
-                            if (newName.Equals(row.JobRecListName))
+                            clash = false;
+                            foreach (FormItemModel row in _formList)
                             {
-                                newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                                i++;
+                                if (newName.Equals(row.JobRecListName))
+                                {
+                                    newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
+                                    i++;
+                                    clash = true;
+                                    break;
+                                }
                             }
                         }
                         nameSet_Dist.Add(newName);
