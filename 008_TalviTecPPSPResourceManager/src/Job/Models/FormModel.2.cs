@@ -181,6 +181,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // after the list has been cleared.
                 var formItemsQuery = from item in (object[])pArray.item  
                                      select new FormItemModel((PropDict)item);
+                if (formListModel == null)
+                {
+                    formListModel = new FormListModel(this);
+                }
                 formListModel.Clear();
                 foreach (var formValue in formItemsQuery)
                 {
