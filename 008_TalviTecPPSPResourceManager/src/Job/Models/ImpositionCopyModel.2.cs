@@ -152,14 +152,20 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         foreach (string name in nameSet)
                         {
                             newName = string.Format(ApplicationStrings.jobRes_copyName, name);
-                            // The list is scanned once per name, so a clash with a numbered name
-                            // found earlier in the scan is not checked again.
-                            foreach (ImpositionListItemModel item in _impList)
+                            // The list is scanned again after any clash, so a numbered name is
+                            // checked against every row until a full pass finds no match.
+                            bool clash = true;
+                            while (clash)
                             {
-                                if (newName.Equals(item.JobRecListName))
+                                clash = false;
+                                foreach (ImpositionListItemModel item in _impList)
                                 {
-                                    newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                                    i++;
+                                    if (newName.Equals(item.JobRecListName))
+                                    {
+                                        newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
+                                        i++;
+                                        clash = true;
+                                    }
                                 }
                             }
                             nameSet_Dist.Add(newName);
@@ -257,7 +263,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // A stored index past the end of the list falls back to the first set; an empty
                 // set list will throw here.
-                if (JobRecSetIndex < CopyJobRecSetAll.Count)
+                if (JobRecSetIndex >= 0 && JobRecSetIndex < CopyJobRecSetAll.Count)
                 {
                     return CopyJobRecSetAll[JobRecSetIndex];
                 }
