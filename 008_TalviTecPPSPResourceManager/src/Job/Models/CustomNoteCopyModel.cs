@@ -263,12 +263,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
         public ObservableCollection<JobResourceSetItemModel> CopyJobRecSetAll { get { return _customModel.jobRecSet; } set { } }
         /// <summary>
-        /// Reads give the shared model's selected set, while writes change only the copy target
-        /// used by Apply and drop the cached list.
+        /// Reads give the copy target used by Apply; writes change it and drop the cached list.
         /// </summary>
         public JobResourceSetItemModel CopyJobRecSetSelect
         {
-            get { return _customModel.JobRecSetSelect; }
+            get { return _CopyJobRecSetSelect; }
             set
             {
                 _CopyJobRecSetSelect = value;

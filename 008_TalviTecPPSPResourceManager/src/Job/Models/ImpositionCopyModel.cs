@@ -189,17 +189,24 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     foreach (string strName in nameSet)
                     {
                         newName = string.Format(ApplicationStrings.jobRes_copyName, strName);
-                        // A single pass over the list: each match moves to the numbered form and
-                        // bumps the counter. If the list holds the default name and, further on,
+                        // Each match moves to the numbered form, bumps the counter and rescans the
+                        // list from the start. If the list holds the default name and, further on,
                         // the name numbered 1, the result becomes the name numbered 2.
-                        foreach (ImpositionListItemModel itemImp in _impList)
+                        bool clash;
+                        do
                         {
-                            if (newName.Equals(itemImp.JobRecListName))
+                            clash = false;
+                            foreach (ImpositionListItemModel itemImp in _impList)
                             {
-                                newName = string.Format(ApplicationStrings.jobRes_copyName2, strName, i);
-                                i++;
+                                if (newName.Equals(itemImp.JobRecListName))
+                                {
+                                    newName = string.Format(ApplicationStrings.jobRes_copyName2, strName, i);
+                                    i++;
+                                    clash = true;
+                                    break;
+                                }
                             }
-                        }
+                        } while (clash);
                         nameSet_Dist.Add(newName);
                         // The counter restarts at 1 for each source name, so numbering is counted
                         // per source.
@@ -357,11 +364,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public JobResourceSetItemModel CopyJobRecSetSelect
         {
-            get { return _impModel.JobRecSetSelect; }
+            get { return _CopyJobRecSetSelect; }
             set
             {
                 // The value is stored for the copy call and the cached list is dropped; the getter
-                // still returns the manager's selection.
+                // returns the stored value.
                 _CopyJobRecSetSelect = value;
                 _impList = null;
             }
