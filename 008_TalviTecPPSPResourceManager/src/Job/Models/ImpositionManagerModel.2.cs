@@ -233,7 +233,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
           return;
         }
         // リストの選択がない場合
-        if (this._impItem == null)
+        if (this._impItem == null || string.IsNullOrEmpty(this._impItem.JobRecListName))
         {
           AsyncMessage.ShowWarningMessage(null, 1, "imposition_paper_notSelect");
           completed(false);
@@ -365,12 +365,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // Get list from Local Storage
             if (impListModel == null)
             {
-              if (FileAccessor.Exists(ResourceType.CommonImposition))
-              {
-                GetLocalResourceList((bool result) => {
-                  this.OnPropertyChanged("JobRecListCount");
-                });
-              }
+              impListModel = new ImpositionListModel(this);
+            }
+            if (FileAccessor.Exists(ResourceType.CommonImposition))
+            {
+              GetLocalResourceList((bool result) => {
+                this.OnPropertyChanged("JobRecListCount");
+              });
             }
           }
         }
@@ -379,12 +380,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
           // Get list from Local Storage
           if (impListModel == null)
           {
-            if (FileAccessor.Exists(ResourceType.CommonImposition))
-            {
-              GetLocalResourceList((bool result) => {
-                this.OnPropertyChanged("JobRecListCount");
-              });
-            }
+            impListModel = new ImpositionListModel(this);
+          }
+          if (FileAccessor.Exists(ResourceType.CommonImposition))
+          {
+            GetLocalResourceList((bool result) => {
+              this.OnPropertyChanged("JobRecListCount");
+            });
           }
         }
       }
@@ -438,9 +440,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             // The server request is asynchronous: the buttons below are enabled before the details
             // arrive, and the details stay unloaded in local mode.
+            var requestedItem = this._impItem;
             ServiceLocator.Job.GetSelectJobResourcList(jobRecType, ResourceSetInfo.Current.RscSetList.SelectedResourceSet,
             this._impItem.JobRecListName, result =>
             {
+              if (!ReferenceEquals(requestedItem, this._impItem))
+              {
+                return;
+              }
               if (result.Get<bool>("bResult"))
               {
                 uint nTotalWhtH = 0;

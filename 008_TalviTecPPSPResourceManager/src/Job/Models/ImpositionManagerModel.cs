@@ -248,10 +248,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         public override void Apply(Action<bool> completed)
         {
             // 選択をしていなかった場合メッセージ表示
-            if (_impItem == null)
+            if (_impItem == null || string.IsNullOrEmpty(_impItem.JobRecListName))
             {
-                // Reached only before any row has been selected; the caller is told the apply
-                // failed.
+                // Reached with no row selected (a cleared selection is a blank entry); the caller
+                // is told the apply failed.
                 AsyncMessage.ShowWarningMessage((AsyncMessageViewBase.NotifyEventHandler) null, 1,
                    "imposition_paper_notSelect");
                 completed.Invoke(false);
