@@ -437,11 +437,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     impListModel.JobRecImpositionItem.JobRecListName = _impItem.JobRecListName;
                     impListModel.JobRecImpositionItem.JobRecListComment = _impItem.JobRecListComment;
                     // JOB登録リソース情報取得
+                    ImpositionListItemModel reqItem = _impItem;
                     ServiceLocator.Job.GetSelectJobResourcList(iResourceType, JobRecSetName, _impItem.JobRecListName, (result) =>
                     {
                         // Runs when the service answers, after the buttons below have been
                         // enabled; when bResult is false, _impItem keeps its earlier values.
-                        if (result.Get<bool>("bResult"))
+                        if (result.Get<bool>("bResult") && reqItem == _impItem)
                         {
                             uint HorizontalBlankSpace = 0;
                             uint VerticalBlankSpace = 0;
