@@ -57,7 +57,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // finished rotation.
             if ((CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION)Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
-                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate").Equals("1"))
+                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
                     strDirection = _page_orient[0];
                 }
