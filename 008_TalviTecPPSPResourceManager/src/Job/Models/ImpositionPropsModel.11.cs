@@ -546,14 +546,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _Preview_Side2_Page_Top[i] = ptPagePosTop[i];
             }
 
-            //Job information and Color patch
-            for (int i = 0; i < 20; i++)
-            {
-                _Preview_Side2_ColorPatch = _ColorPatch[0];
-            }
-
-            _Preview_Side2_JobInfo = _JobInfo[0];
-
         }
         #endregion
 
