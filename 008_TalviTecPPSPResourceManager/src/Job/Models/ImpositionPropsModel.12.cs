@@ -226,7 +226,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (Get<string>("Templates"))     //imposition Templates
                         {
                             case "0": //"1x4(C-Z)(7-8-1-2)"
-                                pageNum[0] = _page_num03[page_pos90];
+                                pageNum[0] = _page_num07[page_pos90];
                                 pageNum[1] = _page_num08[page_pos90];
                                 pageNum[2] = _page_num01[page_pos90];
                                 pageNum[3] = _page_num02[page_pos90];
