@@ -1359,15 +1359,28 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 break;
                             case "3":
-                                // Template "3" has a single fill and no FinishedRotate test, so
-                                // every rotation value gets the same labels. Rows 0 to 3 hold 06,
-                                // 05, 04 and 03 across the whole row, all at key 270.
-                                for (int i = 0; i < 4; i++)
+                                if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    arrayPageNum[i + 0] = _page_num06[p270];
-                                    arrayPageNum[i + 4] = _page_num05[p270];
-                                    arrayPageNum[i + 8] = _page_num04[p270];
-                                    arrayPageNum[i + 12] = _page_num03[p270];
+                                    // Template "3": every row reads 03, 04, 05, 06 at key 0.
+                                    for (int i = 0; i < 4; i++)
+                                    {
+                                        arrayPageNum[i * 4 + 0] = _page_num03[p0];
+                                        arrayPageNum[i * 4 + 1] = _page_num04[p0];
+                                        arrayPageNum[i * 4 + 2] = _page_num05[p0];
+                                        arrayPageNum[i * 4 + 3] = _page_num06[p0];
+                                    }
+                                }
+                                else
+                                {
+                                    // Rotated template "3": rows 0 to 3 hold 06, 05, 04 and 03
+                                    // across the whole row, all at key 270.
+                                    for (int i = 0; i < 4; i++)
+                                    {
+                                        arrayPageNum[i + 0] = _page_num06[p270];
+                                        arrayPageNum[i + 4] = _page_num05[p270];
+                                        arrayPageNum[i + 8] = _page_num04[p270];
+                                        arrayPageNum[i + 12] = _page_num03[p270];
+                                    }
                                 }
                                 break;
                             case "4":
