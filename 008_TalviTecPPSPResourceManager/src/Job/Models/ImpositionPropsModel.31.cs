@@ -2013,7 +2013,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     if (j < 4)
                                                     {
                                                         tmpRm[i] = _regi_mark_repeat_corner[j];
-                                                        tmpLeft[i] = 63 + ((j % 2) * 189);
+                                                        tmpLeft[i] = 63 + ((j % 2) * 126);
                                                         tmpTop[i] = 83 + ((j / 2) * 86);
                                                     }
                                                     else if (j < 6)
@@ -3215,7 +3215,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                                 // Positioning images on the landscape layout at the
                                                 // same four lefts. Side 1 with Templates "1": all
-                                                // four without crop marks, otherwise even j with
+                                                // four without crop marks, otherwise odd j with
                                                 // CropPage off. Side 1 with other templates: all
                                                 // four, only without crop marks. Side 2: all four
                                                 // with CropPage off.
@@ -3234,7 +3234,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                     tmpTop[i] = 88.5;
                                                                     i++;
                                                                 }
-                                                                else if ((j % 2) == 0 && !(Get<bool>("CropPage")))
+                                                                else if ((j % 2) != 0 && !(Get<bool>("CropPage")))
                                                                 {
                                                                     tmpRm[i] = _regi_mark_2x1_land[3];
                                                                     tmpLeft[i] = 49 + (j * 40.0f);
@@ -3386,12 +3386,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             {
                                                 tmpRm[i] = _regi_mark_repeat_corner[j];
                                                 tmpLeft[i] = 43 + ((j % 2) * 166);
-                                                tmpTop[i] = 83 + ((j / 2) * 66);
+                                                tmpTop[i] = 83 + ((j / 2) * 86);
                                             }
                                             else
                                             {
                                                 tmpRm[i] = _regi_mark_repeat_side[j - 2];
-                                                tmpLeft[i] = 43 + (j * 166);
+                                                tmpLeft[i] = 43 + ((j - 4) * 166);
                                                 tmpTop[i] = 123;
                                             }
                                             i++;
@@ -3609,7 +3609,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 else
                                                 {
                                                     tmpRm[i] = _regi_mark_repeat_side[3];
-                                                    tmpLeft[i] = 43;
+                                                    tmpLeft[i] = 209;
                                                     tmpTop[i] = 103 + ((j - 6) * 40);
                                                 }
                                                 i++;
@@ -4409,34 +4409,34 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                         i++;
                                                     }
                                                 }
-                                                // The positioning and fold checks sit inside the
-                                                // crop-mark block, so with CropRegiMark off neither
-                                                // kind appears for this grid. When they run, they
-                                                // use the same ten spots as the crop images.
-                                                if (Get<bool>("PositioningRegiMark"))
-                                                {
-                                                    if (((nSide == 1) && (!Get<bool>("CropRegiMark"))) || ((nSide == 2) && (!Get<bool>("CropPage"))))
-                                                    {
-                                                        for (j = 0; j < 10; j++)
-                                                        {
-                                                            tmpRm[i] = _regi_mark_2x1_port[3];
-                                                            tmpLeft[i] = 48 + ((j % 2) * 81);
-                                                            tmpTop[i] = 29 + ((j / 2) * 40);
-                                                            i++;
-                                                        }
-                                                    }
-                                                }
-                                                // Fold images at lefts 48 and 129 by tops 29, 70,
-                                                // 111, 152 and 193 (step 41).
-                                                if (Get<bool>("FoldRegiMark"))
+                                            }
+                                            // The positioning and fold checks follow the
+                                            // crop-mark block, so they run whether or not
+                                            // CropRegiMark is on. They use the same ten spots
+                                            // as the crop images.
+                                            if (Get<bool>("PositioningRegiMark"))
+                                            {
+                                                if (((nSide == 1) && (!Get<bool>("CropRegiMark"))) || ((nSide == 2) && (!Get<bool>("CropPage"))))
                                                 {
                                                     for (j = 0; j < 10; j++)
                                                     {
-                                                        tmpRm[i] = _regi_mark_2x1_port[4];
+                                                        tmpRm[i] = _regi_mark_2x1_port[3];
                                                         tmpLeft[i] = 48 + ((j % 2) * 81);
-                                                        tmpTop[i] = 29 + ((j / 2) * 41);
+                                                        tmpTop[i] = 29 + ((j / 2) * 40);
                                                         i++;
                                                     }
+                                                }
+                                            }
+                                            // Fold images at lefts 48 and 129 by tops 29, 70,
+                                            // 111, 152 and 193 (step 41).
+                                            if (Get<bool>("FoldRegiMark"))
+                                            {
+                                                for (j = 0; j < 10; j++)
+                                                {
+                                                    tmpRm[i] = _regi_mark_2x1_port[4];
+                                                    tmpLeft[i] = 48 + ((j % 2) * 81);
+                                                    tmpTop[i] = 29 + ((j / 2) * 41);
+                                                    i++;
                                                 }
                                             }
                                             break;
@@ -4914,11 +4914,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             }
 
                                             // Positioning images on the same ten spots: on side 1
-                                            // without crop marks, on side 2 always, so side 2 with
-                                            // CropPage and crop marks on gets both kinds.
+                                            // without crop marks, on side 2 without CropPage.
                                             if (Get<bool>("PositioningRegiMark"))
                                             {
-                                                if (((nSide == 1) && (!Get<bool>("CropRegiMark"))) || (nSide == 2))
+                                                if (((nSide == 1) && (!Get<bool>("CropRegiMark"))) || ((nSide == 2) && (!Get<bool>("CropPage"))))
                                                 {
                                                     for (j = 0; j < 10; j++)
                                                     {
@@ -5011,7 +5010,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 {
                                                     if (i < 12)
                                                     {
-                                                        tmpRm[i] = _regi_mark_side[j / 8];
+                                                        tmpRm[i] = _regi_mark_side[j / 4];
                                                         tmpLeft[i] = 63 + ((j % 4) * 40);
                                                         tmpTop[i] = 43 + ((j / 4) * 166);
                                                     }
