@@ -445,7 +445,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     //更新対象のリソースリストが変更できない
                                     case -42:
                                         AsyncMessage.ShowErrorMessage(
-                                            (sender, e) => { },
+                                            (sender, e) =>
+                                            {
+                                                if (e.result == AsyncMessageResult.OK)
+                                                {
+                                                    bRet = true;
+                                                    _impModel.JobRscListSelect = new ImpositionListItemModel(_originalDict);
+                                                    completed(bRet);
+                                                }
+                                            },
                                             "jobRes_ResourceList_Locked_Edit_Error",
                                             list_dist.Get<string>("JobRecListName")
                                          );
