@@ -583,7 +583,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                         var notify_ret_ex = notify_ex.result;
                                                         if (notify_ret_ex == AsyncMessageResult.OK)
                                                         {
-                                                            bRet = true;
+                                                            bRet = false;
                                                             completed(bRet);
                                                             ServiceLocator.File.RemoveTempFolder("/UI/" + SystemConfiguration.Current.ClientUniqueID + "/JobResExport/", removeResult =>
                                                             {
@@ -676,7 +676,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     var notify_ret_ex = notify_ex.result;
                                                     if (notify_ret_ex == AsyncMessageResult.OK)
                                                     {
-                                                        bRet = true;
+                                                        bRet = false;
                                                         completed(bRet);
                                                         ServiceLocator.File.RemoveTempFolder("/UI/" + SystemConfiguration.Current.ClientUniqueID + "/JobResExport/", removeResult =>
                                                         {
@@ -859,7 +859,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                         var notify_ret_ex = notify_ex.result;
                                                         if (notify_ret_ex == AsyncMessageResult.OK)
                                                         {
-                                                            bRet = true;
+                                                            bRet = false;
                                                             completed(bRet);
                                                             ServiceLocator.File.RemoveTempFolder("/UI/" + SystemConfiguration.Current.ClientUniqueID + "/JobResExport/", removeResult =>
                                                             {
@@ -942,7 +942,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     var notify_ret_ex = notify_ex.result;
                                                     if (notify_ret_ex == AsyncMessageResult.OK)
                                                     {
-                                                        bRet = true;
+                                                        bRet = false;
                                                         completed(bRet);
                                                         ServiceLocator.File.RemoveTempFolder("/UI/" + SystemConfiguration.Current.ClientUniqueID + "/JobResExport/", removeResult =>
                                                         {
@@ -1112,7 +1112,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         var notify_ret_ex = notify_ex.result;
                                         if (notify_ret_ex == AsyncMessageResult.OK)
                                         {
-                                            bRet = true;
+                                            bRet = false;
                                             completed(bRet);
                                             ServiceLocator.File.RemoveTempFolder("/UI/" + SystemConfiguration.Current.ClientUniqueID + "/JobResExport/", removeResult =>
                                             {
@@ -1195,7 +1195,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     var notify_ret_ex = notify_ex.result;
                                     if (notify_ret_ex == AsyncMessageResult.OK)
                                     {
-                                        bRet = true;
+                                        bRet = false;
                                         completed(bRet);
                                         ServiceLocator.File.RemoveTempFolder("/UI/" + SystemConfiguration.Current.ClientUniqueID + "/JobResExport/", removeResult =>
                                         {
