@@ -320,7 +320,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     {
                         strRscNames = String.Format(MessageStrings.Resource_ConsoleLog_Operate_RscNames, strRscNames, _totalCount - 5);
                     }
-                    ConsoleLogGenerator.Current.AddLog(JobResImpLogType[nRecType], new string[] { strRscNames });
+                    ConsoleLogType logType;
+                    if (JobResImpLogType.TryGetValue(nRecType, out logType))
+                    {
+                        ConsoleLogGenerator.Current.AddLog(logType, new string[] { strRscNames });
+                    }
 
                     // A real upload is needed only for a client-side file when the service is
                     // remote. On loopback the client path is readable by the server, so the server
@@ -393,7 +397,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 else
                 {
-                    strResName = filename.Substring(0, filename.LastIndexOf('.'));
+                    strResName = filename.LastIndexOf('.') < 0 ? filename : filename.Substring(0, filename.LastIndexOf('.'));
                 }
 
                 // Resource names are limited to 48 characters and comments (below) to 80. These
@@ -445,6 +449,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 ServiceLocator.SystemSetting.CheckDBCSLeadByteEx(
                     codepage, strResName, (result, isDBCS, noSuport) =>
                         {
+                            if (!bResult)
+                            {
+                                return;
+                            }
+
                             if (result == ServiceResult.OK)
                             {
                                 // SJIS文字コード以外の文字列が使われているかどうかで判断
@@ -501,7 +510,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                resName = _fileNames[0].Substring(0, _fileNames[0].LastIndexOf('.'));
+                resName = _fileNames[0].LastIndexOf('.') < 0 ? _fileNames[0] : _fileNames[0].Substring(0, _fileNames[0].LastIndexOf('.'));
             }
 
             //キャンセルCheck
@@ -593,7 +602,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                resName = _fileNames[0].Substring(0, _fileNames[0].LastIndexOf('.'));
+                resName = _fileNames[0].LastIndexOf('.') < 0 ? _fileNames[0] : _fileNames[0].Substring(0, _fileNames[0].LastIndexOf('.'));
             }
 
             //キャンセルCheck
@@ -715,6 +724,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 completed.Invoke(false);
                                             }
                                         }, "jobRes_ResourceList_Cancel_Import", resName);
+                                        ServiceLocator.File.RemoveTempFolder("/UI/" + SystemConfiguration.Current.ClientUniqueID + "/JobResImport/", removeResult =>
+                                        {
+                                            //何もしない
+                                        });
 
                                         return;
                                     }
