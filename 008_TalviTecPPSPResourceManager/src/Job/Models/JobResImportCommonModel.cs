@@ -345,7 +345,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     if (SelectedFiles.Count == 1)
                         resName = this._JobRecListName;
                     else
-                        resName = fName.Substring(0, fName.LastIndexOf('.'));
+                        resName = fName.LastIndexOf('.') < 0 ? fName : fName.Substring(0, fName.LastIndexOf('.'));
 
 
                     // All checks add to the same validator, so ShowResult reports every problem
@@ -434,7 +434,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                resName = _fileNames[0].Substring(0, _fileNames[0].LastIndexOf('.'));
+                resName = _fileNames[0].LastIndexOf('.') < 0 ? _fileNames[0] : _fileNames[0].Substring(0, _fileNames[0].LastIndexOf('.'));
             }
 
             // The factory is null until the first import creates it, so a cancel can only be
@@ -544,7 +544,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                resName = _fileNames[0].Substring(0, _fileNames[0].LastIndexOf('.'));
+                resName = _fileNames[0].LastIndexOf('.') < 0 ? _fileNames[0] : _fileNames[0].Substring(0, _fileNames[0].LastIndexOf('.'));
             }
 
             // As in the server loop, a cancel can be noticed here only once the factory exists,
@@ -667,6 +667,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     }
 
                                                 }, "jobRes_ResourceList_Cancel_Import", new string[] { resName });
+                                                ServiceLocator.File.RemoveTempFolder("/UI/" + SystemConfiguration.Current.ClientUniqueID + "/JobResImport/", (removeResult) => { });
 
 
                                                 return;
