@@ -843,10 +843,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     {
                         if (e.result == AsyncMessageResult.Yes)
                         {
-                            // Reached only after the user answers Yes. Get here has no Contains
-                            // guard, unlike the display values above.
-                            FinishedSizeHeight = res.Get<uint>("TrimBoxSize_Y");
-                            FinishedSizeWidth = res.Get<uint>("TrimBoxSize_X");
+                            // Reached only after the user answers Yes. A missing key is taken as
+                            // 0, like the display values above.
+                            FinishedSizeHeight = res.Contains("TrimBoxSize_Y") ? res.Get<uint>("TrimBoxSize_Y") : 0;
+                            FinishedSizeWidth = res.Contains("TrimBoxSize_X") ? res.Get<uint>("TrimBoxSize_X") : 0;
                             // Switches the selection to the custom finished entry so the typed
                             // size is not overwritten by a catalogue size. This setter also writes
                             // FinishFixedForm and the size name.
@@ -1969,6 +1969,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     }
                 }
 
+                var templateDict = ImpositionTemplatetDict;
                 var props = RemoveNoModifiedKeys(GetMergedDict());
 
                 if (AdditionalStoredDict != null)
@@ -1976,11 +1977,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     props.Merge(AdditionalStoredDict);
                 }
 
-                // RemoveNoModifiedKeys clears ImpositionTemplatetDict, so a retry through
-                // SaveLayoutProps no longer re-applies template values.
+                // RemoveNoModifiedKeys clears ImpositionTemplatetDict; it is put back when the save
+                // does not succeed, so a retry through SaveLayoutProps re-applies template values.
                 ServiceLocator.Job.SetJobPrintOptionProps(SystemConfiguration.Current.ClientUniqueID, _jobId, props, option, res =>
                 {
                     SaveLayoutPropsResult = res;
+                    if (res != JobPropServiceResult.Success)
+                    {
+                        ImpositionTemplatetDict = templateDict;
+                    }
                     // props is reassigned after it was sent, so this filtering does not affect the
                     // saved request.
                     props = DeleteIgnoreKey(props);
@@ -3102,7 +3107,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
         /// <summary>
         /// The first write of a key is not recorded. Later writes record the old value for undo
-        /// only when it actually differs. oldVal must not be null, since CompareTo is called on it.
+        /// only when it actually differs, and a second change before SaveState keeps the value
+        /// recorded at the first. oldVal must not be null, since CompareTo is called on it.
         /// </summary>
         protected void SetValue<T>(string key, T val) where T : IComparable
         {
@@ -3117,7 +3123,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 return;
             }
-            PropertyStateDict.Set(key, oldVal);
+            if (!PropertyStateDict.Contains(key))
+            {
+                PropertyStateDict.Set(key, oldVal);
+            }
             Set(key, val);
         }
 
