@@ -121,7 +121,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         public bool IsTemplateImport = false;
         /// <summary>
         /// Copy made by InitializeProps on template import. SaveLayoutProps applies it only to keys
-        /// the reloaded dictionary already has, then sets it to null so it is applied once.
+        /// the reloaded dictionary already has, and sets it to null once a save succeeds.
         /// </summary>
         public PropDict ImpositionTemplatetDict;
 
@@ -1824,7 +1824,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
 
                 // Only keys the reloaded dictionary already has are overwritten, so the import
-                // cannot add keys. The copy is then cleared so it is applied once.
+                // cannot add keys. The copy is cleared once the save succeeds.
                 if (ImpositionTemplatetDict != null)
                 {
                     foreach (var pair in ImpositionTemplatetDict.item)
@@ -1834,7 +1834,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             _originalDict.Set(pair.key, pair.val);
                         }
                     }
-                    ImpositionTemplatetDict = null;
                 }
                 
                 // Original values with the modified values merged in when Modified is set; see
@@ -1854,6 +1853,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     if (res == JobPropServiceResult.OK)
                     {
                         // Changed marks are cleared only after a successful save.
+                        ImpositionTemplatetDict = null;
                         ResetSettingItemListChanged();
                         completed(true);
                         return;
@@ -3032,8 +3032,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// Central write path for recorded properties. A key not yet present is added without
         /// recording anything. An equal value, compared with CompareTo, is ignored. Otherwise the
         /// current value is kept in PropertyStateDict before the new one is set. A second change of
-        /// the same key before SaveState overwrites the kept value with the one current at that
-        /// second change.
+        /// the same key before SaveState keeps the value recorded at the first change.
         /// </summary>
         protected void SetValue<T>(string key, T val) where T: IComparable
         {
@@ -3050,7 +3049,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 return;
             }
 
-            PropertyStateDict.Set(key, current);
+            if (!PropertyStateDict.Contains(key))
+            {
+                PropertyStateDict.Set(key, current);
+            }
 
             Set(key, val);
         }
@@ -3606,10 +3608,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     {
                         if (e.result == AsyncMessageResult.Yes)
                         {
-                            // Reached only after the user answers Yes. Get here has no Contains
-                            // guard, unlike the display values above.
-                            FinishedSizeHeight = res.Get<uint>("TrimBoxSize_Y");
-                            FinishedSizeWidth = res.Get<uint>("TrimBoxSize_X");
+                            // Reached only after the user answers Yes. A missing key is taken as
+                            // 0, like the display values above.
+                            FinishedSizeHeight = res.Contains("TrimBoxSize_Y") ? res.Get<uint>("TrimBoxSize_Y") : 0;
+                            FinishedSizeWidth = res.Contains("TrimBoxSize_X") ? res.Get<uint>("TrimBoxSize_X") : 0;
                             // Switches the selection to the custom finished entry so the typed
                             // size is not overwritten by a catalogue size. This setter also writes
                             // FinishFixedForm and the size name.
