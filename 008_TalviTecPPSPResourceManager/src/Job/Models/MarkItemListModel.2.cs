@@ -152,9 +152,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // サイズ取得処理をスキップ
             if (string.IsNullOrEmpty(mark.ItemRscName))
             {
-                // When this returns early, the completion callback is never called. The recursive
-                // load stops here: later marks are not added and AllMarkSizeLoaded is not raised.
+                // When this returns early, the completion callback reports failure so the
+                // recursive load continues with the later marks.
                 Logger.Warn("UserMarkFileManager::GetResourceName({0}) return null.", mark.No);
+                completed(false);
                 return;//offset値計算対応修正
             }
 
