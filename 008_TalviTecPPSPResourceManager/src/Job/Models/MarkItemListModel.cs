@@ -106,6 +106,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models {
         private void SetMarkSize(MarkItemModel mark, Action<bool> completed) {
             if (string.IsNullOrEmpty(mark.ItemRscName)) {
                 Logger.Warn("UserMarkFileManager::GetResourceName({0}) return null.", mark.No);
+                completed(false);
                 return;
             }
 
