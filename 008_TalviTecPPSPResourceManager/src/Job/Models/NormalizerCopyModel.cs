@@ -133,14 +133,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 			if(bRet == true)
 			{
 				// The source set and entry come from the model's current selection, and the target
-				// is the chosen set plus the typed name. The false argument marks the first
-				// attempt; only the -16 branch repeats the call with true.
+				// is the chosen set plus the typed name. The overwrite flag is set only when the
+				// user already confirmed overwriting in that same set; otherwise the -16 branch
+				// repeats the call with true.
 				ServiceLocator.Job.JobResourceListCopy(type,
 														CopyJobRecSetName_Src,
 														CopyJobRecListName_Src,
 														_CopyJobRecSetSelect.JobRecSetName,
 														_CopyJobRecListName_Dist,
-														false,
+														nRet == 7080 && _CopyJobRecSetSelect.JobRecSetName == CopyJobRecSetName_Src,
 														(result) =>
 				{
 					// The reply carries a success flag and a detail code, and the detail code
@@ -282,6 +283,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 				}
 				);
 			}
+			else
+			{
+				completed( false );
+			}
 		}
 
 		
@@ -415,12 +420,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
 
 		/// <summary>
-		/// The setter stores the target that Apply uses, while the getter returns the model's
-		/// current set rather than the stored one.
+		/// The setter stores the target that Apply uses, and the getter returns the stored one.
 		/// </summary>
 		public JobResourceSetItemModel CopyJobRecSetSelect
 		{
-			get { return _normalModel.JobRecSetSelect; }
+			get { return _CopyJobRecSetSelect; }
 			set 
 			{
 				_CopyJobRecSetSelect = value; 
