@@ -83,12 +83,22 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 string propName = _model.JobRecSetName;
                 if (propName != null)
                 {
-                    GetJobResourceNormalizerList(propName);
+                    GetJobResourceNormalizerList(propName, completed);
+                    return;
                 }
+            }
+            if (completed != null)
+            {
+                completed(false);
             }
         }
 
         public void GetJobResourceNormalizerList(string select)
+        {
+            GetJobResourceNormalizerList(select, null);
+        }
+
+        private void GetJobResourceNormalizerList(string select, Action<bool> completed)
         {
             // Numeric list type passed unchanged to the job service for this request.
             int type = 3;
@@ -121,6 +131,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     // non-empty path.
                     ServerEvent e = new ServerEvent() { type = ServerEventId.JobResourceListCountRefresh };
                     ServiceLocator.Event.DispatchEvent(e);
+                    if (completed != null)
+                    {
+                        completed(bRes);
+                    }
                 }));
         }
 
