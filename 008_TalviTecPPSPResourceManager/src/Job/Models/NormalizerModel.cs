@@ -203,15 +203,20 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     _normalModel.JobRecNormalizerItem.JobRecListName = _normalItem.JobRecListName;
                     _normalModel.JobRecNormalizerItem.JobRecListComment = _normalItem.JobRecListComment;
 
-                    // The set name comes from RecsetListModel.JobRecSetItem at this moment, not
-                    // from _distItem. The callback writes onto the same item object after the
-                    // setter has already returned and enabled the buttons, so detail fields update
-                    // later.
-                    ServiceLocator.Job.GetSelectJobResourcList(jobRecType, RecsetListModel.JobRecSetItem.JobRecSetName
+                    // The set name comes from RecsetListModel.JobRecSetItem at this moment, or
+                    // from _distItem when no set is selected. The callback writes onto the same
+                    // item object after the setter has already returned and enabled the buttons,
+                    // so detail fields update later, unless another item was selected meanwhile.
+                    var selectedItem = _normalItem;
+                    ServiceLocator.Job.GetSelectJobResourcList(jobRecType, (RecsetListModel.JobRecSetItem ?? _distItem).JobRecSetName
                                                                             , _normalItem.JobRecListName
                                                                                 ,
                         (result) =>
                         {
+                            if (selectedItem != _normalItem)
+                            {
+                                return;
+                            }
                             // Each flag is read by key from the result. Renaming a key here or on
                             // the server separates the two sides.
                             _normalItem.Comp_TextGraphic = result.Get<bool>("Comp_TextGraphic");
@@ -272,8 +277,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set
             {
                 _JobRecListName = value;
-                // The setter writes through to the selected item, so the next get returns the
-                // item's value.
+                // The setter writes through to the selected item, if any, so the next get returns
+                // the item's value.
                 if (_normalItem != null)
                 {
                     JobRscListSelect.JobRecListName = _JobRecListName;
@@ -297,9 +302,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set
             {
                 _JobRecListComment = value;
-                // As with the name, the comment is written through to the selected item, so the
-                // getter reads it back from there.
-                JobRscListSelect.JobRecListComment = _JobRecListComment;
+                // As with the name, the comment is written through to the selected item, if any,
+                // so the getter reads it back from there.
+                if (_normalItem != null)
+                {
+                    JobRscListSelect.JobRecListComment = _JobRecListComment;
+                }
 
             }
         }
