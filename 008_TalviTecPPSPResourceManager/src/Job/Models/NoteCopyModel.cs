@@ -116,26 +116,37 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             else
             {
                 // With several items, names are checked against a newly loaded note list. The
-                // naming, the copy and completed(true) therefore all run inside the load callback.
+                // naming, the copy and completed therefore all run inside the load callback.
                 _noteList = new NoteListModel(new NoteModel());
                 _noteList.LoadAsync((bool result) =>
                 {
+                    if (!result)
+                    {
+                        completed(false);
+                        return;
+                    }
                     foreach (string list in nameSet)
                     {
                         newName = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName, list);
                         // Each list entry that equals the current candidate switches it to the
-                        // numbered format and advances i. The scan then continues from that entry
-                        // without restarting. Example: for source X, if copyName(X) appears before
-                        // copyName2(X,1), the result is copyName2(X,2).
-                        foreach (NoteItemModel note in _noteList)
+                        // numbered format and advances i. The scan then restarts from the first
+                        // entry, ending only after a full pass with no match.
+                        bool renamed;
+                        do
                         {
-                            if (newName.Equals(note.JobRecListName))
+                            renamed = false;
+                            foreach (NoteItemModel note in _noteList)
                             {
-                                //わざわざ「コピー_コピー」とか変な名前にすることを回避
-                                newName = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, list, i);
-                                i++;
+                                if (newName.Equals(note.JobRecListName))
+                                {
+                                    //わざわざ「コピー_コピー」とか変な名前にすることを回避
+                                    newName = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, list, i);
+                                    i++;
+                                    renamed = true;
+                                    break;
+                                }
                             }
-                        }
+                        } while (renamed);
                         nameSet_Dist.Add(newName);
                         i = 1;//初期化
                     }
@@ -295,14 +306,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         }
 
         /// <summary>
-        /// The getter reads the note model's selection, while the setter writes the private field
-        /// that Apply uses as the target set.
+        /// The getter and the setter both use the private field that Apply uses as the target set.
         /// </summary>
         public JobResourceSetItemModel CopyJobRecSetSelect
         {
             get
             {
-                return _noteModel.JobRecSetSelect;
+                return _CopyJobRecSetSelect;
             }
             set
             {
