@@ -168,6 +168,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 var xmlCsvProperty = from x in ((IEnumerable<object>)propArray.item)
                                      select new NoteItemModel((PropDict)x);
 
+                if( noteListModel == null )
+                {
+                    noteListModel = new NoteListModel( this );
+                }
+
                 noteListModel.Clear();
 
                 foreach( NoteItemModel item in xmlCsvProperty )
@@ -192,7 +197,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         }
 
         /// <summary>
-        /// This does nothing if the list already exists, so calling it again never reloads.
+        /// If the list already exists, this only reports success, so calling it again never reloads.
         /// </summary>
         public override void Load( Action<bool> completed )
         {
@@ -237,6 +242,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     }
                 }
             }
+            else
+            {
+                completed( true );
+            }
         }
 
         /// <summary>
@@ -252,7 +261,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             resourceNames.Add(resourceSetName);
 
-            if (_noteItem != null)
+            if (_noteItem != null && !string.IsNullOrEmpty(_noteItem.JobRecListName))
             {
                 resourceNames.Add(_noteItem.JobRecListName);
             }
@@ -565,7 +574,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 this._JobRecListName = value;
 
-                this.JobRscListSelect.JobRecListName = this._JobRecListName;
+                if( this._noteItem != null )
+                {
+                    this.JobRscListSelect.JobRecListName = this._JobRecListName;
+                }
             }
         }
 
@@ -589,7 +601,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 this._JobRecListComment = value;
 
-                this.JobRscListSelect.JobRecListComment = this._JobRecListComment;
+                if( this._noteItem != null )
+                {
+                    this.JobRscListSelect.JobRecListComment = this._JobRecListComment;
+                }
             }
 
         }
