@@ -671,7 +671,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                          AsyncMessage.ShowErrorMessage(
                                                 (sender, e) =>
                                                 {
-                                                    if (e.result == AsyncMessageResult.Yes)
+                                                    if (e.result == AsyncMessageResult.OK)
                                                     {
                                                         completed(retFlag);
                                                     }
@@ -713,7 +713,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                               AsyncMessage.ShowErrorMessage(
                                                                      (sendres, resArgs) =>
                                                                      {
-                                                                         if (resArgs.result == AsyncMessageResult.Yes)
+                                                                         if (resArgs.result == AsyncMessageResult.OK)
                                                                          {
                                                                              completed(retFlag);
                                                                          }
@@ -727,7 +727,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                               AsyncMessage.ShowErrorMessage(
                                                                   (sendres, resArgs) =>
                                                                   {
-                                                                      if (resArgs.result == AsyncMessageResult.Yes)
+                                                                      if (resArgs.result == AsyncMessageResult.OK)
                                                                       {
                                                                           completed(retFlag);
                                                                       }
@@ -740,7 +740,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                               AsyncMessage.ShowErrorMessage(
                                                                   (sendres, resArgs) =>
                                                                   {
-                                                                      if (resArgs.result == AsyncMessageResult.Yes)
+                                                                      if (resArgs.result == AsyncMessageResult.OK)
                                                                       {
                                                                           completed(retFlag);
                                                                       }
@@ -753,7 +753,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                               AsyncMessage.ShowErrorMessage(
                                                                   (sendres, resArgs) =>
                                                                   {
-                                                                      if (resArgs.result == AsyncMessageResult.Yes)
+                                                                      if (resArgs.result == AsyncMessageResult.OK)
                                                                       {
                                                                           completed(retFlag);
                                                                       }
@@ -767,10 +767,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                           {
                                                               // 記録リストＤＢを更新する
                                                               _noteModel.JobResourceListRefresh(list.Get<string>("JobRecListName"));
+                                                              completed(retFlag);
                                                           }
                                                           // On the overwrite path the list is refreshed by its
                                                           // name, so the saved entry can be located again.
-                                                          completed(retFlag);
                                                       }
                                                       );
                                                  }
@@ -794,7 +794,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                          AsyncMessage.ShowErrorMessage(
                                             (sender, e) =>
                                             {
-                                                if (e.result == AsyncMessageResult.Yes)
+                                                if (e.result == AsyncMessageResult.OK)
                                                 {
                                                     completed(retFlag);
                                                 }
@@ -809,7 +809,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                          AsyncMessage.ShowErrorMessage(
                                             (sender, e) =>
                                             {
-                                                if (e.result == AsyncMessageResult.Yes)
+                                                if (e.result == AsyncMessageResult.OK)
                                                 {
                                                     completed(retFlag);
                                                 }
@@ -822,7 +822,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                          AsyncMessage.ShowErrorMessage(               // 記録リストの追加に失敗しました。
                                             (sender, e) =>
                                             {
-                                                if (e.result == AsyncMessageResult.Yes)
+                                                if (e.result == AsyncMessageResult.OK)
                                                 {
                                                     completed(retFlag);
                                                 }
@@ -831,7 +831,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             new[] { list.Get<string>("DisplayName") });
                                          break;
                                  }
-                                 completed(retFlag);
                              }
                              else
                              {
@@ -841,8 +840,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                  _noteModel.orgSelItem = _noteItem;
                                  // 記録リストＤＢを更新する
                                  _noteModel.JobResourceListRefresh(list.Get<string>("JobRecListName"));
+                                 completed(retFlag);
                              }
-                             completed(retFlag);
 
 
                          });
