@@ -816,11 +816,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     {
                                                         // 成功
                                                         _noteModel.JobResourceListRefresh(list.Get<string>("JobRecListName"));
+                                                        // On success, the list model has already been
+                                                        // refreshed with the saved name by the time this
+                                                        // completes with true.
+                                                        completed(bRet);
                                                     }
-                                                    // On success, the list model has already been
-                                                    // refreshed with the saved name by the time this
-                                                    // completes with true.
-                                                    completed(bRet);
                                                 });
                                             }
                                             else
@@ -871,7 +871,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         }, "jobRes_ResourceList_Add_Error", list.Get<string>("JobRecListName"));
                                         break;
                                 }
-								completed(bRet);
                             }
                             else
                             {
@@ -882,9 +881,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 								// _noteItem is the same object as the edited _noteNewItem, so the
 								// model receives the saved values.
 								_noteModel.JobResourceListRefresh(list.Get<string>("JobRecListName"));
+                                completed(bRet);
                             }
-
-                            completed(bRet);
                         });
                     }
                     else
@@ -945,7 +943,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 {
                                                                     AsyncMessageResult messageResult_force = result_force.result;
 
-                                                                    if (messageResult == AsyncMessageResult.OK)
+                                                                    if (messageResult_force == AsyncMessageResult.OK)
                                                                     {
                                                                         completed(bRet);
                                                                     }
