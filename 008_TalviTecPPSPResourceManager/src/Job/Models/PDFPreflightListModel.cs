@@ -23,6 +23,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         private PDFPreflightModel _model;
         private PDFPreflightItemModel _JobRecPDFPreflightItem;
+        private Action<bool> _loadCompleted;
 
         public PDFPreflightListModel(PDFPreflightModel model)
         {
@@ -106,6 +107,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public override void LoadAsync(Action<bool> completed)
         {
+            if (_model == null || _model.JobRecSetName == null)
+            {
+                if (completed != null) completed(false);
+                return;
+            }
+            _loadCompleted = completed;
             Refresh();
         }
 
@@ -154,6 +161,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                           // from staying on screen.
                           this.Clear();
                       }
+                      var done = _loadCompleted;
+                      _loadCompleted = null;
+                      if (done != null) done(bRes);
                   }
         );
         }
