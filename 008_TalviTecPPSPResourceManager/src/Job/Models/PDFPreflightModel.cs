@@ -178,7 +178,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set
             {
                 _JobRecListComment = value;
-                JobRscListSelect.JobRecListComment = _JobRecListComment;
+                if (_pdfItem != null)
+                {
+                    JobRscListSelect.JobRecListComment = _JobRecListComment;
+                }
             }
         }
 
