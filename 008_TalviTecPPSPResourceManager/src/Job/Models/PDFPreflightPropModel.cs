@@ -27,7 +27,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         PDFPreflightItemModel _pdfItem;
         /// <summary>
         /// Item Apply sends as the values before the edit and restores as the selection after a
-        /// server error; it is set only when the constructor receives an existing item.
+        /// server error; the constructor sets it to a separate copy of the item's starting values.
         /// </summary>
         PDFPreflightItemModel _pdfItem_src;
         /// <summary>
@@ -101,11 +101,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                _pdfItem.bReport_OutputIntent = false;
                _pdfItem.bReport_PageBox = false;
                _pdfItem.bReport_Photo = false;
+               _pdfItem_src = new PDFPreflightItemModel(ChangeListItem(_pdfItem));
            }
            else
            {
-               _pdfItem_src = new PDFPreflightItemModel(new PropDict());
-               _pdfItem_src = _pdfItem;
+               _pdfItem_src = new PDFPreflightItemModel(ChangeListItem(_pdfItem));
+               _pdfItem_src.JobRecListDateTime = _pdfItem.JobRecListDateTime;
            }
         }
 
@@ -349,7 +350,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 PropDict list_dist = ChangeListItem(_pdfItem);
                 PropDict list_src = ChangeListItem(_pdfItem_src);
                 // The callback reads bResult for success and nDetail for the reason; on success it
-                // does nothing, and completion is reported by the call after this block.
+                // reports completion at once.
                 ServiceLocator.Job.EditJobResourceList(nPropKind, _pdfModel.JobRecSetSelect.JobRecSetName,
                             list_src, list_dist, false, SystemConfiguration.Current.ClientUniqueID, (result) =>
                 {
@@ -419,11 +420,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
                         }
                     }
+                    else
+                    {
+                        completed(true);
+                    }
                 });
             }
-            // This runs on every path, including when the check stopped the edit, so the caller is
-            // told success here; the error handlers above call completed again after OK.
-            completed(true);
+            else
+            {
+                completed(false);
+            }
         }
         
         /// <summary>
