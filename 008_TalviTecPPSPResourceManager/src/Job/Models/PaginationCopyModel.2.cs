@@ -187,19 +187,20 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             _pageList = new PaginationListModel(new PaginationModel(0));
             _pageList.LoadAsync(result =>
             {
+                if (!result)
+                {
+                    completed(false);
+                    return;
+                }
                 foreach (var name in nameSet)
                 {
                     newName = string.Format(ApplicationStrings.jobRes_copyName, name);
 
-                    // This scans the list once per name, so a suffixed name that collides with an
-                    // entry already passed is not caught.
-                    foreach (PaginationItemModel pagination in _pageList)
+                    // Each new suffixed name is checked against every entry until none matches.
+                    while (_pageList.Cast<PaginationItemModel>().Any(pagination => newName.Equals(pagination.JobRecListName)))
                     {
-                        if (newName.Equals(pagination.JobRecListName))
-                        {
-                            newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                            i++;
-                        }
+                        newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
+                        i++;
                     }
                     nameSet_Dist.Add(newName);
                     // The suffix restarts at 1 for each source name.
@@ -294,7 +295,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             get
             {
                 // A set index of -1 or one out of range falls back to entry 0.
-                if (JobRecSetIndex < CopyJobRecSetAll.Count)
+                if (JobRecSetIndex >= 0 && JobRecSetIndex < CopyJobRecSetAll.Count)
                 {
                     return CopyJobRecSetAll[JobRecSetIndex];
                 }
