@@ -71,7 +71,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // selected globally is used.
                 if (_model.IsJobProp) strResourceSetName = _model.JobPropResourceSet;
                 else strResourceSetName = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-                // With no resource set name or no model, completed is never called.
+                // With no resource set name or no model, completed reports false.
                 if (strResourceSetName != "")
                 {
                     int nResType = 14;
@@ -130,7 +130,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                     });
                 }
+                else completed(false);
             }
+            else completed(false);
 
         }
 
