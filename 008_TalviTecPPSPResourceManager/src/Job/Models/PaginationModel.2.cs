@@ -202,7 +202,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // JobResourceLocalListからCamCsのPinotationListに展開する
                 IEnumerable<PaginationItemModel> pages = pArray.item
                     .Select(x => new PaginationItemModel((PropDict)x));
-                pageListModel.Clear();
+                if (pageListModel == null)
+                {
+                    pageListModel = new PaginationListModel(this);
+                }
+                else
+                {
+                    pageListModel.Clear();
+                }
                 foreach (PaginationItemModel pageItem in pages)
                 {
                     // JobRecListIdを設定
@@ -213,9 +220,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 completed(true);
                 return;
             }
-            // An empty file replaces the list with a new empty one rather than clearing it, so
-            // anything holding the old list keeps the old items.
-            pageListModel = new PaginationListModel(this);
+            // An empty file clears the list, so anything holding it sees no items.
+            if (pageListModel == null)
+            {
+                pageListModel = new PaginationListModel(this);
+            }
+            else
+            {
+                pageListModel.Clear();
+            }
             completed(true);
         }
 
@@ -279,7 +292,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             // Apply needs a selected item. It passes the selected resource set followed by the
             // item name to the factory, and reports success without waiting on the factory.
-            if (this._pageItem != null)
+            if (this._pageItem != null && !string.IsNullOrEmpty(this._pageItem.JobRecListName))
             {
             	string SelResSet = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
                 List<string> resSets = new List<string>();	//保存の際はこの名前で
@@ -368,6 +381,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         if (this.IsLocalDataMode == false)
                         {
                             // ネットワーク経由のアクセス時、リスト再読込
+                            if (this.pageListModel == null)
+                            {
+                                this.pageListModel = new PaginationListModel(this);
+                            }
                             this.pageListModel.LoadAsync(result2 =>
                             {
                                 if (result2)
@@ -427,12 +444,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             PropDict model = new PropDict();
             PaginationItemModel _item = new PaginationItemModel(model);
             bool bResult = true;
-            ServiceLocator.Job.GetSelectJobResourcList(rtype, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, this.JobRecListName, result =>
+            string reqListName = this.JobRecListName;
+            string reqListComment = this.JobRecListComment;
+            ServiceLocator.Job.GetSelectJobResourcList(rtype, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, reqListName, result =>
                 {
                     if (result.Get<bool>("bResult") == true)
                     {
-                        _item.JobRecListName = this.JobRecListName;
-                        _item.JobRecListComment = this.JobRecListComment;
+                        _item.JobRecListName = reqListName;
+                        _item.JobRecListComment = reqListComment;
                         _item.StartPage = result.Get<int>("StartPage");
                         _item.EndPage = result.Get<int>("EndPage");
                         _item.StartNumber = result.Get<int>("StartNumber");
@@ -526,9 +545,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         public string JobRecListName
         {
             get { if (_pageItem != null) { _JobRecListName = _pageItem.JobRecListName; } return _JobRecListName; }
-            // The setter writes through JobRscListSelect, which is null until the selection has
-            // been assigned once.
-            set { _JobRecListName = value; JobRscListSelect.JobRecListName = _JobRecListName; }
+            // The setter writes through JobRscListSelect only once the selection has been
+            // assigned, since it is null until then.
+            set { _JobRecListName = value; if (_pageItem != null) { JobRscListSelect.JobRecListName = _JobRecListName; } }
         }
 
         /// <summary>
@@ -538,7 +557,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         public string JobRecListComment
         {
             get { if (_pageItem != null) { _JobRecListComment = _pageItem.JobRecListComment; } return _JobRecListComment; }
-            set { _JobRecListComment = value; JobRscListSelect.JobRecListComment = _JobRecListComment; }
+            set { _JobRecListComment = value; if (_pageItem != null) { JobRscListSelect.JobRecListComment = _JobRecListComment; } }
         }
 
         /// <summary>Pagination リストボックスのインスタンス
