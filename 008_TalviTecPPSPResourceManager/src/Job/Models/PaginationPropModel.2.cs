@@ -134,8 +134,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         }
 
         /// <summary>
-        /// No props and no item are given. _pageItem here is the empty instance from the field
-        /// initializer.
+        /// No props and no item are given. _pageItem is cleared at the end, so Load fills a new
+        /// recipe with the defaults.
         /// </summary>
         public PaginationPropModel(PaginationModel model)
         {
@@ -158,6 +158,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 this._IsBackColorCheck = false;
             }
+            this._pageItem = null;
         }
 
         /// <summary>
