@@ -856,7 +856,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                         AsyncMessage.ShowErrorMessage(
                                                                                                                         (sender_force, e_force) =>
                                                                                                                         {
-                                                                                                                            if (e.result == AsyncMessageResult.OK)
+                                                                                                                            if (e_force.result == AsyncMessageResult.OK)
                                                                                                                             {
                                                                                                                                 completed.Invoke(bRet);
                                                                                                                             }
@@ -874,7 +874,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                         AsyncMessage.ShowErrorMessage(
                                                                                                                         (sender_force, e_force) =>
                                                                                                                         {
-                                                                                                                            if (e.result == AsyncMessageResult.OK)
+                                                                                                                            if (e_force.result == AsyncMessageResult.OK)
                                                                                                                             {
                                                                                                                                 completed.Invoke(bRet);
                                                                                                                             }
