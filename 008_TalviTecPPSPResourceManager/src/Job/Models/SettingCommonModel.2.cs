@@ -282,9 +282,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     strResources = String.Format(MessageStrings.Resource_ConsoleLog_Operate_RscNames, strResources, iRscListSelectedCount - 5);
                 }
                 // JobResDelLogType has entries only for nine resource types, so any other type,
-                // such as CLEAR_PATTERN, PDF_PREFLIGHT, NORMALIZER or LCDS, throws
-                // KeyNotFoundException here before anything is deleted.
-                ConsoleLogGenerator.Current.AddLog(JobResDelLogType[type], strResources);
+                // such as CLEAR_PATTERN, PDF_PREFLIGHT, NORMALIZER or LCDS, is deleted without
+                // a log line.
+                ConsoleLogType delLogType;
+                if (JobResDelLogType.TryGetValue(type, out delLogType))
+                    ConsoleLogGenerator.Current.AddLog(delLogType, strResources);
 
                 //Resource操作の呼出2
                 DeleteJobResource(type, ResourceSetInfo.Current.RscSetList.SelectedResourceSet, lists, false, false, false);
@@ -570,12 +572,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     // same error comes back the user is asked again,
                                                     // unless unShowError is now set, in which case the
                                                     // name is skipped.
-                                                    DeleteJobResource(type, (string)recSet, selNodes, true, e.sameway, unShowError);
+                                                    DeleteJobResource(type, (string)recSet, selNodes, true, unShowAsk, e.sameway);
                                                 }
                                                 else if (e.result == AsyncMessageResult.Custom2)//No
                                                 {
                                                     selNodes.RemoveAt(0);
-                                                    DeleteJobResource(type, (string)recSet, selNodes, false, e.sameway, unShowError);
+                                                    DeleteJobResource(type, (string)recSet, selNodes, false, unShowAsk, e.sameway);
                                                 }
                                                 else//Cancel
                                                 {
@@ -952,10 +954,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         if (result_data)
                         {
                             // JobResCopyLogType has the same nine types as the delete map, so
-                            // other types throw here, after validation has passed. The log line is
+                            // other types are copied without a log line. The log line is
                             // written before the service call, so it appears even if the copy
                             // fails.
-                            ConsoleLogGenerator.Current.AddLog(JobResCopyLogType[type], selNodes_src[0]);
+                            ConsoleLogType copyLogType;
+                            if (JobResCopyLogType.TryGetValue(type, out copyLogType))
+                                ConsoleLogGenerator.Current.AddLog(copyLogType, selNodes_src[0]);
 
                             //copy Resource
                             ServiceLocator.Job.JobResourceListCopy(type, recSet_src, selNodes_src[0], recSet_dist, selNodes_dist[0], bForce,
@@ -999,7 +1003,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                     if (result_data)
                     {
-                        ConsoleLogGenerator.Current.AddLog(JobResCopyLogType[type], selNodes_src[0]);
+                        ConsoleLogType copyLogType;
+                        if (JobResCopyLogType.TryGetValue(type, out copyLogType))
+                            ConsoleLogGenerator.Current.AddLog(copyLogType, selNodes_src[0]);
                         //copy Resource
                         ServiceLocator.Job.JobResourceListCopy(type, (string)recSet_src, (string)selNodes_src[0], (string)recSet_dist, (string)selNodes_dist[0], bForce,
                                     (result) =>
@@ -1010,12 +1016,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         if (bRet)
                                         {
                                             // Both heads are removed together to keep the pairs
-                                            // aligned. bForce is carried forward, so after an
-                                            // overwrite is accepted for one pair, the later pairs
-                                            // are copied with overwrite too.
+                                            // aligned. Force is reset to false, so each later
+                                            // existing destination prompts again.
                                             selNodes_src.RemoveAt(0);
                                             selNodes_dist.RemoveAt(0);
-                                            CopyJobResource(type, (string)recSet_src, selNodes_src, (string)recSet_dist, selNodes_dist, bForce);
+                                            CopyJobResource(type, (string)recSet_src, selNodes_src, (string)recSet_dist, selNodes_dist, false);
                                         }
                                         else
                                         {
@@ -1124,9 +1129,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     break;
                                                 case JOB_RESOURCE_ERROR.RSC_EXIST:
                                                     // Ok retries the same pair with bForce true and does
-                                                    // not remove the heads. Since bForce is then carried
-                                                    // forward, every later existing destination is
-                                                    // overwritten without asking.
+                                                    // not remove the heads. Force applies to that pair
+                                                    // only, so later existing destinations prompt again.
                                                     AsyncMessage.ShowWarningMessage((sender, e) =>
                                                     {
                                                         if (e.result == AsyncMessageResult.Ok)//OK
