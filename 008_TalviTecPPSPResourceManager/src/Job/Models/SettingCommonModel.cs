@@ -303,6 +303,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                     if (result)
                     {
+                        // Makes bindings to the jobRecSet property re-read the reloaded
+                        // collection.
+                        OnPropertyChanged("jobRecSet");
+                        // Runs before the selection search and writes 0 to JobRecSetIndex whenever
+                        // the list is non-empty; a matching remembered set then replaces that index.
+                        JobResourceSetCountRefresh();
+
                         if (orgSetSelItem != null)
                         {
                             // Finds orgSetSelItem by name in the reloaded list. On a match the
@@ -330,12 +337,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 _recsetView.ScrollSelectView();
                             }
                         }
-                        // Makes bindings to the jobRecSet property re-read the reloaded
-                        // collection.
-                        OnPropertyChanged("jobRecSet");
-                        // Runs after the selection search and writes 0 to JobRecSetIndex whenever
-                        // the list is non-empty, before the tab events below are sent.
-                        JobResourceSetCountRefresh();
 
                         // チケット、テンプレートタブの表示内容をジョブレシーピセット選択内容に応じて再作成させるイベントを発行
                         var evt_imp = new ServerEvent() { type = "Imposition_JobResourceSetRefresh", };
@@ -831,7 +832,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Other codes: when the option was ticked earlier, the item is
                                 // skipped silently. Otherwise, with several items, Yes retries
                                 // this item forced, No skips it, and any other answer stops; the
-                                // checkbox becomes unShowAsk.
+                                // checkbox becomes unShowError.
                                 if (unShowError)
                                 {
                                     selNodes.RemoveAt(0);
@@ -845,12 +846,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         bool sameway = e.sameway;
                                         if (e.result == AsyncMessageResult.Yes)
                                         {
-                                            DeleteJobResource(type, recSet, selNodes, true, sameway, unShowError);
+                                            DeleteJobResource(type, recSet, selNodes, true, unShowAsk, sameway);
                                         }
                                         else if (e.result == AsyncMessageResult.No)
                                         {
                                             selNodes.RemoveAt(0);
-                                            DeleteJobResource(type, recSet, selNodes, false, sameway, unShowError);
+                                            DeleteJobResource(type, recSet, selNodes, false, unShowAsk, sameway);
                                         }
                                         else
                                         {
@@ -1352,11 +1353,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         selNodes_src.RemoveAt(0);
                                         selNodes_dist.RemoveAt(0);
-                                        // bForce is passed on, so after the user confirms one
-                                        // overwrite, the remaining pairs are also sent forced.
-                                        // Example: pairs (a,x),(b,y); x exists, OK, then y is
-                                        // overwritten without asking.
-                                        CopyJobResource(type, recSet_src, selNodes_src, recSet_dist, selNodes_dist, bForce);
+                                        // Force applies only to the pair the user confirmed; the
+                                        // remaining pairs are sent without force, so each existing
+                                        // destination is asked about again.
+                                        CopyJobResource(type, recSet_src, selNodes_src, recSet_dist, selNodes_dist, false);
                                         return;
                                     }
 
