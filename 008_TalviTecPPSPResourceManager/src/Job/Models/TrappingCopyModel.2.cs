@@ -145,22 +145,33 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // returns, whatever its result.
                 this._trapList.LoadAsync(result =>
                     {
+                        if (!result)
+                        {
+                            completed(false);
+                            return;
+                        }
                         foreach (string name in nameSet)
                         {
                             // リソース名+" Copy"をまず入れてから判定。
                             newName = string.Format(ApplicationStrings.jobRes_copyName, name);
-                            foreach (TrappingItemModel model1 in _trapList)
+                            bool renamed;
+                            do
                             {
-                                // On a clash the name becomes the numbered form and counting goes
-                                // on in the same pass. Entries already passed are not checked
-                                // again for the numbered name.
-                                if (newName.Equals(model1.JobRecListName))
+                                renamed = false;
+                                foreach (TrappingItemModel model1 in _trapList)
                                 {
-                                    //[名称]+ Copy + かぶってるコピーの次のcopyの数字で判定
-                                    newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                                    i++;
+                                    // On a clash the name becomes the numbered form and counting goes
+                                    // on in the same pass. After a rename the list is scanned again,
+                                    // because the numbered name may match an entry already passed.
+                                    if (newName.Equals(model1.JobRecListName))
+                                    {
+                                        //[名称]+ Copy + かぶってるコピーの次のcopyの数字で判定
+                                        newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
+                                        i++;
+                                        renamed = true;
+                                    }
                                 }
-                            }
+                            } while (renamed);
                             // コピー先リソース名配列
                             nameSet_Dist.Add(newName);
                             // The counter restarts for each source name, so numbering is per
