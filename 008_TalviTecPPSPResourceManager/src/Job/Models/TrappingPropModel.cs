@@ -605,6 +605,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             if (this._trapItem.InkStyle_list == null)
                             {
                                 this.InkStyleListInit();
+                                this._trapNewItem.InkStyle_list = new PropArray();
+                                for (int i = 0; i < this._trapItem.InkStyle_list.Length; i++)
+                                {
+                                    this._trapNewItem.InkStyle_list.Add(((object[])this._trapItem.InkStyle_list.item)[i]);
+                                }
                             }
                             else
                             {
@@ -759,6 +764,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     }
                                 });
                         }
+                    }
+                    else
+                    {
+                        completed(false);
                     }
                 });
         }
@@ -1096,7 +1105,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                             (sender_force, e_force) =>
                                                                             {
                                                                                 var res_force = e_force.result;
-                                                                                if (res == AsyncMessageResult.Yes)
+                                                                                if (res_force == AsyncMessageResult.Yes)
                                                                                 {
                                                                                     completed(bRet);
                                                                                 }
