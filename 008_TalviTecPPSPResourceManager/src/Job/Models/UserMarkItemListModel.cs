@@ -71,8 +71,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _rscSetName, 
                 (result, bRes, nDetail) =>
                 {
-                    // When the call fails or returns a nonzero detail code, completed is never
-                    // invoked.
+                    // When the call fails or returns a nonzero detail code, completed is invoked
+                    // with false.
                     if (bRes && (nDetail == 0))
                     {
                         if ((result == null) || (result.Length == 0))
@@ -83,6 +83,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                         SetUpCollection(result);
                         DoAction(completed);
+                    }
+                    else if (completed != null)
+                    {
+                        completed(false);
                     }
                 });
         }
