@@ -119,34 +119,32 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         //ロード
         public override void Load(System.Action<bool> completed)
         {
-            // Nothing is reloaded when the list model already exists. Since the constructor always
-            // creates one, completed is never invoked on that path.
+            // The list model is created only when it does not exist yet; the list is loaded either way.
             if (regmarkListModel == null)
             {
                 //リソースリストモデル作成
                 regmarkListModel = new UserRegistmarkListModel(this);
-
-                // A failed load is retried once, and completed receives true whatever the retry
-                // returns.
-                regmarkListModel.LoadAsync(result =>
-                {
-                    if (result == false)
-                    {
-                        //1回リトライ
-                        regmarkListModel.LoadAsync(result2 =>
-                        {
-                            completed(true);
-                        });
-
-                    }
-                    else
-                    {
-                        //成功
-                        completed(true);
-                    }
-                });
-
             }
+
+            // A failed load is retried once, and completed receives true whatever the retry
+            // returns.
+            regmarkListModel.LoadAsync(result =>
+            {
+                if (result == false)
+                {
+                    //1回リトライ
+                    regmarkListModel.LoadAsync(result2 =>
+                    {
+                        completed(true);
+                    });
+
+                }
+                else
+                {
+                    //成功
+                    completed(true);
+                }
+            });
         }
 
 
@@ -155,7 +153,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             string selResSetName = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
             string selResName =
-            this._regmarkItem.JobRecListName;
+            this._regmarkItem != null ? this._regmarkItem.JobRecListName : null;
 
             // This list is built but not passed anywhere before completed(true).
             List<string> RetInfo = new List<string>() { selResSetName, selResName };
@@ -411,7 +409,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 this._JobRecListName = value;
                 //クールコンテンツの選択リソースを置く
-                this.JobRscListSelect.JobRecListName = this._JobRecListName;
+                if (this._regmarkItem != null)
+                {
+                    this.JobRscListSelect.JobRecListName = this._JobRecListName;
+                }
             }
         }
 
@@ -431,7 +432,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 this._JobRecListComment = value;
                 //クールコンテンツの選択リソースを置く
-                this.JobRscListSelect.JobRecListComment = this._JobRecListComment;
+                if (this._regmarkItem != null)
+                {
+                    this.JobRscListSelect.JobRecListComment = this._JobRecListComment;
+                }
             }
         }
 
