@@ -363,7 +363,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     }
                     else
                     {
-                        PropDict list_dist = CheckDict;
+                        PropDict list_dist = new PropDict();
+                        list_dist.Merge(CheckDict);
                         PropDict list_src = this._originalDict;
                         retcompleted = false;
 
