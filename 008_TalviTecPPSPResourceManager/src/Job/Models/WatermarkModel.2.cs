@@ -278,9 +278,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
       // passed to SetFactoryProps.
       list.Add(OperationName);  // 作成、編集結果として、リソースセット名が１つ返却されていないと知らない人が困る
 
-      // This checks the field rather than the property, so an empty item created by setting null
-      // still counts as selected and passes this test.
-      if (_waterItem != null)
+      // An empty item created by setting null has no name, so it does not count as selected.
+      if (_waterItem != null && !string.IsNullOrEmpty(_waterItem.JobRecListName))
       {
         list.Add(_waterItem.JobRecListName); //　一覧で、選択されているリソース名を返却する
       }
@@ -583,9 +582,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
       set
       {
         this._JobRecListName = value;
-        // This goes through the property so that a null selection is first replaced by an empty
-        // item.
-        this.JobRscListSelect.JobRecListName = this._JobRecListName;
+        // Before any selection only the field keeps the name.
+        if (this._waterItem != null)
+        {
+          this.JobRscListSelect.JobRecListName = this._JobRecListName;
+        }
       }
     }
     /// <summary>
@@ -604,7 +605,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
       set
       {
         this._JobRecListComment = value;
-        this.JobRscListSelect.JobRecListComment = this._JobRecListComment;
+        if (this._waterItem != null)
+        {
+          this.JobRscListSelect.JobRecListComment = this._JobRecListComment;
+        }
       }
     }
 
