@@ -108,10 +108,9 @@ namespace TalviTec.PPSP.ResourceManager.Job
 		/// </summary>
 		private void Init()
 		{
-			// Init and InitCopy share this guard, so whichever runs first fixes the dialog content
-			// for this instance; for example, ShowEdit followed by ShowCopy reuses the edit view
-			// and only the title changes to the copy title.
-			if (this.dialogView != null) return;
+			// The dialog is reused only while it still holds the new/edit view; after InitCopy
+			// has built the copy dialog, the new/edit dialog is built again.
+			if (this.dialogView != null && object.ReferenceEquals(this.dialogView.DataContext, vm)) return;
 			//モデルの作成
 			model = new NoteRecSetPropModel(this._item, this._noteModel);
 			//VMの作成
@@ -139,9 +138,9 @@ namespace TalviTec.PPSP.ResourceManager.Job
 		/// </summary>
 		private void InitCopy()
 		{
-			// This returns early if Init already built a dialog, so the copy view is created only
-			// when copy is the first dialog this instance opens.
-			if (this.dialogView != null) return;
+			// This returns early only if the dialog already holds the copy view; otherwise the
+			// copy dialog is built even when Init built a dialog before.
+			if (this.dialogView != null && object.ReferenceEquals(this.dialogView.DataContext, vmCopy)) return;
 			//モデルの作成
 			modelCopy = new NoteRecSetPropModel(this._item, this._noteModel);
 			//VMの作成
