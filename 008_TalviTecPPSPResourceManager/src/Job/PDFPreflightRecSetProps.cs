@@ -1,9 +1,9 @@
 /*
  * Drives the PDF preflight resource set dialogs for one resource set item and its
  * PDFPreflightModel. ShowNew, ShowEdit and ShowCopy write an operation code into the shared model,
- * build the dialog on first use and show it. When the dialog closes, three refresh events are sent
- * so the lists reflect the change. ShowDelete asks for confirmation and deletes only on OK, while
- * ShowSave and ShowLoad open .ppp file dialogs.
+ * build the dialog unless it already holds their view, and show it. When the dialog closes, three
+ * refresh events are sent so the lists reflect the change. ShowDelete asks for confirmation and
+ * deletes only on OK, while ShowSave and ShowLoad open .ppp file dialogs.
  */
 using System;
 using System.Windows;
@@ -30,9 +30,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
         private const int DIALOG_COPY_HEIGHT = 300;
         private const int DIALOG_COPY_WIDTH = 500;
         /// <summary>
-        /// Built once by whichever of Init or InitCopy runs first; both return without change once
-        /// it exists, so later Show calls on the same instance reuse the first dialog and its
-        /// content.
+        /// Built by Init or InitCopy when it is missing or holds the other view; later Show calls
+        /// of the same kind on the same instance reuse the dialog and its content.
         /// </summary>
         private DialogView dialogView;
         JobResourceSetItemModel _item;
@@ -61,7 +60,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         /// </summary>
         private void Init()
         {
-            if (dialogView == null)
+            if (dialogView == null || dialogView.DialogContent != view)
             {
                 model = new PDFPreflightRecSetPropModel(_item, _pdfModel);
                 vm = new PDFPreflightRecSetPropVM(model);
@@ -83,7 +82,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         /// </summary>
         private void InitCopy()
         {
-            if (dialogView == null)
+            if (dialogView == null || dialogView.DialogContent != viewCopy)
             {
 
                 modelCopy = new PDFPreflightRecSetPropModel(_item, _pdfModel);
