@@ -3,8 +3,8 @@
  * operation on the page model. New, edit and copy then build and show an OK/Cancel dialog; delete
  * asks for confirmation; save and load open file pickers. The edit path and the copy path both
  * build a model, view-model and view around the same item and page model, but both keep the window
- * in the one dialogView field. So whichever path runs first fixes the dialog content for the life
- * of this object, and every close broadcasts refresh events.
+ * in the one dialogView field. So switching between the paths rebuilds the dialog for the new
+ * path, and every close broadcasts refresh events.
  */
 using System;
 using System.IO;
@@ -34,8 +34,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
         private const int DIALOG_COPY_WIDTH = 500;
 
         /// <summary>
-        /// Shared by Init and InitCopy; once it is set, neither builds a new dialog, and later Show
-        /// calls only change the title and show it again.
+        /// Shared by Init and InitCopy; while it holds the requested path's dialog, neither builds a
+        /// new one, and later Show calls only change the title and show it again.
         /// </summary>
         private DialogView dialogView = null;
         private JobResourceSetItemModel _item = null;
@@ -54,12 +54,13 @@ namespace TalviTec.PPSP.ResourceManager.Job
         }
 
         /// <summary>
-        /// Builds the add/edit dialog on first use only; the null check keeps a single Closed
-        /// subscription, so the close handler runs once per close rather than once per Show call.
+        /// Builds the add/edit dialog when it is not already the current dialog; the check keeps a
+        /// single Closed subscription, so the close handler runs once per close rather than once
+        /// per Show call.
         /// </summary>
         private void Init()
         {
-            if (dialogView == null)
+            if (dialogView == null || vm == null || dialogView.DataContext != vm)
             {
                 // 모델을 변경시 제대로 반영되도록 
                 model = new PaginationRecSetPropModel(_item, _pageModel);
@@ -76,12 +77,12 @@ namespace TalviTec.PPSP.ResourceManager.Job
         }
 
         /// <summary>
-        /// Mirrors Init with the copy view and copy view-model, and is skipped entirely if Init
-        /// already created dialogView.
+        /// Mirrors Init with the copy view and copy view-model, and is skipped only if the copy
+        /// dialog is already the current dialog.
         /// </summary>
         private void InitCopy()
         {
-            if (dialogView == null)
+            if (dialogView == null || vmCopy == null || dialogView.DataContext != vmCopy)
             {
                 // 모델을 변경시 제대로 반영되도록 
                 modelCopy = new PaginationRecSetPropModel(_item, _pageModel);
