@@ -1,9 +1,10 @@
 /*
  * Opens the dialogs that act on one trapping resource set: new, edit, copy, delete, save and load.
  * New, edit and copy first record an operation code on the shared trapping model, then build the
- * dialog once; new and edit share one view, copy uses its own, and all three share one dialog
- * field. Delete asks for confirmation and only then asks the model to delete. Whenever a built
- * dialog closes, two server events are sent so the list refocuses and refreshes.
+ * dialog unless it already holds their view; new and edit share one view, copy uses its own, and
+ * all three share one dialog field. Delete asks for confirmation and only then asks the model to
+ * delete. Whenever a built dialog closes, two server events are sent so the list refocuses and
+ * refreshes.
  */
 using System;
 using System.Windows.Controls;
@@ -37,8 +38,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         private const int DIALOG_COPY_WIDTH = 500;
 
         /// <summary>
-        /// Shared by Init and InitCopy; once it is set, neither builds again, so whichever runs
-        /// first fixes the content for the life of this object.
+        /// Shared by Init and InitCopy; each rebuilds it when it holds the other one's content.
         /// </summary>
         private DialogView dialogView = null;
         
@@ -57,7 +57,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         private void Init()
         {
 
-            if (dialogView == null)
+            if (dialogView == null || dialogView.DataContext != vm)
             {
                 model = new TrappingRecSetPropModel(_item,_trapModel);
                 vm = new TrappingRecSetPropVM(model);
@@ -84,13 +84,13 @@ namespace TalviTec.PPSP.ResourceManager.Job
         private TrappingRecSetPropVM vmCopy;
         private TrappingRecSetCopyView viewCopy;
         /// <summary>
-        /// Mirrors Init with the copy view; if Init already built the dialog, this does nothing,
-        /// and ShowCopy then shows the edit content under the copy title.
+        /// Mirrors Init with the copy view; if Init already built the dialog, this builds it again
+        /// with the copy content.
         /// </summary>
         private void InitCopy()
         {
 
-            if (dialogView == null)
+            if (dialogView == null || dialogView.DataContext != vmCopy)
             {
                 modelCopy = new TrappingRecSetPropModel(_item,_trapModel);
                 vmCopy = new TrappingRecSetPropVM(modelCopy);
@@ -161,7 +161,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         {
             SaveFileDialog d = new SaveFileDialog();
             d.Filter = "Trapping Resource Set (.trp)|*.trp";
-            d.DefaultExt = "nrt";
+            d.DefaultExt = "trp";
             // Nothing happens when the user cancels the file dialog.
             if (d.ShowDialog() == true)
             {
