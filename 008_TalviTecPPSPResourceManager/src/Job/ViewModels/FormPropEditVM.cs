@@ -247,10 +247,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
         {
             get
             {
-                // Both operands are unsigned integers, so the division yields whole kilobytes
-                // before conversion to double. For example, 2560 bytes gives 2, shown as "2KB".
-                double num = _editModel.FileSize / (ulong)1024;
-                string filesizeStr = num.ToString("#.#") + "KB";
+                // The division is done in double, so fractional kilobytes are kept. For example,
+                // 2560 bytes gives 2.5, shown as "2.5KB".
+                double num = (double)_editModel.FileSize / 1024;
+                string filesizeStr = num.ToString("0.#") + "KB";
 
                 return filesizeStr;
             }
