@@ -320,14 +320,18 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 
                 string listName = _impModel.JobRscListSelect.JobRecListName;
                 string comment = _impModel.JobRscListSelect.JobRecListComment;
-                // Edit always uses the selected resource set, even in a job property context,
-                // unlike New.
+                // A job property context edits against the job's own resource set, as New does.
+                var set = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+                if (_impModel.IsJobProp)
+                {
+                    set = _impModel.JobPropResourceSet;
+                }
                 ImpositionEditorFactory factory = new ImpositionEditorFactory(_impModel,
-                                                                              ResourceSetInfo.Current.RscSetList.SelectedResourceSet, listName, comment);
+                                                                              set, listName, comment);
                 if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touchpanel)
                 {
                     ImpositionEditorTouchFactory factoryTouch = new ImpositionEditorTouchFactory(_impModel,
-                                                                                                 ResourceSetInfo.Current.RscSetList.SelectedResourceSet, listName, comment);
+                                                                                                 set, listName, comment);
                     factoryTouch.ShowEditDialog();
                 }
                 else
