@@ -70,6 +70,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get 
             {
                 // もしも切り上げならば 1になる場合は currentを切り下げとしてそのまま引数を除算する
+                if (this.Model.TotalCount == 0)
+                {
+                    return 0;
+                }
                 return (int)Math.Floor((double)((this.Model.CurrentCount*100)/this.Model.TotalCount));
             }
             set
