@@ -132,6 +132,18 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                                                                        resName,
 																       (result, pages) =>
 																       {
+                                                                           // A reply for a resource that is no longer selected is dropped.
+                                                                           if (resName != _resName)
+                                                                           {
+                                                                               return;
+                                                                           }
+                                                                           if (!result)
+                                                                           {
+                                                                               Logger.Error("failed to get job resource thumbnail count: type={0}, resSet={1}, resName={2}, result={3}", _nType, _resSet, resName, result);
+                                                                               ResThumbImages = null;
+                                                                               ThumbImages_CollectionChanged(null, null);
+                                                                               return;
+                                                                           }
                                                                            // With preview off, only one placeholder item is
                                                                            // made, whatever count the service returns.
                                                                            if (JobInfo.Current.EnablePreview == false)
