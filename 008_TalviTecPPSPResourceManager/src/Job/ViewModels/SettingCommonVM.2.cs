@@ -1817,6 +1817,9 @@ using TalviTec.PPSP.Framework;
             // 再表示ボタンのコマンド
             (RedispCommand as RedispCommandImpl).RaiseCanExecuteChanged();
 
+            // Recipe Central 編集ボタンのコマンド
+            (RecSet_EditCommand as RecSetEditCommandImpl).RaiseCanExecuteChanged();
+
             // 参照ボタンのコマンド
             (LCDSReferenceCommand as LCDSReferenceCommandImpl).RaiseCanExecuteChanged();
         }
