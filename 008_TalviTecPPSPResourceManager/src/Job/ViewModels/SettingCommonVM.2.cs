@@ -38,7 +38,8 @@ using TalviTec.PPSP.Framework;
             // Rights can change while the screen stays open, so every button visibility that calls
             // HasAuthority is raised again on any logon state change. A new authority-based
             // visibility property must be added to this list too, or its button will stay stale.
-            SystemState.LogonState.PropertyChanged += (sender, e) =>
+            // The handler is registered weakly, so LogonState does not keep this instance reachable.
+            System.ComponentModel.PropertyChangedEventManager.AddHandler(SystemState.LogonState, (sender, e) =>
             {
                 OnPropertyChanged("IsNewVisibleMode");
                 OnPropertyChanged("IsEditVisibleMode");
@@ -48,7 +49,7 @@ using TalviTec.PPSP.Framework;
                 OnPropertyChanged("IsExportVisibleMode");
                 OnPropertyChanged("IsImportVisibleMode");
                 OnPropertyChanged("IsReLoadVisibleMode");
-            };
+            }, string.Empty);
         }
 
         #endregion

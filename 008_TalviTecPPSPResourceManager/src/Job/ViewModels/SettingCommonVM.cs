@@ -10,6 +10,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Input;
 using System.Windows;
 using TalviTec.PPSP.Framework.ViewModels;
@@ -68,9 +69,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             // Any property change on the logon state, whatever its name, re-raises change
             // notification for all eight authority-dependent visibility properties. Their getters
             // call HasAuthority afresh, so a different user or authority set shows up in the
-            // buttons. IsVisibleMode ignores authority and is not in the list. The lambda captures
-            // this instance, so LogonState keeps it reachable while the handler stays subscribed.
-            SystemState.LogonState.PropertyChanged += (sender, e) =>
+            // buttons. IsVisibleMode ignores authority and is not in the list. The handler is
+            // registered weakly, so LogonState does not keep this instance reachable.
+            PropertyChangedEventManager.AddHandler(SystemState.LogonState, (sender, e) =>
             {
                 OnPropertyChanged("IsNewVisibleMode");
                 OnPropertyChanged("IsEditVisibleMode");
@@ -80,7 +81,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                 OnPropertyChanged("IsExportVisibleMode");
                 OnPropertyChanged("IsImportVisibleMode");
                 OnPropertyChanged("IsReLoadVisibleMode");
-            };
+            }, string.Empty);
         }
         #region 表示属性
 
