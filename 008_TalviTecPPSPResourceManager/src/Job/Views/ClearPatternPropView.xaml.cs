@@ -29,8 +29,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
 
             ClearPatternGrid.Loaded += ClearPatternGrid_Loaded;
 
-            // Each constructed view adds its own handler for ClearPatternListFocus.
-            ServiceLocator.Event.AddEventHandler("ClearPatternListFocus", ClearPatternGridFocus);
+            // Each loaded view adds its own handler for ClearPatternListFocus and removes it when unloaded.
+            Loaded += (s, e) => ServiceLocator.Event.AddEventHandler("ClearPatternListFocus", ClearPatternGridFocus);
+            Unloaded += (s, e) => ServiceLocator.Event.RemoveEventHandler("ClearPatternListFocus", ClearPatternGridFocus);
 
         }
 

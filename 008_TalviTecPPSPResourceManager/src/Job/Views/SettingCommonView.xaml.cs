@@ -26,8 +26,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
             // per view even if the grid is loaded again.
             this.dgRecList.Loaded += this.dgRecList_Loaded;
 
-            //Add EventHandler.
-            ServiceLocator.Event.AddEventHandler("JobRecListFocus", this.JobResourceListFocus);
+            //Add EventHandler while loaded; it is removed when unloaded.
+            this.Loaded += (s, e) => ServiceLocator.Event.AddEventHandler("JobRecListFocus", this.JobResourceListFocus);
+            this.Unloaded += (s, e) => ServiceLocator.Event.RemoveEventHandler("JobRecListFocus", this.JobResourceListFocus);
 
             dgRecList.MouseDoubleClick += JobRecList_MouseDoubleClick;
 
