@@ -50,8 +50,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
 			// Only digits, '.', '*', '?' and lowercase a to z survive. For example "Ab-1.x?"
 			// becomes "b1.x?". Uppercase letters are removed, not converted.
 			string temp =Regex.Replace(txt.Text, "[^0-9.*?a-z]", string.Empty);
+			int caret = Regex.Replace(txt.Text.Substring(0, txt.CaretIndex), "[^0-9.*?a-z]", string.Empty).Length;
 
 			txt.Text = temp;
+			txt.CaretIndex = caret;
 			_isProcessing = false;
 		}
 	}
