@@ -59,9 +59,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
             }
             else
             {
-                // Only the numpad decimal or the dot code passes here; every other key that
+                // Only Tab, the numpad decimal or the dot code passes here; every other key that
                 // reaches this branch is rejected.
-                if (e.Key == Key.Decimal || (KeyHelper.IsUnknownKey(e.Key) && code == DEF_KEY_DOT))
+                if (e.Key == Key.Tab || e.Key == Key.Decimal || (KeyHelper.IsUnknownKey(e.Key) && code == DEF_KEY_DOT))
                 {
                     e.Handled = false;
                 }
@@ -71,7 +71,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
                 }
                 // Checked last so it overrides the line above: once the box holds a point, for
                 // example "12.5", a further point is refused.
-                if (tb.Text.Contains("."))
+                if (e.Key != Key.Tab && tb.Text.Contains("."))
                 {
                     e.Handled = true;
                 }
