@@ -60,8 +60,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
         private void JobRecList_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
             // Editing by double-click is suppressed while the model is in job-property mode. vm
-            // must already be set by a subclass, or this line throws.
-            if (!vm._model.IsJobProp)
+            // is null until a subclass assigns it, so a double-click before then is ignored.
+            if (vm != null && !vm._model.IsJobProp)
             {
                 this.vm.EditCommand.Execute(this.vm);
             }
