@@ -383,9 +383,13 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
         /// </summary>
         private void UpLoadImportFile(ObservableCollection<TalviTec.PPSP.Framework.Models.FileSelection.FileItem> fileItems, Action<bool> completed)
         {
-            // The name taken before the first dot is used only for validation here; ImportFile
-            // works out the import name again itself.
-            string aPaperSizeName = fileItems[0].Name.Split(new char[] { '.' })[0];
+            // The name is chosen as ImportFile chooses it and is used only for validation here;
+            // ImportFile works out the import name again itself.
+            string aPaperSizeName = this.PaperSizeName;
+            if (this.FileItemsTotalNum > 1)
+            {
+                aPaperSizeName = fileItems[0].Name.Split(new char[] { '.' })[0];
+            }
             this.ValidatePaperSizeResourceImport(aPaperSizeName, this._PaperSizeComment, delegate (bool result_data) {
                 if (result_data)
                 {
