@@ -212,7 +212,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
         }
 
         /// <summary>
-        /// Saves the working copy in a fixed order: a zero-size check on the displayed width and
+        /// Saves the working copy in a fixed order: a zero-size check on the stored width and
         /// height, then name and comment validation by the manager, then an add or edit request.
         /// Some detail codes lead to a confirmation and a second, forced attempt. completed(true)
         /// follows a successful save, and also follows several error messages once the user presses
@@ -223,11 +223,11 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
         {
             try
             {
-                // Parses the text produced by the size getters. Example: a stored width of 0 that
-                // displays as a plain zero makes this condition true. The error message is shown,
+                // Checks the stored integers behind the size fields, whatever their display form.
+                // Example: a stored width of 0 makes this condition true. The error message is shown,
                 // completed(false) runs when it closes, and nothing is sent to the printer.
-                if ((double.Parse(PaperSizeWidth) == 0)
-                 || (double.Parse(PaperSizeHeight) == 0))
+                if ((_paperNewItem.nPaperSizeWidth == 0)
+                 || (_paperNewItem.nPaperSizeHeight == 0))
                 {
                     AsyncMessage.ShowErrorMessage((sender, e) =>
                     {
@@ -241,7 +241,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             }
             catch (Exception ex)
             {
-                // If either string does not parse as a double, the exception is only logged. Apply
+                // Any exception from the check is only logged. Apply
                 // then continues to validation without the zero check.
                 Logger.Error(ex.StackTrace);
             }
