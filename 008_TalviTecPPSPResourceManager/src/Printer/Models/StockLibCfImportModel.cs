@@ -520,7 +520,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                     }
                     else
                     {
-                        if (sourceType == FileSelectionSourceType.Client && fileItems.Count == 0)
+                        if (sourceType == FileSelectionSourceType.Client)
                         {
                             // UIサーバーにあるTemp削除
                             TalviTec.PPSP.Services.ServiceLocator.File.RemoveTempFolder(uploadPath.ToString(), delegate(ServiceResult res) { });
