@@ -1335,10 +1335,17 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                         // Applies only on products that show the print mode settings. A width
                         // above 10 whole units, such as whole 10 with sub 1 or whole 11 with any
                         // sub, combined with PrintHeadMode 2 shows a warning. The call then ends
-                        // with completed(false) before any job is stopped. int.Parse needs both
-                        // width halves to hold digits.
+                        // with completed(false) before any job is stopped. If either width half
+                        // does not hold digits, the guard is reopened and the call ends with
+                        // completed(false).
                         if (ProductDepend.Current.SpecificSettingsPrintModeVisibility == Visibility.Visible) {
-                            if (int.Parse(PaperSizeWidth_Int) > 10 || (int.Parse(PaperSizeWidth_Int) == 10 && int.Parse(PaperSizeWidth_Num) > 0)) {
+                            int widthInt, widthNum;
+                            if (!int.TryParse(PaperSizeWidth_Int, out widthInt) || !int.TryParse(PaperSizeWidth_Num, out widthNum)) {
+                                this.bOperate = true;
+                                completed(false);
+                                return;
+                            }
+                            if (widthInt > 10 || (widthInt == 10 && widthNum > 0)) {
                                 if (PrintHeadMode == 2) {
                                     AsyncMessage.ShowWarningMessage((sender, e) => {
                                         //警告メッセージ表示後以下の処理に進む
