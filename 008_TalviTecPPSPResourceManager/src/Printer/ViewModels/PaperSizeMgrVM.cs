@@ -493,6 +493,10 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                                 DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
                                                 return;
                                             }
+                                            else
+                                            {
+                                                GetPaperSizeListReload();
+                                            }
                                         }
                                     }
                                     else
@@ -1003,10 +1007,10 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             string strAll = string.Empty;
 
                             // Existing names are scanned. On a clash the jobRes_copyName2 format
-                            // is used with i, which then grows, and j is reset so the following
-                            // entries are compared against the new candidate. Example: if the
-                            // first candidate and the numbered candidate with 1 both exist, the
-                            // name built with 2 is chosen.
+                            // is used with i, which then grows, and j is reset so every entry,
+                            // the first included, is compared against the new candidate.
+                            // Example: if the first candidate and the numbered candidate with 1
+                            // both exist, the name built with 2 is chosen.
                             for (int j = 0; j < nAll; j++)
                             {
                                 strAll = PaperSizeList[j].PaperSizeName;
@@ -1014,7 +1018,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                 {
                                     strRes = string.Format(ApplicationStrings.jobRes_copyName2, strOrg, i);
                                     i++;
-                                    j = 0;
+                                    j = -1;
                                 }
                             }
 
@@ -1141,8 +1145,9 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 {
                     if (result == true)
                     {
-                        // Each source gets its own candidate name. Unlike the single path, the
-                        // existing names are scanned once, and i goes back to 1 after each item.
+                        // Each source gets its own candidate name. As in the single path, the
+                        // existing names are rescanned after each clash, and i goes back to 1
+                        // after each item.
                         for (iCnt = 0; iCnt < selCount; iCnt++)
                         {
                             PaperSizeItemModel selItem = (PaperSizeItemModel)selItems[iCnt];
@@ -1150,12 +1155,13 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             strOrg = selItem.PaperSizeName;
                             strRes = string.Format(ApplicationStrings.jobRes_copyName, strOrg);
 
-                            foreach (PaperSizeItemModel listItem in PaperSizeList)
+                            for (int k = 0; k < PaperSizeList.Count; k++)
                             {
-                                if (strRes.Equals(listItem.PaperSizeName))
+                                if (strRes.Equals(PaperSizeList[k].PaperSizeName))
                                 {
                                     strRes = string.Format(ApplicationStrings.jobRes_copyName2, strOrg, i);
                                     i++;
+                                    k = -1;
                                 }
                             }
 
@@ -1523,7 +1529,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     {
                         bRetry = true;
     
-                        setMultiDict.Add("Count", count);
+                        setMultiDict.Add("Count", count - nID);
 
                         // num renumbers the resent entries from 0. Example: count 5 and nID 2
                         // resend originals 2, 3 and 4 as IDs 0, 1 and 2; originals 0 and 1 are not
@@ -1622,7 +1628,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                     // 5件目まではメッセージ連結
                                     if (m < 5)
                                     {
-                                        sResMessage = sResMessage + "- " + selNodes[nID_Err] + "\n";
+                                        sResMessage = sResMessage + "- " + selNodes[nID_Err + nID] + "\n";
                                     }
                                 }
                                 else
