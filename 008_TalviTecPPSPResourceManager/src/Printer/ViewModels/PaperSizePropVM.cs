@@ -37,14 +37,13 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
         }
 
         /// <summary>
-        /// Returns the inverse of the model's IsEditMode, so it is true while the model is not in
-        /// edit mode.
+        /// Returns the model's IsEditMode, so it is true while the model is in edit mode.
         /// </summary>
         public bool IsEditMode
         {
             get
             {
-                return !this._model.IsEditMode;
+                return this._model.IsEditMode;
             }
         }
 
