@@ -841,9 +841,8 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 
         public void DeleteStockList(List<string> lists)
         {
-            // count comes from the current grid selection, while names are read from lists. The
-            // two are expected to have the same length.
-            int count = StockListSelectedItems.Count;
+            // count and names both come from lists, so they always have the same length.
+            int count = lists.Count;
             string rscName = string.Empty;
 
             if (count > 0)
@@ -1212,14 +1211,21 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 
                         // Builds a free copy name. The first candidate uses the jobRes_copyName
                         // format. Each clash switches to the numbered format starting at 1. The
-                        // scan is a single pass in list order, so a clash with a name that
-                        // appeared earlier in the list is not detected.
-                        foreach (StockResourceListItemModel _item in StockList)
+                        // scan restarts after each clash, so the final name matches no listed
+                        // stock.
+                        bool clash = true;
+                        while (clash)
                         {
-                            if (strRes.Equals(_item.StockName))
+                            clash = false;
+                            foreach (StockResourceListItemModel _item in StockList)
                             {
-                                strRes = string.Format(ApplicationStrings.jobRes_copyName2, strOrg, i);
-                                i++;
+                                if (strRes.Equals(_item.StockName))
+                                {
+                                    strRes = string.Format(ApplicationStrings.jobRes_copyName2, strOrg, i);
+                                    i++;
+                                    clash = true;
+                                    break;
+                                }
                             }
                         }
 
