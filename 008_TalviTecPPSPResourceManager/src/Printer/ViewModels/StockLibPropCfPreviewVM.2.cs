@@ -146,9 +146,9 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
         /// </summary>
         private uint GetValueByFace(uint front, uint back, bool sameAsFront)
         {
-            // The SameSide flag passed in does not take part in the choice. The back preview
-            // always shows the back value, even if it equals the front one.
-            if (IsFront()) {
+            // When the SameSide flag is set, the back preview shows the front value; otherwise
+            // it shows the back value.
+            if (IsFront() || sameAsFront) {
                 return front;
             } else {
                 return back;
