@@ -3,7 +3,7 @@
  * StockLibPropCfModel and resolved for the face currently chosen. Each item has a use flag
  * compared against 1, fixed sizes built from millimetre constants through MmToCep, and positions
  * that GetValueByFace picks from the model's first or second value depending on whether FaceType
- * is FACE_ONLY. The dot properties convert those positions with CepToDot. Changing FaceType
+ * is FACE_ONLY or the item's SameSide1 flag is set. The dot properties convert those positions with CepToDot. Changing FaceType
  * refreshes every property at once and raises OnFaceTypeChanged, while changes to single model
  * values reach bindings through the DependentProperty attributes wired up in the constructor.
  */
@@ -204,12 +204,12 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
         /// <param name="front">is Front face value</param>
         /// <param name="back">is Back face value</param>
         /// <param name="sameAsFront">if True, same setting as front page</param>
-        /// <returns>If the face is front, the method returns Front setting. Otherwise return Back setting.</returns>
+        /// <returns>If the face is front or sameAsFront is set, the method returns Front setting. Otherwise return Back setting.</returns>
         private UInt32 GetValueByFace(UInt32 front, UInt32 back, bool sameAsFront)
         {
             // Every face-dependent position passes its model pair through here, so the face switch
-            // for all printed items is decided in one place by IsFront.
-            return this.IsFront() ? front : back;
+            // for all printed items is decided in one place by IsFront and sameAsFront.
+            return (this.IsFront() || sameAsFront) ? front : back;
         }
 
         #endregion
@@ -411,8 +411,9 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
         {
             get
             {
-                // Picks HorSize1 on the front and HorSize2 on the back; SameSide1 is listed as a
-                // dependency, so a change to it also refreshes this value.
+                // Picks HorSize1 on the front, and on the back while SameSide1 is set, else
+                // HorSize2; SameSide1 is listed as a dependency, so a change to it also refreshes
+                // this value.
                 return this.GetValueByFace(this.Model.RegistMark_HorSize1, this.Model.RegistMark_HorSize2, this.Model.RegistMark_SameSide1);
             }
         }
