@@ -589,6 +589,14 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                     _model.VerticlePos_ROF    = _model.Defaultdict.Get<uint>("VerticlePos_ROF");
                                     _model.DuplexMark_HorizonPos  = _model.Defaultdict.Get<uint>("DuplexMark_HorizonPos");
                                     _model.DuplexMark_VerticlePos = _model.Defaultdict.Get<uint>("DuplexMark_VerticlePos");
+                                    OnPropertyChanged("HorizonPos_ROF");
+                                    OnPropertyChanged("VerticlePos_ROF");
+                                    OnPropertyChanged("DuplexMark_HorizonPos");
+                                    OnPropertyChanged("DuplexMark_VerticlePos");
+                                }
+                                else
+                                {
+                                    OnPropertyChanged("StockPinHole");
                                 }
                             }; 
                                 
@@ -1473,7 +1481,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 double siz_hor1;
                 siz_hor1 = StockPinHole == 1 ? 53 : 120;
 
-                uint ret = _model.PaperWidthValue - (uint)(siz_hor1 * 14400 / 600);
+                uint ret = _model.PaperWidthValue * 600 / 14400 - (uint)siz_hor1;
 
                 return ret;
             }
@@ -1546,7 +1554,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 // position，verticle size，Non pinhole
                 double siz_ver1;
                 siz_ver1 = StockPinHole == 1 ? 684 : 752;
-                uint ret = _model.PaperLengthValue - (uint)(siz_ver1 * 14400 / 600);
+                uint ret = _model.PaperLengthValue * 600 / 14400 - (uint)siz_ver1;
                 if (ret > 3000)
                 {
                     ret = 3000;
