@@ -614,6 +614,12 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                         else
                             _isExistInterposer2 = bResult;
                         this.OnPropertyChanged("InterposerTraySelect");
+                        this.OnPropertyChanged("PostDevice2");
+                        this.OnPropertyChanged("Margin_PD2_0");
+                        this.OnPropertyChanged("Margin_PD2_1");
+                        this.OnPropertyChanged("Margin_PD3_1");
+                        this.OnPropertyChanged("Margin_PD3_2");
+                        this.OnPropertyChanged("Margin_PD3_3");
                     }
                 });
             });
@@ -731,6 +737,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
             OnPropertyChanged("PostDevice4");
             OnPropertyChanged("Margin_PD4");
             OnPropertyChanged("PostDevice4_1");
+            OnPropertyChanged("InterposerTraySelect");
         }
         #endregion
     }
