@@ -593,13 +593,19 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                         }
                         else
                         {
-                            // Without a D finisher Interposer2 is set true regardless of whether
-                            // Tray_9th was found.
-                            _isExistInterposer2 = true;
+                            // Without a D finisher Interposer2 follows whether Tray_9th was found.
+                            _isExistInterposer2 = bResult;
                         }
-                        // Only PostDevice3 is re-raised here; other bindings rely on the
-                        // notifications already sent by GetPrePostDeviceList.
+                        // PostDevice3 and the keys that read Interposer2 are re-raised here;
+                        // other bindings rely on the notifications already sent by
+                        // GetPrePostDeviceList.
                         OnPropertyChanged("PostDevice3");
+                        OnPropertyChanged("PostDevice2");
+                        OnPropertyChanged("Margin_PD2_0");
+                        OnPropertyChanged("Margin_PD2_1");
+                        OnPropertyChanged("Margin_PD3_1");
+                        OnPropertyChanged("Margin_PD3_2");
+                        OnPropertyChanged("Margin_PD3_3");
                     }
                 });
             });
