@@ -161,7 +161,12 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Views
         {
             // Type 1 is passed as given. The name and comment come from the single current
             // selection, while the list of items covers the whole multi-selection, so with no
-            // selection this line dereferences null.
+            // selection nothing is exported.
+            if (this._model.PaperSizeSelect == null)
+            {
+                return;
+            }
+
             this._exportModel = new PaperSizeExportModel(1, this._model.PaperSizeSelect.PaperSizeName, this._model.PaperSizeSelect.PaperSizeComment, this._model.PaperSizeSelectedItems);
             // The dialog is built only inside the load callback, after the export model has
             // finished loading; a false result shows nothing.
