@@ -50,10 +50,12 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Views
             // act on.
             this.DataContextChanged += (s, e) =>
             {
+                if (_vm != null) _vm.OnSelectedItemsChanged -= OnItemsSelectedChanged;
                 _vm = this.DataContext as StockLibMgrVM;
                 if (_vm != null)
                 {
                     _model = _vm.Model as StockLibMgrModel;
+                    _vm.OnSelectedItemsChanged += OnItemsSelectedChanged;
                 }
             };
         }
