@@ -41,6 +41,13 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Views
             // DataContext Change
             DataContextChanged += (s, e) =>
             {
+                // Detach from the previous ViewModel
+                StockLibPropCfPreviewVM oldVm = e.OldValue as StockLibPropCfPreviewVM;
+                if (oldVm != null)
+                {
+                    oldVm.OnFaceTypeChanged -= Vm_OnFaceTypeChanged;
+                }
+
                 // Get ViewModel
                 StockLibPropCfPreviewVM vm = DataContext as StockLibPropCfPreviewVM;
                 // Any other DataContext type is ignored, so no face-type redraw is wired up for
@@ -51,13 +58,18 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Views
                 }
 
                 // ViewModel Face Type Change
-                vm.OnFaceTypeChanged += (sdr, args) =>
-                {
-                    // Each DataContextChanged that supplies a view model adds another handler; a
-                    // view model that is set again gets the redraw more than once.
-                    SetConnection();
-                };
+                // The handler is removed before it is added, so a view model holds it only once.
+                vm.OnFaceTypeChanged -= Vm_OnFaceTypeChanged;
+                vm.OnFaceTypeChanged += Vm_OnFaceTypeChanged;
             };
+        }
+
+        /// <summary>
+        /// ViewModel Face Type Changed: redraws the connector lines.
+        /// </summary>
+        private void Vm_OnFaceTypeChanged(object sender, EventArgs e)
+        {
+            SetConnection();
         }
 
         /// <summary>
