@@ -185,6 +185,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
 
                         });
                         Status = StatusType.UnExecute;
+                        (Dialog.DataContext as DialogViewModel).IsBusyState = false;
                         return;
                     }
                     else
@@ -237,6 +238,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                                 });
                                 // #1631 end
                                 Status = StatusType.UnExecute;
+                                (Dialog.DataContext as DialogViewModel).IsBusyState = false;
 
                                 return;
                             }
