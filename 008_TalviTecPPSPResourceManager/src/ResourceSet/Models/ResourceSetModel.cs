@@ -161,7 +161,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                     }
                     break;
                 // A set that is in use can still be removed: on OK the delete runs again with
-                // force on. Cancel leaves completed uncalled, so the caller never gets a result.
+                // force on. Cancel reports failure through completed.
                 case (int)RESOURCESET_ERROR.CEP_RSC_ERR_RSCSET_USING:
                     AsyncMessageViewBase.NotifyEventHandler CompletedEvent = (s, e) =>
                     {
@@ -169,6 +169,10 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                         {
                             // Errors from the forced retry come back through this same method.
                             ResourceSetDelete(rscSetName, true, completed);
+                        }
+                        else if (completed != null)
+                        {
+                            completed.Invoke(false);
                         }
                     };
                     AsyncMessage.ShowWarningMessage(CompletedEvent, "resourceset_using_deleteerror", rscSetName);
