@@ -259,6 +259,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                 {
                     // エラー表示
                     viewErrorDialog(nDetail, completed, recSetSrc, recSetDist);
+                    return;
                 }
                 else
                 {
@@ -338,9 +339,13 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                             // レソースセットの参照するフィルタを削除せずにレソースセットを再構築
                             EditResourceSet(recSetSrc, recSetDist, true, completed);
                         }
+                        else
+                        {
+                            completed(false);
+                        }
                     }, "resourceset_using_settingwarning", Item.ResourceSetName);
                     // This returns before completed(false), so a retried edit reports its own
-                    // result.
+                    // result and a declined warning reports false.
                     return;
                 default:
                     // ユーザーに通知
