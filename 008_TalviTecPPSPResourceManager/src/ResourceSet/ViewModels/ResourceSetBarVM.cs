@@ -18,10 +18,15 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.ViewModels
         public ResourceSetBarVM() : base()
         {
             var model = ResourceSetInfo.Current.RscSetList;
-            // The handler is never removed, so the shared list keeps this view model alive as long
-            // as the list lives.
+            // The handler holds this view model only weakly, so the shared list does not keep it
+            // alive.
+            var weakSelf = new System.WeakReference(this);
             model.ResourceSetChanged += (s,e) => { 
-                OnPropertyChanged("SelectedResourceSet");
+                var self = weakSelf.Target as ResourceSetBarVM;
+                if (self != null)
+                {
+                    self.OnPropertyChanged("SelectedResourceSet");
+                }
             };
 
             // Busy is set before the load starts so the bar is marked busy until the callback
