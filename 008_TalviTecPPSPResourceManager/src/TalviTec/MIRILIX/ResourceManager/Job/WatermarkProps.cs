@@ -368,6 +368,12 @@ namespace TalviTec.PPSP.ResourceManager.Job
             // 初期化処理
             InitEdit();
 
+            if (this.dialogView == null)
+            {
+                this.CancelOpening();
+                return;
+            }
+
             // 管理者でないなら編集メニューを無効化
             dialogView.DisableContentExecute(
                 dialogView.DialogContent,
