@@ -20,6 +20,7 @@ namespace TalviTec.ResourceManager.PPSP.Cms
         private uint _deviceType;
         private CMSProgressModel model;
         private uint _jobId;
+        private bool _hasJobId;
         private bool _isAutoWindowClose;
 
         private string _progressMes = string.Empty;
@@ -54,6 +55,7 @@ namespace TalviTec.ResourceManager.PPSP.Cms
             set 
             {
                 _jobId = value;
+                _hasJobId = true;
                 model.JobId = _jobId;
                 SetButtonEnable(true);
             }
@@ -111,8 +113,9 @@ namespace TalviTec.ResourceManager.PPSP.Cms
                         vm.PrintWindowClose(sender, e);
                     };
 
-                    // Print phases start with Cancel disabled; the JobId setter enables it once
-                    // the job id arrives. All other phases keep Cancel as created.
+                    // Print phases start with Cancel disabled unless a job id has already arrived;
+                    // otherwise the JobId setter enables it once the job id arrives. All other
+                    // phases keep Cancel as created.
                     switch (_startSource)
                     {
                         case PROGRESS_TYPE.CREATION_PRINT:                        
@@ -122,7 +125,7 @@ namespace TalviTec.ResourceManager.PPSP.Cms
                         case PROGRESS_TYPE.FWASCAN_PRINT:
                         case PROGRESS_TYPE.PLATENSCAN_PRINT:
                         case PROGRESS_TYPE.ACQSCREATION_PRINT:
-                            SetButtonEnable(false);
+                            SetButtonEnable(_hasJobId);
                             break;   
                         case PROGRESS_TYPE.FWACREATION_CREATRESULT:
                         case PROGRESS_TYPE.PLATENCREATION_CREATRESULT:
@@ -148,8 +151,8 @@ namespace TalviTec.ResourceManager.PPSP.Cms
 
         public void SetButtonEnable(bool isEnable)
         {
-            // Before the view exists there is no button to change, so early calls, such as setting
-            // JobId before loading finishes, have no effect on the button.
+            // Before the view exists there is no button to change; a JobId set before loading
+            // finishes is applied when the view is built.
             if (_dialogView != null)
             {
                 
