@@ -19,17 +19,20 @@ namespace TalviTec.PPSP.Controls
             base.OnAttached();
             // The lookup waits for Loaded so that the items exist. It repeats on every Loaded.
             // With no match, Visibility changes are ignored.
-            AssociatedObject.Loaded += (s, e) =>
+            AssociatedObject.Loaded += OnAssociatedObjectLoaded;
+        }
+        private void OnAssociatedObjectLoaded(object s, RoutedEventArgs e)
+        {
+            _item = AssociatedObject.Items.OfType<MenuItem>().ToList().FirstOrDefault(x => x.KeyName == KeyName);
+            if (_item != null)
             {
-                _item = AssociatedObject.Items.OfType<MenuItem>().ToList().FirstOrDefault(x => x.KeyName == KeyName);
-                if (_item != null)
-                {
-                    _item.Visibility = Visibility;
-                }
-            };
+                _item.Visibility = Visibility;
+            }
         }
         protected override void OnDetaching()
         {
+            AssociatedObject.Loaded -= OnAssociatedObjectLoaded;
+            _item = null;
             base.OnDetaching();
         }
         public string KeyName { get; set; }
