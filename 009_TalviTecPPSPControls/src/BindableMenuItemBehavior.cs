@@ -16,6 +16,11 @@ namespace TalviTec.PPSP.Controls
         private MenuItem _item = null;
 
         /// <summary>
+        /// Loadedハンドラ
+        /// </summary>
+        private RoutedEventHandler _loadedHandler = null;
+
+        /// <summary>
         /// Visibilityプロパティ
         /// </summary>
         public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register("Visibility", typeof(Visibility), typeof(BindableMenuItemBehavior), new PropertyMetadata(delegate(DependencyObject d, DependencyPropertyChangedEventArgs e) { ((BindableMenuItemBehavior)d).OnVisibilityChanged(e); }));
@@ -93,8 +98,13 @@ namespace TalviTec.PPSP.Controls
             base.OnAttached();
             // The matching child is looked up on Loaded, not on attach, because the menu's items
             // may not exist yet; until then value changes are kept only on the behaviour.
-            this.AssociatedObject.Loaded += (s, e) =>
+            this._loadedHandler = (s, e) =>
                 {
+                    if (_item != null)
+                    {
+                        _item.Checked -= new RoutedEventHandler(CheckedChanged);
+                        _item.Unchecked -= new RoutedEventHandler(CheckedChanged);
+                    }
                     // Takes the first direct child whose KeyName equals this KeyName; deeper
                     // submenu items are not searched, and without a match the behaviour does
                     // nothing.
@@ -111,9 +121,15 @@ namespace TalviTec.PPSP.Controls
                         _item.Unchecked += new RoutedEventHandler(CheckedChanged);
                     }
                 };
+            this.AssociatedObject.Loaded += this._loadedHandler;
         }
         protected override void OnDetaching()
         {
+            if (this._loadedHandler != null)
+            {
+                this.AssociatedObject.Loaded -= this._loadedHandler;
+                this._loadedHandler = null;
+            }
             if (_item!=null)
             {
                 // Removing a newly created delegate works because delegates of the same method and
