@@ -77,23 +77,26 @@ namespace TalviTec.PPSP.Controls
 
 			// The tab is looked up on Loaded because Items may not be filled in when OnAttached
 			// runs. A control that loads more than once repeats the lookup.
-			AssociatedObject.Loaded += (s, e) =>
-			{
-				// Matches on KeyName, so TabItem here refers to a type in this namespace that has
-				// that property. If no tab matches, bindings are never applied.
-				_tabItem =
-					AssociatedObject.Items.OfType<TabItem>().ToList().FirstOrDefault(x => x.KeyName == KeyName);
+			AssociatedObject.Loaded += AssociatedObject_Loaded;
+		}
 
-				if (_tabItem != null)
-				{
-					_tabItem.Header = Header;
-					_tabItem.Visibility = Visibility;
-				}
-			};
+		private void AssociatedObject_Loaded(object sender, RoutedEventArgs e)
+		{
+			// Matches on KeyName, so TabItem here refers to a type in this namespace that has
+			// that property. If no tab matches, bindings are never applied.
+			_tabItem =
+				AssociatedObject.Items.OfType<TabItem>().ToList().FirstOrDefault(x => x.KeyName == KeyName);
+
+			if (_tabItem != null)
+			{
+				_tabItem.Header = Header;
+				_tabItem.Visibility = Visibility;
+			}
 		}
 
 		protected override void OnDetaching()
 		{
+			AssociatedObject.Loaded -= AssociatedObject_Loaded;
 			base.OnDetaching();
 		}
 	}
