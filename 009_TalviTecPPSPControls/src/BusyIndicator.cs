@@ -25,6 +25,8 @@ namespace TalviTec.PPSP.Controls
             // overlay can take focus away.
             if (IsBusy)
             {
+                if (_focusedElement != null)
+                    _focusedElement.IsEnabledChanged -= _focusedElement_IsEnabledChanged;
                 UIElement topLevelElement = TalviTec.PPSP.Portability.Application.Current.RootVisual;
                 if (topLevelElement != null)
                 {
