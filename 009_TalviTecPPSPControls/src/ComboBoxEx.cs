@@ -187,8 +187,8 @@ namespace TalviTec.PPSP.Controls
         {
             this.DefaultStyleKey = typeof(ComboBoxEx);
             ControlBuilder = new Controls.Helper.ControlBuilder(this);
-            // Every item added or replaced must implement IItemControl, because the foreach cast
-            // throws otherwise.
+            // Every item added, replaced or reset must implement IItemControl, because the foreach
+            // cast throws otherwise.
             this.ItemContainerGenerator.ItemsChanged += new System.Windows.Controls.Primitives.ItemsChangedEventHandler(ItemContainerGenerator_ItemsChanged);
             // Any left click on the control toggles the popup.
             this.MouseLeftButtonUp += new MouseButtonEventHandler(ComboBoxEx_MouseLeftButtonUp);
@@ -208,6 +208,7 @@ namespace TalviTec.PPSP.Controls
             {
                 case System.Collections.Specialized.NotifyCollectionChangedAction.Add:
                 case System.Collections.Specialized.NotifyCollectionChangedAction.Replace:
+                case System.Collections.Specialized.NotifyCollectionChangedAction.Reset:
                     foreach (IItemControl child in Items)
                     {
                         child.ParentControl = this;
@@ -257,6 +258,14 @@ namespace TalviTec.PPSP.Controls
 
             contentPresenter = GetTemplateChild(ElementContentPresenter) as System.Windows.Controls.ContentPresenter;
             contentPresenterBorder = GetTemplateChild(ElementContentPresenterBorder) as System.Windows.Controls.Border;
+
+            IItemControl selectedTitle = SelectedItem as IItemControl;
+            if ((contentPresenter != null) && (selectedTitle != null))
+            {
+                UIElement title = selectedTitle.CloneItemTitle();
+                title.IsHitTestVisible = false;
+                contentPresenter.Content = title;
+            }
         }
 
         void itemsFramework_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
