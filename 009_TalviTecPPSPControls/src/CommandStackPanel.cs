@@ -37,8 +37,8 @@ namespace TalviTec.PPSP.Controls
                     }
 
                     // The unsubscribe is hooked up once, to the first enclosing ChildWindow found.
-                    // Outside a ChildWindow it is retried on every size change and the
-                    // subscription is never removed.
+                    // Outside a ChildWindow it is retried on every size change; the
+                    // subscription is also removed whenever the panel is unloaded.
                     if (_init == false)
                     {
                         var window = Portability.Helper.VisualTreeHelper.FindParent<ChildWindow>(this);
@@ -55,9 +55,21 @@ namespace TalviTec.PPSP.Controls
                     }
                 };
 
-            // Subscribes to the static logon state, which holds this panel alive until the window
-            // closes.
+            // Subscribes to the static logon state while the panel is loaded; it is released on
+            // unload and taken up again on load.
             SystemState.LogonState.PropertyChanged += LogonState_PropertyChanged;
+
+            this.Unloaded += (sender, e) =>
+                {
+                    SystemState.LogonState.PropertyChanged -= LogonState_PropertyChanged;
+                };
+
+            this.Loaded += (sender, e) =>
+                {
+                    SystemState.LogonState.PropertyChanged -= LogonState_PropertyChanged;
+                    SystemState.LogonState.PropertyChanged += LogonState_PropertyChanged;
+                    LogonState_PropertyChanged(this, null);
+                };
         }
 
         private void LogonState_PropertyChanged(object sender, PropertyChangedEventArgs e)
