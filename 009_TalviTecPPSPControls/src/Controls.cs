@@ -99,6 +99,13 @@ namespace TalviTec.PPSP.Controls
         /// </summary>
         private void FindFirstItem()
         {
+            if (_treeViewItem != null)
+            {
+                _treeViewItem.LayoutUpdated -= TreeViewItem_LayoutUpdated;
+                _treeViewItem = null;
+            }
+            LayoutUpdated -= TreeView_LayoutUpdated;
+
             if (SelectedItemTree == null)
             {
                 return;
@@ -219,8 +226,8 @@ namespace TalviTec.PPSP.Controls
         private void TreeViewItem_LayoutUpdated(object sender, EventArgs e)
         {
             // One-shot like the tree-level handler. It works only if _treeViewItem has not been
-            // replaced since the subscription, which holds because nothing else moves the walk
-            // while it waits.
+            // replaced since the subscription, which holds because a new path unsubscribes it
+            // before moving the walk.
             _treeViewItem.LayoutUpdated -= TreeViewItem_LayoutUpdated;
 
             foreach (var item in _treeViewItem.Items)
