@@ -20,7 +20,7 @@ namespace TalviTec.PPSP.Controls.Converter
             XElement CmbItemsSetting = xaccess.GetItemsSettingsRoot("ComboBoxItems");
             XElement row = this.GetComboBoxItemGroup(CmbItemsSetting, (string)parameter);
 
-            string[] concText = this.GetResource(row, (string)value).Split('.');
+            string[] concText = (this.GetResource(row, (string)value) ?? string.Empty).Split('.');
 
             if (concText[0] == "ComboStrings")
             {
