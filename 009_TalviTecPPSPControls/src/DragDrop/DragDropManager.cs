@@ -114,6 +114,7 @@ namespace TalviTec.PPSP.Controls.DragDrop
                     // The source is cleared only when a drop lands on a target. A drop outside any
                     // target leaves _dragSource and _lastTarget set until the next DragStart.
                     _dragSource = null;
+                    _lastTarget = null;
                     return;
                 }
             }
