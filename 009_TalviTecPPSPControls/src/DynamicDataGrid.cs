@@ -106,8 +106,8 @@ namespace TalviTec.PPSP.Controls
         /// <summary>
         /// The builder runs first, then the row class is built from the items. For each item,
         /// ToString() gives the property name and the type of Class gives the property type, with
-        /// string used when Class is null. Two items with the same ToString() make Dictionary.Add
-        /// throw.
+        /// string used when Class is null. Items whose ToString() is null are skipped. Two items with
+        /// the same ToString() make Dictionary.Add throw.
         /// </summary>
         public override void EndInit()
         {
@@ -117,13 +117,17 @@ namespace TalviTec.PPSP.Controls
             Dictionary<string, Type> types = new Dictionary<string, Type>();
             foreach (DynamicDataGridItem item in items)
             {
+                if (item.ToString() == null)
+                {
+                    continue;
+                }
                 if (item.Class != null)
                 {
                     types.Add(item.ToString(), item.Class.GetType());
                 }
                 else
                 {
-                    types.Add(item.ToString(), item.ToString().GetType());
+                    types.Add(item.ToString(), typeof(string));
                 }
             }
             Type gridItemType = builder.GetDataGridItemClass(types);
