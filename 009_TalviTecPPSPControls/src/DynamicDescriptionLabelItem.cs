@@ -71,7 +71,7 @@ namespace TalviTec.PPSP.Controls
         public string ItemsKey { get; set; }
 
         public static readonly DependencyProperty ContentProperty =
-           DependencyProperty.Register("DynamicDescriptionLabelItem", typeof(object), typeof(DynamicDescriptionLabelItem));
+           DependencyProperty.Register("Content", typeof(object), typeof(DynamicDescriptionLabelItem));
 
         public object Content
         {
