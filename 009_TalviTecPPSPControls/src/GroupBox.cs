@@ -53,8 +53,10 @@ namespace TalviTec.PPSP.Controls
             }
             set
             {
-                // Each non-null assignment adds the element to the content grid; earlier values
-                // are not removed, so setting Content twice leaves both elements shown.
+                // Each assignment removes the previous element from the content grid and adds
+                // the new non-null one.
+                if (this.content != null)
+                    this.userContentGrid.Children.Remove(this.content);
                 this.content = value;
                 if (this.Content!=null)
                     this.userContentGrid.Children.Add(this.Content);
