@@ -274,6 +274,7 @@ namespace TalviTec.PPSP.Controls.Helper
             {
                 if (usrContent is UIElement)
                 {
+                    headContent.Children.Add(txt);
                     headContent.Children.Add(usrContent as UIElement);
                 }
                 else if (usrContent is String)
