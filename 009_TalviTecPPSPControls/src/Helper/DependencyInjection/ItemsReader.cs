@@ -42,7 +42,10 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
             this.control = control;
             // Throws ArgumentException when no ItemGroup has this ItemsKey, and gives null when
             // the control type has no section.
-            xmlElement = this.itemsSettings.GetElement(this.control, this.control.ItemsKey);
+            if (this.itemsSettings != null)
+            {
+                xmlElement = this.itemsSettings.GetElement(this.control, this.control.ItemsKey);
+            }
         }
 
         public XElement GetItemsSettingsRoot(string controlRootName)
