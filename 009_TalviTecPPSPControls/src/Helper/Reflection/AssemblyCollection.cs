@@ -43,7 +43,7 @@ namespace TalviTec.PPSP.Controls.Helper.Reflection
             for (var current = currentControl; current != null; current = ObjectExproler.GetParent(current))
             {
                 var asm = current.GetType().Assembly;
-                if (!Contains(asm))
+                if (!Contains(asm.FullName))
                 {
                     Add(asm);
                 }
@@ -61,7 +61,7 @@ namespace TalviTec.PPSP.Controls.Helper.Reflection
             }
 
             var asm = cadidate.GetType().Assembly;
-            if (!Contains(asm))
+            if (!Contains(asm.FullName))
             {
                 Add(asm);
             }
