@@ -13,6 +13,7 @@ namespace TalviTec.PPSP.Controls.Helper.Reflection.Emit
     public class DynamicClassBuilder
     {
         ModuleBuilder moduleBuilder = null;
+        FieldBuilder propertyChangedField = null;
 
         /// <summary>
         /// コンストラクタ
@@ -99,6 +100,7 @@ namespace TalviTec.PPSP.Controls.Helper.Reflection.Emit
             FieldBuilder field = dynamicClass.DefineField(
                 "PropertyChanged", typeof(PropertyChangedEventHandler),
                 FieldAttributes.Private);
+            this.propertyChangedField = field;
 
             //イベント構築
             EventBuilder eventBulider = dynamicClass.DefineEvent(
@@ -147,11 +149,24 @@ namespace TalviTec.PPSP.Controls.Helper.Reflection.Emit
             MethodBuilder setMethodBuilder = typeBuilder.DefineMethod(
                 "Set" + propertyName, propertyAttributes, null, new Type[] { propertyType });
             
-            // The setter stores the argument directly and never raises PropertyChanged.
+            // The setter stores the argument and then raises PropertyChanged when a handler is attached.
             ILGenerator setIl = setMethodBuilder.GetILGenerator();
+            LocalBuilder handler = setIl.DeclareLocal(typeof(PropertyChangedEventHandler));
+            System.Reflection.Emit.Label endLabel = setIl.DefineLabel();
             setIl.Emit(OpCodes.Ldarg_0);
             setIl.Emit(OpCodes.Ldarg_1);
             setIl.Emit(OpCodes.Stfld, field);
+            setIl.Emit(OpCodes.Ldarg_0);
+            setIl.Emit(OpCodes.Ldfld, this.propertyChangedField);
+            setIl.Emit(OpCodes.Stloc, handler);
+            setIl.Emit(OpCodes.Ldloc, handler);
+            setIl.Emit(OpCodes.Brfalse, endLabel);
+            setIl.Emit(OpCodes.Ldloc, handler);
+            setIl.Emit(OpCodes.Ldarg_0);
+            setIl.Emit(OpCodes.Ldstr, propertyName);
+            setIl.Emit(OpCodes.Newobj, typeof(PropertyChangedEventArgs).GetConstructor(new Type[] { typeof(string) }));
+            setIl.Emit(OpCodes.Callvirt, typeof(PropertyChangedEventHandler).GetMethod("Invoke"));
+            setIl.MarkLabel(endLabel);
             setIl.Emit(OpCodes.Ret);
 
             //メソッドを登録
