@@ -93,6 +93,11 @@ namespace TalviTec.PPSP.Controls.Helper.Reflection
                 binding.Source = GetStringResourceDictionary(resourceKey, controlThatResourceDictionary);
             }
 
+            if (binding.Source == null)
+            {
+                binding.Source = FindStringResourceDictionary(resourceKey, Application.Current.Resources);
+            }
+
             // When no resource matches, no binding is set and the property keeps its current
             // value, with no error.
             if (binding.Source != null)
@@ -230,8 +235,7 @@ namespace TalviTec.PPSP.Controls.Helper.Reflection
         /// <returns>ResourceDictionary corresponding to the resource type 'String'</returns>
         private static object GetStringResourceDictionary(string resource, object control)
         {
-            // Climbs the parent chain and returns the first dictionary holding a matching holder;
-            // the application resources are searched last.
+            // Climbs the parent chain and returns the first dictionary holding a matching holder.
             for (object parent = control; parent != null; parent = ObjectExproler.GetParent(parent))
             {
                 //存在するResourceはIDictionaryとする。 (system.Object as ResourceDictionaryだと
@@ -248,7 +252,7 @@ namespace TalviTec.PPSP.Controls.Helper.Reflection
                 }
             }
 
-            return FindStringResourceDictionary(resource, Application.Current.Resources);
+            return null;
         }
 
         /// <summary>
@@ -360,11 +364,16 @@ namespace TalviTec.PPSP.Controls.Helper.Reflection
             }
 
             ResourceDictionary rd = dictionary as ResourceDictionary;
-            // Only ResourceDictionary is searched, and only through its merged dictionaries: keys
-            // defined directly in the dictionary itself are never found here.
+            // Only ResourceDictionary is searched: keys defined directly in the dictionary come
+            // first, then its merged dictionaries.
             if (rd == null)
             {
                 return null;
+            }
+
+            if (rd.Contains(resourceKey))
+            {
+                return rd[resourceKey];
             }
 
             foreach (ResourceDictionary merged in rd.MergedDictionaries)
