@@ -35,6 +35,10 @@ namespace TalviTec.PPSP.Controls
             {
                 (sender as Label).Cursor = Cursors.Help;
             }
+            else
+            {
+                (sender as Label).Cursor = null;
+            }
         }
 
         private ExplanationBlock ExplanationBlock { get; set; }
@@ -50,6 +54,7 @@ namespace TalviTec.PPSP.Controls
             {
                 return this.ExplanationBlock;
             }
+            this.ExplanationBlock = null;
             object target = this;
             while (target != null)
             {
