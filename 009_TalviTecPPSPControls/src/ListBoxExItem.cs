@@ -240,9 +240,9 @@ namespace TalviTec.PPSP.Controls
                 VisualStateManager.GoToState(this, "Unfocused", useTransitions);
             }
 
-            // Because the first branch already takes every selected, enabled case,
-            // SelectedUnfocused is never reached.
-            if (IsSelected && IsEnabled)
+            // A selected, enabled item shows Selected while focused and SelectedUnfocused
+            // otherwise.
+            if (IsSelected && _isFocused && IsEnabled)
             {
                 VisualStateManager.GoToState(this, "Selected", useTransitions);
             }
