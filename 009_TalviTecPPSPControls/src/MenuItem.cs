@@ -34,10 +34,10 @@ namespace TalviTec.PPSP.Controls
         public string Resource { get; set; }
 
         public static readonly DependencyProperty IconMarginProperty =
-            DependencyProperty.Register("IconMargin", typeof(Thickness), typeof(ContextMenuItem), null);
+            DependencyProperty.Register("IconMargin", typeof(Thickness), typeof(MenuItem), null);
 
         public static readonly DependencyProperty LabelMarginProperty =
-            DependencyProperty.Register("LabelMargin", typeof(Thickness), typeof(ContextMenuItem), null);
+            DependencyProperty.Register("LabelMargin", typeof(Thickness), typeof(MenuItem), null);
 
         public Thickness IconMargin
         {
