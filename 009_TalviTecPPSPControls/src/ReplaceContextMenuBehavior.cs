@@ -147,7 +147,7 @@ namespace TalviTec.PPSP.Controls
         }
 
         /// <summary>
-        /// Removes the element handlers added in OnAttached.
+        /// Removes the element and menu handlers added in OnAttached.
         /// </summary>
         protected override void OnDetaching()
         {
@@ -156,6 +156,10 @@ namespace TalviTec.PPSP.Controls
                     this.AssociatedObject.LostFocus -= new RoutedEventHandler(AssociatedObject_LostFocus);
                     this.AssociatedObject.Loaded -= new RoutedEventHandler(AssociatedObject_Loaded);
                     this.AssociatedObject.MouseRightButtonUp -= new MouseButtonEventHandler(AssociatedObject_MouseRightButtonUp);
+                }
+                if (this.ContextMenu != null)
+                {
+                    this.ContextMenu.Opening -= new Telerik.Windows.RadRoutedEventHandler(ContextMenu_Opening);
                 }
 
             base.OnDetaching();
