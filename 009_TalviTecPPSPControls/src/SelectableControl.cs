@@ -35,6 +35,8 @@ namespace TalviTec.PPSP.Controls
 
         private FrameworkElement currentContent;
 
+        private bool focusRequested;
+
         public string KeyName { get; set; }
 
         public string StyleResource { get; set; }
@@ -160,6 +162,8 @@ namespace TalviTec.PPSP.Controls
 
         public void changeFocus()
         {
+            focusRequested = false;
+
             FindChildControl(currentContent);
         }
 
@@ -197,10 +201,17 @@ namespace TalviTec.PPSP.Controls
                         })
                     );
 
+                    focusRequested = true;
+
                     break;
                 }
 
                 FindChildControl(childItem as DependencyObject);
+
+                if (focusRequested)
+                {
+                    break;
+                }
             }
 
 
