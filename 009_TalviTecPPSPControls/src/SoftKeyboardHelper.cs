@@ -28,7 +28,9 @@ namespace TalviTec.PPSP.Controls
                 PasswordBox pwd = sender as PasswordBox;
                 if (pwd != null)
                 {
-                    pwd.GotFocus += new RoutedEventHandler(passwordBox_GotFocus);
+                    pwd.GotFocus -= new RoutedEventHandler(passwordBox_GotFocus);
+                    if ((SoftKeyboardManager.KeyCategory)e.NewValue != SoftKeyboardManager.KeyCategory.None)
+                        pwd.GotFocus += new RoutedEventHandler(passwordBox_GotFocus);
                 }
             }
         }
