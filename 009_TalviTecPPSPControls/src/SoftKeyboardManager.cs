@@ -466,7 +466,10 @@ namespace TalviTec.PPSP.Controls
             // A read-only TextBox is never targeted, so Target and the window stay as they were.
             if (target.IsReadOnly) { return; }
 
-            Target = new TextBoxAdapter(target);
+            if (SkbdWindow == null)
+            {
+                Target = new TextBoxAdapter(target);
+            }
             Show(category, closedHandler);
         }
 
@@ -477,14 +480,17 @@ namespace TalviTec.PPSP.Controls
         /// <param name="category">キーボード (入力可能な文字) のカテゴリ</param>
         public void Show(PasswordBox target, KeyCategory category = KeyCategory.All)
         {
-            Target = new PasswordBoxAdapter(target);
+            if (SkbdWindow == null)
+            {
+                Target = new PasswordBoxAdapter(target);
+            }
             Show(category);
         }
 
         private void Show(KeyCategory category, Action closedHandler = null)
         {
             // Only one keyboard can be open at a time; a second Show is ignored without replacing
-            // Target. Both public overloads have already reassigned Target before this check.
+            // Target. Both public overloads only assign Target while no keyboard is open.
             if (SkbdWindow != null)
             {
                 Logger.Debug("softkeyboard already displayed");
@@ -536,11 +542,21 @@ namespace TalviTec.PPSP.Controls
 
             // Root Visual
             FrameworkElement root = fe;
-            // Walks up the visual tree to the hosting Window. If none is found, RootElement keeps
-            // its previous value, and the later uses of root then throw.
+            // Walks up the visual tree to the hosting Window. If none is found, the owning Window
+            // is used instead, and without one the keyboard is not shown.
             while (root != null && !(root is Window))
             {
                 root = VisualTreeHelper.GetParent(root) as FrameworkElement;
+            }
+            bool inWindowTree = root != null;
+            if (root == null)
+            {
+                root = Window.GetWindow(fe);
+            }
+            if (root == null)
+            {
+                Logger.Error("softkeyboard target has no window");
+                return;
             }
             if (root != null)
             {
@@ -552,7 +568,9 @@ namespace TalviTec.PPSP.Controls
 
             // The target's top-left corner in window coordinates positions the highlight and the
             // preview scroll.
-            Point curTargetPos = fe.TransformToAncestor(root).Transform(new Point(0, 0));
+            Point curTargetPos = inWindowTree
+                ? fe.TransformToAncestor(root).Transform(new Point(0, 0))
+                : root.PointFromScreen(fe.PointToScreen(new Point(0, 0)));
             RootElemViewbox = new Rect(0, 0, root.ActualWidth, root.ActualHeight);
             // The window is centred inside the fixed 1024x768 popup, and the highlight adds a 1px
             // border. For example, a 800x600 window with the target at (100,50) gives X = 112-1 =
