@@ -34,7 +34,7 @@ namespace TalviTec.PPSP.Controls
             {
                 if (this.Children.Count != this.RowDefinitions.Count)
                 {
-                    while (this.Children.Count != this.RowDefinitions.Count)
+                    while (this.Children.Count > this.RowDefinitions.Count)
                     {
                         // New definitions are 1*. Definitions that already exist keep their size.
                         this.RowDefinitions.Add(
@@ -63,7 +63,7 @@ namespace TalviTec.PPSP.Controls
             {
                 if (this.Children.Count != this.ColumnDefinitions.Count)
                 {
-                    while (this.Children.Count != this.ColumnDefinitions.Count)
+                    while (this.Children.Count > this.ColumnDefinitions.Count)
                     {
                         this.ColumnDefinitions.Add(
                             new System.Windows.Controls.ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) }
