@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace TalviTec.PPSP.Controls
 {
@@ -328,7 +329,7 @@ namespace TalviTec.PPSP.Controls
                 // text. If SelectedItems is null, nothing is recorded, but the result is still OK.
                 SelectedItems.Clear();
 
-                foreach (Control ctrl in itemsPanel.Children)
+                foreach (UIElement ctrl in itemsPanel.Children)
                 {
                     if (ctrl is CheckBox)
                     {
@@ -355,14 +356,26 @@ namespace TalviTec.PPSP.Controls
 
         private void SelectAll_Click(object sender, RoutedEventArgs e)
         {
-            // Copies the select-all state, including null, to every item box.
+            // Copies the select-all state, including null, to every item box. Once the limit is
+            // on, ticking keeps the boxes already ticked and ticks others only up to SelectableMax.
+            int count = itemsPanel.Children.OfType<CheckBox>().Count(c => c.IsChecked == true);
             foreach (Control ctrl in itemsPanel.Children)
             {
                 if (ctrl is CheckBox)
                 {
+                    if (_enableSelectableMax && (sender as CheckBox).IsChecked == true && (ctrl as CheckBox).IsChecked != true)
+                    {
+                        if (count >= SelectableMax)
+                        {
+                            continue;
+                        }
+                        count++;
+                    }
                     (ctrl as CheckBox).IsChecked = (sender as CheckBox).IsChecked;
                 }
             }
+            UpdateSelectAllCheck();
+            UpdateSelectableMax();
         }
 
         /// <summary>
@@ -439,6 +452,13 @@ namespace TalviTec.PPSP.Controls
         {
             // Set before Closed is raised, so handlers can read the result.
             PopResult = result;
+
+            if (OkCancelVisibility != Visibility.Visible && this.popup.IsOpen)
+            {
+                // popup_Closed calls back here once the popup has shut.
+                this.popup.IsOpen = false;
+                return;
+            }
 
             if (Closed != null)
             {
