@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -312,18 +313,30 @@ namespace TalviTec.PPSP.Controls
         }
 
         /// <summary>
-        /// Copies select-all's state to every item. Setting IsChecked in code raises no Click, so
-        /// the per-item handlers don't run.
+        /// Copies select-all's state to every item. Once the limit is on, ticking keeps the items
+        /// already ticked and ticks others only up to SelectableMax. Setting IsChecked in code
+        /// raises no Click, so the per-item handlers don't run.
         /// </summary>
         private void SelectAll_Click(object sender, RoutedEventArgs e)
         {
+            int count = itemsPanel.Children.OfType<CheckBox>().Count(c => c.IsChecked == true);
             foreach (var child in itemsPanel.Children)
             {
                 if (child is CheckBox)
                 {
+                    if (_enableSelectableMax && (sender as CheckBox).IsChecked == true && (child as CheckBox).IsChecked != true)
+                    {
+                        if (count >= SelectableMax)
+                        {
+                            continue;
+                        }
+                        count++;
+                    }
                     (child as CheckBox).IsChecked = (sender as CheckBox).IsChecked;
                 }
             }
+            UpdateSelectAllCheck();
+            UpdateSelectableMax();
         }
 
         /// <summary>
@@ -399,6 +412,12 @@ namespace TalviTec.PPSP.Controls
         private void ClosePopup(PopupResult result)
         {
             PopResult = result;
+            if (OkCancelVisibility != Visibility.Visible && popup.IsOpen)
+            {
+                // popup_Closed calls back here once the popup has shut.
+                popup.IsOpen = false;
+                return;
+            }
             if (Closed != null)
             {
                 Closed(this, EventArgs.Empty);
