@@ -38,8 +38,12 @@ namespace TalviTec.PPSP.Controls
                 TreeItem treeItem = this.treeView.SelectedItem as TreeItem;
 
                 this.contentView.Children.Clear();
-                // ViewContent must be a UIElement. Otherwise null is added to Children.
-                this.contentView.Children.Add(treeItem.ViewContent as UIElement);
+                // ViewContent is shown only if it is a UIElement. Otherwise the pane stays empty.
+                UIElement viewContent = treeItem.ViewContent as UIElement;
+                if (viewContent != null)
+                {
+                    this.contentView.Children.Add(viewContent);
+                }
             }
         }
     }
