@@ -623,8 +623,7 @@ namespace TalviTec.ClientTool
 
         /// <summary>
         /// Requests the job resource set list with argument 0 and passes the returned array to
-        /// ResourceInfo.Initialize; the response argument is not inspected, so this step reports
-        /// true whenever the callback runs.
+        /// ResourceInfo.Initialize; a failed response reports false without initializing.
         /// </summary>
         private void GetResourceInfo(Action<bool> completed)
         {
@@ -632,6 +631,12 @@ namespace TalviTec.ClientTool
 
             ServiceLocator.Job.GetJobResourceSetList(0, (array, responce) =>
             {
+                if (!responce)
+                {
+                    Logger.Error("GetResourceInfo failed");
+                    completed(false);
+                    return;
+                }
                 ResourceInfo.Initialize(array);
                 completed(true);
 
