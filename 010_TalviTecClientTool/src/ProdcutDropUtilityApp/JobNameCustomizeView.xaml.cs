@@ -159,11 +159,13 @@ namespace TalviTec.ClientTool.ProdcutDropUtilityApp
             // 文字単位でループを回します
             for (int i = 0; i < target.Length; i++)
             {
+                int len = (char.IsHighSurrogate(target[i]) && i + 1 < target.Length && char.IsLowSurrogate(target[i + 1])) ? 2 : 1;
                 // バイト数を取得して加算する
-                byteLength += enc.GetByteCount(target.Substring(i, 1));
+                byteLength += enc.GetByteCount(target.Substring(i, len));
                 if (byteLength <= byteCount)
                 {
-                    charCount++;
+                    charCount += len;
+                    i += len - 1;
                 }
                 else
                 {
