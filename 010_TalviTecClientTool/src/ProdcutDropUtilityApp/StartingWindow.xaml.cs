@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media;
@@ -114,12 +115,25 @@ namespace TalviTec.ClientTool.ProdcutDropUtilityApp
         private BitmapSource BitmapToBitmapSource(DRAWING.Bitmap bitmap)
         {
             // An empty Int32Rect converts the whole bitmap.
-            BitmapSource bitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                bitmap.GetHbitmap(), IntPtr.Zero, new Int32Rect(0, 0, 0, 0),
-                BitmapSizeOptions.FromEmptyOptions());
+            IntPtr hBitmap = bitmap.GetHbitmap();
+            BitmapSource bitmapSource;
+            try
+            {
+                bitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                    hBitmap, IntPtr.Zero, new Int32Rect(0, 0, 0, 0),
+                    BitmapSizeOptions.FromEmptyOptions());
+            }
+            finally
+            {
+                DeleteObject(hBitmap);
+            }
 
             return bitmapSource;
         }
+
+        [DllImport("gdi32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         /// <summary>
         /// Windowで使う文言を管理しているリソースファイルを、Culture情報に応じて切り変える
