@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -172,15 +173,28 @@ namespace TalviTec.ClientTool.ProdcutDropUtilityApp
         /// <returns>System.Windows.Media.ImageSource</returns>
         private System.Windows.Media.Imaging.BitmapSource BitmapToBitmapSource(System.Drawing.Bitmap bitmap)
         {
-            // GetHbitmap allocates a GDI handle that this code never deletes. Each call leaks one
-            // handle, and the copy in the returned BitmapSource does not own it.
-            System.Windows.Media.Imaging.BitmapSource source = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                bitmap.GetHbitmap(),
-                IntPtr.Zero,
-                Int32Rect.Empty,
-                System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+            // GetHbitmap allocates a GDI handle. The copy in the returned BitmapSource does not own
+            // it, so it is deleted once the copy has been made.
+            IntPtr hBitmap = bitmap.GetHbitmap();
+            System.Windows.Media.Imaging.BitmapSource source;
+            try
+            {
+                source = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                    hBitmap,
+                    IntPtr.Zero,
+                    Int32Rect.Empty,
+                    System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+            }
+            finally
+            {
+                DeleteObject(hBitmap);
+            }
             return source;
         }
+
+        [DllImport("gdi32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        private static extern bool DeleteObject(IntPtr hObject);
         #endregion
 
         #endregion
