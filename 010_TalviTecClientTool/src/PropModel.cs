@@ -97,6 +97,13 @@ namespace TalviTec.ClientTool
             ConvertPropertyForServiceSetter(
                 (res) =>
                 {
+                    if (!res)
+                    {
+                        Logger.Error("ConvertPropertyForServiceSetter failed.");
+                        completed(false);
+                        return;
+                    }
+
                     // Query for the named template; CallDefault is true here, while the save
                     // request below sends it as false.
                     var dict = new PropDict();
