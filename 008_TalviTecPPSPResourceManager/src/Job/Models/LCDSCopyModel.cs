@@ -137,6 +137,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _lcdsList = new LCDSListModel(new LCDSManagerModel());
                 _lcdsList.LoadAsync(result =>
                 {
+                    if (!result)
+                    {
+                        completed(false);
+                        return;
+                    }
                     foreach (string name in nameSet)
                     {
                         newName = string.Format(ApplicationStrings.jobRes_copyName, name);
@@ -245,8 +250,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             get
             {
-                // An index past the end falls back to the first resource set.
-                if (this.JobRecSetIndex < this.CopyJobRecSetAll.Count)
+                // An index past the end, or a -1 index, falls back to the first resource set.
+                if (this.JobRecSetIndex >= 0 && this.JobRecSetIndex < this.CopyJobRecSetAll.Count)
                 {
                     return this.CopyJobRecSetAll[this.JobRecSetIndex];
                 }
