@@ -118,6 +118,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // can be checked against the current names.
             _colorList.LoadAsync(result =>
             {
+                if (!result)
+                {
+                    completed(false);
+                    return;
+                }
                 foreach (string oldName in nameSet)
                 {
                     newName = string.Format(ApplicationStrings.jobRes_copyName, oldName);
