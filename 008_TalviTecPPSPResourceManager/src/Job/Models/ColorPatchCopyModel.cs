@@ -132,6 +132,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _colorList = new ColorPatchListModel(new ColorPatchModel());
                 _colorList.LoadAsync((result) =>
                 {
+                    if (!result)
+                    {
+                        completed(false);
+                        return;
+                    }
                     foreach (string n in nameSet)
                     {
                         newName = string.Format(ApplicationStrings.jobRes_copyName
