@@ -93,6 +93,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 this._customList = new CustomNoteListModel(new CustomNoteModel());
                 this._customList.LoadAsync((result) =>
                 {
+                    if (!result)
+                    {
+                        completed(false);
+                        return;
+                    }
                     // Each name gets the copy format; every clash moves to the numbered format and
                     // bumps the counter, which restarts at 1 per source name. The list is walked
                     // again after each clash until no entry matches.
@@ -118,8 +123,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         nameSet_Dist.Add(newName);
                         i = 1;
                     }
-                    // Success is reported without waiting for the copy result and regardless of
-                    // whether the list loaded.
+                    // Success is reported without waiting for the copy result.
                     this.CopyJobResource(type,this.CopyJobRecSetName_Src, nameSet, this.CopyJobRecSetName_Dist, nameSet_Dist, false);
                     completed(true);
                 });
