@@ -109,6 +109,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _customList = new CustomNoteListModel(new CustomNoteModel());
                 _customList.LoadAsync(result =>
                 {
+                    if (!result)
+                    {
+                        completed(false);
+                        return;
+                    }
                     foreach(var name in nameSet)
                     {
                         // Example: for source A, if the list holds the copy-format name of A, the
