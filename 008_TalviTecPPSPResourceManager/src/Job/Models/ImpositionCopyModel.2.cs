@@ -149,6 +149,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 this._impList = new ImpositionListModel(new ImpositionManagerModel());
                 this._impList.LoadAsync((result) =>
                     {
+                        if (!result)
+                        {
+                            completed(false);
+                            return;
+                        }
                         foreach (string name in nameSet)
                         {
                             newName = string.Format(ApplicationStrings.jobRes_copyName, name);
