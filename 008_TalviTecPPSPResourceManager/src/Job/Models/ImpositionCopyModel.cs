@@ -186,6 +186,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // server contents, not the manager's cached list.
                 _impList.LoadAsync((result1) =>
                 {
+                    if (!result1)
+                    {
+                        completed(false);
+                        return;
+                    }
                     foreach (string strName in nameSet)
                     {
                         newName = string.Format(ApplicationStrings.jobRes_copyName, strName);
