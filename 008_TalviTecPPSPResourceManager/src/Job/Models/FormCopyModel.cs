@@ -156,12 +156,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set { }
         }
         /// <summary>
-        /// Reading this property returns the FormModel's selection, not the value last assigned.
-        /// The assigned value only changes the copy destination used in Apply.
+        /// The assigned value is the copy destination used in Apply, and reading returns it.
         /// </summary>
         public JobResourceSetItemModel CopyJobRecSetSelect
         {
-            get { return _formModel.JobRecSetSelect; }
+            get { return _CopyJobRecSetSelect; }
             set { _CopyJobRecSetSelect = value; }
         }
         public string CopyJobRecListName_Dist
