@@ -151,9 +151,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 string distSetName = this._CopyJobRecSetSelect.JobRecSetName;
                 string distName = _CopyJobRecListName_Dist;
 
-                // The first attempt is never forced; force is used only after the user confirms
-                // the -16 warning.
-                bool bForce = false;
+                // The first attempt is forced only when the user already confirmed overwriting in
+                // that same set; otherwise force is used after the user confirms the -16 warning.
+                bool bForce = nRet == 7080 && distSetName == srcSetName;
 
                 ServiceLocator.Job.JobResourceListCopy(nType, srcSetName, srcName, distSetName, distName, bForce, result =>
                 {
@@ -306,6 +306,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     // reports through its own completed call.
                     completed(bRet);
                 });
+            }
+            else
+            {
+                completed(false);
             }
         }
         #endregion
@@ -464,12 +468,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
         public JobResourceSetItemModel CopyJobRecSetSelect
         {
-            // The getter shows the parent's selected set, while the setter stores the destination
-            // that Apply copies to, so a chosen value is not reflected back by the getter.
+            // The setter stores the destination that Apply copies to, and the getter returns it.
             get
             {
                 // 現在選択されているもの
-                return _clearModel.JobRecSetSelect;
+                return _CopyJobRecSetSelect;
             }
             set
             {
