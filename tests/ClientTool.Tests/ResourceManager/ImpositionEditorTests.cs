@@ -35,6 +35,29 @@ namespace ClientTool.Tests.ResourceManager
         }
 
         [Fact]
+        public void StoredMarkWithoutAUserMarkFileIsStillLoaded()
+        {
+            // mark 1 has no user mark file yet, so it has no resource name whose size could be read
+            var manager = new UserMarkFileManager("set") { GetMarkFileList = null };
+            ModelContainer.Current.Initialize();
+            ModelContainer.Current.Registor("UserRegistMark", manager);
+            try
+            {
+                var mark = new PropDict();
+                mark.Add("No", 1u);
+                var marks = new PropArray();
+                marks.Add(mark);
+                var list = new MarkItemListModel(marks, new ClippingModel());
+                Assert.True(list.MarkSizeLoaded);
+                Assert.Equal(1u, Assert.Single(list).No);
+            }
+            finally
+            {
+                ModelContainer.Current.Initialize();
+            }
+        }
+
+        [Fact]
         public void RelativePageNumbersFillTheFirstGapAndFollowTheUsedPages()
         {
             IList<uint> used = new List<uint> { 4, 1, 2 };
