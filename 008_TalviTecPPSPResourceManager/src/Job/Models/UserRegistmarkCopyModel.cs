@@ -102,6 +102,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _regmarkList.LoadAsync(
                  x =>
                     {
+                        if (!x)
+                        {
+                            completed(false);
+                            return;
+                        }
                         // The counter restarts for each name. The list is passed over until a pass
                         // finds no clash, so a generated numbered name is rechecked against
                         // entries seen earlier.
@@ -200,9 +205,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             get
             {
-                // An index past the end falls back to the first set. A -1 index is not caught by
-                // this check.
-                if (JobRecSetIndex < CopyJobRecSetAll.Count)
+                // An index past the end, or a -1 index, falls back to the first set.
+                if (JobRecSetIndex >= 0 && JobRecSetIndex < CopyJobRecSetAll.Count)
                 {
                     return CopyJobRecSetAll[JobRecSetIndex];
                 }
