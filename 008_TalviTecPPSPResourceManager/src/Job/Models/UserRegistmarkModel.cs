@@ -161,9 +161,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             // Jasonデータを作成
             _ListSetName = JobRecSetName;
-            // Requires an item to have been selected, because _regmarkItem is dereferenced without
-            // a null check.
-            _ListName = _regmarkItem.JobRecListName;
+            // With no item selected yet, the name is null.
+            _ListName = _regmarkItem != null ? _regmarkItem.JobRecListName : null;
             List<String> listDataList = new List<String>();
             listDataList.Add(_ListSetName);
             listDataList.Add(_ListName);
@@ -524,11 +523,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             set
             {
-                // Like the name setter, this writes through JobRscListSelect and needs it to have
-                // been assigned first.
+                // Like the name setter, this writes through JobRscListSelect once it has been
+                // assigned; before that only the field keeps the comment.
                 _JobRecListComment = value;
                 // 登録情報コメント
-                JobRscListSelect.JobRecListComment = _JobRecListComment;
+                if (_regmarkItem != null)
+                {
+                    JobRscListSelect.JobRecListComment = _JobRecListComment;
+                }
             }
         }
 
