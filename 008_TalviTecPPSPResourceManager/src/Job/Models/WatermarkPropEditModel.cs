@@ -427,9 +427,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         }
                         else
                         {
-                            // Both names point to the same merged dictionary. list_src holds the
+                            // list_dist is a copy of the merged dictionary. list_src holds the
                             // values from before the edit.
-                            PropDict list_dist = CheckDict;
+                            PropDict list_dist = new PropDict();
+                            list_dist.Merge(CheckDict);
                             PropDict list_src = _originalDict;
 
                             bool rscinfo_flag = false;
@@ -474,9 +475,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                        else
                                                                        {
                                                                            // Any extension is cut from the new name on failure,
-                                                                           // so the messages and later retries use the name
-                                                                           // without it. For example, "mark.jpg" becomes
-                                                                           // "mark".
+                                                                           // so the messages use the name without it; the
+                                                                           // retries still send the full name. For example,
+                                                                           // "mark.jpg" becomes "mark".
                                                                            nPos = list_dist.Get<string>("JobRecListName").LastIndexOf(@".");
                                                                            if (nPos > 0)
                                                                            {
