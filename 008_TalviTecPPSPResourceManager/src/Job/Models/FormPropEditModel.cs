@@ -458,9 +458,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
                             else
                             {
-                                // Both references share the dictionaries themselves. Changes made
-                                // through list on failure therefore also show up in list_dist.
-                                PropDict list_dist = CheckDict;         // 変更後のリスト情報
+                                // list_dist is a copy, so changes made through list on failure do
+                                // not show up in list_dist.
+                                PropDict list_dist = new PropDict();    // 変更後のリスト情報
+                                list_dist.Merge(CheckDict);
                                 PropDict list_src = _originalDict;      // 変更前のリスト情報
 
                                 // bRenameCheck is true only when the name is unchanged, meaning a
