@@ -118,6 +118,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _waterList.LoadAsync(
                     result =>
                     { 
+                        if (!result)
+                        {
+                            completed.Invoke(false);
+                            return;
+                        }
                         //Check duplicate and rewrite name
                         foreach (var item in nameSet)
                         {
@@ -147,8 +152,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         }
 
 						CopyJobResource(type, CopyJobRecSetName_Src, nameSet, CopyJobRecSetName_Dist, nameSet_Dist, false);
-						// Success is reported without waiting for CopyJobResource to finish; the
-						// load result is not checked.
+						// Success is reported without waiting for CopyJobResource to finish; a
+						// failed load is reported above.
 						completed.Invoke(true);
 
 						return;
