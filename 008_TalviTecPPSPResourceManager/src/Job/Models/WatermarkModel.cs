@@ -626,8 +626,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 _JobRecListComment = value;
                 // As with JobRecListName, the write reaches the selected item itself, so memo
-                // edits land on that item.
-                JobRscListSelect.JobRecListComment = _JobRecListComment;   //ジョブ記録セット選択用のプロパティに受け渡し
+                // edits land on that item; before that only the field keeps the comment.
+                if (_waterItem != null)
+                {
+                    JobRscListSelect.JobRecListComment = _JobRecListComment;   //ジョブ記録セット選択用のプロパティに受け渡し
+                }
             }
         }
 
