@@ -132,7 +132,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
             var converted = Regex.Replace(sender.Text, @"[^a-zA-Z0-9]", "");
             if (!converted.Equals(sender.Text))
             {
+                int caret = Regex.Replace(sender.Text.Substring(0, sender.CaretIndex), @"[^a-zA-Z0-9]", "").Length;
                 sender.Text = converted;
+                sender.CaretIndex = caret;
             }
             _isProcessing = false;
         }
