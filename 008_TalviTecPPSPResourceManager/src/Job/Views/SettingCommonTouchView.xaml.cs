@@ -29,8 +29,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
             // The list asks for a refresh once, on its first load. The handler removes itself so
             // that later reloads, such as re-templating, do not dispatch it again.
             this.dgRecList.Loaded += dgRecList_Loaded;
-            // Any sender can move keyboard focus to the list by raising this named event.
-            ServiceLocator.Event.AddEventHandler("JobRecListFocus", JobResourceListFocus);
+            // Any sender can move keyboard focus to the list by raising this named event while the
+            // view is loaded; the handler is removed when it is unloaded.
+            this.Loaded += (s, e) => ServiceLocator.Event.AddEventHandler("JobRecListFocus", JobResourceListFocus);
+            this.Unloaded += (s, e) => ServiceLocator.Event.RemoveEventHandler("JobRecListFocus", JobResourceListFocus);
             this.dgRecList.SelectionChanged += (s, e) =>
             {
                       // The data context is read on every change instead of using the vm field, so
@@ -58,9 +60,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
         /// </summary>
         private void JobRecList_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
-            // A double-click opens the edit command only outside job-property mode. This requires
-            // the vm field to be set by the derived view.
-            if(vm._model.IsJobProp == false)
+            // A double-click opens the edit command only outside job-property mode. vm is null
+            // until a derived view assigns it, so a double-click before then is ignored.
+            if(vm != null && vm._model.IsJobProp == false)
             { 
                 this.vm.EditCommand.Execute(this.vm);
             }
