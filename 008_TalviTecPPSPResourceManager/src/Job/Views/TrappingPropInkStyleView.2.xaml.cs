@@ -21,7 +21,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
 			this.InkListGrid.Loaded += new RoutedEventHandler(this.InkListGrid_Loaded);
 
 			// Data Binding完了イベント時(D.Databinding)制御
-			ServiceLocator.Event.AddEventHandler("TrapInkListFocus", this.InkListFocus);
+			this.Loaded += (s, e) => ServiceLocator.Event.AddEventHandler("TrapInkListFocus", this.InkListFocus);
+			this.Unloaded += (s, e) => ServiceLocator.Event.RemoveEventHandler("TrapInkListFocus", this.InkListFocus);
 		}
 
 		private void InkListGrid_Loaded(object sender, RoutedEventArgs e)
