@@ -519,10 +519,15 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
 
         private void UpLoadImportFile(ObservableCollection<FileItem> fileItems, System.Action<bool> completed)
         {
-            // Unlike the server path, the name here ends at the first dot. For example,
+            // A single file is checked under the name typed in the dialog, as ImportFile imports
+            // it. In a batch, unlike the server path, the name ends at the first dot. For example,
             // "A4.wide.psz" gives "A4". This name is used only for validation; ImportFile derives
             // its own name.
-            string paperSizeName = fileItems[0].Name.Split('.')[0];
+            string paperSizeName = PaperSizeName;
+            if (FileItemsTotalNum > 1)
+            {
+                paperSizeName = fileItems[0].Name.Split('.')[0];
+            }
 
             ValidatePaperSizeResourceImport(paperSizeName, PaperSizeComment, delegate(bool result_data)
             {
