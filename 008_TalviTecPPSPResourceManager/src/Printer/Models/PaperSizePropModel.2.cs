@@ -193,10 +193,10 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
         {
             try
             {
-                // Both sizes are parsed as display strings in the current unit. A zero in either
-                // one stops Apply before any printer call, and completed receives false once the
-                // message is closed.
-                if (double.Parse(this.PaperSizeWidth) == 0 || double.Parse(this.PaperSizeHeight) == 0)
+                // Both sizes are checked as the stored integers, whatever their display form. A
+                // zero in either one stops Apply before any printer call, and completed receives
+                // false once the message is closed.
+                if (_paperNewItem.nPaperSizeWidth == 0 || _paperNewItem.nPaperSizeHeight == 0)
                 {
                     AsyncMessage.ShowErrorMessage((object sender, AsyncMessageNotifyEventArgs e) =>
                     {
