@@ -228,7 +228,8 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             {
                             // If the resource is in use and the same answer was already chosen:
                             // with force, the same head is retried as a forced delete; without
-                            // force, it is skipped, but only when more items follow.
+                            // force, it is skipped when more items follow, and for the last item
+                            // the list is reloaded.
                             case -29: // リソースが使用中ERR
                                 if (unShowAsk)
                                     {
@@ -240,6 +241,10 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                         {
                                         selNodes.RemoveAt(0);
                                         DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
+                                        }
+                                    else
+                                        {
+                                        GetPaperSizeListReload();
                                         }
                                     }
                                 else
@@ -548,7 +553,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                     {
                                         strRes = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, strOrg, i);
                                         i++;
-                                        cnt = 0;
+                                        cnt = -1;
                                         }
                                     }
                                 // コピー先リソース
@@ -666,19 +671,20 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     if (result)
                     {
                         // Each source gets a destination name made the same way as in the
-                        // single-item case. Here the list is walked once per item, and the counter
-                        // i is reset to 1 for the next item.
+                        // single-item case. The list is walked again after each clash, and the
+                        // counter i is reset to 1 for the next item.
                         for (iCnt = 0; iCnt < selCount; iCnt++)
                         {
                             PaperSizeItemModel selItem = (PaperSizeItemModel)selItems[iCnt];
                             strOrg = selItem.PaperSizeName; //コピー元リソース名
                             strRes = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName, strOrg);
-                            foreach (PaperSizeItemModel item in PaperSizeList)
+                            for (int k = 0; k < PaperSizeList.Count; k++)
                             {
-                                if (strRes.Equals(item.PaperSizeName))
+                                if (strRes.Equals(PaperSizeList[k].PaperSizeName))
                                 {
                                     strRes = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, strOrg, i);
                                     i++;
+                                    k = -1;
                                 }
                             }
                             PropDict srcDict = new PropDict();
@@ -1194,7 +1200,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 // renumbered from 0. Items before nID are not sent again.
                 case AsyncMessageResult.Yes: // リソースが使用中ERR、更新情報相違エラー
                     sent = true; // エラー、危険操作(確認が必要)の場合
-                    setDict.Add("Count", count);
+                    setDict.Add("Count", count - nID);
 
                     // SrcArrayはnIDの分飛ばしてセット
                     int arynID = 0;
@@ -1267,7 +1273,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                     // skipped name after No.
                                     if (i < 5)
                                         {
-                                        sResMessage = sResMessage + "- " + selNodes[errID] + "\n";
+                                        sResMessage = sResMessage + "- " + selNodes[errID + nID] + "\n";
                                         }
                                     }
                                 else
