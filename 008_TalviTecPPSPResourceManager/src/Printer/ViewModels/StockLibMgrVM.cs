@@ -913,9 +913,9 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
         /// <param name="lists">lists</param>
         public void DeleteStockList(List<string> lists)
         {
-            // This checks the live selection count again, so if the selection was emptied while
-            // the dialog was open, nothing is deleted and IsBusyState is not set.
-            int listCount = this.StockListSelectedItems.Count;
+            // The count comes from lists itself, so a selection changed while the dialog was open
+            // does not decide what is deleted.
+            int listCount = lists.Count;
 
             if (listCount > 0)
             {
@@ -1258,15 +1258,22 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             strOrg = selItem.StockName;
                             // The copy name starts in the jobRes_copyName form. If an entry equals
                             // it, the name becomes the jobRes_copyName2 form with 1 and nameKey
-                            // becomes 2; if a later entry equals that, the counter goes to 2, and
-                            // so on in one pass over the list.
+                            // becomes 2; if any entry equals that, the counter goes to 2, and
+                            // so on, the list being scanned again after each clash.
                             strRes = string.Format(ApplicationStrings.jobRes_copyName, strOrg);
-                            foreach (StockResourceListItemModel sLMListModel in this._model.StockList)
+                            bool clash = true;
+                            while (clash)
                             {
-                                if (strRes.Equals(sLMListModel.StockName))
+                                clash = false;
+                                foreach (StockResourceListItemModel sLMListModel in this._model.StockList)
                                 {
-                                    strRes = string.Format(ApplicationStrings.jobRes_copyName2, strOrg, nameKey);
-                                    nameKey++;
+                                    if (strRes.Equals(sLMListModel.StockName))
+                                    {
+                                        strRes = string.Format(ApplicationStrings.jobRes_copyName2, strOrg, nameKey);
+                                        nameKey++;
+                                        clash = true;
+                                        break;
+                                    }
                                 }
                             }
 
