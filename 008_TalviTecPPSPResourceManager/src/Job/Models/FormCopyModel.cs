@@ -103,6 +103,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             _formList.LoadAsync((bool result) =>
             {
+                if (!result)
+                {
+                    completed(false);
+                    return;
+                }
                 // Example: for name A with copyName(A) in the list, the candidate becomes
                 // copyName2(A,1) and i becomes 2. If copyName2(A,1) appears later in the list, the
                 // candidate becomes copyName2(A,2). After each replacement the list is walked
@@ -131,7 +136,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
 
                 // completed(true) is called right after the copy call. This path passes on no copy
-                // result, and the load result is not inspected.
+                // result.
                 CopyJobResource(type, CopyJobRecSetName_Src, nameSet, _CopyJobRecSetSelect.JobRecSetName, nameSet_Dist, false);
                 completed(true);
             });

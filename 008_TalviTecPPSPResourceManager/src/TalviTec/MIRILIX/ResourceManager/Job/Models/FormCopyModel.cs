@@ -68,8 +68,13 @@ namespace TalviTec.MIRILIX.ResourceManager.Job.Models
             {
                 _formList = new FormListModel(new FormModel());
                 // The form list is reloaded so new names can be checked against what is stored
-                // now; the result of the load is not checked.
+                // now; a failed load is reported to the caller.
                 _formList.LoadAsync(result =>{
+                    if (!result)
+                    {
+                        completed(false);
+                        return;
+                    }
                     foreach (string name in nameSet)
                     {
                         newName = string.Format(ApplicationStrings.jobRes_copyName, name);
