@@ -14,21 +14,17 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
     {
         public static XDocument CreateXmlDocument(string itemsSettingFile)
         {
-            // Returns null when no loaded assembly carries the resource named before any ';', so
-            // the documents-folder fallback is never reached in that case.
+            // When no loaded assembly carries the resource named before any ';', no embedded
+            // resource is searched and the documents-folder fallback is tried.
             var assembly = FindAssembly(itemsSettingFile);
-            if (assembly == null)
-                return null;
-
-            var names = assembly.GetManifestResourceNames();
+            var names = assembly == null ? new string[0] : assembly.GetManifestResourceNames();
             foreach (var name in names)
             {
-                // The full argument must match a resource name here, so a name with a ';' suffix
-                // finds its assembly but never loads from it.
-                if (name == itemsSettingFile)
+                // The part of the argument before any ';' must match a resource name here.
+                if (name == itemsSettingFile.Split(';')[0])
                 {
                     // 别アセンブリからの読み込みの場合
-                    using (var stream = assembly.GetManifestResourceStream(itemsSettingFile))
+                    using (var stream = assembly.GetManifestResourceStream(name))
                         return XDocument.Load(stream);
                 }
             }
