@@ -41,6 +41,18 @@ namespace ClientTool.Tests.Controls
             Assert.Same(type, builder.GetDataGridItemClass(new Dictionary<string, Type>()));
         }
 
+        // A row's setter tells the grid bound to it which column changed.
+        [Fact]
+        public void RowSetterRaisesPropertyChanged()
+        {
+            var builder = (DynamicClassBuilder)Activator.CreateInstance(typeof(DynamicClassBuilder), true);
+            var row = Activator.CreateInstance(builder.GetDataGridItemClass(new Dictionary<string, Type> { { "Name", typeof(string) } }));
+            var changed = new List<string>();
+            ((INotifyPropertyChanged)row).PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+            row.GetType().GetProperty("Name").SetValue(row, "a", null);
+            Assert.Equal(new[] { "Name" }, changed);
+        }
+
         // Classes named in the item settings are found in mscorlib, this assembly or any loaded one.
         [Fact]
         public void CreateObjectByName()
