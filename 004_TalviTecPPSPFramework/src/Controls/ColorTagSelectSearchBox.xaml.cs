@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls.Primitives;
 using TalviTec.PPSP.Controls;
@@ -319,18 +320,31 @@ namespace TalviTec.PPSP.Framework.Controls
         }
 
         /// <summary>
-        /// Setting IsChecked in code does not raise Click, so the per-item handlers that refresh
-        /// the cap do not run here.
+        /// Setting IsChecked in code does not raise Click, so the select-all state and the cap are
+        /// refreshed here.
         /// </summary>
         void SelectAll_Click(object sender, RoutedEventArgs e)
         {
+            // Once the cap is on, ticking keeps the boxes already ticked and ticks others only up
+            // to SelectableMax.
+            int count = this.itemGrid.Children.OfType<System.Windows.Controls.CheckBox>().Count(c => c.IsChecked == true);
             foreach (var item in this.itemGrid.Children)
             {
                 if (item is System.Windows.Controls.CheckBox)
                 {
+                    if (_enableSelectableMax && (sender as System.Windows.Controls.CheckBox).IsChecked == true && (item as System.Windows.Controls.CheckBox).IsChecked != true)
+                    {
+                        if (count >= this.SelectableMax)
+                        {
+                            continue;
+                        }
+                        count++;
+                    }
                     (item as System.Windows.Controls.CheckBox).IsChecked = (sender as System.Windows.Controls.CheckBox).IsChecked;
                 }
             }
+            UpdateSelectAllCheck();
+            UpdateSelectableMax();
         }
 
         /// <summary>
@@ -409,6 +423,12 @@ namespace TalviTec.PPSP.Framework.Controls
         void ClosePopup(PopupResult result)
         {
             PopResult = result;
+            if (OkCancelVisibility != Visibility.Visible && popup.IsOpen)
+            {
+                // popup_Closed calls back here once the popup has shut.
+                popup.IsOpen = false;
+                return;
+            }
             if (closed != null)
             {
                 closed(this, EventArgs.Empty);
