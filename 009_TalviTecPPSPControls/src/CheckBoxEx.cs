@@ -39,6 +39,10 @@ namespace TalviTec.PPSP.Controls
             {
                 (sender as CheckBox).Cursor = Cursors.Help;
             }
+            else
+            {
+                (sender as CheckBox).Cursor = null;
+            }
         }
         #endregion
 
@@ -48,7 +52,7 @@ namespace TalviTec.PPSP.Controls
         /// <summary>
         /// A cached block is used again only while it is visible. Otherwise the parents are
         /// searched again for a UserControl with a visible block. When no visible block is found,
-        /// the last cached value is returned unchanged.
+        /// null is returned.
         /// </summary>
         private ExplanationBlock FindExplanationBlock()
         {
@@ -57,6 +61,7 @@ namespace TalviTec.PPSP.Controls
                 return this.ExplanationBlock;
             }
 
+            this.ExplanationBlock = null;
             object parent = this;
             while (parent != null)
             {
