@@ -103,7 +103,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 nameSet_Dist.Add(this._CopyJobRecListName_Dist);
 
                 // The result is only relayed to the caller here; the multi-item branch below
-                // always reports true.
+                // reports true once the copy has started.
                 CopyJobResourceCall(type, this.CopyJobRecSetName_Src, nameSet, this.CopyJobRecSetName_Dist, nameSet_Dist, false
                     ,(bool result) =>
                     {
@@ -118,11 +118,17 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
 
             // For several items a fresh list is loaded from the server so each generated name is
-            // checked against current data. The load result itself is not checked.
+            // checked against current data. A failed load is reported as a failure.
             _noteList = new NoteListModel( new NoteModel() );
 
             _noteList.LoadAsync((bool result) =>
             {
+                if (!result)
+                {
+                    completed( false );
+                    return;
+                }
+
                 foreach (string name in nameSet)
                 {
                     newName = string.Format( ApplicationStrings.jobRes_copyName , name );
