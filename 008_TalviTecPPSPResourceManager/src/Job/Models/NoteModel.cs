@@ -508,7 +508,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 _JobRecListComment = value;
                 // Like the name, the comment is written into the selected item itself.
-                JobRscListSelect.JobRecListComment = _JobRecListComment;
+                if (_noteItem != null)
+                {
+                    JobRscListSelect.JobRecListComment = _JobRecListComment;
+                }
             }
         }
 
