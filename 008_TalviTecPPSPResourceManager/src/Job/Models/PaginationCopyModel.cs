@@ -168,6 +168,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             _pageList = new PaginationListModel(new PaginationModel(0));
             _pageList.LoadAsync((e)=>
             {
+                if (!e)
+                {
+                    completed(false);
+                    return;
+                }
                 foreach (string name in nameSet)
                 {
                     newName = String.Format(ApplicationStrings.jobRes_copyName, name);  //コピー - 
@@ -276,9 +281,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             get
             {
-                // The getter reports the source model's selection, while the setter changes only
-                // the destination used by Apply.
-                return _pageModel.JobRecSetSelect;
+                // The getter reports the destination used by Apply, which the setter changes.
+                return _CopyJobRecSetSelect;
             }
             set
             {
