@@ -433,7 +433,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set
                 {
                 _JobRecListComment = value;
-                JobRscListSelect.JobRecListComment = _JobRecListComment;
+                if (_clearItem != null)
+                    {
+                    JobRscListSelect.JobRecListComment = _JobRecListComment;
+                    }
                 }
             }
         public ClearPatternListModel jobRecList
