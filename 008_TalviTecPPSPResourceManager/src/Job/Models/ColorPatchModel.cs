@@ -534,7 +534,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set
             {
                 _JobRecListComment = value;
-                this.JobRscListSelect.JobRecListComment = _JobRecListComment;
+                if (_colorpatchItem != null)
+                {
+                    this.JobRscListSelect.JobRecListComment = _JobRecListComment;
+                }
             }
         }
 
