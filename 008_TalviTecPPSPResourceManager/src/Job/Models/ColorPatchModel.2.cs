@@ -445,7 +445,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _JobRecListName = value;
                 // Writes the new name into the selected item, so renaming edits the list entry
                 // itself.
-                JobRscListSelect.JobRecListName = _JobRecListName;
+                if (_colorpatchItem != null)
+                {
+                    JobRscListSelect.JobRecListName = _JobRecListName;
+                }
             }
         }
 
@@ -468,7 +471,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _JobRecListComment = value;
                 // Writes the new comment into the selected item, so the comment edits the list
                 // entry itself.
-                JobRscListSelect.JobRecListComment = _JobRecListComment;
+                if (_colorpatchItem != null)
+                {
+                    JobRscListSelect.JobRecListComment = _JobRecListComment;
+                }
             }
         }
 
