@@ -440,13 +440,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 			var dict = new PropDict();
 			PaginationItemModel _item = new PaginationItemModel(dict);
             bool bResult = true;
+            string reqListName = this.JobRecListName;
+            string reqListComment = this.JobRecListComment;
 
-            ServiceLocator.Job.GetSelectJobResourcList(nJobRecType, this.JobRecSetName, this.JobRecListName, (result) =>
+            ServiceLocator.Job.GetSelectJobResourcList(nJobRecType, this.JobRecSetName, reqListName, (result) =>
             {
                 if (result.Get<bool>("bResult"))
                 {
-                    _item.JobRecListName = this.JobRecListName;
-                    _item.JobRecListComment = this.JobRecListComment;
+                    _item.JobRecListName = reqListName;
+                    _item.JobRecListComment = reqListComment;
 
                     //
                     // UserInterface layout settings
@@ -572,7 +574,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set
             {
                 _JobRecListComment = value;
-                JobRscListSelect.JobRecListComment = _JobRecListComment;
+                if (_pageItem != null)
+                {
+                    JobRscListSelect.JobRecListComment = _JobRecListComment;
+                }
             }
         }
         /// <summary>
