@@ -400,16 +400,18 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             //プロパティ取得
             bool _bResult = true;
+            string reqListName = this.JobRecListName;
+            string reqListComment = this.JobRecListComment;
             // Both names are read when the request is made; the reply arrives later in the
             // callback.
-            ServiceLocator.Job.GetSelectJobResourcList(jobRecType, this.JobRecSetName, this.JobRecListName, result => {
+            ServiceLocator.Job.GetSelectJobResourcList(jobRecType, this.JobRecSetName, reqListName, result => {
                 // On success, name and comment come from this model while every trap parameter
                 // comes from the server reply.
                 if (result.Get<bool>("bResult"))
                 {
                     //レシピ名
-                    _item.JobRecListName = this.JobRecListName;
-                    _item.JobRecListComment = this.JobRecListComment;
+                    _item.JobRecListName = reqListName;
+                    _item.JobRecListComment = reqListComment;
                     _item.JobRecVersion = result.Get<string>("JobRecVersion");
                     _item.TrapWidth_Default = result.Get<int>("TrapWidth_Default");
                     _item.TrapWidth_Black = result.Get<int>("TrapWidth_Black");
@@ -537,7 +539,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // Writes through to the selected recipe as well as the cache.
                 _JobRecListComment = value;
-                this.JobRscListSelect.JobRecListComment = _JobRecListComment;
+                if (_trapItem != null)
+                {
+                    this.JobRscListSelect.JobRecListComment = _JobRecListComment;
+                }
             }
         }
 
