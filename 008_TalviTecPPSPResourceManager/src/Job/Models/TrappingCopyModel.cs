@@ -161,6 +161,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             _trapList = new TrappingListModel(new TrappingModel());
             _trapList.LoadAsync((result) =>
             {
+                if (!result)
+                {
+                    completed.Invoke(false);
+                    return;
+                }
                 // For each source name the default copy name is tried first. Each loaded list
                 // whose name equals the current candidate replaces it with the numbered form,
                 // counting up from 1, until a pass over the lists finds no match; the counter is
@@ -319,7 +324,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
         public JobResourceSetItemModel CopyJobRecSetSelect
         {
-            get { return _trapModel.JobRecSetSelect; }
+            get { return _CopyJobRecSetSelect; }
             // Replacing the target set also drops any list model loaded so far.
             set 
             { 
