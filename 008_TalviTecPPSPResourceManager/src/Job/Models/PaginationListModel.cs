@@ -42,8 +42,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         public override void LoadAsync(Action<bool> completed)
         {
             // Without a callback no request is made; when the model is null or its set name is
-            // empty, the callback is never invoked either, so a caller must not wait on it in
-            // those cases.
+            // empty, the callback reports false.
             if (null != completed)
             {
                 string JobRecSetName = "";
@@ -101,7 +100,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                         });
                     }
+                    else completed(false);
                 }
+                else completed(false);
             }
         }
         // Compares sort
