@@ -2021,7 +2021,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                                                     AsyncMessage.ShowErrorMessage(
                                                                                     (sender_force, e_force) =>
                                                                                     {
-                                                                                        if (e.result == AsyncMessageResult.OK)
+                                                                                        if (e_force.result == AsyncMessageResult.OK)
                                                                                         {
                                                                                             bRet = false;
                                                                                             completed(bRet);
@@ -2238,7 +2238,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                                                                         AsyncMessage.ShowErrorMessage(
                                                                         (sender_force, e_force) =>
                                                                         {
-                                                                            if (e.result == AsyncMessageResult.OK)
+                                                                            if (e_force.result == AsyncMessageResult.OK)
                                                                             {
                                                                                 bRet = false;
                                                                                 callback(bRet);
