@@ -44,8 +44,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
 		public override void LoadAsync(Action<bool> completed)
 		{
-			// Nothing is requested, and completed is never called, when completed is null, there
-			// is no model or the set name is empty.
+			// Nothing is requested when completed is null; with no model or an empty set name,
+			// completed reports false.
 			if (completed != null)
 			{
 				string name = "";
@@ -96,7 +96,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 							if (completed != null) completed(true);
 						});
 					}
+					else completed(false);
 				}
+				else completed(false);
 			}
 		}
 		private int CompareSort(ColorPatchItemModel x, ColorPatchItemModel y)
