@@ -41,8 +41,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         public ClearPatternInfoItemModel JobRecClearPatternInfoItem { get { return _JobRecClearPatternInfoItem; } set { _JobRecClearPatternInfoItem = value; } }
 
         /// <summary>
-        /// Does nothing, and never calls back, when completed is null, when there is no model or
-        /// when the job set name is empty; otherwise the list changes only inside the service
+        /// Does nothing when completed is null, and reports false when there is no model or when
+        /// the job set name is empty; otherwise the list changes only inside the service
         /// callback.
         /// </summary>
         public override void LoadAsync(Action<bool> completed)
@@ -58,9 +58,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         Int32 nJobRecTypeId = (Int32)JobResourceType.CptRsc;
                         ServiceLocator.Job.GetJobResourceList(nJobRecTypeId, strJobSetName_, (result, bRes) =>
                         {
-                            // A true flag from the service reports completed(false) and leaves the
+                            // A false flag from the service reports completed(false) and leaves the
                             // list untouched, with no count event.
-                            if (bRes)
+                            if (!bRes)
                             {
                                 completed(false);
                             }
@@ -104,7 +104,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
                         });
                     }
+                    else completed(false);
                 }
+                else completed(false);
             }
         }
         /// <summary>
