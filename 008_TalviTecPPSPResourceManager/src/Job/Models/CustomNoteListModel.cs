@@ -62,8 +62,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <param name="completed"></param>
         public override void LoadAsync(Action<bool> completed)
         {
-            // With a null completed, a null _model or an empty set name, nothing is loaded and
-            // completed is never invoked.
+            // With a null completed, a null _model or an empty set name, nothing is loaded; in the
+            // last two cases completed reports false.
             if (completed != null)
             {
                 //データ取得処理
@@ -118,7 +118,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                         });
                     }
+                    else completed(false);
                 }
+                else completed(false);
             }
         }
 
