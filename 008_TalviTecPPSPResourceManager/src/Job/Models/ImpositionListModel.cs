@@ -50,8 +50,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         JobRecSetName = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
                     }
 
-                    // An empty set name skips the service call, and the callback is then never
-                    // invoked.
+                    // An empty set name skips the service call, and the callback then reports
+                    // false.
                     if (JobRecSetName != "")
                     {
                         ServiceLocator.Job.GetJobResourceList(
@@ -111,7 +111,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                             });
                     }
+                    else completed(false);
                 }
+                else completed(false);
             }
         }
 
