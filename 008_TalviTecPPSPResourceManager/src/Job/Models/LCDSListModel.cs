@@ -39,7 +39,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
         if (_model != null) {
           selResName = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-          // An empty resource set name skips the request, and completed is never called in that
+          // An empty resource set name skips the request, and completed reports false in that
           // case.
           if (selResName != "")
           {
@@ -100,7 +100,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
               }
             );
           }
+          else completed(false);
         }
+        else completed(false);
       }
     }
   }
