@@ -45,8 +45,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         }
 
         /// <summary>
-        /// No request is made, and completed is not invoked, when completed is null, the model is
-        /// null or the set name is empty.
+        /// No request is made when completed is null, the model is null or the set name is
+        /// empty; in the last two cases completed reports false.
         /// </summary>
         public override void LoadAsync(Action<bool> completed)
         {
@@ -111,7 +111,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
                         });
                     }
+                    else completed(false);
                 }
+                else completed(false);
             }
 
             return;
