@@ -101,7 +101,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                             });
                         }
+                        else completed(false);
                     }
+                    else completed(false);
                 }
             }
         }
