@@ -60,8 +60,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     if (_model != null)
                     {
                         resourceSet = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-                        // With no resource set selected nothing is requested and completed is
-                        // never called.
+                        // With no resource set selected nothing is requested and completed
+                        // reports false.
                         if (resourceSet != "")
                         {
                             //(Custom Note:15)
@@ -109,7 +109,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     completed(true);
                                 }
                             });
-                        }                    }
+                        }
+                        else completed(false);
+                    }
+                    else completed(false);
                 }
             }
         }
