@@ -144,7 +144,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 completed(true);
                             }));
                     }
+                    else completed(false);
                 }
+                else completed(false);
             }
         }
 
