@@ -32,8 +32,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         }
 
         /// <summary>
-        /// Does nothing when no callback is given, no model exists or no resource set is selected;
-        /// in those cases the callback is never invoked.
+        /// Does nothing when no callback is given; when no model exists or no resource set is
+        /// selected, the callback reports false.
         /// </summary>
         public override void LoadAsync(Action<bool> completed)
         {
@@ -106,7 +106,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
                         });
                     }
+                    else completed(false);
                 }
+                else completed(false);
             }
         }
 
