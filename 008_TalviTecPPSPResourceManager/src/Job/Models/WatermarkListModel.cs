@@ -129,6 +129,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 						}
 					});
 				}
+				else completed(false);
 			}
 		}
 
