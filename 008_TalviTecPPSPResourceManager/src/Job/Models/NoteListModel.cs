@@ -41,7 +41,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         public override void LoadAsync(Action<bool> completed)
         {
             // With no callback, no model or an empty set name, the method returns before any
-            // server call; in the last two cases the callback is never invoked.
+            // server call; in the last two cases the callback reports false.
             if (completed == null)
             {
                 return;
@@ -51,10 +51,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             if (_model != null)
             {
                 ResourceKind = _model.JobRecSetName;
-                if (ResourceKind == "") return;
+                if (ResourceKind == "") { completed(false); return; }
             }
             else
             {
+                completed(false);
                 return;
             }
 
