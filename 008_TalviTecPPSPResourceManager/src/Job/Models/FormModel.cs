@@ -614,7 +614,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 _JobRecListComment = value;
 
-               JobRscListSelect.JobRecListComment = _JobRecListComment;
+               if (_formItem != null)
+               {
+                   JobRscListSelect.JobRecListComment = _JobRecListComment;
+               }
             }
         }
        
