@@ -546,9 +546,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set
             {
                 _JobRecListName = value;
-                // The setter writes through JobRscListSelect, which is null until a selection has
-                // been set once, so setting this property earlier throws.
-                JobRscListSelect.JobRecListName = _JobRecListName;
+                // The setter writes through JobRscListSelect once a selection has been set; before
+                // that only the field keeps the name.
+                if (_formItem != null)
+                {
+                    JobRscListSelect.JobRecListName = _JobRecListName;
+                }
             }
         }
 
@@ -568,7 +571,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             set
             {
                 _JobRecListComment = value;
-                JobRscListSelect.JobRecListComment = _JobRecListComment;
+                if (_formItem != null)
+                {
+                    JobRscListSelect.JobRecListComment = _JobRecListComment;
+                }
             }
         }
 
