@@ -141,8 +141,8 @@ namespace TalviTec.PPSP.ResourceManager.Job
         public void ShowSave()
         {
             SaveFileDialog dlg = new SaveFileDialog();
-            dlg.Filter = "Watermark Resource Set (.trp)|*.trp";
-            dlg.DefaultExt = "nrt";
+            dlg.Filter = "Watermark Resource Set (.wtr)|*.wtr";
+            dlg.DefaultExt = "wtr";
 
             // ShowDialog returns a nullable bool, so comparing with true treats both false and
             // null as a cancelled picker.
