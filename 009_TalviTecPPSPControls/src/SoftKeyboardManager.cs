@@ -558,10 +558,7 @@ namespace TalviTec.PPSP.Controls
                 Logger.Error("softkeyboard target has no window");
                 return;
             }
-            if (root != null)
-            {
-                RootElement = root as Window;
-            }
+            RootElement = root as Window;
 
             Logger.Info("show softkeyboard: category={0} target={1} root={2}",
                 Category, fe.GetType().Name, RootElement.GetType().Name);

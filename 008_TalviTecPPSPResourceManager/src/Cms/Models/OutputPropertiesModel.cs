@@ -754,19 +754,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // handling below.
                         return;
                     }
+                }
 
-                    Logger.Error("Get Output properties failed : Name = {0}", SelectedItem.Name);
-                    AsyncMessage.ShowErrorMessage(null, "profile_getProps_error");
-                    completed(false);
-                }
-                else
-                {
-                    // Any result other than Success is logged with the profile name, reported to
-                    // the user, and returned as false.
-                    Logger.Error("Get Output properties failed : Name = {0}", SelectedItem.Name);
-                    AsyncMessage.ShowErrorMessage(null, "profile_getProps_error");
-                    completed(false);
-                }
+                // Any result other than Success, or a successful reply without an item, is logged
+                // with the profile name, reported to the user, and returned as false.
+                Logger.Error("Get Output properties failed : Name = {0}", SelectedItem.Name);
+                AsyncMessage.ShowErrorMessage(null, "profile_getProps_error");
+                completed(false);
             });
         }
 

@@ -740,6 +740,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                         break;
 
                                     case ResourceResult.Error:
+                                    default:
                                         TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by Other from {0}", result1);
                                         completeCallback(ServiceResult.PathError);
                                         break;
@@ -747,11 +748,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                     case ResourceResult.MaxEntries:
                                         TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by Other from {0}", result1);
                                         completeCallback(ServiceResult.MaxEntries);
-                                        break;
-
-                                    default:
-                                        TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by Other from {0}", result1);
-                                        completeCallback(ServiceResult.PathError);
                                         break;
                                 }
                             });
@@ -770,6 +766,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             break;
 
                         case ResourceResult.Error:
+                        default:
                             Logger.Error("ColorSubst copy failed by Other from {0}", result);
                             completeCallback(ServiceResult.PathError);
                             break;
@@ -777,11 +774,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         case ResourceResult.MaxEntries:
                             Logger.Error("ColorSubst copy failed by Other from {0}", result);
                             completeCallback(ServiceResult.MaxEntries);
-                            break;
-
-                        default:
-                            Logger.Error("ColorSubst copy failed by Other from {0}", result);
-                            completeCallback(ServiceResult.PathError);
                             break;
                     }
                 });

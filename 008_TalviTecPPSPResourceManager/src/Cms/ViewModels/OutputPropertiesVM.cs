@@ -430,15 +430,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// <summary>
         /// TonerCtrlValRangeLabelの取得を行います。
         /// </summary>
-        [DependentProperty("PrinterConfigFileName")]
         [DependentProperty("PrinterConfigFileTonerLimitMax")]
         public string TonerCtrlValRangeLabel
         {
             get
             {
                 // Built on each read; with a printer-config maximum of 300 it reads "(200 - 300)".
-                // Its DependentProperty attributes re-raise it under this name when the maximum
-                // or the config file changes.
+                // Its DependentProperty attribute re-raises it under this name when the maximum
+                // changes.
                 return string.Format("({0} - {1})",
                     TONER_LIMIT_MIN,
                     PrinterConfigFileTonerLimitMax);

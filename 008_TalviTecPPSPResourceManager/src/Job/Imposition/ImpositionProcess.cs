@@ -268,7 +268,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
         /// <param name="callback"></param>
         public static void WaitDeleteLayout(uint jobId, Action<bool> callback)
         {
-            Current.DeletedCallback = callback;
             if (Current.JobId == jobId)
             {
                 Thread wt = new Thread(_waitDeleteLayoutThread);
@@ -279,8 +278,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
                 callback(true);
             }
         }
-        // delegate 実体
-        private static CallbackDelegate callbackDelegate = new CallbackDelegate(DeletedCallBackStart);
         // スレッド処理
         private static void _waitDeleteLayoutThread(object param)
         {
@@ -292,13 +289,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
                 Thread.Sleep(100);
             }
             view.Dispatcher.BeginInvoke(new Action(() => cb(true)));
-        }
-        // メインスレッド処理
-        /// <summary>
-        /// 終了通知処理
-        /// </summary>
-        public static void DeletedCallBackStart() {
-            Current.DeletedCallback(true);
         }
 
         /// <summary>
@@ -376,8 +366,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
             }
             #endregion Request
             #region Callback
-            private Action<bool> _deletedCallback = null;
-            public Action<bool> DeletedCallback { get { System.Threading.Monitor.Enter(_mutex); Action<bool> result = _deletedCallback; System.Threading.Monitor.Exit(_mutex); return result; } set { System.Threading.Monitor.Enter(_mutex); _deletedCallback = value; System.Threading.Monitor.Exit(_mutex); } }
             private Action<bool> _getCallback = null;
             public Action<bool> GetCallback { get { System.Threading.Monitor.Enter(_mutex); Action<bool> result = _getCallback; System.Threading.Monitor.Exit(_mutex); return result; } set { System.Threading.Monitor.Enter(_mutex); _getCallback = value; System.Threading.Monitor.Exit(_mutex); } }
             #endregion Callback

@@ -459,19 +459,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // SJIS文字コード以外の文字列が使われているかどうかで判断
                                 if (noSuport)
                                 {
-                                    if (bResult)
-                                    {
-                                        validator.AddErrorString("jobRes_Resource_Regist_NoSuport_Error");
-                                    }
+                                    validator.AddErrorString("jobRes_Resource_Regist_NoSuport_Error");
                                 }
                             }
                             else
                             {
                                 // データ取得エラー
-                                if (bResult)
-                                {
-                                    validator.AddErrorString("jobRes_Resource_Regist_Error");
-                                }
+                                validator.AddErrorString("jobRes_Resource_Regist_Error");
                             }
                                                        
                             // 文字列数、禁止文字チェックでエラー？

@@ -197,19 +197,21 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 return;
             }
             pArray = (PropArray)buff;
+            // The list is emptied first, so an empty file leaves it empty and anything holding it
+            // sees no items.
+            if (pageListModel == null)
+            {
+                pageListModel = new PaginationListModel(this);
+            }
+            else
+            {
+                pageListModel.Clear();
+            }
             if (pArray.Length != 0)
             {
                 // JobResourceLocalListからCamCsのPinotationListに展開する
                 IEnumerable<PaginationItemModel> pages = pArray.item
                     .Select(x => new PaginationItemModel((PropDict)x));
-                if (pageListModel == null)
-                {
-                    pageListModel = new PaginationListModel(this);
-                }
-                else
-                {
-                    pageListModel.Clear();
-                }
                 foreach (PaginationItemModel pageItem in pages)
                 {
                     // JobRecListIdを設定
@@ -219,15 +221,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 completed(true);
                 return;
-            }
-            // An empty file clears the list, so anything holding it sees no items.
-            if (pageListModel == null)
-            {
-                pageListModel = new PaginationListModel(this);
-            }
-            else
-            {
-                pageListModel.Clear();
             }
             completed(true);
         }

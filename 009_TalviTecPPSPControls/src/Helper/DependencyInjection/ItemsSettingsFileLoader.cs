@@ -14,19 +14,14 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
     {
         public static XDocument CreateXmlDocument(string itemsSettingFile)
         {
-            // When no loaded assembly carries the resource named before any ';', no embedded
-            // resource is searched and the documents-folder fallback is tried.
+            // FindAssembly returns only an assembly that carries the resource named before any
+            // ';'; without one, the documents-folder fallback is tried.
             var assembly = FindAssembly(itemsSettingFile);
-            var names = assembly == null ? new string[0] : assembly.GetManifestResourceNames();
-            foreach (var name in names)
+            if (assembly != null)
             {
-                // The part of the argument before any ';' must match a resource name here.
-                if (name == itemsSettingFile.Split(';')[0])
-                {
-                    // 别アセンブリからの読み込みの場合
-                    using (var stream = assembly.GetManifestResourceStream(name))
-                        return XDocument.Load(stream);
-                }
+                // 别アセンブリからの読み込みの場合
+                using (var stream = assembly.GetManifestResourceStream(itemsSettingFile.Split(';')[0]))
+                    return XDocument.Load(stream);
             }
             
             // Only an out-of-browser application reads from the local documents folder.
