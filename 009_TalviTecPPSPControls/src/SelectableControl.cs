@@ -35,8 +35,6 @@ namespace TalviTec.PPSP.Controls
 
         private FrameworkElement currentContent;
 
-        private bool focusRequested;
-
         public string KeyName { get; set; }
 
         public string StyleResource { get; set; }
@@ -162,25 +160,24 @@ namespace TalviTec.PPSP.Controls
 
         public void changeFocus()
         {
-            focusRequested = false;
-
             FindChildControl(currentContent);
         }
 
         /// <summary>
         /// Depth-first search of the logical tree that focuses the first input control of an exact
-        /// listed type; subclasses do not match. A null child stops the scan of that level.
+        /// listed type; subclasses do not match. A null child stops the scan of that level. Returns
+        /// true once a control has been given focus, which ends the whole search.
         /// </summary>
-        private void FindChildControl(DependencyObject current)
+        private bool FindChildControl(DependencyObject current)
         {
             if (current == null)
             {
-                return;
+                return false;
             }
 
             if (LogicalTreeHelper.GetChildren(current) == null)
             {
-                return;
+                return false;
             }
 
             foreach (var childItem in LogicalTreeHelper.GetChildren(current))
@@ -201,19 +198,16 @@ namespace TalviTec.PPSP.Controls
                         })
                     );
 
-                    focusRequested = true;
-
-                    break;
+                    return true;
                 }
 
-                FindChildControl(childItem as DependencyObject);
-
-                if (focusRequested)
+                if (FindChildControl(childItem as DependencyObject))
                 {
-                    break;
+                    return true;
                 }
             }
 
+            return false;
 
         }
 

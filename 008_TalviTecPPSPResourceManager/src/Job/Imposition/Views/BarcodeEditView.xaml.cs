@@ -11,7 +11,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
     public partial class BarcodeEditView : TalviTec.PPSP.Controls.UserControl
     {
         private bool _isProcessing;
-        private ImpositionEditorViewModel subscribedViewModel;
         private System.ComponentModel.PropertyChangedEventHandler viewModelPropertyChanged;
 
         /// <summary>
@@ -35,10 +34,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
                 // The data context may be either view model type, so both are tried; only the
                 // imposition editor supports property units and change notification.
                 var vm = this.DataContext as ImpositionEditorViewModel;
-                if (this.subscribedViewModel != null)
+                var oldVm = e.OldValue as ImpositionEditorViewModel;
+                if (oldVm != null)
                 {
-                    this.subscribedViewModel.PropertyChanged -= this.viewModelPropertyChanged;
-                    this.subscribedViewModel = null;
+                    oldVm.PropertyChanged -= this.viewModelPropertyChanged;
                 }
                 if (vm != null)
                 {
@@ -63,7 +62,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
                         }
                     };
                     vm.PropertyChanged += this.viewModelPropertyChanged;
-                    this.subscribedViewModel = vm;
                 }
             }
 

@@ -6,7 +6,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
     public partial class MarkAddMarkView : TalviTec.PPSP.Controls.UserControl
     {
-        private ImpositionEditorViewModel subscribedViewModel;
         private global::System.ComponentModel.PropertyChangedEventHandler viewModelPropertyChanged;
         public MarkAddMarkView()
         {
@@ -28,9 +27,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
             var vm = this.DataContext as ImpositionEditorViewModel;
             // Each time the data context changes to a view model, the four units are registered
             // again and the handler is added to it. The previous view model is unsubscribed first.
-            if (this.subscribedViewModel != null) {
-                this.subscribedViewModel.PropertyChanged -= this.viewModelPropertyChanged;
-                this.subscribedViewModel = null;
+            var oldVm = e.OldValue as ImpositionEditorViewModel;
+            if (oldVm != null) {
+                oldVm.PropertyChanged -= this.viewModelPropertyChanged;
             }
             if(vm != null) {
                 vm.AddPropertyUnit(this.markaddJobInfomation);
@@ -46,7 +45,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
                             }
                         };
                 vm.PropertyChanged += this.viewModelPropertyChanged;
-                this.subscribedViewModel = vm;
             }
         }
     }

@@ -84,7 +84,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
                 return;
             }
 
-            faceVM.OnLayoutItemOrderChanged -= new System.EventHandler<LayoutItemOrderChangedEventArgs>(OnItemOrderChanged);
             faceVM.OnLayoutItemOrderChanged += new System.EventHandler<LayoutItemOrderChangedEventArgs>(OnItemOrderChanged);
         }
     }

@@ -48,7 +48,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
                 }
 
                 // The previous FaceVM is unsubscribed, and the current one holds a single subscription.
-                faceVm.OnLayoutItemOrderChanged -= OnItemOrderChanged;
                 faceVm.OnLayoutItemOrderChanged += OnItemOrderChanged;
             };
         }

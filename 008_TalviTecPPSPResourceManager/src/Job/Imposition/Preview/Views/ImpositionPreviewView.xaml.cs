@@ -53,7 +53,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Views
             var viewModel = this.DataContext as ViewModels.ImpositionPreviewViewModel;
             if (viewModel != null)
             {
-                viewModel.RotateAngleHandler -= ViewModel_RotateAngleHandler;
                 viewModel.RotateAngleHandler += ViewModel_RotateAngleHandler;
             }
         }
