@@ -177,10 +177,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
 
             for (int i = 1; i <= hCount; i++)
             {
+                // Without a remainder the first line lies one interval down; with one, at the offset.
+                int lineIndex = (offsetModY == 0) ? i : i - 1;
                 Polyline poly = new Polyline();
-                Point p1 = new Point(0, ((offsetModY == 0) ? i : i - 1) * this.CanvasIntervalValue + offsetY);
+                Point p1 = new Point(0, lineIndex * this.CanvasIntervalValue + offsetY);
                 poly.Points.Add(p1);
-                Point p2 = new Point(this.CanvasWidth, ((offsetModY == 0) ? i : i - 1) * this.CanvasIntervalValue + offsetY);
+                Point p2 = new Point(this.CanvasWidth, lineIndex * this.CanvasIntervalValue + offsetY);
                 poly.Points.Add(p2);
                 poly.Width = this.CanvasWidth;
                 poly.Height = this.CanvasHeight;
@@ -193,8 +195,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
                     // A horizontal line is solid where the value it marks is a multiple of 100 or
                     // zero; with the defaults the second line marks 100 - 50 = 50 and stays
                     // dotted.
-                    if ((((this.CanvasYMaxValue - offsetModY) - ((offsetModY == 0) ? i : i - 1) * this.CanvasIntervalValue) % 100) == 0 ||
-                        ((this.CanvasYMaxValue - offsetModY) - ((offsetModY == 0) ? i : i - 1) * this.CanvasIntervalValue) == 0)
+                    if ((((this.CanvasYMaxValue - offsetModY) - lineIndex * this.CanvasIntervalValue) % 100) == 0 ||
+                        ((this.CanvasYMaxValue - offsetModY) - lineIndex * this.CanvasIntervalValue) == 0)
                     {
                         poly.StrokeDashArray.Add(0);
                     }

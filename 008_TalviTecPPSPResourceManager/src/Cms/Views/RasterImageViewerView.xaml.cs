@@ -1776,25 +1776,11 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
     }
 
     /// <summary>
-    /// 色調補整 PreViewImageCanvasMouseLeftButtonUpイベント
+    /// Starts the 600 ms timer that resets the click count, after stopping the one the previous
+    /// click started; only the latest timer resets the count.
     /// </summary>
-    /// <param name="sender">カウントされていないため</param>
-    /// <param name="e">PreViewImageCanvasMouseLeftButtonUpイベントのインスタンス</param>
-    private void PreViewImageCanvasMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+    private System.Timers.Timer StartClickResetTimer()
     {
-        var vm = (RasterImageViewerVM)this.DataContext;
-        // Sample points can be registered by double-click only in pointer mode; the other tools
-        // use the left button for panning and zooming.
-        if (vm.PointerPalmMagnifyingEnable != RasterImageViewerVM.PointerPalmMagnifyingEnableEnum.POINTER_SELECTED)
-        {
-            return;
-        }
-
-        // Clicks are counted, and every second one counts as a double click. Each click starts a
-        // 600 ms timer that resets the count when it fires. A first click (count 1, odd) waits; a
-        // second click before the reset (count 2, even) registers a point.
-        this._clickTime++;
-
         if (this._clickTimer != null)
         {
             this._clickTimer.Enabled = false;
@@ -1814,6 +1800,30 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
                 }));
             };
         spendTime.Enabled = true;
+        return spendTime;
+    }
+
+    /// <summary>
+    /// 色調補整 PreViewImageCanvasMouseLeftButtonUpイベント
+    /// </summary>
+    /// <param name="sender">カウントされていないため</param>
+    /// <param name="e">PreViewImageCanvasMouseLeftButtonUpイベントのインスタンス</param>
+    private void PreViewImageCanvasMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+    {
+        var vm = (RasterImageViewerVM)this.DataContext;
+        // Sample points can be registered by double-click only in pointer mode; the other tools
+        // use the left button for panning and zooming.
+        if (vm.PointerPalmMagnifyingEnable != RasterImageViewerVM.PointerPalmMagnifyingEnableEnum.POINTER_SELECTED)
+        {
+            return;
+        }
+
+        // Clicks are counted, and every second one counts as a double click. Each click starts a
+        // 600 ms timer that resets the count when it fires. A first click (count 1, odd) waits; a
+        // second click before the reset (count 2, even) registers a point.
+        this._clickTime++;
+
+        System.Timers.Timer spendTime = this.StartClickResetTimer();
 
         // An even count stops the timer and clears the count, so the next click starts a new pair.
         if (this._clickTime % 2 == 0)
@@ -1886,25 +1896,7 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
 
         // Timing works as in PreViewImageCanvasMouseLeftButtonUp: each click opens a 600 ms
         // window, and every even count registers a point.
-        if (this._clickTimer != null)
-        {
-            this._clickTimer.Enabled = false;
-        }
-        System.Timers.Timer spendTime = new System.Timers.Timer(600);
-        spendTime.Interval = 600;
-        this._clickTimer = spendTime;
-        spendTime.Elapsed += (s, ee) =>
-            {
-                spendTime.Enabled = false;
-                this.Dispatcher.BeginInvoke(new Action(() =>
-                {
-                    if (this._clickTimer == spendTime)
-                    {
-                        this._clickTime = 0;
-                    }
-                }));
-            };
-        spendTime.Enabled = true;
+        System.Timers.Timer spendTime = this.StartClickResetTimer();
 
         if (this._clickTime % 2 == 0)
         {
