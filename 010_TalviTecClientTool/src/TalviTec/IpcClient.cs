@@ -74,12 +74,14 @@ namespace TalviTec
                     // The pid is read before RequestExit so the process can still be watched after
                     // the server stops answering.
                     int pid = RemoteObject.RequestGetProcessID();
+                    if (serverProcess != null) { serverProcess.Dispose(); serverProcess = null; }
                     serverProcess = Process.GetProcessById(pid);
                     RemoteObject.RequestExit();
                     do
                     {
                         Thread.Sleep(EXIT_WAIT_MILLISEC);
                     } while (serverProcess.HasExited == false);
+                    serverProcess.Dispose();
                     Logger.Info("ipc client: request completed");
                     return;
                 }
@@ -92,12 +94,14 @@ namespace TalviTec
                     if (serverProcess != null && serverProcess.HasExited == true)
                     {
                         Logger.Info("ipc client: server exit.");
+                        serverProcess.Dispose();
                         return;
                     }
                     Thread.Sleep(RETRY_WAIT_MILLISEC);
                 }
 
             }
+            if (serverProcess != null) serverProcess.Dispose();
             //サーバーのプロセスIDを取り出せなかった時
             //待ち時間が全部終わってもつながんなかったので、あきらめる。
             Logger.Error("ipc client: server not responding, give up");
