@@ -16,8 +16,8 @@ namespace TalviTec.ClientTool
     {
         public VersionWindow()
         {
-            // If InitializeComponent throws, only the message goes to the console and the window
-            // is still created, possibly without its named controls.
+            // If InitializeComponent throws, the message goes to the console and the exception
+            // is passed on, so no window is created without its named controls.
             try
             {
                 this.InitializeComponent();
@@ -25,6 +25,7 @@ namespace TalviTec.ClientTool
             catch (Exception e)
             {
                 System.Console.WriteLine(e.Message);
+                throw;
             }
         }
 
