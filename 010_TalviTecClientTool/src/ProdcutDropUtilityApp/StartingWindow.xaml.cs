@@ -15,8 +15,8 @@ namespace TalviTec.ClientTool.ProdcutDropUtilityApp
     public partial class StartingWindow : Window
     {
         /// <summary>
-        /// Exceptions are written to the console and swallowed, so a failure leaves a partly set-up
-        /// window instead of throwing.
+        /// Exceptions are written to the console and passed on, so no partly set-up window is
+        /// created; the splash thread logs them.
         /// </summary>
         public StartingWindow()
         {
@@ -29,6 +29,7 @@ namespace TalviTec.ClientTool.ProdcutDropUtilityApp
             catch (Exception error)
             {
                 Console.WriteLine(error.Message);
+                throw;
             }
         }
 

@@ -25,6 +25,7 @@ namespace TalviTec.ClientTool.ProdcutDropUtilityApp
             catch (Exception ex)
             {
                 System.Console.WriteLine(ex.Message);
+                throw;
             }
         }
 
