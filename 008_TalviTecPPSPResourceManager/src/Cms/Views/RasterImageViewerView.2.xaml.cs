@@ -1723,25 +1723,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
         }
 
         /// <summary>
-        /// PreViewImageCanvas Left MouseButton up
+        /// Starts the 600 ms timer that resets the click count, after stopping the one the previous
+        /// click started; only the latest timer resets the count.
         /// </summary>
-        /// <param name="sender">object</param>
-        /// <param name="e">MouseButtonEventArgs</param>
-        private void PreViewImageCanvasMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        /// <returns>The started timer</returns>
+        private System.Timers.Timer StartClickResetTimer()
         {
-            RasterImageViewerVM vm = (RasterImageViewerVM)DataContext;
-            if (vm.PointerPalmMagnifyingEnable != RasterImageViewerVM.PointerPalmMagnifyingEnableEnum.POINTER_SELECTED)
-            {
-                return;
-            }
-
-            // A double click is detected by counting left-button releases. Each release starts a
-            // 600 ms System.Timers.Timer whose Elapsed handler resets the count on the UI
-            // thread. An even count within that window counts as a double click. Every
-            // release creates a new timer and stops the previous one, so only the latest
-            // timer resets the count.
-            ++this._clickTime;
-            // double click
             if (this._clickTimer != null)
             {
                 this._clickTimer.Enabled = false;
@@ -1761,6 +1748,30 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
                 }));
             };
             spendTime.Enabled = true;
+            return spendTime;
+        }
+
+        /// <summary>
+        /// PreViewImageCanvas Left MouseButton up
+        /// </summary>
+        /// <param name="sender">object</param>
+        /// <param name="e">MouseButtonEventArgs</param>
+        private void PreViewImageCanvasMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+            RasterImageViewerVM vm = (RasterImageViewerVM)DataContext;
+            if (vm.PointerPalmMagnifyingEnable != RasterImageViewerVM.PointerPalmMagnifyingEnableEnum.POINTER_SELECTED)
+            {
+                return;
+            }
+
+            // A double click is detected by counting left-button releases. Each release starts a
+            // 600 ms System.Timers.Timer whose Elapsed handler resets the count on the UI
+            // thread. An even count within that window counts as a double click. Every
+            // release creates a new timer and stops the previous one, so only the latest
+            // timer resets the count.
+            ++this._clickTime;
+            // double click
+            System.Timers.Timer spendTime = this.StartClickResetTimer();
 
             if (this._clickTime % 2 == 0)
             {
@@ -1833,25 +1844,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Views
 
             ++this._clickTime;
             // double click
-            if (this._clickTimer != null)
-            {
-                this._clickTimer.Enabled = false;
-            }
-            System.Timers.Timer spendTime = new System.Timers.Timer(600);
-            this._clickTimer = spendTime;
-            spendTime.Interval = 600;
-            spendTime.Elapsed += (s, ee) =>
-            {
-                spendTime.Enabled = false;
-                this.Dispatcher.BeginInvoke(new Action(() =>
-                {
-                    if (this._clickTimer == spendTime)
-                    {
-                        this._clickTime = 0;
-                    }
-                }));
-            };
-            spendTime.Enabled = true;
+            System.Timers.Timer spendTime = this.StartClickResetTimer();
 
             if (this._clickTime % 2 == 0)
             {
