@@ -486,39 +486,38 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // concentration text; a null result means the pixel could not be read.
             strCcentration = Model.GetPixelInfo(xyPosition, ref redColorInfo, ref blueColorInfo);
 
-            // The _messageFlag check allows only one error dialog at a time, so moving the mouse
-            // over unreadable pixels does not stack up messages.
-            if (strCcentration == null && !_messageFlag)
-            {
-                // The flag is set before the dialog is shown, because more mouse events can arrive
-                // while it is open.
-                _messageFlag = true;
-
-                // The handler runs when the message view notifies; it closes the dialog and clears
-                // the flag so that a later failure can be reported again.
-                AsyncMessageViewBase.NotifyEventHandler notifyHandler =
-                    (sendr, ex) =>
-                    {
-                        // The flag is only cleared once there is a dialog to close.
-                        if (factory.DialogView != null)
-                        {
-                            ((Window)factory.DialogView).Close();
-                            // Clearing the flag here lets the next failed read show the error
-                            // again.
-                            _messageFlag = false;
-                        }
-                    };
-
-                // The message is looked up by its resource key and shown asynchronously, so this
-                // method returns without waiting for the user.
-                AsyncMessage.ShowErrorMessage(notifyHandler, "RasterImageViewer_ImageData_Error");
-                // Returning here skips updating the concentration display for the failed read.
-                return;
-            }
-
-            // A failed read is not displayed while the earlier error dialog is still open.
             if (strCcentration == null)
             {
+                // The _messageFlag check allows only one error dialog at a time, so moving the
+                // mouse over unreadable pixels does not stack up messages.
+                if (!_messageFlag)
+                {
+                    // The flag is set before the dialog is shown, because more mouse events can arrive
+                    // while it is open.
+                    _messageFlag = true;
+
+                    // The handler runs when the message view notifies; it closes the dialog and clears
+                    // the flag so that a later failure can be reported again.
+                    AsyncMessageViewBase.NotifyEventHandler notifyHandler =
+                        (sendr, ex) =>
+                        {
+                            // The flag is only cleared once there is a dialog to close.
+                            if (factory.DialogView != null)
+                            {
+                                ((Window)factory.DialogView).Close();
+                                // Clearing the flag here lets the next failed read show the error
+                                // again.
+                                _messageFlag = false;
+                            }
+                        };
+
+                    // The message is looked up by its resource key and shown asynchronously, so this
+                    // method returns without waiting for the user.
+                    AsyncMessage.ShowErrorMessage(notifyHandler, "RasterImageViewer_ImageData_Error");
+                }
+
+                // Returning here skips updating the concentration display for the failed read,
+                // also while the earlier error dialog is still open.
                 return;
             }
 
