@@ -768,8 +768,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             sfs.WriteByte(buffer[i]);
                                         }
                                     }
-                                    
-                                    sfs.Close();
                                 }
                                 Logger.Info("Download Succeeded.");
 
