@@ -245,8 +245,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 _exportItemListNameList.Add(model.DisplayName);
             }
 
-            PropDict exportInfo = SetExportInfo(_exportItemList);
-            exportInfo.Add<string>("RsName", Framework.ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+            PropDict exportInfo = SetExportInfo(_exportItemList, Framework.ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
 
             // The bar switches to a determinate display before the first progress value is set.
             IsIndeterminateBusyState = false;
@@ -341,9 +340,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     else
                     {
                         SetBusyState(_exportItemList);
-                        PropDict nextInfo = SetExportInfo(_exportItemList);
-                        nextInfo.Add<string>("RsName", exportInfo.Get<string>("RsName"));
-                        ExportDeviceLinkProfileOnServer(nextInfo, completed);
+                        ExportDeviceLinkProfileOnServer(SetExportInfo(_exportItemList, exportInfo.Get<string>("RsName")), completed);
                     }
                 }
                 else if (ret == PROGRESS_RESULT.ERROR)
@@ -370,8 +367,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
         /// <summary>エクスポート情報を設定する</summary>
         /// <param name="items">エクスポートリスト</param>
+        /// <param name="rsName">The resource set name sent as RsName</param>
         /// <returns></returns>
-        private PropDict SetExportInfo(List<DeviceLinkProfileItemModel> items)
+        private PropDict SetExportInfo(List<DeviceLinkProfileItemModel> items, string rsName)
         {
             PropDict exportInfo = new PropDict();
             exportInfo.Add<string>("DeviceLinkProfName", items[0].Name);
@@ -391,6 +389,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 exportInfo.Add<bool>("Overwrite", false);
             }
+            exportInfo.Add<string>("RsName", rsName);
             
 
             return exportInfo;
