@@ -1447,6 +1447,18 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
                 }
             });
 
+            // Closes the progress dialog stored on the model when it runs, with AutoClose switched
+            // on only around the Close call. Other paths can clear the field, so it is checked.
+            Action closeProgress = () =>
+            {
+                if (vm._model.rivProgressFactory != null)
+                {
+                    vm._model.rivProgressFactory.AutoClose = true;
+                    vm._model.rivProgressFactory.DialogView.Close();
+                    vm._model.rivProgressFactory.AutoClose = false;
+                }
+            };
+
             // Enterを押した場合、changeflgをtrueにする。
             changeflg = true;
             // changeflg, set just above, keeps PageNoTextBox_LostFocus from reverting while focus
@@ -1479,12 +1491,7 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
                         if (tempPageNo == copyPageNo)
                         {
                             // 進捗ダイアログを閉じる
-                            if (vm._model.rivProgressFactory != null)
-                            {
-                                vm._model.rivProgressFactory.AutoClose = true;
-                                vm._model.rivProgressFactory.DialogView.Close();
-                                vm._model.rivProgressFactory.AutoClose = false;
-                            }
+                            closeProgress();
                             // カーソル状態を元に戻ししてください
                             vm.RIVPageCursor = Cursors.Arrow;
 
@@ -1645,15 +1652,9 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
                 AsyncMessage.ShowErrorMessage((sen, ev) =>
                 {
                     // 進捗ダイアログを閉じる
-                    if (vm._model.rivProgressFactory != null)
-                    {
-                        // The error message's callback closes the progress dialog opened by this
-                        // Return press, with AutoClose switched on only around the Close call, and
-                        // then restores the old page number.
-                        vm._model.rivProgressFactory.AutoClose = true;
-                        vm._model.rivProgressFactory.DialogView.Close();
-                        vm._model.rivProgressFactory.AutoClose = false;
-                    }
+                    // The error message's callback closes the progress dialog opened by this
+                    // Return press, and then restores the old page number.
+                    closeProgress();
 
                     // ページを移動前の情報に戻す
                     vm.PageNo = copyPageNo;
