@@ -1832,23 +1832,24 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         {
                             this.ColorimetryFilePath = eoa.FilePath;
                         }
-                        else if (result == CEP_FSTREAM_EXCEPTION.ACCESS_DENIED)
-                        {
-                            ((Window)this.progressFactory.DialogView).Close();
-                            this._isOpening = false;
-                            AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", FullName);
-                        }
-                        else if (result == CEP_FSTREAM_EXCEPTION.GENERIC)
-                        {
-                            ((Window)this.progressFactory.DialogView).Close();
-                            this._isOpening = false;
-                            AsyncMessage.ShowErrorMessage(null, "common_file_generalException", FullName);
-                        }
                         else
                         {
+                            // A failed upload closes the progress window and clears the guard
+                            // before its own message is shown.
                             ((Window)this.progressFactory.DialogView).Close();
                             this._isOpening = false;
-                            AsyncMessage.ShowErrorMessage(null, "calibEyeOne_File_UpLoadError");
+                            if (result == CEP_FSTREAM_EXCEPTION.ACCESS_DENIED)
+                            {
+                                AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", FullName);
+                            }
+                            else if (result == CEP_FSTREAM_EXCEPTION.GENERIC)
+                            {
+                                AsyncMessage.ShowErrorMessage(null, "common_file_generalException", FullName);
+                            }
+                            else
+                            {
+                                AsyncMessage.ShowErrorMessage(null, "calibEyeOne_File_UpLoadError");
+                            }
                         }
                     });
                     break;
