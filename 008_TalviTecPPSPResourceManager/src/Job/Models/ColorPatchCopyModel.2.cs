@@ -80,7 +80,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         #region 関数記述部
         public override void Apply(Action<bool> completed)
         {
-            int i = 1;
             // The numeric value 17 is passed through as the resource type for the copy calls.
             int type = 17;
             List<string> nameSet, nameSet_Dist;
@@ -125,25 +124,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 foreach (string oldName in nameSet)
                 {
-                    newName = string.Format(ApplicationStrings.jobRes_copyName, oldName);
-                    bool found;
-                    do
-                    {
-                        found = false;
-                        foreach (ColorPatchItemModel tep in _colorList)
-                        {
-                            if (newName.Equals(tep.JobRecListName))
-                            {
-                                // The list is scanned again until a pass finds no match, so a
-                                // numbered name that matches an earlier entry is checked again.
-                                newName = string.Format(ApplicationStrings.jobRes_copyName2, oldName, i);
-                                i++;
-                                found = true;
-                            }
-                        }
-                    } while (found);
-                    // The counter is reset so that numbering starts at 1 for each source name.
-                    nameSet_Dist.Add(newName); i = 1;
+                    newName = MakeCopyName(oldName, _colorList.Select(tep => tep.JobRecListName));
+                    nameSet_Dist.Add(newName);
                 }
                 // Completion is reported as true immediately, without waiting for the copy's
                 // result.

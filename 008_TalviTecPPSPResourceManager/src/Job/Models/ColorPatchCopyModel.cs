@@ -93,9 +93,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <param name="completed"></param>
         public override void Apply(Action<bool> completed)
         {
-            // i is the counter used in numbered copy names; the multi-copy branch resets it to 1
-            // for each source name.
-            int i = 1;
             int type = (int)SETTING_TYPE.COLOR_PATCH;
             List<string> nameSet = new List<string>();
             List<string> nameSet_Dist = new List<string>();
@@ -139,30 +136,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     }
                     foreach (string n in nameSet)
                     {
-                        newName = string.Format(ApplicationStrings.jobRes_copyName
-                                                    , n);
-
-                        // Each entry equal to the current candidate switches it to the numbered
-                        // form with i and increments i; the list is scanned again until a pass
-                        // finds no match, so every entry is checked against the final candidate.
-                        bool found;
-                        do
-                        {
-                            found = false;
-                            foreach (ColorPatchItemModel item in _colorList)
-                            {
-                                if (newName.Equals(item.JobRecListName))
-                                {
-                                    newName = String.Format(ApplicationStrings.jobRes_copyName2
-                                                                , n, i);
-                                    i++;
-                                    found = true;
-                                }
-                            }
-                        } while (found);
+                        newName = MakeCopyName(n, _colorList.Select(item => item.JobRecListName));
 
                         nameSet_Dist.Add(newName);
-                        i = 1;
                     }
                     // Names are paired by position, so nameSet[k] is copied under nameSet_Dist[k]
                     // into the destination set chosen through CopyJobRecSetSelect.

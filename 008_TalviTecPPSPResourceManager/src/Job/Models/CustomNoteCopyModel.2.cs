@@ -98,30 +98,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         completed(false);
                         return;
                     }
-                    // Each name gets the copy format; every clash moves to the numbered format and
-                    // bumps the counter, which restarts at 1 per source name. The list is walked
-                    // again after each clash until no entry matches.
-                    int i = 1;
                     foreach (string name in nameSet)
                     {
-                        newName = String.Format(ApplicationStrings.jobRes_copyName, name);
-                        bool renamed = true;
-                        while (renamed)
-                        {
-                            renamed = false;
-                            foreach (CustomNoteItemModel item in this._customList)
-                            {
-                                if (newName.Equals(item.JobRecListName))
-                                {
-                                    newName = String.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                                    i++;
-                                    renamed = true;
-                                    break;
-                                }
-                            }
-                        }
+                        newName = MakeCopyName(name, this._customList.Select(item => item.JobRecListName));
                         nameSet_Dist.Add(newName);
-                        i = 1;
                     }
                     // Success is reported without waiting for the copy result.
                     this.CopyJobResource(type,this.CopyJobRecSetName_Src, nameSet, this.CopyJobRecSetName_Dist, nameSet_Dist, false);

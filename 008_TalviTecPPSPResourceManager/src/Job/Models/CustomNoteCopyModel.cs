@@ -64,7 +64,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
         public override void Apply(Action<bool> completed)
         {
-            int i = 1;
             Int32 type = (Int32)COMM_JOBRES_TYPE.COMM_JOBRES_TYPE_CUSTOMNOTE;
             List<string> nameSet = new List<string>();
             List<string> nameSet_Dist = new List<string>();
@@ -116,27 +115,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     }
                     foreach(var name in nameSet)
                     {
-                        // Example: for source A, if the list holds the copy-format name of A, the
-                        // name becomes the numbered format of A with 1 and i goes to 2. The list
-                        // is walked again after each rename until no entry matches.
-                        newName = string.Format(ApplicationStrings.jobRes_copyName, name);
-                        bool renamed = true;
-                        while (renamed)
-                        {
-                            renamed = false;
-                            foreach(CustomNoteItemModel item in _customList)
-                            {
-                                if(newName.Equals(item.JobRecListName))
-                                {
-                                    newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                                    i++;
-                                    renamed = true;
-                                    break;
-                                }
-                            }
-                        }
+                        newName = MakeCopyName(name, _customList.Select(item => item.JobRecListName));
                         nameSet_Dist.Add(newName);
-                        i = 1;
                     }
 
                     // No callback is passed here, so completed(true) is signalled right after the

@@ -59,8 +59,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public override void Apply(System.Action<bool> completed)
         {
-
-            int i = 1;
             // データ種別
             int type = 9;
 
@@ -108,31 +106,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     completed(false);
                     return;
                 }
-                // Example: for name A with copyName(A) in the list, the candidate becomes
-                // copyName2(A,1) and i becomes 2. If copyName2(A,1) appears later in the list, the
-                // candidate becomes copyName2(A,2). After each replacement the list is walked
-                // again from the start, so each candidate is compared with every item.
                 foreach (string name in nameSet)
                 {
-                    newName = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName, name);
-                    bool clash = true;
-                    while (clash)
-                    {
-                        clash = false;
-                        foreach (FormItemModel item in _formList)
-                        {
-                            if (newName.Equals(item.JobRecListName))
-                            {
-                                newName = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, name, i);
-                                i++;
-                                clash = true;
-                                break;
-                            }
-                        }
-                    }
+                    newName = MakeCopyName(name, _formList.Select(item => item.JobRecListName));
                     nameSet_Dist.Add(newName);
-                    // Resets the counter so that numbering starts at 1 for each source name.
-                    i = 1;
                 }
 
                 // completed(true) is called right after the copy call. This path passes on no copy

@@ -114,7 +114,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// <param name="completed">Action[bool]</param>
         public override void Apply(Action<bool> completed)
         {
-            int i = 1;
             int type = 2;
             List<string> nameSet = new List<string>();
             List<string> nameSet_Dist = new List<string>();
@@ -156,26 +155,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         }
                         foreach (string name in nameSet)
                         {
-                            newName = string.Format(ApplicationStrings.jobRes_copyName, name);
-                            // The list is scanned again after any clash, so a numbered name is
-                            // checked against every row until a full pass finds no match.
-                            bool clash = true;
-                            while (clash)
-                            {
-                                clash = false;
-                                foreach (ImpositionListItemModel item in _impList)
-                                {
-                                    if (newName.Equals(item.JobRecListName))
-                                    {
-                                        newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                                        i++;
-                                        clash = true;
-                                    }
-                                }
-                            }
+                            newName = MakeCopyName(name, _impList.Select(item => item.JobRecListName));
                             nameSet_Dist.Add(newName);
-                            // The numbering restarts at 1 for each source name.
-                            i = 1;
                         }
                         // This copy is started after the names are built, and completion is
                         // reported as success without waiting for any result from it.

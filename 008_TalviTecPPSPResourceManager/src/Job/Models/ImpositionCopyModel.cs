@@ -159,7 +159,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 nameSet.Add(impInfo.JobRecListName);
             }
             var newName = "";
-            var i = 1;
             // Zero or one selected name takes the single path, which uses the prepared destination
             // name rather than deriving a new one.
             if (nameSet.Count < 2)
@@ -193,29 +192,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     }
                     foreach (string strName in nameSet)
                     {
-                        newName = string.Format(ApplicationStrings.jobRes_copyName, strName);
-                        // Each match moves to the numbered form, bumps the counter and rescans the
-                        // list from the start. If the list holds the default name and, further on,
-                        // the name numbered 1, the result becomes the name numbered 2.
-                        bool clash;
-                        do
-                        {
-                            clash = false;
-                            foreach (ImpositionListItemModel itemImp in _impList)
-                            {
-                                if (newName.Equals(itemImp.JobRecListName))
-                                {
-                                    newName = string.Format(ApplicationStrings.jobRes_copyName2, strName, i);
-                                    i++;
-                                    clash = true;
-                                    break;
-                                }
-                            }
-                        } while (clash);
+                        newName = MakeCopyName(strName, _impList.Select(itemImp => itemImp.JobRecListName));
                         nameSet_Dist.Add(newName);
-                        // The counter restarts at 1 for each source name, so numbering is counted
-                        // per source.
-                        i = 1;
                     }
                     CopyJobResource(type, CopyJobRecSetName_Src, nameSet, _CopyJobRecSetSelect.JobRecSetName,
                         nameSet_Dist, false);

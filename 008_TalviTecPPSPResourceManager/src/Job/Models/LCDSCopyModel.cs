@@ -112,7 +112,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
 
             //新規ジョブレシピ　名称確認
-            int i = 1;
             string newName = "";
 
             //コピー先リソースセットのジョブレシピ一覧
@@ -144,29 +143,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     }
                     foreach (string name in nameSet)
                     {
-                        newName = string.Format(ApplicationStrings.jobRes_copyName, name);
                         //一覧のジョブレシピと命名が被る場合
-                        bool found;
-                        do
-                        {
-                            found = false;
-                            foreach (LCDSListItemModel item in _lcdsList)
-                            {
-                                // On each clash the name becomes the numbered variant, and the next
-                                // clash uses the next number; the list is passed over again until
-                                // no clash is left.
-                                if (newName.Equals(item.JobRecListName))
-                                {
-                                    newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                                    i++;
-                                    found = true;
-                                }
-                                //継続
-                            }
-                        } while (found);
+                        newName = MakeCopyName(name, _lcdsList.Select(item => item.JobRecListName));
                         nameSet_Dist.Add(newName);
-                        // Numbering restarts at 1 for every source file.
-                        i = 1;
                     }
 
                     // リソースのコピーを呼び出す

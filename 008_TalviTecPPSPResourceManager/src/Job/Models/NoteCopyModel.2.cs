@@ -86,8 +86,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             List<string> nameSet_Dist = new List<string>();
 
-            int i = 1;
-
             foreach( NoteItemModel rscItem in this._noteModel.JobRscListSelectedItems )
             {
                 nameSet.Add( rscItem.JobRecListName );
@@ -131,31 +129,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                 foreach (string name in nameSet)
                 {
-                    newName = string.Format( ApplicationStrings.jobRes_copyName , name );
-
-                    // The list is passed over in list order until a pass finds no match, so a
-                    // numbered name that matches an item already passed is detected, as in
-                    // CopyRscNameCheck.
-                    bool found;
-                    do
-                    {
-                        found = false;
-                        foreach( NoteItemModel itemModel in this._noteList)
-                        {
-                            if( newName.Equals(itemModel.JobRecListName))
-                            {
-                                newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
-
-                                i++;
-                                found = true;
-                            }
-                        }
-                    } while (found);
+                    newName = MakeCopyName(name, this._noteList.Select(itemModel => itemModel.JobRecListName));
 
                     nameSet_Dist.Add(newName);
-
-                    // The counter is reset so that every source name starts numbering at 1 again.
-                    i = 1;
                 }
 
                 CopyJobResource(type, this.CopyJobRecSetName_Src, nameSet, this.CopyJobRecSetName_Dist, nameSet_Dist, false);

@@ -85,7 +85,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public override void Apply(Action<bool> completed)
         {
-            int i = 1;//ループ用
             // Resource type code, the same value DataCheck passes when listing resources.
             int type = 16;
             //NOTE
@@ -127,28 +126,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     }
                     foreach (string list in nameSet)
                     {
-                        newName = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName, list);
-                        // Each list entry that equals the current candidate switches it to the
-                        // numbered format and advances i. The scan then restarts from the first
-                        // entry, ending only after a full pass with no match.
-                        bool renamed;
-                        do
-                        {
-                            renamed = false;
-                            foreach (NoteItemModel note in _noteList)
-                            {
-                                if (newName.Equals(note.JobRecListName))
-                                {
-                                    //わざわざ「コピー_コピー」とか変な名前にすることを回避
-                                    newName = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, list, i);
-                                    i++;
-                                    renamed = true;
-                                    break;
-                                }
-                            }
-                        } while (renamed);
+                        //わざわざ「コピー_コピー」とか変な名前にすることを回避
+                        newName = MakeCopyName(list, _noteList.Select(note => note.JobRecListName));
                         nameSet_Dist.Add(newName);
-                        i = 1;//初期化
                     }
                     // Unlike the single-item path, completed(true) follows straight after
                     // CopyJobResource without a result callback.

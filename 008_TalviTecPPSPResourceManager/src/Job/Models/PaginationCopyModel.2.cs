@@ -156,7 +156,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             List<string> nameSet = new List<string>();
             List<string> nameSet_Dist = new List<string>();
             string newName = string.Empty;
-            int i = 1;
             foreach (PaginationItemModel item in _pageModel.JobRscListSelectedItems)
             {
                 nameSet.Add(item.JobRecListName);
@@ -194,17 +193,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 foreach (var name in nameSet)
                 {
-                    newName = string.Format(ApplicationStrings.jobRes_copyName, name);
-
-                    // Each new suffixed name is checked against every entry until none matches.
-                    while (_pageList.Cast<PaginationItemModel>().Any(pagination => newName.Equals(pagination.JobRecListName)))
-                    {
-                        newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                        i++;
-                    }
+                    newName = MakeCopyName(name, _pageList.Select(pagination => pagination.JobRecListName));
                     nameSet_Dist.Add(newName);
-                    // The suffix restarts at 1 for each source name.
-                    i = 1;
                 }
 
                 // completed(true) is reported regardless of the copy outcome, unlike the

@@ -140,7 +140,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 nameSet.Add(item.JobRecListName);
             }
-            int i = 1;
             string newName="";
 
             // One selected entry (or none) takes the single-copy path, using the name prepared in
@@ -175,27 +174,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 foreach (string name in nameSet)
                 {
-                    newName = String.Format(ApplicationStrings.jobRes_copyName, name);  //コピー - 
-                    // Passes over the loaded entries until one finds no match. Each match switches
-                    // the candidate to the numbered format with the current counter and raises it
-                    // by one. For example, if "copy of A" exists, A gets number 1. The counter is
-                    // reset to 1 before the next name.
-                    bool found;
-                    do
-                    {
-                        found = false;
-                        foreach (PaginationItemModel item in _pageList)
-                        {
-                            if (newName.Equals(item.JobRecListName))
-                            {
-                                newName = String.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                                i++;
-                                found = true;
-                            }
-                        }
-                    } while (found);
+                    newName = MakeCopyName(name, _pageList.Select(item => item.JobRecListName));  //コピー - 
                     nameSet_Dist.Add(newName);
-                    i = 1;
                 }
                 CopyJobResource(type, CopyJobRecSetName_Src, nameSet, _CopyJobRecSetSelect.JobRecSetName, nameSet_Dist, false);
                 // On this path completed always receives true once the copy call has been made.

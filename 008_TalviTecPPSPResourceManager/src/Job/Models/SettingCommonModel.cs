@@ -889,6 +889,22 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         #region ジョブリソース登録
 
         /// <summary>
+        /// Returns the first free name for a copy of name: the copy format first, then the
+        /// numbered format with 1, 2, ... until the candidate equals none of existingNames.
+        /// Each candidate is checked against every existing name, so a numbered name that
+        /// matches an entry earlier in the list is still caught.
+        /// </summary>
+        protected static string MakeCopyName(string name, IEnumerable<string> existingNames)
+        {
+            string newName = string.Format(ApplicationStrings.jobRes_copyName, name);
+            for (int i = 1; existingNames.Contains(newName); i++)
+            {
+                newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
+            }
+            return newName;
+        }
+
+        /// <summary>
         /// Copies only the first name pair. The first attempt is always sent without force, and a
         /// forced retry happens only after the user confirms overwriting an existing resource.
         /// completed(true) follows a successful copy. completed(false) is called from inside a

@@ -104,7 +104,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         }
         public override void Apply(Action<bool> completed)
         {
-            int i = 1;
             // Copy type code handed to the copy calls for trapping resources.
             int type = 4;
             List<string> nameSet = new List<string>();
@@ -153,30 +152,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         foreach (string name in nameSet)
                         {
                             // リソース名+" Copy"をまず入れてから判定。
-                            newName = string.Format(ApplicationStrings.jobRes_copyName, name);
-                            bool renamed;
-                            do
-                            {
-                                renamed = false;
-                                foreach (TrappingItemModel model1 in _trapList)
-                                {
-                                    // On a clash the name becomes the numbered form and counting goes
-                                    // on in the same pass. After a rename the list is scanned again,
-                                    // because the numbered name may match an entry already passed.
-                                    if (newName.Equals(model1.JobRecListName))
-                                    {
-                                        //[名称]+ Copy + かぶってるコピーの次のcopyの数字で判定
-                                        newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                                        i++;
-                                        renamed = true;
-                                    }
-                                }
-                            } while (renamed);
+                            //[名称]+ Copy + かぶってるコピーの次のcopyの数字で判定
+                            newName = MakeCopyName(name, _trapList.Select(model1 => model1.JobRecListName));
                             // コピー先リソース名配列
                             nameSet_Dist.Add(newName);
-                            // The counter restarts for each source name, so numbering is per
-                            // resource.
-                            i = 1;
                         }
 
                         this.CopyJobResource(type, this.CopyJobRecSetName_Src, nameSet, this.CopyJobRecSetName_Dist,

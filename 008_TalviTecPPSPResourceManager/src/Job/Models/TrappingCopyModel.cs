@@ -129,7 +129,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
         public override void Apply(Action<bool> completed)
         {
-            int i = 1;
             int type = 4;
 
 
@@ -166,30 +165,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     completed.Invoke(false);
                     return;
                 }
-                // For each source name the default copy name is tried first. Each loaded list
-                // whose name equals the current candidate replaces it with the numbered form,
-                // counting up from 1, until a pass over the lists finds no match; the counter is
-                // reset before the next source name. Destination names keep the order of the
-                // source names.
+                // Each source name gets the first copy name not taken in the loaded lists.
+                // Destination names keep the order of the source names.
                 foreach (string str2 in nameSet)
                 {
-                    newName = string.Format(Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName, str2);
-                    bool found;
-                    do
-                    {
-                        found = false;
-                        foreach (TrappingItemModel target in _trapList)
-                        {
-                            if (newName.Equals(target.JobRecListName))
-                            {
-                                newName = string.Format(Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, str2, i);
-                                i = i + 1;
-                                found = true;
-                            }
-                        }
-                    } while (found);
+                    newName = MakeCopyName(str2, _trapList.Select(target => target.JobRecListName));
                     nameSet_Dist.Add(newName);
-                    i = 1;
                 }
 
                 // This copy call takes no callback, so completion is reported as true right after

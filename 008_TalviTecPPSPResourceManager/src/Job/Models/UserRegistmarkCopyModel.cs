@@ -107,29 +107,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             completed(false);
                             return;
                         }
-                        // The counter restarts for each name. The list is passed over until a pass
-                        // finds no clash, so a generated numbered name is rechecked against
-                        // entries seen earlier.
-                        int i = 1;
                         foreach (string name in nameSet)
                         {
-                            newName = string.Format(ApplicationStrings.jobRes_copyName, name);
-                            bool found;
-                            do
-                            {
-                                found = false;
-                                foreach (UserRegistmarkItemModel item in _regmarkList)
-                                {
-                                    if (newName.Equals(item.JobRecListName))
-                                    {
-                                        newName = string.Format(ApplicationStrings.jobRes_copyName2, name, i);
-                                        i++;
-                                        found = true;
-                                    }
-                                }
-                            } while (found);
+                            newName = MakeCopyName(name, _regmarkList.Select(item => item.JobRecListName));
                             nameSet_Dist.Add(newName);
-                            i = 1;
                         }
                         CopyJobResource(type, CopyJobRecSetName_Src, nameSet, CopyJobRecSetName_Dist, nameSet_Dist, false);
                         // Reports success right after starting the copy, without waiting for its

@@ -80,7 +80,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         public override void Apply(Action<bool> completed)
         {
             //Update settings
-            int i = 1;
             int type = (int)JOB_RESOURCE_ID.WATERMARK;
             var nameSet = new List<string>();
             var nameSet_Dist = new List<string>();
@@ -126,29 +125,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         //Check duplicate and rewrite name
                         foreach (var item in nameSet)
                         {
-                            // The first candidate is the plain copy name. If an existing entry
-                            // matches, the numbered form is used, starting at 1, and the count
-                            // goes up with each further match; the list is scanned again until a
-                            // pass finds no match.
-                            newName = string.Format(ApplicationStrings.jobRes_copyName, item);
-                            bool found;
-                            do
-                            {
-                                found = false;
-                                foreach (var set in _waterList)
-                                {
-                                    if (newName.Equals(set.JobRecListName))
-                                    {
-                                        //add count
-                                        newName = string.Format(ApplicationStrings.jobRes_copyName2, item, i);
-                                        i = i + 1;
-                                        found = true;
-                                    }
-                                }
-                            } while (found);
+                            newName = MakeCopyName(item, _waterList.Select(set => set.JobRecListName));
                             nameSet_Dist.Add(newName);
-                            // The counter restarts for each source name.
-                            i = 1;
                         }
 
 						CopyJobResource(type, CopyJobRecSetName_Src, nameSet, CopyJobRecSetName_Dist, nameSet_Dist, false);
