@@ -514,7 +514,6 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
             int nRet = 0;
             int nID = 0;
             int iCnt = 0;
-            int i = 1;
             uint iotid = 1;
             // Both arrays get one slot more than the selection count. Only the first
             // PaperSizeSelectedCount slots are filled.
@@ -539,23 +538,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             if (result)
                             {
                                 strOrg = selItem.PaperSizeName; //コピー元リソース名
-                                strRes = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName, strOrg);
-                                int count = PaperSizeList.Count;
-                                string findname = string.Empty;
-                                // The candidate name starts with the jobRes_copyName format. Each
-                                // clash switches to jobRes_copyName2 with a counter 1, 2, 3… and
-                                // the scan starts over, so the new candidate is checked against
-                                // the whole list again.
-                                for (int cnt = 0; cnt < count; cnt++)
-                                {
-                                    findname = PaperSizeList[cnt].PaperSizeName;
-                                    if (strRes.Equals(findname))
-                                    {
-                                        strRes = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, strOrg, i);
-                                        i++;
-                                        cnt = -1;
-                                        }
-                                    }
+                                strRes = MakeCopyName(strOrg);
                                 // コピー先リソース
                                 ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_COPY, strRes);
                                 string newName = strRes;
@@ -671,22 +654,12 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     if (result)
                     {
                         // Each source gets a destination name made the same way as in the
-                        // single-item case. The list is walked again after each clash, and the
-                        // counter i is reset to 1 for the next item.
+                        // single-item case.
                         for (iCnt = 0; iCnt < selCount; iCnt++)
                         {
                             PaperSizeItemModel selItem = (PaperSizeItemModel)selItems[iCnt];
                             strOrg = selItem.PaperSizeName; //コピー元リソース名
-                            strRes = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName, strOrg);
-                            for (int k = 0; k < PaperSizeList.Count; k++)
-                            {
-                                if (strRes.Equals(PaperSizeList[k].PaperSizeName))
-                                {
-                                    strRes = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, strOrg, i);
-                                    i++;
-                                    k = -1;
-                                }
-                            }
+                            strRes = MakeCopyName(strOrg);
                             PropDict srcDict = new PropDict();
                             PropDict distDict = new PropDict();
                             // The ID is the item's index in the selection. The server reports a
@@ -700,7 +673,6 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             distNodes[iCnt] = strRes;
                             srcArray.Add(srcDict);
                             distArray.Add(distDict);
-                            i = 1;
                         }
                         // コピー元選択PaperSizeのPropArrayをコピー元一覧のPropDictに挿入
                         srcMultiDict.Add("SrcList", srcArray);
@@ -786,6 +758,31 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 );
                 }
             }
+
+        /// <summary>
+        /// Returns the name for a copy of strOrg. The candidate starts with the jobRes_copyName
+        /// format. Each clash switches to jobRes_copyName2 with a counter 1, 2, 3… and the scan
+        /// starts over, so the new candidate is checked against the whole list again.
+        /// </summary>
+        private string MakeCopyName(string strOrg)
+        {
+            string strRes = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName, strOrg);
+            int i = 1;
+            int count = PaperSizeList.Count;
+            string findname = string.Empty;
+            for (int cnt = 0; cnt < count; cnt++)
+            {
+                findname = PaperSizeList[cnt].PaperSizeName;
+                if (strRes.Equals(findname))
+                {
+                    strRes = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, strOrg, i);
+                    i++;
+                    cnt = -1;
+                }
+            }
+            return strRes;
+        }
+
         /// <summary>
         /// 使用コードバイトチェック
         /// </summary>

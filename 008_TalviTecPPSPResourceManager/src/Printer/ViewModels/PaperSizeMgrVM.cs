@@ -971,8 +971,6 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
             int nRet = 0;
             int nID = 0;
             int iCnt = 0;
-            // Suffix number for generated names; it starts at 1 and grows on each clash.
-            int i = 1;
             uint iotid = 1;
 
             // Indexed by batch ID, so a failing ID from the service maps straight back to its
@@ -998,29 +996,8 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     {
                         if (result == true)
                         {
-                            // The first candidate comes from the jobRes_copyName format applied to
-                            // the source name.
                             strOrg = selItem.PaperSizeName;
-                            strRes = string.Format(ApplicationStrings.jobRes_copyName, strOrg);
-
-                            int nAll = PaperSizeList.Count;
-                            string strAll = string.Empty;
-
-                            // Existing names are scanned. On a clash the jobRes_copyName2 format
-                            // is used with i, which then grows, and j is reset so every entry,
-                            // the first included, is compared against the new candidate.
-                            // Example: if the first candidate and the numbered candidate with 1
-                            // both exist, the name built with 2 is chosen.
-                            for (int j = 0; j < nAll; j++)
-                            {
-                                strAll = PaperSizeList[j].PaperSizeName;
-                                if (strRes.Equals(strAll))
-                                {
-                                    strRes = string.Format(ApplicationStrings.jobRes_copyName2, strOrg, i);
-                                    i++;
-                                    j = -1;
-                                }
-                            }
+                            strRes = MakeCopyName(strOrg);
 
                             // コピー
                             ServiceLocator.Printer.PaperSizeListCopy(
@@ -1145,25 +1122,13 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 {
                     if (result == true)
                     {
-                        // Each source gets its own candidate name. As in the single path, the
-                        // existing names are rescanned after each clash, and i goes back to 1
-                        // after each item.
+                        // Each source gets its own candidate name, made as in the single path.
                         for (iCnt = 0; iCnt < selCount; iCnt++)
                         {
                             PaperSizeItemModel selItem = (PaperSizeItemModel)selItems[iCnt];
 
                             strOrg = selItem.PaperSizeName;
-                            strRes = string.Format(ApplicationStrings.jobRes_copyName, strOrg);
-
-                            for (int k = 0; k < PaperSizeList.Count; k++)
-                            {
-                                if (strRes.Equals(PaperSizeList[k].PaperSizeName))
-                                {
-                                    strRes = string.Format(ApplicationStrings.jobRes_copyName2, strOrg, i);
-                                    i++;
-                                    k = -1;
-                                }
-                            }
+                            strRes = MakeCopyName(strOrg);
 
                             PropDict srcDict = new PropDict();
                             PropDict distDict = new PropDict();
@@ -1177,7 +1142,6 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             distNodes[iCnt] = strRes;
                             srcArray.Add(srcDict);
                             distArray.Add(distDict);
-                            i = 1;
                         }
 
                         srcMultiDict.Add("SrcList", srcArray);
@@ -1294,6 +1258,34 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     }
                 });
             }
+        }
+
+        /// <summary>
+        /// Returns the name for a copy of strOrg. The first candidate comes from the
+        /// jobRes_copyName format applied to the source name. Existing names are scanned. On a
+        /// clash the jobRes_copyName2 format is used with i, which then grows, and j is reset so
+        /// every entry, the first included, is compared against the new candidate. Example: if
+        /// the first candidate and the numbered candidate with 1 both exist, the name built with
+        /// 2 is chosen.
+        /// </summary>
+        private string MakeCopyName(string strOrg)
+        {
+            string strRes = string.Format(ApplicationStrings.jobRes_copyName, strOrg);
+            int i = 1;
+            int nAll = PaperSizeList.Count;
+            string strAll = string.Empty;
+
+            for (int j = 0; j < nAll; j++)
+            {
+                strAll = PaperSizeList[j].PaperSizeName;
+                if (strRes.Equals(strAll))
+                {
+                    strRes = string.Format(ApplicationStrings.jobRes_copyName2, strOrg, i);
+                    i++;
+                    j = -1;
+                }
+            }
+            return strRes;
         }
 
         /// <summary>
