@@ -228,8 +228,8 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             {
                             // If the resource is in use and the same answer was already chosen:
                             // with force, the same head is retried as a forced delete; without
-                            // force, it is skipped when more items follow, and for the last item
-                            // the list is reloaded.
+                            // force, it is skipped, and once the queue is empty the list is
+                            // reloaded.
                             case -29: // リソースが使用中ERR
                                 if (unShowAsk)
                                     {
@@ -237,14 +237,10 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                         {
                                         DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
                                         }
-                                    else if (selNodes.Count > 1)
+                                    else
                                         {
                                         selNodes.RemoveAt(0);
                                         DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
-                                        }
-                                    else
-                                        {
-                                        GetPaperSizeListReload();
                                         }
                                     }
                                 else

@@ -482,21 +482,14 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                                         else
                                         {
                                             // 処理中断
-                                            if (selNodes.Count > 1)
-                                            {
-                                                // エラー通知を行い、処理を継続する
-                                                selNodes.RemoveAt(0);
-                                                // When the operator earlier declined forcing with
-                                                // the same-way option, later in-use items are
-                                                // skipped without a prompt while more than one item
-                                                // remains.
-                                                DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
-                                                return;
-                                            }
-                                            else
-                                            {
-                                                GetPaperSizeListReload();
-                                            }
+                                            // エラー通知を行い、処理を継続する
+                                            selNodes.RemoveAt(0);
+                                            // When the operator earlier declined forcing with
+                                            // the same-way option, later in-use items are
+                                            // skipped without a prompt; skipping the last one
+                                            // empties the queue, and the next call reloads.
+                                            DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
+                                            return;
                                         }
                                     }
                                     else
