@@ -18,10 +18,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
     public class ImpositionProcess
     {
 
-        #region PrivateProperty
-        private delegate void CallbackDelegate();
-        #endregion
-
         #region PublicProperty
 
         /// <summary>
@@ -214,42 +210,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
                 }
 
                 Monitor.Exit(_mutex);
-            }
-
-            private Action<bool> _deletedCallback;
-            public Action<bool> DeletedCallback
-            {
-                get
-                {
-                    Monitor.Enter(_mutex);
-                    Action<bool> result = _deletedCallback;
-                    Monitor.Exit(_mutex);
-                    return result;
-                }
-                set
-                {
-                    Monitor.Enter(_mutex);
-                    _deletedCallback = value;
-                    Monitor.Exit(_mutex);
-                }
-            }
-
-            private Action<bool> _getCallback;
-            public Action<bool> GetCallback
-            {
-                get
-                {
-                    Monitor.Enter(_mutex);
-                    Action<bool> result = _getCallback;
-                    Monitor.Exit(_mutex);
-                    return result;
-                }
-                set
-                {
-                    Monitor.Enter(_mutex);
-                    _getCallback = value;
-                    Monitor.Exit(_mutex);
-                }
             }
         }
 
@@ -499,12 +459,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
         }
 
         /// <summary>
-        /// Only the newest callback is stored in Current, but each wait runs its own callback. A
-        /// different job id returns true at once.
+        /// Each wait runs its own callback. A different job id returns true at once.
         /// </summary>
         public static void WaitGetLayout(uint jobId, Action<bool> callback)
         {
-            Current.GetCallback = callback;
             if (Current.JobId == jobId)
             {
                 Thread th = new Thread(_waitGetLayoutThread);
@@ -534,13 +492,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
             }
 
             view.Dispatcher.BeginInvoke(new Action(() => p.Item2(true)));
-        }
-
-        private static CallbackDelegate GetCallbackDelegate = new CallbackDelegate(GetCallBackStart);
-        public static void GetCallBackStart()
-        {
-            // Always reports true, whether the wait ended normally or by timeout.
-            Current.GetCallback(true);
         }
         #endregion
 
@@ -605,7 +556,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
         /// </summary>
         public static void WaitDeleteLayout(uint jobId, Action<bool> callback)
         {
-            Current.DeletedCallback = callback;
             if (Current.JobId == jobId)
             {
                 Thread th = new Thread(_waitDeleteLayoutThread);
@@ -631,12 +581,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition
             }
 
             view.Dispatcher.BeginInvoke(new Action(() => p.Item2(true)));
-        }
-
-        private static CallbackDelegate callbackDelegate = new CallbackDelegate(DeletedCallBackStart);
-        public static void DeletedCallBackStart()
-        {
-            Current.DeletedCallback(true);
         }
 
         #endregion DeleteLayout
