@@ -74,34 +74,38 @@ namespace TalviTec.PPSP.ResourceManager.Job
         
         /// <summary>
         /// The dialog is created only inside the Load callback, and only when Load reports true; a
-        /// false result leaves dialogView null. When ShowNew or ShowEdit has no dialog yet, the
-        /// callback sets the title from JobRecOperate and shows the new dialog itself.
+        /// false result leaves dialogView null. ShowNew and ShowEdit call it only while there is no
+        /// dialog yet, and the callback shows the new dialog itself through ShowDialog.
         /// </summary>
         private void Init()
         {
-            if (dialogView == null)
+            this.model = new JobResourceSetCommonPropModel(this._item, this._recsetModel);
+            this.model.Load(
+            (result) =>
             {
-                this.model = new JobResourceSetCommonPropModel(this._item, this._recsetModel);
-                this.model.Load(
-                (result) =>
+                if (result)
                 {
-                    if (result)
+                    this.vm = new JobRecSetPropVM(model);
+                    this.view = new RecSetAddCommonView();
+                    this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel)
                     {
-                        this.vm = new JobRecSetPropVM(model);
-                        this.view = new RecSetAddCommonView();
-                        this.dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel)
-                        {
-                            DialogContent = view,
-                            DataContext = vm,
-                            Height = DIALOG_EDIT_HEIGHT,
-                            Width = DIALOG_EDIT_WIDTH
-                        };
-                        this.dialogView.Closed += addDialog_Closed;
-                        this.dialogView.Title = _recsetModel.JobRecOperate == (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT ? ApplicationStrings.ResourceSet_Edit_title : ApplicationStrings.ResourceSet_New_title;
-                        this.dialogView.Show();
-                    }
-                });
-            }
+                        DialogContent = view,
+                        DataContext = vm,
+                        Height = DIALOG_EDIT_HEIGHT,
+                        Width = DIALOG_EDIT_WIDTH
+                    };
+                    this.dialogView.Closed += addDialog_Closed;
+                    ShowDialog();
+                }
+            });
+        }
+        /// <summary>
+        /// Titles the new/edit dialog from JobRecOperate (edit, otherwise new) and shows it.
+        /// </summary>
+        private void ShowDialog()
+        {
+            this.dialogView.Title = _recsetModel.JobRecOperate == (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT ? ApplicationStrings.ResourceSet_Edit_title : ApplicationStrings.ResourceSet_New_title;
+            this.dialogView.Show();
         }
         /// <summary>
         /// Same pattern as Init but without a Load step: the prop model, view model and copy view
@@ -180,8 +184,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
 				Init();
 				return;
 			}
-            this.dialogView.Title = ApplicationStrings.ResourceSet_New_title;
-            this.dialogView.Show();
+            ShowDialog();
         }
 
         //Edit
@@ -194,8 +197,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 Init();
                 return;
             }
-            this.dialogView.Title = ApplicationStrings.ResourceSet_Edit_title;
-            this.dialogView.Show();
+            ShowDialog();
         }
 
         //Delete
