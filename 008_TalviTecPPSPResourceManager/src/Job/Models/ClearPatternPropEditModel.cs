@@ -538,13 +538,7 @@ ClearPatternListSrc = _clearModel.ClearPatternList;
 															// model's selected entry, trimmed at the last dot,
 															// so the list shows the values from before the
 															// failed edit.
-															_model.JobRscListSelect.JobRecListName = _originalDict.Get<string>(PrintTicket.JobRecListName.Attribute);
-															nPos = _model.JobRscListSelect.JobRecListName.LastIndexOf(".");
-															if (nPos > 0)
-															{
-																_model.JobRscListSelect.JobRecListName = _model.JobRscListSelect.JobRecListName.Substring(0, nPos);
-															}
-															_model.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(PrintTicket.JobRecListComment.Attribute);
+															RestoreSelectedNameAndComment();
 															completed(bRet);
 														}
 													}), "jobRes_ResourceList_Edit_Error", list_dist.Get<string>("JobRecListName"));
@@ -585,13 +579,7 @@ ClearPatternListSrc = _clearModel.ClearPatternList;
 															bRet = true;
 															// Like the -16 branch, this rollback restores the
 															// original name trimmed at the last dot.
-															_model.JobRscListSelect.JobRecListName = _originalDict.Get<string>(PrintTicket.JobRecListName.Attribute);
-															nPos = _model.JobRscListSelect.JobRecListName.LastIndexOf(".");
-															if (nPos > 0)
-															{
-																_model.JobRscListSelect.JobRecListName = _model.JobRscListSelect.JobRecListName.Substring(0, nPos);
-															}
-															_model.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(PrintTicket.JobRecListComment.Attribute);
+															RestoreSelectedNameAndComment();
 															completed(bRet);
 														}
 													}), "jobRes_ResourceList_Edit_Error", list_dist.Get<string>("JobRecListName"));
@@ -615,13 +603,7 @@ ClearPatternListSrc = _clearModel.ClearPatternList;
 											// For any other edit failure, OK restores the original
 											// name (trimmed at its last dot) and comment on the
 											// selected entry, then reports true.
-											_model.JobRscListSelect.JobRecListName = _originalDict.Get<string>(PrintTicket.JobRecListName.Attribute);
-											nPos = _model.JobRscListSelect.JobRecListName.LastIndexOf(".");
-											if (nPos > 0)
-											{
-												_model.JobRscListSelect.JobRecListName = _model.JobRscListSelect.JobRecListName.Substring(0, nPos);
-											}
-											_model.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(PrintTicket.JobRecListComment.Attribute);
+											RestoreSelectedNameAndComment();
 											completed(bRet);
 										}
 									}),
@@ -646,6 +628,21 @@ ClearPatternListSrc = _clearModel.ClearPatternList;
 
 
 		#region private メソッド
+		/// <summary>
+		/// Puts the original name, trimmed at its last dot, and the original comment from
+		/// _originalDict back on the model's selected entry.
+		/// </summary>
+		private void RestoreSelectedNameAndComment()
+		{
+			_model.JobRscListSelect.JobRecListName = _originalDict.Get<string>(PrintTicket.JobRecListName.Attribute);
+			int nPos = _model.JobRscListSelect.JobRecListName.LastIndexOf(".");
+			if (nPos > 0)
+			{
+				_model.JobRscListSelect.JobRecListName = _model.JobRscListSelect.JobRecListName.Substring(0, nPos);
+			}
+			_model.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(PrintTicket.JobRecListComment.Attribute);
+		}
+
 		/// <summary>
 		/// データチェック
 		/// </summary>

@@ -449,13 +449,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                             if (result_force == AsyncMessageResult.OK)
                                                                                             {
                                                                                                 // 表示項目を元に戻す
-                                                                                                _colorpatchModel.JobRscListSelect.JobRecListName = list_src.Get<string>("JobRecListName");
-                                                                                                nPos = _colorpatchModel.JobRscListSelect.JobRecListName.LastIndexOf(".");
-                                                                                                if (nPos > 0)
-                                                                                                {
-                                                                                                    _colorpatchModel.JobRscListSelect.JobRecListName = _colorpatchModel.JobRscListSelect.JobRecListName.Substring(0, nPos);
-                                                                                                }
-                                                                                                _colorpatchModel.JobRscListSelect.JobRecListComment = list_src.Get<string>("JobRecListComment");
+                                                                                                RestoreSelectedNameAndComment(list_src);
                                                                                                 completed(bRet);
                                                                                             }
                                                                                         }, "jobRes_ResourceList_Edit_Error", list_src.Get<string>("JobRecListName"));
@@ -552,13 +546,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                             if (result_force == AsyncMessageResult.OK)
                                                                                             {
                                                                                                 // 表示項目を元に戻す
-                                                                                                _colorpatchModel.JobRscListSelect.JobRecListName = list_src.Get<string>("JobRecListName");
-                                                                                                nPos = _colorpatchModel.JobRscListSelect.JobRecListName.LastIndexOf(".");
-                                                                                                if (nPos > 0)
-                                                                                                {
-                                                                                                    _colorpatchModel.JobRscListSelect.JobRecListName = _colorpatchModel.JobRscListSelect.JobRecListName.Substring(0, nPos);
-                                                                                                }
-                                                                                                _colorpatchModel.JobRscListSelect.JobRecListComment = list_src.Get<string>("JobRecListComment");
+                                                                                                RestoreSelectedNameAndComment(list_src);
                                                                                                 completed(bRet);
                                                                                             }
                                                                                         }, "jobRes_ResourceList_Edit_Error", list_src.Get<string>("JobRecListName"));
@@ -616,13 +604,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                             if (result_message == AsyncMessageResult.OK)
                                                             {
                                                                 // 表示項目を元に戻す
-                                                                _colorpatchModel.JobRscListSelect.JobRecListName = list_src.Get<string>("JobRecListName");
-                                                                nPos = _colorpatchModel.JobRscListSelect.JobRecListName.LastIndexOf(".");
-                                                                if (nPos > 0)
-                                                                {
-                                                                    _colorpatchModel.JobRscListSelect.JobRecListName = _colorpatchModel.JobRscListSelect.JobRecListName.Substring(0, nPos);
-                                                                }
-                                                                _colorpatchModel.JobRscListSelect.JobRecListComment = list_src.Get<string>("JobRecListComment");
+                                                                RestoreSelectedNameAndComment(list_src);
                                                                 completed(bRet);
                                                             }
                                                         }, "jobRes_ResourceList_Edit_Error", list_src.Get<string>("JobRecListName"));
@@ -659,6 +641,21 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // message.
                 completed(false);
             }
+        }
+
+        /// <summary>
+        /// Puts the name, trimmed at its last dot, and the comment from list_src back on the
+        /// model's selected entry.
+        /// </summary>
+        private void RestoreSelectedNameAndComment(PS.PropDict list_src)
+        {
+            _colorpatchModel.JobRscListSelect.JobRecListName = list_src.Get<string>("JobRecListName");
+            int nPos = _colorpatchModel.JobRscListSelect.JobRecListName.LastIndexOf(".");
+            if (nPos > 0)
+            {
+                _colorpatchModel.JobRscListSelect.JobRecListName = _colorpatchModel.JobRscListSelect.JobRecListName.Substring(0, nPos);
+            }
+            _colorpatchModel.JobRscListSelect.JobRecListComment = list_src.Get<string>("JobRecListComment");
         }
 
         /// <summary>

@@ -196,7 +196,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // those made inside SaveResource.
             int type = (int)SettingCommonModel.JOB_RESOURCE_ID.CUSTOM_NOTE;   // 15
             // Position of the last dot in a resource name. It is used to cut the extension off a
-            // name before that name is shown or restored.
+            // name before that name is shown.
             int nPos = 0;
 
             // The source is stored in application settings as the text Client or Server. The
@@ -487,13 +487,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                                                               // name and comment from _originalDict. The name is
                                                                                                                                                                               // cut at its last dot, as on the -16 and default
                                                                                                                                                                               // paths.
-                                                                                                                                                                              _customnoteModel.JobRscListSelect.JobRecListName = _originalDict.Get<string>(UIPropConst.JobRecListName);
-                                                                                                                                                                              nPos = _customnoteModel.JobRscListSelect.JobRecListName.LastIndexOf(".");
-                                                                                                                                                                              if (nPos > 0)
-                                                                                                                                                                              {
-                                                                                                                                                                                  _customnoteModel.JobRscListSelect.JobRecListName = _customnoteModel.JobRscListSelect.JobRecListName.Substring(0, nPos);
-                                                                                                                                                                              }
-                                                                                                                                                                              _customnoteModel.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(UIPropConst.JobRecListComment);
+                                                                                                                                                                              RestoreSelectedNameAndComment();
                                                                                                                                                                               completed(bRet);
                                                                                                                                                                           }
                                                                                                                                                                       });
@@ -588,13 +582,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                                                                               // from _originalDict and then cut at its last dot,
                                                                                                                                                                               // the same way as in the default case, before the
                                                                                                                                                                               // comment is restored.
-                                                                                                                                                                              _customnoteModel.JobRscListSelect.JobRecListName = _originalDict.Get<string>(UIPropConst.JobRecListName);
-                                                                                                                                                                              nPos = _customnoteModel.JobRscListSelect.JobRecListName.LastIndexOf(".");
-                                                                                                                                                                              if (nPos > 0)
-                                                                                                                                                                              {
-                                                                                                                                                                                  _customnoteModel.JobRscListSelect.JobRecListName = _customnoteModel.JobRscListSelect.JobRecListName.Substring(0, nPos);
-                                                                                                                                                                              }
-                                                                                                                                                                              _customnoteModel.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(UIPropConst.JobRecListComment);
+                                                                                                                                                                              RestoreSelectedNameAndComment();
                                                                                                                                                                               completed(bRet);
                                                                                                                                                                           }
                                                                                                                                                                       });
@@ -638,13 +626,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                           // For example, an original name of "note.txt" puts
                                                                                                           // "note" back into the selected entry; a name
                                                                                                           // without a dot is restored unchanged.
-                                                                                                          _customnoteModel.JobRscListSelect.JobRecListName = _originalDict.Get<string>(UIPropConst.JobRecListName);
-                                                                                                          nPos = _customnoteModel.JobRscListSelect.JobRecListName.LastIndexOf(".");
-                                                                                                          if (nPos > 0)
-                                                                                                          {
-                                                                                                              _customnoteModel.JobRscListSelect.JobRecListName = _customnoteModel.JobRscListSelect.JobRecListName.Substring(0, nPos);
-                                                                                                          }
-                                                                                                          _customnoteModel.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(UIPropConst.JobRecListComment);
+                                                                                                          RestoreSelectedNameAndComment();
                                                                                                           completed(bRet);
                                                                                                       }
                                                                                                   });
@@ -677,6 +659,21 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // for every code.
                 completed(false);
             }
+        }
+
+        /// <summary>
+        /// Puts the original name, cut at its last dot, and the original comment from
+        /// _originalDict back on the model's selected entry.
+        /// </summary>
+        private void RestoreSelectedNameAndComment()
+        {
+            _customnoteModel.JobRscListSelect.JobRecListName = _originalDict.Get<string>(UIPropConst.JobRecListName);
+            int nPos = _customnoteModel.JobRscListSelect.JobRecListName.LastIndexOf(".");
+            if (nPos > 0)
+            {
+                _customnoteModel.JobRscListSelect.JobRecListName = _customnoteModel.JobRscListSelect.JobRecListName.Substring(0, nPos);
+            }
+            _customnoteModel.JobRscListSelect.JobRecListComment = _originalDict.Get<string>(UIPropConst.JobRecListComment);
         }
 
         /// <summary>
