@@ -381,14 +381,11 @@ namespace TalviTec.PPSP.ResourceManager.Job
             }
             // Model、ViewModel、Viewの初期化。
             Init();
-            if (dialogView == null)
+            if (dialogView != null)
             {
-                CancelOpening();
-                return;
+                dialogView.Title = FrameworkStrings.Messages.ApplicationStrings.Imposition_Resource_New_title;
+                dialogView.Show();
             }
-
-            dialogView.Title = FrameworkStrings.Messages.ApplicationStrings.Imposition_Resource_New_title;
-            dialogView.Show();
             CancelOpening();
         }
 
@@ -404,14 +401,11 @@ namespace TalviTec.PPSP.ResourceManager.Job
             }
             // Model、ViewModel、Viewの初期化。
             Init();
-            if (dialogView == null)
+            if (dialogView != null)
             {
-                CancelOpening();
-                return;
+                dialogView.Title = FrameworkStrings.Messages.ApplicationStrings.Imposition_Resource_Edit_title;
+                dialogView.Show();
             }
-
-            dialogView.Title = FrameworkStrings.Messages.ApplicationStrings.Imposition_Resource_Edit_title;
-            dialogView.Show();
             CancelOpening();
         }
 
