@@ -60,7 +60,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         /// </summary>
         private void Init()
         {
-            if (dialogView == null || vm == null || dialogView.DataContext != vm)
+            if (dialogView == null || dialogView.DataContext != vm)
             {
                 // 모델을 변경시 제대로 반영되도록 
                 model = new PaginationRecSetPropModel(_item, _pageModel);
@@ -82,7 +82,7 @@ namespace TalviTec.PPSP.ResourceManager.Job
         /// </summary>
         private void InitCopy()
         {
-            if (dialogView == null || vmCopy == null || dialogView.DataContext != vmCopy)
+            if (dialogView == null || dialogView.DataContext != vmCopy)
             {
                 // 모델을 변경시 제대로 반영되도록 
                 modelCopy = new PaginationRecSetPropModel(_item, _pageModel);
