@@ -255,6 +255,23 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get { return _impModel.JobRecListCount; }
         }
 
+        /// <summary>
+        /// The resource set New and Edit work against: in a job property context the job's own
+        /// set, otherwise the set selected in the list. The selected set is read in both cases.
+        /// </summary>
+        private string EditorResourceSet
+        {
+            get
+            {
+                var set = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+                if (_impModel.IsJobProp)
+                {
+                    set = _impModel.JobPropResourceSet;
+                }
+                return set;
+            }
+        }
+
         #region メニュー実装
 
         /// <summary>
@@ -272,13 +289,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
         /// <param name="parameter">CommandParameter</param>
         public override void NewCommandExecute(object parameter)
         {
-            // A job property context edits against the job's own resource set, not the set
-            // selected in the list.
-            var set = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-            if (_impModel.IsJobProp)
-            {
-                set = _impModel.JobPropResourceSet;
-            }
+            var set = EditorResourceSet;
             // The mouse factory is created even on a touch panel, where it is then never shown.
             ImpositionEditorFactory factory = new ImpositionEditorFactory(_impModel, set);
             if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touchpanel)
@@ -320,12 +331,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 
                 string listName = _impModel.JobRscListSelect.JobRecListName;
                 string comment = _impModel.JobRscListSelect.JobRecListComment;
-                // A job property context edits against the job's own resource set, as New does.
-                var set = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-                if (_impModel.IsJobProp)
-                {
-                    set = _impModel.JobPropResourceSet;
-                }
+                var set = EditorResourceSet;
                 ImpositionEditorFactory factory = new ImpositionEditorFactory(_impModel,
                                                                               set, listName, comment);
                 if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touchpanel)
