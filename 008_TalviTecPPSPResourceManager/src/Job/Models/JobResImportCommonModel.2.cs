@@ -397,7 +397,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 else
                 {
-                    strResName = filename.LastIndexOf('.') < 0 ? filename : filename.Substring(0, filename.LastIndexOf('.'));
+                    strResName = RemoveLastExtension(filename);
                 }
 
                 // Resource names are limited to 48 characters and comments (below) to 80. These
@@ -490,6 +490,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         }
 
         /// <summary>
+        /// Returns the name up to its last dot, or the whole name when it has no dot: "plate.A.imp"
+        /// gives "plate.A".
+        /// </summary>
+        private static string RemoveLastExtension(string fileName)
+        {
+            int dot = fileName.LastIndexOf('.');
+            return dot < 0 ? fileName : fileName.Substring(0, dot);
+        }
+
+        /// <summary>
         /// サーバファイルからデータを読み込む
         /// </summary>
         /// <param name="completed"></param>
@@ -504,7 +514,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                resName = _fileNames[0].LastIndexOf('.') < 0 ? _fileNames[0] : _fileNames[0].Substring(0, _fileNames[0].LastIndexOf('.'));
+                resName = RemoveLastExtension(_fileNames[0]);
             }
 
             //キャンセルCheck
@@ -596,7 +606,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                resName = _fileNames[0].LastIndexOf('.') < 0 ? _fileNames[0] : _fileNames[0].Substring(0, _fileNames[0].LastIndexOf('.'));
+                resName = RemoveLastExtension(_fileNames[0]);
             }
 
             //キャンセルCheck

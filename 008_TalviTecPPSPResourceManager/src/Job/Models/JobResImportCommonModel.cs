@@ -345,7 +345,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     if (SelectedFiles.Count == 1)
                         resName = this._JobRecListName;
                     else
-                        resName = fName.LastIndexOf('.') < 0 ? fName : fName.Substring(0, fName.LastIndexOf('.'));
+                        resName = RemoveLastExtension(fName);
 
 
                     // All checks add to the same validator, so ShowResult reports every problem
@@ -418,6 +418,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         }
 
         /// <summary>
+        /// Returns the name up to its last dot, or the whole name when it has no dot: "plate.A.imp"
+        /// gives "plate.A".
+        /// </summary>
+        private static string RemoveLastExtension(string fileName)
+        {
+            int dot = fileName.LastIndexOf('.');
+            return dot < 0 ? fileName : fileName.Substring(0, dot);
+        }
+
+        /// <summary>
         /// Imports the queue head from the server-side folder; on success it removes it and starts
         /// the next file from inside the import callback. A cancel noticed before a file shows a
         /// notice and ends the run. The first failure reports false, and an empty queue reports
@@ -434,7 +444,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                resName = _fileNames[0].LastIndexOf('.') < 0 ? _fileNames[0] : _fileNames[0].Substring(0, _fileNames[0].LastIndexOf('.'));
+                resName = RemoveLastExtension(_fileNames[0]);
             }
 
             // The factory is null until the first import creates it, so a cancel can only be
@@ -544,7 +554,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             else
             {
-                resName = _fileNames[0].LastIndexOf('.') < 0 ? _fileNames[0] : _fileNames[0].Substring(0, _fileNames[0].LastIndexOf('.'));
+                resName = RemoveLastExtension(_fileNames[0]);
             }
 
             // As in the server loop, a cancel can be noticed here only once the factory exists,
