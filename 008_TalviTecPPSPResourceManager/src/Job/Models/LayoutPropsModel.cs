@@ -3598,20 +3598,23 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         return;
                     }
 
+                    // A missing key is taken as 0.
+                    uint trimBoxX = res.Contains("TrimBoxSize_X") ? res.Get<uint>("TrimBoxSize_X") : 0;
+                    uint trimBoxY = res.Contains("TrimBoxSize_Y") ? res.Get<uint>("TrimBoxSize_Y") : 0;
+
                     var args2 = new List<object>();
-                    // The trim size is converted to UI units only for the confirmation text, with
-                    // a missing key shown as 0. The stored size uses the raw service values.
-                    args2.Add(InternationalPreference.Current.ConvertCepToUi(res.Contains("TrimBoxSize_X") ? (int)res.Get<uint>("TrimBoxSize_X") : 0, 2));
-                    args2.Add(InternationalPreference.Current.ConvertCepToUi(res.Contains("TrimBoxSize_Y") ? (int)res.Get<uint>("TrimBoxSize_Y") : 0, 2));
+                    // The trim size is converted to UI units only for the confirmation text. The
+                    // stored size uses the raw service values.
+                    args2.Add(InternationalPreference.Current.ConvertCepToUi((int)trimBoxX, 2));
+                    args2.Add(InternationalPreference.Current.ConvertCepToUi((int)trimBoxY, 2));
                     args2.Add(InternationalPreference.Current.CurrentUnit);
                     AsyncMessage.ShowMessageQuestion((s, e) =>
                     {
                         if (e.result == AsyncMessageResult.Yes)
                         {
-                            // Reached only after the user answers Yes. A missing key is taken as
-                            // 0, like the display values above.
-                            FinishedSizeHeight = res.Contains("TrimBoxSize_Y") ? res.Get<uint>("TrimBoxSize_Y") : 0;
-                            FinishedSizeWidth = res.Contains("TrimBoxSize_X") ? res.Get<uint>("TrimBoxSize_X") : 0;
+                            // Reached only after the user answers Yes.
+                            FinishedSizeHeight = trimBoxY;
+                            FinishedSizeWidth = trimBoxX;
                             // Switches the selection to the custom finished entry so the typed
                             // size is not overwritten by a catalogue size. This setter also writes
                             // FinishFixedForm and the size name.
