@@ -977,15 +977,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         }
 
         SetPageMark(1, _SheetNum_X, _SheetNum_Y);
-        // Side 2 is redrawn according to the BindFoldPrintType and Templates values read from
-        // _originalDict rather than through Get. For example, with BindFoldPrintType "0" every
-        // clause is true, so side 2 is redrawn.
-        if ((_originalDict.Get<string>("BindFoldPrintType") != "4" || 
-                _originalDict.Get<string>("Templates") != "0") && 
-              (_originalDict.Get<string>("BindFoldPrintType") != "6" || 
-                _originalDict.Get<string>("Templates") != "0") && 
-              (_originalDict.Get<string>("BindFoldPrintType") != "7" || 
-                _originalDict.Get<string>("Templates") != "0"))
+        // Side 2 is redrawn unless BindFoldPrintType is "4", "6" or "7" and Templates is "0",
+        // both read from _originalDict rather than through Get. Templates is read only for those
+        // three types.
+        string binding = _originalDict.Get<string>("BindFoldPrintType");
+        if (!((binding == "4" || binding == "6" || binding == "7") &&
+              _originalDict.Get<string>("Templates") == "0"))
         {
           SetPageMark(2, _SheetNum_X, _SheetNum_Y);
         }
