@@ -58,8 +58,8 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Views
                 }
 
                 // ViewModel Face Type Change
-                // The handler is removed before it is added, so a view model holds it only once.
-                vm.OnFaceTypeChanged -= Vm_OnFaceTypeChanged;
+                // DataContextChanged fires only when the value changes and the previous view model
+                // was detached above, so a view model holds the handler only once.
                 vm.OnFaceTypeChanged += Vm_OnFaceTypeChanged;
             };
         }
