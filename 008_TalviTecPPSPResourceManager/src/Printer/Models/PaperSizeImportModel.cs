@@ -146,6 +146,21 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
         }
 
         /// <summary>
+        /// Import name of the head item of fileItems. A single file takes the name typed in the
+        /// dialog. In a batch, each file is named after its file name up to the first dot, so
+        /// 'Letter.xml' gives 'Letter' and 'A4.custom.xml' gives 'A4'.
+        /// </summary>
+        private string GetImportName(ObservableCollection<TalviTec.PPSP.Framework.Models.FileSelection.FileItem> fileItems)
+        {
+            string paperSizeName = this.PaperSizeName;
+            if (this.FileItemsTotalNum > 1)
+            {
+                paperSizeName = fileItems[0].Name.Split(new char[] { '.' })[0];
+            }
+            return paperSizeName;
+        }
+
+        /// <summary>
         /// Imports the head item of fileItems from importPath. With bForce false, an existing name
         /// comes back as -16 and leads to a prompt; answering Yes calls this method again for the
         /// same file with bForce true. The completion reports true for an imported or deliberately
@@ -153,14 +168,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
         /// </summary>
         private void ImportFile(ObservableCollection<TalviTec.PPSP.Framework.Models.FileSelection.FileItem> fileItems, string importPath, FileSelectionSourceType sourceType, bool bForce, Action<bool> completed)
         {
-            string paperSizeName = this.PaperSizeName;
-            // A single file takes the name typed in the dialog. In a batch, each file is named
-            // after its file name up to the first dot, so 'Letter.xml' gives 'Letter' and
-            // 'A4.custom.xml' gives 'A4'.
-            if (this.FileItemsTotalNum > 1)
-            {
-                paperSizeName = fileItems[0].Name.Split(new char[] { '.' })[0];
-            }
+            string paperSizeName = this.GetImportName(fileItems);
             // The same comment is used for every file in a batch.
             this.ValidatePaperSizeResourceImport(paperSizeName, this._PaperSizeComment, delegate (bool result_data) {
                 if (result_data)
@@ -383,13 +391,9 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
         /// </summary>
         private void UpLoadImportFile(ObservableCollection<TalviTec.PPSP.Framework.Models.FileSelection.FileItem> fileItems, Action<bool> completed)
         {
-            // The name is chosen as ImportFile chooses it and is used only for validation here;
-            // ImportFile works out the import name again itself.
-            string aPaperSizeName = this.PaperSizeName;
-            if (this.FileItemsTotalNum > 1)
-            {
-                aPaperSizeName = fileItems[0].Name.Split(new char[] { '.' })[0];
-            }
+            // The name is used only for validation here; ImportFile works out the import name
+            // again itself.
+            string aPaperSizeName = this.GetImportName(fileItems);
             this.ValidatePaperSizeResourceImport(aPaperSizeName, this._PaperSizeComment, delegate (bool result_data) {
                 if (result_data)
                 {
