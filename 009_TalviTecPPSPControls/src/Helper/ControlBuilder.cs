@@ -270,27 +270,18 @@ namespace TalviTec.PPSP.Controls.Helper
                 headContent.Orientation = Orientation.Vertical;
             }
 
+            headContent.Children.Add(txt);
             if (usrContent != null)
             {
                 if (usrContent is UIElement)
                 {
-                    headContent.Children.Add(txt);
                     headContent.Children.Add(usrContent as UIElement);
                 }
                 else if (usrContent is String)
                 {
                     // String content shows after the label in a separate TextBlock.
-                    headContent.Children.Add(txt);
                     headContent.Children.Add(new TextBlock { Text = usrContent as String, VerticalAlignment = System.Windows.VerticalAlignment.Center });
                 }
-                else
-                {
-                    headContent.Children.Add(txt);
-                }
-            }
-            else
-            {
-                headContent.Children.Add(txt);
             }
 
             // Resource text takes precedence. The control's Name is shown only when there is no
