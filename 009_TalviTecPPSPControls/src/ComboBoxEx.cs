@@ -92,19 +92,7 @@ namespace TalviTec.PPSP.Controls
             ComboBoxEx comboBoxEx = d as ComboBoxEx;
 
             IItemControl titleControl = comboBoxEx.SelectedItem as IItemControl;
-            if ((comboBoxEx.contentPresenter != null) && (titleControl != null))
-            {
-                if (titleControl != null)
-                {
-                    UIElement title = titleControl.CloneItemTitle();
-                    title.IsHitTestVisible = false;
-                    comboBoxEx.contentPresenter.Content = title;
-                }
-                else
-                {
-                    comboBoxEx.contentPresenter.Content = titleControl;
-                }
-            }
+            comboBoxEx.ShowTitle(titleControl);
 
             if (comboBoxEx.SelectedValuePath != null)
             {
@@ -259,10 +247,18 @@ namespace TalviTec.PPSP.Controls
             contentPresenter = GetTemplateChild(ElementContentPresenter) as System.Windows.Controls.ContentPresenter;
             contentPresenterBorder = GetTemplateChild(ElementContentPresenterBorder) as System.Windows.Controls.Border;
 
-            IItemControl selectedTitle = SelectedItem as IItemControl;
-            if ((contentPresenter != null) && (selectedTitle != null))
+            ShowTitle(SelectedItem as IItemControl);
+        }
+
+        /// <summary>
+        /// Shows a copy of the item's title in the content presenter; without a presenter or an
+        /// IItemControl item the presenter content is left unchanged.
+        /// </summary>
+        private void ShowTitle(IItemControl titleControl)
+        {
+            if ((contentPresenter != null) && (titleControl != null))
             {
-                UIElement title = selectedTitle.CloneItemTitle();
+                UIElement title = titleControl.CloneItemTitle();
                 title.IsHitTestVisible = false;
                 contentPresenter.Content = title;
             }
