@@ -466,11 +466,7 @@ namespace TalviTec.PPSP.Controls
             // A read-only TextBox is never targeted, so Target and the window stay as they were.
             if (target.IsReadOnly) { return; }
 
-            if (SkbdWindow == null)
-            {
-                Target = new TextBoxAdapter(target);
-            }
-            Show(category, closedHandler);
+            Show(new TextBoxAdapter(target), category, closedHandler);
         }
 
         /// <summary>
@@ -480,22 +476,20 @@ namespace TalviTec.PPSP.Controls
         /// <param name="category">キーボード (入力可能な文字) のカテゴリ</param>
         public void Show(PasswordBox target, KeyCategory category = KeyCategory.All)
         {
-            if (SkbdWindow == null)
-            {
-                Target = new PasswordBoxAdapter(target);
-            }
-            Show(category);
+            Show(new PasswordBoxAdapter(target), category);
         }
 
-        private void Show(KeyCategory category, Action closedHandler = null)
+        private void Show(ITextControlAdapter target, KeyCategory category, Action closedHandler = null)
         {
             // Only one keyboard can be open at a time; a second Show is ignored without replacing
-            // Target. Both public overloads only assign Target while no keyboard is open.
+            // Target.
             if (SkbdWindow != null)
             {
                 Logger.Debug("softkeyboard already displayed");
                 return;
             }
+
+            Target = target;
 
             // 文字列マッピングテーブル初期化 初めて表示する時だけ実行
             if (_normalKeyTable == null)
