@@ -16,11 +16,6 @@ namespace TalviTec.PPSP.Controls
         private MenuItem _item = null;
 
         /// <summary>
-        /// Loadedハンドラ
-        /// </summary>
-        private RoutedEventHandler _loadedHandler = null;
-
-        /// <summary>
         /// Visibilityプロパティ
         /// </summary>
         public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register("Visibility", typeof(Visibility), typeof(BindableMenuItemBehavior), new PropertyMetadata(delegate(DependencyObject d, DependencyPropertyChangedEventArgs e) { ((BindableMenuItemBehavior)d).OnVisibilityChanged(e); }));
@@ -98,37 +93,37 @@ namespace TalviTec.PPSP.Controls
             base.OnAttached();
             // The matching child is looked up on Loaded, not on attach, because the menu's items
             // may not exist yet; until then value changes are kept only on the behaviour.
-            this._loadedHandler = (s, e) =>
-                {
-                    if (_item != null)
-                    {
-                        _item.Checked -= new RoutedEventHandler(CheckedChanged);
-                        _item.Unchecked -= new RoutedEventHandler(CheckedChanged);
-                    }
-                    // Takes the first direct child whose KeyName equals this KeyName; deeper
-                    // submenu items are not searched, and without a match the behaviour does
-                    // nothing.
-                    _item = this.AssociatedObject.Items.OfType<MenuItem>().ToList<MenuItem>().FirstOrDefault(x => x.KeyName == this.KeyName);
-                    if (_item != null)
-                    {
-                        // Pushes values set before loading onto the found item.
-                        _item.Visibility = this.Visibility;
-                        _item.IsChecked = this.IsChecked;
-                        // Check changes made on the menu flow back into IsChecked, giving two-way
-                        // sync; setting IsChecked then writes the same value back to the item,
-                        // which stops the loop.
-                        _item.Checked += new RoutedEventHandler(CheckedChanged);
-                        _item.Unchecked += new RoutedEventHandler(CheckedChanged);
-                    }
-                };
-            this.AssociatedObject.Loaded += this._loadedHandler;
+            this.AssociatedObject.Loaded += OnAssociatedObjectLoaded;
+        }
+        private void OnAssociatedObjectLoaded(object s, RoutedEventArgs e)
+        {
+            if (_item != null)
+            {
+                _item.Checked -= new RoutedEventHandler(CheckedChanged);
+                _item.Unchecked -= new RoutedEventHandler(CheckedChanged);
+            }
+            // Takes the first direct child whose KeyName equals this KeyName; deeper
+            // submenu items are not searched, and without a match the behaviour does
+            // nothing.
+            _item = this.AssociatedObject.Items.OfType<MenuItem>().ToList<MenuItem>().FirstOrDefault(x => x.KeyName == this.KeyName);
+            if (_item != null)
+            {
+                // Pushes values set before loading onto the found item.
+                _item.Visibility = this.Visibility;
+                _item.IsChecked = this.IsChecked;
+                // Check changes made on the menu flow back into IsChecked, giving two-way
+                // sync; setting IsChecked then writes the same value back to the item,
+                // which stops the loop.
+                _item.Checked += new RoutedEventHandler(CheckedChanged);
+                _item.Unchecked += new RoutedEventHandler(CheckedChanged);
+            }
         }
         protected override void OnDetaching()
         {
-            if (this._loadedHandler != null)
+            // Detach runs this even when nothing is attached, so there is nothing to unhook then.
+            if (this.AssociatedObject != null)
             {
-                this.AssociatedObject.Loaded -= this._loadedHandler;
-                this._loadedHandler = null;
+                this.AssociatedObject.Loaded -= OnAssociatedObjectLoaded;
             }
             if (_item!=null)
             {
