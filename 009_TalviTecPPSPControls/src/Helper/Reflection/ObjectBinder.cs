@@ -364,8 +364,8 @@ namespace TalviTec.PPSP.Controls.Helper.Reflection
             }
 
             ResourceDictionary rd = dictionary as ResourceDictionary;
-            // Only ResourceDictionary is searched: keys defined directly in the dictionary come
-            // first, then its merged dictionaries.
+            // Only ResourceDictionary is searched, by its own rules: keys defined directly in the
+            // dictionary come first, then its merged dictionaries, the last merged first.
             if (rd == null)
             {
                 return null;
