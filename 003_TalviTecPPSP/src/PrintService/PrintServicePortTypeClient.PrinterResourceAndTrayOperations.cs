@@ -1,6 +1,7 @@
 // The client side of the printer-resource, stock-library, tray and calibration operations whose
-// completed events PrintServicePortTypeClient.12.cs declares: for each, the Begin/End pair, the
-// event-based Async form and, but for GetPrinterResourceList, the synchronous call.
+// completed events PrintServicePortTypeClient.PrinterResourceAndPaperSizeEvents.cs declares: for
+// each, the Begin/End pair, the event-based Async form and, but for GetPrinterResourceList, the
+// synchronous call.
 namespace TalviTec.PPSP.PrintService {
     
     
