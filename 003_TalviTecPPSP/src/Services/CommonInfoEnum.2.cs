@@ -1023,7 +1023,7 @@ namespace TalviTec.PPSP.Services
             NORMAL,                      /* JOB_TYPE_NORMAL */
             CARIB                        /* JOB_TYPE_CARIB */,
             // The job-resource kinds that the job mock's GetJobResourceList compares against: they
-            // take the numbers that JobServiceMock.12.cs's cases (CResourceInfo) give each kind, as
+            // take the numbers that JobServiceMock.SetResourceList.cs's cases (CResourceInfo) give each kind, as
             // 008's JOB_RESOURCE_ID does. PICTURE_INSERT answers the LCDS list, so it is taken to
             // be LCDS's 18.
             PAGE_NUMBER = 14,
@@ -2681,7 +2681,7 @@ namespace TalviTec.PPSP.Services
 
         /// <summary>
         /// The job-resource kinds that the job mock's JobResourceListCopy compares against, with the
-        /// numbers that JobServiceMock.12.cs's cases (CResourceInfo) give each kind, as 008's
+        /// numbers that JobServiceMock.SetResourceList.cs's cases (CResourceInfo) give each kind, as 008's
         /// JOB_RESOURCE_ID does.
         /// </summary>
         public enum PPSP_SETTING_TYPE

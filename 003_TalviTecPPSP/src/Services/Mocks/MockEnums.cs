@@ -3,8 +3,8 @@ namespace TalviTec.PPSP.Services.Mocks
     // The values that the mock services put into their sample data. Their definitions are not in
     // the project: only the mocks use them, and the numbers run in the order of the names, but for
     // ApplicationEnum and PrintMgr.RSTTYPE, the job-resource kinds that the job mock compares
-    // against: they take the numbers that JobServiceMock.12.cs's cases (CResourceInfo) and
-    // JobServiceMock.13.cs's region labels give each kind, as 008's JOB_RESOURCE_ID does. KVERIFY
+    // against: they take the numbers that JobServiceMock.SetResourceList.cs's cases (CResourceInfo) and
+    // JobServiceMock.EditAndDeleteResourceList.cs's region labels give each kind, as 008's JOB_RESOURCE_ID does. KVERIFY
     // works on the PDF preflight lists, so it is taken to be PDF preflight's 8.
 
     public enum ServerEventKind
