@@ -155,10 +155,10 @@ namespace TalviTec.PPSP.Services.Mocks
 
             // One reply fills two keys, OptionFont and StandardFont, but it still counts as a
             // single request.
-            ServiceLocator.SystemSetting.GetFontList(paramDict.Get<string>("CurrentLocale"), delegate(ServiceResult res, PropArray ary1, PropArray ary2)
+            ServiceLocator.SystemSetting.GetFontList(paramDict.Get<string>("CurrentLocale"), delegate(ServiceResult res, PropArray optionFonts, PropArray standardFonts)
             {
-                _props.Add("OptionFont", ary1);
-                _props.Add("StandardFont", ary2);
+                _props.Add("OptionFont", optionFonts);
+                _props.Add("StandardFont", standardFonts);
                 CountRequest(callback);
             });
 
@@ -1038,36 +1038,36 @@ namespace TalviTec.PPSP.Services.Mocks
 
            //Window2
 
-           var list1 = new PropArray();           
+           var ftpUsers = new PropArray();           
 	        // Eight FTP users, Test1 to Test8. VippMode alternates 1, 0, 1 and so on.
 	        for(int i= 1;i<=8;i++)
 	        {	
-               PropDict p1 = new PropDict();
+               PropDict ftpUser = new PropDict();
 
-               p1.Add("UserName","Test" + i); 
-               p1.Add("Password", BasicEncryption.Encode("test" + i)); 
-               p1.Add("LogicalPrinter","FTP_01");
-               p1.Add("UseHotFolder",false);
-               p1.Add("Comment","Test" + i);
-               p1.Add("VippMode",i % 2);             
-               list1.Add(p1);
+               ftpUser.Add("UserName","Test" + i); 
+               ftpUser.Add("Password", BasicEncryption.Encode("test" + i)); 
+               ftpUser.Add("LogicalPrinter","FTP_01");
+               ftpUser.Add("UseHotFolder",false);
+               ftpUser.Add("Comment","Test" + i);
+               ftpUser.Add("VippMode",i % 2);             
+               ftpUsers.Add(ftpUser);
 	        }
            
-	        var list2 = new PropArray();
+	        var ftpHosts = new PropArray();
 	        for(int i= 1;i<=8;i++)
 	        {	
-               PropDict p2 =  new PropDict();
+               PropDict ftpHost =  new PropDict();
 
-               p2.Add("IpAddress","192.168.11."+ i);
-               p2.Add("Available",true);
-               p2.Add("InputAuthority","Enable");
-               p2.Add("JobConfirm","Enable");
-               p2.Add("InputChar","10");
-               p2.Add("OutputChar","10");
-               p2.Add("Comment","Test" + i);               
-               list2.Add(p2);
+               ftpHost.Add("IpAddress","192.168.11."+ i);
+               ftpHost.Add("Available",true);
+               ftpHost.Add("InputAuthority","Enable");
+               ftpHost.Add("JobConfirm","Enable");
+               ftpHost.Add("InputChar","10");
+               ftpHost.Add("OutputChar","10");
+               ftpHost.Add("Comment","Test" + i);               
+               ftpHosts.Add(ftpHost);
 	        }
-           callback(ServiceResult.OK, dict,list1,list2);
+           callback(ServiceResult.OK, dict,ftpUsers,ftpHosts);
         }
 
         public void SetFtpSettingsInfo(PropDict props, PropArray array1, PropArray array2, Action<ServiceResult> callback)

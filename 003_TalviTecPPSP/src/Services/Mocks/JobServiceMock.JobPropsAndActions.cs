@@ -590,15 +590,15 @@ namespace TalviTec.PPSP.Services.Mocks
 
             // The CreateBuildJobResponse event carries the new id, with Result 0 alongside the OK
             // above.
-            PropDict dict2 = new PropDict();
-            dict2.Add<int>("ClientID", clientID);
-            dict2.Add<uint>("Result", 0);
-            dict2.Add<uint>("NewJobId", jobId);
+            PropDict responseArgs = new PropDict();
+            responseArgs.Add<int>("ClientID", clientID);
+            responseArgs.Add<uint>("Result", 0);
+            responseArgs.Add<uint>("NewJobId", jobId);
 
             ServerEvent evt = new ServerEvent
             {
                 type = "CreateBuildJobResponse",
-                args = dict2
+                args = responseArgs
             };
             ServiceLocator.Event.DispatchEvent(evt);
         }
@@ -606,29 +606,29 @@ namespace TalviTec.PPSP.Services.Mocks
         //2012-06-22 追加要件
         public void CanCreateBuildJob(string jobName, string userName, PropArray jobAry, Action<ServiceResult, PropDict> callback)
         {
-            PropDict dict2 = new PropDict();
+            PropDict checkResult = new PropDict();
 
             //エラー情報
-            dict2.Add<Boolean>("ErrorNotSupportFormat", false);
-            dict2.Add<Boolean>("ErrorNonExistentJobs", false);
-            dict2.Add<Boolean>("ErrorIncludeSystemJob", false);
-            dict2.Add<Boolean>("ErrorSecurity", false);
-            dict2.Add<Boolean>("ErrorMixedAuthMode", false);
-            dict2.Add<Boolean>("ErrorMaxMember", false);
-            dict2.Add<Boolean>("ErrorNoPageProperty", false);
-            dict2.Add<Boolean>("ErrorThumbnailCreating", false);
-            dict2.Add<Boolean>("ErrorNonMemberJobs", false);
+            checkResult.Add<Boolean>("ErrorNotSupportFormat", false);
+            checkResult.Add<Boolean>("ErrorNonExistentJobs", false);
+            checkResult.Add<Boolean>("ErrorIncludeSystemJob", false);
+            checkResult.Add<Boolean>("ErrorSecurity", false);
+            checkResult.Add<Boolean>("ErrorMixedAuthMode", false);
+            checkResult.Add<Boolean>("ErrorMaxMember", false);
+            checkResult.Add<Boolean>("ErrorNoPageProperty", false);
+            checkResult.Add<Boolean>("ErrorThumbnailCreating", false);
+            checkResult.Add<Boolean>("ErrorNonMemberJobs", false);
 
             //警告情報
-            dict2.Add<Boolean>("WarningHasThumbnailEditInfo", false);
-            dict2.Add<Boolean>("WarningRipType", false);
-            dict2.Add<Boolean>("WarningAuthMode", false);
+            checkResult.Add<Boolean>("WarningHasThumbnailEditInfo", false);
+            checkResult.Add<Boolean>("WarningRipType", false);
+            checkResult.Add<Boolean>("WarningAuthMode", false);
 
             //新しいRIP設定
-            dict2.Add<uint>("NewRipType", 0);                   //RIP_TYPE_RIP_BY_JOB(0)／RIP_TYPE_RIP_BY_GROUP(1)
+            checkResult.Add<uint>("NewRipType", 0);                   //RIP_TYPE_RIP_BY_JOB(0)／RIP_TYPE_RIP_BY_GROUP(1)
 
             //新しく設定するID
-            dict2.Add<string>("NewUserId", "user");
+            checkResult.Add<string>("NewUserId", "user");
 
             // This one array instance backs all seven list keys below, so a change made through
             // any key shows in all of them.
@@ -638,15 +638,15 @@ namespace TalviTec.PPSP.Services.Mocks
             ary.Add<int>(3);
 
             // The lists hold 1, 2 and 3 even though every error and warning flag above is false.
-            dict2.Add<PropArray>("ErrorNotSupportFormatList", ary);       //ERROR_NOT_SUPPORT_FORMAT
-            dict2.Add<PropArray>("ErrorMixedAuthModeList", ary);          //ERROR_MIXED_AUTH_MODE
-            dict2.Add<PropArray>("WarningHasThumnailEditInfoList", ary); //WARNING_HAS_THUMNAIL_EDIT_INFO
-            dict2.Add<PropArray>("WarningRipTypeList", ary);               //WARNING_RIP_TYPE
-            dict2.Add<PropArray>("WarningAuthModeList", ary);              //WARNING_AUTH_MODE
-            dict2.Add<PropArray>("ErrorNoPagePropertyList", ary);         //ERROR_NO_PAGE_PROPERTY
-            dict2.Add<PropArray>("ErrorThumbnailCreatingList", ary);       //ERROR_THUMBNAIL_CREATING
+            checkResult.Add<PropArray>("ErrorNotSupportFormatList", ary);       //ERROR_NOT_SUPPORT_FORMAT
+            checkResult.Add<PropArray>("ErrorMixedAuthModeList", ary);          //ERROR_MIXED_AUTH_MODE
+            checkResult.Add<PropArray>("WarningHasThumnailEditInfoList", ary); //WARNING_HAS_THUMNAIL_EDIT_INFO
+            checkResult.Add<PropArray>("WarningRipTypeList", ary);               //WARNING_RIP_TYPE
+            checkResult.Add<PropArray>("WarningAuthModeList", ary);              //WARNING_AUTH_MODE
+            checkResult.Add<PropArray>("ErrorNoPagePropertyList", ary);         //ERROR_NO_PAGE_PROPERTY
+            checkResult.Add<PropArray>("ErrorThumbnailCreatingList", ary);       //ERROR_THUMBNAIL_CREATING
 
-            callback(ServiceResult.OK, dict2);
+            callback(ServiceResult.OK, checkResult);
 
         }
 

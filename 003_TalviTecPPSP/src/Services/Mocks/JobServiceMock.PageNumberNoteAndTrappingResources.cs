@@ -53,7 +53,7 @@ namespace TalviTec.PPSP.Services.Mocks
                     // The first entry of each set dictionary supplies the prefix for every record
                     // name and comment in that set. The cast assumes every set item is a PropDict
                     // with at least one entry.
-                    PropDict dict2 = (PropDict)RecSetAry_PageNumber.item[i];
+                    PropDict recordSet = (PropDict)RecSetAry_PageNumber.item[i];
 
                     // Set 0 gets 20 sample records and every other set gets 15. Tests that count
                     // list entries depend on these sizes.
@@ -72,8 +72,8 @@ namespace TalviTec.PPSP.Services.Mocks
 
                         // For set prefix P and j = 3, this gives "P_TEST3", and the comment
                         // becomes "This is P_TEST3 resource.".
-                        dict.Add("JobRecListName", String.Format("{0}_TEST{1}", dict2.item[0].val, j));
-                        dict.Add("JobRecListComment", String.Format("This is {0}_TEST{1} resource.", dict2.item[0].val, j));
+                        dict.Add("JobRecListName", String.Format("{0}_TEST{1}", recordSet.item[0].val, j));
+                        dict.Add("JobRecListComment", String.Format("This is {0}_TEST{1} resource.", recordSet.item[0].val, j));
                         // The sample timestamps are seconds since 1970 and step 1000 seconds per
                         // record. For example, j = 3 gives 1318586400 + 3000 = 1318589400.
                         dttime = 1318586400 + (j * 1000);
@@ -198,7 +198,7 @@ namespace TalviTec.PPSP.Services.Mocks
                 int i_max_debug = RecSetAry_CustomNote.Length;
                 for (int i = 0; i < i_max_debug; i++)
                 {
-                    PropDict dict2 = (PropDict)RecSetAry_CustomNote.item[i];
+                    PropDict recordSet = (PropDict)RecSetAry_CustomNote.item[i];
 
                     if (i == 0)
                     {
@@ -213,13 +213,13 @@ namespace TalviTec.PPSP.Services.Mocks
                     {
                         PropDict dict = new PropDict();
 
-                        dict.Add("JobRecListName", String.Format("{0}_TEST{1}", dict2.item[0].val, j));
-                        dict.Add("JobRecListComment", String.Format("This is {0}_TEST{1} resource.", dict2.item[0].val, j));
+                        dict.Add("JobRecListName", String.Format("{0}_TEST{1}", recordSet.item[0].val, j));
+                        dict.Add("JobRecListComment", String.Format("This is {0}_TEST{1} resource.", recordSet.item[0].val, j));
                         dttime = 1318586400 + (j * 1000);
                         dict.Add("JobRecListDateTimeValue", dttime);
 
                         // For prefix P and j = 2, this gives "P_CustomNote2.ps".
-                        dict.Add("CustomNoteFileName", String.Format("{0}_CustomNote{1}.ps", dict2.item[0].val, j));
+                        dict.Add("CustomNoteFileName", String.Format("{0}_CustomNote{1}.ps", recordSet.item[0].val, j));
 
                         RecListAry_CustomNote[i].Add(dict);
                     }
@@ -269,7 +269,7 @@ namespace TalviTec.PPSP.Services.Mocks
                 int i_max_debug = RecSetAry_ColorPatch.Length;
                 for (int i = 0; i < i_max_debug; i++)
                 {
-                    PropDict dict2 = (PropDict)RecSetAry_ColorPatch.item[i];
+                    PropDict recordSet = (PropDict)RecSetAry_ColorPatch.item[i];
 
                     if (i == 0)
                     {
@@ -284,13 +284,13 @@ namespace TalviTec.PPSP.Services.Mocks
                     {
                         PropDict dict = new PropDict();
 
-                        dict.Add("JobRecListName", String.Format("{0}_TEST{1}", dict2.item[0].val, j));
-                        dict.Add("JobRecListComment", String.Format("This is {0}_TEST{1} resource.", dict2.item[0].val, j));
+                        dict.Add("JobRecListName", String.Format("{0}_TEST{1}", recordSet.item[0].val, j));
+                        dict.Add("JobRecListComment", String.Format("This is {0}_TEST{1} resource.", recordSet.item[0].val, j));
                         dttime = 1318586400 + (j * 1000);
                         dict.Add("JobRecListDateTimeValue", dttime);
 
                         // For prefix P and j = 5, this gives "P_ColorPatch5.jpg".
-                        dict.Add("ColorPatchFileName", String.Format("{0}_ColorPatch{1}.jpg", dict2.item[0].val, j));
+                        dict.Add("ColorPatchFileName", String.Format("{0}_ColorPatch{1}.jpg", recordSet.item[0].val, j));
 
                         RecListAry_ColorPatch[i].Add(dict);
                     }
@@ -340,7 +340,7 @@ namespace TalviTec.PPSP.Services.Mocks
                 int i_max_debug = RecSetAry_PDFPreflight.Length;
                 for (int i = 0; i < i_max_debug; i++)
                 {
-                    PropDict dict2 = (PropDict)RecSetAry_PDFPreflight.item[i];
+                    PropDict recordSet = (PropDict)RecSetAry_PDFPreflight.item[i];
 
                     if (i == 0)
                     {
@@ -376,8 +376,8 @@ namespace TalviTec.PPSP.Services.Mocks
                         }
                         else
                         {
-                            dict.Add("JobRecListName", String.Format("{0}_TEST{1}", dict2.item[0].val, j));
-                            dict.Add("JobRecListComment", String.Format("This is {0}_TEST{1} resource.", dict2.item[0].val, j));
+                            dict.Add("JobRecListName", String.Format("{0}_TEST{1}", recordSet.item[0].val, j));
+                            dict.Add("JobRecListComment", String.Format("This is {0}_TEST{1} resource.", recordSet.item[0].val, j));
                             dict.Add("JobRecListCreator", "Print Server PX Development Team");
                             dict.Add("JobRecListCompany", "Sample Imaging Co., Ltd.");
                         }
@@ -566,7 +566,7 @@ namespace TalviTec.PPSP.Services.Mocks
                 int i_max_debug = RecSetAry_Trapping.Length;
                 for (int i = 0; i < i_max_debug; i++)
                 {
-                    PropDict dict2 = (PropDict)RecSetAry_Trapping.item[i];
+                    PropDict recordSet = (PropDict)RecSetAry_Trapping.item[i];
 
                     if (i == 0)
                     {
@@ -581,8 +581,8 @@ namespace TalviTec.PPSP.Services.Mocks
                     {
                         PropDict dict = new PropDict();
 
-                        dict.Add("JobRecListName", String.Format("{0}_TEST{1}", dict2.item[0].val, j));
-                        dict.Add("JobRecListComment", String.Format("This is {0}_TEST{1} resource.", dict2.item[0].val, j));
+                        dict.Add("JobRecListName", String.Format("{0}_TEST{1}", recordSet.item[0].val, j));
+                        dict.Add("JobRecListComment", String.Format("This is {0}_TEST{1} resource.", recordSet.item[0].val, j));
                         dttime = 1318586400 + (j * 1000);
                         dict.Add("JobRecListDateTimeValue", dttime);
 
@@ -638,7 +638,7 @@ namespace TalviTec.PPSP.Services.Mocks
                         {
                             string InkName = "";
                             int InkND = 0;
-                            PropDict dict3 = new PropDict();
+                            PropDict ink = new PropDict();
 
                             switch (k)
                             {
@@ -665,15 +665,15 @@ namespace TalviTec.PPSP.Services.Mocks
                                     break;
                             }
 
-                            dict3.Add("InkListName", InkName);
-                            dict3.Add("InkStyle_ND", InkND);
+                            ink.Add("InkListName", InkName);
+                            ink.Add("InkStyle_ND", InkND);
 
-                            dict3.Add("InkStyle_Type", k);
+                            ink.Add("InkStyle_Type", k);
 
                             // Each ink takes the timestamp of its parent record, so all four inks
                             // in a record share one time.
                             dttime = 1318586400 + (j * 1000);
-                            dict3.Add("InkListDateTimeValue", dttime);
+                            ink.Add("InkListDateTimeValue", dttime);
 
                             // The epoch is built with DateTimeKind.Local, so InkListDateTime is
                             // the stored seconds added to local midnight of 1 January 1970. It is
@@ -685,9 +685,9 @@ namespace TalviTec.PPSP.Services.Mocks
 
                             date2 = date.AddSeconds(dttime);
 
-                            dict3.Add("InkListDateTime", date2.ToString());
+                            ink.Add("InkListDateTime", date2.ToString());
 
-                            Trap_InkList.Add(dict3);
+                            Trap_InkList.Add(ink);
                         }
 
                         dict.Add("InkStyle_list", Trap_InkList);
@@ -741,7 +741,7 @@ namespace TalviTec.PPSP.Services.Mocks
                 int i_max_debug = RecSetAry_Note.Length;
                 for (int i = 0; i < i_max_debug; i++)
                 {
-                    PropDict dict2 = (PropDict)RecSetAry_Note.item[i];
+                    PropDict recordSet = (PropDict)RecSetAry_Note.item[i];
 
                     if (i == 0)
                     {
@@ -756,8 +756,8 @@ namespace TalviTec.PPSP.Services.Mocks
                     {
                         PropDict dict = new PropDict();
 
-                        dict.Add("JobRecListName", String.Format("{0}_TEST{1}", dict2.item[0].val, j));
-                        dict.Add("JobRecListComment", String.Format("This is {0}_TEST{1} resource.", dict2.item[0].val, j));
+                        dict.Add("JobRecListName", String.Format("{0}_TEST{1}", recordSet.item[0].val, j));
+                        dict.Add("JobRecListComment", String.Format("This is {0}_TEST{1} resource.", recordSet.item[0].val, j));
                         dttime = 1318586400 + (j * 1000);
                         dict.Add("JobRecListDateTimeValue", dttime);
 

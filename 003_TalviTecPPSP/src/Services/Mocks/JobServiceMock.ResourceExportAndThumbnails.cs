@@ -136,8 +136,8 @@ namespace TalviTec.PPSP.Services.Mocks
                 case 7:
                 case 9:
                     {
-                        int num1 = item.Get<int>("JobRecListId");
-                        if (num1 % 2 != 0)
+                        int jobRecListId = item.Get<int>("JobRecListId");
+                        if (jobRecListId % 2 != 0)
                         {
                             for (int i = 0; i < 2; i++)
                             {
