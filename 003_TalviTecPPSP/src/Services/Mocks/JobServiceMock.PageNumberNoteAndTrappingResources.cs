@@ -82,20 +82,20 @@ namespace TalviTec.PPSP.Services.Mocks
                         // states and both preset/postset string forms.
                         if (j%2==0)
                         {
-                            dict.Add("StartPage", (int)j+1);
+                            dict.Add("StartPage", j+1);
                             // EndPage is j - 1, so it is below StartPage for every record, and it
                             // is -1 when j = 0.
-                            dict.Add("EndPage", (int)j-1);
-                            dict.Add("StartNumber", (int)j+1);
+                            dict.Add("EndPage", j-1);
+                            dict.Add("StartNumber", j+1);
                             dict.Add("IsAllPage", true);
                             dict.Add("PresetString", "");
                             dict.Add("PostsetString", "");
                         }
                         else
                         {
-                            dict.Add("StartPage", (int)j+1);
-                            dict.Add("EndPage", (int)j-1);
-                            dict.Add("StartNumber", (int)j+1);
+                            dict.Add("StartPage", j+1);
+                            dict.Add("EndPage", j-1);
+                            dict.Add("StartNumber", j+1);
                             dict.Add("IsAllPage", false);
                             dict.Add("PresetString", "<");
                             dict.Add("PostsetString", ">");
@@ -103,10 +103,10 @@ namespace TalviTec.PPSP.Services.Mocks
                         if (j % 2 == 0)
                         {
                             dict.Add("FontName", "中ゴシックBBB");
-                            dict.Add("FontNameId", (int)j+1);
-                            dict.Add("FontSizeId", (int)j+1);
+                            dict.Add("FontNameId", j+1);
+                            dict.Add("FontSizeId", j+1);
                             // FontColorId cycles 0 to 7. For example, j = 10 gives 2.
-                            dict.Add("FontColorId", (int)j%8);
+                            dict.Add("FontColorId", j%8);
                             dict.Add("FontColor_C", 0);
                             dict.Add("FontColor_M", 0);
                             dict.Add("FontColor_Y", 0);
@@ -114,7 +114,7 @@ namespace TalviTec.PPSP.Services.Mocks
                             dict.Add("BackTransId", 0);
                             dict.Add("IsBackTrans", true);
                             dict.Add("IsBackColor", false);
-                            dict.Add("BackColorId", (int)j+1);
+                            dict.Add("BackColorId", j+1);
                             dict.Add("BackColor_C", 0);
                             dict.Add("BackColor_M", 0);
                             dict.Add("BackColor_Y", 0);
@@ -123,9 +123,9 @@ namespace TalviTec.PPSP.Services.Mocks
                         else
                         {
                             dict.Add("FontName", "Helvetica Condensed");
-                            dict.Add("FontNameId", (int)j+1);
-                            dict.Add("FontSizeId", (int)j+1);
-                            dict.Add("FontColorId", (int)j%8);
+                            dict.Add("FontNameId", j+1);
+                            dict.Add("FontSizeId", j+1);
+                            dict.Add("FontColorId", j%8);
                             dict.Add("FontColor_C", 1);
                             dict.Add("FontColor_M", 1);
                             dict.Add("FontColor_Y", 0);
@@ -133,19 +133,19 @@ namespace TalviTec.PPSP.Services.Mocks
                             dict.Add("BackTransId", 1);
                             dict.Add("IsBackTrans", false);
                             dict.Add("IsBackColor", true);
-                            dict.Add("BackColorId", (int)j+1);
+                            dict.Add("BackColorId", j+1);
                             dict.Add("BackColor_C", 0);
                             dict.Add("BackColor_M", 1);
                             dict.Add("BackColor_Y", 1);
                             dict.Add("BackColor_K", 0);
                         }
                         // The print positions cycle 1 to 6. For example, j = 7 gives 2.
-                        dict.Add("PrintPos_Side1", (int)j%6+1);
-                        dict.Add("PrintPos_Side2", (int)j%6+1);
+                        dict.Add("PrintPos_Side1", j%6+1);
+                        dict.Add("PrintPos_Side2", j%6+1);
                         // The offsets grow linearly with j. For example, j = 4 gives X = 2000 and
                         // Y = 4000.
-                        dict.Add("PageOffset_X", (int)j*500);
-                        dict.Add("PageOffset_Y", (int)j*1000);
+                        dict.Add("PageOffset_X", j*500);
+                        dict.Add("PageOffset_Y", j*1000);
 
                         RecListAry_PageNumber[i].Add(dict);
                     }
@@ -600,7 +600,7 @@ namespace TalviTec.PPSP.Services.Mocks
                         }
 
                         // The distribution value cycles 0 to 3.
-                        dict.Add("TrapImage_Distribution", (int)j % 4);
+                        dict.Add("TrapImage_Distribution", j % 4);
 
                         if (j % 2 == 0)
                         {
@@ -619,16 +619,16 @@ namespace TalviTec.PPSP.Services.Mocks
 
                         // Combine cycles 0 to 2 and Edge alternates 0 and 1. For example, j = 5
                         // gives Combine 2 and Edge 1.
-                        dict.Add("TrapStyle_Combine", (int)j % 3);
-                        dict.Add("TrapStyle_Edge", (int)j % 2);
+                        dict.Add("TrapStyle_Combine", j % 3);
+                        dict.Add("TrapStyle_Edge", j % 2);
 
                         // All five thresholds share the same value, j * 10. For example, j = 14
                         // gives 140 for each.
-                        dict.Add("TrapThreshold_ColorDiff", (int)j * 10);
-                        dict.Add("TrapThreshold_BlackColorLimit", (int)j * 10);
-                        dict.Add("TrapThreshold_BlackDensityLimit", (int)j * 10);
-                        dict.Add("TrapThreshold_TrapLimitSlide", (int)j * 10);
-                        dict.Add("TrapThreshold_TrapReducedColor", (int)j * 10);
+                        dict.Add("TrapThreshold_ColorDiff", j * 10);
+                        dict.Add("TrapThreshold_BlackColorLimit", j * 10);
+                        dict.Add("TrapThreshold_BlackDensityLimit", j * 10);
+                        dict.Add("TrapThreshold_TrapLimitSlide", j * 10);
+                        dict.Add("TrapThreshold_TrapReducedColor", j * 10);
 
                         //InkStyle
                         Trap_InkList = new PropArray();
