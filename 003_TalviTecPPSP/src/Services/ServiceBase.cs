@@ -86,8 +86,7 @@ namespace TalviTec.PPSP.Services
                 string documentUri = Browser.HtmlPage.Document.DocumentUri.AbsoluteUri;
                 if (!string.IsNullOrEmpty(documentUri))
                 {
-                    Uri uri = new Uri(documentUri);
-                    return uri;
+                    return new Uri(documentUri);
                 }
                 else
                 {
