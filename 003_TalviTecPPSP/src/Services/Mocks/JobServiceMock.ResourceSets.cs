@@ -27,7 +27,7 @@ namespace TalviTec.PPSP.Services.Mocks
       switch (type)
       {
         // 28 Normalizer
-        case 3:
+        case (int)JOB_RESOURCE_ID.NORMALIZER:
           if(RecSetAry_Normalizer != null)
           {
             int nArrayCnt = RecSetAry_Normalizer.Length;
@@ -55,7 +55,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 38 Imposition
-        case 2:
+        case (int)JOB_RESOURCE_ID.IMPOSITION:
           if(RecSetAry_Imposition != null)
           {
             int nArrayCnt = RecSetAry_Imposition.Length;
@@ -75,7 +75,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 12 PageNumber
-        case 14:
+        case (int)JOB_RESOURCE_ID.PAGINATION:
           if(RecSetAry_PageNumber != null)
           {
             int nArrayCnt = RecSetAry_PageNumber.Length;
@@ -95,7 +95,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 25 PDF Preflight
-        case 8:
+        case (int)JOB_RESOURCE_ID.PDF_PREFLIGHT:
           if(RecSetAry_PDFPreflight != null)
           {
             int nArrayCnt = RecSetAry_PDFPreflight.Length;
@@ -115,7 +115,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 23 Trapping
-        case 4:
+        case (int)JOB_RESOURCE_ID.TRAPPING:
           if(RecSetAry_Trapping != null)
           {
             int nArrayCnt = RecSetAry_Trapping.Length;
@@ -135,7 +135,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 13 CustomNote
-        case 15:
+        case (int)JOB_RESOURCE_ID.CUSTOM_NOTE:
           if(RecSetAry_CustomNote != null)
           {
             int nArrayCnt = RecSetAry_CustomNote.Length;
@@ -155,7 +155,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 14 Note
-        case 16:
+        case (int)JOB_RESOURCE_ID.NOTE:
           if(RecSetAry_Note != null)
           {
             int nArrayCnt = RecSetAry_Note.Length;
@@ -175,7 +175,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 15 ColorPatch
-        case 17:
+        case (int)JOB_RESOURCE_ID.COLOR_PATCH:
           if(RecSetAry_ColorPatch != null)
           {
             int nArrayCnt = RecSetAry_ColorPatch.Length;
@@ -195,7 +195,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 16 WaterMark
-        case 6:
+        case (int)JOB_RESOURCE_ID.WATERMARK:
           if(RecSetAry_Watermark != null)
           {
             int nArrayCnt = RecSetAry_Watermark.Length;
@@ -215,7 +215,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 18 Form
-        case 9:
+        case (int)JOB_RESOURCE_ID.FORM:
           if(RecSetAry_Form != null)
           {
             int nArrayCnt = RecSetAry_Form.Length;
@@ -235,7 +235,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 20 Clearing
-        case 7:
+        case (int)JOB_RESOURCE_ID.CLEAR_PATTERN:
           if(RecSetAry_ClearPattern != null)
           {
             int nArrayCnt = RecSetAry_ClearPattern.Length;
@@ -255,7 +255,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 24 Registmark
-        case 5:
+        case (int)JOB_RESOURCE_ID.USER_REGISTMARK:
           if(RecSetAry_UserRegistmark != null)
           {
             int nArrayCnt = RecSetAry_UserRegistmark.Length;
@@ -341,7 +341,7 @@ namespace TalviTec.PPSP.Services.Mocks
       switch (type)
       {
         // 28 Normalizer
-        case 3:
+        case (int)JOB_RESOURCE_ID.NORMALIZER:
           if(RecSetAry_Normalizer != null)
           {
             int nArrayCnt = RecSetAry_Normalizer.Length;
@@ -381,7 +381,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 38 Imposition
-        case 2:
+        case (int)JOB_RESOURCE_ID.IMPOSITION:
           // The Imposition case has the same steps and rules as the Normalizer case above.
           if(RecSetAry_Imposition != null)
           {
@@ -411,7 +411,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 12 PageNumber
-        case 14:
+        case (int)JOB_RESOURCE_ID.PAGINATION:
           if(RecSetAry_PageNumber != null)
           {
             int nArrayCnt = RecSetAry_PageNumber.Length;
@@ -440,7 +440,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 25 PDF Preflight
-        case 8:
+        case (int)JOB_RESOURCE_ID.PDF_PREFLIGHT:
           if(RecSetAry_PDFPreflight != null)
           {
             int nArrayCnt = RecSetAry_PDFPreflight.Length;
@@ -469,7 +469,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 23 Trapping
-        case 4:
+        case (int)JOB_RESOURCE_ID.TRAPPING:
           if(RecSetAry_Trapping != null)
           {
             int nArrayCnt = RecSetAry_Trapping.Length;
@@ -498,7 +498,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 13 CustomNote
-        case 15:
+        case (int)JOB_RESOURCE_ID.CUSTOM_NOTE:
           if(RecSetAry_CustomNote != null)
           {
             int nArrayCnt = RecSetAry_CustomNote.Length;
@@ -527,7 +527,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 14 Note
-        case 16:
+        case (int)JOB_RESOURCE_ID.NOTE:
           if(RecSetAry_Note != null)
           {
             int nArrayCnt = RecSetAry_Note.Length;
@@ -556,7 +556,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 15 ColorPatch
-        case 17:
+        case (int)JOB_RESOURCE_ID.COLOR_PATCH:
           if(RecSetAry_ColorPatch != null)
           {
             int nArrayCnt = RecSetAry_ColorPatch.Length;
@@ -585,7 +585,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 16 WaterMark
-        case 6:
+        case (int)JOB_RESOURCE_ID.WATERMARK:
           if(RecSetAry_Watermark != null)
           {
             int nArrayCnt = RecSetAry_Watermark.Length;
@@ -614,7 +614,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 18 Form
-        case 9:
+        case (int)JOB_RESOURCE_ID.FORM:
           if(RecSetAry_Form != null)
           {
             int nArrayCnt = RecSetAry_Form.Length;
@@ -643,7 +643,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 20 Clearing
-        case 7:
+        case (int)JOB_RESOURCE_ID.CLEAR_PATTERN:
           if(RecSetAry_ClearPattern != null)
           {
             int nArrayCnt = RecSetAry_ClearPattern.Length;
@@ -672,7 +672,7 @@ namespace TalviTec.PPSP.Services.Mocks
         break;
 
         // 38 LCDS
-        case 18:
+        case (int)JOB_RESOURCE_ID.LCDS:
           // LCDS entries have a different shape from the other categories: name, numeric
           // timestamp, FileType and FileSize, with no memo or date string.
           if(RecSetAry_Lcds != null)

@@ -39,7 +39,7 @@ namespace TalviTec.PPSP.Services.Mocks
             // sent.
             switch (type)
             {
-                case 3:     // CResourceInfo::NORMALIZER
+                case (int)JOB_RESOURCE_ID.NORMALIZER: // CResourceInfo::NORMALIZER
                     nCount = RecSetAry_Normalizer.Length;
                     // The first set whose name matches wins, because of the break after the inner
                     // loop.
@@ -123,7 +123,7 @@ namespace TalviTec.PPSP.Services.Mocks
                         RecListAry_Normalizer[nSetIndex].Set<PropDict>(nListIndex, Normalizer);
                     }
                     break;
-                case 2:     // CResourceInfo::IMPOSITION
+                case (int)JOB_RESOURCE_ID.IMPOSITION: // CResourceInfo::IMPOSITION
                     // Only the imposition set array is created on demand here. Every other case
                     // needs its RecSetAry to be non-null already, because it reads Length straight
                     // away.
@@ -271,7 +271,7 @@ namespace TalviTec.PPSP.Services.Mocks
                         RecListAry_Imposition[nSetIndex].Set<PropDict>(nListIndex, Impsition);
                     }
                     break;
-                case 14:    // CResourceInfo::PAGENUMBER
+                case (int)JOB_RESOURCE_ID.PAGINATION: // CResourceInfo::PAGENUMBER
                     nCount = RecSetAry_PageNumber.Length;
                     for (int i = 0; i < nCount; i++)
                     {
@@ -342,7 +342,7 @@ namespace TalviTec.PPSP.Services.Mocks
                         RecListAry_PageNumber[nSetIndex].Set<PropDict>(nListIndex, PageNumber);
                     }
                     break;
-                case 8:     // CResourceInfo::PDF_PREFLIGHT
+                case (int)JOB_RESOURCE_ID.PDF_PREFLIGHT: // CResourceInfo::PDF_PREFLIGHT
                     nCount = RecSetAry_PDFPreflight.Length;
                     for (int i = 0; i < nCount; i++)
                     {
@@ -384,7 +384,7 @@ namespace TalviTec.PPSP.Services.Mocks
                         RecListAry_PDFPreflight[nSetIndex].Set<PropDict>(nListIndex, PDFPreflight);
                     }
                     break;
-                case 4:     // CResourceInfo::TRAPPING
+                case (int)JOB_RESOURCE_ID.TRAPPING: // CResourceInfo::TRAPPING
                     nCount = RecSetAry_Trapping.Length;
                     for (int i = 0; i < nCount; i++)
                     {
@@ -441,7 +441,7 @@ namespace TalviTec.PPSP.Services.Mocks
                         RecListAry_Trapping[nSetIndex].Set<PropDict>(nListIndex, Trapping);
                     }
                     break;
-                case 15:    // CResourceInfo::CUSTOMNOTE
+                case (int)JOB_RESOURCE_ID.CUSTOM_NOTE: // CResourceInfo::CUSTOMNOTE
                     nCount = RecSetAry_CustomNote.Length;
                     for (int i = 0; i < nCount; i++)
                     {
@@ -483,7 +483,7 @@ namespace TalviTec.PPSP.Services.Mocks
                         RecListAry_CustomNote[nSetIndex].Set<PropDict>(nListIndex, CustomNote);
                     }
                     break;
-                case 16:    // CResourceInfo::NOTE
+                case (int)JOB_RESOURCE_ID.NOTE: // CResourceInfo::NOTE
                     nCount = RecSetAry_Note.Length;
                     for (int i = 0; i < nCount; i++)
                     {
@@ -569,7 +569,7 @@ namespace TalviTec.PPSP.Services.Mocks
                         RecListAry_Note[nSetIndex].Set<PropDict>(nListIndex, Note);
                     }
                     break;
-                case 17:    // CResourceInfo::COLORPATCH
+                case (int)JOB_RESOURCE_ID.COLOR_PATCH: // CResourceInfo::COLORPATCH
                     nCount = RecSetAry_ColorPatch.Length;
                     for (int i = 0; i < nCount; i++)
                     {
@@ -611,7 +611,7 @@ namespace TalviTec.PPSP.Services.Mocks
                         RecListAry_ColorPatch[nSetIndex].Set<PropDict>(nListIndex, ColorPatch);
                     }
                     break;
-                case 6:     // CResourceInfo::WATERMARK
+                case (int)JOB_RESOURCE_ID.WATERMARK: // CResourceInfo::WATERMARK
                     nCount = RecSetAry_Watermark.Length;
                     for (int i = 0; i < nCount; i++)
                     {
@@ -671,7 +671,7 @@ namespace TalviTec.PPSP.Services.Mocks
                         RecListAry_Watermark[nSetIndex].Set<PropDict>(nListIndex, Watermark);
                     }
                     break;
-                case 9:     // CResourceInfo::FORM
+                case (int)JOB_RESOURCE_ID.FORM: // CResourceInfo::FORM
                     nCount = RecSetAry_Form.Length;
                     for (int i = 0; i < nCount; i++)
                     {
@@ -738,7 +738,7 @@ namespace TalviTec.PPSP.Services.Mocks
                         RecListAry_Form[nSetIndex].Set<PropDict>(nListIndex, Form);
                     }
                     break;
-                case 7:     // CResourceInfo::CLEARPATTERN
+                case (int)JOB_RESOURCE_ID.CLEAR_PATTERN: // CResourceInfo::CLEARPATTERN
                     nCount = RecSetAry_ClearPattern.Length;
                     for (int i = 0; i < nCount; i++)
                     {
