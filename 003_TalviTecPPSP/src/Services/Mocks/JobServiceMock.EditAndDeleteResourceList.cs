@@ -30,14 +30,14 @@ namespace TalviTec.PPSP.Services.Mocks {
       switch (type) {
         #region : 8 : PDFプリフライト
         case (int)PrintMgr.RSTTYPE.PDFPREFLIGHT:
-          ei = (int)RecSetAry_PDFPreflight.Length;
+          ei = RecSetAry_PDFPreflight.Length;
           for (j = 0; j < ei; j++) {
             PropDict TruTempDict = (PropDict)RecSetAry_PDFPreflight.item[j];
             // Here sets are matched by the JobRecSetName key, while the delete path uses the first
             // field. select must not be null, and the comparison is ordinal and case-sensitive.
             if (select.Equals(TruTempDict.Get<string>("JobRecSetName"))) {
               ij = j;
-              fi = (int)RecListAry_PDFPreflight[j].Length;
+              fi = RecListAry_PDFPreflight[j].Length;
               for (i = 0; i < fi; i++) {
                 PropDict TruDict = (PropDict)RecListAry_PDFPreflight[j].item[i];
                 if ((list_src.Get<string>("JobRecListName")).Equals(TruDict.Get<string>("JobRecListName"))) {
@@ -129,12 +129,12 @@ namespace TalviTec.PPSP.Services.Mocks {
         #endregion
         #region : 6 : 透かし合成
         case (int)PrintMgr.RSTTYPE.WATERMARK:
-          ei = (int)RecSetAry_Watermark.Length;
+          ei = RecSetAry_Watermark.Length;
           for (j = 0; j < ei; j++) {
             PropDict TruTempDict = (PropDict)RecSetAry_Watermark.item[j];
             if (select.Equals(TruTempDict.Get<string>("JobRecSetName"))) {
               ij = j;
-              fi = (int)RecListAry_Watermark[j].Length;
+              fi = RecListAry_Watermark[j].Length;
               for (i = 0; i < fi; i++) {
                 PropDict TruDict = (PropDict)RecListAry_Watermark[j].item[i];
                 if ((list_src.Get<string>("JobRecListName")).Equals(TruDict.Get<string>("JobRecListName"))) {
@@ -179,12 +179,12 @@ namespace TalviTec.PPSP.Services.Mocks {
         #endregion
         #region : 9 : フォーム
         case (int)PrintMgr.RSTTYPE.FORM:
-          ei = (int)RecSetAry_Form.Length;
+          ei = RecSetAry_Form.Length;
           for (j = 0; j < ei; j++) {
             PropDict TruTempDict = (PropDict)RecSetAry_Form.item[j];
             if (select.Equals(TruTempDict.Get<string>("JobRecSetName"))) {
               ij = j;
-              fi = (int)RecListAry_Form[j].Length;
+              fi = RecListAry_Form[j].Length;
               for (i = 0; i < fi; i++) {
                 PropDict TruDict = (PropDict)RecListAry_Form[j].item[i];
                 if ((list_src.Get<string>("JobRecListName")).Equals(TruDict.Get<string>("JobRecListName"))) {
@@ -236,12 +236,12 @@ namespace TalviTec.PPSP.Services.Mocks {
         #endregion
         #region : 7 : 欠け埋め
         case (int)PrintMgr.RSTTYPE.CLEARPATTERN:
-          ei = (int)RecSetAry_ClearPattern.Length;
+          ei = RecSetAry_ClearPattern.Length;
           for (j = 0; j < ei; j++) {
             PropDict TruTempDict = (PropDict)RecSetAry_ClearPattern.item[j];
             if (select.Equals(TruTempDict.Get<string>("JobRecSetName"))) {
               ij = j;
-              fi = (int)RecListAry_ClearPattern[j].Length;
+              fi = RecListAry_ClearPattern[j].Length;
               for (i = 0; i < fi; i++) {
                 PropDict TruDict = (PropDict)RecListAry_ClearPattern[j].item[i];
                 if ((list_src.Get<string>("JobRecListName")).Equals(TruDict.Get<string>("JobRecListName"))) {
@@ -330,7 +330,7 @@ namespace TalviTec.PPSP.Services.Mocks {
           // A null set array means no sets exist. Nothing is removed, and success is still
           // reported.
           if (RecSetAry_Normalizer != null) {
-            di = (int)RecSetAry_Normalizer.Length;
+            di = RecSetAry_Normalizer.Length;
             for (i = 0; i < di; i++) {
               PropDict TruTempDict = (PropDict)RecSetAry_Normalizer.item[i];
               // A set is matched on its first field (item[0]), not on a named key, so the set name
@@ -341,7 +341,7 @@ namespace TalviTec.PPSP.Services.Mocks {
                 // RecListAry_Normalizer runs in parallel with RecSetAry_Normalizer: position i of
                 // the list array belongs to set i, so the list array must be at least as long as
                 // the set array.
-                ei = (int)RecListAry_Normalizer[i].Length;
+                ei = RecListAry_Normalizer[i].Length;
                 for (j = 0; j < ei; j++) {
                   PropDict TruDict = new PropDict();
                   PropDict TruDict2 = (PropDict)RecListAry_Normalizer[i].item[j];
@@ -368,12 +368,12 @@ namespace TalviTec.PPSP.Services.Mocks {
         #region : 2..: 面付け
         case (int)PrintMgr.RSTTYPE.IMPOSITION:
           if (RecSetAry_Imposition != null) {
-            fi = (int)RecSetAry_Imposition.Length;
+            fi = RecSetAry_Imposition.Length;
             for (i = 0; i < fi; i++) {
               PropDict TruTempDict = (PropDict)RecSetAry_Imposition.item[i];
               if (recSet.Equals(TruTempDict.item[0].val)) {
                 PropArray ary = new PropArray();
-                gi = (int)RecListAry_Imposition[i].Length;
+                gi = RecListAry_Imposition[i].Length;
                 for (j = 0; j < gi; j++) {
                   PropDict TruDict = new PropDict();
                   PropDict TruDict2 = (PropDict)RecListAry_Imposition[i].item[j];
@@ -392,12 +392,12 @@ namespace TalviTec.PPSP.Services.Mocks {
         #region :14 : ページ番号
         case (int)PrintMgr.RSTTYPE.PAGENUMBER:
           if (RecSetAry_PageNumber != null) {
-            ki = (int)RecSetAry_PageNumber.Length;
+            ki = RecSetAry_PageNumber.Length;
             for (i = 0; i < ki; i++) {
               PropDict TruTempDict = (PropDict)RecSetAry_PageNumber.item[i];
               if (recSet.Equals(TruTempDict.item[0].val)) {
                 PropArray ary = new PropArray();
-                mi = (int)RecListAry_PageNumber[i].Length;
+                mi = RecListAry_PageNumber[i].Length;
                 for (j = 0; j < mi; j++) {
                   PropDict TruDict = new PropDict();
                   PropDict TruDict2 = (PropDict)RecListAry_PageNumber[i].item[j];
@@ -416,12 +416,12 @@ namespace TalviTec.PPSP.Services.Mocks {
         #region : 8..: PDFプリフライト
         case (int)PrintMgr.RSTTYPE.PDFPREFLIGHT:
           if (RecSetAry_PDFPreflight != null) {
-            li = (int)RecSetAry_PDFPreflight.Length;
+            li = RecSetAry_PDFPreflight.Length;
             for (i = 0; i < li; i++) {
               PropDict TruTempDict = (PropDict)RecSetAry_PDFPreflight.item[i];
               if (recSet.Equals(TruTempDict.item[0].val)) {
                 PropArray ary = new PropArray();
-                ni = (int)RecListAry_PDFPreflight[i].Length;
+                ni = RecListAry_PDFPreflight[i].Length;
                 for (j = 0; j < ni; j++) {
                   PropDict TruDict = new PropDict();
                   PropDict TruDict2 = (PropDict)RecListAry_PDFPreflight[i].item[j];
@@ -440,12 +440,12 @@ namespace TalviTec.PPSP.Services.Mocks {
         #region : 4..: トラッピング
         case (int)PrintMgr.RSTTYPE.TRAPPING:
           if (RecSetAry_Trapping != null) {
-            bi = (int)RecSetAry_Trapping.Length;
+            bi = RecSetAry_Trapping.Length;
             for (i = 0; i < bi; i++) {
               PropDict TruTempDict = (PropDict)RecSetAry_Trapping.item[i];
               if (recSet.Equals(TruTempDict.item[0].val)) {
                 PropArray ary = new PropArray();
-                ci = (int)RecListAry_Trapping[i].Length;
+                ci = RecListAry_Trapping[i].Length;
                 for (j = 0; j < ci; j++) {
                   PropDict TruDict = new PropDict();
                   PropDict TruDict2 = (PropDict)RecListAry_Trapping[i].item[j];
@@ -464,12 +464,12 @@ namespace TalviTec.PPSP.Services.Mocks {
         #region : 15 : カスタムノーティング
         case (int)PrintMgr.RSTTYPE.CUSTOMNOTE:
           if (RecSetAry_CustomNote != null) {
-            ii = (int)RecSetAry_CustomNote.Length;
+            ii = RecSetAry_CustomNote.Length;
             for (i = 0; i < ii; i++) {
               PropDict TruTempDict = (PropDict)RecSetAry_CustomNote.item[i];
               if (recSet.Equals(TruTempDict.item[0].val)) {
                 PropArray ary = new PropArray();
-                ni = (int)RecListAry_CustomNote[i].Length;
+                ni = RecListAry_CustomNote[i].Length;
                 for (j = 0; j < ni; j++) {
                   PropDict TruDict = new PropDict();
                   PropDict TruDict2 = (PropDict)RecListAry_CustomNote[i].item[j];
@@ -488,12 +488,12 @@ namespace TalviTec.PPSP.Services.Mocks {
         #region : 16 : ノーティング
         case (int)PrintMgr.RSTTYPE.NOTE:
           if (RecSetAry_Note != null) {
-            ji = (int)RecSetAry_Note.Length;
+            ji = RecSetAry_Note.Length;
             for (i = 0; i < ji; i++) {
               PropDict TruTempDict = (PropDict)RecSetAry_Note.item[i];
               if (recSet.Equals(TruTempDict.item[0].val)) {
                 PropArray ary = new PropArray();
-                ki = (int)RecListAry_Note[i].Length;
+                ki = RecListAry_Note[i].Length;
                 for (j = 0; j < ki; j++) {
                   PropDict TruDict = new PropDict();
                   PropDict TruDict2 = (PropDict)RecListAry_Note[i].item[j];
@@ -512,12 +512,12 @@ namespace TalviTec.PPSP.Services.Mocks {
         #region : 17 : カラーパッチ
         case (int)PrintMgr.RSTTYPE.COLORPATCH:
           if (RecSetAry_ColorPatch != null) {
-            li = (int)RecSetAry_ColorPatch.Length;
+            li = RecSetAry_ColorPatch.Length;
             for (i = 0; i < li; i++) {
               PropDict TruTempDict = (PropDict)RecSetAry_ColorPatch.item[i];
               if (recSet.Equals(TruTempDict.item[0].val)) {
                 PropArray ary = new PropArray();
-                mi = (int)RecListAry_ColorPatch[i].Length;
+                mi = RecListAry_ColorPatch[i].Length;
                 for (j = 0; j < mi; j++) {
                   PropDict TruDict = new PropDict();
                   PropDict TruDict2 = (PropDict)RecListAry_ColorPatch[i].item[j];
@@ -536,12 +536,12 @@ namespace TalviTec.PPSP.Services.Mocks {
         #region : 6 : 透かし合成
         case (int)PrintMgr.RSTTYPE.WATERMARK:
           if (RecSetAry_Watermark != null) {
-            mi = (int)RecSetAry_Watermark.Length;
+            mi = RecSetAry_Watermark.Length;
             for (i = 0; i < mi; i++) {
               PropDict TruTempDict = (PropDict)RecSetAry_Watermark.item[i];
               if (recSet.Equals(TruTempDict.item[0].val)) {
                 PropArray ary = new PropArray();
-                ni = (int)RecListAry_Watermark[i].Length;
+                ni = RecListAry_Watermark[i].Length;
                 for (j = 0; j < ni; j++) {
                   PropDict TruDict = new PropDict();
                   PropDict TruDict2 = (PropDict)RecListAry_Watermark[i].item[j];
@@ -560,12 +560,12 @@ namespace TalviTec.PPSP.Services.Mocks {
         #region : 9..: フォーム
         case (int)PrintMgr.RSTTYPE.FORM:
           if (RecSetAry_Form != null) {
-            ni = (int)RecSetAry_Form.Length;
+            ni = RecSetAry_Form.Length;
             for (i = 0; i < ni; i++) {
               PropDict TruTempDict = (PropDict)RecSetAry_Form.item[i];
               if (recSet.Equals(TruTempDict.item[0].val)) {
                 PropArray ary = new PropArray();
-                ai = (int)RecListAry_Form[i].Length;
+                ai = RecListAry_Form[i].Length;
                 for (j = 0; j < ai; j++) {
                   PropDict TruDict = new PropDict();
                   PropDict RTruDict2 = (PropDict)RecListAry_Form[i].item[j];
@@ -584,12 +584,12 @@ namespace TalviTec.PPSP.Services.Mocks {
         #region : 7 : 欠け埋め
         case (int)PrintMgr.RSTTYPE.CLEARPATTERN:
           if (RecSetAry_ClearPattern != null) {
-            mi = (int)RecSetAry_ClearPattern.Length;
+            mi = RecSetAry_ClearPattern.Length;
             for (i = 0; i < mi; i++) {
               PropDict TruTempDict = (PropDict)RecSetAry_ClearPattern.item[i];
               if (recSet.Equals(TruTempDict.item[0].val)) {
                 PropArray ary = new PropArray();
-                ni = (int)RecListAry_ClearPattern[i].Length;
+                ni = RecListAry_ClearPattern[i].Length;
                 for (j = 0; j < ni; j++) {
                   PropDict TruDict = new PropDict();
                   PropDict TruDict2 = (PropDict)RecListAry_ClearPattern[i].item[j];

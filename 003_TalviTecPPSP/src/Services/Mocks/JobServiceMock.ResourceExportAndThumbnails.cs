@@ -334,7 +334,7 @@ namespace TalviTec.PPSP.Services.Mocks
                 // The current array length is passed as the page offset, so page numbers continue
                 // across members. With four members, member 1 has pages 1 to 3, member 2 has pages
                 // 4 to 6, and so on. OrgPageNumber restarts at 1 for each member.
-                AddPageDetails(memberId, pageArray, (int)pageArray.Length, pageMax);
+                AddPageDetails(memberId, pageArray, pageArray.Length, pageMax);
             }
         }
 
