@@ -32,10 +32,10 @@ namespace TalviTec.PPSP.Services.Mocks {
         case (int)PrintMgr.RSTTYPE.PDFPREFLIGHT:
           ei = RecSetAry_PDFPreflight.Length;
           for (j = 0; j < ei; j++) {
-            PropDict TruTempDict = (PropDict)RecSetAry_PDFPreflight.item[j];
+            PropDict recordSet = (PropDict)RecSetAry_PDFPreflight.item[j];
             // Here sets are matched by the JobRecSetName key, while the delete path uses the first
             // field. select must not be null, and the comparison is ordinal and case-sensitive.
-            if (select.Equals(TruTempDict.Get<string>("JobRecSetName"))) {
+            if (select.Equals(recordSet.Get<string>("JobRecSetName"))) {
               ij = j;
               fi = RecListAry_PDFPreflight[j].Length;
               for (i = 0; i < fi; i++) {
@@ -131,8 +131,8 @@ namespace TalviTec.PPSP.Services.Mocks {
         case (int)PrintMgr.RSTTYPE.WATERMARK:
           ei = RecSetAry_Watermark.Length;
           for (j = 0; j < ei; j++) {
-            PropDict TruTempDict = (PropDict)RecSetAry_Watermark.item[j];
-            if (select.Equals(TruTempDict.Get<string>("JobRecSetName"))) {
+            PropDict recordSet = (PropDict)RecSetAry_Watermark.item[j];
+            if (select.Equals(recordSet.Get<string>("JobRecSetName"))) {
               ij = j;
               fi = RecListAry_Watermark[j].Length;
               for (i = 0; i < fi; i++) {
@@ -181,8 +181,8 @@ namespace TalviTec.PPSP.Services.Mocks {
         case (int)PrintMgr.RSTTYPE.FORM:
           ei = RecSetAry_Form.Length;
           for (j = 0; j < ei; j++) {
-            PropDict TruTempDict = (PropDict)RecSetAry_Form.item[j];
-            if (select.Equals(TruTempDict.Get<string>("JobRecSetName"))) {
+            PropDict recordSet = (PropDict)RecSetAry_Form.item[j];
+            if (select.Equals(recordSet.Get<string>("JobRecSetName"))) {
               ij = j;
               fi = RecListAry_Form[j].Length;
               for (i = 0; i < fi; i++) {
@@ -238,8 +238,8 @@ namespace TalviTec.PPSP.Services.Mocks {
         case (int)PrintMgr.RSTTYPE.CLEARPATTERN:
           ei = RecSetAry_ClearPattern.Length;
           for (j = 0; j < ei; j++) {
-            PropDict TruTempDict = (PropDict)RecSetAry_ClearPattern.item[j];
-            if (select.Equals(TruTempDict.Get<string>("JobRecSetName"))) {
+            PropDict recordSet = (PropDict)RecSetAry_ClearPattern.item[j];
+            if (select.Equals(recordSet.Get<string>("JobRecSetName"))) {
               ij = j;
               fi = RecListAry_ClearPattern[j].Length;
               for (i = 0; i < fi; i++) {
@@ -332,11 +332,11 @@ namespace TalviTec.PPSP.Services.Mocks {
           if (RecSetAry_Normalizer != null) {
             di = RecSetAry_Normalizer.Length;
             for (i = 0; i < di; i++) {
-              PropDict TruTempDict = (PropDict)RecSetAry_Normalizer.item[i];
+              PropDict recordSet = (PropDict)RecSetAry_Normalizer.item[i];
               // A set is matched on its first field (item[0]), not on a named key, so the set name
               // has to stay the first entry of every set dictionary. recSet.Equals compares
               // ordinally and case-sensitively, and a null recSet throws NullReferenceException.
-              if (recSet.Equals(TruTempDict.item[0].val)) {
+              if (recSet.Equals(recordSet.item[0].val)) {
                 PropArray ary = new PropArray();
                 // RecListAry_Normalizer runs in parallel with RecSetAry_Normalizer: position i of
                 // the list array belongs to set i, so the list array must be at least as long as
@@ -370,8 +370,8 @@ namespace TalviTec.PPSP.Services.Mocks {
           if (RecSetAry_Imposition != null) {
             fi = RecSetAry_Imposition.Length;
             for (i = 0; i < fi; i++) {
-              PropDict TruTempDict = (PropDict)RecSetAry_Imposition.item[i];
-              if (recSet.Equals(TruTempDict.item[0].val)) {
+              PropDict recordSet = (PropDict)RecSetAry_Imposition.item[i];
+              if (recSet.Equals(recordSet.item[0].val)) {
                 PropArray ary = new PropArray();
                 gi = RecListAry_Imposition[i].Length;
                 for (j = 0; j < gi; j++) {
@@ -394,8 +394,8 @@ namespace TalviTec.PPSP.Services.Mocks {
           if (RecSetAry_PageNumber != null) {
             ki = RecSetAry_PageNumber.Length;
             for (i = 0; i < ki; i++) {
-              PropDict TruTempDict = (PropDict)RecSetAry_PageNumber.item[i];
-              if (recSet.Equals(TruTempDict.item[0].val)) {
+              PropDict recordSet = (PropDict)RecSetAry_PageNumber.item[i];
+              if (recSet.Equals(recordSet.item[0].val)) {
                 PropArray ary = new PropArray();
                 mi = RecListAry_PageNumber[i].Length;
                 for (j = 0; j < mi; j++) {
@@ -418,8 +418,8 @@ namespace TalviTec.PPSP.Services.Mocks {
           if (RecSetAry_PDFPreflight != null) {
             li = RecSetAry_PDFPreflight.Length;
             for (i = 0; i < li; i++) {
-              PropDict TruTempDict = (PropDict)RecSetAry_PDFPreflight.item[i];
-              if (recSet.Equals(TruTempDict.item[0].val)) {
+              PropDict recordSet = (PropDict)RecSetAry_PDFPreflight.item[i];
+              if (recSet.Equals(recordSet.item[0].val)) {
                 PropArray ary = new PropArray();
                 ni = RecListAry_PDFPreflight[i].Length;
                 for (j = 0; j < ni; j++) {
@@ -442,8 +442,8 @@ namespace TalviTec.PPSP.Services.Mocks {
           if (RecSetAry_Trapping != null) {
             bi = RecSetAry_Trapping.Length;
             for (i = 0; i < bi; i++) {
-              PropDict TruTempDict = (PropDict)RecSetAry_Trapping.item[i];
-              if (recSet.Equals(TruTempDict.item[0].val)) {
+              PropDict recordSet = (PropDict)RecSetAry_Trapping.item[i];
+              if (recSet.Equals(recordSet.item[0].val)) {
                 PropArray ary = new PropArray();
                 ci = RecListAry_Trapping[i].Length;
                 for (j = 0; j < ci; j++) {
@@ -466,8 +466,8 @@ namespace TalviTec.PPSP.Services.Mocks {
           if (RecSetAry_CustomNote != null) {
             ii = RecSetAry_CustomNote.Length;
             for (i = 0; i < ii; i++) {
-              PropDict TruTempDict = (PropDict)RecSetAry_CustomNote.item[i];
-              if (recSet.Equals(TruTempDict.item[0].val)) {
+              PropDict recordSet = (PropDict)RecSetAry_CustomNote.item[i];
+              if (recSet.Equals(recordSet.item[0].val)) {
                 PropArray ary = new PropArray();
                 ni = RecListAry_CustomNote[i].Length;
                 for (j = 0; j < ni; j++) {
@@ -490,8 +490,8 @@ namespace TalviTec.PPSP.Services.Mocks {
           if (RecSetAry_Note != null) {
             ji = RecSetAry_Note.Length;
             for (i = 0; i < ji; i++) {
-              PropDict TruTempDict = (PropDict)RecSetAry_Note.item[i];
-              if (recSet.Equals(TruTempDict.item[0].val)) {
+              PropDict recordSet = (PropDict)RecSetAry_Note.item[i];
+              if (recSet.Equals(recordSet.item[0].val)) {
                 PropArray ary = new PropArray();
                 ki = RecListAry_Note[i].Length;
                 for (j = 0; j < ki; j++) {
@@ -514,8 +514,8 @@ namespace TalviTec.PPSP.Services.Mocks {
           if (RecSetAry_ColorPatch != null) {
             li = RecSetAry_ColorPatch.Length;
             for (i = 0; i < li; i++) {
-              PropDict TruTempDict = (PropDict)RecSetAry_ColorPatch.item[i];
-              if (recSet.Equals(TruTempDict.item[0].val)) {
+              PropDict recordSet = (PropDict)RecSetAry_ColorPatch.item[i];
+              if (recSet.Equals(recordSet.item[0].val)) {
                 PropArray ary = new PropArray();
                 mi = RecListAry_ColorPatch[i].Length;
                 for (j = 0; j < mi; j++) {
@@ -538,8 +538,8 @@ namespace TalviTec.PPSP.Services.Mocks {
           if (RecSetAry_Watermark != null) {
             mi = RecSetAry_Watermark.Length;
             for (i = 0; i < mi; i++) {
-              PropDict TruTempDict = (PropDict)RecSetAry_Watermark.item[i];
-              if (recSet.Equals(TruTempDict.item[0].val)) {
+              PropDict recordSet = (PropDict)RecSetAry_Watermark.item[i];
+              if (recSet.Equals(recordSet.item[0].val)) {
                 PropArray ary = new PropArray();
                 ni = RecListAry_Watermark[i].Length;
                 for (j = 0; j < ni; j++) {
@@ -562,8 +562,8 @@ namespace TalviTec.PPSP.Services.Mocks {
           if (RecSetAry_Form != null) {
             ni = RecSetAry_Form.Length;
             for (i = 0; i < ni; i++) {
-              PropDict TruTempDict = (PropDict)RecSetAry_Form.item[i];
-              if (recSet.Equals(TruTempDict.item[0].val)) {
+              PropDict recordSet = (PropDict)RecSetAry_Form.item[i];
+              if (recSet.Equals(recordSet.item[0].val)) {
                 PropArray ary = new PropArray();
                 ai = RecListAry_Form[i].Length;
                 for (j = 0; j < ai; j++) {
@@ -586,8 +586,8 @@ namespace TalviTec.PPSP.Services.Mocks {
           if (RecSetAry_ClearPattern != null) {
             mi = RecSetAry_ClearPattern.Length;
             for (i = 0; i < mi; i++) {
-              PropDict TruTempDict = (PropDict)RecSetAry_ClearPattern.item[i];
-              if (recSet.Equals(TruTempDict.item[0].val)) {
+              PropDict recordSet = (PropDict)RecSetAry_ClearPattern.item[i];
+              if (recSet.Equals(recordSet.item[0].val)) {
                 PropArray ary = new PropArray();
                 ni = RecListAry_ClearPattern[i].Length;
                 for (j = 0; j < ni; j++) {
