@@ -30,12 +30,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             double[] pageLeft = new double[25];
             double[] pageTop = new double[25];
             string strDirection = "";
-            // Keys used to pick an entry from the _page_num tables: num1 is 0, num2 is 90, num3 is
-            // 180 and num4 is 270.
-            int num1 = 0;
-            int num2 = 90;
-            int num3 = 180;
-            int num4 = 270;
+            // Rotation keys, in degrees, used to pick an entry from the _page_num tables.
+            int rotate0 = 0;
+            int rotate90 = 90;
+            int rotate180 = 180;
+            int rotate270 = 270;
 
             // PageInfo
             _SheetNum_X = 1;
@@ -126,11 +125,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     case "7":
                         if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
-                            pageNum[0] = _page_num01[num1];
+                            pageNum[0] = _page_num01[rotate0];
                         }
                         else
                         {
-                            pageNum[0] = _page_num01[num2];
+                            pageNum[0] = _page_num01[rotate90];
                         }
                         break;
                 }
@@ -217,11 +216,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // non-zero rotation gives _page_num02[270].
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    pageNum[0] = _page_num02[num1];
+                                    pageNum[0] = _page_num02[rotate0];
                                 }
                                 else
                                 {
-                                    pageNum[0] = _page_num02[num4];
+                                    pageNum[0] = _page_num02[rotate270];
                                 }
                                 break;
                             case "2":
@@ -229,11 +228,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // key 90 otherwise.
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    pageNum[0] = _page_num02[num3];
+                                    pageNum[0] = _page_num02[rotate180];
                                 }
                                 else
                                 {
-                                    pageNum[0] = _page_num02[num2];
+                                    pageNum[0] = _page_num02[rotate90];
                                 }
                                 break;
                         }
@@ -252,11 +251,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    pageNum[0] = _page_num02[num1];
+                                    pageNum[0] = _page_num02[rotate0];
                                 }
                                 else
                                 {
-                                    pageNum[0] = _page_num02[num4];
+                                    pageNum[0] = _page_num02[rotate270];
                                 }
                                 break;
                             case "3":
@@ -264,11 +263,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // _page_num02[90].
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    pageNum[0] = _page_num02[num3];
+                                    pageNum[0] = _page_num02[rotate180];
                                 }
                                 else
                                 {
-                                    pageNum[0] = _page_num02[num2];
+                                    pageNum[0] = _page_num02[rotate90];
                                 }
                                 break;
                         }
@@ -302,10 +301,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             double[] pageTop = new double[25];
             string strDirection = "";
             // The same keys as in PageView_1x1: 0, 90, 180 and 270.
-            int num1 = 0;
-            int num2 = 90;
-            int num3 = 180;
-            int num4 = 270;
+            int rotate0 = 0;
+            int rotate90 = 90;
+            int rotate180 = 180;
+            int rotate270 = 270;
 
             // PageInfo
             _SheetNum_X = 1;
@@ -400,11 +399,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             {
                                 if (i % 2 == 0)
                                 {
-                                    pageNum[i] = _page_num04[num1];
+                                    pageNum[i] = _page_num04[rotate0];
                                 }
                                 else
                                 {
-                                    pageNum[i] = _page_num01[num1];
+                                    pageNum[i] = _page_num01[rotate0];
                                 }
                             }
                         }
@@ -414,11 +413,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             {
                                 if (i % 2 == 0)
                                 {
-                                    pageNum[i] = _page_num04[num2];
+                                    pageNum[i] = _page_num04[rotate90];
                                 }
                                 else
                                 {
-                                    pageNum[i] = _page_num01[num2];
+                                    pageNum[i] = _page_num01[rotate90];
 
                                 }
                             }
@@ -432,11 +431,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             if (i % 2 == 0)
                             {
-                                pageNum[i] = _page_num04[num4];
+                                pageNum[i] = _page_num04[rotate270];
                             }
                             else
                             {
-                                pageNum[i] = _page_num01[num4];
+                                pageNum[i] = _page_num01[rotate270];
                             }
                         }
                         break;
@@ -488,14 +487,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             for (int i = 0; i < 2; i++)
                             {
-                                pageNum[i] = _page_num01[num1];
+                                pageNum[i] = _page_num01[rotate0];
                             }
                         }
                         else
                         {
                             for (int i = 0; i < 2; i++)
                             {
-                                pageNum[i] = _page_num01[num2];
+                                pageNum[i] = _page_num01[rotate90];
                             }
                         }
 
@@ -510,8 +509,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    pageNum[0] = _page_num01[num1];
-                                    pageNum[1] = _page_num02[num1];
+                                    pageNum[0] = _page_num01[rotate0];
+                                    pageNum[1] = _page_num02[rotate0];
                                 }
                                 else
                                 {
@@ -522,13 +521,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
-                                            pageNum[0] = _page_num01[num2];
-                                            pageNum[1] = _page_num02[num2];
+                                            pageNum[0] = _page_num01[rotate90];
+                                            pageNum[1] = _page_num02[rotate90];
                                             break;
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
-                                            pageNum[0] = _page_num02[num2];
-                                            pageNum[1] = _page_num01[num2];
+                                            pageNum[0] = _page_num02[rotate90];
+                                            pageNum[1] = _page_num01[rotate90];
                                             break;
                                     }
                                 }
@@ -537,8 +536,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "3":
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    pageNum[0] = _page_num01[num1];
-                                    pageNum[1] = _page_num03[num1];
+                                    pageNum[0] = _page_num01[rotate0];
+                                    pageNum[1] = _page_num03[rotate0];
                                 }
                                 else
                                 {
@@ -549,13 +548,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
-                                            pageNum[0] = _page_num01[num2];
-                                            pageNum[1] = _page_num03[num2];
+                                            pageNum[0] = _page_num01[rotate90];
+                                            pageNum[1] = _page_num03[rotate90];
                                             break;
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
-                                            pageNum[0] = _page_num03[num2];
-                                            pageNum[1] = _page_num01[num2];
+                                            pageNum[0] = _page_num03[rotate90];
+                                            pageNum[1] = _page_num01[rotate90];
                                             break;
                                     }
                                 }
@@ -571,13 +570,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "0":
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    pageNum[0] = _page_num01[num1];
-                                    pageNum[1] = _page_num02[num1];
+                                    pageNum[0] = _page_num01[rotate0];
+                                    pageNum[1] = _page_num02[rotate0];
                                 }
                                 else
                                 {
-                                    pageNum[0] = _page_num01[num2];
-                                    pageNum[1] = _page_num02[num2];
+                                    pageNum[0] = _page_num01[rotate90];
+                                    pageNum[1] = _page_num02[rotate90];
                                 }
                                 break;
                             case "1":
@@ -585,13 +584,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    pageNum[0] = _page_num01[num1];
-                                    pageNum[1] = _page_num03[num1];
+                                    pageNum[0] = _page_num01[rotate0];
+                                    pageNum[1] = _page_num03[rotate0];
                                 }
                                 else
                                 {
-                                    pageNum[0] = _page_num01[num2];
-                                    pageNum[1] = _page_num03[num2];
+                                    pageNum[0] = _page_num01[rotate90];
+                                    pageNum[1] = _page_num03[rotate90];
                                 }
                                 break;
                         }
@@ -643,11 +642,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             if (i % 2 == 0)
                             {
-                                pageNum[i] = _page_num03[num4];
+                                pageNum[i] = _page_num03[rotate270];
                             }
                             else
                             {
-                                pageNum[i] = _page_num02[num4];
+                                pageNum[i] = _page_num02[rotate270];
                             }
                         }
                         break;
@@ -657,11 +656,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             if (i % 2 == 0)
                             {
-                                pageNum[i] = _page_num03[num2];
+                                pageNum[i] = _page_num03[rotate90];
                             }
                             else
                             {
-                                pageNum[i] = _page_num02[num2];
+                                pageNum[i] = _page_num02[rotate90];
 
                             }
                         }
@@ -680,14 +679,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     for (int i = 0; i < 2; i++)
                                     {
-                                        pageNum[i] = _page_num02[num1];
+                                        pageNum[i] = _page_num02[rotate0];
                                     }
                                 }
                                 else
                                 {
                                     for (int i = 0; i < 2; i++)
                                     {
-                                        pageNum[i] = _page_num02[num4];
+                                        pageNum[i] = _page_num02[rotate270];
                                     }
                                 }
                                 break;
@@ -696,14 +695,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     for (int i = 0; i < 2; i++)
                                     {
-                                        pageNum[i] = _page_num02[num3];
+                                        pageNum[i] = _page_num02[rotate180];
                                     }
                                 }
                                 else
                                 {
                                     for (int i = 0; i < 2; i++)
                                     {
-                                        pageNum[i] = _page_num02[num2];
+                                        pageNum[i] = _page_num02[rotate90];
                                     }
                                 }
                                 break;
@@ -718,8 +717,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    pageNum[0] = _page_num03[num1];
-                                    pageNum[1] = _page_num04[num1];
+                                    pageNum[0] = _page_num03[rotate0];
+                                    pageNum[1] = _page_num04[rotate0];
                                 }
                                 else
                                 {
@@ -731,13 +730,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
-                                            pageNum[0] = _page_num04[num4];
-                                            pageNum[1] = _page_num03[num4];
+                                            pageNum[0] = _page_num04[rotate270];
+                                            pageNum[1] = _page_num03[rotate270];
                                             break;
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
-                                            pageNum[0] = _page_num03[num4];
-                                            pageNum[1] = _page_num04[num4];
+                                            pageNum[0] = _page_num03[rotate270];
+                                            pageNum[1] = _page_num04[rotate270];
                                             break;
                                     }
                                 }
@@ -746,8 +745,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "3":
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    pageNum[0] = _page_num02[num1];
-                                    pageNum[1] = _page_num04[num1];
+                                    pageNum[0] = _page_num02[rotate0];
+                                    pageNum[1] = _page_num04[rotate0];
                                 }
                                 else
                                 {
@@ -755,13 +754,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.Z:
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:
-                                            pageNum[0] = _page_num02[num4];
-                                            pageNum[1] = _page_num04[num4];
+                                            pageNum[0] = _page_num02[rotate270];
+                                            pageNum[1] = _page_num04[rotate270];
                                             break;
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.N:
                                         case CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:
-                                            pageNum[0] = _page_num04[num4];
-                                            pageNum[1] = _page_num02[num4];
+                                            pageNum[0] = _page_num04[rotate270];
+                                            pageNum[1] = _page_num02[rotate270];
                                             break;
                                     }
                                 }
@@ -777,25 +776,25 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    pageNum[0] = _page_num02[num1];
-                                    pageNum[1] = _page_num04[num1];
+                                    pageNum[0] = _page_num02[rotate0];
+                                    pageNum[1] = _page_num04[rotate0];
                                 }
                                 else
                                 {
-                                    pageNum[0] = _page_num02[num4];
-                                    pageNum[1] = _page_num04[num4];
+                                    pageNum[0] = _page_num02[rotate270];
+                                    pageNum[1] = _page_num04[rotate270];
                                 }
                                 break;
                             case "2":
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    pageNum[0] = _page_num02[num3];
-                                    pageNum[1] = _page_num04[num3];
+                                    pageNum[0] = _page_num02[rotate180];
+                                    pageNum[1] = _page_num04[rotate180];
                                 }
                                 else
                                 {
-                                    pageNum[0] = _page_num02[num2];
-                                    pageNum[1] = _page_num04[num2];
+                                    pageNum[0] = _page_num02[rotate90];
+                                    pageNum[1] = _page_num04[rotate90];
                                 }
                                 break;
                         }

@@ -45,12 +45,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
       }
 
       // For Rotation angle 180, 270
-      int iGoOneStepForward = 90;
+      int rotate90 = 90;
       // These are fixed indices into the same _page_num tables, used instead of nRotationAngle in
       // many branches, so those slots ignore RotationAngle. Every table indexed through them must
       // hold more than 270 entries, or the lookup throws IndexOutOfRangeException.
-      int iFor_99_90 = 180;
-      int iFor_99_80 = 270;
+      int rotate180 = 180;
+      int rotate270 = 270;
 
       // Front 1 Back :2 2nup
       _SheetNum_X = 2;
@@ -197,11 +197,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                   {
                     if (i < 2)
                     {
-                      strPaper_Preview_Number[i] = _page_num04[iGoOneStepForward];
+                      strPaper_Preview_Number[i] = _page_num04[rotate90];
                     }
                     else
                     {
-                      strPaper_Preview_Number[i] = _page_num01[iGoOneStepForward];
+                      strPaper_Preview_Number[i] = _page_num01[rotate90];
                     }
                   }
                 }
@@ -212,8 +212,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                   // Here the top row is read at the fixed index 180 and the bottom row at the
                   // RotationAngle index, so changing RotationAngle moves only slots 2 and 3.
-                  strPaper_Preview_Number[0] = _page_num05[iFor_99_90];
-                  strPaper_Preview_Number[1] = _page_num04[iFor_99_90];
+                  strPaper_Preview_Number[0] = _page_num05[rotate180];
+                  strPaper_Preview_Number[1] = _page_num04[rotate180];
                   strPaper_Preview_Number[2] = _page_num08[nRotationAngle];
                   strPaper_Preview_Number[3] = _page_num01[nRotationAngle];
                 }
@@ -221,10 +221,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                   // Without CCW0 the index alternates by column instead: slots 0 and 2 use 90, and
                   // slots 1 and 3 use 270.
-                  strPaper_Preview_Number[0] = _page_num08[iGoOneStepForward];
-                  strPaper_Preview_Number[1] = _page_num05[iFor_99_80];
-                  strPaper_Preview_Number[2] = _page_num01[iGoOneStepForward];
-                  strPaper_Preview_Number[3] = _page_num04[iFor_99_80];
+                  strPaper_Preview_Number[0] = _page_num08[rotate90];
+                  strPaper_Preview_Number[1] = _page_num05[rotate270];
+                  strPaper_Preview_Number[2] = _page_num01[rotate90];
+                  strPaper_Preview_Number[3] = _page_num04[rotate270];
                 }
                 break;
               case "4":
@@ -241,10 +241,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 else
                 {
-                  strPaper_Preview_Number[0] = _page_num08[iGoOneStepForward];
-                  strPaper_Preview_Number[1] = _page_num07[iGoOneStepForward];
-                  strPaper_Preview_Number[2] = _page_num02[iGoOneStepForward];
-                  strPaper_Preview_Number[3] = _page_num01[iGoOneStepForward];
+                  strPaper_Preview_Number[0] = _page_num08[rotate90];
+                  strPaper_Preview_Number[1] = _page_num07[rotate90];
+                  strPaper_Preview_Number[2] = _page_num02[rotate90];
+                  strPaper_Preview_Number[3] = _page_num01[rotate90];
                 }
                 break;
             }
@@ -269,11 +269,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                   {
                     if (i % 2 == 0)
                     {
-                      strPaper_Preview_Number[i] = _page_num04[iFor_99_90];
+                      strPaper_Preview_Number[i] = _page_num04[rotate180];
                     }
                     else
                     {
-                      strPaper_Preview_Number[i] = _page_num01[iFor_99_90];
+                      strPaper_Preview_Number[i] = _page_num01[rotate180];
                     }
                   }
                 }
@@ -283,11 +283,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                   {
                     if (i < 2)
                     {
-                      strPaper_Preview_Number[i] = _page_num04[iFor_99_80];
+                      strPaper_Preview_Number[i] = _page_num04[rotate270];
                     }
                     else
                     {
-                      strPaper_Preview_Number[i] = _page_num01[iFor_99_80];
+                      strPaper_Preview_Number[i] = _page_num01[rotate270];
                     }
                   }
                 }
@@ -300,17 +300,17 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                   // follows RotationAngle and the bottom row is fixed at 180.
                   strPaper_Preview_Number[0] = _page_num05[nRotationAngle];
                   strPaper_Preview_Number[1] = _page_num04[nRotationAngle];
-                  strPaper_Preview_Number[2] = _page_num08[iFor_99_90];
-                  strPaper_Preview_Number[3] = _page_num01[iFor_99_90];
+                  strPaper_Preview_Number[2] = _page_num08[rotate180];
+                  strPaper_Preview_Number[3] = _page_num01[rotate180];
                 }
                 else
                 {
                   // The column pattern is reversed as well: slots 0 and 2 use 270, and slots 1 and
                   // 3 use 90.
-                  strPaper_Preview_Number[0] = _page_num08[iFor_99_80];
-                  strPaper_Preview_Number[1] = _page_num05[iGoOneStepForward];
-                  strPaper_Preview_Number[2] = _page_num01[iFor_99_80];
-                  strPaper_Preview_Number[3] = _page_num04[iGoOneStepForward];
+                  strPaper_Preview_Number[0] = _page_num08[rotate270];
+                  strPaper_Preview_Number[1] = _page_num05[rotate90];
+                  strPaper_Preview_Number[2] = _page_num01[rotate270];
+                  strPaper_Preview_Number[3] = _page_num04[rotate90];
                 }
                 break;
               case "4":
@@ -320,17 +320,17 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                   // Template "4" here ignores RotationAngle entirely, using 180 under CCW0 and 270
                   // otherwise. It also places the four tables in a different order from cases "0"
                   // and "2".
-                  strPaper_Preview_Number[0] = _page_num08[iFor_99_90];
-                  strPaper_Preview_Number[1] = _page_num02[iFor_99_90];
-                  strPaper_Preview_Number[2] = _page_num07[iFor_99_90];
-                  strPaper_Preview_Number[3] = _page_num01[iFor_99_90];
+                  strPaper_Preview_Number[0] = _page_num08[rotate180];
+                  strPaper_Preview_Number[1] = _page_num02[rotate180];
+                  strPaper_Preview_Number[2] = _page_num07[rotate180];
+                  strPaper_Preview_Number[3] = _page_num01[rotate180];
                 }
                 else
                 {
-                  strPaper_Preview_Number[0] = _page_num07[iFor_99_80];
-                  strPaper_Preview_Number[1] = _page_num08[iFor_99_80];
-                  strPaper_Preview_Number[2] = _page_num01[iFor_99_80];
-                  strPaper_Preview_Number[3] = _page_num02[iFor_99_80];
+                  strPaper_Preview_Number[0] = _page_num07[rotate270];
+                  strPaper_Preview_Number[1] = _page_num08[rotate270];
+                  strPaper_Preview_Number[2] = _page_num01[rotate270];
+                  strPaper_Preview_Number[3] = _page_num02[rotate270];
                 }
                 break;
             }
@@ -384,7 +384,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
               for (int i = 0; i < 4; i++)
               {
-                strPaper_Preview_Number[i] = _page_num01[iGoOneStepForward];
+                strPaper_Preview_Number[i] = _page_num01[rotate90];
               }
             }
             break;
@@ -444,30 +444,30 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                   switch (((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                   {
                     case "1":
-                      strPaper_Preview_Number[0] = _page_num03[iGoOneStepForward];
-                      strPaper_Preview_Number[1] = _page_num01[iGoOneStepForward];
-                      strPaper_Preview_Number[2] = _page_num04[iGoOneStepForward];
-                      strPaper_Preview_Number[3] = _page_num02[iGoOneStepForward];
+                      strPaper_Preview_Number[0] = _page_num03[rotate90];
+                      strPaper_Preview_Number[1] = _page_num01[rotate90];
+                      strPaper_Preview_Number[2] = _page_num04[rotate90];
+                      strPaper_Preview_Number[3] = _page_num02[rotate90];
                       break;
                     case "2":
-                      strPaper_Preview_Number[0] = _page_num02[iGoOneStepForward];
-                      strPaper_Preview_Number[1] = _page_num01[iGoOneStepForward];
-                      strPaper_Preview_Number[2] = _page_num04[iGoOneStepForward];
-                      strPaper_Preview_Number[3] = _page_num03[iGoOneStepForward];
+                      strPaper_Preview_Number[0] = _page_num02[rotate90];
+                      strPaper_Preview_Number[1] = _page_num01[rotate90];
+                      strPaper_Preview_Number[2] = _page_num04[rotate90];
+                      strPaper_Preview_Number[3] = _page_num03[rotate90];
                       break;
                     case "3":
                       // For example, layout "3" puts table 04 top left, 02 top right, 03 bottom
                       // left and 01 bottom right.
-                      strPaper_Preview_Number[0] = _page_num04[iGoOneStepForward];
-                      strPaper_Preview_Number[1] = _page_num02[iGoOneStepForward];
-                      strPaper_Preview_Number[2] = _page_num03[iGoOneStepForward];
-                      strPaper_Preview_Number[3] = _page_num01[iGoOneStepForward];
+                      strPaper_Preview_Number[0] = _page_num04[rotate90];
+                      strPaper_Preview_Number[1] = _page_num02[rotate90];
+                      strPaper_Preview_Number[2] = _page_num03[rotate90];
+                      strPaper_Preview_Number[3] = _page_num01[rotate90];
                       break;
                     case "4":
-                    strPaper_Preview_Number[0] = _page_num04[iGoOneStepForward];
-                    strPaper_Preview_Number[1] = _page_num03[iGoOneStepForward];
-                    strPaper_Preview_Number[2] = _page_num02[iGoOneStepForward];
-                    strPaper_Preview_Number[3] = _page_num01[iGoOneStepForward];
+                    strPaper_Preview_Number[0] = _page_num04[rotate90];
+                    strPaper_Preview_Number[1] = _page_num03[rotate90];
+                    strPaper_Preview_Number[2] = _page_num02[rotate90];
+                    strPaper_Preview_Number[3] = _page_num01[rotate90];
                     break;
                   }
                 }
@@ -517,28 +517,28 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                   {
                     case "1":
                       // As with templates "0" and "1", this branch reads every table at 90.
-                      strPaper_Preview_Number[0] = _page_num05[iGoOneStepForward];
-                      strPaper_Preview_Number[1] = _page_num01[iGoOneStepForward];
-                      strPaper_Preview_Number[2] = _page_num07[iGoOneStepForward];
-                      strPaper_Preview_Number[3] = _page_num03[iGoOneStepForward];
+                      strPaper_Preview_Number[0] = _page_num05[rotate90];
+                      strPaper_Preview_Number[1] = _page_num01[rotate90];
+                      strPaper_Preview_Number[2] = _page_num07[rotate90];
+                      strPaper_Preview_Number[3] = _page_num03[rotate90];
                       break;
                     case "2":
-                      strPaper_Preview_Number[0] = _page_num03[iGoOneStepForward];
-                      strPaper_Preview_Number[1] = _page_num01[iGoOneStepForward];
-                      strPaper_Preview_Number[2] = _page_num07[iGoOneStepForward];
-                      strPaper_Preview_Number[3] = _page_num05[iGoOneStepForward];
+                      strPaper_Preview_Number[0] = _page_num03[rotate90];
+                      strPaper_Preview_Number[1] = _page_num01[rotate90];
+                      strPaper_Preview_Number[2] = _page_num07[rotate90];
+                      strPaper_Preview_Number[3] = _page_num05[rotate90];
                       break;
                     case "3":
-                      strPaper_Preview_Number[0] = _page_num07[iGoOneStepForward];
-                      strPaper_Preview_Number[1] = _page_num03[iGoOneStepForward];
-                      strPaper_Preview_Number[2] = _page_num05[iGoOneStepForward];
-                      strPaper_Preview_Number[3] = _page_num01[iGoOneStepForward];
+                      strPaper_Preview_Number[0] = _page_num07[rotate90];
+                      strPaper_Preview_Number[1] = _page_num03[rotate90];
+                      strPaper_Preview_Number[2] = _page_num05[rotate90];
+                      strPaper_Preview_Number[3] = _page_num01[rotate90];
                       break;
                     case "4":
-                      strPaper_Preview_Number[0] = _page_num07[iGoOneStepForward];
-                      strPaper_Preview_Number[1] = _page_num05[iGoOneStepForward];
-                      strPaper_Preview_Number[2] = _page_num03[iGoOneStepForward];
-                      strPaper_Preview_Number[3] = _page_num01[iGoOneStepForward];
+                      strPaper_Preview_Number[0] = _page_num07[rotate90];
+                      strPaper_Preview_Number[1] = _page_num05[rotate90];
+                      strPaper_Preview_Number[2] = _page_num03[rotate90];
+                      strPaper_Preview_Number[3] = _page_num01[rotate90];
                       break;
                   }
                 }
@@ -564,10 +564,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 else
                 {
-                  strPaper_Preview_Number[0] = _page_num03[iGoOneStepForward];
-                  strPaper_Preview_Number[1] = _page_num01[iGoOneStepForward];
-                  strPaper_Preview_Number[2] = _page_num04[iGoOneStepForward];
-                  strPaper_Preview_Number[3] = _page_num02[iGoOneStepForward];
+                  strPaper_Preview_Number[0] = _page_num03[rotate90];
+                  strPaper_Preview_Number[1] = _page_num01[rotate90];
+                  strPaper_Preview_Number[2] = _page_num04[rotate90];
+                  strPaper_Preview_Number[3] = _page_num02[rotate90];
                 }
                 break;
               case "1":
@@ -582,10 +582,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 else
                 {
-                  strPaper_Preview_Number[0] = _page_num05[iGoOneStepForward];
-                  strPaper_Preview_Number[1] = _page_num01[iGoOneStepForward];
-                  strPaper_Preview_Number[2] = _page_num07[iGoOneStepForward];
-                  strPaper_Preview_Number[3] = _page_num03[iGoOneStepForward];
+                  strPaper_Preview_Number[0] = _page_num05[rotate90];
+                  strPaper_Preview_Number[1] = _page_num01[rotate90];
+                  strPaper_Preview_Number[2] = _page_num07[rotate90];
+                  strPaper_Preview_Number[3] = _page_num03[rotate90];
                 }
                 break;
             }
@@ -666,11 +666,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                   {
                     if (i < 2)
                     {
-                      strPaper_Preview_Number[i] = _page_num03[iFor_99_80];
+                      strPaper_Preview_Number[i] = _page_num03[rotate270];
                     }
                     else
                     {
-                      strPaper_Preview_Number[i] = _page_num02[iFor_99_80];
+                      strPaper_Preview_Number[i] = _page_num02[rotate270];
                     }
                   }
                 }
@@ -682,17 +682,17 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                   // As on the front, the top row is fixed at 180 and the bottom row follows
                   // RotationAngle. The rotated branch uses 90 for slots 0 and 2 and 270 for slots
                   // 1 and 3.
-                  strPaper_Preview_Number[0] = _page_num03[iFor_99_90];
-                  strPaper_Preview_Number[1] = _page_num06[iFor_99_90];
+                  strPaper_Preview_Number[0] = _page_num03[rotate180];
+                  strPaper_Preview_Number[1] = _page_num06[rotate180];
                   strPaper_Preview_Number[2] = _page_num02[nRotationAngle];
                   strPaper_Preview_Number[3] = _page_num07[nRotationAngle];
                 }
                 else
                 {
-                  strPaper_Preview_Number[0] = _page_num06[iGoOneStepForward];
-                  strPaper_Preview_Number[1] = _page_num07[iFor_99_80];
-                  strPaper_Preview_Number[2] = _page_num03[iGoOneStepForward];
-                  strPaper_Preview_Number[3] = _page_num02[iFor_99_80];
+                  strPaper_Preview_Number[0] = _page_num06[rotate90];
+                  strPaper_Preview_Number[1] = _page_num07[rotate270];
+                  strPaper_Preview_Number[2] = _page_num03[rotate90];
+                  strPaper_Preview_Number[3] = _page_num02[rotate270];
                 }
                 break;
               case "4":
@@ -708,10 +708,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 else
                 {
-                  strPaper_Preview_Number[0] = _page_num05[iFor_99_80];
-                  strPaper_Preview_Number[1] = _page_num06[iFor_99_80];
-                  strPaper_Preview_Number[2] = _page_num03[iFor_99_80];
-                  strPaper_Preview_Number[3] = _page_num04[iFor_99_80];
+                  strPaper_Preview_Number[0] = _page_num05[rotate270];
+                  strPaper_Preview_Number[1] = _page_num06[rotate270];
+                  strPaper_Preview_Number[2] = _page_num03[rotate270];
+                  strPaper_Preview_Number[3] = _page_num04[rotate270];
                 }
                 break;
             }
@@ -732,11 +732,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                   {
                     if (i % 2 == 0)
                     {
-                      strPaper_Preview_Number[i] = _page_num02[iFor_99_90];
+                      strPaper_Preview_Number[i] = _page_num02[rotate180];
                     }
                     else
                     {
-                      strPaper_Preview_Number[i] = _page_num03[iFor_99_90];
+                      strPaper_Preview_Number[i] = _page_num03[rotate180];
                     }
                   }
                 }
@@ -746,11 +746,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                   {
                     if (i < 2)
                     {
-                      strPaper_Preview_Number[i] = _page_num03[iGoOneStepForward];
+                      strPaper_Preview_Number[i] = _page_num03[rotate90];
                     }
                     else
                     {
-                      strPaper_Preview_Number[i] = _page_num02[iGoOneStepForward];
+                      strPaper_Preview_Number[i] = _page_num02[rotate90];
                     }
                   }
                 }
@@ -763,15 +763,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                   // rotated branch gives slots 0 and 2 index 270 and slots 1 and 3 index 90.
                   strPaper_Preview_Number[0] = _page_num03[nRotationAngle];
                   strPaper_Preview_Number[1] = _page_num06[nRotationAngle];
-                  strPaper_Preview_Number[2] = _page_num02[iFor_99_90];
-                  strPaper_Preview_Number[3] = _page_num07[iFor_99_90];
+                  strPaper_Preview_Number[2] = _page_num02[rotate180];
+                  strPaper_Preview_Number[3] = _page_num07[rotate180];
                 }
                 else
                 {
-                  strPaper_Preview_Number[0] = _page_num06[iFor_99_80];
-                  strPaper_Preview_Number[1] = _page_num07[iGoOneStepForward];
-                  strPaper_Preview_Number[2] = _page_num03[iFor_99_80];
-                  strPaper_Preview_Number[3] = _page_num02[iGoOneStepForward];
+                  strPaper_Preview_Number[0] = _page_num06[rotate270];
+                  strPaper_Preview_Number[1] = _page_num07[rotate90];
+                  strPaper_Preview_Number[2] = _page_num03[rotate270];
+                  strPaper_Preview_Number[3] = _page_num02[rotate90];
                 }
                 break;
               case "4":
@@ -780,17 +780,17 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                   // Template "4" ignores RotationAngle: every slot reads 180 under CCW0 and 90
                   // otherwise.
-                  strPaper_Preview_Number[0] = _page_num04[iFor_99_90];
-                  strPaper_Preview_Number[1] = _page_num06[iFor_99_90];
-                  strPaper_Preview_Number[2] = _page_num03[iFor_99_90];
-                  strPaper_Preview_Number[3] = _page_num05[iFor_99_90];
+                  strPaper_Preview_Number[0] = _page_num04[rotate180];
+                  strPaper_Preview_Number[1] = _page_num06[rotate180];
+                  strPaper_Preview_Number[2] = _page_num03[rotate180];
+                  strPaper_Preview_Number[3] = _page_num05[rotate180];
                 }
                 else
                 {
-                  strPaper_Preview_Number[0] = _page_num06[iGoOneStepForward];
-                  strPaper_Preview_Number[1] = _page_num05[iGoOneStepForward];
-                  strPaper_Preview_Number[2] = _page_num04[iGoOneStepForward];
-                  strPaper_Preview_Number[3] = _page_num03[iGoOneStepForward];
+                  strPaper_Preview_Number[0] = _page_num06[rotate90];
+                  strPaper_Preview_Number[1] = _page_num05[rotate90];
+                  strPaper_Preview_Number[2] = _page_num04[rotate90];
+                  strPaper_Preview_Number[3] = _page_num03[rotate90];
                 }
                 break;
             }
@@ -822,7 +822,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                   for (int i = 0; i < 4; i++)
                   {
-                    strPaper_Preview_Number[i] = _page_num02[iFor_99_80];
+                    strPaper_Preview_Number[i] = _page_num02[rotate270];
                   }
                 }
                 break;
@@ -832,14 +832,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                   for (int i = 0; i < 4; i++)
                   {
-                    strPaper_Preview_Number[i] = _page_num02[iFor_99_90];
+                    strPaper_Preview_Number[i] = _page_num02[rotate180];
                   }
                 }
                 else
                 {
                   for (int i = 0; i < 4; i++)
                   {
-                    strPaper_Preview_Number[i] = _page_num02[iGoOneStepForward];
+                    strPaper_Preview_Number[i] = _page_num02[rotate90];
                   }
                 }
                 break;
@@ -897,28 +897,28 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     case "1":
                       // The rotated branch reads every slot at 270. Layout "1" puts 06 top left,
                       // 08 top right, 05 bottom left and 07 bottom right.
-                      strPaper_Preview_Number[0] = _page_num06[iFor_99_80];
-                      strPaper_Preview_Number[1] = _page_num08[iFor_99_80];
-                      strPaper_Preview_Number[2] = _page_num05[iFor_99_80];
-                      strPaper_Preview_Number[3] = _page_num07[iFor_99_80];
+                      strPaper_Preview_Number[0] = _page_num06[rotate270];
+                      strPaper_Preview_Number[1] = _page_num08[rotate270];
+                      strPaper_Preview_Number[2] = _page_num05[rotate270];
+                      strPaper_Preview_Number[3] = _page_num07[rotate270];
                       break;
                     case "2":
-                      strPaper_Preview_Number[0] = _page_num07[iFor_99_80];
-                      strPaper_Preview_Number[1] = _page_num08[iFor_99_80];
-                      strPaper_Preview_Number[2] = _page_num05[iFor_99_80];
-                      strPaper_Preview_Number[3] = _page_num06[iFor_99_80];
+                      strPaper_Preview_Number[0] = _page_num07[rotate270];
+                      strPaper_Preview_Number[1] = _page_num08[rotate270];
+                      strPaper_Preview_Number[2] = _page_num05[rotate270];
+                      strPaper_Preview_Number[3] = _page_num06[rotate270];
                       break;
                     case "3":
-                      strPaper_Preview_Number[0] = _page_num05[iFor_99_80];
-                      strPaper_Preview_Number[1] = _page_num07[iFor_99_80];
-                      strPaper_Preview_Number[2] = _page_num06[iFor_99_80];
-                      strPaper_Preview_Number[3] = _page_num08[iFor_99_80];
+                      strPaper_Preview_Number[0] = _page_num05[rotate270];
+                      strPaper_Preview_Number[1] = _page_num07[rotate270];
+                      strPaper_Preview_Number[2] = _page_num06[rotate270];
+                      strPaper_Preview_Number[3] = _page_num08[rotate270];
                       break;
                     case "4":
-                      strPaper_Preview_Number[0] = _page_num05[iFor_99_80];
-                      strPaper_Preview_Number[1] = _page_num06[iFor_99_80];
-                      strPaper_Preview_Number[2] = _page_num07[iFor_99_80];
-                      strPaper_Preview_Number[3] = _page_num08[iFor_99_80];
+                      strPaper_Preview_Number[0] = _page_num05[rotate270];
+                      strPaper_Preview_Number[1] = _page_num06[rotate270];
+                      strPaper_Preview_Number[2] = _page_num07[rotate270];
+                      strPaper_Preview_Number[3] = _page_num08[rotate270];
                       break;
                   }
                 }
@@ -965,28 +965,28 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                   {
                     case "1":
                       // The rotated branch reads every slot at 270.
-                      strPaper_Preview_Number[0] = _page_num02[iFor_99_80];
-                      strPaper_Preview_Number[1] = _page_num06[iFor_99_80];
-                      strPaper_Preview_Number[2] = _page_num04[iFor_99_80];
-                      strPaper_Preview_Number[3] = _page_num08[iFor_99_80];
+                      strPaper_Preview_Number[0] = _page_num02[rotate270];
+                      strPaper_Preview_Number[1] = _page_num06[rotate270];
+                      strPaper_Preview_Number[2] = _page_num04[rotate270];
+                      strPaper_Preview_Number[3] = _page_num08[rotate270];
                       break;
                     case "2":
-                      strPaper_Preview_Number[0] = _page_num02[iFor_99_80];
-                      strPaper_Preview_Number[1] = _page_num04[iFor_99_80];
-                      strPaper_Preview_Number[2] = _page_num06[iFor_99_80];
-                      strPaper_Preview_Number[3] = _page_num08[iFor_99_80];
+                      strPaper_Preview_Number[0] = _page_num02[rotate270];
+                      strPaper_Preview_Number[1] = _page_num04[rotate270];
+                      strPaper_Preview_Number[2] = _page_num06[rotate270];
+                      strPaper_Preview_Number[3] = _page_num08[rotate270];
                       break;
                     case "3":
-                      strPaper_Preview_Number[0] = _page_num04[iFor_99_80];
-                      strPaper_Preview_Number[1] = _page_num08[iFor_99_80];
-                      strPaper_Preview_Number[2] = _page_num02[iFor_99_80];
-                      strPaper_Preview_Number[3] = _page_num06[iFor_99_80];
+                      strPaper_Preview_Number[0] = _page_num04[rotate270];
+                      strPaper_Preview_Number[1] = _page_num08[rotate270];
+                      strPaper_Preview_Number[2] = _page_num02[rotate270];
+                      strPaper_Preview_Number[3] = _page_num06[rotate270];
                       break;
                     case "4":
-                      strPaper_Preview_Number[0] = _page_num06[iFor_99_80];
-                      strPaper_Preview_Number[1] = _page_num08[iFor_99_80];
-                      strPaper_Preview_Number[2] = _page_num02[iFor_99_80];
-                      strPaper_Preview_Number[3] = _page_num04[iFor_99_80];
+                      strPaper_Preview_Number[0] = _page_num06[rotate270];
+                      strPaper_Preview_Number[1] = _page_num08[rotate270];
+                      strPaper_Preview_Number[2] = _page_num02[rotate270];
+                      strPaper_Preview_Number[3] = _page_num04[rotate270];
                       break;
                   }
                 }
@@ -1003,28 +1003,28 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                       // For each layout and rotation branch, template "3" places the same tables
                       // in the same slots as template "2", but at fixed indices. It uses 180 here
                       // instead of RotationAngle, and 90 in the rotated branch instead of 270.
-                      strPaper_Preview_Number[0] = _page_num04[iFor_99_90];
-                      strPaper_Preview_Number[1] = _page_num02[iFor_99_90];
-                      strPaper_Preview_Number[2] = _page_num08[iFor_99_90];
-                      strPaper_Preview_Number[3] = _page_num06[iFor_99_90];
+                      strPaper_Preview_Number[0] = _page_num04[rotate180];
+                      strPaper_Preview_Number[1] = _page_num02[rotate180];
+                      strPaper_Preview_Number[2] = _page_num08[rotate180];
+                      strPaper_Preview_Number[3] = _page_num06[rotate180];
                       break;
                     case "2":
-                      strPaper_Preview_Number[0] = _page_num06[iFor_99_90];
-                      strPaper_Preview_Number[1] = _page_num02[iFor_99_90];
-                      strPaper_Preview_Number[2] = _page_num08[iFor_99_90];
-                      strPaper_Preview_Number[3] = _page_num04[iFor_99_90];
+                      strPaper_Preview_Number[0] = _page_num06[rotate180];
+                      strPaper_Preview_Number[1] = _page_num02[rotate180];
+                      strPaper_Preview_Number[2] = _page_num08[rotate180];
+                      strPaper_Preview_Number[3] = _page_num04[rotate180];
                       break;
                     case "3":
-                      strPaper_Preview_Number[0] = _page_num02[iFor_99_90];
-                      strPaper_Preview_Number[1] = _page_num04[iFor_99_90];
-                      strPaper_Preview_Number[2] = _page_num06[iFor_99_90];
-                      strPaper_Preview_Number[3] = _page_num08[iFor_99_90];
+                      strPaper_Preview_Number[0] = _page_num02[rotate180];
+                      strPaper_Preview_Number[1] = _page_num04[rotate180];
+                      strPaper_Preview_Number[2] = _page_num06[rotate180];
+                      strPaper_Preview_Number[3] = _page_num08[rotate180];
                       break;
                     case "4":
-                      strPaper_Preview_Number[0] = _page_num02[iFor_99_90];
-                      strPaper_Preview_Number[1] = _page_num06[iFor_99_90];
-                      strPaper_Preview_Number[2] = _page_num04[iFor_99_90];
-                      strPaper_Preview_Number[3] = _page_num08[iFor_99_90];
+                      strPaper_Preview_Number[0] = _page_num02[rotate180];
+                      strPaper_Preview_Number[1] = _page_num06[rotate180];
+                      strPaper_Preview_Number[2] = _page_num04[rotate180];
+                      strPaper_Preview_Number[3] = _page_num08[rotate180];
                       break;
                   }
                 }
@@ -1033,28 +1033,28 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                   switch (((uint)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
                   {
                     case "1":
-                      strPaper_Preview_Number[0] = _page_num02[iGoOneStepForward];
-                      strPaper_Preview_Number[1] = _page_num06[iGoOneStepForward];
-                      strPaper_Preview_Number[2] = _page_num04[iGoOneStepForward];
-                      strPaper_Preview_Number[3] = _page_num08[iGoOneStepForward];
+                      strPaper_Preview_Number[0] = _page_num02[rotate90];
+                      strPaper_Preview_Number[1] = _page_num06[rotate90];
+                      strPaper_Preview_Number[2] = _page_num04[rotate90];
+                      strPaper_Preview_Number[3] = _page_num08[rotate90];
                       break;
                     case "2":
-                      strPaper_Preview_Number[0] = _page_num02[iGoOneStepForward];
-                      strPaper_Preview_Number[1] = _page_num04[iGoOneStepForward];
-                      strPaper_Preview_Number[2] = _page_num06[iGoOneStepForward];
-                      strPaper_Preview_Number[3] = _page_num08[iGoOneStepForward];
+                      strPaper_Preview_Number[0] = _page_num02[rotate90];
+                      strPaper_Preview_Number[1] = _page_num04[rotate90];
+                      strPaper_Preview_Number[2] = _page_num06[rotate90];
+                      strPaper_Preview_Number[3] = _page_num08[rotate90];
                       break;
                     case "3":
-                      strPaper_Preview_Number[0] = _page_num04[iGoOneStepForward];
-                      strPaper_Preview_Number[1] = _page_num08[iGoOneStepForward];
-                      strPaper_Preview_Number[2] = _page_num02[iGoOneStepForward];
-                      strPaper_Preview_Number[3] = _page_num06[iGoOneStepForward];
+                      strPaper_Preview_Number[0] = _page_num04[rotate90];
+                      strPaper_Preview_Number[1] = _page_num08[rotate90];
+                      strPaper_Preview_Number[2] = _page_num02[rotate90];
+                      strPaper_Preview_Number[3] = _page_num06[rotate90];
                       break;
                     case "4":
-                      strPaper_Preview_Number[0] = _page_num06[iGoOneStepForward];
-                      strPaper_Preview_Number[1] = _page_num08[iGoOneStepForward];
-                      strPaper_Preview_Number[2] = _page_num02[iGoOneStepForward];
-                      strPaper_Preview_Number[3] = _page_num04[iGoOneStepForward];
+                      strPaper_Preview_Number[0] = _page_num06[rotate90];
+                      strPaper_Preview_Number[1] = _page_num08[rotate90];
+                      strPaper_Preview_Number[2] = _page_num02[rotate90];
+                      strPaper_Preview_Number[3] = _page_num04[rotate90];
                       break;
                   }
                 }
@@ -1084,10 +1084,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                   // Rotation angle 180, 270
 
-                  strPaper_Preview_Number[0] = _page_num02[iFor_99_80];
-                  strPaper_Preview_Number[1] = _page_num06[iFor_99_80];
-                  strPaper_Preview_Number[2] = _page_num04[iFor_99_80];
-                  strPaper_Preview_Number[3] = _page_num08[iFor_99_80];
+                  strPaper_Preview_Number[0] = _page_num02[rotate270];
+                  strPaper_Preview_Number[1] = _page_num06[rotate270];
+                  strPaper_Preview_Number[2] = _page_num04[rotate270];
+                  strPaper_Preview_Number[3] = _page_num08[rotate270];
                 }
                 break;
 
@@ -1099,17 +1099,17 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                       COMM_FINISH_ROTATE.UP)
                 {
                   //Rotate+180, CW:90
-                  strPaper_Preview_Number[0] = _page_num04[iFor_99_90];
-                  strPaper_Preview_Number[1] = _page_num02[iFor_99_90];
-                  strPaper_Preview_Number[2] = _page_num08[iFor_99_90];
-                  strPaper_Preview_Number[3] = _page_num06[iFor_99_90];
+                  strPaper_Preview_Number[0] = _page_num04[rotate180];
+                  strPaper_Preview_Number[1] = _page_num02[rotate180];
+                  strPaper_Preview_Number[2] = _page_num08[rotate180];
+                  strPaper_Preview_Number[3] = _page_num06[rotate180];
                 }
                 else
                 {
-                  strPaper_Preview_Number[0] = _page_num02[iGoOneStepForward];
-                  strPaper_Preview_Number[1] = _page_num06[iGoOneStepForward];
-                  strPaper_Preview_Number[2] = _page_num04[iGoOneStepForward];
-                  strPaper_Preview_Number[3] = _page_num08[iGoOneStepForward];
+                  strPaper_Preview_Number[0] = _page_num02[rotate90];
+                  strPaper_Preview_Number[1] = _page_num06[rotate90];
+                  strPaper_Preview_Number[2] = _page_num04[rotate90];
+                  strPaper_Preview_Number[3] = _page_num08[rotate90];
                 }
 
                 break;

@@ -30,10 +30,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // These four values are used only as indexes into the _page_numXX tables. They pick
             // which entry of a page-number table is shown, and each lookup below passes one of
             // them straight through as the index.
-            int w00A = 0;    // 0
-            int w90A = 90;    // 90
-            int w180A = 180;    // 180
-            int w270A = 270;    // 270
+            int rotate0 = 0;    // 0
+            int rotate90 = 90;    // 90
+            int rotate180 = 180;    // 180
+            int rotate270 = 270;    // 270
 
             // Three pages across and one down. These fields must be set before SetPageMark,
             // SetBackMark and SetBackSignature, because those calls receive them.
@@ -155,19 +155,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         }
 
                         // Here all three slots show the same number. It comes from _page_num01 at
-                        // index w00A when unrotated and at index w90A for any other rotation.
+                        // index rotate0 when unrotated and at index rotate90 for any other rotation.
                         if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {    // Rotate:0[Deg]
                             for (int iLp = 0; iLp < THREE; iLp++)
                             {
-                                wNumber[iLp] = _page_num01[w00A];  //Page Number
+                                wNumber[iLp] = _page_num01[rotate0];  //Page Number
                             }
                         }
                         else
                         {                   // Rotate:180[Deg]
                             for (int iLp = 0; iLp < THREE; iLp++)
                             {
-                                wNumber[iLp] = _page_num01[w90A]; //Page Number
+                                wNumber[iLp] = _page_num01[rotate90]; //Page Number
                             }
                         }
                         break;
@@ -175,20 +175,20 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     case "5":  // Double Gate Fold
                         _Preview_Side1_ColorPatch = _ColorPatch[0];
                         // Only templates "1" and "3" fill numbers, from three different tables in
-                        // slot order at index w00A, whatever the rotation. Any other template
+                        // slot order at index rotate0, whatever the rotation. Any other template
                         // leaves all three slots empty.
                         switch (base.Get<string>("Templates"))
                         {
                             case "1":   // Plain Open End
-                                wNumber[0] = _page_num03[w00A];  //Page Number
-                                wNumber[1] = _page_num06[w00A];
-                                wNumber[2] = _page_num01[w00A];
+                                wNumber[0] = _page_num03[rotate0];  //Page Number
+                                wNumber[1] = _page_num06[rotate0];
+                                wNumber[2] = _page_num01[rotate0];
                                 break;
 
                             case "3":   //Center Saddle Stich
-                                wNumber[0] = _page_num05[w00A];  //Page Number
-                                wNumber[1] = _page_num06[w00A];
-                                wNumber[2] = _page_num01[w00A];
+                                wNumber[0] = _page_num05[rotate0];  //Page Number
+                                wNumber[1] = _page_num06[rotate0];
+                                wNumber[2] = _page_num01[rotate0];
                                 break;
                         }
                         break;
@@ -196,7 +196,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     case "6":   //Accordion
                         // Templates "0" and "1" share one page order, and "2" and "3" share
                         // another. With ROTATE_0 the NupLayout decides the direction. Any other
-                        // rotation always uses the descending order at index w90A.
+                        // rotation always uses the descending order at index rotate90.
                         switch (base.Get<string>("Templates"))
                         {
                             case "0":    // Outer Z Fold
@@ -212,15 +212,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         // and any other layout leaves the three slots empty.
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:      //Book(ROTATE_0)
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:    //Book(ROTATE_0, reverse)
-                                            wNumber[0] = _page_num01[w00A];  //Page Number
-                                            wNumber[1] = _page_num02[w00A];
-                                            wNumber[2] = _page_num03[w00A];
+                                            wNumber[0] = _page_num01[rotate0];  //Page Number
+                                            wNumber[1] = _page_num02[rotate0];
+                                            wNumber[2] = _page_num03[rotate0];
                                             break;
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:    //Z-Image(ROTATE_0)
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:  //Z-Image(ROTATE_0, reverse)
-                                            wNumber[0] = _page_num03[w00A];  //Page Number
-                                            wNumber[1] = _page_num02[w00A];
-                                            wNumber[2] = _page_num01[w00A];
+                                            wNumber[0] = _page_num03[rotate0];  //Page Number
+                                            wNumber[1] = _page_num02[rotate0];
+                                            wNumber[2] = _page_num01[rotate0];
                                             break;
                                     }
                                 }
@@ -228,9 +228,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {                   // Rotate:180[Deg]
                                     // When rotated, NupLayout is not read at all, so every layout
                                     // gets the same descending order.
-                                    wNumber[0] = _page_num03[w90A];  //Page Number
-                                    wNumber[1] = _page_num02[w90A];
-                                    wNumber[2] = _page_num01[w90A];
+                                    wNumber[0] = _page_num03[rotate90];  //Page Number
+                                    wNumber[1] = _page_num02[rotate90];
+                                    wNumber[2] = _page_num01[rotate90];
                                 }
                                 break;
 
@@ -246,23 +246,23 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:      //Book(ROTATE_0)
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:    //Book(ROTATE_0, reverse)
-                                            wNumber[0] = _page_num01[w00A];  //Page Number
-                                            wNumber[1] = _page_num03[w00A];
-                                            wNumber[2] = _page_num05[w00A];
+                                            wNumber[0] = _page_num01[rotate0];  //Page Number
+                                            wNumber[1] = _page_num03[rotate0];
+                                            wNumber[2] = _page_num05[rotate0];
                                             break;
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:    //Z-Image(ROTATE_0)
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:  //Z-Image(ROTATE_0, reverse)
-                                            wNumber[0] = _page_num05[w00A];  //Page Number
-                                            wNumber[1] = _page_num03[w00A];
-                                            wNumber[2] = _page_num01[w00A];
+                                            wNumber[0] = _page_num05[rotate0];  //Page Number
+                                            wNumber[1] = _page_num03[rotate0];
+                                            wNumber[2] = _page_num01[rotate0];
                                             break;
                                     }
                                 }
                                 else
                                 {                   // Rotate:180[Deg]
-                                    wNumber[0] = _page_num05[w90A];  //Page Number
-                                    wNumber[1] = _page_num03[w90A];
-                                    wNumber[2] = _page_num01[w90A];
+                                    wNumber[0] = _page_num05[rotate90];  //Page Number
+                                    wNumber[1] = _page_num03[rotate90];
+                                    wNumber[2] = _page_num01[rotate90];
                                 }
                                 break;
                         }
@@ -271,22 +271,22 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     case "7":       // Tri fold
                         // Template "0" uses the consecutive tables 01 to 03, while templates "1"
                         // and "2" use the odd tables 01, 03, 05. A rotation other than ROTATE_0
-                        // reverses the order and switches the index from w00A to w90A.
+                        // reverses the order and switches the index from rotate0 to rotate90.
                         switch (base.Get<string>("Templates"))
                         {
                             case "0":          //Z-fold
 
                                 if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {    // Rotate:0[Deg]
-                                    wNumber[0] = _page_num01[w00A];  //Page Number
-                                    wNumber[1] = _page_num02[w00A];
-                                    wNumber[2] = _page_num03[w00A];
+                                    wNumber[0] = _page_num01[rotate0];  //Page Number
+                                    wNumber[1] = _page_num02[rotate0];
+                                    wNumber[2] = _page_num03[rotate0];
                                 }
                                 else
                                 {                   // Rotate:180[Deg]
-                                    wNumber[0] = _page_num03[w90A];  //Page Number
-                                    wNumber[1] = _page_num02[w90A];
-                                    wNumber[2] = _page_num01[w90A];
+                                    wNumber[0] = _page_num03[rotate90];  //Page Number
+                                    wNumber[1] = _page_num02[rotate90];
+                                    wNumber[2] = _page_num01[rotate90];
                                 }
                                 break;
 
@@ -299,15 +299,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {    // Rotate:0[Deg]
-                                    wNumber[0] = _page_num01[w00A];  //Page Number
-                                    wNumber[1] = _page_num03[w00A];
-                                    wNumber[2] = _page_num05[w00A];
+                                    wNumber[0] = _page_num01[rotate0];  //Page Number
+                                    wNumber[1] = _page_num03[rotate0];
+                                    wNumber[2] = _page_num05[rotate0];
                                 }
                                 else
                                 {                   // Rotate:180[Deg]
-                                    wNumber[0] = _page_num05[w90A];  //Page Number
-                                    wNumber[1] = _page_num03[w90A];
-                                    wNumber[2] = _page_num01[w90A];
+                                    wNumber[0] = _page_num05[rotate90];  //Page Number
+                                    wNumber[1] = _page_num03[rotate90];
+                                    wNumber[2] = _page_num01[rotate90];
                                 }
                                 break;
                         }
@@ -362,7 +362,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                     // Template "0" only resets the marks and fills no numbers. Templates "1" and
                     // "2" repeat one number from _page_num02 in all three slots. The index depends
-                    // on template and rotation: w00A or w270A for "1", and w180A or w90A for "2".
+                    // on template and rotation: rotate0 or rotate270 for "1", and rotate180 or
+                    // rotate90 for "2".
                     case "4":   //Z Fold ,Half Fold
 
                         switch (base.Get<string>("Templates"))
@@ -377,14 +378,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {    // Rotate:0[Deg]
                                     for (int iLp = 0; iLp < THREE; iLp++)
                                     {
-                                        wNumber[iLp] = _page_num02[w00A];  //Page Number
+                                        wNumber[iLp] = _page_num02[rotate0];  //Page Number
                                     }
                                 }
                                 else
                                 {                   // Rotate:180[Deg]
                                     for (int iLp = 0; iLp < THREE; iLp++)
                                     {
-                                        wNumber[iLp] = _page_num02[w270A]; //Page Number
+                                        wNumber[iLp] = _page_num02[rotate270]; //Page Number
                                     }
                                 }
                                 break;
@@ -394,14 +395,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {    // Rotate:0[Deg]
                                     for (int iLp = 0; iLp < THREE; iLp++)
                                     {
-                                        wNumber[iLp] = _page_num02[w180A];  //Page Number
+                                        wNumber[iLp] = _page_num02[rotate180];  //Page Number
                                     }
                                 }
                                 else
                                 {                   // Rotate:180[Deg]
                                     for (int iLp = 0; iLp < THREE; iLp++)
                                     {
-                                        wNumber[iLp] = _page_num02[w90A]; //Page Number
+                                        wNumber[iLp] = _page_num02[rotate90]; //Page Number
                                     }
                                 }
                                 break;
@@ -416,15 +417,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         switch (base.Get<string>("Templates"))
                         {
                             case "1":   // Plain Open End
-                                wNumber[0] = _page_num02[w00A];  //Page Number
-                                wNumber[1] = _page_num04[w00A];
-                                wNumber[2] = _page_num05[w00A];
+                                wNumber[0] = _page_num02[rotate0];  //Page Number
+                                wNumber[1] = _page_num04[rotate0];
+                                wNumber[2] = _page_num05[rotate0];
                                 break;
 
                             case "3":   //Center Saddle Stich
-                                wNumber[0] = _page_num02[w00A];  //Page Number
-                                wNumber[1] = _page_num03[w00A];
-                                wNumber[2] = _page_num04[w00A];
+                                wNumber[0] = _page_num02[rotate0];  //Page Number
+                                wNumber[1] = _page_num03[rotate0];
+                                wNumber[2] = _page_num04[rotate0];
                                 break;
                         }
                         break;
@@ -438,7 +439,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Side 2 of this template uses tables 04 to 06. The plain and _R
                             // layouts give ascending order and the _Z layouts give descending
                             // order. Any rotation other than ROTATE_0 gives ascending order at
-                            // index w270A.
+                            // index rotate270.
                             case "1":    // Inner Z Fold
                                 if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
@@ -447,29 +448,29 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:      //Book(ROTATE_0)
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:    //Book(ROTATE_0, reverse)
-                                            wNumber[0] = _page_num04[w00A];  //Page Number
-                                            wNumber[1] = _page_num05[w00A];
-                                            wNumber[2] = _page_num06[w00A];
+                                            wNumber[0] = _page_num04[rotate0];  //Page Number
+                                            wNumber[1] = _page_num05[rotate0];
+                                            wNumber[2] = _page_num06[rotate0];
                                             break;
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:    //Z-Image(ROTATE_0)
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:  //Z-Image(ROTATE_0, reverse)
-                                            wNumber[0] = _page_num06[w00A];  //Page Number
-                                            wNumber[1] = _page_num05[w00A];
-                                            wNumber[2] = _page_num04[w00A];
+                                            wNumber[0] = _page_num06[rotate0];  //Page Number
+                                            wNumber[1] = _page_num05[rotate0];
+                                            wNumber[2] = _page_num04[rotate0];
                                             break;
                                     }
                                 }
                                 else
                                 {                   // Rotate:180[Deg]
-                                    wNumber[0] = _page_num04[w270A];  //Page Number
-                                    wNumber[1] = _page_num05[w270A];
-                                    wNumber[2] = _page_num06[w270A];
+                                    wNumber[0] = _page_num04[rotate270];  //Page Number
+                                    wNumber[1] = _page_num05[rotate270];
+                                    wNumber[2] = _page_num06[rotate270];
                                 }
                                 break;
 
                             // Unrotated, the plain and _R layouts give 06, 04, 02 and the _Z
                             // layouts give 02, 04, 06. Rotated, the order is always 02, 04, 06 at
-                            // index w270A.
+                            // index rotate270.
                             case "2":    //Swing Out Book
                                 if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
@@ -478,28 +479,28 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:      //Book(ROTATE_0)
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:    //Book(ROTATE_0, reverse)
-                                            wNumber[0] = _page_num06[w00A];  //Page Number
-                                            wNumber[1] = _page_num04[w00A];
-                                            wNumber[2] = _page_num02[w00A];
+                                            wNumber[0] = _page_num06[rotate0];  //Page Number
+                                            wNumber[1] = _page_num04[rotate0];
+                                            wNumber[2] = _page_num02[rotate0];
                                             break;
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:    //Z-Image(ROTATE_0)
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:  //Z-Image(ROTATE_0, reverse)
-                                            wNumber[0] = _page_num02[w00A];  //Page Number
-                                            wNumber[1] = _page_num04[w00A];
-                                            wNumber[2] = _page_num06[w00A];
+                                            wNumber[0] = _page_num02[rotate0];  //Page Number
+                                            wNumber[1] = _page_num04[rotate0];
+                                            wNumber[2] = _page_num06[rotate0];
                                             break;
                                     }
                                 }
                                 else
                                 {                   // Rotate:180[Deg]
-                                    wNumber[0] = _page_num02[w270A];  //Page Number
-                                    wNumber[1] = _page_num04[w270A];
-                                    wNumber[2] = _page_num06[w270A];
+                                    wNumber[0] = _page_num02[rotate270];  //Page Number
+                                    wNumber[1] = _page_num04[rotate270];
+                                    wNumber[2] = _page_num06[rotate270];
                                 }
                                 break;
 
-                            // Same orders as template "2", but the index is w180A when unrotated
-                            // and w90A when rotated, so only the chosen entries of each table
+                            // Same orders as template "2", but the index is rotate180 when unrotated
+                            // and rotate90 when rotated, so only the chosen entries of each table
                             // differ.
                             case "3":    //Swing Out Z-Image
                                 if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
@@ -509,23 +510,23 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z:      //Book(ROTATE_0)
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.Z_REVERSE:    //Book(ROTATE_0, reverse)
-                                            wNumber[0] = _page_num06[w180A];  //Page Number
-                                            wNumber[1] = _page_num04[w180A];
-                                            wNumber[2] = _page_num02[w180A];
+                                            wNumber[0] = _page_num06[rotate180];  //Page Number
+                                            wNumber[1] = _page_num04[rotate180];
+                                            wNumber[2] = _page_num02[rotate180];
                                             break;
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N:    //Z-Image(ROTATE_0)
                                         case (uint)CommonInfoEnum.COMM_N_UP_LAYOUT.N_REVERSE:  //Z-Image(ROTATE_0, reverse)
-                                            wNumber[0] = _page_num02[w180A];  //Page Number
-                                            wNumber[1] = _page_num04[w180A];
-                                            wNumber[2] = _page_num06[w180A];
+                                            wNumber[0] = _page_num02[rotate180];  //Page Number
+                                            wNumber[1] = _page_num04[rotate180];
+                                            wNumber[2] = _page_num06[rotate180];
                                             break;
                                     }
                                 }
                                 else
                                 {                   // Rotate:180[Deg]
-                                    wNumber[0] = _page_num02[w90A];  //Page Number
-                                    wNumber[1] = _page_num04[w90A];
-                                    wNumber[2] = _page_num06[w90A];
+                                    wNumber[0] = _page_num02[rotate90];  //Page Number
+                                    wNumber[1] = _page_num04[rotate90];
+                                    wNumber[2] = _page_num06[rotate90];
                                 }
                                 break;
                         }
@@ -533,8 +534,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                     // Side 2 fills numbers for templates "1" and "2" only; template "0" leaves
                     // them empty. Both templates use 06, 04, 02 when unrotated and 02, 04, 06 when
-                    // rotated. They differ only in index: w00A or w270A for "1", and w180A or w90A
-                    // for "2".
+                    // rotated. They differ only in index: rotate0 or rotate270 for "1", and
+                    // rotate180 or rotate90 for "2".
                     case "7":       // Tri fold
                         switch (base.Get<string>("Templates"))
                         {
@@ -546,15 +547,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // shows _page_num06[0] on side 2, where side 1 shows
                                     // _page_num01[0]. The back runs the front's 01, 03, 05 as 06,
                                     // 04, 02.
-                                    wNumber[0] = _page_num06[w00A];  //Page Number
-                                    wNumber[1] = _page_num04[w00A];
-                                    wNumber[2] = _page_num02[w00A];
+                                    wNumber[0] = _page_num06[rotate0];  //Page Number
+                                    wNumber[1] = _page_num04[rotate0];
+                                    wNumber[2] = _page_num02[rotate0];
                                 }
                                 else
                                 {                   // Rotate:180[Deg]
-                                    wNumber[0] = _page_num02[w270A];  //Page Number
-                                    wNumber[1] = _page_num04[w270A];
-                                    wNumber[2] = _page_num06[w270A];
+                                    wNumber[0] = _page_num02[rotate270];  //Page Number
+                                    wNumber[1] = _page_num04[rotate270];
+                                    wNumber[2] = _page_num06[rotate270];
                                 }
                                 break;
 
@@ -562,15 +563,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                 if ((CommonInfoEnum.COMM_FINISH_ROTATE)base.Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {    // Rotate:0[Deg]
-                                    wNumber[0] = _page_num06[w180A];  //Page Number
-                                    wNumber[1] = _page_num04[w180A];
-                                    wNumber[2] = _page_num02[w180A];
+                                    wNumber[0] = _page_num06[rotate180];  //Page Number
+                                    wNumber[1] = _page_num04[rotate180];
+                                    wNumber[2] = _page_num02[rotate180];
                                 }
                                 else
                                 {                   // Rotate:180[Deg]
-                                    wNumber[0] = _page_num02[w90A];  //Page Number
-                                    wNumber[1] = _page_num04[w90A];
-                                    wNumber[2] = _page_num06[w90A];
+                                    wNumber[0] = _page_num02[rotate90];  //Page Number
+                                    wNumber[1] = _page_num04[rotate90];
+                                    wNumber[2] = _page_num06[rotate90];
                                 }
                                 break;
                         }

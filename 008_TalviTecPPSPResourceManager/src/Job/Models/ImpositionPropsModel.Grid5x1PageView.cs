@@ -44,10 +44,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // These four values are used directly as indexes into the _page_num arrays, so each of
             // those arrays must have at least 271 entries for index 270 to work. Side 1 only uses
             // 0 and 90; side 2 uses all four.
-            int PAGE_ORIENT_PAGE1  = 0;
-            int PAGE_ORIENT_PAGE2  = 90;
-            int PAGE_ORIENT_PAGE3  = 180;
-            int PAGE_ORIENT_PAGE4  = 270;
+            int rotate0  = 0;
+            int rotate90  = 90;
+            int rotate180  = 180;
+            int rotate270  = 270;
 
             // Written to fields, not locals, before the mark calls below, which receive them as
             // the grid size: 5 columns by 1 row.
@@ -190,14 +190,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             for (int i=0; i < 5; i++)
                             {
-                                _Number[i] = _page_num01[PAGE_ORIENT_PAGE1];
+                                _Number[i] = _page_num01[rotate0];
                             }
                         }
                         else
                         {
                             for (int i=0; i < 5; i++)
                             {
-                                _Number[i] = _page_num01[PAGE_ORIENT_PAGE2];
+                                _Number[i] = _page_num01[rotate90];
                             }
                         }
                         break;
@@ -221,22 +221,22 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case "2":
                                             // Example, layout 2 with no rotation: slot 0 at left
                                             // 29 shows page 1 and slot 4 at left 189 shows page 5.
-                                            _Number[0] = _page_num01[PAGE_ORIENT_PAGE1];
-                                            _Number[1] = _page_num02[PAGE_ORIENT_PAGE1];
-                                            _Number[2] = _page_num03[PAGE_ORIENT_PAGE1];
-                                            _Number[3] = _page_num04[PAGE_ORIENT_PAGE1];
-                                            _Number[4] = _page_num05[PAGE_ORIENT_PAGE1];
+                                            _Number[0] = _page_num01[rotate0];
+                                            _Number[1] = _page_num02[rotate0];
+                                            _Number[2] = _page_num03[rotate0];
+                                            _Number[3] = _page_num04[rotate0];
+                                            _Number[4] = _page_num05[rotate0];
                                             break;
                                         case "3":
                                         case "4":
                                             // Example, layout 4: the order flips, so the slot at
                                             // left 29 shows page 5 and the slot at left 189 shows
                                             // page 1.
-                                            _Number[0] = _page_num05[PAGE_ORIENT_PAGE1];
-                                            _Number[1] = _page_num04[PAGE_ORIENT_PAGE1];
-                                            _Number[2] = _page_num03[PAGE_ORIENT_PAGE1];
-                                            _Number[3] = _page_num02[PAGE_ORIENT_PAGE1];
-                                            _Number[4] = _page_num01[PAGE_ORIENT_PAGE1];
+                                            _Number[0] = _page_num05[rotate0];
+                                            _Number[1] = _page_num04[rotate0];
+                                            _Number[2] = _page_num03[rotate0];
+                                            _Number[3] = _page_num02[rotate0];
+                                            _Number[4] = _page_num01[rotate0];
                                             break;
                                         default:
                                             break;
@@ -246,11 +246,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     // When rotated, the n-up layout is not read: the order is
                                     // always 5 down to 1, using orientation index 90.
-                                    _Number[0] = _page_num05[PAGE_ORIENT_PAGE2];
-                                    _Number[1] = _page_num04[PAGE_ORIENT_PAGE2];
-                                    _Number[2] = _page_num03[PAGE_ORIENT_PAGE2];
-                                    _Number[3] = _page_num02[PAGE_ORIENT_PAGE2];
-                                    _Number[4] = _page_num01[PAGE_ORIENT_PAGE2];
+                                    _Number[0] = _page_num05[rotate90];
+                                    _Number[1] = _page_num04[rotate90];
+                                    _Number[2] = _page_num03[rotate90];
+                                    _Number[3] = _page_num02[rotate90];
+                                    _Number[4] = _page_num01[rotate90];
                                 }
                                 break;
                             // Templates "2" and "3" use only the odd pages 1, 3, 5, 7 and 9, with
@@ -265,19 +265,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case "2":
                                             // Layouts 1 and 2 put page 1 at left 29 and page 9 at
                                             // left 189.
-                                            _Number[0] = _page_num01[PAGE_ORIENT_PAGE1];
-                                            _Number[1] = _page_num03[PAGE_ORIENT_PAGE1];
-                                            _Number[2] = _page_num05[PAGE_ORIENT_PAGE1];
-                                            _Number[3] = _page_num07[PAGE_ORIENT_PAGE1];
-                                            _Number[4] = _page_num09[PAGE_ORIENT_PAGE1];
+                                            _Number[0] = _page_num01[rotate0];
+                                            _Number[1] = _page_num03[rotate0];
+                                            _Number[2] = _page_num05[rotate0];
+                                            _Number[3] = _page_num07[rotate0];
+                                            _Number[4] = _page_num09[rotate0];
                                             break;
                                         case "3":
                                         case "4":
-                                            _Number[0] = _page_num09[PAGE_ORIENT_PAGE1];
-                                            _Number[1] = _page_num07[PAGE_ORIENT_PAGE1];
-                                            _Number[2] = _page_num05[PAGE_ORIENT_PAGE1];
-                                            _Number[3] = _page_num03[PAGE_ORIENT_PAGE1];
-                                            _Number[4] = _page_num01[PAGE_ORIENT_PAGE1];
+                                            _Number[0] = _page_num09[rotate0];
+                                            _Number[1] = _page_num07[rotate0];
+                                            _Number[2] = _page_num05[rotate0];
+                                            _Number[3] = _page_num03[rotate0];
+                                            _Number[4] = _page_num01[rotate0];
                                             break;
                                         default:
                                             break;
@@ -287,11 +287,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     // When rotated, the odd pages run from 9 down to 1 at index
                                     // 90, whatever the layout.
-                                    _Number[0] = _page_num09[PAGE_ORIENT_PAGE2];
-                                    _Number[1] = _page_num07[PAGE_ORIENT_PAGE2];
-                                    _Number[2] = _page_num05[PAGE_ORIENT_PAGE2];
-                                    _Number[3] = _page_num03[PAGE_ORIENT_PAGE2];
-                                    _Number[4] = _page_num01[PAGE_ORIENT_PAGE2];
+                                    _Number[0] = _page_num09[rotate90];
+                                    _Number[1] = _page_num07[rotate90];
+                                    _Number[2] = _page_num05[rotate90];
+                                    _Number[3] = _page_num03[rotate90];
+                                    _Number[4] = _page_num01[rotate90];
                                 }
                                 break;
                             default:
@@ -307,21 +307,21 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     // Template "0" shows pages 1 to 5 in order when not rotated.
-                                    _Number[0] = _page_num01[PAGE_ORIENT_PAGE1];
-                                    _Number[1] = _page_num02[PAGE_ORIENT_PAGE1];
-                                    _Number[2] = _page_num03[PAGE_ORIENT_PAGE1];
-                                    _Number[3] = _page_num04[PAGE_ORIENT_PAGE1];
-                                    _Number[4] = _page_num05[PAGE_ORIENT_PAGE1];
+                                    _Number[0] = _page_num01[rotate0];
+                                    _Number[1] = _page_num02[rotate0];
+                                    _Number[2] = _page_num03[rotate0];
+                                    _Number[3] = _page_num04[rotate0];
+                                    _Number[4] = _page_num05[rotate0];
                                 }
                                 else
                                 {
                                     // When rotated, the order reverses to 5 down to 1 and switches
                                     // to orientation index 90, as with type "6".
-                                    _Number[0] = _page_num05[PAGE_ORIENT_PAGE2];
-                                    _Number[1] = _page_num04[PAGE_ORIENT_PAGE2];
-                                    _Number[2] = _page_num03[PAGE_ORIENT_PAGE2];
-                                    _Number[3] = _page_num02[PAGE_ORIENT_PAGE2];
-                                    _Number[4] = _page_num01[PAGE_ORIENT_PAGE2];
+                                    _Number[0] = _page_num05[rotate90];
+                                    _Number[1] = _page_num04[rotate90];
+                                    _Number[2] = _page_num03[rotate90];
+                                    _Number[3] = _page_num02[rotate90];
+                                    _Number[4] = _page_num01[rotate90];
                                 }
                                 break;
                             case "1":
@@ -330,21 +330,21 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     // Templates "1" and "2" use the odd pages, ascending from 1 to
                                     // 9 when not rotated.
-                                    _Number[0] = _page_num01[PAGE_ORIENT_PAGE1];
-                                    _Number[1] = _page_num03[PAGE_ORIENT_PAGE1];
-                                    _Number[2] = _page_num05[PAGE_ORIENT_PAGE1];
-                                    _Number[3] = _page_num07[PAGE_ORIENT_PAGE1];
-                                    _Number[4] = _page_num09[PAGE_ORIENT_PAGE1];
+                                    _Number[0] = _page_num01[rotate0];
+                                    _Number[1] = _page_num03[rotate0];
+                                    _Number[2] = _page_num05[rotate0];
+                                    _Number[3] = _page_num07[rotate0];
+                                    _Number[4] = _page_num09[rotate0];
                                 }
                                 else
                                 {
                                     // When rotated, the odd pages run from 9 down to 1 at index
                                     // 90.
-                                    _Number[0] = _page_num09[PAGE_ORIENT_PAGE2];
-                                    _Number[1] = _page_num07[PAGE_ORIENT_PAGE2];
-                                    _Number[2] = _page_num05[PAGE_ORIENT_PAGE2];
-                                    _Number[3] = _page_num03[PAGE_ORIENT_PAGE2];
-                                    _Number[4] = _page_num01[PAGE_ORIENT_PAGE2];
+                                    _Number[0] = _page_num09[rotate90];
+                                    _Number[1] = _page_num07[rotate90];
+                                    _Number[2] = _page_num05[rotate90];
+                                    _Number[3] = _page_num03[rotate90];
+                                    _Number[4] = _page_num01[rotate90];
                                 }
                                 break;
                             default:
@@ -408,14 +408,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     for (int i=0; i < 5; i++)
                                     {
-                                        _Number[i] = _page_num02[PAGE_ORIENT_PAGE1];
+                                        _Number[i] = _page_num02[rotate0];
                                     }
                                 }
                                 else
                                 {
                                     for (int i=0; i < 5; i++)
                                     {
-                                        _Number[i] = _page_num02[PAGE_ORIENT_PAGE4];
+                                        _Number[i] = _page_num02[rotate270];
                                     }
                                 }
                                 break;
@@ -427,14 +427,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     for (int i=0; i < 5; i++)
                                     {
-                                        _Number[i] = _page_num02[PAGE_ORIENT_PAGE3];
+                                        _Number[i] = _page_num02[rotate180];
                                     }
                                 }
                                 else
                                 {
                                     for (int i=0; i < 5; i++)
                                     {
-                                        _Number[i] = _page_num02[PAGE_ORIENT_PAGE2];
+                                        _Number[i] = _page_num02[rotate90];
                                     }
                                 }
                                 break;
@@ -457,19 +457,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         case "2":
                                             // Example, layout 1: the slot at left 29 shows page 6
                                             // and the slot at left 189 shows page 10.
-                                            _Number[0] = _page_num06[PAGE_ORIENT_PAGE1];
-                                            _Number[1] = _page_num07[PAGE_ORIENT_PAGE1];
-                                            _Number[2] = _page_num08[PAGE_ORIENT_PAGE1];
-                                            _Number[3] = _page_num09[PAGE_ORIENT_PAGE1];
-                                            _Number[4] = _page_num10[PAGE_ORIENT_PAGE1];
+                                            _Number[0] = _page_num06[rotate0];
+                                            _Number[1] = _page_num07[rotate0];
+                                            _Number[2] = _page_num08[rotate0];
+                                            _Number[3] = _page_num09[rotate0];
+                                            _Number[4] = _page_num10[rotate0];
                                             break;
                                         case "3":
                                         case "4":
-                                            _Number[0] = _page_num10[PAGE_ORIENT_PAGE1];
-                                            _Number[1] = _page_num09[PAGE_ORIENT_PAGE1];
-                                            _Number[2] = _page_num08[PAGE_ORIENT_PAGE1];
-                                            _Number[3] = _page_num07[PAGE_ORIENT_PAGE1];
-                                            _Number[4] = _page_num06[PAGE_ORIENT_PAGE1];
+                                            _Number[0] = _page_num10[rotate0];
+                                            _Number[1] = _page_num09[rotate0];
+                                            _Number[2] = _page_num08[rotate0];
+                                            _Number[3] = _page_num07[rotate0];
+                                            _Number[4] = _page_num06[rotate0];
                                             break;
                                         default:
                                             break;
@@ -479,11 +479,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     // When rotated, the n-up layout is ignored and the order stays
                                     // 6 to 10 left to right.
-                                    _Number[0] = _page_num06[PAGE_ORIENT_PAGE4];
-                                    _Number[1] = _page_num07[PAGE_ORIENT_PAGE4];
-                                    _Number[2] = _page_num08[PAGE_ORIENT_PAGE4];
-                                    _Number[3] = _page_num09[PAGE_ORIENT_PAGE4];
-                                    _Number[4] = _page_num10[PAGE_ORIENT_PAGE4];
+                                    _Number[0] = _page_num06[rotate270];
+                                    _Number[1] = _page_num07[rotate270];
+                                    _Number[2] = _page_num08[rotate270];
+                                    _Number[3] = _page_num09[rotate270];
+                                    _Number[4] = _page_num10[rotate270];
                                 }
                                 break;
                             case "2":
@@ -495,19 +495,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         case "1":
                                         case "2":
-                                            _Number[0] = _page_num10[PAGE_ORIENT_PAGE1];
-                                            _Number[1] = _page_num08[PAGE_ORIENT_PAGE1];
-                                            _Number[2] = _page_num06[PAGE_ORIENT_PAGE1];
-                                            _Number[3] = _page_num04[PAGE_ORIENT_PAGE1];
-                                            _Number[4] = _page_num02[PAGE_ORIENT_PAGE1];
+                                            _Number[0] = _page_num10[rotate0];
+                                            _Number[1] = _page_num08[rotate0];
+                                            _Number[2] = _page_num06[rotate0];
+                                            _Number[3] = _page_num04[rotate0];
+                                            _Number[4] = _page_num02[rotate0];
                                             break;
                                         case "3":
                                         case "4":
-                                            _Number[0] = _page_num02[PAGE_ORIENT_PAGE1];
-                                            _Number[1] = _page_num04[PAGE_ORIENT_PAGE1];
-                                            _Number[2] = _page_num06[PAGE_ORIENT_PAGE1];
-                                            _Number[3] = _page_num08[PAGE_ORIENT_PAGE1];
-                                            _Number[4] = _page_num10[PAGE_ORIENT_PAGE1];
+                                            _Number[0] = _page_num02[rotate0];
+                                            _Number[1] = _page_num04[rotate0];
+                                            _Number[2] = _page_num06[rotate0];
+                                            _Number[3] = _page_num08[rotate0];
+                                            _Number[4] = _page_num10[rotate0];
                                             break;
                                         default:
                                             break;
@@ -517,11 +517,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 {
                                     // When rotated, the even pages always ascend from 2 to 10 at
                                     // index 270.
-                                    _Number[0] = _page_num02[PAGE_ORIENT_PAGE4];
-                                    _Number[1] = _page_num04[PAGE_ORIENT_PAGE4];
-                                    _Number[2] = _page_num06[PAGE_ORIENT_PAGE4];
-                                    _Number[3] = _page_num08[PAGE_ORIENT_PAGE4];
-                                    _Number[4] = _page_num10[PAGE_ORIENT_PAGE4];
+                                    _Number[0] = _page_num02[rotate270];
+                                    _Number[1] = _page_num04[rotate270];
+                                    _Number[2] = _page_num06[rotate270];
+                                    _Number[3] = _page_num08[rotate270];
+                                    _Number[4] = _page_num10[rotate270];
                                 }
                                 break;
                             case "3":
@@ -533,19 +533,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         case "1":
                                         case "2":
-                                            _Number[0] = _page_num10[PAGE_ORIENT_PAGE3];
-                                            _Number[1] = _page_num08[PAGE_ORIENT_PAGE3];
-                                            _Number[2] = _page_num06[PAGE_ORIENT_PAGE3];
-                                            _Number[3] = _page_num04[PAGE_ORIENT_PAGE3];
-                                            _Number[4] = _page_num02[PAGE_ORIENT_PAGE3];
+                                            _Number[0] = _page_num10[rotate180];
+                                            _Number[1] = _page_num08[rotate180];
+                                            _Number[2] = _page_num06[rotate180];
+                                            _Number[3] = _page_num04[rotate180];
+                                            _Number[4] = _page_num02[rotate180];
                                             break;
                                         case "3":
                                         case "4":
-                                            _Number[0] = _page_num02[PAGE_ORIENT_PAGE3];
-                                            _Number[1] = _page_num04[PAGE_ORIENT_PAGE3];
-                                            _Number[2] = _page_num06[PAGE_ORIENT_PAGE3];
-                                            _Number[3] = _page_num08[PAGE_ORIENT_PAGE3];
-                                            _Number[4] = _page_num10[PAGE_ORIENT_PAGE3];
+                                            _Number[0] = _page_num02[rotate180];
+                                            _Number[1] = _page_num04[rotate180];
+                                            _Number[2] = _page_num06[rotate180];
+                                            _Number[3] = _page_num08[rotate180];
+                                            _Number[4] = _page_num10[rotate180];
                                             break;
                                         default:
                                             break;
@@ -553,11 +553,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 else
                                 {
-                                    _Number[0] = _page_num02[PAGE_ORIENT_PAGE2];
-                                    _Number[1] = _page_num04[PAGE_ORIENT_PAGE2];
-                                    _Number[2] = _page_num06[PAGE_ORIENT_PAGE2];
-                                    _Number[3] = _page_num08[PAGE_ORIENT_PAGE2];
-                                    _Number[4] = _page_num10[PAGE_ORIENT_PAGE2];
+                                    _Number[0] = _page_num02[rotate90];
+                                    _Number[1] = _page_num04[rotate90];
+                                    _Number[2] = _page_num06[rotate90];
+                                    _Number[3] = _page_num08[rotate90];
+                                    _Number[4] = _page_num10[rotate90];
                                 }
                                 break;
                             default:
@@ -572,19 +572,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "1":
                                 if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    _Number[0] = _page_num10[PAGE_ORIENT_PAGE1];
-                                    _Number[1] = _page_num08[PAGE_ORIENT_PAGE1];
-                                    _Number[2] = _page_num06[PAGE_ORIENT_PAGE1];
-                                    _Number[3] = _page_num04[PAGE_ORIENT_PAGE1];
-                                    _Number[4] = _page_num02[PAGE_ORIENT_PAGE1];
+                                    _Number[0] = _page_num10[rotate0];
+                                    _Number[1] = _page_num08[rotate0];
+                                    _Number[2] = _page_num06[rotate0];
+                                    _Number[3] = _page_num04[rotate0];
+                                    _Number[4] = _page_num02[rotate0];
                                 }
                                 else
                                 {
-                                    _Number[0] = _page_num02[PAGE_ORIENT_PAGE4];
-                                    _Number[1] = _page_num04[PAGE_ORIENT_PAGE4];
-                                    _Number[2] = _page_num06[PAGE_ORIENT_PAGE4];
-                                    _Number[3] = _page_num08[PAGE_ORIENT_PAGE4];
-                                    _Number[4] = _page_num10[PAGE_ORIENT_PAGE4];
+                                    _Number[0] = _page_num02[rotate270];
+                                    _Number[1] = _page_num04[rotate270];
+                                    _Number[2] = _page_num06[rotate270];
+                                    _Number[3] = _page_num08[rotate270];
+                                    _Number[4] = _page_num10[rotate270];
                                 }
                                 break;
                             // Template "2" uses the same page orders as template "1", but at index
@@ -592,19 +592,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "2":
                                 if(Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
-                                    _Number[0] = _page_num10[PAGE_ORIENT_PAGE3];
-                                    _Number[1] = _page_num08[PAGE_ORIENT_PAGE3];
-                                    _Number[2] = _page_num06[PAGE_ORIENT_PAGE3];
-                                    _Number[3] = _page_num04[PAGE_ORIENT_PAGE3];
-                                    _Number[4] = _page_num02[PAGE_ORIENT_PAGE3];
+                                    _Number[0] = _page_num10[rotate180];
+                                    _Number[1] = _page_num08[rotate180];
+                                    _Number[2] = _page_num06[rotate180];
+                                    _Number[3] = _page_num04[rotate180];
+                                    _Number[4] = _page_num02[rotate180];
                                 }
                                 else
                                 {
-                                    _Number[0] = _page_num02[PAGE_ORIENT_PAGE2];
-                                    _Number[1] = _page_num04[PAGE_ORIENT_PAGE2];
-                                    _Number[2] = _page_num06[PAGE_ORIENT_PAGE2];
-                                    _Number[3] = _page_num08[PAGE_ORIENT_PAGE2];
-                                    _Number[4] = _page_num10[PAGE_ORIENT_PAGE2];
+                                    _Number[0] = _page_num02[rotate90];
+                                    _Number[1] = _page_num04[rotate90];
+                                    _Number[2] = _page_num06[rotate90];
+                                    _Number[3] = _page_num08[rotate90];
+                                    _Number[4] = _page_num10[rotate90];
                                 }
                                 break;
                             default:

@@ -41,12 +41,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             // Fixed indices into the _page_num arrays. Every page-number lookup below uses one of
             // these four, chosen by side, binding type, template and finished rotation. Their
-            // values are used only as indices, so each _page_num array that is read at kA4L must
+            // values are used only as indices, so each _page_num array that is read at rotate270 must
             // have an entry at 270.
-            int kB4L = 0;
-            int kA3L = 90;
-            int kA3R = 180;
-            int kA4L = 270;
+            int rotate0 = 0;
+            int rotate90 = 90;
+            int rotate180 = 180;
+            int rotate270 = 270;
 
             // Grid size, kept in fields and passed to the mark helpers: 5 columns by 2 rows. These
             // must be set before SetPageMark, SetBackMark and SetBackSignature below, because
@@ -161,29 +161,29 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     // Landscape + One
                     case "0":
                     // Each row repeats a single value: the top row shows _page_num04 and the
-                    // bottom row _page_num01, both read at kA3L, so all five slots in a row carry
+                    // bottom row _page_num01, both read at rotate90, so all five slots in a row carry
                     // the same text.
                     case "2":
                         for (int i = 0; i < 10; i++)
                         {
                             if (i < 5)
-                                strNumber[i] = _page_num04[kA3L];
+                                strNumber[i] = _page_num04[rotate90];
                             else
-                                strNumber[i] = _page_num01[kA3L];
+                                strNumber[i] = _page_num01[rotate90];
                         }
                         break;
                     // Landscape + Duplex
                     case "1":
-                    // Uses the same two-row pattern as above, but reads at kA4L. Side 2 swaps the
-                    // index choice for these groups, with kA4L for "0" and "2" and kA3L for "1"
+                    // Uses the same two-row pattern as above, but reads at rotate270. Side 2 swaps the
+                    // index choice for these groups, with rotate270 for "0" and "2" and rotate90 for "1"
                     // and "3".
                     case "3":
                         for (int i = 0; i < 10; i++)
                         {
                             if (i < 5)
-                                strNumber[i] = _page_num04[kA4L];
+                                strNumber[i] = _page_num04[rotate270];
                             else
-                                strNumber[i] = _page_num01[kA4L];
+                                strNumber[i] = _page_num01[rotate270];
                         }
                         break;
 
@@ -231,18 +231,18 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                         {
                             // All ten slots show one value, decided without regard to the
-                            // template: _page_num01 at kB4L when FinishedRotate is NON, or at kA3L
+                            // template: _page_num01 at rotate0 when FinishedRotate is NON, or at rotate90
                             // for any other rotation.
                             for (int i = 0; i < 10; i++)
                             {
-                                strNumber[i] = _page_num01[kB4L];
+                                strNumber[i] = _page_num01[rotate0];
                             }
                         }
                         else
                         {
                             for (int i = 0; i < 10; i++)
                             {
-                                strNumber[i] = _page_num01[kA3L];
+                                strNumber[i] = _page_num01[rotate90];
                             }
                         }
                         break;
@@ -259,8 +259,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             case "0":
                             // Duplex Back Only
                             case "1":
-                                // Templates "0" and "1" share one path. NON reads the list at kB4L
-                                // and any other rotation at kA3L, and each rotation has its own
+                                // Templates "0" and "1" share one path. NON reads the list at rotate0
+                                // and any other rotation at rotate90, and each rotation has its own
                                 // set of four arrangements.
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
@@ -269,16 +269,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // i is column i of the top row and slot i + 5 is column i of
                                     // the bottom row.
                                     string[] strNum = new string[] {
-                                        _page_num01[kB4L],
-                                        _page_num02[kB4L],
-                                        _page_num03[kB4L],
-                                        _page_num04[kB4L],
-                                        _page_num05[kB4L],
-                                        _page_num06[kB4L],
-                                        _page_num07[kB4L],
-                                        _page_num08[kB4L],
-                                        _page_num09[kB4L],
-                                        _page_num10[kB4L]
+                                        _page_num01[rotate0],
+                                        _page_num02[rotate0],
+                                        _page_num03[rotate0],
+                                        _page_num04[rotate0],
+                                        _page_num05[rotate0],
+                                        _page_num06[rotate0],
+                                        _page_num07[rotate0],
+                                        _page_num08[rotate0],
+                                        _page_num09[rotate0],
+                                        _page_num10[rotate0]
                                     };
 
                                     // NupLayout is converted to its integer value and then to
@@ -337,21 +337,21 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 else
                                 {
-                                    // With a rotation the list is read at kA3L, and each NupLayout
+                                    // With a rotation the list is read at rotate90, and each NupLayout
                                     // value maps to a different arrangement than in the unrotated
                                     // branch. Rotated layouts 1 and 2 reproduce unrotated layouts
                                     // 4 and 3.
                                     string[] strNum = new string[] {
-                                        _page_num01[kA3L],
-                                        _page_num02[kA3L],
-                                        _page_num03[kA3L],
-                                        _page_num04[kA3L],
-                                        _page_num05[kA3L],
-                                        _page_num06[kA3L],
-                                        _page_num07[kA3L],
-                                        _page_num08[kA3L], 
-                                        _page_num09[kA3L], 
-                                        _page_num10[kA3L]
+                                        _page_num01[rotate90],
+                                        _page_num02[rotate90],
+                                        _page_num03[rotate90],
+                                        _page_num04[rotate90],
+                                        _page_num05[rotate90],
+                                        _page_num06[rotate90],
+                                        _page_num07[rotate90],
+                                        _page_num08[rotate90], 
+                                        _page_num09[rotate90], 
+                                        _page_num10[rotate90]
                                     };
 
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
@@ -418,16 +418,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] strNum = new string[] {
-                                        _page_num01[kB4L],
-                                        _page_num03[kB4L],
-                                        _page_num05[kB4L],
-                                        _page_num07[kB4L],
-                                        _page_num09[kB4L],
-                                        _page_num11[kB4L],
-                                        _page_num13[kB4L],
-                                        _page_num15[kB4L],
-                                        _page_num17[kB4L],
-                                        _page_num19[kB4L]
+                                        _page_num01[rotate0],
+                                        _page_num03[rotate0],
+                                        _page_num05[rotate0],
+                                        _page_num07[rotate0],
+                                        _page_num09[rotate0],
+                                        _page_num11[rotate0],
+                                        _page_num13[rotate0],
+                                        _page_num15[rotate0],
+                                        _page_num17[rotate0],
+                                        _page_num19[rotate0]
                                     };
 
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
@@ -469,19 +469,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 else
                                 {
-                                    // The rotated odd-number list is read at kA3L and arranged by
+                                    // The rotated odd-number list is read at rotate90 and arranged by
                                     // the same four rotated layouts as templates "0" and "1".
                                     string[] strNum = new string[] {
-                                        _page_num01[kA3L],
-                                        _page_num03[kA3L],
-                                        _page_num05[kA3L],
-                                        _page_num07[kA3L],
-                                        _page_num09[kA3L],
-                                        _page_num11[kA3L],
-                                        _page_num13[kA3L],
-                                        _page_num15[kA3L],
-                                        _page_num17[kA3L],
-                                        _page_num19[kA3L]
+                                        _page_num01[rotate90],
+                                        _page_num03[rotate90],
+                                        _page_num05[rotate90],
+                                        _page_num07[rotate90],
+                                        _page_num09[rotate90],
+                                        _page_num11[rotate90],
+                                        _page_num13[rotate90],
+                                        _page_num15[rotate90],
+                                        _page_num17[rotate90],
+                                        _page_num19[rotate90]
                                     };
 
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
@@ -541,16 +541,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] strNum = new string[] {
-                                        _page_num01[kB4L],
-                                        _page_num02[kB4L],
-                                        _page_num03[kB4L],
-                                        _page_num04[kB4L],
-                                        _page_num05[kB4L],
-                                        _page_num06[kB4L],
-                                        _page_num07[kB4L],
-                                        _page_num08[kB4L],
-                                        _page_num09[kB4L],
-                                        _page_num10[kB4L]
+                                        _page_num01[rotate0],
+                                        _page_num02[rotate0],
+                                        _page_num03[rotate0],
+                                        _page_num04[rotate0],
+                                        _page_num05[rotate0],
+                                        _page_num06[rotate0],
+                                        _page_num07[rotate0],
+                                        _page_num08[rotate0],
+                                        _page_num09[rotate0],
+                                        _page_num10[rotate0]
                                     };
 
                                     // Unrotated, slot i gets list entry i, the same order as
@@ -563,16 +563,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 else
                                 {
                                     string[] strNum = new string[] {
-                                        _page_num01[kA3L],
-                                        _page_num02[kA3L],
-                                        _page_num03[kA3L],
-                                        _page_num04[kA3L],
-                                        _page_num05[kA3L],
-                                        _page_num06[kA3L],
-                                        _page_num07[kA3L],
-                                        _page_num08[kA3L], 
-                                        _page_num09[kA3L], 
-                                        _page_num10[kA3L]
+                                        _page_num01[rotate90],
+                                        _page_num02[rotate90],
+                                        _page_num03[rotate90],
+                                        _page_num04[rotate90],
+                                        _page_num05[rotate90],
+                                        _page_num06[rotate90],
+                                        _page_num07[rotate90],
+                                        _page_num08[rotate90], 
+                                        _page_num09[rotate90], 
+                                        _page_num10[rotate90]
                                     };
 
                                     // Rotated, the top row gets 8, 6, 4, 2, 0 and the bottom row
@@ -595,16 +595,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] strNum = new string[] {
-                                        _page_num01[kB4L],
-                                        _page_num03[kB4L],
-                                        _page_num05[kB4L],
-                                        _page_num07[kB4L],
-                                        _page_num09[kB4L],
-                                        _page_num11[kB4L],
-                                        _page_num13[kB4L],
-                                        _page_num15[kB4L],
-                                        _page_num17[kB4L],
-                                        _page_num19[kB4L]
+                                        _page_num01[rotate0],
+                                        _page_num03[rotate0],
+                                        _page_num05[rotate0],
+                                        _page_num07[rotate0],
+                                        _page_num09[rotate0],
+                                        _page_num11[rotate0],
+                                        _page_num13[rotate0],
+                                        _page_num15[rotate0],
+                                        _page_num17[rotate0],
+                                        _page_num19[rotate0]
                                     };
 
                                     for (int i = 0; i < 10; i++)
@@ -615,16 +615,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 else
                                 {
                                     string[] strNum = new string[] {
-                                        _page_num01[kA3L],
-                                        _page_num03[kA3L],
-                                        _page_num05[kA3L],
-                                        _page_num07[kA3L],
-                                        _page_num09[kA3L],
-                                        _page_num11[kA3L],
-                                        _page_num13[kA3L],
-                                        _page_num15[kA3L],
-                                        _page_num17[kA3L],
-                                        _page_num19[kA3L]
+                                        _page_num01[rotate90],
+                                        _page_num03[rotate90],
+                                        _page_num05[rotate90],
+                                        _page_num07[rotate90],
+                                        _page_num09[rotate90],
+                                        _page_num11[rotate90],
+                                        _page_num13[rotate90],
+                                        _page_num15[rotate90],
+                                        _page_num17[rotate90],
+                                        _page_num19[rotate90]
                                     };
 
                                     for (int i = 0; i < 5; i++)
@@ -678,26 +678,26 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     // Landscape + One
                     case "0":
                     // The top row repeats _page_num03 and the bottom row _page_num02, read at
-                    // kA4L. Side 1 reads its "0" and "2" values at kA3L.
+                    // rotate270. Side 1 reads its "0" and "2" values at rotate90.
                     case "2":
                         for (int i = 0; i < 10; i++)
                         {
                             if (i < 5)
-                                strNumber[i] = _page_num03[kA4L];
+                                strNumber[i] = _page_num03[rotate270];
                             else
-                                strNumber[i] = _page_num02[kA4L];
+                                strNumber[i] = _page_num02[rotate270];
                         }
                         break;
                     // Landscape + Duplex
                     case "1":
-                    // Uses the same rows as above, read at kA3L instead.
+                    // Uses the same rows as above, read at rotate90 instead.
                     case "3":
                         for (int i = 0; i < 10; i++)
                         {
                             if (i < 5)
-                                strNumber[i] = _page_num03[kA3L];
+                                strNumber[i] = _page_num03[rotate90];
                             else
-                                strNumber[i] = _page_num02[kA3L];
+                                strNumber[i] = _page_num02[rotate90];
                         }
                         break;
 
@@ -717,40 +717,40 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             break;
 
                             case "1":
-                                // Template "1" reads _page_num02 at kB4L without rotation and at
-                                // kA4L with any rotation.
+                                // Template "1" reads _page_num02 at rotate0 without rotation and at
+                                // rotate270 with any rotation.
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 10; i++)
                                     {
-                                        strNumber[i] = _page_num02[kB4L];
+                                        strNumber[i] = _page_num02[rotate0];
                                     }
                                 }
                                 else
                                 {
                                     for (int i = 0; i < 10; i++)
                                     {
-                                        strNumber[i] = _page_num02[kA4L];
+                                        strNumber[i] = _page_num02[rotate270];
                                     }
                                 }
                                 break;
 
                             case "2":
-                                // Template "2" reads at kA3R without rotation and at kA3L with
-                                // one. kA3R is read only on side 2: here, in case "6" template "3"
+                                // Template "2" reads at rotate180 without rotation and at rotate90 with
+                                // one. rotate180 is read only on side 2: here, in case "6" template "3"
                                 // and in case "7" template "2".
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     for (int i = 0; i < 10; i++)
                                     {
-                                        strNumber[i] = _page_num02[kA3R];
+                                        strNumber[i] = _page_num02[rotate180];
                                     }
                                 }
                                 else
                                 {
                                     for (int i = 0; i < 10; i++)
                                     {
-                                        strNumber[i] = _page_num02[kA3L];
+                                        strNumber[i] = _page_num02[rotate90];
                                     }
                                 }
                                 break;
@@ -776,16 +776,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // and mirrored column pairs. Here list entry k is the
                                     // _page_num array numbered k + 11.
                                     string[] strNum = new string[] {
-                                        _page_num11[kB4L],
-                                        _page_num12[kB4L],
-                                        _page_num13[kB4L],
-                                        _page_num14[kB4L],
-                                        _page_num15[kB4L],
-                                        _page_num16[kB4L],
-                                        _page_num17[kB4L],
-                                        _page_num18[kB4L],
-                                        _page_num19[kB4L],
-                                        _page_num20[kB4L]
+                                        _page_num11[rotate0],
+                                        _page_num12[rotate0],
+                                        _page_num13[rotate0],
+                                        _page_num14[rotate0],
+                                        _page_num15[rotate0],
+                                        _page_num16[rotate0],
+                                        _page_num17[rotate0],
+                                        _page_num18[rotate0],
+                                        _page_num19[rotate0],
+                                        _page_num20[rotate0]
                                     };
 
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
@@ -827,19 +827,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 else
                                 {
-                                    // Rotated template "1" reads at kA4L. Its arrangements are not
+                                    // Rotated template "1" reads at rotate270. Its arrangements are not
                                     // the side-1 rotated ones, and each case is traced below.
                                     string[] strNum = new string[] {
-                                        _page_num11[kA4L],
-                                        _page_num12[kA4L],
-                                        _page_num13[kA4L],
-                                        _page_num14[kA4L],
-                                        _page_num15[kA4L],
-                                        _page_num16[kA4L],
-                                        _page_num17[kA4L],
-                                        _page_num18[kA4L], 
-                                        _page_num19[kA4L], 
-                                        _page_num20[kA4L]
+                                        _page_num11[rotate270],
+                                        _page_num12[rotate270],
+                                        _page_num13[rotate270],
+                                        _page_num14[rotate270],
+                                        _page_num15[rotate270],
+                                        _page_num16[rotate270],
+                                        _page_num17[rotate270],
+                                        _page_num18[rotate270], 
+                                        _page_num19[rotate270], 
+                                        _page_num20[rotate270]
                                     };
 
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
@@ -904,16 +904,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // rows, 2 mirrors the column pairs, 3 is row by row and 4 is
                                     // column pairs.
                                     string[] strNum = new string[] {
-                                       _page_num02[kB4L],
-                                       _page_num04[kB4L],
-                                       _page_num06[kB4L],
-                                       _page_num08[kB4L],
-                                       _page_num10[kB4L],
-                                       _page_num12[kB4L],
-                                       _page_num14[kB4L],
-                                       _page_num16[kB4L],
-                                       _page_num18[kB4L],
-                                       _page_num20[kB4L],
+                                       _page_num02[rotate0],
+                                       _page_num04[rotate0],
+                                       _page_num06[rotate0],
+                                       _page_num08[rotate0],
+                                       _page_num10[rotate0],
+                                       _page_num12[rotate0],
+                                       _page_num14[rotate0],
+                                       _page_num16[rotate0],
+                                       _page_num18[rotate0],
+                                       _page_num20[rotate0],
                                     };
 
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
@@ -958,20 +958,20 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 }
                                 else
                                 {
-                                    // Rotated template "2" reads at kA4L. Layout 1 is column pairs
+                                    // Rotated template "2" reads at rotate270. Layout 1 is column pairs
                                     // with the even entry on top, 2 is row by row, 3 is column
                                     // pairs with the odd entry on top, and 4 swaps the rows.
                                     string[] strNum = new string[] {
-                                        _page_num02[kA4L],
-                                        _page_num04[kA4L],
-                                        _page_num06[kA4L],
-                                        _page_num08[kA4L],
-                                        _page_num10[kA4L],
-                                        _page_num12[kA4L],
-                                        _page_num14[kA4L],
-                                        _page_num16[kA4L],
-                                        _page_num18[kA4L],
-                                        _page_num20[kA4L]
+                                        _page_num02[rotate270],
+                                        _page_num04[rotate270],
+                                        _page_num06[rotate270],
+                                        _page_num08[rotate270],
+                                        _page_num10[rotate270],
+                                        _page_num12[rotate270],
+                                        _page_num14[rotate270],
+                                        _page_num16[rotate270],
+                                        _page_num18[rotate270],
+                                        _page_num20[rotate270]
                                     };
 
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
@@ -1017,22 +1017,22 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 break;
 
                             // Template "3" repeats template "2"'s arrangements exactly, both
-                            // unrotated and rotated. It reads the even pages at kA3R without
-                            // rotation and at kA3L with one, instead of kB4L and kA4L.
+                            // unrotated and rotated. It reads the even pages at rotate180 without
+                            // rotation and at rotate90 with one, instead of rotate0 and rotate270.
                             case "3":
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] strNum = new string[] {
-                                        _page_num02[kA3R],
-                                        _page_num04[kA3R],
-                                        _page_num06[kA3R],
-                                        _page_num08[kA3R],
-                                        _page_num10[kA3R],
-                                        _page_num12[kA3R],
-                                        _page_num14[kA3R],
-                                        _page_num16[kA3R],
-                                        _page_num18[kA3R],
-                                        _page_num20[kA3R],
+                                        _page_num02[rotate180],
+                                        _page_num04[rotate180],
+                                        _page_num06[rotate180],
+                                        _page_num08[rotate180],
+                                        _page_num10[rotate180],
+                                        _page_num12[rotate180],
+                                        _page_num14[rotate180],
+                                        _page_num16[rotate180],
+                                        _page_num18[rotate180],
+                                        _page_num20[rotate180],
                                     };
 
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
@@ -1075,18 +1075,18 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 else
                                 {
                                     // The rotated branch of template "3" uses the same four
-                                    // arrangements as rotated template "2", only at kA3L.
+                                    // arrangements as rotated template "2", only at rotate90.
                                     string[] strNum = new string[] {
-                                        _page_num02[kA3L],
-                                        _page_num04[kA3L],
-                                        _page_num06[kA3L],
-                                        _page_num08[kA3L],
-                                        _page_num10[kA3L],
-                                        _page_num12[kA3L],
-                                        _page_num14[kA3L],
-                                        _page_num16[kA3L],
-                                        _page_num18[kA3L],
-                                        _page_num20[kA3L]
+                                        _page_num02[rotate90],
+                                        _page_num04[rotate90],
+                                        _page_num06[rotate90],
+                                        _page_num08[rotate90],
+                                        _page_num10[rotate90],
+                                        _page_num12[rotate90],
+                                        _page_num14[rotate90],
+                                        _page_num16[rotate90],
+                                        _page_num18[rotate90],
+                                        _page_num20[rotate90]
                                     };
 
                                     switch (((int)Get<CommonInfoEnum.COMM_N_UP_LAYOUT>("NupLayout")).ToString())
@@ -1137,7 +1137,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     // default and leaves the numbers empty. Both templates list even pages 02 to
                     // 20 and have no NupLayout step. Unrotated lists mirror each row, and rotated
                     // lists use column pairs with the even entry on top. Only the index differs:
-                    // kB4L or kA4L for "1", kA3R or kA3L for "2".
+                    // rotate0 or rotate270 for "1", rotate180 or rotate90 for "2".
                     case "7":
                         switch (Get<string>("Templates"))
                         {
@@ -1146,16 +1146,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] strNum = new string[] {
-                                        _page_num02[kB4L],
-                                        _page_num04[kB4L],
-                                        _page_num06[kB4L],
-                                        _page_num08[kB4L],
-                                        _page_num10[kB4L],
-                                        _page_num12[kB4L],
-                                        _page_num14[kB4L],
-                                        _page_num16[kB4L],
-                                        _page_num18[kB4L],
-                                        _page_num20[kB4L],
+                                        _page_num02[rotate0],
+                                        _page_num04[rotate0],
+                                        _page_num06[rotate0],
+                                        _page_num08[rotate0],
+                                        _page_num10[rotate0],
+                                        _page_num12[rotate0],
+                                        _page_num14[rotate0],
+                                        _page_num16[rotate0],
+                                        _page_num18[rotate0],
+                                        _page_num20[rotate0],
                                     };
 
                                     for (int i = 0; i < 5; i++)
@@ -1170,16 +1170,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 else
                                 {
                                     string[] strNum = new string[] {
-                                        _page_num02[kA4L],
-                                        _page_num04[kA4L],
-                                        _page_num06[kA4L],
-                                        _page_num08[kA4L],
-                                        _page_num10[kA4L],
-                                        _page_num12[kA4L],
-                                        _page_num14[kA4L],
-                                        _page_num16[kA4L],
-                                        _page_num18[kA4L],
-                                        _page_num20[kA4L]
+                                        _page_num02[rotate270],
+                                        _page_num04[rotate270],
+                                        _page_num06[rotate270],
+                                        _page_num08[rotate270],
+                                        _page_num10[rotate270],
+                                        _page_num12[rotate270],
+                                        _page_num14[rotate270],
+                                        _page_num16[rotate270],
+                                        _page_num18[rotate270],
+                                        _page_num20[rotate270]
                                     };
 
                                     for (int i = 0; i < 5; i++)
@@ -1198,20 +1198,20 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                                 {
                                     string[] strNum = new string[] {
-                                        _page_num02[kA3R],
-                                        _page_num04[kA3R],
-                                        _page_num06[kA3R],
-                                        _page_num08[kA3R],
-                                        _page_num10[kA3R],
-                                        _page_num12[kA3R],
-                                        _page_num14[kA3R],
-                                        _page_num16[kA3R],
-                                        _page_num18[kA3R],
-                                        _page_num20[kA3R],
+                                        _page_num02[rotate180],
+                                        _page_num04[rotate180],
+                                        _page_num06[rotate180],
+                                        _page_num08[rotate180],
+                                        _page_num10[rotate180],
+                                        _page_num12[rotate180],
+                                        _page_num14[rotate180],
+                                        _page_num16[rotate180],
+                                        _page_num18[rotate180],
+                                        _page_num20[rotate180],
                                     };
 
                                     // Template "2" unrotated uses the same mirrored rows as
-                                    // template "1", read at kA3R.
+                                    // template "1", read at rotate180.
                                     for (int i = 0; i < 5; i++)
                                     {
                                         strNumber[i] = strNum[4 - (i * 1)];
@@ -1221,20 +1221,20 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 else
                                 {
                                     string[] strNum = new string[] {
-                                        _page_num02[kA3L],
-                                        _page_num04[kA3L],
-                                        _page_num06[kA3L],
-                                        _page_num08[kA3L],
-                                        _page_num10[kA3L],
-                                        _page_num12[kA3L],
-                                        _page_num14[kA3L],
-                                        _page_num16[kA3L],
-                                        _page_num18[kA3L],
-                                        _page_num20[kA3L]
+                                        _page_num02[rotate90],
+                                        _page_num04[rotate90],
+                                        _page_num06[rotate90],
+                                        _page_num08[rotate90],
+                                        _page_num10[rotate90],
+                                        _page_num12[rotate90],
+                                        _page_num14[rotate90],
+                                        _page_num16[rotate90],
+                                        _page_num18[rotate90],
+                                        _page_num20[rotate90]
                                     };
 
                                     // Template "2" rotated uses the same column pairs as template
-                                    // "1", read at kA3L.
+                                    // "1", read at rotate90.
                                     for (int i = 0; i < 5; i++)
                                     {
                                         strNumber[i] = strNum[0 + (i * 2)];
