@@ -83,9 +83,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
 			_Form_ThumbNail = _model.Form_ThumbNail;
 
-			foreach (TemplateItemModel item1 in QueueInfo.Current.Templates)
+			foreach (TemplateItemModel template in QueueInfo.Current.Templates)
 			{
-				_TemplateAll.Add(item1.Name);
+				_TemplateAll.Add(template.Name);
 			}
 
 			// The original dictionary comes from the model's view of the item and is set after the

@@ -167,9 +167,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 // Each source name gets the first copy name not taken in the loaded lists.
                 // Destination names keep the order of the source names.
-                foreach (string str2 in nameSet)
+                foreach (string sourceName in nameSet)
                 {
-                    newName = MakeCopyName(str2, _trapList.Select(target => target.JobRecListName));
+                    newName = MakeCopyName(sourceName, _trapList.Select(target => target.JobRecListName));
                     nameSet_Dist.Add(newName);
                 }
 

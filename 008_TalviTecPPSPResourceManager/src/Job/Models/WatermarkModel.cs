@@ -355,15 +355,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     // A name that is not in the reloaded list leaves
                                     // JobRecListIndex unchanged, but the change is still raised
                                     // and the view still scrolls.
-                                    int i2 = 0;
+                                    int index = 0;
                                     foreach (WatermarkItemModel item in waterListModel)
                                     {
                                         if (item.JobRecListName.Equals(CurSelResName))
                                         {
-                                            JobRecListIndex = i2;
+                                            JobRecListIndex = index;
                                             break;
                                         }
-                                        i2++;
+                                        index++;
                                     }
 
                                     OnPropertyChanged("JobRecListIndex");

@@ -1011,10 +1011,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                      // callback.
                                                                                                                      if (jobresProgressFactory.Canceled)
                                                                                                                      {
-                                                                                                                         PropDict list2 = new PropDict();
-                                                                                                                         list2.Add("IotId", _iotId);
-                                                                                                                         list2.Add("TicketId", (uint)nRet);
-                                                                                                                         ServiceLocator.Job.CancelCreateJobResource(type, list2, delegate(ResourceResult cancelRes)
+                                                                                                                         PropDict cancelProps = new PropDict();
+                                                                                                                         cancelProps.Add("IotId", _iotId);
+                                                                                                                         cancelProps.Add("TicketId", (uint)nRet);
+                                                                                                                         ServiceLocator.Job.CancelCreateJobResource(type, cancelProps, delegate(ResourceResult cancelRes)
                                                                                                                          {
                                                                                                                              if (cancelRes == ResourceResult.OK)
                                                                                                                              {
@@ -1078,10 +1078,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                              // dialog callback, not through this delegate.
                                                              if (jobresProgressFactory.Canceled)
                                                              {
-                                                                 PropDict list2 = new PropDict();
-                                                                 list2.Add("IotId", _iotId);
-                                                                 list2.Add("TicketId", (uint)nRet);
-                                                                 ServiceLocator.Job.CancelCreateJobResource(type, list2, delegate(ResourceResult cancelRes)
+                                                                 PropDict cancelProps = new PropDict();
+                                                                 cancelProps.Add("IotId", _iotId);
+                                                                 cancelProps.Add("TicketId", (uint)nRet);
+                                                                 ServiceLocator.Job.CancelCreateJobResource(type, cancelProps, delegate(ResourceResult cancelRes)
                                                                  {
                                                                      if (cancelRes == ResourceResult.OK)
                                                                      {
@@ -1295,10 +1295,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                                                                         jobresProgressFactory.TicketId = (uint)nRet;
                                                                                                                         if (jobresProgressFactory.Canceled)
                                                                                                                         {
-                                                                                                                            PropDict list2 = new PropDict();
-                                                                                                                            list2.Add("IotId", _iotId);
-                                                                                                                            list2.Add("TicketId", (uint)nRet);
-                                                                                                                            ServiceLocator.Job.CancelCreateJobResource(type, list2, delegate(ResourceResult cancelRes)
+                                                                                                                            PropDict cancelProps = new PropDict();
+                                                                                                                            cancelProps.Add("IotId", _iotId);
+                                                                                                                            cancelProps.Add("TicketId", (uint)nRet);
+                                                                                                                            ServiceLocator.Job.CancelCreateJobResource(type, cancelProps, delegate(ResourceResult cancelRes)
                                                                                                                             {
                                                                                                                                 if (cancelRes == ResourceResult.OK)
                                                                                                                                 {
@@ -1364,10 +1364,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                           // service result.
                                                           if (jobresProgressFactory.Canceled)
                                                           {
-                                                              PropDict list2 = new PropDict();
-                                                              list2.Add("IotId", _iotId);
-                                                              list2.Add("TicketId", (uint)nRet);
-                                                              ServiceLocator.Job.CancelCreateJobResource(type, list2, delegate(ResourceResult cancelRes)
+                                                              PropDict cancelProps = new PropDict();
+                                                              cancelProps.Add("IotId", _iotId);
+                                                              cancelProps.Add("TicketId", (uint)nRet);
+                                                              ServiceLocator.Job.CancelCreateJobResource(type, cancelProps, delegate(ResourceResult cancelRes)
                                                               {
                                                                   if (cancelRes == ResourceResult.OK)
                                                                   {

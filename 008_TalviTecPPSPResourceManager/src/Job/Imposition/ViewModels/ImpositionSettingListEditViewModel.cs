@@ -36,12 +36,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
             {
                 var eventDelegate = closed;
                 EventHandler originalDelegate;
-                EventHandler value2;
+                EventHandler updatedDelegate;
                 do
                 {
                     originalDelegate = eventDelegate;
-                    value2 = (EventHandler)EventHandler.Combine(originalDelegate, value);
-                    eventDelegate = Interlocked.CompareExchange(ref closed, value2, originalDelegate);
+                    updatedDelegate = (EventHandler)EventHandler.Combine(originalDelegate, value);
+                    eventDelegate = Interlocked.CompareExchange(ref closed, updatedDelegate, originalDelegate);
                 } while (eventDelegate != originalDelegate);
             }
 
@@ -49,12 +49,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
             {
                 var eventDelegate = closed;
                 EventHandler originalDelegate;
-                EventHandler value2;
+                EventHandler updatedDelegate;
                 do
                 {
                     originalDelegate = eventDelegate;
-                    value2 = (EventHandler)EventHandler.Remove(originalDelegate, value);
-                    eventDelegate = Interlocked.CompareExchange(ref closed, value2, originalDelegate);
+                    updatedDelegate = (EventHandler)EventHandler.Remove(originalDelegate, value);
+                    eventDelegate = Interlocked.CompareExchange(ref closed, updatedDelegate, originalDelegate);
                 } while (eventDelegate != originalDelegate);
             }
         }

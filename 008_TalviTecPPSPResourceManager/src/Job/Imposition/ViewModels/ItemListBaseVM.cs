@@ -84,15 +84,15 @@ public abstract class ItemListBaseVM<TModel, TViewModel> : ObservableCollection<
 	private void OnCollectionStateChanged(object sender, NotifyCollectionChangedEventArgs e) {
 		switch (e.Action) {
 			case NotifyCollectionChangedAction.Add:
-				var	list1	= Transform( e.NewItems.Cast<TModel>().ToList() );
+				var	addedItems	= Transform( e.NewItems.Cast<TModel>().ToList() );
 
-				AddItems( list1 );
-				NorifyItemAdded( list1.ToList() );
+				AddItems( addedItems );
+				NorifyItemAdded( addedItems.ToList() );
 				break;
 			case NotifyCollectionChangedAction.Remove:
-				var	list2	= e.OldItems.Cast<TModel>().ToList();
+				var	removedItems	= e.OldItems.Cast<TModel>().ToList();
 
-				RemoveItems( list2 );
+				RemoveItems( removedItems );
 				break;
 			// Move and Replace leave this list as it is.
 			case NotifyCollectionChangedAction.Move:

@@ -694,15 +694,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 
             for (var i = 0; i < list.Count; i++)
             {
-                PropDict dict2 = list[i];
+                PropDict sourceDict = list[i];
                 PropDict dict = new PropDict();
-                dict.Merge(dict2);
+                dict.Merge(sourceDict);
                 _originalDictList[i] = dict;
 
-                PageRangeList.Add(dict2.Get<string>("PageRange"));
-                if (dict2.Contains("SheetNo"))
+                PageRangeList.Add(sourceDict.Get<string>("PageRange"));
+                if (sourceDict.Contains("SheetNo"))
                 {
-                    SheetNoList.Add(dict2.Get<int>("SheetNo"));
+                    SheetNoList.Add(sourceDict.Get<int>("SheetNo"));
                 }
                 else
                 {
