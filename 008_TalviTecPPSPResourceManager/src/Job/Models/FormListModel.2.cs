@@ -95,7 +95,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
 
                             //リソースリストを取得
-                            int iCount = (int)result.Length;  //データ件数
+                            int iCount = result.Length;  //データ件数
                             if (iCount > 0)
                             {
                                 //１件づつ格納

@@ -54,7 +54,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             // Picks the orientation entry for the single page from the sheet direction and the
             // finished rotation.
-            if ((CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION)Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
+            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
@@ -323,7 +323,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // Both sheet directions test for COMM_FINISH_ROTATE_0, so the choice works as an
             // exclusive-or. Direction 1 with rotation 0, or any other direction with a non-zero
             // rotation, gives _page_orient[0]; the other two combinations give _page_orient[1].
-            if ((CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION)Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
+            if (Get<CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION>("FinishSheetDirection") == CommonInfoEnum.COMM_FINISH_SHEET_DIRECTION.PORTRAIT)
             {
                 if (Get<CommonInfoEnum.COMM_FINISH_ROTATE>("FinishedRotate") == CommonInfoEnum.COMM_FINISH_ROTATE.UP)
                 {
