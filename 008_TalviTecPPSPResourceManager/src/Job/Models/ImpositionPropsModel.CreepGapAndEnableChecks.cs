@@ -34,10 +34,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     no = 1;
                 }
 
-                SolidColorBrush brush = CheckForeGroundColor(no);
-
-
-                return brush;
+                return CheckForeGroundColor(no);
             }
             set
             {
@@ -90,9 +87,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 string convertTotalOffset = InternationalPreference.Current.ConvertCepToUi(nTotalOffset, 2);
                 // double.Parse reads the text with the current culture, so the string from
                 // ConvertCepToUi must be in a form that culture accepts, or this throws.
-                double result = double.Parse(convertTotalOffset);
-
-                return result;
+                return double.Parse(convertTotalOffset);
             }
             set 
             {
@@ -137,10 +132,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     no = 1;
                 }
 
-                SolidColorBrush brush = CheckForeGroundColor(no);
-
-
-                return brush;
+                return CheckForeGroundColor(no);
             }
             set
             {
@@ -168,9 +160,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 int nBindingMargin = (int)uBindingMargin;
 
                 string convertBindingMargin = InternationalPreference.Current.ConvertCepToUi(nBindingMargin, 2);
-                double result = double.Parse(convertBindingMargin);
-
-                return result;
+                return double.Parse(convertBindingMargin);
             }
             set
             {
@@ -214,10 +204,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     no = 1;
                 }
 
-                SolidColorBrush brush = CheckForeGroundColor(no);
-
-
-                return brush;
+                return CheckForeGroundColor(no);
             }
             set
             {
@@ -246,9 +233,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 int nBackMargin = (int)uBackMargin;
 
                 string convertBackMargin = InternationalPreference.Current.ConvertCepToUi(nBackMargin, 2);
-                double result = double.Parse(convertBackMargin);
-
-                return result;
+                return double.Parse(convertBackMargin);
             }
             set
             {
@@ -288,10 +273,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     no = 1;
                 }
 
-                SolidColorBrush brush = CheckForeGroundColor(no);
-
-
-                return brush;
+                return CheckForeGroundColor(no);
             }
             set
             {
@@ -324,10 +306,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     no = 1;
                 }
 
-                SolidColorBrush brush = CheckForeGroundColor(no);
-
-
-                return brush;
+                return CheckForeGroundColor(no);
             }
             set
             {
@@ -347,9 +326,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 int nGapX = (int)uGapX;
 
                 string convertGapX = InternationalPreference.Current.ConvertCepToUi(nGapX, 2);
-                double result = double.Parse(convertGapX);
-
-                return result;
+                return double.Parse(convertGapX);
             }
             set
             {
@@ -386,10 +363,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     no = 1;
                 }
 
-                SolidColorBrush brush = CheckForeGroundColor(no);
-
-
-                return brush;
+                return CheckForeGroundColor(no);
             }
             set
             {
@@ -418,9 +392,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 int nGapY = (int)uGapY;
 
                 string convertGapY = InternationalPreference.Current.ConvertCepToUi(nGapY, 2);
-                double result = double.Parse(convertGapY);
-
-                return result;
+                return double.Parse(convertGapY);
             }
             set
             {
@@ -461,10 +433,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     no = 1;
                 }
 
-                SolidColorBrush brush = CheckForeGroundColor(no);
-
-
-                return brush;
+                return CheckForeGroundColor(no);
             }
             set
             {
@@ -504,9 +473,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 int nOffsetX = Get<int>("CreepInitialOffsetX");
                 string convertOffsetX = InternationalPreference.Current.ConvertCepToUi(nOffsetX, 2);
-                double result = double.Parse(convertOffsetX);
-
-                return result;
+                return double.Parse(convertOffsetX);
             }
             set
             {
@@ -540,9 +507,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 int nOffsetY = Get<int>("CreepInitialOffsetY");
                 string convertOffsetY = InternationalPreference.Current.ConvertCepToUi(nOffsetY, 2);
-                double result = double.Parse(convertOffsetY);
-
-                return result;
+                return double.Parse(convertOffsetY);
             }
 
             set
@@ -581,10 +546,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     no = 1;
                 }
 
-                SolidColorBrush brush = CheckForeGroundColor(no);
-
-
-                return brush;
+                return CheckForeGroundColor(no);
             }
             set
             {

@@ -145,8 +145,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
           iColor = 0;
         }
-        SolidColorBrush bRet = CheckForeGroundColor(iColor);
-        return bRet;
+        return CheckForeGroundColor(iColor);
       }
       set { }
     }
@@ -182,8 +181,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
           iColor = 0;
         }
-        SolidColorBrush bRet = CheckForeGroundColor(iColor);
-        return bRet;
+        return CheckForeGroundColor(iColor);
       }
       set { }
     }
@@ -214,8 +212,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
           iColor = 0;
         }
-        SolidColorBrush bRet = CheckForeGroundColor(iColor);
-        return bRet;
+        return CheckForeGroundColor(iColor);
       }
       set { }
     }
@@ -369,8 +366,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
           iColor = 0;
         }
-        SolidColorBrush bRet = CheckForeGroundColor(iColor);
-        return bRet;
+        return CheckForeGroundColor(iColor);
       }
       set { }
     }
@@ -458,8 +454,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
           iColor = 0;
         }
-        SolidColorBrush bRet = CheckForeGroundColor(iColor);
-        return bRet;
+        return CheckForeGroundColor(iColor);
       }
       set { }
     }
@@ -584,8 +579,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
           iColor = 1;
         }
-        SolidColorBrush bRet = CheckForeGroundColor(iColor);
-        return bRet;
+        return CheckForeGroundColor(iColor);
       }
       set { }
     }
@@ -1062,8 +1056,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
           iColor = 1;
         }
-        SolidColorBrush bRet = CheckForeGroundColor(iColor);
-        return bRet;
+        return CheckForeGroundColor(iColor);
       }
       set { }
     }
@@ -1094,8 +1087,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
           iColor = 1;
         }
-        SolidColorBrush bRet = CheckForeGroundColor(iColor);
-        return bRet;
+        return CheckForeGroundColor(iColor);
       }
       set { }
     }

@@ -1251,9 +1251,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // The brush is worked out on every read and nothing is cached here. A view
                 // therefore picks up a change of _bImpositionInfo only after a change notice for
                 // this property name is raised.
-                SolidColorBrush BackColor = CheckForeGroundColor(nIndex);
-
-                return BackColor;
+                return CheckForeGroundColor(nIndex);
             }
             set
             { }
@@ -1381,9 +1379,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // is passed to CheckForeGroundColor; when it is true, index 0 is passed.
                 if (!_IsAutoInsertBlankPagePosition) nIndex = 1;
 
-                SolidColorBrush BackColor = CheckForeGroundColor(nIndex);
-
-                return BackColor;
+                return CheckForeGroundColor(nIndex);
             }
             set
             { }

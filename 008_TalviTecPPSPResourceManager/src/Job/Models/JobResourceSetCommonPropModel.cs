@@ -1863,9 +1863,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // Reads through the base class under JobRecSetName, the same key used in the
                 // snapshot dictionary, DataCheck and the edit target dictionary.
-                var rv = base.Get<string>("JobRecSetName");
-
-                return rv;
+                return base.Get<string>("JobRecSetName");
             }
 
             set
@@ -1887,9 +1885,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 // The comment is stored under JobRecSetMemo, the key the service calls and the
                 // snapshot use.
-                var rv = base.Get<string>("JobRecSetMemo");
-
-                return rv;
+                return base.Get<string>("JobRecSetMemo");
             }
 
             set

@@ -1387,8 +1387,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             get
             {
-                uint iFontSizeId = base.Get<uint>("PaginationFontSize");
-                return iFontSizeId;
+                return base.Get<uint>("PaginationFontSize");
             }
             set
             {
@@ -1569,8 +1568,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             get
             {
-                string itemstr = "(" + InternationalPreference.Current.CurrentUnit + ")";
-                return itemstr;
+                return "(" + InternationalPreference.Current.CurrentUnit + ")";
             }
         }
 
@@ -1584,8 +1582,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             get
             {
                 int iPageOffset_X = base.Get<int>("PaginationDistanceX");
-                string page_offset_x = InternationalPreference.Current.ConvertCepToUi(iPageOffset_X, 2);
-                return page_offset_x;
+                return InternationalPreference.Current.ConvertCepToUi(iPageOffset_X, 2);
             }
             set
             {
@@ -1605,8 +1602,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             get
             {
                 int iPageOffset_Y = base.Get<int>("PaginationDistanceY");
-                string page_offset_y = InternationalPreference.Current.ConvertCepToUi(iPageOffset_Y, 2);
-                return page_offset_y;
+                return InternationalPreference.Current.ConvertCepToUi(iPageOffset_Y, 2);
             }
             set
             {

@@ -159,8 +159,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 var list = new List<uint>();
                 list.AddRange(frontPages.Distinct());
                 list.AddRange(backPages.Distinct());
-                var dups = list.GroupBy(i => i).Any(g => g.Count() > 1);
-                return dups;
+                return list.GroupBy(i => i).Any(g => g.Count() > 1);
             }
         }
 

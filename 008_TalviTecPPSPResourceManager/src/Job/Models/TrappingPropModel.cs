@@ -1443,8 +1443,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             get
             {
-                string unit = "(" + InternationalPreference.Current.CurrentUnit + ")";
-                return unit;
+                return "(" + InternationalPreference.Current.CurrentUnit + ")";
             }
 
             set
@@ -1462,8 +1461,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 int value = this._trapNewItem.TrapWidth_Default;
                 // Stored widths are integers in internal units; they are converted to the current
                 // UI unit with three decimals for display.
-                string newValue = InternationalPreference.Current.ConvertCepToUi2(value, 3u);
-                return newValue;
+                return InternationalPreference.Current.ConvertCepToUi2(value, 3u);
             }
 
             set
@@ -1487,8 +1485,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             get
             {
                 int value = this._trapNewItem.TrapWidth_Black;
-                string newValue = InternationalPreference.Current.ConvertCepToUi2(value, 3u);
-                return newValue;
+                return InternationalPreference.Current.ConvertCepToUi2(value, 3u);
             }
 
             set
@@ -1849,8 +1846,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             get
             {
-                int nCount = this._trapNewItem.InkStyle_list.Length;
-                return nCount;
+                return this._trapNewItem.InkStyle_list.Length;
             }
 
             set

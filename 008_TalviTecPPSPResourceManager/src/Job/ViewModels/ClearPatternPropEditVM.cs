@@ -92,8 +92,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 uint value = _editModel.PaperSize;
-                string sValue = PaperSizeToString(value);
-                return sValue;
+                return PaperSizeToString(value);
             }
             set
             {
@@ -125,9 +124,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
         {
             // C# allows this cast for any uint, so a value with no named media size still reaches
             // EnumUtility.GetString unchanged.
-            string sValue = EnumUtility.GetString((CommonInfoEnum.COMM_MEDIA_SIZE)nValue);
-
-            return sValue;
+            return EnumUtility.GetString((CommonInfoEnum.COMM_MEDIA_SIZE)nValue);
         }
 
         public OpenFileSelectionViewModel FileSelection

@@ -170,9 +170,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 uint num = _editModel.PaperSize;
-                string PaperStr = PaperSizeToString(num);
-
-                return PaperStr;
+                return PaperSizeToString(num);
             }
             // Read-only detail; assignments from the view are discarded.
             set { }
@@ -250,9 +248,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                 // The division is done in double, so fractional kilobytes are kept. For example,
                 // 2560 bytes gives 2.5, shown as "2.5KB".
                 double num = (double)_editModel.FileSize / 1024;
-                string filesizeStr = num.ToString("0.#") + "KB";
-
-                return filesizeStr;
+                return num.ToString("0.#") + "KB";
             }
             set { }
         }
@@ -300,8 +296,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
         {
             get
             {
-                string num = _editModel.Account;
-                return num;
+                return _editModel.Account;
             }
             set { }
         }

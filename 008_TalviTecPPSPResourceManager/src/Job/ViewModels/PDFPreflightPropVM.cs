@@ -109,8 +109,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsDisable_AllFixes;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -128,8 +127,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsLogChanges;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -147,8 +145,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsReport_Font;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -166,8 +163,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsReport_Photo;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -185,8 +181,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsReport_Color;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -204,8 +199,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsReport_OPI;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -223,8 +217,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsReport_PageBox;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -241,8 +234,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsReport_OutputIntent;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -260,8 +252,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsEnable_ColorManagement;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -279,8 +270,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_DocFormat;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -298,8 +288,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_DocCompress;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -317,8 +306,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_DocInfo;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -335,8 +323,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_Security;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -354,8 +341,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_PageBoxLayout;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -373,8 +359,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_PageSize;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -391,8 +376,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_PageInfo;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -410,8 +394,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_PageZoom;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -429,8 +412,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_ScreenColor;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -447,8 +429,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_ProcessColor;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -466,8 +447,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_SpotColor;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -484,8 +464,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_MultiChannel;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -503,8 +482,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_ICCColor;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -522,8 +500,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_ColorRemap;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -541,8 +518,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_SpotColorRemap;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -559,8 +535,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_RenderParam;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -577,8 +552,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_Transparent;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -596,8 +570,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_FontType;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -615,8 +588,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_FontName;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -633,8 +605,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_FontStyle;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -652,8 +623,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_EmbeddedFonts;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -670,8 +640,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_Text;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -688,8 +657,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_LineArt;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -707,8 +675,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_ImagePos;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -725,8 +692,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_ImageReso;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -744,8 +710,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_ImageCompress;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -763,8 +728,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_OPI;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -781,8 +745,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_Layers;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -799,8 +762,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_Note;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -817,8 +779,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_Metadata;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -836,8 +797,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_PDFX;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -855,8 +815,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_PDFX_Color;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 
@@ -874,8 +833,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             get
             {
                 bool bValue = _pdfPropModel.IsCheck_ActionList;
-                System.Windows.Media.SolidColorBrush brush = CheckForeGroundColor(bValue);
-                return brush;
+                return CheckForeGroundColor(bValue);
             }
         }
 

@@ -159,8 +159,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 			get
 			{
 				uint nValue = _editModel.PaperSize;
-				string sValue = PaperSizeToString(nValue);
-				return sValue;
+				return PaperSizeToString(nValue);
 			}
 			set
 			{
