@@ -200,66 +200,66 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // numbers and DateTime.MinValue.
             if (props.item != null)
             {
-                foreach (var obj in props.item)
+                foreach (var pair in props.item)
                 {
                     // Keys are matched exactly and are case-sensitive. Unknown keys are skipped,
                     // so new server fields do not break parsing. If a key appears more than once,
                     // the last value wins.
-                    switch (obj.key)
+                    switch (pair.key)
                     {
                         case "FormName":
-                            this.FormName = (string)obj.val;
+                            this.FormName = (string)pair.val;
                             break;
                         case "FormJobId":
                             // The cast unboxes the value, so it must already be exactly a uint. A
                             // boxed int or long throws InvalidCastException, and a null value
                             // throws NullReferenceException.
-                            this.FormJobId = (uint)obj.val;
+                            this.FormJobId = (uint)pair.val;
                             break;
                         case "FormJobName":
-                            this.FormJobName = (string)obj.val;
+                            this.FormJobName = (string)pair.val;
                             break;
                         case "FormJobDataId":
-                            this.FormJobDataId = (uint)obj.val;
+                            this.FormJobDataId = (uint)pair.val;
                             break;
                         case "FormPaperSize":
-                            this.FormPaperSize = (uint)obj.val;
+                            this.FormPaperSize = (uint)pair.val;
                             break;
                         case "FormPageNum":
-                            this.FormPageNum = (uint)obj.val;
+                            this.FormPageNum = (uint)pair.val;
                             break;
                         case "FormOwner":
-                            this.FormOwner = (string)obj.val;
+                            this.FormOwner = (string)pair.val;
                             break;
                         case "FormFileType":
-                            this.FormFileType = (uint)obj.val;
+                            this.FormFileType = (uint)pair.val;
                             break;
                         case "FormInputDateTimeValue":
                             // A null value for a DateTime or any other value-type key throws here.
                             // For a string key, a null value simply sets the property to null.
-                            this.FormInputDateTimeValue = (DateTime)obj.val;
+                            this.FormInputDateTimeValue = (DateTime)pair.val;
                             break;
                         case "FormFileSize":
                             // The file size must arrive boxed as a ulong. A boxed uint is not
                             // converted and throws.
-                            this.FormFileSize = (ulong)obj.val;
+                            this.FormFileSize = (ulong)pair.val;
                             break;
                         case "FormApplication":
-                            this.FormApplication = (string)obj.val;
+                            this.FormApplication = (string)pair.val;
                             break;
                         case "FormStatus":
-                            this.FormStatus = (uint)obj.val;
+                            this.FormStatus = (uint)pair.val;
                             break;
                         case "FormAccount":
-                            this.FormAccount = (string)obj.val;
+                            this.FormAccount = (string)pair.val;
                             break;
                         case "FormRipData":
                             // This key is unboxed as int, unlike the uint keys, so the server must
                             // send it as a signed 32-bit value.
-                            this.FormRipData = (int)obj.val;
+                            this.FormRipData = (int)pair.val;
                             break;
                         case "FormColorType":
-                            this.FormColorType = (uint)obj.val;
+                            this.FormColorType = (uint)pair.val;
                             break;
                         // The folder name, icon, copy count, output date and protocol fields have
                         // no case here and are never set by this constructor.

@@ -173,7 +173,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             // Each clash moves to the next number; for example, if both the plain copy name and
             // number 1 exist, the result is number 2.
-            int num = 1;
+            int copyNumber = 1;
             // 读取一览表
             int listCount = _impModel.jobRecList.Count();
             string titel = string.Empty;
@@ -185,8 +185,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 // 只要存在同名文件就从头开始比较
                 if (_CopyJobRecListName_Dist.Equals(titel))
                 {
-                    _CopyJobRecListName_Dist = string.Format(ApplicationStrings.jobRes_copyName2, CopyJobRecListName_Src, num);
-                    num++;
+                    _CopyJobRecListName_Dist = string.Format(ApplicationStrings.jobRes_copyName2, CopyJobRecListName_Src, copyNumber);
+                    copyNumber++;
                     // Setting the index to -1 restarts the scan from the first row, so a new
                     // candidate is checked against every name again; the loop ends only once a
                     // full pass finds no match.

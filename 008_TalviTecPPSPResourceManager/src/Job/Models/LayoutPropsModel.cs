@@ -2190,18 +2190,18 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         private bool NeedUpdateLayout(PropDict dict)
         {
-            bool flag = true;
+            bool needUpdate = true;
             foreach (var pair in dict.item)
             {
                 if (!Contains(pair.key) || !object.Equals(pair.val, Get<object>(pair.key)))
                 {
                     if (ExclusionKey(pair.key))
                     {
-                        flag = false;
+                        needUpdate = false;
                     }
                 }
             }
-            return flag;
+            return needUpdate;
         }
 
         /// <summary>

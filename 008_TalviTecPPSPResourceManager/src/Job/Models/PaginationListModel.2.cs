@@ -91,8 +91,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             // Success needs both bRes and nDetail 0; any other nDetail is stored
                             // on the model for the caller to examine.
-                            int num = result.Length;
-                            if (num != 0)
+                            int count = result.Length;
+                            if (count != 0)
                             {
                                 var values = result.item.Cast<PropDict>().Select(x => new PaginationItemModel(x));
                                 this.Clear();

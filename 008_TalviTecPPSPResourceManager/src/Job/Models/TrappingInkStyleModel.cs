@@ -315,8 +315,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 retVal = _trapModel.AddInkList(dict);
                 if (retVal)
                 {
-                    int num = _trapModel.InkStyleList.Length;
-                    this._SelectIndex = num - 1;
+                    int inkCount = _trapModel.InkStyleList.Length;
+                    this._SelectIndex = inkCount - 1;
                 }
             }
             else

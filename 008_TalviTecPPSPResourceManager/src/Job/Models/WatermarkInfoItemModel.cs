@@ -28,15 +28,15 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             if (props.item != null)
             {
-                foreach (var obj in props.item)
+                foreach (var pair in props.item)
                 {
-                    switch (obj.key)
+                    switch (pair.key)
                     {
                         case "WatermarkJobName":
-                            this.WatermarkJobName = (string)obj.val;
+                            this.WatermarkJobName = (string)pair.val;
                             break;
                         case "WatermarkPaperSize":
-                            this.WatermarkPaperSize = (uint)obj.val;
+                            this.WatermarkPaperSize = (uint)pair.val;
                             break;
                     }
                 }

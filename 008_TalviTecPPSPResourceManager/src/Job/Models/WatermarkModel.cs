@@ -730,10 +730,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
       PropArray rsc_array = new PropArray();
 
-      object obj;
+      object loaded;
       // Any nonzero return is treated as no resource, and completed(false) is returned without
       // touching the list.
-      int ret = TalviTec.PPSP.Framework.FileAccessor.Load(TalviTec.PPSP.Framework.ResourceType.Watermark, out obj);
+      int ret = TalviTec.PPSP.Framework.FileAccessor.Load(TalviTec.PPSP.Framework.ResourceType.Watermark, out loaded);
       if (ret != 0)
       {
         /* no resource */
@@ -741,7 +741,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         return;
       }
 
-      rsc_array = (PropArray)obj;
+      rsc_array = (PropArray)loaded;
 
       if (rsc_array.Length != 0)
       {

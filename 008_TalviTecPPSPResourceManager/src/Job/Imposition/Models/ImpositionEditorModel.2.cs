@@ -661,11 +661,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Models
 
             if (bind.Is(BookBindingEnum.Method.Default))
             {
-                var num = CustomLayoutPropsHelper.GetNumberOfRelativePageByDuplex(CustomLayout.SheetList.NumberOfPages, Duplex);
+                var relativePageCount = CustomLayoutPropsHelper.GetNumberOfRelativePageByDuplex(CustomLayout.SheetList.NumberOfPages, Duplex);
 
                 // The default relative page count is capped at 2. For example, 4 becomes 2 and 1
                 // stays 1.
-                SetDefault("NumberOfRelativePage", num > 2 ? 2u : num);
+                SetDefault("NumberOfRelativePage", relativePageCount > 2 ? 2u : relativePageCount);
 
                 SetDefault("SheetDirection", CommonInfoEnum.COMM_SHEET_DIRECTION.UPPERLEFT);
 

@@ -1128,7 +1128,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 		{
 			get
 			{
-				bool flag = false;
+				bool supported = false;
 				switch (ItemType)
 				{
 				case LogicalItemTypes.PARTS_TYPE_LOGICAL_PAGE:
@@ -1147,13 +1147,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models
 				case LogicalItemTypes.PARTS_TYPE_BACK_MARK:
 				case LogicalItemTypes.PARTS_TYPE_CUT_MARK:
 				case LogicalItemTypes.PARTS_TYPE_BLANK:
-				flag = true;
+				supported = true;
 					break;
 				default:
-				flag = false;
+				supported = false;
 					break;
 				}
-				return flag;
+				return supported;
 			}
 		}
 
