@@ -39,6 +39,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
     /// </summary>
     public enum XyzRivMode : uint
     {
-        XYZ_RIVMODE_TMODE = 5    // RasterImageViewerModel.5.cs の「ハードの制限」モード "5" と同じとみなす
+        XYZ_RIVMODE_TMODE = 5    // RasterImageViewerModel.MiniFinisherImages.cs の「ハードの制限」モード "5" と同じとみなす
     }
 }

@@ -19,7 +19,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             return percent.ToString() + "%";
         }
 
-        #region 画面の状態 (フィールドは RasterImageViewerModel.9.cs、ビューモデルが読み書きする)
+        #region 画面の状態 (フィールドは RasterImageViewerModel.FieldsAndNativeImports.cs、ビューモデルが読み書きする)
 
         public bool CmykColorCorrectionSystem
         {
