@@ -156,8 +156,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                             if (ret)
                                             {
                                                 /* 登録 */
-                                                var list2 = vm.SelectedColorAdjustmentItems.Cast<ColorAdjustmentItemModel>().ToList();
-                                                vm.RegisterIntoUserTrcProp(list2);
+                                                var selectedItems = vm.SelectedColorAdjustmentItems.Cast<ColorAdjustmentItemModel>().ToList();
+                                                vm.RegisterIntoUserTrcProp(selectedItems);
                                             }
                                             else
                                             {

@@ -753,7 +753,7 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
         // unchanged text does nothing.
         var vm = (RasterImageViewerVM)this.DataContext;
         string enterMagni = string.Empty;
-        int num1 = 0;
+        int firstDigit = 0;
         if (!vm.Magnification.Equals(magnification))
         {
             // Empty input restores the previous value.
@@ -764,7 +764,7 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
             }
 
             // 数値判定
-            if (!int.TryParse(vm.Magnification.Substring(0, 1), out num1))
+            if (!int.TryParse(vm.Magnification.Substring(0, 1), out firstDigit))
             {
                 // The first character must be a digit, so input such as "x5" or "%" is rejected
                 // and the previous value restored.
