@@ -904,7 +904,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         // The algorithm array holds boxed uint ids. They are
                                         // turned into strings because the combo item values are
                                         // strings.
-                                        IEnumerable<string> algos = ((object[])tmpAlgo.item).Select(x => ((uint)x).ToString());
+                                        IEnumerable<string> algos = tmpAlgo.item.Select(x => ((uint)x).ToString());
                                         PropDict propAlgo = new PropDict();
                                         foreach (string paragraph in algos)
                                         {
@@ -1021,9 +1021,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                     }
                                     else
                                     {
-                                        if ((object[])arry.item != null)
+                                        if (arry.item != null)
                                         {
-                                            foreach (TalviTec.PPSP.PrintService.PropDict dic in (object[])arry.item)
+                                            foreach (TalviTec.PPSP.PrintService.PropDict dic in arry.item)
                                             {
                                                 if (this.OrgTargetFileName == dic.Get<string>("FileName"))
                                                 {
@@ -1153,7 +1153,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         PropArray warnNum = dict.Get<PropArray>("WarnList");
                         // Warning ids arrive as boxed uints and are turned into mismatch type
                         // names joined by commas.
-                        IEnumerable<uint> warns = ((object[])warnNum.item).Select(x => (uint)x);
+                        IEnumerable<uint> warns = warnNum.item.Select(x => (uint)x);
                         var sb = new StringBuilder();
                         int index = 0;
                         foreach (var c in warns)
@@ -1441,9 +1441,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         this.OrgTargetFileName = dict.Get<string>("TargetFileName");
                         // Unlike Load, this loop does not stop at the first match, so if names
                         // repeat, the last matching entry's locale name is used.
-                        if ((object[])props.Get<PropArray>("arryTargetFile").item != null)
+                        if (props.Get<PropArray>("arryTargetFile").item != null)
                         {
-                            foreach (TalviTec.PPSP.PrintService.PropDict dic in (object[])props.Get<PropArray>("arryTargetFile").item)
+                            foreach (TalviTec.PPSP.PrintService.PropDict dic in props.Get<PropArray>("arryTargetFile").item)
                             {
                                 if (this.OrgTargetFileName.Equals(dic.Get<string>("FileName")))
                                 {

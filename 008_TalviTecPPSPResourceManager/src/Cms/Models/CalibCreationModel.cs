@@ -479,7 +479,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 return;
             }
-            foreach (uint value in ((object[])array.item).Cast<uint>())
+            foreach (uint value in array.item.Cast<uint>())
             {
                 PropDict item = new PropDict();
                 item.Add("Value", value.ToString());
@@ -497,7 +497,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             {
                 return false;
             }
-            foreach (PropDict dictInfo in (object[])arry.item)
+            foreach (PropDict dictInfo in arry.item)
             {
                 if (OrgTargetFileName == dictInfo.Get<string>("FileName"))
                 {

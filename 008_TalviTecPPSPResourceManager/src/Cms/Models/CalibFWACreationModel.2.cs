@@ -719,7 +719,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                                     bool hasCalibAlgoValue = false;
                                     PropArray testArray = dict.Get<PropArray>("Algorithm");
                                     if(testArray != null && testArray.Length > 0) {
-                                        var testItems = ((object[])testArray.item).Select(x => ((UInt32)x).ToString());
+                                        var testItems = testArray.item.Select(x => ((UInt32)x).ToString());
                                         var testItemMode = new PropDict();
                                         foreach (string testInfo in testItems) {
                                             testItemMode = new PropDict();
@@ -806,7 +806,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                                     if (string.Empty.Equals(TargetFile)) {
                                         isConTargetFile = true;
                                     } else if(arry.item != null) {
-                                        foreach (PropDict dictInfo in (object[])arry.item) {
+                                        foreach (PropDict dictInfo in arry.item) {
                                             // The list is matched on the stored file name.
                                             // TargetFile is then replaced with the name shown for
                                             // the current locale.
@@ -838,7 +838,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                                             if (ResourceResult.OK == resultScan) {
                                                 Logger.Info("Get calib init data success.");
                                                 if (arryScan.item != null) {
-                                                    foreach (PropDict dictScanInfo in (object[])arryScan.item) {
+                                                    foreach (PropDict dictScanInfo in arryScan.item) {
                                                         if (ScanAdjustFile == dictScanInfo.Get<string>("FileName")) {
                                                             isConScan = true;
                                                             SelectedScanValue = SELECTED;
@@ -887,7 +887,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                                                     if (ResourceResult.OK == resultScan) {
                                                         Logger.Info("Get calib init data success.");
                                                         if(arryScan.item != null) {
-                                                            foreach (PropDict dictScanInfo in (object[])arryScan.item) {
+                                                            foreach (PropDict dictScanInfo in arryScan.item) {
                                                                 if (ScanAdjustFile.Equals(dictScanInfo.Get<string>("FileName"))) {
                                                                     isConScan = true;
                                                                     SelectedScanValue = SELECTED;
@@ -963,7 +963,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                     case ResourceResult.OK:{
                             if (dict.Contains("WarnList") && dict.Get<PropArray>("WarnList").Length > 0) {
                                 PropArray warnList = dict.Get<PropArray>("WarnList");
-                                var targetFileMismatchArray = ((object[])warnList.item).Select(x => ((UInt32)x));
+                                var targetFileMismatchArray = warnList.item.Select(x => ((UInt32)x));
                                 StringBuilder sb = new StringBuilder();
                                 int index = 0;
                                 foreach (var result in targetFileMismatchArray) {
@@ -1190,7 +1190,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                         // The loop has no break. If several list entries share the stored name,
                         // the last one sets the display name.
                         if(props.Get<PropArray>("arryTargetFile").item != null) {
-                            foreach (PropDict dictInfo in (object[])props.Get<PropArray>("arryTargetFile").item) {
+                            foreach (PropDict dictInfo in props.Get<PropArray>("arryTargetFile").item) {
                                 if (OrgTargetFileName.Equals(dictInfo.Get<string>("FileName"))) {
                                     isConTargetFile = true;
                                     TemplateItemModel model = new TemplateItemModel();

@@ -761,7 +761,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                                                 // a boxed uint. The number is turned into a string
                                                 // so it can be matched against the Value of the
                                                 // combo item.
-                                                IEnumerable<string> algorithmNos = ((object[])algorithms.item).Select(x => ((uint)x).ToString());
+                                                IEnumerable<string> algorithmNos = algorithms.item.Select(x => ((uint)x).ToString());
                                                 PropDict algorithmNV = new PropDict();
                                                 foreach (string algorithmNo in algorithmNos)
                                                 {
@@ -1015,7 +1015,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                             PropArray arry = dict.Get<PropArray>("WarnList");
                             // The cast assumes every entry in WarnList is a boxed uint. Any other
                             // element type throws inside the callback.
-                            IEnumerable<uint> warnLists = ((object[])arry.item).Select(x => (uint)x);
+                            IEnumerable<uint> warnLists = arry.item.Select(x => (uint)x);
                             StringBuilder messageStr = new StringBuilder();
                             foreach (uint id in warnLists)
                             {

@@ -119,7 +119,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             // arry.item must be an object[] whose elements are PropDict. Each
                             // element is wrapped in a CalibFileItemModel, so an empty array leaves
                             // FileList empty but still signals the change.
-                            foreach (PropDict s in (object[])arry.item)
+                            foreach (PropDict s in arry.item)
                             {
                                 FileList.Add(new CalibFileItemModel(s));
                             }

@@ -78,7 +78,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             // Each element must be a PropDict, otherwise the cast throws inside
                             // the callback.
-                            foreach (PropDict item in (object[])arry.item)
+                            foreach (PropDict item in arry.item)
                             {
                                 _fileList.Add(new CalibFileItemModel(item));
                             }

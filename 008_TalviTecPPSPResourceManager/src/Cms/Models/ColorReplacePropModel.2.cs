@@ -178,14 +178,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // gives 3 replacements. An empty array makes cnt - 1 equal -1 and the
                         // index throws.
                         int cnt = array.Length;
-                        if (((PropDict)((object[])array.item)[cnt - 1]).Contains("Comment"))
+                        if (((PropDict)array.item[cnt - 1]).Contains("Comment"))
                         {
-                            Comment = ((PropDict)((object[])array.item)[cnt - 1]).Get<string>("Comment");
+                            Comment = ((PropDict)array.item[cnt - 1]).Get<string>("Comment");
                             cnt--;
                         }
                         for (int i = 0; i < cnt; i++)
                         {
-                            ColorReplacementListItemModel model = new ColorReplacementListItemModel((PropDict)((object[])array.item)[i]);
+                            ColorReplacementListItemModel model = new ColorReplacementListItemModel((PropDict)array.item[i]);
                             // Marks each entry as loaded from a stored replacement set rather than
                             // added in the dialog.
                             model.IsFromColorReplace = true;

@@ -1064,7 +1064,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // TonerRegulateSelected to "200".
             IsStandardChecked = true;
             // PCFNames
-            IEnumerable<object> objs = from x in (object[])(dict.Get<PropArray>("PCFNames")).item select x;
+            IEnumerable<object> objs = from x in (dict.Get<PropArray>("PCFNames")).item select x;
             // Names are appended, so each call adds to whatever the list already holds.
             foreach (string str in objs)
             {
@@ -1088,7 +1088,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             if (dict.Contains("PCFTonerLimit"))
             {
-                objs = from x in (object[])(dict.Get<PropArray>("PCFTonerLimit")).item select x;
+                objs = from x in (dict.Get<PropArray>("PCFTonerLimit")).item select x;
             }
             // Each limit is appended as a UInt32 in the order received.
             foreach (UInt32 str in objs)

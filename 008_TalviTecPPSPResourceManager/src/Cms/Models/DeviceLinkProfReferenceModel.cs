@@ -418,7 +418,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // element of another type throws inside the callback before completed is
                     // called.
                     IEnumerable<object> pcfNames =
-                        from item in (object[])dict.Get<PropArray>("PCFNames").item
+                        from item in dict.Get<PropArray>("PCFNames").item
                         select item;
                     foreach (string str in pcfNames)
                     {
@@ -442,7 +442,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     // Read but never used. The cast still runs, so a missing or non-array
                     // PCFTonerLimit entry fails the load.
                     IEnumerable<object> pcfTonerLimit =
-                        from item in (object[])dict.Get<PropArray>("PCFTonerLimit").item
+                        from item in dict.Get<PropArray>("PCFTonerLimit").item
                         select item;
                     // Asks for the toner limit of the first device's PCF file. This request is not
                     // awaited, so completed(true) below can run before
@@ -590,7 +590,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // do.
             PrinterConfigFiles.Clear();
             IEnumerable<object> pcfNames =
-                from item in (object[])dict.Get<PropArray>("PCFNames").item
+                from item in dict.Get<PropArray>("PCFNames").item
                 select item;
             foreach (string str in pcfNames)
             {
@@ -621,7 +621,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             this.TonerRegulateSelected = dict.Get<string>("TonerRegulateSelected");
             // Read only as a check. The value is not stored.
             IEnumerable<object> pcfTonerLimit =
-                from item in (object[])dict.Get<PropArray>("PCFTonerLimit").item
+                from item in dict.Get<PropArray>("PCFTonerLimit").item
                 select item;
             this.TargetAdjustChecked = dict.Get<bool>("TargetAdjustChecked");
             this.BrightnessSlider = dict.Get<short>("BrightnessSlider");

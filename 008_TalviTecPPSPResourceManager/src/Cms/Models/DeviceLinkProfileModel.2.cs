@@ -469,7 +469,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         // notification, so the view shows no items.
                         if (arr.Length != 0)
                         {
-                            var items = ((object[])(arr.item)).Select(x => new DeviceLinkProfileItemModel((PropDict)x, IsLocalDataMode));
+                            var items = arr.item.Select(x => new DeviceLinkProfileItemModel((PropDict)x, IsLocalDataMode));
                             foreach (var item in items)
                             {
                                 switch (item.Type.ToString())
@@ -512,7 +512,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                         if (array.Length != 0)
                         {
-                            var items = ((object[])(array.item)).Select(x => new DeviceLinkProfileItemModel((PropDict)x, false));
+                            var items = array.item.Select(x => new DeviceLinkProfileItemModel((PropDict)x, false));
                             foreach (var item in items)
                             {
                                 switch (item.Type.ToString())

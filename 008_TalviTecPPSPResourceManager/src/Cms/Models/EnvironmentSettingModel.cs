@@ -161,7 +161,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     _backgroundColor = new ObservableCollection<EnvironmentSettingItemModel<PreviewBgcolorKind>>();
 
                     //表示するコンボボックス内容作成
-                    var items = from x in (object[])this.BackgroundColorArray.item
+                    var items = from x in this.BackgroundColorArray.item
                                 select new EnvironmentSettingItemModel<PreviewBgcolorKind>((PropDict)x);
 
                     _backgroundColor.Clear();
@@ -191,7 +191,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     _navigatorColor = new ObservableCollection<EnvironmentSettingItemModel<NaviBorderColorKind>>();
 
                     //表示するコンボボックス内容作成
-                    var items = from x in (object[])this.NavigatorColorArray.item
+                    var items = from x in this.NavigatorColorArray.item
                                 select new EnvironmentSettingItemModel<NaviBorderColorKind>((PropDict)x);
 
                     _navigatorColor.Clear();

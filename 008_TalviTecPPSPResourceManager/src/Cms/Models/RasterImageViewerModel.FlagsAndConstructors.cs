@@ -895,7 +895,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                         // The handler is removed as soon as the matching entry
                                         // fails the HaveRun test; a listed job with HaveRun 2, or
                                         // no entry at all, leaves everything as is.
-                                        foreach (PropDict job in (object[])ary.item)
+                                        foreach (PropDict job in ary.item)
                                         {
                                             uint id = job.Get<uint>("Id");
                                             uint haveRip = job.Get<uint>("HaveRun");
@@ -961,7 +961,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 if (ary.item != null)
                                 {
                                     bool isHaveRip = false;
-                                    foreach (PropDict job in (object[])ary.item)
+                                    foreach (PropDict job in ary.item)
                                     {
                                         uint id = job.Get<uint>("Id");
                                         // Any entry with the same id counts as still present, so

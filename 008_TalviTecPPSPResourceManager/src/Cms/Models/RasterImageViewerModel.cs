@@ -502,7 +502,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                 // Each element of the PropArray's item array must be a PropDict, because the cast
                 // inside the projection otherwise throws during enumeration in the loop below.
-                IEnumerable<ColorConcentrationItemModel> pDict = ((object[])p.item).Select<object, ColorConcentrationItemModel>(x =>
+                IEnumerable<ColorConcentrationItemModel> pDict = p.item.Select<object, ColorConcentrationItemModel>(x =>
                 {
                     return new ColorConcentrationItemModel((PropDict)x);
                 });

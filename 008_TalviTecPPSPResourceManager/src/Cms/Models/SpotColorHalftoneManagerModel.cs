@@ -155,7 +155,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     if (array.Length != 0)
                     {
                         IEnumerable<SpotColorHalftoneManagerListItemModel> values = from PropDict x
-                                                              in (object[])array.item
+                                                              in array.item
                                                                                     select new SpotColorHalftoneManagerListItemModel(x);
                         // Only the quota page selects in advance; if several items share the name,
                         // the last one stays selected.

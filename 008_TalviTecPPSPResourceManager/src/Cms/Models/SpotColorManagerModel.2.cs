@@ -220,7 +220,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         {
                             //at first, get TintCurveName
                             String tintCurveName =
-                                ((PropDict)((object[])aryOrigin.item)[0]).Get<string>("TintCurveName");
+                                ((PropDict)aryOrigin.item[0]).Get<string>("TintCurveName");
                             // Both collections are emptied before the refill so that a reload does
                             // not append to the previous results.
                             SpotColorOriginCollection.Clear();
@@ -231,7 +231,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                 // Each entry gets the header's tint curve name so it can tell a
                                 // default curve from a custom one.
                                 SpotColorListItemModel spotColor = new SpotColorListItemModel(
-                                    (PropDict)((object[])aryOrigin.item)[j], tintCurveName);
+                                    (PropDict)aryOrigin.item[j], tintCurveName);
 
                                 // Entries with an empty SpotColorName are built but not listed.
                                 // They still take part in the pre-selection match below.
@@ -308,7 +308,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                     {
                                                         //at first, get TintCurveName
                                                         String tintCurveName =
-                                                            ((PropDict)((object[])array.item)[0]).Get<string>("TintCurveName");
+                                                            ((PropDict)array.item[0]).Get<string>("TintCurveName");
                                                         SpotColorOriginCollection.Clear();
                                                         SpotColorCurrentCollection.Clear();
                                                         SpotColorListItemModel itemSelected = null;
@@ -317,7 +317,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                                         for (int i = 1; i < array.Length; i++)
                                                         {
                                                             SpotColorListItemModel spotColor = new SpotColorListItemModel(
-                                                                (PropDict)((object[])array.item)[i], tintCurveName);
+                                                                (PropDict)array.item[i], tintCurveName);
 
                                                             if (!String.Empty.Equals(spotColor.SpotColorName))
                                                             {

@@ -734,13 +734,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 if (result == ServiceResult.OK)
                 {
                     //TintCurveName
-                    string tintCurveName = ((PropDict)((object[])aryOrigin.item)[0]).Get<string>("TintCurveName");
+                    string tintCurveName = ((PropDict)aryOrigin.item[0]).Get<string>("TintCurveName");
                     this._spotColorOriginCollection.Clear();
                     // Element 0 of the reply carries only the shared TintCurveName; the spot
                     // colours start at index 1.
                     for (int i = 1; i < aryOrigin.Length; i++)
                     {
-                        var item = new SpotColorListItemModel((PropDict)((object[])aryOrigin.item)[i], tintCurveName);
+                        var item = new SpotColorListItemModel((PropDict)aryOrigin.item[i], tintCurveName);
                         this._spotColorOriginCollection.Add(item);
                     }
 

@@ -633,14 +633,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 if (result == ServiceResult.OK)
                 {
                     //TintCurveName
-                    string tintCurveName = ((PropDict)((object[])aryOrigin.item)[0]).Get<string>("TintCurveName");
+                    string tintCurveName = ((PropDict)aryOrigin.item[0]).Get<string>("TintCurveName");
                     this._spotColorOriginCollection.Clear();
                     // Element 0 of the reply holds only the TintCurveName shared by every entry,
                     // so the spot colours are read from index 1 onward, each built with that curve
                     // name.
                     for (int i = 1; i < aryOrigin.Length; i++)
                     {
-                        var item = new SpotColorListItemModel((PropDict)((object[])aryOrigin.item)[i], tintCurveName);
+                        var item = new SpotColorListItemModel((PropDict)aryOrigin.item[i], tintCurveName);
                         this._spotColorOriginCollection.Add(item);
                     }
 

@@ -576,11 +576,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 if (resultTarget == ResourceResult.OK)
                 {
-                    if ((object[])arry.item != null)
+                    if (arry.item != null)
                     {
                         // The target counts as existing only if a file with the same original name
                         // appears in the printer's current target list.
-                        foreach (PropDict prop in (object[])arry.item)
+                        foreach (PropDict prop in arry.item)
                         {
                             if(this.OrgTargetFileName == prop.Get<string>("FileName"))
                             {

@@ -1528,7 +1528,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         // below fails.
                         if (arry.item != null)
                         {
-                            foreach (PropDict dictTarget in (object[])arry.item)
+                            foreach (PropDict dictTarget in arry.item)
                             {
                                 // The target is matched by its original file name, not by the
                                 // display name.
@@ -1828,7 +1828,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         PropArray array = dict.Get<PropArray>("WarnList");
                         // Warning IDs arrive as boxed uint values and are cast back to the
                         // mismatch enum only to get their display text.
-                        var list = from x in (object[])array.item select (uint)x;
+                        var list = from x in array.item select (uint)x;
                         StringBuilder builder = new StringBuilder();
                         int index = 0;
 

@@ -794,7 +794,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         {
                             // The chosen target must still exist on the server. The match is on
                             // OrgTargetFileName, not on the display name held in TargetFile.
-                            foreach (PropDict itemDt in (object[])arry.item)
+                            foreach (PropDict itemDt in arry.item)
                             {
                                 if (OrgTargetFileName == itemDt.Get<string>("FileName"))
                                 {
@@ -842,7 +842,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                     {
                                         if (arryScan.item != null)
                                         {
-                                            foreach (PropDict itemDt in (object[])arryScan.item)
+                                            foreach (PropDict itemDt in arryScan.item)
                                             {
                                                 if (ScanAdjustFile == itemDt.Get<string>("FileName"))
                                                 {

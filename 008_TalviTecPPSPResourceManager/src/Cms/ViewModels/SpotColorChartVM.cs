@@ -169,7 +169,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
                         tempItem.SelectedCategoryType = (uint)SpotType.SpotType_ALL;
                         SpotColorCategoryAllInfo.Add(tempItem);
                         var categoryQuery =
-                             from object x in (object[])(array.item)
+                             from object x in array.item
                              select new SpotColorCategoryItemModel((PropDict)x);
                         int i = 0;
                         bool isSelected = false;

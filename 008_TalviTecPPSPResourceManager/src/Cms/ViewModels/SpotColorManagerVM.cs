@@ -368,14 +368,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         if (result == ServiceResult.OK)
                         {
                             // 从0开始的第一个数据存储TintCurveName。
-                            string tintCurveName = ((PropDict)((object[])aryOrigin.item)[0]).Get<string>("TintCurveName");
+                            string tintCurveName = ((PropDict)aryOrigin.item[0]).Get<string>("TintCurveName");
                             this.model.SpotColorCurrentCollection.Clear();
                             this.model.SpotColorOriginCollection.Clear();
 
                             //把从1开始的数据类型放到集合中
                             for (int i = 1; i < aryOrigin.Length; i++)
                             {
-                                SpotColorListItemModel temp = new SpotColorListItemModel((PropDict)((object[])aryOrigin.item)[i], tintCurveName);
+                                SpotColorListItemModel temp = new SpotColorListItemModel((PropDict)aryOrigin.item[i], tintCurveName);
 
                                 // 且如果spot色名不为空，设定要素
                                 if (!string.Empty.Equals(temp.SpotColorName))
@@ -412,14 +412,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                             if (ret == ServiceResult.OK)
                                             {
                                                 // 从0开始的第一个数据存储TintCurveName。
-                                                string tintCurveName = ((PropDict)((object[])arry.item)[0]).Get<string>("TintCurveName");
+                                                string tintCurveName = ((PropDict)arry.item[0]).Get<string>("TintCurveName");
                                                 this.model.SpotColorCurrentCollection.Clear();
                                                 this.model.SpotColorOriginCollection.Clear();
 
                                                 //把从1开始的数据类型放到集合中
                                                 for (int i = 1; i < arry.Length; i++)
                                                 {
-                                                    SpotColorListItemModel temp = new SpotColorListItemModel((PropDict)((object[])arry.item)[i], tintCurveName);
+                                                    SpotColorListItemModel temp = new SpotColorListItemModel((PropDict)arry.item[i], tintCurveName);
 
                                                     // 且如果spot色名不为空，设定要素
                                                     if (!string.Empty.Equals(temp.SpotColorName))
@@ -779,7 +779,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         allModel.SelectedCategoryType = 4;
                         SpotColorCategoryAllInfo.Add(allModel);
 
-                        var datas = ((object[])array.item).Select(x => new SpotColorCategoryItemModel((PropDict)x));
+                        var datas = array.item.Select(x => new SpotColorCategoryItemModel((PropDict)x));
                         int j = 0;
                         foreach (SpotColorCategoryItemModel item in datas)
                         {

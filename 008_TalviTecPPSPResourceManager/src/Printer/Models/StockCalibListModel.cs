@@ -30,7 +30,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                 this.Clear();
                 if (arry.item != null)
                 {
-                    foreach (PropDict s in (object[])arry.item)
+                    foreach (PropDict s in arry.item)
                     {
                         this.Add(new StockCalibListItemModel(s));
                     }

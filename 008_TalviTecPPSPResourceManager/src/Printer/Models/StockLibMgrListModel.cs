@@ -260,7 +260,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                           {
                               this.Clear();
 
-                              var list = ( from PropDict p in (object[])result.item
+                              var list = ( from PropDict p in result.item
                                            select new StockResourceListItemModel( (PropDict)p ) );
 
                               foreach( StockResourceListItemModel p in list )
@@ -306,7 +306,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                           {
                               this.Clear();
 
-                              var list = ( from PropDict p in (object[])result.item
+                              var list = ( from PropDict p in result.item
                                            select new StockResourceListItemModel( (PropDict)p ) );
 
                               foreach( StockResourceListItemModel p in list )

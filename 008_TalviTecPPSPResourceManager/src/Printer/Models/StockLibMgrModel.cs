@@ -264,7 +264,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             // the load still reports success.
             if (ary.Length != 0)
             {
-                IEnumerable<StockResourceListItemModel> vals = from x in (object[])ary.item select new StockResourceListItemModel((PropDict)x);
+                IEnumerable<StockResourceListItemModel> vals = from x in ary.item select new StockResourceListItemModel((PropDict)x);
 
                 // Cleared only after the file loaded, so a failed read keeps the current list.
                 StockList.Clear();

@@ -59,7 +59,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                     if (count != 0)
                     {
                        ///// copy to TrayListModel
-                        IEnumerable<TrayListItemModel> resource = ((object[])result.item).Select(
+                        IEnumerable<TrayListItemModel> resource = result.item.Select(
                             x => new TrayListItemModel((PropDict)x));
 
                         foreach (TrayListItemModel t in resource)

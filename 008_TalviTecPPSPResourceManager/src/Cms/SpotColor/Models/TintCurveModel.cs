@@ -276,7 +276,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
                 PropArray a = this.TintCurveInformation;
                 // One item per non-spot color type, each seeded with its own default control
                 // points.
-                IEnumerable<TintCurveItemModel> b = from PropDict x in (object[])a.item
+                IEnumerable<TintCurveItemModel> b = from PropDict x in a.item
                                                     select new TintCurveItemModel(x);
 
                 this._colorCollection.Clear();
@@ -304,7 +304,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
         {
             ObservableCollectionWithSort<ControlPointItem> c = new ObservableCollectionWithSort<ControlPointItem>();
 
-            IEnumerable<ControlPointItem> a = from PropDict x in (object[])array.item
+            IEnumerable<ControlPointItem> a = from PropDict x in array.item
                                               select new ControlPointItem(x);
 
             c.Clear();
@@ -365,7 +365,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models
                     this.Collection[0].ControlPointCollection.Clear();
                     if (array.Length != 0)
                     {
-                        IEnumerable<ControlPointItem> a = from PropDict x in (object[])array.item
+                        IEnumerable<ControlPointItem> a = from PropDict x in array.item
                                    select new ControlPointItem(x);
                         foreach (ControlPointItem point in a)
                         {
