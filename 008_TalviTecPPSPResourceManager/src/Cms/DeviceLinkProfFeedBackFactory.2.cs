@@ -144,7 +144,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                     SetOKButtonStatus(!String.IsNullOrEmpty(model.ColorDataFileName) && !String.IsNullOrEmpty(model.FeedBackName));
 
                     // Kept for the Loaded handler, which runs after this callback.
-                    _model = (DeviceLinkProfFeedBackModel)model;
+                    _model = model;
                     // Error boxes wait until the view has loaded so they appear over the dialog.
                     this._dialogView.Loaded += new RoutedEventHandler(_dialogView_Loaded);
                 }

@@ -882,7 +882,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                             PropDict propACQS = new PropDict();
                                             propACQS = new PropDict();
                                             propACQS.Add<string>("Value", ((uint)CEP_MEASURETOOL.CALIB_MEASURETOOL_ACQS_INTERNAL).ToString());
-                                            propACQS.Add<string>("Name", EnumUtility.GetString((CEP_MEASURETOOL)CEP_MEASURETOOL.CALIB_MEASURETOOL_ACQS_INTERNAL));
+                                            propACQS.Add<string>("Name", EnumUtility.GetString(CEP_MEASURETOOL.CALIB_MEASURETOOL_ACQS_INTERNAL));
                                             this.MesDeviceItems.Add(new CalibComboboxItemModel(propACQS));
                                             break;
                                     }

@@ -967,7 +967,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models {
                                 StringBuilder sb = new StringBuilder();
                                 int index = 0;
                                 foreach (var result in targetFileMismatchArray) {
-                                    sb.Append(EnumUtility.GetString((CalibCalcMismatchType)((UInt32)result)));
+                                    sb.Append(EnumUtility.GetString((CalibCalcMismatchType)result));
                                     // The comma is skipped only after the entry in the last
                                     // position.
                                     if (++index < warnList.Length) {

@@ -535,7 +535,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 // The conversion always uses the EA engine, whatever the device's real engine is.
                 // If nothing matches, convertType stays at NONE.
                 MediaTypeInfoConverter.ConvertMediaTypeInfoToEnum(convertTarget, out convertType, UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_EA);
-                PaperType = EnumUtility.GetString<CommonInfoEnum.COMM_CONV_MEDIA_TYPE>((CommonInfoEnum.COMM_CONV_MEDIA_TYPE)convertType);
+                PaperType = EnumUtility.GetString<CommonInfoEnum.COMM_CONV_MEDIA_TYPE>(convertType);
             }
         }
     }

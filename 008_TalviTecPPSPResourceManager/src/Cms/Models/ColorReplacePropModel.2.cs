@@ -274,7 +274,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             props.Add("Name", this.Name);
             props.Add("Comment", this.Comment);
-            props.Add("DataGridCount", (Int32)Replacements.Count);
+            props.Add("DataGridCount", Replacements.Count);
             props.Add("OriginalName", this._originalName);
             // Starts false, so that the first save reports a name clash or a resource in use. A
             // confirmed retry sets it true.
@@ -293,14 +293,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 {
                     // In type 0 means RGB, sent as integers. Anything that is not RGB is sent as
                     // type 1 with CMYK values as floats.
-                    dictColorSubstData.Add("InType" + i.ToString(), (Int32)0);
+                    dictColorSubstData.Add("InType" + i.ToString(), 0);
                     dictColorSubstData.Add("InValueR" + i.ToString(), (Int32)Replacements[i].InValues[ColorTypeIndex.r]);
                     dictColorSubstData.Add("InValueG" + i.ToString(), (Int32)Replacements[i].InValues[ColorTypeIndex.g]);
                     dictColorSubstData.Add("InValueB" + i.ToString(), (Int32)Replacements[i].InValues[ColorTypeIndex.b]);
                 }
                 else
                 {
-                    dictColorSubstData.Add("InType" + i.ToString(), (Int32)1);
+                    dictColorSubstData.Add("InType" + i.ToString(), 1);
                     dictColorSubstData.Add("InValueC" + i.ToString(), (Single)Replacements[i].InValues[ColorTypeIndex.c]);
                     dictColorSubstData.Add("InValueM" + i.ToString(), (Single)Replacements[i].InValues[ColorTypeIndex.m]);
                     dictColorSubstData.Add("InValueY" + i.ToString(), (Single)Replacements[i].InValues[ColorTypeIndex.y]);
@@ -311,7 +311,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 // display RGB.
                 if (Replacements[i].OutType == ColorType.CMYK)
                 {
-                    dictColorSubstData.Add("OutType" + i.ToString(), (Int32)1);
+                    dictColorSubstData.Add("OutType" + i.ToString(), 1);
                     dictColorSubstData.Add("OutValueC" + i.ToString(), (Single)Replacements[i].OutValues[ColorTypeIndex.c]);
                     dictColorSubstData.Add("OutValueM" + i.ToString(), (Single)Replacements[i].OutValues[ColorTypeIndex.m]);
                     dictColorSubstData.Add("OutValueY" + i.ToString(), (Single)Replacements[i].OutValues[ColorTypeIndex.y]);
@@ -319,7 +319,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
                 else
                 {
-                    dictColorSubstData.Add("OutType" + i.ToString(), (Int32)2);
+                    dictColorSubstData.Add("OutType" + i.ToString(), 2);
                     dictColorSubstData.Add("spotName" + i.ToString(), Replacements[i].SpotName);
                     // The colour channel goes through its string form and back to an int, so the
                     // value is sent as an Int32 like the input RGB values.
@@ -328,7 +328,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     dictColorSubstData.Add("OutValueB" + i.ToString(), int.Parse(Replacements[i].OutColorValues.B.ToString()));
                 }
 
-                dictColorSubstData.Add("AcceptableValue" + i.ToString(), (Int32)Replacements[i].AcceptableValue);
+                dictColorSubstData.Add("AcceptableValue" + i.ToString(), Replacements[i].AcceptableValue);
             }
 
             props.Add("ColorSubstData", dictColorSubstData);

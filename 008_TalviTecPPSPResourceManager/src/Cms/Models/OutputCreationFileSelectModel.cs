@@ -26,7 +26,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// Server is the default source until the caller sets SourceType, so Apply stores the
         /// server folder unless LOCAL was chosen.
         /// </summary>
-        private FileSelectionSourceType _sourceType = (FileSelectionSourceType)FileSelectionSourceType.Server;
+        private FileSelectionSourceType _sourceType = FileSelectionSourceType.Server;
 
         /// <summary>
         /// Initialize Constructor

@@ -260,7 +260,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         _autoClose = true;
                         // The raw status int is forwarded so the factory can tell an error from a
                         // cancel failure.
-                        _factory.SetFactoryProps(String.Empty, (int)e.args.Get<int>("Status"));
+                        _factory.SetFactoryProps(String.Empty, e.args.Get<int>("Status"));
                     }
                     break;
             }

@@ -167,7 +167,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             readyParameters.Add(JOBTYPE_KEY, (int)this._jobType);
             readyParameters.Add(NUMOFCOPIES_KEY, this._numOfCopies);
             readyParameters.Add(DUPLEXMODE_KEY, this._duplexMode);
-            readyParameters.Add("RivPageNo", (int)this._pageNo);
+            readyParameters.Add("RivPageNo", this._pageNo);
             readyParameters.Add("ClientUniqueID", SystemConfiguration.Current.ClientUniqueID);
             readyParameters.Add(TRCFILEPATH_KEY, trcFilePath);
 
@@ -302,7 +302,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             uint jobid = e.args.Get<uint>("Id");
             if (jobid == this._outJobId)
             {
-                var statusVal = (JobStatus)e.args.Get<JobStatus>("Status");
+                var statusVal = e.args.Get<JobStatus>("Status");
                 if (statusVal == JobStatus.Completed)
                 {
                     // Set before Close so that RasterImageInPrintWindowClose, if reached from the

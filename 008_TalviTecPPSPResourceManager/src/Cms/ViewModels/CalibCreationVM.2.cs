@@ -1564,7 +1564,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                     {
                                         // Cancel is recognised by comparing the returned object's
                                         // text with the enum name.
-                                        if (filePath != null && filePath.ToString().Equals(((PROGRESS_RESULT)PROGRESS_RESULT.CANCEL).ToString()))
+                                        if (filePath != null && filePath.ToString().Equals(PROGRESS_RESULT.CANCEL.ToString()))
                                         {
                                             Logger.Warn("Calib start calc cancel.");
                                             this._isOpening = false;
@@ -1588,16 +1588,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                             {
                                                 if (ret == true)
                                                 {
-                                                    colorParamater.autoNegotiation = ((ColorInfo)ColorInfo.No).ToString();
+                                                    colorParamater.autoNegotiation = ColorInfo.No.ToString();
                                                     colorParamater.meterType = this.MesDevice;
                                                     colorParamater.outputType = colorReader.GetOutputType(this.MesDevice);
-                                                    colorParamater.strip = ((ColorStrip)ColorStrip.Spot).ToString();
-                                                    colorParamater.lab = ((ColorInfo)ColorInfo.Yes).ToString();
-                                                    colorParamater.density = ((ColorDensity)ColorDensity.T).ToString();
-                                                    colorParamater.spectrum = ((ColorInfo)ColorInfo.No).ToString();
+                                                    colorParamater.strip = ColorStrip.Spot.ToString();
+                                                    colorParamater.lab = ColorInfo.Yes.ToString();
+                                                    colorParamater.density = ColorDensity.T.ToString();
+                                                    colorParamater.spectrum = ColorInfo.No.ToString();
                                                     colorParamater.chart = chartType;
-                                                    colorParamater.saveAndExit = ((ColorInfo)ColorInfo.Yes).ToString();
-                                                    colorParamater.measuredValues = ((ColorInfo)ColorInfo.Yes).ToString();
+                                                    colorParamater.saveAndExit = ColorInfo.Yes.ToString();
+                                                    colorParamater.measuredValues = ColorInfo.Yes.ToString();
 
                                                     // This replaces the adapter used for the chart-type
                                                     // query with one built from the completed
@@ -1960,18 +1960,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     // number. Cancel ends the flow with success but no file name.
                     viewFactory.ShowDialog((resultRet, RepeatFbNum) =>
                     {
-                        if (((BUTTON_TYPE)BUTTON_TYPE.CANCEL).ToString().Equals(resultRet))
+                        if (BUTTON_TYPE.CANCEL.ToString().Equals(resultRet))
                         {
                             callback.Invoke(true, null);
                         }
                         else
                         {
-                            if (((BUTTON_TYPE)BUTTON_TYPE.PREVSAVE).ToString().Equals(resultRet))
+                            if (BUTTON_TYPE.PREVSAVE.ToString().Equals(resultRet))
                             {
                                 /// Create is end.
                                 IsPrevSave = true;
                             }
-                            else if (((BUTTON_TYPE)BUTTON_TYPE.SAVE).ToString().Equals(resultRet))
+                            else if (BUTTON_TYPE.SAVE.ToString().Equals(resultRet))
                             {
                                 /// Save is end.
                                 IsPrevSave = false;
@@ -2021,7 +2021,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                     {
                                         callback.Invoke(true, (string)fileName);
                                     }
-                                    else if (((BUTTON_TYPE)BUTTON_TYPE.RETURN).ToString().Equals(saveRet))
+                                    else if (BUTTON_TYPE.RETURN.ToString().Equals(saveRet))
                                     {
                                         // Return re-runs the calculation with isReturn set and no
                                         // progress dialog, then shows the results again. The

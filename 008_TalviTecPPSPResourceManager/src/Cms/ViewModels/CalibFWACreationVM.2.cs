@@ -1160,7 +1160,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 if (result != null)
                 {
-                    TargetFile = (string)result;
+                    TargetFile = result;
                     // TargetFile must be set before OrgTargetFileName. The TargetFile setter
                     // clears the scan file when the name changes.
                     OrgTargetFileName = ((CalibFileItemModel)dict).FileName;
@@ -1213,7 +1213,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 if (result != null)
                 {
-                    ScanAdjustFile = (string)result;
+                    ScanAdjustFile = result;
                 }
             }, this.ScanAdjustFile);
         }
@@ -1258,23 +1258,23 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // millimetres, while the message still shows the preference's unit text.
             if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_mm)
             {
-                pageWidth = InternationalPreference.Current.ConvertCepToMm((int)Width, 2);
-                pageHeight = InternationalPreference.Current.ConvertCepToMm((int)Height, 2);
+                pageWidth = InternationalPreference.Current.ConvertCepToMm(Width, 2);
+                pageHeight = InternationalPreference.Current.ConvertCepToMm(Height, 2);
             }
             else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_inch)
             {
-                pageWidth = InternationalPreference.Current.ConvertCepToInch((int)Width, 2);
-                pageHeight = InternationalPreference.Current.ConvertCepToInch((int)Height, 2);
+                pageWidth = InternationalPreference.Current.ConvertCepToInch(Width, 2);
+                pageHeight = InternationalPreference.Current.ConvertCepToInch(Height, 2);
             }
             else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_pt)
             {
-                pageWidth = InternationalPreference.Current.ConvertCepToPt((int)Width, 2);
-                pageHeight = InternationalPreference.Current.ConvertCepToPt((int)Height, 2);
+                pageWidth = InternationalPreference.Current.ConvertCepToPt(Width, 2);
+                pageHeight = InternationalPreference.Current.ConvertCepToPt(Height, 2);
             }
             else
             {
-                pageWidth = InternationalPreference.Current.ConvertCepToMm((int)Width, 2);
-                pageHeight = InternationalPreference.Current.ConvertCepToMm((int)Height, 2);
+                pageWidth = InternationalPreference.Current.ConvertCepToMm(Width, 2);
+                pageHeight = InternationalPreference.Current.ConvertCepToMm(Height, 2);
             }
 
             AsyncMessage.ShowErrorMessage(null, "calib_prtPapsizeTooSmall_error", pageWidth, InternationalPreference.Current.CurrentUnit, pageHeight);

@@ -289,7 +289,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             get
             {
-                return (int)this._model.CopyCount;
+                return this._model.CopyCount;
             }
             set
             {

@@ -84,7 +84,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                 // Reads only the first device entry; throws if DeviceInfo.Items is empty. The FWA
                 // button shows only for an FWA engine.
-                if ((UPD_ENGINE)DeviceInfo.Items[0].EngineType == UPD_ENGINE.FWA) return Visibility.Visible;
+                if (DeviceInfo.Items[0].EngineType == UPD_ENGINE.FWA) return Visibility.Visible;
                 else return Visibility.Collapsed;
             }
         }
@@ -96,7 +96,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             get
             {
                 // Same first-entry rule as the FWA button; visible only for a platen engine.
-                if ((UPD_ENGINE)DeviceInfo.Items[0].EngineType == UPD_ENGINE.PLATEN) return Visibility.Visible;
+                if (DeviceInfo.Items[0].EngineType == UPD_ENGINE.PLATEN) return Visibility.Visible;
                 else return Visibility.Collapsed;
             }
         }

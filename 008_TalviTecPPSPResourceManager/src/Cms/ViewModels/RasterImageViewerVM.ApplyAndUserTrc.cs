@@ -198,7 +198,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 int colorSettingValue = 0;
                 if (int.TryParse(SelectedColorSettingValue, out colorSettingValue))
                 {
-                    if ((int)SelectedColorSetting.ALTERNATELY != (int)colorSettingValue)
+                    if ((int)SelectedColorSetting.ALTERNATELY != colorSettingValue)
                     {
                         CurrentPreView = string.Empty;
                         return;

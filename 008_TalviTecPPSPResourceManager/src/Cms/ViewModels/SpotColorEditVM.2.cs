@@ -2014,7 +2014,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         {
                             deleteIndex++;
 
-                            var dedtTime = (TimeSpan)((labValueList[i + 1].startTime) - (labValueList[i].startTime));
+                            var dedtTime = (labValueList[i + 1].startTime) - (labValueList[i].startTime);
 
                             if (dedtTime.TotalMilliseconds > diffValue)
                                 break;

@@ -80,7 +80,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                             || item.Comment.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1);
                     };
                 }
-                return (FilteredCollection<ColorResourceListItemModel>)_filteredList;
+                return _filteredList;
             }
         }
 

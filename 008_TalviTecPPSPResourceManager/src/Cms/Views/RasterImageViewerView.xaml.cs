@@ -1505,7 +1505,7 @@ public partial class RasterImageViewerView : TalviTec.PPSP.Controls.UserControl
                             // ページが同一の場合、何もしない。
                             return;
                         }
-                        else if (tempPageNo > (int)vm.PageCount || tempPageNo <= 0)
+                        else if (tempPageNo > vm.PageCount || tempPageNo <= 0)
                         {
                             //無効ページ数
                             buttonInvalidFlg = true;

@@ -1054,7 +1054,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             // Progress is the share of items already taken off the export queue. Example: 10 items
             // with 7 left gives (10-7)*100/10 = 30. The divisor is the count given to the
             // constructor, so with no items this line divides by zero.
-            this.BusyStateProgressValue = (int)((fileItemsTotalNum - exportItemList.Count) * 100 / fileItemsTotalNum);
+            this.BusyStateProgressValue = (fileItemsTotalNum - exportItemList.Count) * 100 / fileItemsTotalNum;
             this.BusyStateText = string.Format(MessageStrings.common_resource_export_progress, (fileItemsTotalNum - exportItemList.Count).ToString(), fileItemsTotalNum.ToString());
         }
 

@@ -813,7 +813,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             }
             set
             {
-                string convert_value = (string)value;
+                string convert_value = value;
                 int i = 0;
                 // The converted value is cast to uint, so a negative result from the conversion
                 // wraps to a large unsigned size instead of failing.
@@ -832,7 +832,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             }
             set
             {
-                string convert_value = (string)value;
+                string convert_value = value;
                 int i = 0;
                 i = InternationalPreference.Current.ConvertUiToCep(convert_value);
                 _paperNewItem.nPaperSizeHeight = (uint)i;
@@ -872,7 +872,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             }
             set
             {
-                Boolean convert_value = (Boolean)value;
+                Boolean convert_value = value;
 
                 if (convert_value)
                 {
@@ -909,7 +909,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             }
             set
             {
-                Boolean convert_value = (Boolean)value;
+                Boolean convert_value = value;
 
                 if (convert_value)
                 {

@@ -261,7 +261,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                               this.Clear();
 
                               var list = ( from PropDict p in result.item
-                                           select new StockResourceListItemModel( (PropDict)p ) );
+                                           select new StockResourceListItemModel( p ) );
 
                               foreach( StockResourceListItemModel p in list )
                               {
@@ -307,7 +307,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                               this.Clear();
 
                               var list = ( from PropDict p in result.item
-                                           select new StockResourceListItemModel( (PropDict)p ) );
+                                           select new StockResourceListItemModel( p ) );
 
                               foreach( StockResourceListItemModel p in list )
                               {

@@ -2423,7 +2423,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             // unsupported character each add their own error.
             idepageInfo = (UInt32)codePage.CodePage;
 
-            ServiceLocator.SystemSetting.CheckDBCSLeadByteEx((uint)idepageInfo, name, (result2, isDBCS, noSuport) =>
+            ServiceLocator.SystemSetting.CheckDBCSLeadByteEx(idepageInfo, name, (result2, isDBCS, noSuport) =>
             {
                 if (result2 != ServiceResult.OK)
                 {

@@ -36,7 +36,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Views
                 if (result)
                 {
                     //IOTのミミックにてエンジンタイプによって処理を変更する
-                    EngineType eEngine = (EngineType)DeviceInfo.Items[0].EngineType;   // IOTのエンジンタイプ取得
+                    EngineType eEngine = DeviceInfo.Items[0].EngineType;   // IOTのエンジンタイプ取得
                     // Only the first entry of DeviceInfo.Items decides which branch runs.
                     if (eEngine == EngineType.PHENIX)
                     {

@@ -123,7 +123,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
             {
                 Logger.Error("RscSet Backup Progress Error:{0}", Result);
                 _pDlg.Close();
-                this.ShowErrorDialog((int)ErrCode);   // #4134 MODIFY
+                this.ShowErrorDialog(ErrCode);   // #4134 MODIFY
 
                 // Status is set to Error just above, so this check is always true and the
                 // server-side backup is always cancelled after a progress error.

@@ -61,7 +61,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
             // ResourceSetComment
             dict.Add<string>("ResourceSetComment", (item != null) ? item.Comment : "");
             // ResourceSetDateTimeValue
-            dict.Add<int>("ResourceSetDateTimeValue", (item != null) ? (int)((DateTime)item.UpdateTime).ToFileTime() : (int)0);
+            dict.Add<int>("ResourceSetDateTimeValue", (item != null) ? (int)((DateTime)item.UpdateTime).ToFileTime() : 0);
             // PaperSize
             dict.Add<uint>("PaperSize", (uint)((item != null) ? (int)item.PaperSize : (int)PAPERSIZE.FXA4));
             // IBM_CharCode
