@@ -1087,8 +1087,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             DateTime d1 = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
             DateTime d2 = System.DateTime.UtcNow;
             TimeSpan span = d2.Subtract(d1);
-            ulong updatetime = (ulong)span.TotalSeconds;
-            return updatetime;
+            return (ulong)span.TotalSeconds;
         }
         /// <summary>
         /// Ｃｍｓプロパティーを編集

@@ -145,8 +145,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 {
                     // An unrecognised pixel type yields an empty image rather than null, so
                     // bindings still receive a BitmapImage.
-                    BitmapImage ans = new BitmapImage();
-                    return ans;
+                    return new BitmapImage();
                 }
             }
         }

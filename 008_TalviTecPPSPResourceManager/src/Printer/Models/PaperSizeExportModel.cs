@@ -1023,8 +1023,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
         {
             get
             {
-                string tmp = this._PaperSizeName;
-                return tmp;
+                return this._PaperSizeName;
             }
             set
             {

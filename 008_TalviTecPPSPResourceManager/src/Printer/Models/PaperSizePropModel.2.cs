@@ -808,8 +808,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                 // Sizes are stored as unsigned integers in printer units. The getter formats them
                 // for the current UI unit with 2 decimals.
                 int ConvertStr = (int)_paperNewItem.nPaperSizeWidth;
-                string ConvertRet = InternationalPreference.Current.ConvertCepToUi(ConvertStr, 2);
-                return ConvertRet;
+                return InternationalPreference.Current.ConvertCepToUi(ConvertStr, 2);
             }
             set
             {
@@ -827,8 +826,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             get
             {
                 int ConvertStr = (int)_paperNewItem.nPaperSizeHeight;
-                string ConvertRet = InternationalPreference.Current.ConvertCepToUi(ConvertStr, 2);
-                return ConvertRet;
+                return InternationalPreference.Current.ConvertCepToUi(ConvertStr, 2);
             }
             set
             {
@@ -845,8 +843,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
             {
                 // The unit is shown in parentheses, for example "(mm)" when CurrentUnit is "mm".
                 // The setter is empty, so bindings can only read it.
-                string ConvertRet = "(" + InternationalPreference.Current.CurrentUnit + ")";
-                return ConvertRet;
+                return "(" + InternationalPreference.Current.CurrentUnit + ")";
             }
             set
             {

@@ -71,8 +71,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
         private string _StockName = "";
         public string StockName {
             get {
-                string ret = _StockName;                
-                return ret;
+                return _StockName;
             }
             set {
                 _StockName = value;
