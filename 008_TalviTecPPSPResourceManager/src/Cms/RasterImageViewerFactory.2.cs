@@ -75,7 +75,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             if (LockJob)
             {
                 // Delay Progress
-                ShowRIVProgsessBar(14);
+                ShowRIVProgsessBar(RasterImageViewerModel.STEPS_COUNT);
 
                 // ProgressStatus records the current step. The lock callback and the load callback
                 // read it to detect a cancel from the progress dialog.
@@ -151,7 +151,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             else
             {
                 // Delay Progress
-                ShowRIVProgsessBar(14);
+                ShowRIVProgsessBar(RasterImageViewerModel.STEPS_COUNT);
 
                 // Without locking, loading starts at once and no close handler unlocks anything.
                 _model.ProgressStatus = (int)RIV_STATUS.RIV_START_RIVMODELLOAD;

@@ -372,7 +372,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // The status is reset to Ready before the dialog opens, so a cancel left over from
                 // an earlier move cannot carry into this one.
                 vm.PageMoveProgressStatus = (int)RIV_STATUS.RIV_START_OPENED;
-                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, 14);
+                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, RasterImageViewerModel.STEPS_COUNT);
     
                 // The callback only records a cancel. Moving to another page is left to
                 // CheckUserAdjust, which can see the Cancel status.
@@ -461,7 +461,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // The cancel status is reset and the progress dialog is started in the same way as
                 // in the first-page command.
                 vm.PageMoveProgressStatus = (int)RIV_STATUS.RIV_START_OPENED;
-                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, 14);
+                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, RasterImageViewerModel.STEPS_COUNT);
                 vm._model.rivProgressFactory.ShowDialog(
                         (string res, Object prop) =>
                         {
@@ -541,7 +541,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // The cancel status is reset and the progress dialog is started in the same way as
                 // in the other page commands.
                 vm.PageMoveProgressStatus = (int)RIV_STATUS.RIV_START_OPENED;
-                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, 14);
+                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, RasterImageViewerModel.STEPS_COUNT);
                 vm._model.rivProgressFactory.ShowDialog(
                         (string res, Object prop) =>
                         {
@@ -619,7 +619,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 // The cancel status is reset and the progress dialog is started in the same way as
                 // in the other page commands.
                 vm.PageMoveProgressStatus = (int)RIV_STATUS.RIV_START_OPENED;
-                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, 14);
+                vm._model.rivProgressFactory = new RIVProgressFactory(true, false, RasterImageViewerModel.STEPS_COUNT);
                 vm._model.rivProgressFactory.ShowDialog(
                         (string res, Object prop) =>
                         {
