@@ -148,7 +148,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                         // never breaks, so if several entries match, the last one sets FixedForm,
                         // w and h. If none matches, the original width and length are used as a
                         // custom size.
-                        bool flag = false;
+                        bool sizeFound = false;
                         foreach (var mediaSize in PaperSizeInfo.Current.EnabledPaperSizes)
                         {
                             if ((int)mediaSize.PaperSizeValue == this.OrgPaperSizeType)
@@ -156,10 +156,10 @@ namespace TalviTec.PPSP.JobProperty.Models
                                 this.FixedForm = ((int)mediaSize.PaperSizeValue).ToString();
                                 w = mediaSize.nPaperSizeWidth;
                                 h = mediaSize.nPaperSizeHeight;
-                                flag = true;
+                                sizeFound = true;
                             }
                         }
-                        if (!flag)
+                        if (!sizeFound)
                         {
                             this.FixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                             w = (uint)this.OrgPaperSizeWidth;
@@ -432,7 +432,7 @@ namespace TalviTec.PPSP.JobProperty.Models
                     }
                     else
                     {
-                        bool flag = false;
+                        bool sizeFound = false;
                         foreach (var mediaSize in PaperSizeInfo.Current.EnabledPaperSizes)
                         {
                             if ((int)mediaSize.PaperSizeValue == this.OrgPaperSizeType)
@@ -440,10 +440,10 @@ namespace TalviTec.PPSP.JobProperty.Models
                                 this.FixedForm = ((int)mediaSize.PaperSizeValue).ToString();
                                 w = mediaSize.nPaperSizeWidth;
                                 h = mediaSize.nPaperSizeHeight;
-                                flag = true;
+                                sizeFound = true;
                             }
                         }
-                        if (!flag)
+                        if (!sizeFound)
                         {
                             this.FixedForm = ((int)CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM).ToString();
                             w = (uint)this.OrgPaperSizeWidth;

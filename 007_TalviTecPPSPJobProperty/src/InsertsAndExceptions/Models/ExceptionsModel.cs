@@ -291,32 +291,32 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
 
                 item.Value = sRang;
 
-                int flag = sRang.IndexOf("-");
-                if (flag < 0)
+                int dashIndex = sRang.IndexOf("-");
+                if (dashIndex < 0)
                 {
                     try { item.Max = int.Parse(sRang); }
                     catch { break; }
                     item.Min = int.Parse(sRang);
                 }
-                if (flag == 0)
+                if (dashIndex == 0)
                 {
-                    try { item.Max = int.Parse(sRang.Substring(flag + 1)); }
+                    try { item.Max = int.Parse(sRang.Substring(dashIndex + 1)); }
                     catch { break; }
                     item.Min = SpecialPagesItemModel.EXCEPTION_MIN_PAGERANGE;
                     item.Value = item.Min + "-" + item.Max;
                 }
-                if (flag > 0)
+                if (dashIndex > 0)
                 {
-                    if (flag == (sRang.Length - 1))
+                    if (dashIndex == (sRang.Length - 1))
                     {
                         try { item.Max = SpecialPagesItemModel.EXCEPTION_MAX_PAGERANGE; }
                         catch { break; }
-                        item.Min = int.Parse(sRang.Substring(0, flag));
+                        item.Min = int.Parse(sRang.Substring(0, dashIndex));
                     }
                     else
                     {
-                        item.Min = int.Parse(sRang.Substring(0, flag));
-                        try { item.Max = int.Parse(sRang.Substring(flag + 1)); }
+                        item.Min = int.Parse(sRang.Substring(0, dashIndex));
+                        try { item.Max = int.Parse(sRang.Substring(dashIndex + 1)); }
                         catch { break; }
                         if ((item.Max - item.Min) == 0)
                         {
@@ -342,32 +342,32 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
 
             item.Value = str;
 
-            int flag = str.IndexOf("-");
-            if (flag < 0)
+            int dashIndex = str.IndexOf("-");
+            if (dashIndex < 0)
             {
                 try { item.Max = int.Parse(str); }
                 catch { return null; }
                 item.Min = int.Parse(str);
             }
-            if (flag == 0)
+            if (dashIndex == 0)
             {
-                try { item.Max = int.Parse(str.Substring(flag + 1)); }
+                try { item.Max = int.Parse(str.Substring(dashIndex + 1)); }
                 catch { return null; }
                 item.Min = SpecialPagesItemModel.EXCEPTION_MIN_PAGERANGE;
                 item.Value = item.Min + "-" + item.Max;
             }
-            if (flag > 0)
+            if (dashIndex > 0)
             {
-                if (flag == (str.Length - 1))
+                if (dashIndex == (str.Length - 1))
                 {
                     try { item.Max = SpecialPagesItemModel.EXCEPTION_MAX_PAGERANGE; }
                     catch { return null; }
-                    item.Min = int.Parse(str.Substring(0, flag));
+                    item.Min = int.Parse(str.Substring(0, dashIndex));
                 }
                 else
                 {
-                    item.Min = int.Parse(str.Substring(0, flag));
-                    try { item.Max = int.Parse(str.Substring(flag + 1)); }
+                    item.Min = int.Parse(str.Substring(0, dashIndex));
+                    try { item.Max = int.Parse(str.Substring(dashIndex + 1)); }
                     catch { return null; }
                     if ((item.Max - item.Min) == 0)
                     {

@@ -471,18 +471,18 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                 IndexPage = InsertsPage;
             }
 
-            int index = 0;
+            int beforePosition = 0;
             // Page text is chosen by the literal strings "0" and "1"; a position that is neither
             // leaves Page and InsertsIndex unchanged.
-            if (index.ToString().Equals(InsertsPosition))
+            if (beforePosition.ToString().Equals(InsertsPosition))
             {
                 InsertsIndex = 0;
                 Page = EnumStrings.XYZ_SPECIAL_PAGE_BEFORE;
             }
             else
             {
-                int index2 = 1;
-                if (index2.ToString().Equals(InsertsPosition))
+                int afterPosition = 1;
+                if (afterPosition.ToString().Equals(InsertsPosition))
                 {
                     InsertsIndex = InsertsPage;
                     Page = String.Format(JobPropertyStrings.InsertPage_Page_After, InsertsPage.ToString());

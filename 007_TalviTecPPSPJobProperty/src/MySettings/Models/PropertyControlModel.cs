@@ -310,13 +310,13 @@ namespace TalviTec.PPSP.JobProperty.MySettings.Models
         /// </summary>
         private string MakeCategory(string str)
         {
-            string[] str2 = str.Split('.');
+            string[] segments = str.Split('.');
             XElement hierarchySettingsElement = _itemsReader.GetItemsSettingsRoot("TabItems");
 
             string Title1, Title2, Title3;
 
-            XElement itemGroupElement = GetItemGroup(hierarchySettingsElement, str2[0].Remove(str2[0].LastIndexOf('_')));
-            if ((Title1 = GetResource(itemGroupElement, str2[0])) == null)
+            XElement itemGroupElement = GetItemGroup(hierarchySettingsElement, segments[0].Remove(segments[0].LastIndexOf('_')));
+            if ((Title1 = GetResource(itemGroupElement, segments[0])) == null)
             {
                 return TalviTec.PPSP.Foundation.Resources.Messages.JobProperty.JobPropertyStrings.Summary_GroupingTitle_Others;
             }
@@ -325,18 +325,18 @@ namespace TalviTec.PPSP.JobProperty.MySettings.Models
             // through Summary_GroupingTitle_2, and four or more use the first three through
             // Summary_GroupingTitle_3. For "T_1.I_2", only group "T" and its item "T_1" are looked
             // up.
-            if (str2.Length > 2)
+            if (segments.Length > 2)
             {
-                itemGroupElement = GetItemGroup(hierarchySettingsElement, str2[1].Remove(str2[1].LastIndexOf('_')));
-                if ((Title2 = GetResource(itemGroupElement, str2[1])) == null)
+                itemGroupElement = GetItemGroup(hierarchySettingsElement, segments[1].Remove(segments[1].LastIndexOf('_')));
+                if ((Title2 = GetResource(itemGroupElement, segments[1])) == null)
                 {
                     return TalviTec.PPSP.Foundation.Resources.Messages.JobProperty.JobPropertyStrings.Summary_GroupingTitle_Others;
                 }
 
-                if (str2.Length > 3)
+                if (segments.Length > 3)
                 {
-                    itemGroupElement = GetItemGroup(hierarchySettingsElement, str2[2].Remove(str2[2].LastIndexOf('_')));
-                    if ((Title3 = GetResource(itemGroupElement, str2[2])) == null)
+                    itemGroupElement = GetItemGroup(hierarchySettingsElement, segments[2].Remove(segments[2].LastIndexOf('_')));
+                    if ((Title3 = GetResource(itemGroupElement, segments[2])) == null)
                     {
                         return TalviTec.PPSP.Foundation.Resources.Messages.JobProperty.JobPropertyStrings.Summary_GroupingTitle_Others;
                     }
