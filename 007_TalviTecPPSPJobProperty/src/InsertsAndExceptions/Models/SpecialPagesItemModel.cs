@@ -471,7 +471,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                 IndexPage = InsertsPage;
             }
 
-            int beforePosition = 0;
+            int beforePosition = (int)AddInsertsCoverViewModel.SequenceBeforeOrAfter.Before;
             // Page text is chosen by the literal strings "0" and "1"; a position that is neither
             // leaves Page and InsertsIndex unchanged.
             if (beforePosition.ToString().Equals(InsertsPosition))
@@ -481,7 +481,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
             }
             else
             {
-                int afterPosition = 1;
+                int afterPosition = (int)AddInsertsCoverViewModel.SequenceBeforeOrAfter.After;
                 if (afterPosition.ToString().Equals(InsertsPosition))
                 {
                     InsertsIndex = InsertsPage;
