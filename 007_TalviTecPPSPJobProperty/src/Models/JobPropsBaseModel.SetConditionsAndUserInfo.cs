@@ -762,8 +762,7 @@ namespace TalviTec.PPSP.JobProperty.Models
 							// "3" or "True".
 							if( item.Attribute( XName.Get( "Value" ) ).Value == value.ToString() )
 							{
-								var resource = _getResourceSting( item.Attribute( XName.Get( "Resource" ) ).Value.Split( '.' ) );
-								return resource;
+								return _getResourceSting( item.Attribute( XName.Get( "Resource" ) ).Value.Split( '.' ) );
 							}
 						}
 						// When an Enum exists but no item matches, the search moves on to any
@@ -776,13 +775,11 @@ namespace TalviTec.PPSP.JobProperty.Models
 						// only for an Option without an Enum.
 						if( value.ToString() == true.ToString() )
 						{
-							var resource = JobPropertyStrings.common_check_on;
-							return resource;
+							return JobPropertyStrings.common_check_on;
 						}
 						else
 						{
-							var resource = JobPropertyStrings.common_check_off;
-							return resource;
+							return JobPropertyStrings.common_check_off;
 						}
 					}
 				}

@@ -204,8 +204,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
         /// </summary>
         public ClearCoatType CreateClearCoatTypeViewModel()
         {
-            ClearCoatType viewModel = new ClearCoatType(this.Model);
-            return viewModel;
+            return new ClearCoatType(this.Model);
         }
 
         /// <summary>
