@@ -517,9 +517,9 @@ namespace TalviTec.PPSP.JobProperty.MySettings.Models
             }
 
             // current itself can be the checkbox, as when a unit's Content is the checkbox.
-            if (((DependencyObject)current is TalviTec.PPSP.Controls.CheckBox))
+            if (current is TalviTec.PPSP.Controls.CheckBox)
             {
-                TalviTec.PPSP.Controls.CheckBox tmp = ((DependencyObject)current as TalviTec.PPSP.Controls.CheckBox);
+                TalviTec.PPSP.Controls.CheckBox tmp = current as TalviTec.PPSP.Controls.CheckBox;
 
                 if (propertyItem != null)
                 {
