@@ -80,7 +80,7 @@ namespace TalviTec.PPSP.Portability
 
         public object Data
         {
-            get { return (object)GetValue(DataProperty); }
+            get { return GetValue(DataProperty); }
             set { SetValue(DataProperty, value); }
         }
 

@@ -52,7 +52,7 @@ namespace TalviTec.PPSP.Portability.Controls
             {
                 // Percent signs are removed before parsing, so "75%" gives 75 while "abc" gives
                 // null; parsing follows the current culture.
-                string tempText = (string)Text.Replace("%", "");
+                string tempText = Text.Replace("%", "");
                 double doubleValue = 0.0;
                 if (double.TryParse(tempText, out doubleValue) == false)
                 {

@@ -51,7 +51,7 @@ namespace TalviTec.PPSP.Portability.Controls
         /// <value>ガイド部のオブジェクトを示す値。</value>
         public object CurrentGuide
         {
-            get { return (object)GetValue(CurrentGuideProperty); }
+            get { return GetValue(CurrentGuideProperty); }
             set { this.SetValue(CurrentGuideProperty, value); }
         }
 
@@ -68,7 +68,7 @@ namespace TalviTec.PPSP.Portability.Controls
         /// <value>コンテンツ部のオブジェクトを示す値。</value>
         public object CurrentContent
         {
-            get { return (object)GetValue(CurrentContentProperty); }
+            get { return GetValue(CurrentContentProperty); }
             set { this.SetValue(CurrentContentProperty, value); }
         }
 
@@ -136,7 +136,7 @@ namespace TalviTec.PPSP.Portability.Controls
         /// <value>前ボタン面のコマンドパラメーターを示す値。</value>
         public object PreviousStepCommandParameter
         {
-            get { return (object)GetValue(PreviousStepCommandParameterProperty); }
+            get { return GetValue(PreviousStepCommandParameterProperty); }
             set { this.SetValue(PreviousStepCommandParameterProperty, value); }
         }
 
@@ -204,7 +204,7 @@ namespace TalviTec.PPSP.Portability.Controls
         /// <value>次ボタン面のコマンドパラメーターを示す値。</value>
         public object NextStepCommandParameter
         {
-            get { return (object)GetValue(NextStepCommandParameterProperty); }
+            get { return GetValue(NextStepCommandParameterProperty); }
             set { this.SetValue(NextStepCommandParameterProperty, value); }
         }
 
@@ -272,7 +272,7 @@ namespace TalviTec.PPSP.Portability.Controls
         /// <value>完了ボタン面のコマンドパラメーターを示す値。</value>
         public object FinishCommandParameter
         {
-            get { return (object)GetValue(FinishCommandParameterProperty); }
+            get { return GetValue(FinishCommandParameterProperty); }
             set { this.SetValue(FinishCommandParameterProperty, value); }
         }
 

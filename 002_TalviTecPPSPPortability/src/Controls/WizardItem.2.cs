@@ -46,7 +46,7 @@ namespace TalviTec.PPSP.Portability.Controls
             }
             set
             {
-                SetValue(IsProcessedProperty, (bool)value);
+                SetValue(IsProcessedProperty, value);
                 // Switches state with transitions on every assignment, even when the value is
                 // unchanged.
                 UpdateVisualState(true);
@@ -66,7 +66,7 @@ namespace TalviTec.PPSP.Portability.Controls
         {
             get
             {
-                return (object)GetValue(GuideProperty);
+                return GetValue(GuideProperty);
             }
             set
             {
@@ -87,7 +87,7 @@ namespace TalviTec.PPSP.Portability.Controls
         {
             get
             {
-                return (object)GetValue(StepHeaderProperty);
+                return GetValue(StepHeaderProperty);
             }
             set
             {
@@ -111,7 +111,7 @@ namespace TalviTec.PPSP.Portability.Controls
         {
             get
             {
-                return (object)GetValue(PreviousStepButtonFaceProperty);
+                return GetValue(PreviousStepButtonFaceProperty);
             }
             set
             {
@@ -155,7 +155,7 @@ namespace TalviTec.PPSP.Portability.Controls
         {
             get
             {
-                return (object)GetValue(PreviousStepCommandParameterProperty);
+                return GetValue(PreviousStepCommandParameterProperty);
             }
             set
             {
@@ -180,7 +180,7 @@ namespace TalviTec.PPSP.Portability.Controls
         {
             get
             {
-                return (object)GetValue(NextStepButtonFaceProperty);
+                return GetValue(NextStepButtonFaceProperty);
             }
             set
             {
@@ -224,7 +224,7 @@ namespace TalviTec.PPSP.Portability.Controls
         {
             get
             {
-                return (object)GetValue(NextStepCommandParameterProperty);
+                return GetValue(NextStepCommandParameterProperty);
             }
             set
             {

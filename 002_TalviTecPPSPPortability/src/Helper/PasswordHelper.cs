@@ -67,7 +67,7 @@ namespace TalviTec.PPSP.Portability.Helper
 			PasswordBox passwordBox = sender as PasswordBox;
 			passwordBox.PasswordChanged -= PasswordChanged;
 
-			if (!(bool)GetIsUpdating(passwordBox))
+			if (!GetIsUpdating(passwordBox))
 			{
 				passwordBox.Password = (string)e.NewValue;
 			}
