@@ -114,7 +114,7 @@ namespace TalviTec.PPSP.Controls
             {
                 var item = base.SelectedItem as AccordionSelectorItem;
 
-                var content = item.SelectionContent as ListBoxSelector;
+                var content = item.SelectionContent;
                 if (content.Items.Count > 0)
                 {
                     content.SelectedIndex = 0;

@@ -65,7 +65,7 @@ namespace TalviTec.PPSP.Controls
             object parent = this;
             while (parent != null)
             {
-                parent = TalviTec.PPSP.Controls.Helper.Reflection.ObjectExproler.GetParent(parent) as object;
+                parent = TalviTec.PPSP.Controls.Helper.Reflection.ObjectExproler.GetParent(parent);
                 if (parent is UserControl)
                 {
                     UserControl userControl = parent as UserControl;

@@ -55,7 +55,7 @@ namespace TalviTec.PPSP.Controls
         /// </summary>
         public object ItemSelected
         {
-            get { return (object)GetValue(ItemSelectedProperty); }
+            get { return GetValue(ItemSelectedProperty); }
             set { SetValue(ItemSelectedProperty, value); }
         }
 

@@ -25,7 +25,7 @@ namespace TalviTec.PPSP.Controls
         /// </summary>
         public object BindableHeader
         {
-            get { return (object)GetValue(BindableHeaderProperty); }
+            get { return GetValue(BindableHeaderProperty); }
             set { SetValue(BindableHeaderProperty, value); }
         }
 

@@ -35,7 +35,7 @@ namespace TalviTec.PPSP.Controls
         {
             // The cast is never null here, because the property is registered only on this type.
             DataGridTemplateColumn ctrl = d as DataGridTemplateColumn;
-            ctrl.Header = d.GetValue(BindableHeaderProperty) as object;
+            ctrl.Header = d.GetValue(BindableHeaderProperty);
         }
 
         #endregion

@@ -35,7 +35,7 @@ namespace TalviTec.PPSP.Controls
         {
             get
             {
-                return (object)GetValue(TitleProperty);
+                return GetValue(TitleProperty);
             }
 
             set

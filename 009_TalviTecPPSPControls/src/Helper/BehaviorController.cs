@@ -134,7 +134,7 @@ namespace TalviTec.PPSP.Controls.Helper
             object parent = this.control;
             while (parent != null)
             {
-                parent = ObjectExproler.GetParent(parent) as object;
+                parent = ObjectExproler.GetParent(parent);
                 if (parent is UserControl)
                 {
                     UserControl userControl = parent as UserControl;
@@ -176,7 +176,7 @@ namespace TalviTec.PPSP.Controls.Helper
             // UIElement, and keys pressed anywhere inside it reach this handler.
             while (parent != null)
             {
-                parent = ObjectExproler.GetParent(parent) as object;
+                parent = ObjectExproler.GetParent(parent);
                 if (parent is UIElement)
                 {
                     uiElement = parent as UIElement;
