@@ -342,7 +342,7 @@ namespace TalviTec.PPSP.Framework
                 {
                     if (array.Length != 0)
                     {
-                        foreach (PropDict dict in (object[])array.item)
+                        foreach (PropDict dict in array.item)
                         {
                             string work = "";
                             foreach (PropKeyValue pair in dict.item)

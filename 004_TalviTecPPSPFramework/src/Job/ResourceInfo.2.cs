@@ -27,7 +27,7 @@ namespace TalviTec.PPSP.Framework.Job
 
             for (int i = 0; i < size; i++)
             {
-                PropDict resourceRecord = (PropDict)((object[])resourceSets.item)[i];
+                PropDict resourceRecord = (PropDict)resourceSets.item[i];
 
                 ResourceInfo info = new ResourceInfo();
                 ResourceInfo.Items.Add(info);

@@ -119,7 +119,7 @@ namespace TalviTec.PPSP.Framework.Platform
             {
                 // Each array element must be a PropDict, or the cast throws partway through and
                 // leaves the lists half built.
-                var stdFontDict = (PropDict)((object[])stdArray.item)[idx];
+                var stdFontDict = (PropDict)stdArray.item[idx];
                 stdfonts.Add(new FontItemModel(stdFontDict));
             }
 
@@ -129,7 +129,7 @@ namespace TalviTec.PPSP.Framework.Platform
 
             for (int idx = 0; idx < optArray.Length; ++idx)
             {
-                var optFontDict = (PropDict)((object[])optArray.item)[idx];
+                var optFontDict = (PropDict)optArray.item[idx];
                 optfonts.Add(new FontItemModel(optFontDict));
             }
 

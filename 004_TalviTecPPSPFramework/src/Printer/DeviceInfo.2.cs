@@ -37,7 +37,7 @@ namespace TalviTec.PPSP.Framework.Printer
 
 			for ( int deviceIndex = 0; deviceIndex < size; deviceIndex++ )
 			{
-				var dev = (PropDict)((object[])( devices.item ))[ deviceIndex ];
+				var dev = (PropDict)devices.item[ deviceIndex ];
 
 				var device = new DeviceInfo();
 				// The device is added before its properties are set and before any list model is

@@ -45,7 +45,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
                     {
                         if (ary.item != null)
                         {
-                            foreach (PropDict pd in ((object[])ary.item).OrderBy(d => ((PropDict)d).Get<string>("Name")))
+                            foreach (PropDict pd in ary.item.OrderBy(d => ((PropDict)d).Get<string>("Name")))
                             {
                                 FileItems.Add(new FileItem(SelectedFolderItem, pd, true));
                             }

@@ -98,7 +98,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
                                 if (ary.item != null)
                                 {
                                     // Files are added in ascending name order.
-                                    foreach (PropDict pd in ((object[])ary.item).OrderBy(d => ((PropDict)d).Get<string>("Name")))
+                                    foreach (PropDict pd in ary.item.OrderBy(d => ((PropDict)d).Get<string>("Name")))
                                     {
                                         FileItems.Add(new FileItem(SelectedFolderItem, pd));
                                     }
@@ -123,7 +123,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
                                             // Folders are taken in descending order and each is
                                             // inserted at index 0, so they end up ascending and
                                             // above all files.
-                                            foreach (PropDict pd in ((object[])ary2.item).OrderByDescending(d => ((PropDict)d).Get<string>("Name")))
+                                            foreach (PropDict pd in ary2.item.OrderByDescending(d => ((PropDict)d).Get<string>("Name")))
                                             {
                                                 FileItems.Insert(0, new FileItem(SelectedFolderItem, pd, true));
                                             }
@@ -177,7 +177,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
                         {
                             if (ary.item != null)
                             {
-                                foreach (PropDict pd in ((object[])ary.item).OrderBy(d => ((PropDict)d).Get<string>("Name")))
+                                foreach (PropDict pd in ary.item.OrderBy(d => ((PropDict)d).Get<string>("Name")))
                                 {
                                     FileItems.Add(new FileItem(SelectedFolderItem, pd));
                                 }
@@ -199,7 +199,7 @@ namespace TalviTec.PPSP.Framework.ViewModels
                                 {
                                     if (ary2.item != null)
                                     {
-                                        foreach (PropDict pd in ((object[])ary2.item).OrderByDescending(d => ((PropDict)d).Get<string>("Name")))
+                                        foreach (PropDict pd in ary2.item.OrderByDescending(d => ((PropDict)d).Get<string>("Name")))
                                         {
                                             FileItems.Insert(0, new FileItem(SelectedFolderItem, pd, true));
                                         }

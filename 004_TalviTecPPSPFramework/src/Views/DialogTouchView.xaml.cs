@@ -64,7 +64,7 @@ namespace TalviTec.PPSP.Framework.Views
         {
             get
             {
-                return ContentBorders.Child as UIElement;
+                return ContentBorders.Child;
             }
             set
             {

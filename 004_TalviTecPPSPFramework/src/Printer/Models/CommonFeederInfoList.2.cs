@@ -56,7 +56,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 
                 for (int i = 0, count = DeviceInfo.Items.Count; i < count; i++)
                 {
-                    uint iotid = (uint)DeviceInfo.Items[i].Id;
+                    uint iotid = DeviceInfo.Items[i].Id;
                     _instances.Add(new CommonFeederInfoList(iotid, noLoad));
                 }
             }

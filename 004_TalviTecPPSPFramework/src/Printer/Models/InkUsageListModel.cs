@@ -115,24 +115,24 @@ namespace TalviTec.PPSP.Framework.Printer.Models
                     {
                         case UPRTStructuresEnum.UPD_CS.UPD_CS_LOW_GLOSS:
                         case UPRTStructuresEnum.UPD_CS.UPD_CS_LOW_GLOSS_PARTICLE:
-                            return (int)1;
+                            return 1;
                         case UPRTStructuresEnum.UPD_CS.UPD_CS_PARTICLE:
-                            return (int)2;
+                            return 2;
                         case UPRTStructuresEnum.UPD_CS.UPD_CS_OPC_BLACK:
                         case UPRTStructuresEnum.UPD_CS.UPD_CS_BRASS:
-                            return (int)3;
+                            return 3;
                         case UPRTStructuresEnum.UPD_CS.UPD_CS_OPC_YELLOW:
                         case UPRTStructuresEnum.UPD_CS.UPD_CS_CSTEEL:
-                            return (int)4;
+                            return 4;
                         case UPRTStructuresEnum.UPD_CS.UPD_CS_OPC_MAZENTA:
                         case UPRTStructuresEnum.UPD_CS.UPD_CS_CSILVER:
-                            return (int)5;
+                            return 5;
                         case UPRTStructuresEnum.UPD_CS.UPD_CS_OPC_SYANAN:
                         case UPRTStructuresEnum.UPD_CS.UPD_CS_CGOLD:
-                            return (int)6;
+                            return 6;
                         case UPRTStructuresEnum.UPD_CS.UPD_CS_OPC_ORRANGE:
                         case UPRTStructuresEnum.UPD_CS.UPD_CS_ONESHOT_CLEARINK:
-                            return (int)7;
+                            return 7;
                         default:
                             Logger.Error("unknown ink type: {0}", e.Color);
                             return 0;

@@ -301,7 +301,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 
 					if (customPapers.Length != 0)
 					{
-						var customInfoDics = (from object x in (object[])customPapers.item select (PropDict)x);
+						var customInfoDics = (from object x in customPapers.item select (PropDict)x);
 
 						foreach (var customPaperDict in customInfoDics)
 						{
@@ -341,7 +341,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 
 						if (customProfiles.Length != 0)
 						{
-							foreach (PropDict profileDict in (object[])customProfiles.item)
+							foreach (PropDict profileDict in customProfiles.item)
 							{
 								// Get items.
 								int number = profileDict.Get<int>("Number");

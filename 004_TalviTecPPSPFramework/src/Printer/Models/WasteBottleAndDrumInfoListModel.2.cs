@@ -80,7 +80,7 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             if (device == null)
             {
                 Logger.Error("device not found: id {0}", IotId);
-                return (int)0;
+                return 0;
             }
 
             switch (device.EngineType)
@@ -91,27 +91,27 @@ namespace TalviTec.PPSP.Framework.Printer.Models
                     {
                         case UPRTStructuresEnum.UPD_CS.UPD_WASTE_TONER_BOTTLE:
                         case UPRTStructuresEnum.UPD_CS.UPD_WASTE_TONER_BOTTLE_2PC:
-                            return (int)1;
+                            return 1;
                         case UPRTStructuresEnum.UPD_CS.UPD_COATING_LIQUID_KY:
                         case UPRTStructuresEnum.UPD_CS.UPD_COATING_LIQUID_KY_YMC:
-                            return (int)2;
+                            return 2;
                         case UPRTStructuresEnum.UPD_CS.UPD_COATING_LIQUID_K:
                         case UPRTStructuresEnum.UPD_CS.UPD_COATING_LIQUID_YMC:
-                            return (int)3;
+                            return 3;
                         case UPRTStructuresEnum.UPD_CS.UPD_COATING_LIQUID_Y:
                         case UPRTStructuresEnum.UPD_CS.UPD_COATING_LIQUID_YM:
-                            return (int)4;
+                            return 4;
                         case UPRTStructuresEnum.UPD_CS.UPD_COATING_LIQUID_M:
                         case UPRTStructuresEnum.UPD_CS.UPD_COATING_LIQUID_YC:
-                            return (int)5;
+                            return 5;
                         case UPRTStructuresEnum.UPD_CS.UPD_COATING_LIQUID_C:
                         case UPRTStructuresEnum.UPD_CS.UPD_COATING_LIQUID_MC:
-                            return (int)6;
+                            return 6;
                         case UPRTStructuresEnum.UPD_CS.UPD_C_DRUM:
-                            return (int)0;
+                            return 0;
                         default:
                             Logger.Error("unknown consumerable type: {0}", e.Type);
-                            return (int)0;
+                            return 0;
                     }
                 default:
                     return (int)e.Type;

@@ -78,7 +78,7 @@ namespace TalviTec.PPSP.Framework.Queue.Models
 
                 if (result.Length > 0)
                 {
-                    foreach (PropDict info in (object[])result.item)
+                    foreach (PropDict info in result.item)
                     {
                         QueueItemModel item = new QueueItemModel(info);
 
@@ -135,7 +135,7 @@ namespace TalviTec.PPSP.Framework.Queue.Models
                     else if (errArray != null && errArray.Length > 0)
                     {
                         StringBuilder sb = new StringBuilder();
-                        foreach (string msg in (object[])errArray.item)
+                        foreach (string msg in errArray.item)
                         {
                             sb.Append("\n").Append(msg);
                         }
@@ -197,7 +197,7 @@ namespace TalviTec.PPSP.Framework.Queue.Models
                         if (array != null && array.Length > 0)
                         {
                             StringBuilder sb = new StringBuilder();
-                            foreach (string vpName in (object[])array.item)
+                            foreach (string vpName in array.item)
                             {
                                 sb.Append(vpName).Append("\n");
                             }
@@ -255,7 +255,7 @@ namespace TalviTec.PPSP.Framework.Queue.Models
                     if (result != ServiceResult.OK && result == ServiceResult.SvcRC_GACCT_INVALID && array != null && array.Length > 0)
                     {
                         StringBuilder sb = new StringBuilder();
-                        foreach (string vpName in (object[])array.item)
+                        foreach (string vpName in array.item)
                         {
                             sb.Append(vpName).Append("\n");
                         }
@@ -285,7 +285,7 @@ namespace TalviTec.PPSP.Framework.Queue.Models
                     if (errArray != null && errArray.Length > 0)
                     {
                         StringBuilder sb = new StringBuilder();
-                        foreach (string msg in (object[])errArray.item)
+                        foreach (string msg in errArray.item)
                         {
                             sb.Append("\n").Append(msg);
                         }
