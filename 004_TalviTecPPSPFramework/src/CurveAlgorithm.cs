@@ -144,16 +144,16 @@ namespace TalviTec.PPSP.Framework
 
             for (int i = 2; i <= n; i++)
             {
-                dDeltaX2 = pfX[((int)i)] - pfX[((int)i - 1)];
-                dDeltaY2 = (pfY[((int)i)] - pfY[((int)i - 1)]) / GAMMA_OUT_VALUE_RADIO / dDeltaX2; // 工程控制点Control的范围是0~100，但Value只有0~102.4，为了保证Value不出现小数把Control乘以10, 所以此处把Y数据除以10还原
+                dDeltaX2 = pfX[i] - pfX[i - 1];
+                dDeltaY2 = (pfY[i] - pfY[i - 1]) / GAMMA_OUT_VALUE_RADIO / dDeltaX2; // 工程控制点Control的范围是0~100，但Value只有0~102.4，为了保证Value不出现小数把Control乘以10, 所以此处把Y数据除以10还原
 
-                pfSlope[((int)i) - 1] = (dDeltaY1 * dDeltaX2 + dDeltaY2 * dDeltaX1) / (dDeltaX1 + dDeltaX2);
+                pfSlope[i - 1] = (dDeltaY1 * dDeltaX2 + dDeltaY2 * dDeltaX1) / (dDeltaX1 + dDeltaX2);
                 dDeltaX1 = dDeltaX2;
                 dDeltaY1 = dDeltaY2;
             }
             // Mirroring the inner slope about the chord makes the end segments' curvature roughly
             // zero at the endpoints.
-            pfSlope[((int)n)] = dDeltaY1 + dDeltaY1 - pfSlope[((int)(n - 1))];
+            pfSlope[n] = dDeltaY1 + dDeltaY1 - pfSlope[n - 1];
 
 
             pfSlope[0] = pfSlope[0] + pfSlope[0] - pfSlope[((int)(C1))];
@@ -164,35 +164,35 @@ namespace TalviTec.PPSP.Framework
                 // estimates stay as they are.
                 if (n > C2)
                 {
-                    pfc[0] = pfq[((int)n)] = C1_2;
+                    pfc[0] = pfq[n] = C1_2;
                     pfd[0] = C3_4 * (pfSlope[0] + pfSlope[((int)(C1))]);
-                    pfd[((int)n)] = C3_4 * (pfSlope[((int)(n - 1))] + pfSlope[((int)n)]);
+                    pfd[n] = C3_4 * (pfSlope[n - 1] + pfSlope[n]);
 
                     for (int i = ((int)C1); i < n; i++)
                     {
-                        dDeltaX2 = pfX[((int)i + 1)] - pfX[((int)i - 1)];
+                        dDeltaX2 = pfX[i + 1] - pfX[i - 1];
                         dDeltaX2 += dDeltaX2;
                         // The float casts round these weights to single precision.
-                        pfq[((int)i)] = (float)(pfX[((int)i + 1)] - pfX[((int)i)]) / dDeltaX2;
-                        pfc[((int)i)] = (float)(pfX[((int)i)] - pfX[((int)i - 1)]) / dDeltaX2;
-                        pfd[((int)i)] = C3_2 * pfSlope[((int)i)];
+                        pfq[i] = (float)(pfX[i + 1] - pfX[i]) / dDeltaX2;
+                        pfc[i] = (float)(pfX[i] - pfX[i - 1]) / dDeltaX2;
+                        pfd[i] = C3_2 * pfSlope[i];
                     }
 
                     // The forward sweep has to run before the back substitution below, which reads
                     // the normalised pfc and pfd values from it.
                     for (int i = ((int)C1); i <= n; i++)
                     {
-                        dDeltaX2 = C1 - pfc[((int)i - 1)] * pfq[((int)i)];
+                        dDeltaX2 = C1 - pfc[i - 1] * pfq[i];
                         if (i < n)
-                            pfc[((int)i)] = pfc[((int)i)] / dDeltaX2;
-                        pfd[((int)i)] = (pfd[((int)i)] - pfd[((int)i - 1)] * pfq[((int)i)]) / dDeltaX2;
+                            pfc[i] = pfc[i] / dDeltaX2;
+                        pfd[i] = (pfd[i] - pfd[i - 1] * pfq[i]) / dDeltaX2;
                     }
 
                     for (int i = n - 1; i >= 0; i--)
-                        pfd[((int)i)] = pfd[((int)i)] - pfc[((int)i)] * pfd[((int)i + 1)];
+                        pfd[i] = pfd[i] - pfc[i] * pfd[i + 1];
 
                     for (int i = 0; i <= n; i++)
-                        pfSlope[((int)i)] = pfd[((int)i)];
+                        pfSlope[i] = pfd[i];
                 }
             }
         }
@@ -225,14 +225,14 @@ namespace TalviTec.PPSP.Framework
             // With only two points the span is a straight line between them.
             if (n <= C2)
             {
-                for (int j = (int)spLine[0].InValue; j < spLine[((int)n - 1)].InValue; j++)
+                for (int j = (int)spLine[0].InValue; j < spLine[n - 1].InValue; j++)
                 {
                     wTmp = (short)((j - spLine[0].InValue) * decDouble(spLine[((int)C1)].OutValue - spLine[0].OutValue) / (spLine[((int)C1)].InValue - spLine[0].InValue) + decDouble(spLine[0].OutValue));
                     gammaDatas.Add(ClipCurveGraph(wTmp));
                 }
-                for (int j = MAX_NUM_PBUT1; j >= spLine[((int)n - 1)].InValue; j--)
+                for (int j = MAX_NUM_PBUT1; j >= spLine[n - 1].InValue; j--)
                 {
-                    wTmp = (short)(spLine[((int)n - 1)].OutValue / GAMMA_OUT_VALUE_RADIO);
+                    wTmp = (short)(spLine[n - 1].OutValue / GAMMA_OUT_VALUE_RADIO);
                     gammaDatas.Add(ClipCurveGraph(wTmp));
                 }
                 return gammaDatas;
@@ -241,25 +241,25 @@ namespace TalviTec.PPSP.Framework
             {
                 while (i < n)
                 {
-                    dDeltaX = spLine[((int)i)].InValue - spLine[((int)i - 1)].InValue;
+                    dDeltaX = spLine[i].InValue - spLine[i - 1].InValue;
 
-                    for (int j = (int)spLine[((int)i - 1)].InValue; j < spLine[((int)i)].InValue; j++)
+                    for (int j = (int)spLine[i - 1].InValue; j < spLine[i].InValue; j++)
                     {
                         // Lamda1 and lamda2 are the normalised distances from the left and right
                         // ends of the segment. They sum to 1, which gives a cubic Hermite segment.
-                        dLamda1 = (j - spLine[((int)i - 1)].InValue) / dDeltaX;
-                        dLamda2 = (spLine[((int)i)].InValue - j) / dDeltaX;
+                        dLamda1 = (j - spLine[i - 1].InValue) / dDeltaX;
+                        dLamda2 = (spLine[i].InValue - j) / dDeltaX;
                         dDouble = C2 - dLamda2 + dLamda1;
-                        double db1 = decDouble(spLine[((int)i - 1)].OutValue);
+                        double db1 = decDouble(spLine[i - 1].OutValue);
                         // The ToString and float.Parse round trip rounds the value to single
                         // precision and depends on the current culture formatting.
                         dResult1 = float.Parse(db1.ToString()) * dDouble;
-                        dResult2 = pfSlope[((int)i - 1)] * dDeltaX * dLamda1;
+                        dResult2 = pfSlope[i - 1] * dDeltaX * dLamda1;
                         dDouble = dResult2 + dResult1;
                         dResult4 = dLamda2 * dLamda2 * dDouble;
                         dDouble = C2 - dLamda1 + dLamda2;
-                        dResult1 = float.Parse(decDouble(spLine[((int)i)].OutValue).ToString()) * dDouble;
-                        dResult2 = pfSlope[(int)i] * dDeltaX * dLamda2;
+                        dResult1 = float.Parse(decDouble(spLine[i].OutValue).ToString()) * dDouble;
+                        dResult2 = pfSlope[i] * dDeltaX * dLamda2;
                         dDouble = dResult1 - dResult2;
                         dResult3 = dLamda1 * dLamda1 * dDouble;
                         dResult4 = dResult3 + dResult4;
@@ -271,9 +271,9 @@ namespace TalviTec.PPSP.Framework
                     }
                     i++;
                 }
-                for (int j = MAX_NUM_PBUT1; j >= spLine[((int)n - 1)].InValue; j--)
+                for (int j = MAX_NUM_PBUT1; j >= spLine[n - 1].InValue; j--)
                 {
-                    wTmp = (short)(spLine[((int)n - 1)].OutValue / GAMMA_OUT_VALUE_RADIO);
+                    wTmp = (short)(spLine[n - 1].OutValue / GAMMA_OUT_VALUE_RADIO);
                     gammaDatas.Add(ClipCurveGraph(wTmp));
                 }
                 return gammaDatas;
@@ -307,7 +307,7 @@ namespace TalviTec.PPSP.Framework
             // This expects at least 1024 entries in gammaDatas. Fewer would throw here.
             for (i = 0; i <= MAX_NUM_PBUT1; i++)
             {
-                wOut = (short)gammaDatas[i];
+                wOut = gammaDatas[i];
                 ControlPointItem data = new ControlPointItem(new PropDict());
                 // 以画布为单位，保存点坐标
                 data.InValue = i * canvasWidth / maxPointValue;
