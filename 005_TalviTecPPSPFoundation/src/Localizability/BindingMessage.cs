@@ -232,7 +232,7 @@ namespace TalviTec.PPSP.Foundation.Localizability
             {
                 // When the flag is true, only a binding counts. A literal value set in markup
                 // returns null here, so the caller falls back to child elements.
-                BindingExpression bindExp = (elem as FrameworkElement).GetBindingExpression(dp);
+                BindingExpression bindExp = elem.GetBindingExpression(dp);
                 if (bindExp != null)
                 {
                     Binding bind = bindExp.ParentBinding;
