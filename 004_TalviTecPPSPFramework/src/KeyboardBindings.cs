@@ -160,8 +160,7 @@ namespace TalviTec.PPSP.Framework
                 {
                         using (Stream stream = assembly.GetManifestResourceStream(itemsSettingFile))
                         {
-                            XDocument xDocument = XDocument.Load(stream);
-                            return xDocument;
+                            return XDocument.Load(stream);
                         }
                 }
             }

@@ -89,8 +89,7 @@ namespace TalviTec.PPSP.Framework.Models
                 {
                     using (Stream stream = assembly.GetManifestResourceStream(itemsSettingFile))
                     {
-                        XDocument document = XDocument.Load(stream);
-                        return document;
+                        return XDocument.Load(stream);
                     }
                 }
             }

@@ -86,8 +86,7 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
             {
                 return null;
             }
-            XElement element = GetElement(controlRoot, keyNameAttribute);
-            return element;
+            return GetElement(controlRoot, keyNameAttribute);
         }
 
         /// <summary>

@@ -373,8 +373,7 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
             // The assembly argument is not used; the lookup goes by the namespace-based resource
             // name alone.
             string xmlFilename = Path.Combine(this.classNamespaceName, "PackageItemSettings.xml");
-            XDocument doc = ItemsSettingsFileLoader.CreateXmlDocument(xmlFilename);
-            return doc;
+            return ItemsSettingsFileLoader.CreateXmlDocument(xmlFilename);
         }
     }
 }

@@ -61,8 +61,7 @@ namespace TalviTec.PPSP.Controls.Helper.Resources
                     object topobj = ObjectExproler.GetProperty(rd.Value, words[pos]);
                     if (topobj != null)
                     {
-                        object retval = ObjectExproler.GetProperty(topobj, words[val]);
-                        return retval;
+                        return ObjectExproler.GetProperty(topobj, words[val]);
                     }
                 }
             }
