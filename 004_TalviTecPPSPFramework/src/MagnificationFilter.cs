@@ -122,22 +122,22 @@ namespace TalviTec.PPSP.Framework
 
         private bool HasProhibitedChar(string txt)
         {
-            Regex r1 = new Regex(@"^\d+\.{0,1}\d*%$");// % 
-            bool result1 = r1.IsMatch(txt);
-            Regex r2 = new Regex(@"^\d+\.{0,1}\d*$"); // number
-            bool result2 = r2.IsMatch(txt);
-            Regex r3 = new Regex(@"^%");
-            bool result3 = r3.IsMatch(txt);            
+            Regex percentRegex = new Regex(@"^\d+\.{0,1}\d*%$");// % 
+            bool isPercent = percentRegex.IsMatch(txt);
+            Regex numberRegex = new Regex(@"^\d+\.{0,1}\d*$"); // number
+            bool isNumber = numberRegex.IsMatch(txt);
+            Regex leadingPercentRegex = new Regex(@"^%");
+            bool startsWithPercent = leadingPercentRegex.IsMatch(txt);            
             bool isoutBorder = false;
             if (txt.Length > 8)
             {
                 isoutBorder = true;
             }
-            if ((!result1 && !result2) || isoutBorder)
+            if ((!isPercent && !isNumber) || isoutBorder)
             {
                 return true;
             }
-            if (result3)
+            if (startsWithPercent)
             {
                 return true;
             }

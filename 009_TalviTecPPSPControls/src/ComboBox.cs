@@ -129,15 +129,15 @@ namespace TalviTec.PPSP.Controls
         public bool ValueSelect(string val)
         {
             {
-                int num = base.Items.Count;
-                for(int unit = 0; unit < num; ++unit)
+                int itemCount = base.Items.Count;
+                for(int index = 0; index < itemCount; ++index)
                 {
                     // Every entry must be a ComboBoxItem or this cast throws; an entry with a null
                     // Value throws on Equals.
-                    ComboBoxItem item = (ComboBoxItem)base.Items[unit];
+                    ComboBoxItem item = (ComboBoxItem)base.Items[index];
                     if(item.Value.Equals(val))
                     {
-                        base.SelectedIndex = unit;
+                        base.SelectedIndex = index;
                         return true;
                     }
                 }

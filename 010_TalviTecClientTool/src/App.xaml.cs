@@ -395,11 +395,11 @@ namespace TalviTec.ClientTool
         public void StartServerConnection(string templateName)
         {
             // サーババージョン情報を取得する
-            GetPlatformInfo((result1) =>
+            GetPlatformInfo((gotPlatformInfo) =>
             {
                 // A failed platform fetch, including one whose retries ran out, ends the chain
                 // here before any device request is made.
-                if (!result1)
+                if (!gotPlatformInfo)
                 {
                     // バージョン接続の場合は、終了をするため以降の処理は行わない
                     ExitApplicationByError();
@@ -407,11 +407,11 @@ namespace TalviTec.ClientTool
                 }
 
                 // デバイス情報を取得する
-                GetDeviceInfo((result2) =>
+                GetDeviceInfo((gotDeviceInfo) =>
                 {
                     // On success, DeviceInfo.Initialize has already run in GetDeviceInfo, which
                     // the print-engine lookup just below depends on.
-                    if (!result2)
+                    if (!gotDeviceInfo)
                     {
                         // GetDeviceInfoが失敗した場合は、終了をする
                         ExitApplicationByError();
@@ -427,11 +427,11 @@ namespace TalviTec.ClientTool
                     // success.
                     _numCompleted += 3;
                     // ジョブ実行リソース情報を取得する
-                    GetResourceInfo((result5) =>
+                    GetResourceInfo((gotResourceInfo) =>
                     {
                         // Each of the three callbacks calls RequestCompleted only on success, so
                         // one failure both shows the error and leaves the counter above zero.
-                        if (!result5)
+                        if (!gotResourceInfo)
                         {
                             // GetResourceInfoが失敗した場合は、終了をする
                             ExitApplicationByError();
@@ -441,9 +441,9 @@ namespace TalviTec.ClientTool
                     });
 
                     // 利用可能なフォント一覧情報を取得する
-                    GetFontListInfo((result7) =>
+                    GetFontListInfo((gotFontList) =>
                     {
-                        if (!result7)
+                        if (!gotFontList)
                         {
                             // GetFontListInfoが失敗した場合は、終了をする
                             ExitApplicationByError();
@@ -453,9 +453,9 @@ namespace TalviTec.ClientTool
                     });
 
                     // 用紙サイズ一覧情報を取得する
-                    GetPaperSizeInfo((result8) =>
+                    GetPaperSizeInfo((gotPaperSizes) =>
                     {
-                        if (!result8)
+                        if (!gotPaperSizes)
                         {
                             // GetPaperSizeInfoが失敗した場合は、終了をする
                             ExitApplicationByError();
