@@ -48,10 +48,10 @@ namespace TalviTec.ClientTool
             // object because the getters return boxed values of differing types, and the
             // conversion chosen in each block decides the type stored under that key.
             object obj = 0;
-            // lObj and lObj2 hold only the converted custom paper width and length in the
+            // These hold only the converted custom paper width and length in the
             // paper-size section. Nothing else reads them.
-            int lObj;
-            int lObj2;
+            int customPaperWidth;
+            int customPaperLength;
 
             // Everything up to the catch runs in one try block in a fixed order. If any read or
             // conversion throws, control jumps straight to the catch and every key after the
@@ -534,26 +534,26 @@ namespace TalviTec.ClientTool
                 // culture-formatted string, not the number.
                 obj = Common.DataManager.GetChgPrintPaperSizeWidth();   //ミリメートル 
                 //下位3桁切捨てたセンチマイクロンの値を取る  
-                lObj = TalviTec.PPSP.Framework.InternationalPreference.Current.ConvertMmToCep(obj.ToString());
-                // The log shows the converted lObj as the value and the raw obj as the source, so
+                customPaperWidth = TalviTec.PPSP.Framework.InternationalPreference.Current.ConvertMmToCep(obj.ToString());
+                // The log shows the converted width as the value and the raw obj as the source, so
                 // both sides of the conversion can be compared in one line.
-                m_Logger.LogWrite("{0} KW={1} カスタムサイズ用紙幅={2} 変換元={3}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.PAPER_SIZE_WIDTH, lObj, obj);
+                m_Logger.LogWrite("{0} KW={1} カスタムサイズ用紙幅={2} 変換元={3}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.PAPER_SIZE_WIDTH, customPaperWidth, obj);
                 // Convert.ToInt32 of an int returns it unchanged, so this is plain integer
                 // division by 1000. 29,700 becomes 29, 999 becomes 0, and -1,500 becomes -1
                 // because C# truncates toward zero. Two widths that differ only in their last
                 // three digits are stored as the same number.
-                modifiedDict.Set("ChgPrintPaperSizeWidth", System.Convert.ToInt32(lObj) / 1000);
+                modifiedDict.Set("ChgPrintPaperSizeWidth", System.Convert.ToInt32(customPaperWidth) / 1000);
 
                 // The length follows the same path as the width, through ConvertMmToCep on the
                 // text of the millimetre value.
                 obj = Common.DataManager.GetChgPrintPaperSizeLength();  //ミリメートル
                 //下位3桁切捨てたセンチマイクロンの値を取る   
-                lObj2 = TalviTec.PPSP.Framework.InternationalPreference.Current.ConvertMmToCep(obj.ToString());
-                m_Logger.LogWrite("{0} KW={1} カスタムサイズ用紙長={2} 変換元={3}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.PAPER_SIZE_LENGTH, lObj2, obj);
+                customPaperLength = TalviTec.PPSP.Framework.InternationalPreference.Current.ConvertMmToCep(obj.ToString());
+                m_Logger.LogWrite("{0} KW={1} カスタムサイズ用紙長={2} 変換元={3}", System.Reflection.MethodBase.GetCurrentMethod().Name, (int)ItemSetKW.PAPER_SIZE_LENGTH, customPaperLength, obj);
                 // The division sits inside Convert.ToInt32 here instead of after it. Both operands
                 // are already int, so the result is the same as for the width: 29,700 still
                 // becomes 29.
-                modifiedDict.Set("ChgPrintPaperSizeLength", System.Convert.ToInt32(lObj2 / 1000));
+                modifiedDict.Set("ChgPrintPaperSizeLength", System.Convert.ToInt32(customPaperLength / 1000));
 
                 // FittenToPaper is stored as text and PagePrintOnCenter, from the PAGEPRINT key,
                 // as a Boolean. The two settings are written independently.
