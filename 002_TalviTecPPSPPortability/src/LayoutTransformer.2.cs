@@ -1,12 +1,9 @@
-using System.Windows.Controls;
-
+/*
+ * Declares a LayoutTransformer that derives from ContentControl and adds no members or behaviour.
+ */
 namespace TalviTec.PPSP.Portability
 {
-	/// <summary>
-	/// This is a plain ContentControl, and this class defines no transform logic.
-	/// </summary>
-	public class LayoutTransformer : ContentControl
-	{
-		public LayoutTransformer() : base() { }
-	}
+    public class LayoutTransformer : System.Windows.Controls.ContentControl
+    {
+    }
 }

@@ -1,9 +1,12 @@
-/*
- * Declares a LayoutTransformer that derives from ContentControl and adds no members or behaviour.
- */
+using System.Windows.Controls;
+
 namespace TalviTec.PPSP.Portability
 {
-    public class LayoutTransformer : System.Windows.Controls.ContentControl
-    {
-    }
+	/// <summary>
+	/// This is a plain ContentControl, and this class defines no transform logic.
+	/// </summary>
+	public class LayoutTransformer : ContentControl
+	{
+		public LayoutTransformer() : base() { }
+	}
 }

@@ -1,61 +1,41 @@
+/*
+ * Wraps the Win32 save dialog for shared code: set Filter and DefaultExt, then call ShowDialog;
+ * when it returns true, OpenFile and SafeFileName refer to the chosen file.
+ */
+using Microsoft.Win32;
+
 namespace TalviTec.PPSP.Portability
 {
-    using System;
-    using System.IO;
-    using Microsoft.Win32;
-
-    /// <summary>
-    /// Wraps the Win32 SaveFileDialog and exposes only the members used here.
-    /// </summary>
     public class SaveFileDialog
     {
         private Microsoft.Win32.SaveFileDialog lib = new Microsoft.Win32.SaveFileDialog();
 
-        /// <summary>
-        /// Returns true when the user picked a file, false or null otherwise.
-        /// </summary>
-        public Nullable<bool> ShowDialog()
+        public bool? ShowDialog()
         {
             return lib.ShowDialog();
         }
 
         /// <summary>
-        /// Opens the chosen file for writing; call it only after ShowDialog returned true.
+        /// Creates or overwrites the chosen file and returns a writable stream that the caller must
+        /// dispose.
         /// </summary>
-        public Stream OpenFile()
+        public System.IO.Stream OpenFile()
         {
             return lib.OpenFile();
         }
 
         public string Filter
         {
-            get
-            {
-                return lib.Filter;
-            }
-
-            set
-            {
-                lib.Filter = value;
-            }
+            get { return lib.Filter; }
+            set { lib.Filter = value; }
         }
 
         public string DefaultExt
         {
-            get
-            {
-                return lib.DefaultExt;
-            }
-
-            set
-            {
-                lib.DefaultExt = value;
-            }
+            get { return lib.DefaultExt; }
+            set { lib.DefaultExt = value; }
         }
 
-        /// <summary>
-        /// File name without its folder.
-        /// </summary>
         public string SafeFileName
         {
             get

@@ -1,101 +1,111 @@
+/*
+ * Hosts a row of mega-menu items that share hover behaviour: entering one item closes any other
+ * open submenu and opens the entered item's own. A move of the top window is passed to the open
+ * submenu through LocationChanged. The Loaded and Unloaded handlers hook and unhook each item's
+ * MouseEntered and Selected events, and the Loaded handler also finds the top window watched
+ * through RootVisual.
+ */
+using System;
+using System.Windows;
+using System.Windows.Automation.Peers;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media;
+
+
 namespace TalviTec.PPSP.Portability.Controls
 {
-    using System.Windows;
-    using System.Windows.Controls;
-    using System.Windows.Controls.Primitives;
-    using System.Windows.Media;
-    using System;
-
-    /// <summary>
-    /// Top-level belt of MegaMenuItems: hovering an item opens its submenu and closes the others,
-    /// and open popups are re-placed when the window moves.
-    /// </summary>
     public class BeltMenu : ItemsControl
     {
+        /// <summary>
+        /// Top window of the menu; the setter moves the LocationChanged subscription from the old
+        /// window to the new one, so the menu hooks one window at a time.
+        /// </summary>
         private Window _rootVisual;
-
         private Window RootVisual
         {
             get { return _rootVisual; }
-            // Moves the LocationChanged subscription from the old window to the new one, so only
-            // one window ever drives this menu.
             set
             {
-                if (null != _rootVisual)
+                if (_rootVisual != null)
                 {
-                    _rootVisual.LocationChanged -= new EventHandler(_rootVisual_LocationChanged);
+                    _rootVisual.LocationChanged -= _rootVisual_LocationChanged;
                 }
-
                 _rootVisual = value;
-
-                if (null != _rootVisual)
+                if (_rootVisual != null)
                 {
-                    _rootVisual.LocationChanged += new EventHandler(_rootVisual_LocationChanged);
+                    _rootVisual.LocationChanged += _rootVisual_LocationChanged;
                 }
             }
         }
 
         /// <summary>
-        /// Walks VisualTreeHelper parents up to the root; the root becomes RootVisual only if it is
-        /// a Window, otherwise RootVisual is set to null.
+        /// Walks up the visual parents to the topmost element; RootVisual becomes that element only
+        /// if it is a Window, otherwise null. This needs a loaded control, whose visual parents
+        /// exist.
         /// </summary>
         private void BeltMenu_LoadedImpl()
         {
-            DependencyObject nextParent = this;
-            DependencyObject nowParent;
+            var root = this as DependencyObject;
 
-            while (null != nextParent)
+            while (root != null)
             {
-                nowParent = nextParent;
-                nextParent = VisualTreeHelper.GetParent(nowParent);
-
-                if (null == nextParent)
+                // Find
+                var parent = VisualTreeHelper.GetParent(root);
+                if (parent == null)
                 {
-                    RootVisual = nowParent as Window;
+                    break;
+                }
+                else
+                {
+                    root = parent;
                 }
             }
+
+            RootVisual = root as Window;
         }
 
         private void _rootVisual_LocationChanged(object sender, EventArgs e)
         {
-            // At most one item is expected to be open, so the search stops at the first open one
-            // and lets it handle its own open children.
+            // Call the LocationChanged function on the open sub menu in order to close it.
+
             for (int i = 0; i < ItemsCount; i++)
             {
-                MegaMenuItem retval = Items[i] as MegaMenuItem;
-                if (null != retval && retval.IsSubMenuOpen)
+                MegaMenuItem item = Items[i] as MegaMenuItem;
+                if (item != null && item.IsSubMenuOpen)
                 {
-                    // 修正必要な MegaMenuItem を人発見した場合は, 再帰的にチェックと修正とを促して終了
-                    retval.LocationChanged();
-                    break;
+                    item.LocationChanged();
+
+                    return;
                 }
             }
         }
 
+        /// <summary>
+        /// Picks up the BeltMenu default style from the theme instead of the base items-control
+        /// style.
+        /// </summary>
         public BeltMenu()
         {
-            // Required to initialize variables
             this.DefaultStyleKey = typeof(BeltMenu);
-            this.Loaded += new RoutedEventHandler(BeltMenu_Loaded);
-            this.Unloaded += new RoutedEventHandler(BeltMenu_Unloaded);
+            this.Loaded += BeltMenu_Loaded;
+            this.Unloaded += BeltMenu_Unloaded;
         }
 
-        /// <summary>
-        /// Attached to Loaded in the constructor, as BeltMenu_Unloaded is to Unloaded.
-        /// </summary>
         private void BeltMenu_Loaded(object sender, RoutedEventArgs e)
         {
-            // Items added after loading get no hover or selection handlers.
-            if (true == HasMenuItems)
+            // add handle MouseEntered event for all sub menu items in order to control them.
+            if (HasMenuItems)
             {
-                // すべての MegaMenuItem に対して, MouseEntered event にハンドラを登録する
+                // Items that are not MegaMenuItem are skipped; items added after this handler runs
+                // are not hooked.
                 for (int i = 0; i < ItemsCount; i++)
                 {
                     MegaMenuItem item = Items[i] as MegaMenuItem;
-                    if (null != item)
+                    if (item != null)
                     {
-                        item.MouseEntered += new RoutedEventHandler(MenuItem_MouseEntered);
-                        item.Selected += new RoutedEventHandler(MenuItem_Selected);
+                        item.MouseEntered += MenuItem_MouseEntered;
+                        item.Selected += MenuItem_Selected;
                     }
                 }
             }
@@ -105,13 +115,13 @@ namespace TalviTec.PPSP.Portability.Controls
 
         private void BeltMenu_Unloaded(object sender, RoutedEventArgs e)
         {
-            if (true == HasMenuItems)
+            // remove hande
+            if (HasMenuItems)
             {
-                // すべての MegaMenuItem に対して, MouseEntered event のハンドラ登録を解除する
                 for (int i = 0; i < ItemsCount; i++)
                 {
                     MegaMenuItem item = Items[i] as MegaMenuItem;
-                    if (null != item)
+                    if (item != null)
                     {
                         item.MouseEntered -= MenuItem_MouseEntered;
                         item.Selected -= MenuItem_Selected;
@@ -123,71 +133,59 @@ namespace TalviTec.PPSP.Portability.Controls
         }
 
         /// <summary>
-        /// Closes every other open submenu first so that only one is open once the hovered item
-        /// opens.
+        /// Keeps at most one submenu open: every other open one is closed first, then the entered
+        /// item opens its own if it has sub-items and is not already open. A sender that is not a
+        /// MegaMenuItem only closes the others.
         /// </summary>
         private void MenuItem_MouseEntered(object sender, RoutedEventArgs e)
         {
-            MegaMenuItem item = sender as MegaMenuItem;
+            MegaMenuItem current = sender as MegaMenuItem;
 
-            //
-            // MouseEntered した MegaMenuItem 以外の SubMenu は Close する
-            //
             for (int i = 0; i < ItemsCount; i++)
             {
-                MegaMenuItem retval = Items[i] as MegaMenuItem;
-                if (null != retval && retval != item)
+                MegaMenuItem item = Items[i] as MegaMenuItem;
+                if (item != null && item != current && item.IsSubMenuOpen)
                 {
-                    if (true == retval.IsSubMenuOpen)
-                    {
-                        retval.CloseSubMenu();
-                    }
+                    item.CloseSubMenu();
                 }
             }
 
-            //
-            // MouseEntered した MegaMenuItem の SubMenu は Open する
-            //
-            if (null != item && true == item.HasSubMenuItems && false == item.IsSubMenuOpen)
+            if (current != null && current.HasSubMenuItems && !current.IsSubMenuOpen)
             {
-                item.OpenSubMenu();
+                current.OpenSubMenu();
             }
         }
 
+        /// <summary>
+        /// Selecting an item needs no action from the menu; the body is empty.
+        /// </summary>
         private void MenuItem_Selected(object sender, RoutedEventArgs e)
         {
         }
 
-        #region 通知プロパティ宣言   HasMenuItems
-
         /// <summary>
-        /// True when there is at least one item; the setter ignores its value.
+        /// True when at least one item is present; the setter ignores its value.
         /// </summary>
         private bool HasMenuItems
         {
             get
             {
-                return (0 >= ItemsCount) ? false : true;
+                if (ItemsCount <= 0)
+                    return false;
+
+                return true;
             }
             set { }
         }
 
-        #endregion
-
-        #region 通知プロパティ       ItemsCount
-
         /// <summary>
-        /// Reads Items.Count each time; the setter ignores its value.
+        /// Counts all items, including ones that are not MegaMenuItem; the loops skip those through
+        /// their as-casts.
         /// </summary>
         private int ItemsCount
         {
-            get
-            {
-                return Items.Count;
-            }
+            get { return Items.Count; }
             set { }
         }
-
-        #endregion
     }
 }

@@ -1,88 +1,92 @@
+/*
+ * Makes a tab control whose items are BeltTabItem headers that act as one radio group, with tab
+ * selection and the checked header kept in step. On Loaded, every item gets the same group name
+ * and a Checked handler, and the first tab is selected. Checking a header finds its index and sets
+ * SelectedIndex, and that setter in turn checks the header at the chosen index. Unloaded removes
+ * the handlers again.
+ */
 using System;
-using System.Windows;
+using System.Linq;
 using System.Windows.Controls;
+using System.Windows;
+using System.ComponentModel;
 
 namespace TalviTec.PPSP.Portability.Controls
 {
+    /// <summary>
+    /// Description for BeltTabControl.
+    /// This class derived from the TabControl
+    /// </summary>
     public class BeltTabControl : TabControl
     {
-        public BeltTabControl()
-        {
-            Loaded += BeltTabControl_Loaded;
-            Unloaded += BeltTabControl_Unloaded;
-        }
-
         /// <summary>
-        /// Hides the base property, so that setting it through this type also checks the chosen
-        /// tab. Selection changes made through the base property do not check a tab.
+        /// This property hides the base SelectedIndex, so only assignments made through a
+        /// BeltTabControl reference check the header. When header_Checked sets it, the header is
+        /// already checked, so nothing re-enters.
         /// </summary>
-        public new int SelectedIndex
+        public int SelectedIndex
         {
-            get
-            {
-                return base.SelectedIndex;
-            }
+            get { return base.SelectedIndex; }
             set
             {
                 base.SelectedIndex = value;
-
-                if (SelectedIndex != -1)
+                if (this.SelectedIndex != -1)
                 {
-                    var item = Items[SelectedIndex] as BeltTabItem;
-                    if (item != null)
+                    BeltTabItem header = this.Items[this.SelectedIndex] as BeltTabItem;
+                    if (header != null)
                     {
-                        item.IsChecked = true;
+                        header.IsChecked = true;
                     }
                 }
             }
         }
 
-        #region event handlers
+        public BeltTabControl()
+        {
+            Loaded += new RoutedEventHandler(BeltTabControl_Loaded);
+            Unloaded += new RoutedEventHandler(BeltTabControl_Unloaded);
+        }
 
         private void BeltTabControl_Loaded(object sender, RoutedEventArgs e)
         {
-            // All tabs of this control share one new GUID as group name, so their headers form one
-            // group apart from every other control's.
-            string currentTicks = Guid.NewGuid().ToString();
-            // Every item must be a BeltTabItem, because this foreach casts each one.
-            foreach (BeltTabItem item in Items)
+            // The group name is a new GUID, so each control puts its headers in a separate
+            // radio group.
+            var groupName = Guid.NewGuid().ToString();
+            // The foreach casts every item to BeltTabItem, so any other kind of item throws
+            // InvalidCastException here and in Unloaded.
+            foreach (BeltTabItem header in this.Items)
             {
-                item.Checked += header_Checked;
-                item.GroupName = currentTicks;
+                header.Checked += new RoutedEventHandler(header_Checked);
+                header.GroupName = groupName;
             }
-
-            // Selects and checks the first tab on every load.
             SelectedIndex = 0;
         }
 
         private void BeltTabControl_Unloaded(object sender, RoutedEventArgs e)
         {
-            foreach (BeltTabItem item in Items)
+            foreach (BeltTabItem header in this.Items)
             {
-                item.Checked -= header_Checked;
+                // A fresh delegate still removes the handler, because delegates compare equal by
+                // their target and method.
+                header.Checked -= new RoutedEventHandler(header_Checked);
             }
         }
 
-        /// <summary>
-        /// Maps the checked tab back to its index and stops at the first match.
-        /// </summary>
-        private void header_Checked(object sender, RoutedEventArgs e)
+        void header_Checked(object sender, RoutedEventArgs e)
         {
-            var header = sender as BeltTabItem;
+            BeltTabItem header = sender as BeltTabItem;
             if (header != null)
             {
-                for (int i = 0; i < Items.Count; i++)
+                for (int i = 0; i < this.Items.Count; i++)
                 {
-                    var item = Items[i] as BeltTabItem;
+                    BeltTabItem item = this.Items[i] as BeltTabItem;
                     if (item == header)
                     {
                         SelectedIndex = i;
-                        break;
+                        return;
                     }
                 }
             }
         }
-
-        #endregion
     }
 }

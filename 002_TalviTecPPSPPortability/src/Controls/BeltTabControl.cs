@@ -1,92 +1,88 @@
-/*
- * Makes a tab control whose items are BeltTabItem headers that act as one radio group, with tab
- * selection and the checked header kept in step. On Loaded, every item gets the same group name
- * and a Checked handler, and the first tab is selected. Checking a header finds its index and sets
- * SelectedIndex, and that setter in turn checks the header at the chosen index. Unloaded removes
- * the handlers again.
- */
 using System;
-using System.Linq;
-using System.Windows.Controls;
 using System.Windows;
-using System.ComponentModel;
+using System.Windows.Controls;
 
 namespace TalviTec.PPSP.Portability.Controls
 {
-    /// <summary>
-    /// Description for BeltTabControl.
-    /// This class derived from the TabControl
-    /// </summary>
     public class BeltTabControl : TabControl
     {
-        /// <summary>
-        /// This property hides the base SelectedIndex, so only assignments made through a
-        /// BeltTabControl reference check the header. When header_Checked sets it, the header is
-        /// already checked, so nothing re-enters.
-        /// </summary>
-        public int SelectedIndex
+        public BeltTabControl()
         {
-            get { return base.SelectedIndex; }
+            Loaded += BeltTabControl_Loaded;
+            Unloaded += BeltTabControl_Unloaded;
+        }
+
+        /// <summary>
+        /// Hides the base property, so that setting it through this type also checks the chosen
+        /// tab. Selection changes made through the base property do not check a tab.
+        /// </summary>
+        public new int SelectedIndex
+        {
+            get
+            {
+                return base.SelectedIndex;
+            }
             set
             {
                 base.SelectedIndex = value;
-                if (this.SelectedIndex != -1)
+
+                if (SelectedIndex != -1)
                 {
-                    BeltTabItem header = this.Items[this.SelectedIndex] as BeltTabItem;
-                    if (header != null)
+                    var item = Items[SelectedIndex] as BeltTabItem;
+                    if (item != null)
                     {
-                        header.IsChecked = true;
+                        item.IsChecked = true;
                     }
                 }
             }
         }
 
-        public BeltTabControl()
-        {
-            Loaded += new RoutedEventHandler(BeltTabControl_Loaded);
-            Unloaded += new RoutedEventHandler(BeltTabControl_Unloaded);
-        }
+        #region event handlers
 
         private void BeltTabControl_Loaded(object sender, RoutedEventArgs e)
         {
-            // The group name is a new GUID, so each control puts its headers in a separate
-            // radio group.
-            var groupName = Guid.NewGuid().ToString();
-            // The foreach casts every item to BeltTabItem, so any other kind of item throws
-            // InvalidCastException here and in Unloaded.
-            foreach (BeltTabItem header in this.Items)
+            // All tabs of this control share one new GUID as group name, so their headers form one
+            // group apart from every other control's.
+            string currentTicks = Guid.NewGuid().ToString();
+            // Every item must be a BeltTabItem, because this foreach casts each one.
+            foreach (BeltTabItem item in Items)
             {
-                header.Checked += new RoutedEventHandler(header_Checked);
-                header.GroupName = groupName;
+                item.Checked += header_Checked;
+                item.GroupName = currentTicks;
             }
+
+            // Selects and checks the first tab on every load.
             SelectedIndex = 0;
         }
 
         private void BeltTabControl_Unloaded(object sender, RoutedEventArgs e)
         {
-            foreach (BeltTabItem header in this.Items)
+            foreach (BeltTabItem item in Items)
             {
-                // A fresh delegate still removes the handler, because delegates compare equal by
-                // their target and method.
-                header.Checked -= new RoutedEventHandler(header_Checked);
+                item.Checked -= header_Checked;
             }
         }
 
-        void header_Checked(object sender, RoutedEventArgs e)
+        /// <summary>
+        /// Maps the checked tab back to its index and stops at the first match.
+        /// </summary>
+        private void header_Checked(object sender, RoutedEventArgs e)
         {
-            BeltTabItem header = sender as BeltTabItem;
+            var header = sender as BeltTabItem;
             if (header != null)
             {
-                for (int i = 0; i < this.Items.Count; i++)
+                for (int i = 0; i < Items.Count; i++)
                 {
-                    BeltTabItem item = this.Items[i] as BeltTabItem;
+                    var item = Items[i] as BeltTabItem;
                     if (item == header)
                     {
                         SelectedIndex = i;
-                        return;
+                        break;
                     }
                 }
             }
         }
+
+        #endregion
     }
 }

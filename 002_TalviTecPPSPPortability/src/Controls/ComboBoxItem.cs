@@ -1,23 +1,18 @@
-/*
- * Declares a ComboBoxItem in this namespace that derives from the WPF ComboBoxItem and adds no
- * members or behaviour.
- */
-using System.Linq;
-using System.Windows.Controls;
 using System.Windows;
-using System.ComponentModel;
+using System.Windows.Controls;
+using System.Windows.Ink;
 
 namespace TalviTec.PPSP.Portability.Controls
 {
     /// <summary>
-    /// Description for ComboBoxItem.
-    /// This class derived from System.Windows.Controls.ComboBoxItem
+    /// Empty subclass keeps the combo box item name available in this namespace.
     /// </summary>
-    public class ComboBoxItem : System.Windows.Controls.ComboBoxItem
+    public class ComboBoxItem : System.Windows.Controls.ComboBoxItem 
     {
-
         public ComboBoxItem()
+            : base()
         {
+        
         }
     }
 }

@@ -1,16 +1,11 @@
-using System.Windows;
+/*
+ * Exposes the standard WPF expander under this library's namespace unchanged.
+ */
 using System.Windows.Controls;
 
 namespace TalviTec.PPSP.Portability.Controls
 {
-    /// <summary>
-    /// Empty subclass keeps the Expander name available in this namespace.
-    /// </summary>
-    public class Expander:System.Windows.Controls.Expander
+    public class Expander : System.Windows.Controls.Expander
     {
-        public Expander() :base()
-        {
-          
-        }
     }
 }

@@ -1,11 +1,16 @@
-/*
- * Exposes the standard WPF expander under this library's namespace unchanged.
- */
+using System.Windows;
 using System.Windows.Controls;
 
 namespace TalviTec.PPSP.Portability.Controls
 {
-    public class Expander : System.Windows.Controls.Expander
+    /// <summary>
+    /// Empty subclass keeps the Expander name available in this namespace.
+    /// </summary>
+    public class Expander:System.Windows.Controls.Expander
     {
+        public Expander() :base()
+        {
+          
+        }
     }
 }

@@ -1,8 +1,8 @@
-/*
- * Exposes the WPF FrameworkElement base class under this library's namespace.
- */
 namespace TalviTec.PPSP.Portability.Controls
 {
+    /// <summary>
+    /// ポータビリティ版のFrameworkElementクラスです。
+    /// </summary>
     public class FrameworkElement : System.Windows.FrameworkElement
     {
     }

@@ -4,12 +4,13 @@ using System.Windows.Controls;
 namespace TalviTec.PPSP.Portability.Controls
 {
     /// <summary>
-    /// Empty subclass keeps the Grid name available in this namespace.
+    /// Grid代替クラス
     /// </summary>
-    public class Grid : System.Windows.Controls.Grid
+    /// <remarks>
+    /// WindowsPhoneにはGridクラスが無いため、用意しています。
+    /// </remarks>
+    public class Grid:System.Windows.Controls.Grid
     {
-        public Grid()   : base () {
-           
-        }
+        public Grid() { }
     }
 }

@@ -4,13 +4,12 @@ using System.Windows.Controls;
 namespace TalviTec.PPSP.Portability.Controls
 {
     /// <summary>
-    /// Grid代替クラス
+    /// Empty subclass keeps the Grid name available in this namespace.
     /// </summary>
-    /// <remarks>
-    /// WindowsPhoneにはGridクラスが無いため、用意しています。
-    /// </remarks>
-    public class Grid:System.Windows.Controls.Grid
+    public class Grid : System.Windows.Controls.Grid
     {
-        public Grid() { }
+        public Grid()   : base () {
+           
+        }
     }
 }

@@ -1,11 +1,12 @@
-/*
- * Exposes the standard WPF items control under this library's namespace.
- */
-using System.Windows.Controls;
-
 namespace TalviTec.PPSP.Portability.Controls
 {
+    /// <summary>
+    /// Adds nothing to the WPF ItemsControl; BeltMenu derives from this type.
+    /// </summary>
     public class ItemsControl : System.Windows.Controls.ItemsControl
     {
+        public ItemsControl()
+        {
+        }
     }
 }

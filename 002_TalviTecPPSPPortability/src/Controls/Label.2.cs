@@ -1,10 +1,18 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Markup;
+
 namespace TalviTec.PPSP.Portability.Controls
 {
-	/// <summary>
-	/// This adds no behavior to the WPF Label and only gives it a name in this namespace.
-	/// </summary>
-	public class Label : System.Windows.Controls.Label
-	{
-		public Label() : base() { }
-	}
+    /// <summary>
+    /// Label代替クラス
+    /// </summary>
+    /// <remarks>
+    /// WindowsPhoneにはLabelクラスが無いため、用意しています。
+    /// </remarks>
+    public class Label:System.Windows.Controls.Label
+    {
+        public Label() { }
+    }
 }

@@ -1,132 +1,249 @@
+/*
+ * Makes a numeric spinner from a templated text box and up and down buttons. Its value lives in
+ * the Value dependency property and is shown with DecimalPlaces decimals, held within Minimum and
+ * Maximum. The buttons step Value by Increment. Typed text is filtered on each TextChanged and
+ * committed to Value when keyboard focus leaves. Any change to Value, Minimum or Maximum reformats
+ * and clamps the text with CompensateText, then re-enables the buttons with EnableControls. The
+ * _isProcessing flag keeps the filter from reacting to its own edits.
+ */
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Input;
-using System.Windows.Markup;
 using System.Text.RegularExpressions;
+using System.Windows.Input;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Globalization;
 
 namespace TalviTec.PPSP.Portability.Controls
 {
     /// <summary>
-    /// Spin box. Value itself is never forced into range. Only the displayed text is clamped to
-    /// Minimum..Maximum and formatted with DecimalPlaces digits, and a committed text becomes the
-    /// new Value.
+    /// Up down numeric control.
     /// </summary>
     [TemplatePart(Name = "valueTextBox", Type = typeof(TextBox))]
-    [TemplatePart(Name = "upButton", Type = typeof(ButtonBase))]
-    [TemplatePart(Name = "downButton", Type = typeof(ButtonBase))]
+    [TemplatePart(Name = "downButton", Type = typeof(Primitives.ButtonBase))]
+    [TemplatePart(Name = "upButton", Type = typeof(Primitives.ButtonBase))]
     public class NumericUpDown : Control, INotifyPropertyChanged
     {
-        public event RoutedPropertyChangedEventHandler<double> ValueChanged;
-        public static readonly DependencyProperty CanChangeDefaultValueProperty = DependencyProperty.Register("CanChangeDefaultValue", typeof(bool), typeof(NumericUpDown), new PropertyMetadata(false));
-        public static readonly DependencyProperty ButtonWidthProperty = DependencyProperty.Register("ButtonWidth", typeof(double), typeof(NumericUpDown), new PropertyMetadata((DependencyObject d, DependencyPropertyChangedEventArgs e) => { }));
         /// <summary>
-        /// The coerce callback returns the value unchanged. When ShowSoftKeyboard is set, it only
-        /// refreshes the text.
+        /// Handlers for TextBoxGotFocus receive only the routed event args of the text box's
+        /// GotFocus event, not a sender.
         /// </summary>
-        public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(double), typeof(NumericUpDown), new FrameworkPropertyMetadata((DependencyObject d, DependencyPropertyChangedEventArgs e) => { (d as NumericUpDown).OnValueChanged(e); }, OnCoerceValue));
-        public static readonly DependencyProperty IncrementProperty = DependencyProperty.Register("Increment", typeof(double), typeof(NumericUpDown), new PropertyMetadata(1.0, (DependencyObject d, DependencyPropertyChangedEventArgs e) => { }));
-        public static readonly DependencyProperty MaximumProperty = DependencyProperty.Register("Maximum", typeof(double), typeof(NumericUpDown), new PropertyMetadata(100.0, (DependencyObject d, DependencyPropertyChangedEventArgs e) => { (d as NumericUpDown).MaximumPropertyChange(e); }));
-        public static readonly DependencyProperty MinimumProperty = DependencyProperty.Register("Minimum", typeof(double), typeof(NumericUpDown), new PropertyMetadata(0.0, (DependencyObject d, DependencyPropertyChangedEventArgs e) => { (d as NumericUpDown).MinimumPropertyChange(e); }));
-        /// <summary>
-        /// Registered as "DecimalPlaces" to match the DecimalPlaces property.
-        /// </summary>
-        public static readonly DependencyProperty DoublePlacesProperty = DependencyProperty.Register("DecimalPlaces", typeof(int), typeof(NumericUpDown), new PropertyMetadata(2, (DependencyObject d, DependencyPropertyChangedEventArgs e) => { }));
-        public static readonly DependencyProperty DefaultValueProperty = DependencyProperty.Register("DefaultValue", typeof(double), typeof(NumericUpDown), new PropertyMetadata(0.0, (DependencyObject d, DependencyPropertyChangedEventArgs e) => { }));
+        public delegate void TextBoxGotFocusHandler(RoutedEventArgs e);
+        #region Events
 
+        /// <summary>
+        /// fires when the Value property has been changed.
+        /// </summary>
+        public event RoutedPropertyChangedEventHandler<double> ValueChanged;
+
+        #endregion
+
+        #region Dependency properties
+
+        #region CanChangeDefaultValue
+
+        /// <summary>
+        /// Identifies the CanChangeDefaultValue dependency property.
+        /// </summary>
+        public static readonly DependencyProperty CanChangeDefaultValueProperty =
+            DependencyProperty.Register("CanChangeDefaultValue", typeof(bool), typeof(NumericUpDown),
+            new PropertyMetadata(false));
+
+        /// <summary>
+        /// this property used to determine the default value. which is the default
+        /// value of TextBox populated.
+        /// </summary>
         public bool CanChangeDefaultValue
         {
-            set { this.SetValue(CanChangeDefaultValueProperty, value); }
+            set { SetValue(CanChangeDefaultValueProperty, value); }
             get { return (bool)GetValue(CanChangeDefaultValueProperty); }
         }
 
+        #endregion
+        #region ButtonWidth
+
+        /// <summary>
+        /// Identifies the ButtonWidth dependency property.
+        /// </summary>
+        public static readonly DependencyProperty ButtonWidthProperty =
+            DependencyProperty.Register("ButtonWidth", typeof(double), typeof(NumericUpDown),
+            new PropertyMetadata(delegate(DependencyObject d, DependencyPropertyChangedEventArgs e)
+            { }));
+
+        /// <summary>
+        /// Gets or sets button width.
+        /// </summary>
         public double ButtonWidth
         {
-            get { return (double)GetValue(ButtonWidthProperty); }
             set { SetValue(ButtonWidthProperty, value); }
+            get { return (double)GetValue(ButtonWidthProperty); }
         }
 
-        protected static object OnCoerceValue(DependencyObject d, object baseValue)
-        {
-            if ((d as NumericUpDown).ShowSoftKeyboard)
-                (d as NumericUpDown).CompensateText((double)baseValue);
-            return baseValue;
-        }
+        #endregion
 
+        #region Value
+
+        /// <summary>
+        /// Identifies the Value dependency property.
+        /// </summary>
+        public static readonly DependencyProperty ValueProperty =
+            DependencyProperty.Register("Value", typeof(double), typeof(NumericUpDown),
+            new PropertyMetadata(delegate(DependencyObject d, DependencyPropertyChangedEventArgs e)
+            {
+                ((NumericUpDown)d).OnValueChanged(e);
+            }));
+
+        /// <summary>
+        /// this property handle the current value of this control.
+        /// </summary>
         public double Value
         {
-            get { return (double)this.GetValue(ValueProperty); }
-            set { this.SetValue(ValueProperty, value); }
+            set { SetValue(ValueProperty, value); }
+            get { return (double)GetValue(ValueProperty); }
         }
 
+        #endregion
+        #region Increment
+
+        /// <summary>
+        /// Identifies the Increment dependency property.
+        /// </summary>
+        public static readonly DependencyProperty IncrementProperty =
+            DependencyProperty.Register("Increment", typeof(double), typeof(NumericUpDown),
+            new PropertyMetadata(1d, delegate(DependencyObject d, DependencyPropertyChangedEventArgs e)
+            { }));
+
+        /// <summary>
+        /// The step of value to change.
+        /// </summary>
         public double Increment
         {
-            get { return (double)this.GetValue(IncrementProperty); }
-            set { this.SetValue(IncrementProperty, value); }
+            set { SetValue(IncrementProperty, value); }
+            get { return (double)GetValue(IncrementProperty); }
         }
 
+        #endregion
+        #region Maximum
+
+        /// <summary>
+        /// Identifies the Maximum dependency property.
+        /// </summary>
+        public static readonly DependencyProperty MaximumProperty =
+            DependencyProperty.Register("Maximum", typeof(double), typeof(NumericUpDown),
+            new PropertyMetadata(100d, delegate(DependencyObject d, DependencyPropertyChangedEventArgs e)
+            {
+                ((NumericUpDown)d).MaximumPropertyChange(e);
+            }));
+
+        /// <summary>
+        /// the maximum value this control could reach.
+        /// </summary>
         public double Maximum
         {
-            get { return (double)this.GetValue(MaximumProperty); }
-            set { this.SetValue(MaximumProperty, value); }
+            set { SetValue(MaximumProperty, value); }
+            get { return (double)GetValue(MaximumProperty); }
         }
 
+        #endregion
+
+        #region Minimum
+
+        /// <summary>
+        /// Identifies the Minimum dependency property.
+        /// </summary>
+        public static readonly DependencyProperty MinimumProperty =
+            DependencyProperty.Register("Minimum", typeof(double), typeof(NumericUpDown),
+            new PropertyMetadata(0d, delegate(DependencyObject d, DependencyPropertyChangedEventArgs e)
+            {
+                ((NumericUpDown)d).MinimumPropertyChange(e);
+            }));
+
+        /// <summary>
+        /// The minimum value could reach.
+        /// </summary>
         public double Minimum
         {
-            get { return (double)this.GetValue(MinimumProperty); }
-            set { this.SetValue(MinimumProperty, value); }
+            set { SetValue(MinimumProperty, value); }
+            get { return (double)GetValue(MinimumProperty); }
         }
+
+        #endregion
+
+        #region DecimalPlaces
+
+        /// <summary>
+        /// Identifies the DecimalPlaces dependency property.
+        /// </summary>
+        public static readonly DependencyProperty DoublePlacesProperty =
+            DependencyProperty.Register("DecimalPlaces", typeof(int), typeof(NumericUpDown),
+            new PropertyMetadata(2, delegate(DependencyObject d, DependencyPropertyChangedEventArgs e)
+            { }));
 
         public int DecimalPlaces
         {
-            get { return (int)this.GetValue(DoublePlacesProperty); }
-            set { this.SetValue(DoublePlacesProperty, value); }
+            set { SetValue(DoublePlacesProperty, value); }
+            get { return (int)GetValue(DoublePlacesProperty); }
         }
 
+        #endregion
+
+        #endregion
+
+        #region User defined controls
+
+        private Primitives.ButtonBase upButton;
+        private Primitives.ButtonBase downButton;
         /// <summary>
-        /// The text box gets Width minus ButtonWidth, e.g. 100 - 24 = 76. This happens only for
-        /// assignments through this property, and only after the template has supplied the text
-        /// box.
+        /// TextBox of this control.
+        /// </summary>
+        private TextBox valueTextBox;
+
+        #endregion
+
+        /// <summary>
+        /// Set only while Restract rewrites the text, so the TextChanged that its own assignment
+        /// raises returns at once.
+        /// </summary>
+        private bool _isProcessing;
+
+        /// <summary>
+        /// The width of control.
         /// </summary>
         public new double Width
         {
-            get { return base.Width; }
             set
             {
                 if (valueTextBox != null)
-                    valueTextBox.Width = value - ButtonWidth;
+                {
+                    valueTextBox.Width = value - ButtonWidth;                    
+                }
+
                 base.Width = value;
             }
-        }
-
-        public double DefaultValue
-        {
-            set { SetValue(DefaultValueProperty, value); }
-            get { return (double)GetValue(DefaultValueProperty); }
+            get { return base.Width; }            
         }
 
         /// <summary>
-        /// The text and button states are refreshed before ValueChanged and PropertyChanged fire,
-        /// so handlers see the new text.
+        /// Value changed event invoker.
         /// </summary>
+        /// <param name="e">Event args.</param>
         protected virtual void OnValueChanged(DependencyPropertyChangedEventArgs e)
         {
-            double oldValue = (double)e.OldValue;
+            double temp = (double)e.OldValue;
+            // The new value is formatted and clamped into the text box. That assignment raises
+            // TextChanged, which runs Restract on the text.
             CompensateText((double)e.NewValue);
             EnableControls();
             if (ValueChanged != null)
             {
-                ValueChanged(this, new RoutedPropertyChangedEventArgs<double>(oldValue, Value));
+                ValueChanged(this, new RoutedPropertyChangedEventArgs<double>(temp, Value));
             }
-
             OnPropertyChanged(new PropertyChangedEventArgs("Value"));
         }
 
         /// <summary>
-        /// A new limit re-clamps the displayed text but leaves Value as it is.
+        /// Maximum property changed event invoker
         /// </summary>
         protected virtual void MaximumPropertyChange(DependencyPropertyChangedEventArgs e)
         {
@@ -134,6 +251,10 @@ namespace TalviTec.PPSP.Portability.Controls
             EnableControls();
         }
 
+        /// <summary>
+        /// Minimum property changed event invoker.
+        /// </summary>
+        /// <param name="e"></param>
         protected virtual void MinimumPropertyChange(DependencyPropertyChangedEventArgs e)
         {
             CompensateText(Value);
@@ -141,93 +262,45 @@ namespace TalviTec.PPSP.Portability.Controls
         }
 
         /// <summary>
-        /// These are local values, so they take precedence over setters in the default style.
+        /// constructor.
         /// </summary>
         public NumericUpDown()
         {
-            this.Loaded += NumericUpDown_Loaded;
-            this.DefaultStyleKey = typeof(NumericUpDown);
-            this.Height = 26;
-            ButtonWidth = 24;
+            // Height and ButtonWidth are set as local values, which take precedence over setters
+            // in the default style.
+            Loaded += NumericUpDown_Loaded;
+            DefaultStyleKey = typeof(NumericUpDown);
+            Height = 26d;
+            ButtonWidth = 24d;
         }
 
-        private ButtonBase upButton;
-        private ButtonBase downButton;
-        private TextBox valueTextBox;
-        /// <summary>
-        /// All three parts are required. The casts and handler hookups below assume each part
-        /// exists with its declared type.
-        /// </summary>
         public override void OnApplyTemplate()
         {
-
             base.OnApplyTemplate();
-            upButton = (ButtonBase)this.GetTemplateChild("upButton");
-            downButton = (ButtonBase)this.GetTemplateChild("downButton");
-            valueTextBox = (TextBox)this.GetTemplateChild("valueTextBox");
-
-            upButton.Click += delegate(Object s, RoutedEventArgs e)
-            {
-                IncrementValue();
-            };
-            downButton.Click += delegate(Object s, RoutedEventArgs e)
-            {
-                DecrementValue();
-            };
+            // The direct casts mean a missing part fails with a NullReferenceException on the
+            // handler lines below, and a part of the wrong type fails with an
+            // InvalidCastException.
+            upButton = (Primitives.ButtonBase)GetTemplateChild("upButton");
+            downButton = (Primitives.ButtonBase)GetTemplateChild("downButton");
+            valueTextBox = (TextBox)GetTemplateChild("valueTextBox");
+            upButton.Click += upButton_Click;
+            downButton.Click += downButton_Click;
             valueTextBox.TextChanged += valueTextBox_TextChanged;
             valueTextBox.IsKeyboardFocusedChanged += valueTextBox_IsKeyboardFocusChanged;
             valueTextBox.GotFocus += valueTextBox_GotFocus;
-            valueTextBox.PreviewKeyDown += valueTextBox_PreviewKeyDown;
-
-            // Tab moves to the text box only, not to the spin buttons.
-            upButton.IsTabStop = false;
-            downButton.IsTabStop = false;
-
-            valueTextBox.SetValue(InputMethod.IsInputMethodEnabledProperty, false);
-
+            // Input method editors are switched off for the text box, so input reaches TextChanged
+            // as plain characters.
+            valueTextBox.SetValue(InputMethod.IsInputMethodEnabledProperty, false); 
+            // Shows any Value, Minimum or Maximum that was set before the template existed,
+            // because until now CompensateText returned early.
             CompensateText(Value);
-            EnableControls();            
+            EnableControls();
         }
 
         /// <summary>
-        /// The arrow-key step is Increment times 10 to the power Mt. No modifier gives x1, Shift
-        /// x10, Shift+Ctrl x100 and Shift+Ctrl+Alt x1000. Alt without Shift stays at x1.
+        /// Loaded repeats the sync, which covers values and limits changed between template
+        /// application and loading.
         /// </summary>
-        void valueTextBox_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
-        {
-            bool shiftPress = ((System.Windows.Input.Keyboard.Modifiers & System.Windows.Input.ModifierKeys.Shift) != 0);
-            bool ctrlPress = ((System.Windows.Input.Keyboard.Modifiers & System.Windows.Input.ModifierKeys.Control) != 0);
-            bool altPress = ((System.Windows.Input.Keyboard.Modifiers & System.Windows.Input.ModifierKeys.Alt) != 0);
-            int Mt = 0;
-            if (shiftPress)
-            {
-                Mt++;
-                // Shift+arrow is marked handled so the text box does not also extend its
-                // selection. Plain arrows stay unhandled.
-                if (e.Key == System.Windows.Input.Key.Up || e.Key == System.Windows.Input.Key.Down)
-                    e.Handled = true;
-                if (ctrlPress)
-                {
-                    Mt++;
-                    if (altPress)
-                        Mt++;
-                }
-            }
-            else if (ctrlPress)
-            {
-                // Ctrl without Shift leaves the arrows to the text box.
-                return;
-            }
-            if (e.Key == System.Windows.Input.Key.Up)
-            {
-                IncrementValue(Mt);
-            }
-            else if (e.Key == System.Windows.Input.Key.Down)
-            {
-                DecrementValue(Mt);
-            }
-        }
-
         void NumericUpDown_Loaded(object sender, RoutedEventArgs e)
         {
             CompensateText(Value);
@@ -236,67 +309,84 @@ namespace TalviTec.PPSP.Portability.Controls
 
         void valueTextBox_GotFocus(object sender, RoutedEventArgs e)
         {
-            if (TextBoxGotFocus != null)
-                TextBoxGotFocus(e);
+            TextBoxGotFocus?.Invoke(e);
         }
-
-        public delegate void TextBoxGotFocusHandler(RoutedEventArgs e);
         public event TextBoxGotFocusHandler TextBoxGotFocus;
 
+        /// <summary>
+        /// expose the TextBox in user control mainly used for data bind.
+        /// </summary>
         public TextBox ValueTextBox
         {
             get { return valueTextBox; }
         }
 
         /// <summary>
-        /// Fixed-point with DecimalPlaces digits; 2 turns 7.5 into "7.50".
+        /// Format down value to string depends on the DecimalPlaces property.
         /// </summary>
+        /// <param name="value">Value to format.</param>
+        /// <returns>Formatted value.</returns>
+        [DebuggerStepThrough]
         private string FormatValue(double value)
         {
-            return value.ToString("f" + DecimalPlaces.ToString(), CultureInfo.InvariantCulture);
+            // Gives fixed-point text with DecimalPlaces digits; for example, 3.14159 with 2 places
+            // becomes "3.14".
+            return value.ToString("f" + DecimalPlaces.ToString());
         }
 
         /// <summary>
-        /// Example with Maximum 100, Increment 1 and Shift: from 95 the step is 10, and 105 &gt;
-        /// 100 gives 100. If the sum is still at or below Minimum 0, e.g. -20 + 10, the result is
-        /// Minimum + step = 10.
+        /// Compare to Maximum, and increase.
         /// </summary>
-        private void IncrementValue(int pressKeyNum = 0)
+        /// <param name="sender">Up button</param>
+        /// <param name="e">event args</param>
+        private void upButton_Click(object sender, RoutedEventArgs e)
         {
-            double multiplier = Math.Pow(10, pressKeyNum);
-            if (Value + Increment * multiplier > Maximum)
+            // The sum is rounded to DecimalPlaces before it is compared. With Max 100 and
+            // Increment 1, a Value of 99.5 gives 100.5, which is above 100, so Value becomes 100.
+            // With Min 0, a Value of -5 gives -4, which is at or below 0, so Value becomes 0 + 1 =
+            // 1.
+            if (Math.Round(Value + Increment, DecimalPlaces) > Maximum)
             {
                 Value = Maximum;
-                return;
             }
-            if (Value + Increment * multiplier <= Minimum)
+            else if (Math.Round(Value + Increment, DecimalPlaces) <= Minimum)
             {
-                Value = Minimum + Increment * multiplier;
-                return;
+                Value = Minimum + Increment;
             }
-            Value = Value + Increment * multiplier;
+            else
+            {
+                Value += Increment;
+            }
         }
 
         /// <summary>
-        /// Mirror of IncrementValue. With Minimum 0, Value 5 and step 10 the result is 0. With
-        /// Maximum 100, Value 150 and step 10, 140 &gt;= 100 gives 100 - 10 = 90.
+        /// Compare to Minimum and down.
         /// </summary>
-        private void DecrementValue(int pressKeyNum = 0)
+        /// <param name="sender">Down button</param>
+        /// <param name="e">event args</param>
+        private void downButton_Click(object sender, RoutedEventArgs e)
         {
-            double multiplier = Math.Pow(10, pressKeyNum);
-            if (Value - Increment * multiplier < Minimum)
+            // This mirrors the up button. With Min 0 and Increment 1, a Value of 0.5 gives -0.5,
+            // so Value becomes 0. With Max 100, a Value of 150 gives 149, which is at or above
+            // 100, so Value becomes 100 - 1 = 99.
+            if (Math.Round(Value - Increment, DecimalPlaces) < Minimum)
             {
                 Value = Minimum;
-                return;
             }
-            if (Value - Increment * multiplier >= Maximum)
+            else if (Math.Round(Value - Increment, DecimalPlaces) >= Maximum)
             {
-                Value = Maximum - Increment * multiplier;
-                return;
+                Value = Maximum - Increment;
             }
-            Value = Value - Increment * multiplier;
+            else
+            {
+                Value -= Increment;
+            }
         }
+
+        #region INotifyPropertyChanged Members
+
         public event PropertyChangedEventHandler PropertyChanged;
+
         protected virtual void OnPropertyChanged(PropertyChangedEventArgs e)
         {
             if (PropertyChanged != null)
@@ -305,107 +395,113 @@ namespace TalviTec.PPSP.Portability.Controls
             }
         }
 
+        #endregion
+
         /// <summary>
-        /// When true, coercion refreshes the text and losing focus does not commit the typed text.
+        /// Validate text input.
         /// </summary>
-        protected bool ShowSoftKeyboard = false;
-        /// <summary>
-        /// Stops Restract's own Text assignment from re-entering the TextChanged handler.
-        /// </summary>
-        private bool _isProcessing = false;
-        void valueTextBox_TextChanged(object sender, RoutedEventArgs e)
+        /// <param name="sender">TextBox</param>
+        /// <param name="e"></param>
+        private void valueTextBox_TextChanged(object sender, RoutedEventArgs e)
         {
             if (_isProcessing)
+            {
                 return;
+            }
 
             Restract();
-
-            // While the text box has focus, the button states are left as they were.
+            // While the text box has focus, the button states are not refreshed on each keystroke;
+            // they are refreshed when the value is committed.
             if (!valueTextBox.IsFocused)
+            {
                 EnableControls();
-        }
-
-        /// <summary>
-        /// Commits only on the transition from focused to unfocused.
-        /// </summary>
-        void valueTextBox_IsKeyboardFocusChanged(object sender, DependencyPropertyChangedEventArgs e)
-        {
-            if (!ShowSoftKeyboard && !((bool)e.NewValue) && (bool)e.OldValue)
-            {
-                UpdateValue();
             }
         }
 
-        /// <summary>
-        /// Empty text may first become DefaultValue. The text is then clamped and formatted, so
-        /// with a 0..100 range "250" becomes "100.00". Value is set only when it differs, which
-        /// avoids a redundant ValueChanged.
-        /// </summary>
-        public void UpdateValue()
+        private void valueTextBox_IsKeyboardFocusChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            if ("" == ValueTextBox.Text)
+            // Runs only on the change from having keyboard focus to losing it.
+            if (!(bool)e.NewValue && (bool)e.OldValue)
             {
-                ChangeDefaultValue();
+                if (string.Empty == ValueTextBox.Text)
+                {
+                    ChangeDefaultValue();
+                }
+                // After clamping, the text is either a number within range or a formatted limit,
+                // so the Parse below receives parseable text. For example, with Max 100, "250"
+                // becomes "100.00" and Value becomes 100. Text that is in range, such as "5", is
+                // kept as typed until OnValueChanged reformats it.
+                CompensateText(ValueTextBox.Text);
+                double result = double.Parse(valueTextBox.Text);
+                // When Value already equals the parsed number, the property does not change, so
+                // text such as "5" stays unformatted.
+                if (Value != result)
+                {
+                    Value = result;
+                }
             }
-            CompensateText(ValueTextBox.Text);
-            double tempValue = double.Parse(valueTextBox.Text, CultureInfo.InvariantCulture);
-            if (Value != tempValue)
-                Value = tempValue;
         }
 
         private void ChangeDefaultValue()
         {
             if (!CanChangeDefaultValue)
+            {
                 return;
-            ValueTextBox.Text = FormatValue((DefaultValue));
+            }
+            ValueTextBox.Text = FormatValue(0d);
         }
 
         /// <summary>
-        /// Drops every character except digits, '.' and '-', and keeps only the first '.': "1.2.3a"
-        /// becomes "1.23". A '-' is kept in any position. Text that then fails to parse falls back
-        /// to Minimum when committed.
+        /// Restrict text input.
         /// </summary>
         private void Restract()
         {
             _isProcessing = true;
-            string re1 = Regex.Replace(valueTextBox.Text, @"[^0-9.-]", "", RegexOptions.Compiled);
-            string[] pat1 = re1.Split('.');
-            if (pat1.Length > 2)
-            {
-                int pos = re1.IndexOf(".");
-                re1 = re1.Replace(".", "");
-                re1 = re1.Insert(pos, ".");
-            }
-            if (!re1.Equals(valueTextBox.Text))
-            {
-                // The caret moves left by the number of removed characters: caret 5 in "12a34"
-                // becomes caret 4 in "1234".
-                int position = valueTextBox.SelectionStart;
-                int dif = valueTextBox.Text.Length - re1.Length;
-                int index = position - dif;
-                valueTextBox.Text = re1;
-                valueTextBox.SelectionStart = index;
 
-
+            // Every character except digits, '.', '-' and the current culture's decimal separator
+            // is removed. A '-' is allowed anywhere, so
+            // text such as "1-2" survives here and is later replaced by Minimum because it fails
+            // to parse.
+            string result = Regex.Replace(valueTextBox.Text,
+                @"[^0-9.\-" + Regex.Escape(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator) + "]", "", RegexOptions.Compiled);
+            string[] list = result.Split('.');
+            // Only the first dot is kept. For example, "1.2.3" splits into three parts; removing
+            // all dots gives "123", and putting one back at the first dot's index 1 gives "1.23".
+            if (list.Length > 2)
+            {
+                var index = result.IndexOf(".");
+                result = result.Replace(".", "");
+                result = result.Insert(index, ".");
             }
+            if (!result.Equals(valueTextBox.Text))
+            {
+                // The caret moves back by the number of characters removed. For example, "12a3"
+                // with the caret at 3 becomes "123" with the caret at 3 - 1 = 2.
+                var pos = valueTextBox.SelectionStart;
+                var offset = valueTextBox.Text.Length - result.Length;
+                var newpos = Math.Max(0, pos - offset);
+                valueTextBox.Text = result;
+                valueTextBox.SelectionStart = newpos;
+            }
+
             _isProcessing = false;
         }
 
         /// <summary>
-        /// The buttons follow the text, not Value. Up is disabled at or above Maximum, and down at
-        /// or below Minimum. Unparsable text enables both.
+        /// Enabled buttons acoording to values and limition.
         /// </summary>
         private void EnableControls()
         {
-
             if (valueTextBox == null)
+            {
                 return;
-
-            double textV;
-            bool parseB = double.TryParse(valueTextBox.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out textV);
-            upButton.IsEnabled = (!parseB) || textV < Maximum;
-            downButton.IsEnabled = (!parseB) || textV > Minimum;
-
+            }
+            double result;
+            // Text that cannot be parsed leaves both buttons enabled. A parsed value equal to
+            // Maximum disables up, and one equal to Minimum disables down.
+            bool b = double.TryParse(valueTextBox.Text, out result);
+            upButton.IsEnabled = !b || result < Maximum;
+            downButton.IsEnabled = !b || result > Minimum;
         }
 
         private void CompensateText(double dValue)
@@ -416,42 +512,30 @@ namespace TalviTec.PPSP.Portability.Controls
         private void CompensateText(string textValue)
         {
             if (valueTextBox == null)
+            {
                 return;
-
-            // TryParse overwrites this initial value, so only parseB decides the fallback. For
-            // 0..100 with 2 places, "abc" and "-5" become "0.00", "123" becomes "100.00", and
-            // "7.5" becomes "7.50".
-            double textV = Minimum;
-            bool parseB = double.TryParse(textValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out textV);
-
-            if ("" == textValue || !parseB)
+            }
+            // The initial Minimum is overwritten by TryParse, which sets result to 0 on failure,
+            // so the branches below depend only on b.
+            double result = Minimum;
+            bool b = double.TryParse(textValue, out result);
+            // With Min 0 and Max 100, empty text or "abc" becomes "0.00", "-3" becomes "0.00" and
+            // "250" becomes "100.00", while in-range text such as "7.5" is kept unchanged.
+            if (string.Empty == textValue || !b)
             {
                 textValue = FormatValue(Minimum);
             }
-            else if (parseB && textV < Minimum)
+            else if (b && result < Minimum)
             {
                 textValue = FormatValue(Minimum);
             }
-            else if (parseB && textV > Maximum)
+            else if (b && result > Maximum)
             {
                 textValue = FormatValue(Maximum);
             }
-            else
-            {
-                textValue = FormatValue(textV);
-            }
-
-            // Setting Text raises TextChanged, which runs Restract over the formatted string.
+            // This assignment raises TextChanged, so Restract and, when the box is unfocused,
+            // EnableControls run on the result.
             valueTextBox.Text = textValue;
-        }
-
-        /// <summary>
-        /// Focus comes first so the selection is visible and typing replaces the whole text.
-        /// </summary>
-        public void SelectAll()
-        {
-            ValueTextBox.Focus();
-            ValueTextBox.SelectAll();
         }
     }
 }

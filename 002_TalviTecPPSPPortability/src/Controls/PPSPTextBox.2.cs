@@ -1,9 +1,18 @@
+using System.Windows;
+using System.Windows.Controls;
+
 namespace TalviTec.PPSP.Portability.Controls
 {
     /// <summary>
-    /// ポータビリティ版のPPSPTextBoxクラスです。
+    /// 厳密にはSilverlightで標準装備している同名のクラスをラップしたクラス。
     /// </summary>
-    public class PPSPTextBox : System.Windows.Controls.TextBox
+    public class PPSPTextBox : TextBox
     {
+        public PPSPTextBox()
+        {
+        }
+
+
+
     }
 }

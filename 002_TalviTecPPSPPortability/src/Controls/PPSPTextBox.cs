@@ -1,18 +1,9 @@
-using System.Windows;
-using System.Windows.Controls;
-
 namespace TalviTec.PPSP.Portability.Controls
 {
     /// <summary>
-    /// 厳密にはSilverlightで標準装備している同名のクラスをラップしたクラス。
+    /// ポータビリティ版のPPSPTextBoxクラスです。
     /// </summary>
-    public class PPSPTextBox : TextBox
+    public class PPSPTextBox : System.Windows.Controls.TextBox
     {
-        public PPSPTextBox()
-        {
-        }
-
-
-
     }
 }

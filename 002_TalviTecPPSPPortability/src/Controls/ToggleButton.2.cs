@@ -1,15 +1,10 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-
+/*
+ * Declares a ToggleButton in this namespace that derives from the WPF ToggleButton and adds
+ * nothing.
+ */
 namespace TalviTec.PPSP.Portability.Controls
 {
     public class ToggleButton : System.Windows.Controls.Primitives.ToggleButton
     {
-        public ToggleButton() 
-        {
-        }
     }
 }
