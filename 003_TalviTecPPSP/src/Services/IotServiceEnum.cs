@@ -1,18 +1,14 @@
 namespace TalviTec.PPSP.Services
 {
-	/**
-	 * IOTサービスEnum
-	 */
 	public class IotServiceEnum
 	{
-		//タッチインタフェースエレメントID
-		//アプリケーションへ通知するタッチインタフェースエレメントのIDを示す値。
-		//IDは機種依存であるため、プリンターアプリケーションが管理・提供するプロパティのIDとは関係ない。
+		/// <summary>
+		/// Values here have to match the IDs the device side uses.
+		/// </summary>
 		public enum TOUCH_UI_ID : uint
 		{
-			//Advanced → 内部蓄積使用済み容量
+		    // Engファイル保存先空き容量取得
 			USEDBUF_STATUS = 0x00A01000,
-		}
-		
+		};
 	}
 }

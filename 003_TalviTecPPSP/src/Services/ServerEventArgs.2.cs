@@ -1,3 +1,7 @@
+/*
+ * Wraps a server event, or a new empty one, and exposes its id, type and argument dictionary,
+ * reading everything through the wrapped event at call time.
+ */
 using System;
 using TalviTec.PPSP.PrintService;
 
@@ -5,10 +9,6 @@ namespace TalviTec.PPSP.Services
 {
     public class ServerEventArgs : EventArgs
     {
-        /// <summary>
-        /// Stays null when built with createDict false, so then every property and helper throws
-        /// NullReferenceException.
-        /// </summary>
         private ServerEvent _serverEvent;
 
         public int id { get { return _serverEvent.id; } }
@@ -17,38 +17,35 @@ namespace TalviTec.PPSP.Services
 
         public ServerEventArgs(ServerEvent e)
         {
-            this._serverEvent = e;
+            _serverEvent = e;
         }
 
         /// <summary>
-        /// Pass true to make an event with an empty args dictionary that ArgsAdd can fill on the
-        /// client.
+        /// With false, no event is stored, so every property and Args method would dereference
+        /// null.
         /// </summary>
         public ServerEventArgs(bool createDict)
         {
             if (createDict)
             {
-                var e = new ServerEvent();
-                e.args = new PropDict();
-                this._serverEvent = e;
+                _serverEvent = new ServerEvent { args = new PropDict() };
             }
-
         }
 
         /// <summary>
-        /// Reads from args, so the event must hold a dictionary.
+        /// Reads and writes go straight to the wrapped event's dictionary.
         /// </summary>
         public T ArgsGet<T>(string key)
         {
-            return args.Get<T>(key);
+            return this.args.Get<T>(key);
         }
 
         public void ArgsAdd<T>(string key, T val)
         {
-            args.Add<T>(key, val);
-
+            this.args.Add<T>(key, val);
         }
 
-        public int ArgLength { get { return args.Length; } }
+        public int ArgLength { get{ return this.args.Length; } }
+
     }
 }

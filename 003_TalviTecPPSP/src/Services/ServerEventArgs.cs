@@ -1,7 +1,3 @@
-/*
- * Wraps a server event, or a new empty one, and exposes its id, type and argument dictionary,
- * reading everything through the wrapped event at call time.
- */
 using System;
 using TalviTec.PPSP.PrintService;
 
@@ -9,6 +5,10 @@ namespace TalviTec.PPSP.Services
 {
     public class ServerEventArgs : EventArgs
     {
+        /// <summary>
+        /// Stays null when built with createDict false, so then every property and helper throws
+        /// NullReferenceException.
+        /// </summary>
         private ServerEvent _serverEvent;
 
         public int id { get { return _serverEvent.id; } }
@@ -17,35 +17,38 @@ namespace TalviTec.PPSP.Services
 
         public ServerEventArgs(ServerEvent e)
         {
-            _serverEvent = e;
+            this._serverEvent = e;
         }
 
         /// <summary>
-        /// With false, no event is stored, so every property and Args method would dereference
-        /// null.
+        /// Pass true to make an event with an empty args dictionary that ArgsAdd can fill on the
+        /// client.
         /// </summary>
         public ServerEventArgs(bool createDict)
         {
             if (createDict)
             {
-                _serverEvent = new ServerEvent { args = new PropDict() };
+                var e = new ServerEvent();
+                e.args = new PropDict();
+                this._serverEvent = e;
             }
+
         }
 
         /// <summary>
-        /// Reads and writes go straight to the wrapped event's dictionary.
+        /// Reads from args, so the event must hold a dictionary.
         /// </summary>
         public T ArgsGet<T>(string key)
         {
-            return this.args.Get<T>(key);
+            return args.Get<T>(key);
         }
 
         public void ArgsAdd<T>(string key, T val)
         {
-            this.args.Add<T>(key, val);
+            args.Add<T>(key, val);
+
         }
 
-        public int ArgLength { get{ return this.args.Length; } }
-
+        public int ArgLength { get { return args.Length; } }
     }
 }

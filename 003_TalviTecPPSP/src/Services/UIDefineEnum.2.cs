@@ -1,80 +1,86 @@
+/*
+ * Groups uint-backed enums that screens pass between each other. They cover which page opened the
+ * colour management settings dialog, the calibration measuring device, the calibration file type
+ * and the job property mode. The outer class holds no members of its own.
+ */
 namespace TalviTec.PPSP.Services
 {
-    /// <summary>
-    /// ＵＩ用定義
-    /// </summary>
     public class UIDefineEnum
     {
         /// <summary>
-        /// CMSから降臨の元ページ列挙
+        /// 「カラーマネージメント設定」ダイアログの表示を切り替えるフラグ
         /// </summary>
         public enum UICOMM_CMS_FromPage : uint
         {
             /// <summary>
-            /// カラーマネージメント設定
+            /// WS/ガバナンス情報から「カラーマネージメント設定」を起動
             /// </summary>
-            ColorMgr = 0,
+            ColorMgr,
             /// <summary>
-            /// リアルタイムビューワ
+            /// RIV、JPから「カラーマネージメント設定」を起動
             /// </summary>
             RIV,
             /// <summary>
-            /// 用紙上コントロール
+            /// ジョブプロパティページから「カラーマネージメント設定」を起動
             /// </summary>
             JobProp,
             /// <summary>
-            /// DLPファイル
+            /// カラーマネージメント外部I/F　ジョブチケットファイルの処理
             /// </summary>
             DLPFile,
             /// <summary>
-            /// その他
+            /// 上記以外
             /// </summary>
             Ohter,
+
         }
 
         /// <summary>
-        /// キャリブレーションデバイス列挙
+        /// 測色器タイプ
         /// </summary>
         public enum UICOMM_Calib_Device : uint
         {
             /// <summary>
-            /// i1
+            /// The explicit 0 makes MesFile equal 1. Code that casts these enums to uint carries
+            /// the number, not the name, so reordering members changes what stored values mean.
             /// </summary>
-            i1 = 0,
-
-            /// <summary>
-            /// MesFile
-            /// </summary>
-            MesFile
+            i1 = 0, // i1
+            MesFile,          // 測定結果ファイル
         }
 
+
         /// <summary>
-        /// キャリブレーションファイル種別列挙
+        /// ファイルタイプ
         /// </summary>
         public enum UICOMM_Calib_FileType : uint
         {
             /// <summary>
-            /// キャリブレーション
+            /// キャリブレーションファイル
             /// </summary>
             Calib = 0,
-
             /// <summary>
-            /// ターゲット
+            /// ターゲットファイル
             /// </summary>
-            Target
+            Target = 1,
         }
 
         /// <summary>
-        /// Values are explicit and match the numeric codes exchanged for job property settings.
+        /// ジョブプロパティのモード
         /// </summary>
         public enum UICOMM_JobProp_Set : uint
         {
-            Normal = 0,
-            DelRun = 1,
-            DelRaster = 2,
-            DelPageTrc = 3,
-            DelPageTrcRun = 4
+            /// <summary>
+            /// Later members count up from Normal = 0, so DelRun is 1 and DelPageTrcRun is 4.
+            /// Inserting a member shifts every value after it.
+            /// </summary>
+            Normal = 0, // 一般機能設定
+            DelRun,     // ランダム設定
+            DelRaster,  // ラスター設定(RIP後のみ)
+            DelPageTrc,  // ページトレイ設定
+            DelPageTrcRun,  // ページトレイランダム設定
         }
-    }
 
+
+   
+}
 }

@@ -1,652 +1,594 @@
-/*
- * Gives names to the numeric codes that describe a printing engine and its attached modules:
- * colours, consumables, trays, output bins, and job, switch and error states. All the enums sit
- * nested in one class. They are stored as uint, except the feeder and switch states, which are int
- * so they can carry negative failure codes. Most are plain sequences that count up from an
- * explicit start, so a member's number depends on its position. Others are bit masks meant to be
- * combined with OR and tested with AND. Reordering members or changing an explicit number changes
- * every value exchanged under these names.
- */
 namespace TalviTec.PPSP.Services
 {
     /// <summary>
-    /// Serves only as a container, so each enum is reached as UPRTStructuresEnum.UPD_COLOR and so
-    /// on. Several sets keep their numbers apart: UPD_ERR runs 0 to 4, UPD_SWERR 10 to 14 and
-    /// UPD_JOBERR 20 (OK) to 30 (RECOVERY). Counting members give sizes: UPD_COLOR.MAX is 6, one
-    /// past S2, and UPD_CS.NUM is 27, counting RESERVE at 0. In UPD_CONS_STS, NOT_POS and UNKNOWN
-    /// take the two highest uint values, so they never meet the counted states NONE (0) to LIFE
-    /// (5). UPD_ENGINE numbers are explicit and out of order, so none can be inferred from
-    /// position.
+    /// Ｕ－ＰＲＴの列挙型定義
     /// </summary>
     public class UPRTStructuresEnum
     {
+        public enum DRVTYPE : uint { DRIVE_REMOVABLE = 2, DRIVE_REMOTE = 4 };
+        public enum UPD_VIRTUALPRINT : uint { UPD_VIRTUALPRINT_TEMPLATE };
 
-        /** 認証サイト種別 */
+        #pragma warning disable 1591
+        /// <summary>
+        /// Enum values are fixed wire codes; keep each explicit number unchanged when adding or
+        /// reordering members.
+        /// </summary>
         public enum UPD_AUTHENTIC : uint
         {
-	        /** OFF */
-            OFF	= 0,
-	        /** ローカル */
-            LOCAL,
-	        /** リモート */
-            REMOTE,
-	        /** CA */
-            CA,
-	        /** カスタム */
-            CUSTOM
+            OFF   =   (0),
+            LOCAL =   (1),
+            REMOTE =  (2),
+            CA =      (3),
+	        CUSTOM =  (4)
+        	
         };
-
-        /** 色種別 */
+        /// <summary>
+        /// K through S2 index colour planes 0 to 5; MAX equals the plane count, so arrays sized by
+        /// MAX hold one slot per colour.
+        /// </summary>
         public enum UPD_COLOR : uint
         {
-	        /**  ブラック */
-            K	= 0,
-	        /**  シアン */
-            C,
-            /**  マゼンダ */
-            M,
-            /**  イエロー */
-            Y,
-            /**  スペシャル1 */
-            S1,
-            /**  スペシャル2 */
-            S2,
-            /** 最大値 */
-            MAX
+            K =   (0),
+            C =   (1),
+            M =   (2),
+            Y =   (3),
+            S1 =  (4),
+            S2 =  (5),
+            MAX = (6)
         };
-
-        /** 消耗パーツ系負荷センサON条件 */
         public enum UPD_CONS_LOAD : uint
         {
-            /** OFF */
-            OFF = 0,
-            /** ON */
-            ON,
-            /** indexが1以上の消耗パーツで、手前の消耗パーツが特定の状態になったらON */
-            STS
+            OFF =     (0),
+            ON =      (1),
+            STS =     (2)	       
         };
-
-        /** 消耗パーツ系負荷センサ状態種別 */
+        /// <summary>
+        /// NOT_POS and UNKNOWN sit at the top of the uint range, apart from the ordered states NONE
+        /// through LIFE.
+        /// </summary>
         public enum UPD_CONS_STS : uint
         {
-            /* ないもの */
-
-            /** 该当商耗部件不存在 */			
-            NOT_POS	= 0xFFFFFFFE,
-            /** 状態未知 */
-            UNKNOWN	= 0xFFFFFFFF,
-
-            /* ある（ありえない要素もリビルドありでレスするため） */
-
-            /** なし */
-            NONE	= 0,
-            /** レディー */
-            READY,
-            /** プレ */
-            PRE,
-            /** ニア */
-            NEAR,
-            /** ポスト */
-            POST,
-            /** ライフ */
-            LIFE
+            NOT_POS = (0xfffffffe),
+            UNKNOWN = (0xffffffff),
+            NONE =    (0),
+            READY =   (1),
+            PRE =     (2),
+            NEAR =    (3),
+            POST =    (4),
+            LIFE =    (5),
+            UPD_CONS_LOW,
+            UPD_CONS_NEARLOW,
+            UPD_CONS_NEAR_FULL,
+            UPD_CONS_REMOVED,
+            UPD_CONS_REPLACE_REQ,
+            UPD_CONS_REPLACE_SOON,
+            UPD_CONS_STS_DISPOSAL,
+            UPD_CONS_STS_EMPTY,
+            UPD_CONS_STS_LIFEOVER,
+            UPD_CONS_STS_MAINTENANCE,
+            UPD_CONS_STS_NEARLY,
+            UPD_CONS_STS_NEARLYEMPTY,
+            UPD_CONS_STS_NEARLYLIFE,
         };
-
-        /** コンポーネント状態 */
+        /// <summary>
+        /// Only RESERVE and TONER_FC carry explicit values; every later member counts on by one
+        /// from TONER_FC, so inserting a member shifts all codes after it.
+        /// </summary>
         public enum UPD_CS : uint
         {
-	        /** 予備 */
-            RESERVE		= 0,
-	        /** CYAN TONER */
-            TONER_FC,
-	        /** MAGENDER TONER */
-            TONER_FM,
-	        /** YELLOW TONER*/
-            TONER_FY,
-            /** BLACK TONER */
-            TONER_FK,
-            /** SPECIAL 1 TONER */
-            TONER_FS1,
-            /** SPECIAL 2 TONER */
-            TONER_FS2,
-
-	        /** CYAN TONER(BTR) */
-            TONER_BC,
-	        /** MAGENDER TONER(BTR) */
-            TONER_BM,
-	        /** YELLOW TONER(BTR) */
-            TONER_BY,
-	        /** BLACK TONER(BTR) */
-            TONER_BK,
-	        /** SPECIAL 1 TONER(BTR) */
-            TONER_BS1,
-	        /** SPECIAL 2 TONER(BTR) */
-            TONER_BS2,
-
-	        /** CYAN DRUM */
-            DRUM_FC,
-            /** MAGENDER DRUM */
-            DRUM_FM,
-            /** YELLOW DRUM */
-            DRUM_FY,
-            /** BLACK DRUM */
-            DRUM_FK,
-            /** SPECIAL 1 DRUM */
-            DRUM_FS1,
-            /** SPECIAL 2 DRUM */
-            DRUM_FS2,
-
-	        /** CYAN DRUM(BTR) */
-            DRUM_BC,
-	        /** MAGENDER DRUM(BTR) */
-            DRUM_BM,
-            /** YELLOW DRUM(BTR) */
-            DRUM_BY,
-            /** BLACK DRUM(BTR) */
-            DRUM_BK,
-            /** SPECIAL 1 DRUM(BTR)) */
-            DRUM_BS1,
-            /** SPECIAL 2 DRUM(BTR) */
-            DRUM_BS2,
-
-            /** 回収トナーボトル */
-            WASTE_BTL,
-	        /** メタリック スペカラTONER */
-            TONER_K2,
-
-            /** 品目数 */
-            NUM
+            RESERVE =
+                0,
+            TONER_FC =					/* フロント C T／モ */
+                1,
+            TONER_FM,					/* フロント M T／モ */
+            TONER_FY,					/* フロント Y T／モ */
+            TONER_FK,					/* フロント K T／モ */
+            TONER_FS1,					/* フロント S1 T／モ */
+            TONER_FS2,					/* フロント S2 T／モ */
+            TONER_BC,					/* バック C T／モ */
+            TONER_BM,					/* バック M T／モ */
+            TONER_BY,					/* バック Y T／モ */
+            TONER_BK,					/* バック K T／モ */
+            TONER_BS1,					/* バック S1 T／モ */
+            TONER_BS2,					/* バック S2 T／モ */
+            DRUM_FC,					/* フロント C DRUM */
+            DRUM_FM,					/* フロント M DRUM */
+            DRUM_FY,					/* フロント Y DRUM */
+            DRUM_FK,					/* フロント K DRUM */
+            DRUM_FS1,					/* フロント S1 DRUM */
+            DRUM_FS2,					/* フロント S2 DRUM */
+            DRUM_BC,					/* バック C DRUM */
+            DRUM_BM,					/* バック M DRUM */
+            DRUM_BY,					/* バック Y DRUM */
+            DRUM_BK,					/* バック K DRUM */
+            DRUM_BS1,					/* バック S1 DRUM */
+            DRUM_BS2,					/* バック S2 DRUM */
+            WASTE_BTL,					/* 廃トナービン */
+            TONER_K2,					/* 黒2色用 T／モ残量 */
+            WIPER_GUM1,					/* W?／ゴム1回数 */
+            WIPER_GUM2,					/* W?／ゴム2回数 */
+            MIST_FLT,					/* ミストF／T */
+            PINCH_ROLL,					/* もみ抜ローラ */
+            DEARATION,					/* 脱気フィルタ */
+            PAP_POWDER,					/* 紙粉取り治具 */
+            HEATER,						/* ヒータ */
+            OPE_CLEAN,					/* オペクリ */
+            MAINTENANCE,				/* 定期交換部品 */
+            /// <summary>
+            /// NUM is pinned at 35, which equals MAINTENANCE + 1; a member added before NUM must
+            /// come with a matching change here.
+            /// </summary>
+            NUM = 35					/* ＣＳ？の数 */,
+            UPD_COATING_LIQUID_C,
+            UPD_COATING_LIQUID_K,
+            UPD_COATING_LIQUID_KY,
+            UPD_COATING_LIQUID_KY_YMC,
+            UPD_COATING_LIQUID_M,
+            UPD_COATING_LIQUID_MC,
+            UPD_COATING_LIQUID_Y,
+            UPD_COATING_LIQUID_YC,
+            UPD_COATING_LIQUID_YM,
+            UPD_COATING_LIQUID_YMC,
+            UPD_CS_BLACK,
+            UPD_CS_BLACK_2,
+            UPD_CS_BRASS,
+            UPD_CS_CGOLD,
+            UPD_CS_CSILVER,
+            UPD_CS_CSTEEL,
+            UPD_CS_CYAN,
+            UPD_CS_DRUM_OUT_C,
+            UPD_CS_DRUM_OUT_K,
+            UPD_CS_DRUM_OUT_M,
+            UPD_CS_DRUM_OUT_S1,
+            UPD_CS_DRUM_OUT_S2,
+            UPD_CS_DRUM_OUT_Y,
+            UPD_CS_I_BLACK,
+            UPD_CS_I_CYAN,
+            UPD_CS_I_MAGENTA,
+            UPD_CS_I_SPOT_COLOR_1,
+            UPD_CS_I_SPOT_COLOR_2,
+            UPD_CS_I_YELLOW,
+            UPD_CS_LOW_GLOSS,
+            UPD_CS_LOW_GLOSS_PARTICLE,
+            UPD_CS_MAGENTA,
+            UPD_CS_ONESHOT_CLEARINK,
+            UPD_CS_OPC_BLACK,
+            UPD_CS_OPC_MAZENTA,
+            UPD_CS_OPC_ORRANGE,
+            UPD_CS_OPC_SYANAN,
+            UPD_CS_OPC_YELLOW,
+            UPD_CS_PARTICLE,
+            UPD_CS_SPOT_COLOR_1,
+            UPD_CS_SPOT_COLOR_2,
+            UPD_CS_TONER_C,
+            UPD_CS_TONER_K,
+            UPD_CS_TONER_M,
+            UPD_CS_TONER_S1,
+            UPD_CS_TONER_S2,
+            UPD_CS_TONER_Y,
+            UPD_CS_WIPER_CNT,
+            UPD_CS_YELLOW,
+            UPD_C_DRUM,
+            UPD_WASTE_TONER_BOTTLE,
+            UPD_WASTE_TONER_BOTTLE_2PC,
         };
-
-        /** ドロップ */
         public enum UPD_DROP : uint
         {
-	        /** DROP所有全部 */
-            FULL	= 1,
-	        /** DROP所有なし */
-            STRIPE
+            FULL =   (1),
+            STRIPE = (2)
         };
-
-        /** 排出先状態 */
         public enum UPD_DSTSTS : uint
         {
-	        /** READY */
-            READY	= 0,
-	        /** FULL */
-            FULL,
-	        /** NOTREADY */
-            NOTREADY,
-	        /** NOT_POS */
-            NOT_POS
+            READY =   (0),
+            FULL =    (1),
+            NOTREADY= (2),
+            NOT_POS = (3),
+            UPD_DSTSTS_ERROR,
+            UPD_DSTSTS_FULLSTACK,
+            UPD_DSTSTS_INFO_MAX,
+            UPD_DSTSTS_INFO_MIN,
+            UPD_DSTSTS_WARNING,
         };
-
-        /** 排出先種別 */
+        /// <summary>
+        /// Codes are not listed in numeric order: DFA is 16 yet sits before EXIT1 at 12, so do not
+        /// rely on declaration order.
+        /// </summary>
         public enum UPD_DSTTYPE : uint
         {
-	        /** SCT */
-            SCT		= 1,
-	        /** OCT */
-            OCT
-            ,
-	        /** FIN_TOP */
-            FIN_TOP
-            ,
-	        /** HCS1_TOP */
-            HCS1_TOP,
-	        /** HCS2_TOP */
-            HCS2_TOP,
-
-            /** STACKER */
-            STACKER,
-	        /** BOOKLET */
-            BOOKLET,
-	        /** ENVELOPE */
-            ENVELOPE,
-	        /** HCS1_ST */
-            HCS1_ST,
-	        /** HCS2_ST */
-            HCS2_ST,
-
-	        /** WIND */
-            WIND,
-	        /** EXIT1	幅の広いスキャナ */
-            EXIT1,
-	        /** SIDETRAY	事後フォルダ */
-            SIDETRAY,
-	        /** EXIT2	幅の狭いスキャナ */
-            EXIT2,
-	        /** PFIMBINDER */
-            PF_BINDER,
-
-            /** DFA */
-            DFA,
-            /** MAILBOX */
-            MAILBOX,
-	        /* 排紙可能数追加（ここからproject依存の項目） */ 
-            DUP_TRAY
+            SCT =       (1),
+            OCT =       (2),
+            FIN_TOP =   (3),
+            HCS1_TOP =  (4),
+            HCS2_TOP =  (5),
+            STACKER =   (6),
+            BOOKLET =   (7),
+            ENVELOPE =  (8),
+            HCS1_ST =   (9),
+            HCS2_ST =   (10),
+            WIND =      (11),
+	        DFA =		(16),
+	        EXIT1 = (12),		/* EXIT1 */
+            SIDETRAY = (13),		/* SIDETRAY */
+	        EXIT2 = (14),		/* EXIT2 */
+	        PF_BINDER = (15),		/* PERFECT BINDER_TOP */
+	        MAILBOX = (17),		/* POST MAIL BOX */
+	        DUP_TRAY = (18)		/* Duplex tray */,
+            UPD_DSTTYPE_FAX,
+            UPD_DSTTYPE_FAX_POSTSCRIPT_COLOR,
+            UPD_DSTTYPE_FAX_POSTSCRIPT_MONO,
+            UPD_DSTTYPE_FOLDER,
+            UPD_DSTTYPE_FOLDER2,
+            UPD_DSTTYPE_HOLE,
+            UPD_DSTTYPE_OTHERSTAPLE,
+            UPD_DSTTYPE_OUTTRAY,
+            UPD_DSTTYPE_STAPLE,
+            UPD_DSTTYPE_TRIMMER,
+            UPD_TYPE_FINISHER,
+            UPD_TYPE_MIDDLETRAY_R,
+            UPD_TYPE_PANDSFINISHER,
+            UPD_TYPE_ST_SHIFTSORT,
+            UPD_TYPE_ST_STITCH,
+            UPD_TYPE_UPPER,
         };
-
-        /** エンジン種別 */
+        /// <summary>
+        /// Engine codes are sparse (1, 2, 98, 99, 101 to 107); casting an unlisted number gives an
+        /// unnamed value rather than an error.
+        /// </summary>
         public enum UPD_ENGINE : uint
         {
-            /** DUMM */
-            DUMM = 0,
-            /** SABA */
-            SABA = 99,
-            /** CHMX */
-            CHMX = 98,
-            /** EPCH */
-            EPCH = 1,
-            /** EPCM */
-            EPCM = 2,
-            /** SKSM */
-            SKSM = 101,
-            /** RISR */
-            RISR = 102,
-            /** RIS1 */
-            RIS1 = 103,
-            /** SED */
-            SED = 104,
-            /** DISN */
-            DISN = 105,
-
-            /** KYKI */
-            KYKI = 6,
+            DUMM =   (0),
+            SABA =   (99),
+            CHMX =   (98),
+            EPCH =   (1),
+            EPCM =   (2),
+            SKSM =   (101),
+            RISR =   (102),
+            RIS1 =   (103),
+            SED = (104),
+            DISN = (105),
+            HOUH = (106),
+            HOUC = (107),
+            UPD_ENGINE_BASIC,
+            UPD_ENGINE_BATIO,
+            UPD_ENGINE_CLIPPER,
+            UPD_ENGINE_DUAL_BLACK,
+            UPD_ENGINE_EXTENSION,
+            UPD_ENGINE_XCP,
+            UPD_ENGINE_XGP,
+            UPD_HEADER_LR_849x528_300_GS,
+            UPD_HEADER_LR_849x528_300_OS,
+            UPD_HEADER_LR_909x528_300_OS,
+            UPD_HEADER_LR_909x528_300_SED,
+            UPD_USL_AP_C1_COAT,
+            UPD_USL_AP_C_COAT,
+            DXIII,
+            PS_ENGINE,
+            UPD3STHISPEED,
+            UPD_ENGINE_DIA,
+            UPD_ENGINE_UTAX,
+            X,
+            FM_ENGINE,
+            HC_ENGINE,
+            UPD_ENGINE_DC540,
+            UPD_ENGINE_MONO,
+            FWA,
+            PLATEN,
+            TRIMPRESS_DP,
+            UPD_ENGINE_APPE,
+            UPD_ENGINE_EA,
+            UPD_PX_501,
+            UPD_PX_502,
+            UPD_PX_503,
+            CHARISMA,
+            COLOR,
+            DIGIT1,
+            DIGIT2,
+            DIGIT2PLUS,
+            ENG_DCSNX,
+            INTERNAL,
+            OPTION_ENGINE_TYPE,
+            Rev3,
+            UPD_CITRUS_ENGINE,
+            UPD_ENGINE_LEXMARK,
+            UPD_ENGINE_PDL,
+            UPD_ENGINE_ROLL,
+            UPD_ENGINE_UI,
+            UPD_OFFAX_455A,
+            UPD_OFFAX_600AB,
+            UPD_OFFAX_900A,
+            VALIANT,
+            Electronic_Inkjet,
+            B2_Roller,
+            Electronic_Inkjet_Schedule,
+            PHENIX,
+            MATTERHORN,
         };
-
-        /** RUN エラー 種別 */
         public enum UPD_ERR : uint
         {
-	        /** エラー無し */
-            NONE = 0,
-	        /** OPC */
-            OPC,
-	        /** SVC */
-            SVC,
-	        /** SRR */
-            SRR,
-	        /** DOWN */
-            DOWN
+            NONE =  (0),
+            OPC =   (1),
+            SVC =   (2),
+            SRR =   (3),
+            DOWN =  (4)
         };
-
-        /** DFE出力モデル種別 */
         public enum UPD_FEED : uint
         {
-	        /** continuous feed */
-            CONT = 1,
-	        /** cut sheet */
-            CUT
+            CONT =    (1),
+            CUT =     (2),
+            UPD_FEED_Roll,
+            PostScript,
         };
-
-        /** 紙フィーダステータス */
+        /// <summary>
+        /// This enum is signed so that UNKNOWN and BROKEN can be negative; READY is 0.
+        /// </summary>
         public enum UPD_FEEDER_STS : int
         {
-	        /*** 該当給紙トレイなし */
-            UNKNOWN = -2,
-	        /*-1 故障 */ 
-            BROKEN = -1,
-	        /*** READY */
-            READY = 0,
-	        /*** 上昇中 */
-            RISING,
-	        /*** 紙切れ */
-            NO_PAPER,
-	        /*** 用紙リフトアップ不正 */
-            LIFT_UP_NG,
-	        /*** 用紙サイズSW NG */
-            SIZE_SW_NG,
-	        /*** NOT_POS */
-            NOT_POS,
-            /*** 用紙情報不一致 */
-            PAPER_MIS
+            UNKNOWN =      (-2),
+            BROKEN =       (-1),
+            READY =        (0),
+            RISING =       (1),
+            NO_PAPER =     (2),
+            LIFT_UP_NG =   (3),
+            SIZE_SW_NG =   (4),
+            NOT_POS =      (5),
+            PAPER_MIS =    (6),
+            InvalidCapacity,
+            InvalidPosition,
+            LastMedia,
+            Missing,
+            UPD_FEEDER_STS_INCOMP,
+            UPD_FEEDER_STS_INOP,
+            UPD_FEEDER_STS_LACK,
+            UPD_FEEDER_STS_MISWIRE,
+            UPD_FEEDER_STS_NONE,
+            UPD_FEEDER_STS_NOTRDY,
         };
-
-        /** 用紙ヘッド種別 */
         public enum UPD_HEAD : uint
         {
-	        /** 片面印刷（表） */
-            SINGLE_1	= 1,
-	        /** 片面印刷（裏） */
-            SINGLE_2,
-            /** 両面印刷 */
-            DOUBLE
+            SINGLE_1 =  (1),
+            SINGLE_2 =  (2),
+            DOUBLE =    (3)
         };
-
-        /** IOTジョブ状態 */
         public enum UPD_IOT : uint
         {
-	        /** 待機中　ユニットからの開放指示 */
-            STAY	= 0,
-	        /** プリント中　最終排出後にユニットから開放 */
-            PRINT,
-            /** 待機中 */
-            WAIT,
-            /** 通過中　移動完了後にユニットから開放 */
-            FORWARD,
-	        /** スリープ中 */
-            SLEEP,
-            /** プリントスタート（IOTのプリント再開のコマンド） */
-            PRTSTART,
-            /** プリントストップ（IOTのプリント一時停止のコマンド） */
-            PRTSTOP,
-            /** 排出中 */
-            EJECT
+            STAY      = (0),
+            PRINT     = (1),
+            WAIT      = (2),
+            FORWARD   = (3),
+            SLEEP     = (4),
+            PRTSTART  = (5),
+            PRTSTOP   = (6),
+            EJECT     = (7),
+            LOAD      = (8),
+            DVEX      = (9),
+            POST      = (10),
+            MECTEST   = (11),
+            NOZZLECHK = (12)
         };
-
-        /** IOTモジュール */
+        /// <summary>
+        /// Module ids are sparse, and the trailing comma after the last member is allowed in C#.
+        /// </summary>
         public enum UPD_IOT_MODULE : uint
         {
-            /** 印刷ヘッド、フィーダー、定着器、特殊用紙制御ユニット */
-            UPD_MODULE_DMP = 0x00,
-            /** IOT */
-            UPD_MODULE_IOT = 0x01,
-            /** HCF2 */
-            UPD_MODULE_HCF2 = 0x11,
-            /** HCF3 Primary */
-            UPD_MODULE_HCF3_1 = 0x13,
-            /** HCF3 Secondary */
-            UPD_MODULE_HCF3_5 = 0x15,
-            /** D Finisher */
-            UPD_MODULE_D_FINISHER = 0x21,
-            /** CH Finisher */
-            UPD_MODULE_CH_FINISHER = 0x22,
-            /** IF Module */
-            UPD_MODULE_IF_MODULE = 0x23,
-            /** Coil Punch */
-            UPD_MODULE_COILPUNCH = 0x24,
-            /** HCS1 */
-            UPD_MODULE_HCS1 = 0x25,
-            /** HCS2 */
-            UPD_MODULE_HCS2 = 0x26,
-            /** PFIM */
-            UPD_MODULE_PFIM = 0x28,
-            /** FWA */
-            UPD_MODULE_FWA = 0x30
+            UPD_MODULE_DMP        = ( 0),
+            UPD_MODULE_IOT        = ( 1),
+            UPD_MODULE_HCF2       = (17),
+            UPD_MODULE_HCF3_1     = (19),
+            UPD_MODULE_HCF3_5     = (21),
+            UPD_MODULE_HCF3_5_2ND = (22),
+            UPD_MODULE_D_FINISHER = (33),
+            UPD_MODULE_CH_FINISHER= (34),
+            UPD_MODULE_IF_MODULE  = (35),
+            UPD_MODULE_COILPUNCH  = (36),
+            UPD_MODULE_HCS1       = (37),
+            UPD_MODULE_HCS2       = (38),
+            UPD_MODULE_PFIM       = (40),
+            UPD_MODULE_SP_COIL    = (41),
+            UPD_MODULE_FWA        = (48),
+            UPD_MODULE_D2G_FINISHER= (49),
+            UPD_MODULE_CDM        = (50),
+            UPD_MODULE_RPM        = (51),
+            UPD_MODULE_INTERPOSER = (52),
+            UPD_MODULE_TCBM       = (53),
+            UPD_MODULE_FOLDER     = (54),
+            UPD_MODULE_MINI_HUB   = (55),
+            UPD_MODULE_BOOKLET    = (56),
+            UPD_MODULE_PUNCHER    = (57),
         };
 
-        /** JOB状態解析結果 */
+        /// <summary>
+        /// Job error codes start at 20, so 0 is not a named value of this type.
+        /// </summary>
         public enum UPD_JOBERR : uint
         {
-	        /** 正常 */
-            OK	= 20,
-	        /** RIP受信〜合成情報までをクリア */ 
-            RIP_FULL,
-            /** 合成情報中間版をクリア */
-            BEP_FULL,
-            /** 合成情報をクリア	最小限のリカバリ動作　　状態遷移になし */
-            IOT_FULL,
-	        /** RIP受信〜合成情報までをクリア　IOT発行 */
-            IOT_STOP,
-	        /** RIP受信カウンタ	注　ページ番号は使用しない */
-            RIP,
-	        /** 合成情報決定カウンタ	注　ページ番号は使用しない */
-            BEP,
-            /** ユーザー負荷出力カウンタ	注　ページ番号は使用しない */
-            CEP,
-
-            /** PDL	下り方向JOB*/
-            PDL,
-	        /** CANCEL */
-            CANCEL,
-            /** RECOVERY */
-            RECOVERY
+            OK =         (20),
+            RIP_FULL  =  (21),
+            BEP_FULL  =  (22),
+            IOT_FULL  =  (23),
+            IOT_STOP  =  (24),
+            RIP       =  (25),
+            BEP       =  (26),
+            CEP       =  (27),
+            PDL       =  (28),
+            CANCEL        = (29),
+            RECOVERY      = (30),
+            TRAY_SEL      = (31)
         };
-
-        /** オプション装備フラグ */
+        /// <summary>
+        /// Values are single bits and can be OR-combined to describe several options at once.
+        /// </summary>
         public enum UPD_OPT : uint
         {
-	        /** Interposer */
-            INTERPOSER	= (1 << 0),
-	        /** Folder	排出制御部:UNIT_FNSがFWAならば、本データの値がOFFであっても印刷実行可 */
-            FOLDER		= (1 << 1),
-	        /** 製本 */
-            BOOKLET		= (1 << 2),
-            /** Mail Box */
-            MAIL_BOX	= (1 << 3),
-            /** TopOffset */
-            TOP_OFFSET	= (1 << 4),
-
-            /** PinCutter */
-            PIN_CUTTER	= (1 << 5),
-	        /** 三方カット */
-            S_TRIMMER	= (1 << 6)
+            INTERPOSER =  (0x00000001),
+            FOLDER =      (0x00000002),
+            BOOKLET =     (0x00000004),
+            MAIL_BOX =    (0x00000008),	/* POST MAIL BOX */
+            TOP_OFFSET =  (0x00000010),
+            PIN_CUTTER =  (0x00000020),	/* PIN_CUTTER */
+            S_TRIMMER =   (0x00000040)	/* SIDE_TRIMMER */
         };
-
-        /** UI非表示フラグ */
         public enum UPD_POPUP : uint
         {
-            /// <summary>
-            /// Bit mask of UI display options. NONE (0) means no bit is set, and it is also the
-            /// value an uninitialised field of this type holds.
-            /// </summary>
-            NONE = 0,
-            /// <summary>
-            /// Bit 0, value 1. A test written as (value &amp; ON) != 0 is also true for TIMEOUT,
-            /// because TIMEOUT carries this bit.
-            /// </summary>
-            ON = (1 << 0),
-            /// <summary>
-            /// Shift binds tighter than OR, so this is (1 &lt;&lt; 1) | 1 = 2 | 1 = 3, and TIMEOUT
-            /// always includes ON. To check for TIMEOUT, compare (value &amp; TIMEOUT) == TIMEOUT,
-            /// since value &amp; TIMEOUT is already non-zero when only ON is set.
-            /// </summary>
-            TIMEOUT = (1 << 1 | ON),
-            /// <summary>
-            /// Bit 7, value 128, apart from the low bits, so it combines with the others; DEFAULT |
-            /// TIMEOUT is 131. This enum has no Flags attribute, so ToString of such a combination
-            /// gives the number, not the member names.
-            /// </summary>
-            DEFAULT = (1 << 7)
+            NONE =     (0),
+            ON =       (1),
+            TIMEOUT =  (3),
+            DEFAULT =  (128)
         };
-
-        /** ポストプロセス状態 */
+        /// <summary>
+        /// Bit flags for post-processing units; 0x00008000 is not assigned, so WIND starts the
+        /// upper half at 0x00010000.
+        /// </summary>
         public enum UPD_POST : uint
         {
-            /** DFIN状態 */
-            DFIN = 0x00000001,
-            /** OCT状態 */
-            OCT = 0x00000002,
-            /** IFMOD状態 */
-            IFMOD = 0x00000004,
-            /** COILPUNCH状態 */
-            COIL = 0x00000008,
-            /** HCS1状態 */
-            HCS1 = 0x00000010,
-            /** HCS2状態 */
-            HCS2 = 0x00000020,
-            /** CHFIN状態 */
-            CHFIN = 0x00000040,
-            /** newDFIN状態 */
-            NEWDFIN = 0x00000080,
-
-            /* --- 上位はMOD状態 */
-            /* --- 下位はCFG状態 */
-            /** 巻取状態 */
-            WIND = 0x00010000,
-            /** 折り終端状態 */
-            FOLDER = 0x00020000,
-            /** 製本裁断状態 */
-            PER_CUT = 0x00040000,
-            /** 製本クリース状態 */ 
-            CRS_CUT = 0x00080000,
-            /** WEBシステムビジョン状態のうちIFMがIgnore以外の場合 */
-            WEB_VIS = 0x00100000
+            DFIN =                (0x00000001),
+            OCT =                 (0x00000002),
+            IFMOD =               (0x00000004),
+            COIL =                (0x00000008),
+            HCS1 =                (0x00000010),
+            HCS2 =                (0x00000020),
+            CHFIN =               (0x00000040),
+            NEWDFIN =             (0x00000080),
+            SP_COIL =             (0x00000100),
+            PFIM =                (0x00000200),
+            CDM =                 (0x00000400),
+            RPM =                 (0x00000800),
+            INTERPOSER =          (0x00001000),
+            TCBM =                (0x00002000),
+            D2GFOLDER =           (0x00004000),
+            WIND =                (0x00010000),
+            FOLDER =              (0x00020000),
+            PER_CUT =             (0x00040000),
+            CRS_CUT =             (0x00080000),
+            WEB_VIS =             (0x00100000)
         };
-
-        /** プリプロセス状態 */
+        /// <summary>
+        /// Bit flags; WIND shares bit 0x00010000 with UPD_POST.WIND.
+        /// </summary>
         public enum UPD_PRE : uint
         {
-            /** HCF3_5状態 */
-            HCF3_5 = (1 << 0),
-            /** HCS3_5状態 */
-            HCS3_5 = (1 << 1),
-            /** HCF2_0状態 */
-            HCF2_0 = (1 << 2),
-            /** HCF3_1状態 */
-            HCF3_1 = (1 << 3),
-
-            /** 巻取状態 */
-            WIND = 0x00010000
+            HCF3_5 =  (0x00000001),
+            HCS3_5 =  (0x00000002),
+            HCF2_0 =  (0x00000004),
+	        HCF3_1 =  (0x00000008),
+            WIND =    (0x00010000)
         };
-
-        /** プリント停止状態 */
         public enum UPD_PRTSTOP : uint
         {
-	        /** 通過停止 プリント中 */
-            TRANS	= 1,
-	        /** 受取停止 全排出 */
-            STACK
+            TRANS =  (1),
+            STACK =  (2)
         };
-
-        /** プリントスタート・ストップ */
         public enum UPD_PRT_ACT : uint
         {
-	        /** プリントスタート */
-            START	= 1,
-	        /** プリントストップ */
-            STOP	= 2
+            START = (1),
+            STOP =  (2)
         };
-
-        /** 現象クリア条件 */
         public enum UPD_RESETABLE : uint
         {
-	        /** 無 */
-            NONE = 0x00000000,
-	        /** 個別 */
-            IND = 0x00000001,
-	        /** 自動 */
-            AUTO = 0x00000002,
-            /** 自動&個別 */
-            ALL = 0x00000003
-        };
-
-        /** SPRAY種別 */
+            NONE =  (0),
+            IND =   (1),
+            AUTO =  (2),
+            ALL =   (3)
+        }
         public enum UPD_SPRAY : uint
         {
-	        /** なし */
-            NONE = 0,
-	        /** LINE搬送　紙の搬送方向に沿って　搬送方向1方向 */ 
-            LINE,
-	        /** ランダム搬送　紙に垂直な方向　搬送方向2方向 */
-            RANDOM
+            NONE =    (0),
+            LINE =    (1),
+            RANDOM =  (2)
         };
-
-        /** SPRAY位置 */
         public enum UPD_SPRAY_POS : uint
         {
-	        /** TOP */
-            TOP		= 1,
-	        /** BOTTOM */
-            BOTTOM
+            TOP =    (1),
+            BOTTOM = (2)
         };
-
-        /** スイッチ状態 */
+        /// <summary>
+        /// Signed so failure states can be negative; NONE is 0 and the positive values are login
+        /// states.
+        /// </summary>
         public enum UPD_SSMI_STS : int
         {
-	        /*** Finisherパネルからのスタンバイ要求待ち状態 */
-            NONE = 0,
-            /** Finisher電源ONの状態になった場合（Startキー押下＆IOT起動中をトリガ） */
-            LOGIN = 1,
-            /** Finisher電源OFFの状態になった場合（IOT印刷禁止をトリガ）留め紙あり解除含む */
-            LOGOFF = 2,
-            /*-1 取得失敗 */
-            NOT_CONNECT = -1,
-            /*-2 パワーOFF中 */
-            PRT_POFF = -2,
-            /*-3 エラー中 */
-            ERROR = -3
-        };
-
-        /** STACKER動作種別 */
+            NONE =        (0),
+            LOGIN =       (1),
+            LOGOFF =      (2),
+            NOT_CONNECT = (-1),
+            PRT_POFF =    (-2),
+            ERROR =       (-3)
+        }
         public enum UPD_STKTYPE : uint
         {
-            /// <summary>
-            /// Stacker operation type. NON (0) is what a new field of this type holds until it is
-            /// set.
-            /// </summary>
-            NON = 0x00,
-            /// <summary>
-            /// DFE (1) and IOT (2) occupy separate bits, and no member names the value 3 that both
-            /// would make together.
-            /// </summary>
-            DFE = 0x01,
-            IOT = 0x02
+            NON =  (0),
+            DFE =  (1),
+            IOT =  (2)
         };
-
-        /** 装置ステータス */
         public enum UPD_STS : uint
         {
-	        /** 印刷実行不可	プリント中 製本直接ループ断部に紙束あり */
-            BLACK	= 0,
-	        /** 待機中	プリント実行可能 */
-            READY,
-	        /** 一時停止　製本直接ループ断部に紙束あり */
-            PAUSE,
-	        /** ユニット故障 SUPER_ERR発生 */
-            ERROR,
-	        /** 点検中 */
-            DIAG
+            BLACK =   (0),
+            READY =   (1),
+            PAUSE =   (2),
+            ERROR =   (3),
+            DIAG =    (4)
         };
-
-        /** SW状態 */
         public enum UPD_SWERR : uint
         {
-	        /** イベントなし */
-            NONE	= 10,
-	        /** プリントストップ */ 
-            STOP,
-	        /** プリントスタート */ 
-            FORCE,
-	        /** IOT-STB */
-            IOT,
-	        /** DOWN */ 
-            DOWN,
+            /// <summary>
+            /// Starts at 10, so 0 is not a named value of this type.
+            /// </summary>
+            NONE =   (10),
+            STOP =   (11),
+            FORCE =  (12),
+            IOT =    (13),
+            DOWN =   (14)
         };
-
-        /** タブ種別 */
         public enum UPD_TAB : uint
         {
-	        /** 無	(フォルダ排出の場合のみ使用可能) */
-            NONE	= 0,
-	        /** O※C印 */ 
-            NORMAL,
-	        /** ハーフカット */ 
-            PRECUT,
-	        /** フルカット */
-            FULLCUT,
-	        /** 指定位置 */
-            ORDER
-        };
-
-        /** 給紙トレイ */
+            NONE =     (0),
+            NORMAL =   (1),
+            PRECUT =   (2),
+            FULLCUT =  (3),
+            ORDER =    (4)
+        }
+        /// <summary>
+        /// CF and MANUAL both equal 0, so ToString and switch cases cannot tell them apart.
+        /// </summary>
         public enum UPD_TRAY : uint
         {
-	        /** MBF IIMのCF又はTraym M1：CF、-M2：手差し tr */
-            CF		= 0,
-            /// <summary>
-            /// MANUAL shares 0 with CF, so the two compare equal and a stored value cannot show
-            /// which one was meant. A switch statement cannot have case labels for both, and
-            /// Enum.ToString of 0 may return either name. LEFT and RIGHT count on from this member
-            /// and become 1 and 2.
-            /// </summary>
-            MANUAL	= 0,
-	        /** IIM(Tray1/M1：Right,M2：Left) */
-            LEFT,
-	        /** I(Tray1/M1：Left,M2：Right) */
-            RIGHT
+            CF =      (0),
+            MANUAL =  (0),
+            LEFT =    (1),
+            RIGHT =   (2)
         };
-
-        /** 使⽤⽤紙⾮セレクタフィルタ⽤重量指定 */
+        /// <summary>
+        /// Starts at 1; a default-initialised value of 0 matches no member.
+        /// </summary>
         public enum UPD_WEIGHT_METHOD_ : uint
         {
-            /** UPD_SP_PARAM内の指定された重量範囲で使⽤⽤紙⾮セレクタを対象にﾌｨﾙﾀ */
-            UPD_WEIGHT_METHOD_RANGE = 0x1,
-            /** UPD_PRINT_SPEC内の指定された重量で使⽤⽤紙⾮セレクタを対象にﾌｨﾙﾀ */
-            UPD_WEIGHT_METHOD_VALUE = 0x2,
-            /** 使⽤⽤紙⾮セレクタをフィルタしない */
-            UPD_WEIGHT_METHOD_NONE =  0x3,
-        };
+            UPD_WEIGHT_METHOD_RANGE = 1,
+            UPD_WEIGHT_METHOD_VALUE = 2,
+            UPD_WEIGHT_METHOD_NONE = 3
+        }
+        #pragma warning restore
 
+        public enum CmndOption_Sharpness
+        {
+            SHARPNESS_OFF,
+            SHARPNESS_ON,
+        }
 
+        public enum CmndOption_Profile_Selector
+        {
+            // The calibration select commands open their dialog for 2.
+            PROFILE_SELECTOR_CUSTOM = 2,
+        }
+
+        public enum CmndOption_ColorEmulationType
+        {
+            // SpotSelectProfileCommand opens the profile dialog for 2.
+            COLOR_EMULATION_TYPE_CUSTOM = 2,
+        }
+
+        public enum UPD_PRINTER
+        {
+            LBP,
+        }
     }
+
 }

@@ -1,35 +1,48 @@
+/*
+ * Declares two uint-backed enumerations for special pages, plus extension methods that turn an
+ * enum value into a string through EnumUtility.GetString or into its raw uint.
+ */
 using System;
-
-using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services.Impls;
+using System.Resources;
+using TalviTec.PPSP.Foundation.Localizability;
 
 namespace TalviTec.PPSP.Services
 {
-    /// <summary>
-    /// Holds the enums used for special page settings.
-    /// </summary>
     public class XYZSpecialPagesApiEnum
     {
-        /// <summary>
-        /// Xmedia Special Page Type
-        /// </summary>
         public enum XYZ_SPECIALPAGE_TYPE : uint
         {
-            INSERTSHEET         = 0,                    // Insert Sheet
-            EXCEPTIONPAGE       = 1                     // Exception Page
+            INSERTSHEET    = 0,
+            EXCEPTIONPAGE  = 1,
         }
 
-        /// <summary>
-        /// Xmedia Special Page Position
-        /// </summary>
         public enum XYZ_SPECIAL_PAGE : uint
         {
-            FIRST               = 0,                    // First
             /// <summary>
-            /// BEFORE shares the value 0 with FIRST, so a stored 0 cannot tell them apart.
-            /// Switching on this enum cannot have separate cases for both names.
+            /// FIRST and BEFORE share the value 0, so they compare equal and cannot be told apart
+            /// once converted.
             /// </summary>
-            BEFORE              = 0,                    // Before
-            AFTER               = 1                     // After
+            FIRST   =  0,
+            BEFORE  =  0,
+            AFTER   =  1
+        }
+    }
+
+    public static class EnumExtentions
+    {
+        public static string GetString<TEnum>(this TEnum source) where TEnum : struct, IConvertible
+        {
+            var ignored = source;
+            return EnumUtility.GetString(ignored);
+        }
+
+        public static uint GetValue<TEnum>(this TEnum soruce) where TEnum : struct
+        {
+            // Unboxing through object only succeeds when the enum's underlying type is exactly
+            // uint, as with the enums above; any other underlying type throws
+            // InvalidCastException.
+            return (uint)(object)soruce;
         }
     }
 }

@@ -1,385 +1,1017 @@
-/*
- * Wraps the box service's asynchronous proxy calls so that each public method takes a typed
- * callback and gets its result once the matching completion event fires. Each public method hands
- * its request to RetryableServiceProxy.start under a string key, with a lambda that calls the
- * proxy's Async method and passes the callback along as the call's user state. The constructor
- * attaches one handler per completion event. Each handler calls stop with the same key and casts
- * UserState back to the callback type. It then either forwards the proxy's results or logs the
- * error and calls back with ServiceResult.Error and empty values. The key string and the callback
- * type in each start/handler pair must therefore agree.
- */
 using System;
-using TalviTec.PPSP.PrintService;
+using System.Linq;
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services.Mocks;
 
 namespace TalviTec.PPSP.Services.Impls
 {
     /// <summary>
-    /// Every operation is a pair: a public method that starts the call and a private handler that
-    /// finishes it. None of them blocks, so results reach the caller only through the callback.
+    /// BoxService Implementation
     /// </summary>
     public class BoxServiceImpl : ServiceBase, IBoxService
     {
-        private Mocks.BoxServiceMock _mock;
-        private Mocks.BoxServiceMock Mock { get { return _mock ?? (_mock = new Mocks.BoxServiceMock()); } }
+        /// <summary>
+        /// BoxService Mock
+        /// </summary>
+        private BoxServiceMock _mock;
+        /// <summary>
+        /// The mock is created lazily on first access and then reused for every later access.
+        /// </summary>
+        private BoxServiceMock Mock { get { return _mock ?? (_mock = new BoxServiceMock()); } }
 
         /// <summary>
-        /// Handlers are attached once, here, so each completion event reaches its handler for every
-        /// call made through this instance. An operation added without its subscription line would
-        /// start its call, but this class would never invoke its callback.
+        /// Constructor
         /// </summary>
         public BoxServiceImpl()
+            : base()
         {
-            ServiceProxy.getAddressBookItemListCompleted
-                        += new EventHandler<getAddressBookItemListCompletedEventArgs>(ServiceProxy_getAddressBookItemListCompleted);
-            ServiceProxy.addMailAddressCompleted
-                        += new EventHandler<addMailAddressCompletedEventArgs>(ServiceProxy_addMailAddressCompleted);
-            ServiceProxy.editMailAddressCompleted
-                        += new EventHandler<editMailAddressCompletedEventArgs>(ServiceProxy_editMailAddressCompleted);
-            ServiceProxy.deleteMailAddressCompleted
-                        += new EventHandler<deleteMailAddressCompletedEventArgs>(ServiceProxy_deleteMailAddressCompleted);
-            ServiceProxy.addMailGroupCompleted
-                        += new EventHandler<addMailGroupCompletedEventArgs>(ServiceProxy_addMailGroupCompleted);
-            ServiceProxy.editMailGroupCompleted
-                        += new EventHandler<editMailGroupCompletedEventArgs>(ServiceProxy_editMailGroupCompleted);
-            ServiceProxy.deleteMailGroupCompleted
-                        += new EventHandler<deleteMailGroupCompletedEventArgs>(ServiceProxy_deleteMailGroupCompleted);
-            ServiceProxy.saveAddressBookCompleted
-                        += new EventHandler<saveAddressBookCompletedEventArgs>(ServiceProxy_saveAddressBookCompleted);
-            ServiceProxy.restoreAddressBookCompleted
-                        += new EventHandler<restoreAddressBookCompletedEventArgs>(ServiceProxy_restoreAddressBookCompleted);
-            ServiceProxy.getSendMailListCompleted
-                        += new EventHandler<getSendMailListCompletedEventArgs>(ServiceProxy_getSendMailListCompleted);
-            ServiceProxy.deleteSendMailCompleted
-                        += new EventHandler<deleteSendMailCompletedEventArgs>(ServiceProxy_deleteSendMailCompleted);
-            ServiceProxy.releaseSendMailCompleted
-                        += new EventHandler<releaseSendMailCompletedEventArgs>(ServiceProxy_releaseSendMailCompleted);
-            ServiceProxy.getReceiveMailListCompleted
-                        += new EventHandler<getReceiveMailListCompletedEventArgs>(ServiceProxy_getReceiveMailListCompleted);
-            ServiceProxy.submitReceiveMailCompleted
-                        += new EventHandler<submitReceiveMailCompletedEventArgs>(ServiceProxy_submitReceiveMailCompleted);
-            ServiceProxy.receiveMailCompleted
-                        += new EventHandler<receiveMailCompletedEventArgs>(ServiceProxy_receiveMailCompleted);
-            ServiceProxy.deleteReceiveMailCompleted
-                        += new EventHandler<deleteReceiveMailCompletedEventArgs>(ServiceProxy_deleteReceiveMailCompleted);
-            ServiceProxy.getReceiveMailPropsCompleted
-                        += new EventHandler<getReceiveMailPropsCompletedEventArgs>(ServiceProxy_getReceiveMailPropsCompleted);
+            // Each completed event only unwraps its UserState and invokes it, so every Async call
+            // made by this class must pass the per-call completion delegate as its last argument.
+            // All handlers are attached once here, for the lifetime of this instance.
+            ServiceProxy.getAddressBookItemListCompleted += new EventHandler<getAddressBookItemListCompletedEventArgs>(ServiceProxy_getAddressBookItemListCompleted);
+            ServiceProxy.addMailAddressCompleted += new EventHandler<addMailAddressCompletedEventArgs>(ServiceProxy_addMailAddressCompleted);
+            ServiceProxy.editMailAddressCompleted += new EventHandler<editMailAddressCompletedEventArgs>(ServiceProxy_editMailAddressCompleted);
+            ServiceProxy.deleteMailAddressCompleted += new EventHandler<deleteMailAddressCompletedEventArgs>(ServiceProxy_deleteMailAddressCompleted);
+            ServiceProxy.addMailGroupCompleted += new EventHandler<addMailGroupCompletedEventArgs>(ServiceProxy_addMailGroupCompleted);
+            ServiceProxy.editMailGroupCompleted += new EventHandler<editMailGroupCompletedEventArgs>(ServiceProxy_editMailGroupCompleted);
+            ServiceProxy.deleteMailGroupCompleted += new EventHandler<deleteMailGroupCompletedEventArgs>(ServiceProxy_deleteMailGroupCompleted);
+            ServiceProxy.saveAddressBookCompleted += new EventHandler<saveAddressBookCompletedEventArgs>(ServiceProxy_saveAddressBookCompleted);
+            ServiceProxy.restoreAddressBookCompleted += new EventHandler<restoreAddressBookCompletedEventArgs>(ServiceProxy_restoreAddressBookCompleted);
+            ServiceProxy.getSendMailListCompleted += new EventHandler<getSendMailListCompletedEventArgs>(ServiceProxy_getSendMailListCompleted);
+            ServiceProxy.deleteSendMailCompleted += new EventHandler<deleteSendMailCompletedEventArgs>(ServiceProxy_deleteSendMailCompleted);
+            ServiceProxy.releaseSendMailCompleted += new EventHandler<releaseSendMailCompletedEventArgs>(ServiceProxy_releaseSendMailCompleted);
+            ServiceProxy.getReceiveMailListCompleted += new EventHandler<getReceiveMailListCompletedEventArgs>(ServiceProxy_getReceiveMailListCompleted);
+            ServiceProxy.receiveMailCompleted += new EventHandler<receiveMailCompletedEventArgs>(ServiceProxy_receiveMailCompleted);
+            ServiceProxy.submitReceiveMailCompleted += new EventHandler<submitReceiveMailCompletedEventArgs>(ServiceProxy_submitReceiveMailCompleted);
+            ServiceProxy.deleteReceiveMailCompleted += new EventHandler<deleteReceiveMailCompletedEventArgs>(ServiceProxy_deleteReceiveMailCompleted);
+            ServiceProxy.getReceiveMailPropsCompleted += new EventHandler<getReceiveMailPropsCompletedEventArgs>(ServiceProxy_getReceiveMailPropsCompleted);
         }
 
+        #region Address Book
+
         /// <summary>
-        /// The callback travels as the async user state rather than in a field, so overlapping
-        /// calls each get their own callback back in the handler. The callback receives the result
-        /// code, then the address list and the group list.
+        /// <para>getAddressBookItemList(AddressList, GroupList)
+        /// </para>
+        /// <para>Retrieves an XML-format list of addresses and an XML-format list of groups.
+        /// </para>
         /// </summary>
         public void GetAddressBookItemList(Action<ServiceResult, PropArray, PropArray> callback)
         {
-            // The proxy call is wrapped in a lambda instead of invoked directly, so
-            // RetryableServiceProxy holds something it can call again. The key here is the same
-            // one the completion handler passes to stop.
-            RetryableServiceProxy.start("BoxService_getAddressBookItemList",
-                () => ServiceProxy.getAddressBookItemListAsync(callback));
-        }
+            // Passed to RetryableServiceProxy.start as the last argument of the first attempt. The
+            // restart after a failure passes false instead, so a failed call is attempted at most
+            // twice.
+            const bool isOnlyOneRetry = true;
 
-        private void ServiceProxy_getAddressBookItemListCompleted(object sender, getAddressBookItemListCompletedEventArgs e)
-        {
-            // stop runs first, before the error check, so the call under this key is ended on both
-            // the success and the failure path and before the callback runs.
-            RetryableServiceProxy.stop("BoxService_getAddressBookItemList");
-            // The cast relies on the user state set in GetAddressBookItemList; "as" yields null if
-            // the state has any other type.
-            var callback = e.UserState as Action<ServiceResult, PropArray, PropArray>;
-            // On failure both lists are passed as null, so callers must check the result code
-            // before reading them.
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(ServiceResult.Error, null, null); return; }
-            else { callback(e.Result, e.addressList, e.groupList); }
+            // The operation ID combines the remote method name with RetryableServiceProxy.cmdId.
+            // The same ID is used for start, stop and the restart, so all three refer to one
+            // tracked operation.
+            var operationID = string.Format("BoxService_getAddressBookItemList_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.getAddressBookItemListAsync(new Action<getAddressBookItemListCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // stop must run before the error check, because it supplies the retry flag and
+                    // the restart action. It also runs on success, so a completed call no longer
+                    // stays registered under its operation ID.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        // When retry is set, the caller's callback is not invoked on this failure.
+                        // It is invoked only by the completion of the repeated attempt.
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The restart is registered with false, so a second failure falls
+                            // through to the error callback instead of retrying again.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // When the error is final, both lists are passed as null. Callers must
+                            // check the result before using either list.
+                            callback(ServiceResult.Error, null, null);
+                        }
+                    }
+                    else
+                    {
+                        // On success the server's own result is passed through unchanged, together
+                        // with the address list and the group list.
+                        callback(e.Result, e.addressList, e.groupList);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
         /// <summary>
-        /// Name, Address and Comment are forwarded unchanged; nothing is checked here, so empty or
-        /// null strings reach the service as given.
+        /// getAddressBookItemListAsync method complete event.
+        /// </summary>
+        private void ServiceProxy_getAddressBookItemListCompleted(object sender, getAddressBookItemListCompletedEventArgs e)
+        {
+            // The UserState is cast back to the exact completion delegate type passed to
+            // getAddressBookItemListAsync. If a call passed no delegate or a different type, the
+            // cast yields null and the invocation throws.
+            var callback = e.UserState as Action<getAddressBookItemListCompletedEventArgs>;
+            callback(e);
+        }
+
+        /// <summary>
+        /// <para>addMailAddress(Name, Address, Comment)
+        /// </para>
+        /// <para>Registers a mail address.
+        /// </para>
         /// </summary>
         public void AddMailAddress(string Name, string Address, string Comment, Action<ServiceResult> callback)
         {
-            RetryableServiceProxy.start("BoxService_addMailAddress",
-                () => ServiceProxy.addMailAddressAsync(Name, Address, Comment, callback));
-        }
+            // The retry pattern is the same as in GetAddressBookItemList: one extra attempt on a
+            // transport error, and then ServiceResult.Error.
+            const bool isOnlyOneRetry = true;
 
-        private void ServiceProxy_addMailAddressCompleted(object sender, addMailAddressCompletedEventArgs e)
-        {
-            RetryableServiceProxy.stop("BoxService_addMailAddress");
-            var callback = e.UserState as Action<ServiceResult>;
-            // The caller sees only ServiceResult.Error; the exception text goes to the log and not
-            // to the callback.
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(ServiceResult.Error);  return; }
-            else { callback(e.Result); }
+            var operationID = string.Format("BoxService_addMailAddress_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.addMailAddressAsync(Name, Address, Comment, new Action<addMailAddressCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation and reports whether one more attempt is
+                    // allowed.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The restart repeats the original addMailAddressAsync call with the
+                            // same Name, Address and Comment captured by the lambda.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // The callback is invoked exactly once per call: either here after the
+                            // final failure, or with the server result below.
+                            callback(ServiceResult.Error);
+                        }
+                    }
+                    else
+                    {
+                        callback(e.Result);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
         /// <summary>
-        /// Takes the same three strings as AddMailAddress and differs only in the proxy method and
-        /// the retry key.
+        /// addMailAddressAsync method complete event.
+        /// </summary>
+        private void ServiceProxy_addMailAddressCompleted(object sender, addMailAddressCompletedEventArgs e)
+        {
+            // The cast must match the delegate type passed to addMailAddressAsync, or callback is
+            // null here.
+            var callback = e.UserState as Action<addMailAddressCompletedEventArgs>;
+            callback(e);
+        }
+
+        /// <summary>
+        /// <para>editMailAddress(Name, Address, Comment)
+        /// </para>
+        /// <para>Changes a mail address.
+        /// </para>
         /// </summary>
         public void EditMailAddress(string Name, string Address, string Comment, Action<ServiceResult> callback)
         {
-            RetryableServiceProxy.start("BoxService_editMailAddress",
-                () => ServiceProxy.editMailAddressAsync(Name, Address, Comment, callback));
-        }
+            // One retry at most, as in the other operations.
+            const bool isOnlyOneRetry = true;
 
-        private void ServiceProxy_editMailAddressCompleted(object sender, editMailAddressCompletedEventArgs e)
-        {
-            RetryableServiceProxy.stop("BoxService_editMailAddress");
-            var callback = e.UserState as Action<ServiceResult>;
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(ServiceResult.Error); return; }
-            else { callback(e.Result); }
+            var operationID = string.Format("BoxService_editMailAddress_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.editMailAddressAsync(Name, Address, Comment, new Action<editMailAddressCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This stops tracking the operation and obtains the retry decision.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The retried attempt uses the same captured arguments and the same
+                            // operation ID.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // A transport failure is reported as ServiceResult.Error only after
+                            // the retry has been used up.
+                            callback(ServiceResult.Error);
+                        }
+                    }
+                    else
+                    {
+                        callback(e.Result);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
         /// <summary>
-        /// AddressList carries the group's members as a PropArray that is passed through as-is.
+        /// editMailAddressAsync method complete event.
+        /// </summary>
+        private void ServiceProxy_editMailAddressCompleted(object sender, editMailAddressCompletedEventArgs e)
+        {
+            // The cast must match the delegate type passed to editMailAddressAsync.
+            var callback = e.UserState as Action<editMailAddressCompletedEventArgs>;
+            callback(e);
+        }
+
+        /// <summary>
+        /// <para>addMailGroup(Name, AddressList, Comment)
+        /// </para>
+        /// <para>Registers a mail group.
+        /// </para>
         /// </summary>
         public void AddMailGroup(string Name, PropArray AddressList, string Comment, Action<ServiceResult> callback)
         {
-            RetryableServiceProxy.start("BoxService_addMailGroup",
-                () => ServiceProxy.addMailGroupAsync(Name, AddressList, Comment, callback));
-        }
+            // One retry at most. A non-error server result is not retried and goes straight to the
+            // callback.
+            const bool isOnlyOneRetry = true;
 
-        private void ServiceProxy_addMailGroupCompleted(object sender, addMailGroupCompletedEventArgs e)
-        {
-            RetryableServiceProxy.stop("BoxService_addMailGroup");
-            var callback = e.UserState as Action<ServiceResult>;
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(ServiceResult.Error); return; }
-            else { callback(e.Result); }
+            var operationID = string.Format("BoxService_addMailGroup_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.addMailGroupAsync(Name, AddressList, Comment, new Action<addMailGroupCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation before deciding between retry and error.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The same AddressList reference is sent again on the retry.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // This is the final failure after the single retry.
+                            callback(ServiceResult.Error);
+                        }
+                    }
+                    else
+                    {
+                        callback(e.Result);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
         /// <summary>
-        /// Same arguments as AddMailGroup, but it uses its own proxy method, retry key and
-        /// completion handler.
+        /// addMailGroupAsync method complete event.
+        /// </summary>
+        private void ServiceProxy_addMailGroupCompleted(object sender, addMailGroupCompletedEventArgs e)
+        {
+            // The cast must match the delegate type passed to addMailGroupAsync.
+            var callback = e.UserState as Action<addMailGroupCompletedEventArgs>;
+            callback(e);
+        }
+
+        /// <summary>
+        /// <para>editMailGroup(Name, AddressList, Comment)
+        /// </para>
+        /// <para>Changes a mail group.
+        /// </para>
         /// </summary>
         public void EditMailGroup(string Name, PropArray AddressList, string Comment, Action<ServiceResult> callback)
         {
-            RetryableServiceProxy.start("BoxService_editMailGroup",
-                () => ServiceProxy.editMailGroupAsync(Name, AddressList, Comment, callback));
-        }
+            // One retry at most, the same as for adding a group.
+            const bool isOnlyOneRetry = true;
 
-        private void ServiceProxy_editMailGroupCompleted(object sender, editMailGroupCompletedEventArgs e)
-        {
-            RetryableServiceProxy.stop("BoxService_editMailGroup");
-            var callback = e.UserState as Action<ServiceResult>;
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(ServiceResult.Error); return; }
-            else { callback(e.Result); }
+            var operationID = string.Format("BoxService_editMailGroup_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.editMailGroupAsync(Name, AddressList, Comment, new Action<editMailGroupCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation and reads the retry decision.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The restart repeats editMailGroupAsync with the same captured
+                            // arguments.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // This is the final failure after the single retry.
+                            callback(ServiceResult.Error);
+                        }
+                    }
+                    else
+                    {
+                        callback(e.Result);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
         /// <summary>
-        /// The entry is identified by Name alone, and only a result code comes back.
+        /// editMailGroupAsync method complete event.
+        /// </summary>
+        private void ServiceProxy_editMailGroupCompleted(object sender, editMailGroupCompletedEventArgs e)
+        {
+            // The cast must match the delegate type passed to editMailGroupAsync.
+            var callback = e.UserState as Action<editMailGroupCompletedEventArgs>;
+            callback(e);
+        }
+
+        /// <summary>
+        /// <para>deleteMailAddress(Name)
+        /// </para>
+        /// <para>Deletes a mail address.
+        /// </para>
         /// </summary>
         public void DeleteMailAddress(string Name, Action<ServiceResult> callback)
         {
-            RetryableServiceProxy.start("BoxService_deleteMailAddress",
-                () => ServiceProxy.deleteMailAddressAsync(Name, callback));
-        }
+            // One retry at most.
+            const bool isOnlyOneRetry = true;
 
-        private void ServiceProxy_deleteMailAddressCompleted(object sender, deleteMailAddressCompletedEventArgs e)
-        {
-            RetryableServiceProxy.stop("BoxService_deleteMailAddress");
-            var callback = e.UserState as Action<ServiceResult>;
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(ServiceResult.Error); return; }
-            else { callback(e.Result); }
+            var operationID = string.Format("BoxService_deleteMailAddress_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.deleteMailAddressAsync(Name, new Action<deleteMailAddressCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation and reads the retry decision.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The delete is sent again with the same Name. Whether a repeated
+                            // delete succeeds is up to the server.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // This is the final failure after the single retry.
+                            callback(ServiceResult.Error);
+                        }
+                    }
+                    else
+                    {
+                        callback(e.Result);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
         /// <summary>
-        /// Mirrors DeleteMailAddress for groups, with its own key and handler.
+        /// deleteMailAddressAsync method complete event.
+        /// </summary>
+        private void ServiceProxy_deleteMailAddressCompleted(object sender, deleteMailAddressCompletedEventArgs e)
+        {
+            // The cast must match the delegate type passed to deleteMailAddressAsync.
+            var callback = e.UserState as Action<deleteMailAddressCompletedEventArgs>;
+            callback(e);
+        }
+
+        /// <summary>
+        /// <para>deleteMailGroup(Name)
+        /// </para>
+        /// <para>Deletes a mail group.
+        /// </para>
         /// </summary>
         public void DeleteMailGroup(string Name, Action<ServiceResult> callback)
         {
-            RetryableServiceProxy.start("BoxService_deleteMailGroup",
-                () => ServiceProxy.deleteMailGroupAsync(Name, callback));
+            // One retry at most.
+            const bool isOnlyOneRetry = true;
+
+            var operationID = string.Format("BoxService_deleteMailGroup_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.deleteMailGroupAsync(Name, new Action<deleteMailGroupCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation and reads the retry decision.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The delete is sent again with the same Name.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // This is the final failure after the single retry.
+                            callback(ServiceResult.Error);
+                        }
+                    }
+                    else
+                    {
+                        callback(e.Result);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
+        /// <summary>
+        /// deleteMailGroupAsync method complete event.
+        /// </summary>
         private void ServiceProxy_deleteMailGroupCompleted(object sender, deleteMailGroupCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("BoxService_deleteMailGroup");
-            var callback = e.UserState as Action<ServiceResult>;
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(ServiceResult.Error); return; }
-            else { callback(e.Result); }
+            // The cast must match the delegate type passed to deleteMailGroupAsync.
+            var callback = e.UserState as Action<deleteMailGroupCompletedEventArgs>;
+            callback(e);
         }
 
         /// <summary>
-        /// requestID and filePath are forwarded to the service; only a result code comes back, with
-        /// no file content.
+        /// <para>saveAddressBook(requestID,filePath)
+        /// </para>
+        /// <para>Saves the address book.
+        /// </para>
         /// </summary>
-        public void SaveAddressBook(int requestID, string filePath, Action<ServiceResult> callback)
+        public void SaveAddressBook(Int32 requestID, String filePath, Action<ServiceResult> callback)
         {
-            RetryableServiceProxy.start("BoxService_saveAddressBook",
-                () => ServiceProxy.saveAddressBookAsync(requestID, filePath, callback));
+            // One retry at most. The retry reuses the same requestID and filePath.
+            const bool isOnlyOneRetry = true;
+
+            var operationID = string.Format("BoxService_saveAddressBook_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.saveAddressBookAsync(requestID, filePath, new Action<saveAddressBookCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation and reads the retry decision.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The save is repeated with identical arguments.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // This is the final failure after the single retry.
+                            callback(ServiceResult.Error);
+                        }
+                    }
+                    else
+                    {
+                        callback(e.Result);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
+        /// <summary>
+        /// saveAddressBookAsync method complete event.
+        /// </summary>
         private void ServiceProxy_saveAddressBookCompleted(object sender, saveAddressBookCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("BoxService_saveAddressBook");
-            var callback = e.UserState as Action<ServiceResult>;
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(ServiceResult.Error); return; }
-            else { callback(e.Result); }
+            // The cast must match the delegate type passed to saveAddressBookAsync.
+            var callback = e.UserState as Action<saveAddressBookCompletedEventArgs>;
+            callback(e);
         }
 
         /// <summary>
-        /// isOverwrite is forwarded together with requestID and filePath; only a result code comes
-        /// back.
+        /// <para>restoreAddressBook(requestID,filePath,isOverwrite)
+        /// </para>
+        /// <para>Restores the address book.
+        /// </para>
         /// </summary>
-        public void RestoreAddressBook(int requestID, string filePath, bool isOverwrite, Action<ServiceResult> callback)
+        public void RestoreAddressBook(Int32 requestID, String filePath, Boolean isOverwrite, Action<ServiceResult> callback)
         {
-            RetryableServiceProxy.start("BoxService_restoreAddressBook",
-                () => ServiceProxy.restoreAddressBookAsync(requestID, filePath, isOverwrite, callback));
+            // One retry at most. The retry reuses requestID, filePath and isOverwrite unchanged.
+            const bool isOnlyOneRetry = true;
+
+            var operationID = string.Format("BoxService_restoreAddressBook_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.restoreAddressBookAsync(requestID, filePath, isOverwrite, new Action<restoreAddressBookCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation and reads the retry decision.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The restore is repeated with identical arguments.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // This is the final failure after the single retry.
+                            callback(ServiceResult.Error);
+                        }
+                    }
+                    else
+                    {
+                        callback(e.Result);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
+        /// <summary>
+        /// restoreAddressBookAsync method complete event.
+        /// </summary>
         private void ServiceProxy_restoreAddressBookCompleted(object sender, restoreAddressBookCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("BoxService_restoreAddressBook");
-            var callback = e.UserState as Action<ServiceResult>;
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(ServiceResult.Error); return; }
-            else { callback(e.Result); }
+            // The cast must match the delegate type passed to restoreAddressBookAsync.
+            var callback = e.UserState as Action<restoreAddressBookCompletedEventArgs>;
+            callback(e);
         }
 
+        #endregion
+
+        #region Send Mail Box
+
         /// <summary>
-        /// The sent-mail list arrives through the callback, or null with ServiceResult.Error on
-        /// failure.
+        /// <para>getSendMailList()
+        /// </para>
+        /// <para>Retrieves an XML-format list of sent documents.
+        /// </para>
         /// </summary>
         public void GetSendMailList(Action<ServiceResult, PropArray> callback)
         {
-            RetryableServiceProxy.start("BoxService_getSendMailList",
-               () => ServiceProxy.getSendMailListAsync(callback));
+            // One retry at most.
+            const bool isOnlyOneRetry = true;
+
+            var operationID = string.Format("BoxService_getSendMailList_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.getSendMailListAsync(new Action<getSendMailListCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation and reads the retry decision.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The list request is repeated.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // On final failure the mail list is null.
+                            callback(ServiceResult.Error, null);
+                        }
+                    }
+                    else
+                    {
+                        callback(e.Result, e.mailList);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
+        /// <summary>
+        /// getSendMailListAsync method complete event.
+        /// </summary>
         private void ServiceProxy_getSendMailListCompleted(object sender, getSendMailListCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("BoxService_getSendMailList");
-            var callback = e.UserState as Action<ServiceResult, PropArray>;
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(ServiceResult.Error, null); return; }
-            else { callback(e.Result, e.mailList); }
+            // The cast must match the delegate type passed to getSendMailListAsync.
+            var callback = e.UserState as Action<getSendMailListCompletedEventArgs>;
+            callback(e);
         }
 
         /// <summary>
-        /// idList names the mails to act on. The callback gets the proxy's uint Result first and
-        /// the ServiceResult second, the reverse of the order used by the list callbacks.
+        /// <para>deleteSendMail(idList)
+        /// </para>
+        /// <para>Deletes sent documents.
+        /// </para>
         /// </summary>
-        public void DeleteSendMail(PropArray idList, Action<uint, ServiceResult> callback)
+        public void DeleteSendMail(PropArray idList, Action<UInt32, ServiceResult> callback)
         {
-            RetryableServiceProxy.start("BoxService_deleteSendMail",
-                () => ServiceProxy.deleteSendMailAsync(idList, callback));
+            // One retry at most. Unlike the address book calls, this callback takes the numeric
+            // value first and the result second.
+            const bool isOnlyOneRetry = true;
+
+            var operationID = string.Format("BoxService_deleteSendMail_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.deleteSendMailAsync(idList, new Action<deleteSendMailCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation and reads the retry decision.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The delete is repeated with the same idList.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // On final failure the numeric value is passed as 0, together with
+                            // ServiceResult.Error.
+                            callback(0, ServiceResult.Error);
+                        }
+                    }
+                    else
+                    {
+                        // Here e.Result is the numeric value and e.result1 is the ServiceResult,
+                        // matching the callback's parameter order.
+                        callback(e.Result, e.result1);
+                    }
+                }))
+                , isOnlyOneRetry);
+
         }
 
+        /// <summary>
+        /// deleteSendMailAsync method complete event.
+        /// </summary>
         private void ServiceProxy_deleteSendMailCompleted(object sender, deleteSendMailCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("BoxService_deleteSendMail");
-            var callback = e.UserState as Action<uint, ServiceResult>;
-            // On failure the uint is 0, so a 0 can be told apart from a real 0 only by the
-            // ServiceResult that comes with it.
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(0, ServiceResult.Error); return; }
-            else { callback(e.Result, e.result1); }
+            // The cast must match the delegate type passed to deleteSendMailAsync.
+            var callback = e.UserState as Action<deleteSendMailCompletedEventArgs>;
+            callback(e);
         }
 
         /// <summary>
-        /// Same arguments and callback shape as DeleteSendMail, with its own key and handler.
+        /// <para>releaseSendMail(idList)
+        /// </para>
+        /// <para>Releases sent documents.
+        /// </para>
         /// </summary>
-        public void ReleaseSendMail(PropArray idList, Action<uint, ServiceResult> callback)
+        public void ReleaseSendMail(PropArray idList, Action<UInt32, ServiceResult> callback)
         {
-            RetryableServiceProxy.start("BoxService_releaseSendMail",
-                () => ServiceProxy.releaseSendMailAsync(idList, callback));
+            // One retry at most. The argument order matches DeleteSendMail.
+            const bool isOnlyOneRetry = true;
+
+            var operationID = string.Format("BoxService_releaseSendMail_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.releaseSendMailAsync(idList, new Action<releaseSendMailCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation and reads the retry decision.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The release is repeated with the same idList.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // On final failure the numeric value is 0.
+                            callback(0, ServiceResult.Error);
+                        }
+                    }
+                    else
+                    {
+                        // e.Result comes first and e.result1 second, in the callback's parameter
+                        // order.
+                        callback(e.Result, e.result1);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
+        /// <summary>
+        /// releaseSendMailAsync method complete event.
+        /// </summary>
         private void ServiceProxy_releaseSendMailCompleted(object sender, releaseSendMailCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("BoxService_releaseSendMail");
-            var callback = e.UserState as Action<uint, ServiceResult>;
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(0, ServiceResult.Error); return; }
-            else { callback(e.Result, e.result1); }
+            // The cast must match the delegate type passed to releaseSendMailAsync.
+            var callback = e.UserState as Action<releaseSendMailCompletedEventArgs>;
+            callback(e);
         }
+        #endregion
 
+        #region Received Mail Box
         /// <summary>
-        /// Mirrors GetSendMailList for received mail: the list, or null with ServiceResult.Error.
+        /// <para>getReceiveMailList()
+        /// </para>
+        /// <para>Retrieves an XML-format list of received documents.
+        /// </para>
         /// </summary>
         public void GetReceiveMailList(Action<ServiceResult, PropArray> callback)
         {
-            RetryableServiceProxy.start("BoxService_getReceiveMailList",
-                () => ServiceProxy.getReceiveMailListAsync(callback));
-        }
+            // One retry at most.
+            const bool isOnlyOneRetry = true;
 
-        private void ServiceProxy_getReceiveMailListCompleted(object sender, getReceiveMailListCompletedEventArgs e)
-        {
-            RetryableServiceProxy.stop("BoxService_getReceiveMailList");
-            var callback = e.UserState as Action<ServiceResult, PropArray>;
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(ServiceResult.Error, null); return; }
-            else { callback(e.Result, e.mailList); }
+            var operationID = string.Format("BoxService_getReceiveMailList_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.getReceiveMailListAsync(new Action<getReceiveMailListCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation and reads the retry decision.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The list request is repeated.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // On final failure the mail list is null.
+                            callback(ServiceResult.Error, null);
+                        }
+                    }
+                    else
+                    {
+                        callback(e.Result, e.mailList);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
         /// <summary>
-        /// Takes no arguments and returns only a result code; no mail list comes back with it.
+        /// getReceiveMailListAsync method complete event.
+        /// </summary>
+        private void ServiceProxy_getReceiveMailListCompleted(object sender, getReceiveMailListCompletedEventArgs e)
+        {
+            // The cast must match the delegate type passed to getReceiveMailListAsync.
+            var callback = e.UserState as Action<getReceiveMailListCompletedEventArgs>;
+            callback(e);
+        }
+
+        /// <summary>
+        /// <para>receiveMail()
+        /// </para>
+        /// <para>Checks for documents sent to this machine.
+        /// </para>
         /// </summary>
         public void ReceiveMail(Action<ServiceResult> callback)
         {
-            RetryableServiceProxy.start("BoxService_receiveMail",
-                () => ServiceProxy.receiveMailAsync(callback));
+            // One retry at most.
+            const bool isOnlyOneRetry = true;
+
+            var operationID = string.Format("BoxService_receiveMail_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.receiveMailAsync(new Action<receiveMailCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation and reads the retry decision.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The check is repeated.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // This is the final failure after the single retry.
+                            callback(ServiceResult.Error);
+                        }
+                    }
+                    else
+                    {
+                        callback(e.Result);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
+        /// <summary>
+        /// receiveMailAsync method complete event.
+        /// </summary>
         private void ServiceProxy_receiveMailCompleted(object sender, receiveMailCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("BoxService_receiveMail");
-            var callback = e.UserState as Action<ServiceResult>;
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(ServiceResult.Error); return; }
-            else { callback(e.Result); }
+            // The cast must match the delegate type passed to receiveMailAsync.
+            var callback = e.UserState as Action<receiveMailCompletedEventArgs>;
+            callback(e);
         }
 
         /// <summary>
-        /// Same shape as DeleteSendMail: the uint comes first, and it is 0 when the call failed.
+        /// <para>deleteReceiveMail(idList)
+        /// </para>
+        /// <para>Deletes documents received on this machine.
+        /// </para>
         /// </summary>
-        public void DeleteReceiveMail(PropArray idList, Action<uint, ServiceResult> callback)
+        public void DeleteReceiveMail(PropArray idList, Action<UInt32, ServiceResult> callback)
         {
-            RetryableServiceProxy.start("BoxService_deleteReceiveMail",
-                () => ServiceProxy.deleteReceiveMailAsync(idList, callback));
+            // One retry at most. The numeric value comes first in the callback.
+            const bool isOnlyOneRetry = true;
+
+            var operationID = string.Format("BoxService_deleteReceiveMail_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.deleteReceiveMailAsync(idList, new Action<deleteReceiveMailCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation and reads the retry decision.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The delete is repeated with the same idList.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // On final failure the numeric value is 0.
+                            callback(0, ServiceResult.Error);
+                        }
+                    }
+                    else
+                    {
+                        // e.Result comes first and e.result1 second, in the callback's parameter
+                        // order.
+                        callback(e.Result, e.result1);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
+        /// <summary>
+        /// deleteReceiveMailAsync method complete event.
+        /// </summary>
         private void ServiceProxy_deleteReceiveMailCompleted(object sender, deleteReceiveMailCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("BoxService_deleteReceiveMail");
-            var callback = e.UserState as Action<uint, ServiceResult>;
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(0, ServiceResult.Error); return; }
-            else { callback(e.Result, e.result1); }
+            // The cast must match the delegate type passed to deleteReceiveMailAsync.
+            var callback = e.UserState as Action<deleteReceiveMailCompletedEventArgs>;
+            callback(e);
         }
 
         /// <summary>
-        /// id selects one received mail. Its properties come back as a PropDict, or as null with
-        /// ServiceResult.Error.
+        /// <para>getReceiveMailProps(id)
+        /// </para>
+        /// <para>Retrieves the properties of documents received on this machine.
+        /// </para>
         /// </summary>
-        public void GetReceiveMailProps(uint id, Action<ServiceResult, PropDict> callback)
+        public void GetReceiveMailProps(UInt32 id, Action<ServiceResult, PropDict> callback)
         {
-            RetryableServiceProxy.start("BoxService_getReceiveMailProps",
-                () => ServiceProxy.getReceiveMailPropsAsync(id, callback));
+            // One retry at most, for the same id.
+            const bool isOnlyOneRetry = true;
+
+            var operationID = string.Format("BoxService_getReceiveMailProps_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.getReceiveMailPropsAsync(id, new Action<getReceiveMailPropsCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation and reads the retry decision.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The request is repeated with the same id.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // On final failure the props dictionary is null.
+                            callback(ServiceResult.Error, null);
+                        }
+                    }
+                    else
+                    {
+                        callback(e.Result, e.props);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
+        /// <summary>
+        /// getReceiveMailPropsAsync method complete event.
+        /// </summary>
         private void ServiceProxy_getReceiveMailPropsCompleted(object sender, getReceiveMailPropsCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("BoxService_getReceiveMailProps");
-            var callback = e.UserState as Action<ServiceResult, PropDict>;
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(ServiceResult.Error, null); return; }
-            else { callback(e.Result, e.props); }
+            // The cast must match the delegate type passed to getReceiveMailPropsAsync.
+            var callback = e.UserState as Action<getReceiveMailPropsCompletedEventArgs>;
+            callback(e);
         }
 
         /// <summary>
-        /// The public name differs from the proxy operation, and the retry key and handler both use
-        /// submitReceiveMail. vpName, isPrintContents and trayNo are forwarded unchanged along with
-        /// the id list.
+        /// <para>submitAsJob(idList,vpName,isPrintContents,trayNo)
+        /// </para>
+        /// <para>Creates a print job from documents received on this machine.
+        /// </para>
         /// </summary>
-        public void SubmitAsJob(PropArray idList, string vpName, bool isPrintContents, uint trayNo, Action<uint, ServiceResult> callback)
+        public void SubmitAsJob(PropArray idList, String vpName, Boolean isPrintContents, UInt32 trayNo, Action<UInt32, ServiceResult> callback)
         {
-            RetryableServiceProxy.start("BoxService_submitReceiveMail",
-                () => ServiceProxy.submitReceiveMailAsync(idList, vpName, isPrintContents, trayNo, callback));
+            // One retry at most. All four job arguments are reused on the retry.
+            const bool isOnlyOneRetry = true;
+
+            // The operation ID uses the remote method name submitReceiveMail, not the public
+            // method name, so log entries show that name.
+            var operationID = string.Format("BoxService_submitReceiveMail_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(
+                operationID,
+                () => ServiceProxy.submitReceiveMailAsync(idList, vpName, isPrintContents, trayNo, new Action<submitReceiveMailCompletedEventArgs>(e =>
+                {
+                    bool retry;
+                    Action restart;
+                    // This releases the tracked operation and reads the retry decision.
+                    RetryableServiceProxy.stop(operationID, out retry, out restart);
+
+                    if (e.Error != null)
+                    {
+                        Logger.Error(e.Error.ToString());
+                        if (retry)
+                        {
+                            Logger.Info("{0} retry(only once)", operationID);
+                            // The submit is repeated with identical arguments.
+                            RetryableServiceProxy.start(operationID, restart, false);
+                        }
+                        else
+                        {
+                            // On final failure the numeric value is 0.
+                            callback(0, ServiceResult.Error);
+                        }
+                    }
+                    else
+                    {
+                        // e.Result comes first and e.result1 second, in the callback's parameter
+                        // order.
+                        callback(e.Result, e.result1);
+                    }
+                }))
+                , isOnlyOneRetry);
         }
 
+        /// <summary>
+        /// submitReceiveMailAsync method complete event.
+        /// </summary>
         private void ServiceProxy_submitReceiveMailCompleted(object sender, submitReceiveMailCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("BoxService_submitReceiveMail");
-
-            var callback = e.UserState as Action<uint, ServiceResult>;
-            // As with the other id-list calls, a failed submit reports 0 with ServiceResult.Error.
-            if (e.Error != null) { Logger.Error(e.Error.ToString()); callback(0, ServiceResult.Error); return; }
-            else { callback(e.Result, e.result1); }
+            // The cast must match the delegate type passed to submitReceiveMailAsync.
+            var callback = e.UserState as Action<submitReceiveMailCompletedEventArgs>;
+            callback(e);
         }
+
+        #endregion    
     }
 }

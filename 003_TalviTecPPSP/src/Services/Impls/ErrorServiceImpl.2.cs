@@ -1,190 +1,136 @@
+/*
+ * Sends the device's error-list request and its three error resets through the shared
+ * ServiceProxy, each wrapped in RetryableServiceProxy under its own fixed key, so the call is
+ * resent on a timer until a reply arrives. The caller's callback travels as the async user state
+ * and comes back in the matching completed event. That handler first stops the retry timer for its
+ * key, then hands the callback either the device's result or ServiceResult.Error when the call
+ * failed. The constructor must attach the handlers before any request goes out, or replies would
+ * reach no callback.
+ */
 using System;
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Portability;
+using System.Diagnostics;
+
+using TalviTec.PPSP.Services.Impls;
+
 using TalviTec.PPSP.PrintService;
+
 
 namespace TalviTec.PPSP.Services.Impls
 {
-    public class ErrorServiceImpl : ServiceBase, IErrorService
-    {
-        #region IErrorService メンバー
-        /// <summary>
-        /// Each completed event is wired once here; the handlers pass every completion to the
-        /// lambda carried in UserState, so no per-call subscription is needed.
-        /// </summary>
-        public ErrorServiceImpl()
-        {
-            ServiceProxy.requestErrorListCompleted += new EventHandler<requestErrorListCompletedEventArgs>(ServiceProxy_requestErrorListCompleted);
-            ServiceProxy.resetDeviceErrorCompleted += new EventHandler<resetDeviceErrorCompletedEventArgs>(ServiceProxy_resetDeviceErrorCompleted);
-            ServiceProxy.resetTaskErrorCompleted += new EventHandler<resetTaskErrorCompletedEventArgs>(ServiceProxy_resetTaskErrorCompleted);
-            ServiceProxy.resetAllErrorCompleted += new EventHandler<resetAllErrorCompletedEventArgs>(ServiceProxy_resetAllErrorCompleted);
-        }
+	public class ErrorServiceImpl : ServiceBase, IErrorService
+	{
+		public ErrorServiceImpl()
+		{
+			ServiceProxy.requestErrorListCompleted += new EventHandler<requestErrorListCompletedEventArgs>(ServiceProxy_requestErrorListCompleted);
+			ServiceProxy.resetDeviceErrorCompleted += new EventHandler<resetDeviceErrorCompletedEventArgs>(ServiceProxy_resetDeviceErrorCompleted);
+			ServiceProxy.resetTaskErrorCompleted += new EventHandler<resetTaskErrorCompletedEventArgs>(ServiceProxy_resetTaskErrorCompleted);
+			ServiceProxy.resetAllErrorCompleted += new EventHandler<resetAllErrorCompletedEventArgs>(ServiceProxy_resetAllErrorCompleted);
+		}
 
-        /// <summary>
-        /// Requests the error list for one iotId. The callback is reached once, with the server
-        /// result or with ServiceResult.Error after one retry has also failed.
-        /// </summary>
-        public void RequestErrorList(uint iotId, Action<ServiceResult> callback)
-        {
-            Logger.Debug("calling requestErrorListAsync");
-            var key = String.Format("ErrorService_requestErrorList_{0}", RetryableServiceProxy.cmdId);
-            RetryableServiceProxy.start(key, () =>
-            {
-                ServiceProxy.requestErrorListAsync(iotId,
-                    new Action<requestErrorListCompletedEventArgs>(e =>
-                    {
-                        bool retry;
-                        Action task;
-                        // Releases the key before the result is looked at, so a retry can start
-                        // again under the same key.
-                        RetryableServiceProxy.stop(key, out retry, out task);
+		public void RequestErrorList(uint iotId, System.Action<ServiceResult> callback)
+		{
+			Logger.Debug("calling requestErrorListAsync");
+			RetryableServiceProxy.start("ErrorService_requestErrorList",
+			() => ServiceProxy.requestErrorListAsync(iotId, callback));
+		}
 
-                        if (e.Error != null)
-                        {
-                            Logger.Error(e.Error.ToString());
-                            if (retry)
-                            {
-                                Logger.Info("{0} retry(only once)", key);
-                                // false forbids any further retry, which keeps it at one extra
-                                // attempt.
-                                RetryableServiceProxy.start(key, task, false);
-                                return;
-                            }
-                            // Callers cannot tell a transport failure from an error the server
-                            // reports itself; both come back as ServiceResult.Error.
-                            callback(ServiceResult.Error);
-                            return;
-                        }
-                        callback(e.Result);
-                    }));
-            }); 
-        }
+		/// <summary>
+		/// Stopping before the callback ends the resends as soon as any reply arrives, success or
+		/// failure. A non-null e.Error is logged and reported only as ServiceResult.Error, so
+		/// callers see no exception details.
+		/// </summary>
+		void ServiceProxy_requestErrorListCompleted(object sender, requestErrorListCompletedEventArgs e)
+		{
+			RetryableServiceProxy.stop("ErrorService_requestErrorList");
 
-        private void ServiceProxy_requestErrorListCompleted(object sender, requestErrorListCompletedEventArgs e)
-        {
-            // A call started without an Action of this args type as user state makes func null,
-            // and func(e) then throws.
-            var func = e.UserState as Action<requestErrorListCompletedEventArgs>;
-            func(e);
-        }
+			var callback = e.UserState as System.Action<ServiceResult>;
 
-        /// <summary>
-        /// Same single-retry pattern as RequestErrorList; errAry is sent again unchanged on the
-        /// retry.
-        /// </summary>
-        public void ResetDeviceError(uint iotId, PropArray errAry, Action<ServiceResult> callback)
-        {
-            Logger.Debug("calling resetDeviceErrorAsync");
-            var key = String.Format("ErrorService_resetDeviceError_{0}", RetryableServiceProxy.cmdId);
-            RetryableServiceProxy.start(key, () =>
-            {
-                ServiceProxy.resetDeviceErrorAsync(iotId, errAry,
-                    new Action<resetDeviceErrorCompletedEventArgs>(e =>
-                    {
-                        bool retry;
-                        Action task;
-                        RetryableServiceProxy.stop(key, out retry, out task);
+			if (e.Error != null)
+			{
+				Logger.Error(e.Error.ToString());
+				callback(ServiceResult.Error);
+			}
+			else
+			{
+				callback(e.Result);
+			}
+		}
 
-                        if (e.Error != null)
-                        {
-                            Logger.Error(e.Error.ToString());
-                            if (retry)
-                            {
-                                Logger.Info("{0} retry(only once)", key);
-                                RetryableServiceProxy.start(key, task, false);
-                                return;
-                            }
-                            callback(ServiceResult.Error);
-                            return;
-                        }
-                        callback(e.Result);
-                    }));
-            });
-        }
+		/// <summary>
+		/// The lambda captures errAry and the callback and sends them unchanged on every resend; a
+		/// second call before a reply replaces the pending timer for this key.
+		/// </summary>
+		public void ResetDeviceError(uint iotId, PropArray errAry, System.Action<ServiceResult> callback)
+		{
+			Logger.Debug("calling resetDeviceErrorAsync");
+			RetryableServiceProxy.start("ErrorService_resetDeviceError",
+			() => ServiceProxy.resetDeviceErrorAsync(iotId, errAry, callback));
+		}
 
-        private void ServiceProxy_resetDeviceErrorCompleted(object sender, resetDeviceErrorCompletedEventArgs e)
-        {
-            var func = e.UserState as Action<resetDeviceErrorCompletedEventArgs>;
-            func(e);
-        }
+		void ServiceProxy_resetDeviceErrorCompleted(object sender, resetDeviceErrorCompletedEventArgs e)
+		{
+			RetryableServiceProxy.stop("ErrorService_resetDeviceError");
 
-        /// <summary>
-        /// Same single-retry pattern; the retry reuses the iotId and errAry that were captured.
-        /// </summary>
-        public void ResetTaskError(uint iotId, PropArray errAry, Action<ServiceResult> callback)
-        {
-            Logger.Debug("calling resetTaskErrorAsync");
-            var key = String.Format("ErrorService_resetTaskError_{0}", RetryableServiceProxy.cmdId);
-            RetryableServiceProxy.start(key, () =>
-            {
-                ServiceProxy.resetTaskErrorAsync(iotId, errAry,
-                    new Action<resetTaskErrorCompletedEventArgs>(e =>
-                    {
-                        bool retry;
-                        Action task;
-                        RetryableServiceProxy.stop(key, out retry, out task);
+			var callback = e.UserState as System.Action<ServiceResult>;
 
-                        if (e.Error != null)
-                        {
-                            Logger.Error(e.Error.ToString());
-                            if (retry)
-                            {
-                                Logger.Info("{0} retry(only once)", key);
-                                RetryableServiceProxy.start(key, task, false);
-                                return;
-                            }
-                            callback(ServiceResult.Error);
-                            return;
-                        }
-                        callback(e.Result);
-                    }));
-            });
-        }
+			if (e.Error != null)
+			{
+				Logger.Error(e.Error.ToString());
+				callback(ServiceResult.Error);
+			}
+			else
+			{
+				callback(e.Result);
+			}
+		}
 
-        private void ServiceProxy_resetTaskErrorCompleted(object sender, resetTaskErrorCompletedEventArgs e)
-        {
-            var func = e.UserState as Action<resetTaskErrorCompletedEventArgs>;
-            func(e);
-        }
+		public void ResetTaskError(uint iotId, PropArray errAry, System.Action<ServiceResult> callback)
+		{
+			Logger.Debug("calling resetTaskErrorAsync");
+			RetryableServiceProxy.start("ErrorService_resetTaskError",
+			() => ServiceProxy.resetTaskErrorAsync(iotId, errAry, callback));
+		}
 
-        /// <summary>
-        /// Same single-retry pattern; the callback sees only the final outcome.
-        /// </summary>
-        public void ResetAllError(uint iotId, PropArray errAry, Action<ServiceResult> callback)
-        {
-            Logger.Debug("calling resetAllErrorAsync");
-            var key = String.Format("ErrorService_resetAllError_{0}", RetryableServiceProxy.cmdId);
-            RetryableServiceProxy.start(key, () =>
-            {
-                ServiceProxy.resetAllErrorAsync(iotId, errAry,
-                    new Action<resetAllErrorCompletedEventArgs>(e =>
-                    {
-                        bool retry;
-                        Action task;
-                        RetryableServiceProxy.stop(key, out retry, out task);
+		void ServiceProxy_resetTaskErrorCompleted(object sender, resetTaskErrorCompletedEventArgs e)
+		{
+			RetryableServiceProxy.stop("ErrorService_resetTaskError");
 
-                        if (e.Error != null)
-                        {
-                            Logger.Error(e.Error.ToString());
-                            if (retry)
-                            {
-                                Logger.Info("{0} retry(only once)", key);
-                                RetryableServiceProxy.start(key, task, false);
-                                return;
-                            }
-                            callback(ServiceResult.Error);
-                            return;
-                        }
-                        callback(e.Result);
-                    }));
-            });
-        }
-        
-        private void ServiceProxy_resetAllErrorCompleted(object sender, resetAllErrorCompletedEventArgs e)
-        {
-            var func = e.UserState as Action<resetAllErrorCompletedEventArgs>;
-            func(e);
-        }
+			var callback = e.UserState as System.Action<ServiceResult>;
 
-        #endregion
-    }
+			if (e.Error != null)
+			{
+				Logger.Error(e.Error.ToString());
+				callback(ServiceResult.Error);
+			}
+			else
+			{
+				callback(e.Result);
+			}
+		}
+
+		public void ResetAllError(uint iotId, PropArray errAry, System.Action<ServiceResult> callback)
+		{
+			Logger.Debug("calling resetAllErrorAsync");
+			RetryableServiceProxy.start("ErrorService_resetAllError",
+			() => ServiceProxy.resetAllErrorAsync(iotId, errAry, callback));
+		}
+
+		void ServiceProxy_resetAllErrorCompleted(object sender, resetAllErrorCompletedEventArgs e)
+		{
+			RetryableServiceProxy.stop("ErrorService_resetAllError");
+			var callback = e.UserState as System.Action<ServiceResult>;
+
+			if (e.Error != null)
+			{
+				Logger.Error(e.Error.ToString());
+				callback(ServiceResult.Error);
+			}
+			else
+			{
+				callback(e.Result);
+			}
+		}
+	}
 }

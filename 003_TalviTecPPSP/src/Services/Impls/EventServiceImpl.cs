@@ -1,124 +1,100 @@
-/*
- * Polls the print server for events through a chain of asynchronous getNextEvents calls, each
- * issued when the previous one completes, and dispatches what arrives. _lastEventId holds the
- * highest event id seen and is sent with every request. _retryCount counts consecutive connection
- * errors, and _pollEvent decides whether the chain continues. StartEventDispatch begins the chain
- * and StopEventDispatch ends it.
- */
 using System;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Portability.Helper;
+using System.ServiceModel;
 using System.Windows.Threading;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Portability.Helper;
 
 namespace TalviTec.PPSP.Services.Impls
 {
+    /// <summary>
+    /// Long-polls the server for events, dispatches each one, and keeps the poll going until
+    /// stopped or the retry limit is hit.
+    /// </summary>
     public class EventServiceImpl : EventServiceBase
     {
+        const int MAX_RETRY_COUNT = 10;
+        const int RETRY_INTERVAL_SEC = 3;
+        private int _clientUniqueId;
+        private bool _pollEvent;
         /// <summary>
-        /// Errors one to ten each schedule a delayed retry; the eleventh consecutive error ends
-        /// polling and dispatches a ServerShutdown event.
-        /// </summary>
-        private const int MAX_RETRY_COUNT = 10;
-        private const int RETRY_INTERVAL_SEC = 3;
-        /// <summary>
-        /// Highest event id dispatched so far. It is -1 before any event and after a LostEvent
-        /// status, and 0 after a ServerProblem status.
+        /// Starts at -1 so the first poll asks for every event; ServerProblem sets it to 0 and
+        /// LostEvent back to -1.
         /// </summary>
         private int _lastEventId = -1;
-        private int _clientUniqueId;
-        /// <summary>
-        /// Cleared by StopEventDispatch or by reaching the retry limit; every path that would issue
-        /// another poll checks it first.
-        /// </summary>
-        private bool _pollEvent;
         private int _retryCount = 0;
-
-        public EventServiceImpl() { }
-
-        #region IEventService の実装
-
-        /// <summary>
-        /// イベント配信を開始
-        /// </summary>
+        private bool _sendServerShutdown = false;
+        
+        public EventServiceImpl()
+            : base()
+        {
+        }
+        
         public override void StartEventDispatch(int clientUniqueId)
         {
             Logger.Info("start event polling");
             _clientUniqueId = clientUniqueId;
             _retryCount = 0;
             _pollEvent = true;
-
-            // Inside a design tool the fields are set, but no handler is attached and no poll is
-            // made.
-            if (!DesignerProperties.IsInDesignTool) {
-                ServiceProxy.getNextEventsCompleted -=
-                    new EventHandler<getNextEventsCompletedEventArgs>(svc_getNextEventsCompleted);
-                ServiceProxy.getNextEventsCompleted +=
-                    new EventHandler<getNextEventsCompletedEventArgs>(svc_getNextEventsCompleted);
+            // The completion handler is detached before it is attached, so a second start does
+            // not dispatch each result twice.
+            if (!DesignerProperties.IsInDesignTool)
+            {
+                ServiceProxy.getNextEventsCompleted -= new EventHandler<PrintService.getNextEventsCompletedEventArgs>(svc_getNextEventsCompleted);
+                ServiceProxy.getNextEventsCompleted += new EventHandler<PrintService.getNextEventsCompletedEventArgs>(svc_getNextEventsCompleted);
                 RetryableServiceProxy.start(
                     "getNextEvents",
-                    delegate()
-                    {
-                        // The lambda only fills the user-state argument;
-                        // svc_getNextEventsCompleted never reads e.UserState.
-                        ServiceProxy.getNextEventsAsync(
-                            _clientUniqueId, _lastEventId,
-                            (result) => { /* ワークアラウンド */ return; }
-                        );
-                    }
+                    () => ServiceProxy.getNextEventsAsync(
+                            _clientUniqueId,
+                            _lastEventId,
+                            new Action<PrintService.ServiceResult>(result => { }))
                 );
             }
         }
-
-        /// <summary>
-        /// イベント配信を停止
-        /// </summary>
+        
+        
         public override void StopEventDispatch()
         {
             Logger.Info("stop event polling");
             _pollEvent = false;
-            // If a completion still arrives after this, the handler finds _pollEvent false and
-            // issues no further poll.
             RetryableServiceProxy.stop("getNextEvents");
         }
-        #endregion
-
-        private void svc_getNextEventsCompleted(object sender, getNextEventsCompletedEventArgs e)
+        
+        private void svc_getNextEventsCompleted(object sender, PrintService.getNextEventsCompletedEventArgs e)
         {
-
-            // An answer whose first event is not newer than _lastEventId is dropped without
-            // stopping the retry or polling again. For example, with _lastEventId 5, a batch
-            // starting at id 3 is ignored. A batch starting at id 1 is never dropped by this
-            // check.
-            if (
-                e.Error == null
-                && e.Result != null
-                && e.Result.Length > 0
-                && e.Result[0].id <= _lastEventId
-                && e.Result[0].id != 1
-            )
+            // Drops a batch whose first id is not newer than the last one seen, but lets id 1
+            // through. The return skips stop and the next poll, so the pending command stays as it
+            // is.
+            if (e.Error == null && e.Result!=null && e.Result.Length > 0 && e.Result[0].id <= _lastEventId && e.Result[0].id!=1)
             {
+                //
+                // Bypass older events.
+                // There is a scenario that older event gets back after _server restarts_.
+                // Though older events should be purged inside _server_ in such a case,
+                // let's prepare for precautious also in the _client_.
+                //
                 Logger.Info("old event bypass. (" + e.Result[0].id + ")");
                 return;
             }
-            RetryableServiceProxy.stop("getNextEvents");
 
+            // Stop must come before the next start, since each start reuses the fixed
+            // "getNextEvents" id.
+            RetryableServiceProxy.stop("getNextEvents");
             if (e.Error != null)
             {
-                // Every non-error answer below resets _retryCount to 0, so the limit counts only
-                // consecutive errors.
-                ++_retryCount;
-                if (_retryCount <= MAX_RETRY_COUNT)
+                // error has occurred at network level
+                if (++_retryCount <= MAX_RETRY_COUNT)
                 {
                     Logger.Error("connection error, retry count {0} : {1}", _retryCount, e.Error.GetType().FullName);
-                    // When polling has been stopped, execution falls through to the end, where the
-                    // cleared flag ends the chain.
                     if (_pollEvent)
                     {
-                        // A new one-shot timer is made for each error. It stops itself on its
-                        // first tick, so each error yields exactly one poll, three seconds later.
+                        // retry!
+                        // should not use RetryableServiceProxy because
+                        // cmdId is different from last time.
                         DispatcherTimer retryTimer = new DispatcherTimer();
-                        retryTimer.Interval = new TimeSpan(0, 0, RETRY_INTERVAL_SEC);
+                        // retry interval 3 secs fixed for CR
+                        retryTimer.Interval = new TimeSpan(0, 0, 0, RETRY_INTERVAL_SEC);
+                        // The timer stops on its first tick, so each error schedules exactly one
+                        // delayed re-poll, 3 seconds later.
                         retryTimer.Tick += (sender2, e2) =>
                         {
                             retryTimer.Stop();
@@ -128,93 +104,99 @@ namespace TalviTec.PPSP.Services.Impls
                             }
                             RetryableServiceProxy.start(
                                 "getNextEvents",
-                                delegate()
-                                {
-                                    ServiceProxy.getNextEventsAsync(_clientUniqueId, _lastEventId,
-                                        (result) =>
-                                        {
-                                            /* ワークアラウンド */
-                                            return;
-                                        }
-                                    );
-                                }
+                                () => ServiceProxy.getNextEventsAsync(
+                                        _clientUniqueId,  // clientUniqueId shouldn't be changed
+                                        _lastEventId,  // _lastEventId is the last id seen before the error
+                                        new Action<PrintService.ServiceResult>(result => { }))
                             );
                         };
                         retryTimer.Start();
-                        // Returning here skips the immediate poll at the end of the method, which
-                        // would otherwise run alongside the delayed one.
+                        // Returning here skips the immediate re-poll at the bottom; the timer
+                        // takes its place.
                         return;
                     }
                 }
                 else
                 {
                     Logger.Error("Reached retry limit, terminating event polling : {0}", e.Error.GetType().FullName);
-                    // Clearing the flag before dispatching keeps the end of the method from
-                    // issuing another poll.
                     _pollEvent = false;
-                    var props = new PropDict();
-                    props.Add("IsError", true);
-                    var evt = new ServerEvent() { type = "ServerShutdown", args = props };
-                    // Exceptions from event handlers are logged rather than propagated, so they
-                    // cannot break the polling chain.
-                    try
+
+                    // send single ServerShutdown event
+                    if (!_sendServerShutdown)
                     {
-                        DispatchEvent(evt);
-                    }
-                    catch (Exception er)
-                    {
-                        Logger.Error(er.ToString());
+                        _sendServerShutdown = true;
+                        PrintService.PropDict props = new PrintService.PropDict();
+                        props.Add("IsError", true);
+                        props.Add("Message", "uiClientApp_serverEventLostError");
+                        PrintService.ServerEvent evt = new PrintService.ServerEvent
+                        {
+                            type = "ServerShutdown",
+                            args = props
+                        };
+                        // A failing handler is only logged, so one broken subscriber cannot stop
+                        // the polling loop.
+                        try
+                        { 
+                            DispatchEvent(evt);
+                        }
+                        catch (Exception ex)
+                        {
+                            Logger.Error(ex.ToString());
+                        }
                     }
                 }
             }
-            else if (e.status == ServerEventStatus.Empty)
+            else if (e.status == PrintService.ServerEventStatus.Empty)
             {
-                // An empty answer keeps _lastEventId and only clears the error count before the
-                // next poll.
                 _retryCount = 0;
             }
-            else if (e.status == ServerEventStatus.ServerProblem)
+            else if (e.status == PrintService.ServerEventStatus.ServerProblem)
             {
                 Logger.Error("server problem detected. incorrect event id");
-
-                var props = new PropDict();
+                PrintService.PropDict props = new PrintService.PropDict();
                 props.Add("IsCrash", true);
-                var evt = new ServerEvent() { type = "ServerEventProblem", args = props };
+                PrintService.ServerEvent evt = new PrintService.ServerEvent
+                {
+                    type = "ServerEventProblem",
+                    args = props
+                };
                 try
                 {
                     DispatchEvent(evt);
                 }
-                catch (Exception er)
+                catch (Exception ex)
                 {
-                    Logger.Error(er.ToString());
+                    Logger.Error(ex.ToString());
                 }
-
-                // After reporting a crash, the next poll asks from id 0.
+                // After a server problem, 0 restarts the event sequence from the beginning.
                 _lastEventId = 0;
                 _retryCount = 0;
-
             }
-            else if (e.status == ServerEventStatus.LostEvent)
+            else if (e.status == PrintService.ServerEventStatus.LostEvent)
             {
                 Logger.Error("event problem detected. lost old events");
-                var props = new PropDict();
+                PrintService.PropDict props = new PrintService.PropDict();
                 props.Add("IsCrash", false);
-                var evt = new ServerEvent() { type = "ServerEventProblem", args = props };
-                try {
+                PrintService.ServerEvent evt = new PrintService.ServerEvent
+                {
+                    type = "ServerEventProblem",
+                    args = props
+                };
+                try
+                {
                     DispatchEvent(evt);
                 }
-                catch (Exception er)
+                catch (Exception ex)
                 {
-                    Logger.Error(er.ToString());
+                    Logger.Error(ex.ToString());
                 }
-                // LostEvent resets the id to -1, the same value used before the first poll.
+                // After lost events, -1 asks again from scratch, as on first start.
                 _lastEventId = -1;
                 _retryCount = 0;
             }
             else
             {
-                // Events are dispatched in the order received; a handler that throws is logged and
-                // the loop moves on.
+                // sucessfully got events
                 foreach (var evt in e.Result)
                 {
                     Logger.Debug("dispatch event id={0} type={1}", evt.id, evt.type);
@@ -222,33 +204,27 @@ namespace TalviTec.PPSP.Services.Impls
                     {
                         DispatchEvent(evt);
                     }
-                    catch (Exception er)
+                    catch (Exception ex)
                     {
-                        Logger.Error(er.ToString());
+                        Logger.Error(ex.ToString());
                     }
-                    // Math.Max keeps the id from moving backwards. With _lastEventId 5 and ids 6,
-                    // 8, 7, it ends at 8.
+                    // Max keeps the high-water mark correct even if the batch comes out of order;
+                    // a throwing handler still advances it.
                     _lastEventId = Math.Max(evt.id, _lastEventId);
                 }
                 _retryCount = 0;
             }
 
-            // Every path that did not return above reaches here, so each answered poll is followed
-            // at once by the next while polling is on.
+            // Each completed poll starts the next one, so events keep coming until
+            // StopEventDispatch clears the flag.
             if (_pollEvent)
             {
                 RetryableServiceProxy.start(
                     "getNextEvents",
-                    delegate()
-                    {
-                        ServiceProxy.getNextEventsAsync(_clientUniqueId, _lastEventId,
-                            (result) =>
-                            {
-                                /* ワークアラウンド */
-                                return;
-                            }
-                        );
-                    }
+                    () => ServiceProxy.getNextEventsAsync(
+                            _clientUniqueId,
+                            _lastEventId,
+                            new Action<PrintService.ServiceResult>(result => { }))
                 );
             }
         }

@@ -1,234 +1,167 @@
-/*
- * Wraps a shared WCF service proxy and plain HTTP transfers so UI code can browse folders, move
- * files and fetch thumbnails and message logs through callbacks. Most calls start a request under
- * a string key in RetryableServiceProxy and pass the caller's callback as the async user state. A
- * Completed handler subscribed in the constructor then stops that key, recovers the callback and
- * invokes it, sending Error and a one-entry placeholder on failure. File bodies bypass the proxy:
- * Download, DownloadAndSave and Upload resolve a path against the proxy's endpoint address and use
- * WebClient or HttpWebRequest directly.
- */
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
-using System.Windows.Threading;
+using System.IO;
+
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Portability;
 
 namespace TalviTec.PPSP.Services.Impls
 {
-    /// <summary>
-    /// ファイル共有機能を提供するサービスクラス
-    /// </summary>
     public class FileServiceImpl : FileServiceBase
     {
-        #region 定数
-
-        /// <summary>ダウンロードIO用のバッファサイズです。</summary>
         public const int BUFFER_SIZE = 4096;
-        
-        /// <summary>コンテンツのタイプです。</summary>
         public const string CONTENT_TYPE = "application/octet-stream";
 
-        #endregion 定数
-
-        #region フィールド
-
-        /// <summary>
-        /// Counter appended to the folder-list key in GetFolders so each call gets its own key. It
-        /// advances after every call and wraps to 0 on reaching ulong.MaxValue, so suffixes run
-        /// from 0 to MaxValue - 1.
-        /// </summary>
-        ulong _reqId;
-
-        #endregion フィールド
-
-        #region コンストラクタ
-
-        /// <summary>
-        /// 新規インスタンスを生成します。
-        /// </summary>
         public FileServiceImpl()
         {
-            // Every Completed event of the proxy is routed to a handler here. Each handler casts
-            // e.UserState back to the delegate the request method passed as user state, so a
-            // request and its handler must agree on the delegate type. Each constructed instance
-            // adds its own set of handlers to the proxy.
-            ServiceBase.ServiceProxy.getRootFolderListCompleted += new EventHandler<getRootFolderListCompletedEventArgs>(ServiceProxy_getRootFolderListCompleted);
-            ServiceBase.ServiceProxy.getFolderListCompleted += new EventHandler<getFolderListCompletedEventArgs>(ServiceProxy_getFolderListCompleted);
-            ServiceBase.ServiceProxy.getFileListCompleted += new EventHandler<getFileListCompletedEventArgs>(ServiceProxy_getFileListCompleted);
-            ServiceBase.ServiceProxy.removeTempFolderCompleted += new EventHandler<removeTempFolderCompletedEventArgs>(ServiceProxy_removeTempFolderCompleted);
-            ServiceBase.ServiceProxy.getNetworkFolderListCompleted += new EventHandler<getNetworkFolderListCompletedEventArgs>(ServiceProxy_getNetworkFolderListCompleted);
-            ServiceBase.ServiceProxy.connectNetworkFolderCompleted += new EventHandler<connectNetworkFolderCompletedEventArgs>(ServiceProxy_connectNetworkFolderCompleted);
-            ServiceBase.ServiceProxy.disconnectNetworkFolderCompleted += new EventHandler<disconnectNetworkFolderCompletedEventArgs>(ServiceProxy_disconnectNetworkFolderCompleted);
-            ServiceBase.ServiceProxy.getImageDecodePixelSizeCompleted += new EventHandler<getImageDecodePixelSizeCompletedEventArgs>(ServiceProxy_getImageDecodePixelSizeCompleted);
-            // This is the only completion not paired with a RetryableServiceProxy key; its handler
-            // chains a file download instead.
-            ServiceBase.ServiceProxy.getMsgLogCompleted += new EventHandler<getMsgLogCompletedEventArgs>(ServiceProxy_getMsgLogCompleted);
-            ServiceBase.ServiceProxy.removeFilesCompleted += new EventHandler<removeFilesCompletedEventArgs>(ServiceProxy_removeFilesCompleted);
-            ServiceBase.ServiceProxy.exportFilesCompleted += new EventHandler<exportFilesCompletedEventArgs>(ServiceProxy_exportFilesCompleted);
+            // Handlers are attached once per instance and never removed. Each extra instance built
+            // on the same ServiceProxy would invoke every completion again.
+            ServiceProxy.getRootFolderListCompleted += new EventHandler<getRootFolderListCompletedEventArgs>(ServiceProxy_getRootFolderListCompleted);
+            ServiceProxy.getFolderListV167Completed += new EventHandler<getFolderListV167CompletedEventArgs>(ServiceProxy_getFolderListCompleted);
+            ServiceProxy.getFileListV167Completed += new EventHandler<getFileListV167CompletedEventArgs>(ServiceProxy_getFileListCompleted);
+            ServiceProxy.removeTempFolderCompleted += new EventHandler<removeTempFolderCompletedEventArgs>(ServiceProxy_removeTempFolderCompleted);
+            ServiceProxy.getNetworkFolderListCompleted += new EventHandler<getNetworkFolderListCompletedEventArgs>(ServiceProxy_getNetworkFolderListCompleted);
+            ServiceProxy.connectNetworkFolderCompleted += new EventHandler<connectNetworkFolderCompletedEventArgs>(ServiceProxy_connectNetworkFolderCompleted);
+            ServiceProxy.disconnectNetworkFolderCompleted += new EventHandler<disconnectNetworkFolderCompletedEventArgs>(ServiceProxy_disconnectNetworkFolderCompleted);
+            ServiceProxy.getImageDecodePixelSizeCompleted += new EventHandler<getImageDecodePixelSizeCompletedEventArgs>(ServiceProxy_getImageDecodePixelSizeCompleted);
+            ServiceProxy.getMsgLogCompleted += new EventHandler<getMsgLogCompletedEventArgs>(ServiceProxy_getMsgLogCompleted);
+            ServiceProxy.removeFilesCompleted += new EventHandler<removeFilesCompletedEventArgs>(ServiceProxy_removeFilesCompleted);
+            ServiceProxy.exportFilesCompleted += new EventHandler<exportFilesCompletedEventArgs>(ServiceProxy_exportFilesCompleted);
         }
 
-        #endregion コンストラクタ
-
-        #region 内容取得系メソッド
         /// <summary>
-        /// 指定されたファイルをダウンロードします。
+        /// Completion and progress fire through WebClient's events, which are raised on the context
+        /// that started the call. Unlike DownloadAndSave, this method does not marshal to the
+        /// dispatcher itself.
         /// </summary>
-        /// <param name="uriString">URI</param>
-        /// <param name="progressCallback">ダウンロード中の進行状況の変更を通知する際のコールバック。引数は順に、進行状況、ダウンロードバイト数、総バイト数。</param>
-        /// <param name="completeCallback">ダウンロード終了時のコールバック。引数は順に、結果、Stream。</param>
         public override void Download(string uriString, Action<int, long, long> progressCallback, Action<ServiceResult, Stream> completeCallback)
         {
-            // id「#」-> URLEncode
+            // The '#' is escaped so that relative Uri resolution does not treat the rest of the
+            // file path as a fragment. The same escaping is done in DownloadAndSave and Upload.
             uriString = uriString.Replace("#", "%23");
-            // The replacement above keeps a '#' inside an id as part of the path. Left unescaped,
-            // it would begin a URI fragment and the rest of the id would not be sent.
             Logger.Debug("downloading data: uri={0}", uriString);
-            // WebClientを作成し、
-            WebClient client = new WebClient();
-            // exec中のプログレスを通知するロジックをadd
-            client.DownloadProgressChanged += (object sender, DownloadProgressChangedEventArgs e) =>
+
+            var webClient = new WebClient();
+            webClient.DownloadProgressChanged += (sender, e) =>
             {
-                // Progress is optional. Its arguments are WebClient's percentage, the bytes
-                // received so far and the total, which is -1 when the response gives no length.
                 if (progressCallback != null)
                 {
                     progressCallback(e.ProgressPercentage, e.BytesReceived, e.TotalBytesToReceive);
                 }
             };
-            // exec完了時にログを書き出す＆completeCallbackコールする処理をaddする
-            client.OpenReadCompleted += (object sender, OpenReadCompletedEventArgs e) =>
+            webClient.OpenReadCompleted += (sender, e) =>
             {
-                // A cancelled read and a failed read both take the error branch. completeCallback,
-                // unlike progressCallback, is called without a null check, so it must be supplied.
+                // On failure or cancellation the callback gets a null stream. On success the
+                // caller owns e.Result and must close it.
                 if (e.Error == null && !e.Cancelled)
                 {
                     Logger.Debug("download completed: uri={0}", uriString);
-                    // The open response stream is handed to the caller, which then owns reading
-                    // and closing it.
                     completeCallback(ServiceResult.OK, e.Result);
                 }
                 else
                 {
-                    // Error
                     Logger.Error("download failed: uri={0}: {1}", uriString, e.Error);
                     completeCallback(ServiceResult.Error, null);
                 }
             };
-
-            // Resolves the path relative to the endpoint address. A uriString starting with '/'
-            // replaces the endpoint's whole path, so '/JobThumbs/7/1/3' is requested from the host
-            // root. A uriString without a leading slash replaces only the last segment of the
-            // endpoint path.
-            Uri uri = new Uri(ServiceProxy.Endpoint.Address.Uri, uriString);
-
-            // User state for OpenReadAsync. The completion handler above never reads it, so it has
-            // no effect on the result.
-            Action<PrintService.ServiceResult> asyncState = (PrintService.ServiceResult result) =>
-                {
-                    // nothing to do
-                };
-
-            // Returns at once; results arrive only through the two handlers attached above.
-            client.OpenReadAsync(uri, asyncState);
+            // A relative uriString is resolved against the WCF endpoint address, so files come
+            // from the same host and base path as the service calls. An absolute uriString
+            // replaces that base entirely.
+            Uri sourceUri = new Uri(ServiceProxy.Endpoint.Address.Uri, uriString);
+            Action<ServiceResult> dummyAction = (result) => { };
+            // The no-op action is passed only as the user state token and is never invoked.
+            webClient.OpenReadAsync(sourceUri, dummyAction);
         }
 
         /// <summary>
-        /// 指定されたファイルをダウンロードし、指定されたStreamに書き込みます。
+        /// The stream is read on the thread-pool callback. Progress and completion are marshalled
+        /// to the WPF dispatcher, but completeCallback is called directly if creating the request
+        /// fails synchronously. The writer is always closed or disposed here, whatever the outcome,
+        /// so the caller must not reuse it.
         /// </summary>
-        /// <param name="uriString">URI</param>
-        /// <param name="writer">書き込み先のStream。</param>
-        /// <param name="progressCallback">ダウンロード中の進行状況の変更を通知する際のコールバック。引数は順に、ダウンロードバイト数。</param>
-        /// <param name="completeCallback">ダウンロード終了時のコールバック。引数は順に、結果。</param>
         public override void DownloadAndSave(string uriString, Stream writer, Action<long> progressCallback, Action<ServiceResult> completeCallback, Func<bool> isCancel = null)
         {
-            // Only failures while building or starting the request reach the outer catch, which
-            // calls completeCallback directly on the calling thread. Everything after the response
-            // arrives runs in the response callback and reports back through the WPF dispatcher.
-            try
-            {
-                // id「#」-> URLEncode
+            try {
+
                 uriString = uriString.Replace("#", "%23");
                 Logger.Debug("downloading data: uri={0}", uriString);
-                Uri uri = new Uri(ServiceProxy.Endpoint.Address.Uri, uriString);
-                HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create(uri);
-                // The request object travels as the async state so the callback can call
-                // EndGetResponse on it.
-                webRequest.BeginGetResponse((AsyncCallback)((getResponseResult) =>
-                {
 
-                    // Declared outside the try so the catch can dispose a response stream that was
-                    // opened before the failure.
-                    Stream readStream = null;
+                Uri sourceUri = new Uri(ServiceProxy.Endpoint.Address.Uri, uriString);
+                var getRequest = (HttpWebRequest)WebRequest.Create(sourceUri);
+                getRequest.BeginGetResponse((getResponseResult) =>
+                {
+                    Stream response = null;
                     try
                     {
+                        var request = (HttpWebRequest)getResponseResult.AsyncState;
+                        var result = request.EndGetResponse(getResponseResult);
+                        response = result.GetResponseStream();
 
-                        HttpWebRequest request = (HttpWebRequest)getResponseResult.AsyncState;
-                        WebResponse response = request.EndGetResponse(getResponseResult);
-
-                        readStream = response.GetResponseStream();
                         Logger.Debug("write download data start");
-                        // 一時ファイルに対しては4096バイト単位で書き込み
-                        int bufferSize = BUFFER_SIZE;
+
+                        // 約100Kでリセットする
+                        var bufferSize = BUFFER_SIZE;
+                        var buffer = new byte[bufferSize];
                         int readBytes;
-                        // Single read buffer of BUFFER_SIZE bytes, reused for every chunk.
-                        byte[] bytes = new byte[bufferSize];
 
-                        long currentBytes = 0;
-                        DateTime start = DateTime.Now;
-                        // Cancellation and progress share this gate. Both happen only when more
-                        // than three seconds have passed since the last report, so a download that
-                        // finishes sooner gets no progress callbacks and cannot be cancelled.
-                        TimeSpan interval = new TimeSpan(0, 0, 3); // 3秒ごとに取得処理のキャンセルを確認
-                        bool canceled = false;
-                        // Loops until Read returns 0 at end of stream. Each chunk is written to
-                        // writer before any cancel check, so a cancelled download leaves the bytes
-                        // received so far in writer.
-                        while ((readBytes = readStream.Read(bytes, 0, bufferSize)) > 0)
+                        var currentBytes = 0L;
+
+                        var lastTime = DateTime.Now;
+                        var downloadInterval = new TimeSpan(0, 0, 3); // 3秒
+                        var canceled = false;
+                        while ((readBytes = response.Read(buffer, 0, bufferSize)) > 0)
                         {
-                            // Pauses at least a millisecond per chunk. A 40 MB body is about
-                            // 10,240 full chunks of 4096 bytes, so it spends at least about 10
-                            // seconds in these pauses, and more when reads return short chunks.
+                            // The one-millisecond sleep per 4096-byte chunk slows the read loop
+                            // and yields to other threads, at the cost of throughput on large
+                            // files.
                             System.Threading.Thread.Sleep(1);
-                            writer.Write(bytes, 0, readBytes);
 
+                            writer.Write(buffer, 0, readBytes);
                             currentBytes += readBytes;
 
-                            DateTime now = DateTime.Now;
-                            if (now - start > interval)
-                            {
-                                // 取得処理のキャンセルを確認する
+                            //MEM_090 ログ出力頻度を下げる
+                            var currentTime = DateTime.Now;
+                            // Cancellation is only checked when this three-second window passes,
+                            // so a cancel can take up to about three seconds plus one chunk to
+                            // take effect.
+                            if (currentTime - lastTime > downloadInterval)
+                            { 
+                                // Bytes already written to the writer stay there when a cancel
+                                // happens. The result is a partial file that is reported as Error.
                                 if (isCancel != null && isCancel())
                                 {
-                                    // キャンセルされた場合
                                     canceled = true;
-                                    // ループを抜ける
                                     break;
                                 }
 
                                 Logger.Debug("download in progress: uri={0}, {1}", uriString, currentBytes);
-                                // progressCallback is called here without a null check, so it must
-                                // be supplied. It receives only a byte count, because this method
-                                // tracks no total length.
-                                Application.Current.Dispatcher.BeginInvoke(new Action(() => progressCallback(currentBytes)));
-                                start = now;
+                                // currentBytes is captured by reference, so by the time the
+                                // dispatcher runs this callback it may report a larger value than
+                                // the one logged.
+                                Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+                                {
+                                    progressCallback(currentBytes);
+                                }));
+
+                                lastTime = currentTime;
                             }
-                            for (int i = 0; i < bufferSize; i++)
-                            {
-                                bytes[i] = 0;
+
+                            // 約100Kでリセットする
+                            for(int i = 0; i < bufferSize; i++){
+                                buffer[i] = 0;
                             }
+
                         }
 
-                        // Both streams are closed on success and on cancel, and the catch below
-                        // disposes them on failure. Once the response callback runs, the caller's
-                        // writer is always closed by this method.
-                        readStream.Close();
+                        // Both streams are closed before completion is posted, so a
+                        // completeCallback that reopens the target file will not find it still
+                        // locked by the writer.
+                        response.Close();
                         writer.Close();
 
-                        // 取得処理のキャンセルを確認する
                         if (canceled)
                         {
                             Logger.Info("download canceled: uri={0}, {1}", uriString, currentBytes);
@@ -238,216 +171,236 @@ namespace TalviTec.PPSP.Services.Impls
                             Logger.Debug("download completed: uri={0}, {1}", uriString, currentBytes);
                         }
 
-                        // Completion is posted to the UI dispatcher. A cancelled download is
-                        // reported as ServiceResult.Error, the same value a failure gives.
+                        // A cancel is reported as Error. Callers cannot tell it apart from a
+                        // failure except through the Info log entry.
                         Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+                        {
+                            if (canceled)
                             {
-                                // 取得処理のキャンセルを確認する
-                                if (canceled)
-                                {
-                                    completeCallback(ServiceResult.Error);
-                                }
-                                else
-                                {
-                                    completeCallback(ServiceResult.OK);
-                                }
-                            }));
+                                completeCallback(ServiceResult.Error);
+                            }
+                            else
+                            {
+                                completeCallback(ServiceResult.OK);
+                            }
+                        }));
                     }
-                    catch (Exception ex)
+                    catch (Exception exp)
                     {
-               		    // Any failure after the request was sent, whether getting the response,
-               		    // reading or writing, disposes both streams. The dispose step has its own
-               		    // try so that a dispose failure cannot prevent the Error callback below.
-               		    Logger.Error("Get Response: {0}", ex);
+                        Logger.Error("Get Response: {0}", exp);
+
+                        // Disposal errors are swallowed here so that completeCallback(Error) is
+                        // still posted.
                         try
                         {
-                            if (readStream != null) readStream.Dispose();
-                            if (writer != null) writer.Dispose();
+                            if (response != null)
+                            {
+                                response.Dispose();
+                            }
+                            if (writer != null)
+                            {
+                                writer.Dispose();
+                            }
                         }
-                        catch (Exception e)
+                        catch (Exception exp2)
                         {
-                            Logger.Error("Dispose error: {0}", e);
+                            Logger.Error("Dispose error: {0}", exp2);
                         }
+
                         Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                         {
                             completeCallback(ServiceResult.Error);
                         }));
                     }
-                }), webRequest);
-            }
-            catch (Exception e)
-            {
-                // This start-up failure is reported synchronously: it does not go through the
-                // dispatcher. The writer is disposed first, as on the other failure paths.
-                Logger.Error("Get Request error: {0}", e);
-                if (writer != null) writer.Dispose();
+                }, getRequest);
+            } catch(Exception exp){
+                // This path runs on the caller's thread, not through the dispatcher.
+                Logger.Error("Get Request error: {0}", exp);
+                if (writer != null)
+                {
+                    writer.Dispose();
+                }
                 completeCallback(ServiceResult.Error);
             }
         }
 
-        /// <summary>
-        /// 指定されたURIへのファイルアップロードを行います。
-        /// </summary>
-        /// <param name="uriString">URI</param>
-        /// <param name="reader">アップロードするファイルのStream</param>
-        /// <param name="progressCallback">アップロード中の進行状況の変更を通知する際のコールバック。</param>
-        /// <param name="completeCallback">アップロード終了時のコールバック。引数は順に、結果。</param>
-        /// <param name="length">ファイル長</param>
-        public override void Upload(string uriString, Stream reader, Action<int, long, long> progressCallback, Action<ServiceResult> completeCallback, long length = 0, int sleep_time = 0)
+        public override void Upload(string uriString, Stream reader, Action<int, long, long> progressCallback, Action<ServiceResult> completeCallback, long length = 0, int sleep_time = 0, Func<bool> isCancel = null)
         {
-            // id「#」-> URLEncode
             uriString = uriString.Replace("#", "%23");
             Logger.Debug("uploading data to {0}", uriString);
-            // まずリクエストを作って
-            Uri uri = new Uri(ServiceProxy.Endpoint.Address.Uri, uriString);
-            HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create(uri);
 
-            // POSTリクエストを作って投げる
-            webRequest.Method = "POST";
-            // With write buffering off, the body is streamed as it is written, so ContentLength
-            // must be set in advance and must equal the exact number of bytes written. The extra 4
-            // covers the fixed prefix written ahead of the data.
-            webRequest.AllowWriteStreamBuffering = false;
-            // A length of 0 means the reader's own length is used: a 10,000-byte stream gives
-            // ContentLength 10,004. A non-zero length overrides this, and the loop below must then
-            // read exactly that many bytes from the reader.
+            Uri targetUri = new Uri(ServiceProxy.Endpoint.Address.Uri, uriString);
+
+            var request = (HttpWebRequest)WebRequest.Create(targetUri);
+            request.Method = "POST";
+            // With buffering off, the body streams straight to the connection instead of being
+            // held in memory. This needs ContentLength to be set before the request stream is
+            // opened.
+            request.AllowWriteStreamBuffering = false;
+            // ファイルのサイズを取得して
             if (length == 0)
             {
-                webRequest.ContentLength = reader.Length + 4;
+                // The four extra bytes cover the marker that is written ahead of the payload.
+                // Because write buffering is off, ContentLength must equal exactly 4 plus the
+                // bytes that are sent, or the request fails.
+                request.ContentLength = reader.Length + 4; // PPSPが想定している設定
             }
             else
             {
-                webRequest.ContentLength = length + 4;
+                // A caller-supplied length replaces reader.Length in the header, but the send loop
+                // still reads the reader to its end. The two values must therefore agree.
+                request.ContentLength = length + 4; // PPSPが想定している設定
             }
-            webRequest.ContentType = CONTENT_TYPE;
+            request.ContentType = CONTENT_TYPE;
 
             try
             {
-
-                // The request object is passed as async state. The callback owns writing the body,
-                // closing the stream and reading the response.
-                webRequest.BeginGetRequestStream((AsyncCallback)((getStreamResult) =>
+                // リクエスト送信要求
+                request.BeginGetRequestStream((getStreamResult) =>
                 {
-                    HttpWebRequest request = (HttpWebRequest)getStreamResult.AsyncState;
-                    Stream writeStream = null;
+                    var request2 = (HttpWebRequest)getStreamResult.AsyncState;
+                    Stream sendStream = null;
                     try
                     {
-                        writeStream = request.EndGetRequestStream(getStreamResult);
+                        // リクエスト取得
+                        sendStream = request2.EndGetRequestStream(getStreamResult);
+
                         Logger.Debug("upload start");
-                        // PPSP 4Byte
-                        byte[] buf = new byte[BUFFER_SIZE];
-                        // Fixed four-byte prefix stored in the start of the chunk buffer. It is
-                        // written alone, and the same buffer is then reused for the file data.
-                        buf[0] = 0x50;
-                        buf[1] = 0x50;
-                        buf[2] = 0x53;
-                        buf[3] = 0x50;
+                        var buffer = new byte[BUFFER_SIZE];
+                        // These four marker bytes are the first thing written to the request body,
+                        // and ContentLength already counts them. The loop below overwrites the
+                        // same buffer, so the marker has to be sent before the loop starts.
+                        buffer[0] = 0x50;
+                        buffer[1] = 0x50;
+                        buffer[2] = 0x53;
+                        buffer[3] = 0x50;
+                        sendStream.Write(buffer, 0, 4);
+                        // totalBytes comes from reader.Length even when a separate length was
+                        // passed in, so progress is measured against the stream's own size.
+                        var totalBytes = reader.Length;
+                        var currentBytes = 0L;
+                        var lastTime = DateTime.Now;
+                        var uploadInterval = new TimeSpan(0, 0, 3); // 3秒
 
-                        writeStream.Write(buf, 0, 4);
-
-                        // The total used for percentages always comes from reader.Length, even
-                        // when a non-zero length argument was given.
-                        long totalBytes = reader.Length;
-                        long currentBytes = 0;
-
-                        // バッファ単位使って逐次書き込む
-                        DateTime start = DateTime.Now;
-                        TimeSpan interval = new TimeSpan(0, 0, 3); // 3秒ごとに進捗を通知
-                        int readBytes;
-                        // Reads until the source returns 0. The reader is never closed or disposed
-                        // here, so the caller keeps ownership of it.
-                        while ((readBytes = reader.Read(buf, 0, BUFFER_SIZE)) != 0)
+                        while (true)
                         {
-                            writeStream.Write(buf, 0, readBytes);
-
-                            // sleep_time is a pause in milliseconds after each chunk, which
-                            // throttles the upload; 0 sends at full speed.
+                            var readBytes = reader.Read(buffer, 0, BUFFER_SIZE);
+                            if (readBytes == 0)
+                            {
+                                break;
+                            }
+                            sendStream.Write(buffer, 0, readBytes);
                             if (sleep_time != 0)
                             {
                                 System.Threading.Thread.Sleep(sleep_time);
                             }
-
                             currentBytes += readBytes;
-
-                            DateTime now = DateTime.Now;
-                            // Progress is reported only after more than three seconds have passed
-                            // since the last report, so a short upload gets none.
-                            if (now - start > interval)
+                            // A cancel stops the send loop right after a chunk, so fewer bytes go
+                            // out than ContentLength declared. The response then usually fails and
+                            // reports CommunicationError. If a response does arrive, the cancel is
+                            // checked again and reported as Error.
+                            if (isCancel != null && isCancel())
                             {
-                                // The multiplication and division are long integer arithmetic, so
-                                // the value is truncated before Math.Round sees it. For example,
-                                // 1,500,000 of 4,000,000 bytes gives 150,000,000 / 4,000,000 = 37,
-                                // not 38.
-                                int percentage = (int)Math.Round((double)(currentBytes * 100 / totalBytes));
+                                break;
+                            }
+                            var currentTime = DateTime.Now;
+                            if ((currentTime - lastTime) > uploadInterval)
+                            {
+                                // currentBytes * 100 is divided by totalBytes in long arithmetic
+                                // before the cast, so the percentage is truncated and Math.Round
+                                // has nothing left to round. For example, 4095 of 10000 bytes
+                                // gives 40. If reader.Length is zero, this throws
+                                // DivideByZeroException, and the outer catch then reports
+                                // CommunicationError.
+                                var percentage = (int)Math.Round((double)(currentBytes * 100 / totalBytes));
                                 Logger.Debug("upload in progress: uri={0}, {1}%, {2}/{3}", uriString, percentage, currentBytes, totalBytes);
                                 if (progressCallback != null)
                                 {
-                                    Application.Current.Dispatcher.BeginInvoke(new Action(() => progressCallback(percentage, currentBytes, totalBytes)));
+                                    // This callback runs later on the UI thread and sees
+                                    // currentBytes by reference, not the snapshot that was logged.
+                                    Application.Current.Dispatcher.BeginInvoke(new Action(() =>
+                                    {
+                                        progressCallback(percentage, currentBytes, totalBytes);
+                                    }));
                                 }
-                                start = now;
+
+                                lastTime = currentTime;
                             }
                         }
-
-
-                        // flushして閉じる
-                        writeStream.Close();
-                        // The response is requested only after the request stream has been closed.
+                        // The request stream has to be closed before BeginGetResponse. Otherwise
+                        // the request is not complete and no response comes back.
+                        sendStream.Close();
                         Logger.Debug("upload stream closed");
 
-                        // 結果受け取り
-                        request.BeginGetResponse((AsyncCallback)((getResponseResult) =>
+                        //MEM_099
+                        request2.BeginGetResponse((getResponseResult) =>
                         {
-                            // Nested callback for the response. The body text is only logged, so
-                            // any successful HTTP reply counts as OK once it has been read. An
-                            // HTTP error status makes EndGetResponse throw, and the catch below
-                            // then reports CommunicationError.
-                            HttpWebRequest innerRequest = (HttpWebRequest)getResponseResult.AsyncState;
-                            Stream readStream = null;
+                            Stream responseStream = null;
                             try
                             {
-                                HttpWebResponse response = (HttpWebResponse)innerRequest.EndGetResponse(getResponseResult);
-                                readStream = response.GetResponseStream();
-
-                                StreamReader responseReader = new StreamReader(readStream);
-                                string returned = responseReader.ReadToEnd();
-                                Logger.Debug("get upload response [{0}]", returned);
-                                readStream.Close();
-                                responseReader.Close();
-
+                                var sendRequest = (HttpWebRequest)getResponseResult.AsyncState;
+                                var response = (HttpWebResponse)sendRequest.EndGetResponse(getResponseResult);
+                                responseStream = response.GetResponseStream();
+                                var sr = new StreamReader(responseStream);
+                                // The response body is only logged. Any 2xx status counts as
+                                // success whatever the body holds, while a non-success status
+                                // makes EndGetResponse throw, which is reported as
+                                // CommunicationError.
+                                string responseCode = sr.ReadToEnd();
+                                Logger.Debug("get upload response [{0}]", responseCode);
+                                responseStream.Close();
+                                sr.Close();
+                                // UIスレッドで実行する
                                 Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                 {
-                                    completeCallback(ServiceResult.OK);
+                                    // A cancel that happened during sending is reported as Error
+                                    // even though the server answered. Callers therefore treat any
+                                    // cancelled upload as a failure.
+                                    if (isCancel != null && isCancel())
+                                    {
+                                        completeCallback(ServiceResult.Error);
+                                    }
+                                    else
+                                    {
+                                        completeCallback(ServiceResult.OK);
+                                    }
                                 }));
                             }
-                            catch (Exception ex)
+                            catch (Exception exp)
                             {
-                                Logger.Error("Get Response: {0}", ex);
-                                if (readStream != null) readStream.Dispose();
+                                Logger.Error("Get Response: {0}", exp);
+                                if (responseStream != null)
+                                {
+                                    responseStream.Dispose();
+                                }
                                 Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                 {
                                     completeCallback(ServiceResult.CommunicationError);
                                 }));
                             }
-                        }), request);
+                        }, request2);
+
                     }
-                    catch (Exception ex)
+                    catch (Exception exp)
                     {
-                        // Failures while opening or writing the request stream dispose that stream
-                        // and report CommunicationError through the dispatcher.
-                        Logger.Error("upload error: {0}", ex);
-                        if (writeStream != null) writeStream.Dispose();
+                        Logger.Error("upload error: {0}", exp);
+                        // The reader stream passed in by the caller is never closed here on any
+                        // path, so the caller keeps ownership of it.
+                        if (sendStream != null)
+                        {
+                            sendStream.Dispose();
+                        }
+                        // UIスレッドで実行する
                         Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                         {
                             completeCallback(ServiceResult.CommunicationError);
                         }));
                     }
-                }), webRequest);
+                }, request);
             }
-            catch (Exception e)
+            catch (Exception exp)
             {
-                // Unlike DownloadAndSave, this method reports even a synchronous start-up failure
-                // through the dispatcher.
-                Logger.Error("Get Request error: {0}", e);
+                Logger.Error("Get Request error: {0}", exp);
                 Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                 {
                     completeCallback(ServiceResult.CommunicationError);
@@ -455,567 +408,825 @@ namespace TalviTec.PPSP.Services.Impls
             }
         }
 
-        #endregion 内容取得系メソッド
-
-        #region ファイル情報取得
-
-        /// <summary>
-        /// 共有フォルダの一覧を取得します。
-        /// </summary>
-        /// <param name="callback">取得終了時のコールバック</param>
         public override void GetRootFolders(Action<ServiceResult, PropArray> callback)
         {
             Logger.Debug("calling getRootFolderList");
 
-            // The key given to start must match the one the root-folder completed handler passes
-            // to stop. The caller's callback travels as the user state.
-            RetryableServiceProxy.start("FileService_getRootFolderList", () =>
-            {
-                ServiceBase.ServiceProxy.getRootFolderListAsync(callback);
-            });
+            // RetryableServiceProxy.cmdId goes into the key, which is meant to give each call its
+            // own retry slot; whether it actually changes per call is decided inside
+            // RetryableServiceProxy. Every method below follows the same start, stop and retry
+            // pattern.
+            string key = string.Format("FileService_getRootFolderList_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(key, () =>
+                        {
+                                ServiceProxy.getRootFolderListAsync(new Action<getRootFolderListCompletedEventArgs>((e) =>
+                                {
+                                    bool suppressErr;
+                                    System.Action retryFunc;
+                                    // stop must run before the error is handled. It returns
+                                    // whether this is the first failure, which sets suppressErr,
+                                    // and the action to replay.
+                                    RetryableServiceProxy.stop(key, out suppressErr, out retryFunc);
+
+                                    if (e.Error != null)
+                                    {
+                                        Logger.Error(e.Error.ToString());
+                                        if (suppressErr)
+                                        {
+                                            Logger.Info("{0} retry(only once)", key);
+                                            // The third argument, false, marks the replay as the
+                                            // last attempt. A second failure then has suppressErr
+                                            // false and is reported to the caller, so each call is
+                                            // retried at most once.
+                                            RetryableServiceProxy.start(key, retryFunc, false);
+                                        }
+                                        else
+                                        {
+                                            // On final failure, callers get a one-entry
+                                            // placeholder list with an empty Path and Type 0, not
+                                            // null. Code that iterates the result must skip this
+                                            // entry.
+                                            var dict = new PropDict();
+                                            dict.Add("Path", "");
+                                            dict.Add("Type", (uint)0);
+
+                                            var ary = new PropArray();
+                                            ary.Add(dict);
+                                            callback(ServiceResult.Error, ary);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        callback(e.status, e.Result);
+                                    }
+                                }));
+                                });
         }
 
-        /// <summary>
-        /// On a transport error, the callback still receives a one-entry array whose entry has an
-        /// empty Path and a Type of 0u. Code reading the first entry therefore finds the keys it
-        /// expects. Otherwise, the server's status and array are passed through unchanged.
-        /// </summary>
         void ServiceProxy_getRootFolderListCompleted(object sender, getRootFolderListCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("FileService_getRootFolderList");
-            var callback = e.UserState as Action<ServiceResult, PropArray>;
-            if (e.Error != null)
-            {
-                Logger.Error(e.Error.ToString());
-                PropDict dictDummy = new PropDict();
-                dictDummy.Add("Path", string.Empty);
-                dictDummy.Add("Type", 0u);
-                PropArray ary = new PropArray();
-                ary.Add(dictDummy);
-                callback(ServiceResult.Error, ary);
-            }
-            else
-            {
-                callback(e.status, e.Result);
-            }
+            // The per-call completion action travels as UserState. This shared event handler sends
+            // each result back to the lambda of the call that made it, so several calls can be in
+            // flight at once. The same routing is used by every Completed handler in this class.
+            var callback = e.UserState as Action<getRootFolderListCompletedEventArgs>;
+            callback(e);
         }
 
-        /// <summary>
-        /// 指定された親フォルダ配下の共有フォルダ一覧を取得します。
-        /// </summary>
-        /// <param name="path">親フォルダのパス</param>
-        /// <param name="callback">取得終了時のコールバック</param>
-        public override void GetFolders(string path, Action<ServiceResult, PropArray> callback)
+        // デフォルトパラメータを使おうとするとシリアライズ出来ない
+        public override void GetFolders(string path, Action<ServiceResult, PropArray> callback, bool isURL)
         {
-            /* ※※※ フォルダの情報取得のリトライ管理方法※※※
-             * 通常のサービスリトライと異なり、rootFolderのないフォルダ配下の取得処理に先行して
-             * フォルダ情報の取得が実行される為、最初にエラーFlgで回ってきた場合でも、サーバ側で
-             * 上記処理の完了を待つ必要がある。
-             * 特定の名称がキーになるとサーバ側で処理が滞留し実質通信のロックがかかる関係で、
-             * 同キーで再度実行するとロック解除後にエラーの為通信が切られてしまう（ロックの最後の処理部分をキー名称で判断後、通信異常で切っている様子）
-             * Retryableなどの仕組みは使わず、リトライする事になった場合ユニークなキー名称で再取得を行う様此方で対処する
-             */
-            var keyName = string.Format("FileService_getFolderList_{0}", _reqId);
+            Logger.Debug("calling getFolderList");
 
-            // Passing true allows one extra attempt when the result is not OK.
-            this._getFolders(path, callback, keyName, true);
+            string key = string.Format("FileService_getFolderList_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(key, () =>
+                        {
+                                // For URL mode the whole path is escaped as a single data string,
+                                // so the service receives '/' as %2F as well. Returned names are
+                                // unescaped below to match.
+                                string urlPath = isURL ? Uri.EscapeDataString(path) : path;
+                                ServiceProxy.getFolderListV167Async(urlPath, isURL, new Action<getFolderListV167CompletedEventArgs>((e) =>
+                                {
+                                    bool suppressErr;
+                                    System.Action retryFunc;
+                                    RetryableServiceProxy.stop(key, out suppressErr, out retryFunc);
 
-            // The counter is advanced only after the key has been built, so the next call gets the
-            // next suffix while calls in flight keep their own keys.
-            this._reqId++;
-            if (this._reqId == ulong.MaxValue) this._reqId = 0;
+                                    if (e.Error != null)
+                                    {
+                                        Logger.Error(e.Error.ToString());
+                                        if (suppressErr)
+                                        {
+                                            Logger.Info("{0} retry(only once)", key);
+                                            RetryableServiceProxy.start(key, retryFunc, false);
+                                        }
+                                        else
+                                        {
+                                            // This logs the same error a second time. The error
+                                            // placeholder holds one empty Name with Size 0 and a
+                                            // default ModifiedDate.
+                                            Logger.Error(e.Error.ToString());
+                                            var dict = new PropDict();
+                                            dict.Add("Name", "");
+                                            dict.Add("Size", (long)0);
+                                            dict.Add("ModifiedDate", new DateTime());
+
+                                            var ary = new PropArray();
+                                            ary.Add(dict);
+                                            callback(ServiceResult.Error, ary);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (isURL)
+                                        {
+                                            // FilePathDecodeError対応(MEM_098)
+                                            if (e.Result != null)
+                                            {
+                                                int i = 0;
+                                                // Decoding is done in place. A name that cannot be
+                                                // decoded removes its entry, and i is only advanced
+                                                // on success so that the next entry, which shifts
+                                                // into slot i, is not skipped. Entries without a
+                                                // Name are kept unchanged.
+                                                while (i < e.Result.Length)
+                                                {
+                                                    PropDict dict = (PropDict)e.Result.item[i];
+                                                    if (dict.Contains("Name"))
+                                                    {
+                                                        string urlName = dict.Get<string>("Name");
+                                                        try
+                                                        {
+                                                            string decodeName = Uri.UnescapeDataString(urlName);
+                                                            dict.Set("Name", decodeName);
+                                                            i++;
+                                                        } catch(Exception exp){
+                                                            Logger.Error("URI DecodeError:{0}", exp.Message);
+                                                            Logger.Error("{0}", exp.StackTrace);
+                                                            e.Result.Remove(i);
+                                                        }
+                                                    }
+                                                    else
+                                                    {
+                                                        i++;
+                                                    }
+                                                }
+                                            }
+                                        }
+                                        callback(e.status, e.Result);
+                                    }
+                                }));
+                                });
         }
 
-        /// <summary>
-        /// 指定された親フォルダ配下の共有フォルダ一覧を取得します。
-        /// </summary>
-        /// <param name="path">親フォルダのパス</param>
-        /// <param name="callback">取得終了時のコールバック</param>
-        private void _getFolders(string path, Action<ServiceResult, PropArray> callback, string keyName, bool doErrorRetry)
+        void ServiceProxy_getFolderListCompleted(object sender, getFolderListV167CompletedEventArgs e)
         {
-            // Uses the given key for both start and stop. The retry below reuses the same key once
-            // stop has been called for it.
-            RetryableServiceProxy.start(keyName, () =>
-            {
-                // The wrapper lambda, not the caller's callback, is the user state. The
-                // folder-list completed handler therefore invokes this wrapper, which stops the
-                // key and decides whether to retry.
-                ServiceProxy.getFolderListAsync(path, new Action<ServiceResult, PropArray>((ServiceResult ret, PropArray ary) =>
-                {
-                    RetryableServiceProxy.stop(keyName);
-                    // Retries exactly once, because the nested call passes false. A second non-OK
-                    // result, including the placeholder Error from the completed handler, goes to
-                    // the caller. For example, Error then OK gives the caller OK, and Error then
-                    // Error gives Error.
-                    if (ret != ServiceResult.OK && doErrorRetry)
-                    {
-
-                        this._getFolders(path, callback, keyName, false); //エラーリトライ時
-                    }
-                    else
-                    {
-                        callback(ret, ary); //正常時
-                    }
-                }));
-            });
+            var callback = e.UserState as Action<getFolderListV167CompletedEventArgs>;
+            callback(e);
         }
 
-        /// <summary>
-        /// On a transport error, this sends Error with a placeholder entry: an empty Name, a Size
-        /// of 0 and a default ModifiedDate. The UserState it casts is the wrapper built in
-        /// _getFolders.
-        /// </summary>
-        void ServiceProxy_getFolderListCompleted(object sender, getFolderListCompletedEventArgs e)
+        // デフォルトパラメータを使おうとするとシリアライズ出来ない
+        public override void GetFiles(string path, string patterns, Action<ServiceResult, PropArray> callback, bool isURL)
         {
-            RetryableServiceProxy.stop("FileService_getFolderList");
-            var callback = e.UserState as Action<ServiceResult, PropArray>;
-            if (e.Error != null)
-            {
-                Logger.Error(e.Error.ToString());
-                PropDict dictDummy = new PropDict();
-                dictDummy.Add("Name", string.Empty);
-                dictDummy.Add("Size", (long)0);
-                dictDummy.Add("ModifiedDate", new DateTime());
-                PropArray ary = new PropArray();
-                ary.Add(dictDummy);
-                callback(ServiceResult.Error, ary);
-            }
-            else
-            {
-                callback(e.status, e.Result);
-            }
+            string key = string.Format("FileService_getFileList_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(key, () =>
+                        {
+                                string urlPath = isURL ? Uri.EscapeDataString(path) : path;
+                                ServiceProxy.getFileListV167Async(urlPath, isURL, patterns, new Action<getFileListV167CompletedEventArgs>((e) =>
+                                {
+                                    bool suppressErr;
+                                    System.Action retryFunc;
+                                    RetryableServiceProxy.stop(key, out suppressErr, out retryFunc);
+
+                                    if (e.Error != null)
+                                    {
+                                        Logger.Error(e.Error.ToString());
+                                        if (suppressErr)
+                                        {
+                                            Logger.Info("{0} retry(only once)", key);
+                                            RetryableServiceProxy.start(key, retryFunc, false);
+                                        }
+                                        else
+                                        {
+                                            var dict = new PropDict();
+                                            dict.Add("Name", "");
+                                            dict.Add("Size", (long)0);
+                                            dict.Add("ModifiedDate", new DateTime());
+
+                                            var ary = new PropArray();
+                                            ary.Add(dict);
+                                            callback(ServiceResult.Error, ary);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (isURL)
+                                        {
+                                            // FilePathDecodeError対応(MEM_098)
+                                            if (e.Result != null)
+                                            {
+                                                int i = 0;
+                                                // This is the same in-place decode-or-remove loop as
+                                                // in GetFolders, and it keeps i fixed after a
+                                                // removal for the same reason.
+                                                while (i < e.Result.Length)
+                                                {
+                                                    PropDict dict = (PropDict)e.Result.item[i];
+                                                    if (dict.Contains("Name"))
+                                                    {
+                                                        string urlName = dict.Get<string>("Name");
+                                                        try
+                                                        {
+                                                            string decodeName = Uri.UnescapeDataString(urlName);
+                                                            dict.Set("Name", decodeName);
+                                                            i++;
+                                                        }
+                                                        catch (Exception exp)
+                                                        {
+                                                            Logger.Error("URI DecodeError:{0}", exp.Message);
+                                                            Logger.Error("{0}", exp.StackTrace);
+                                                            e.Result.Remove(i);
+                                                        }
+                                                    }
+                                                    else
+                                                    {
+                                                        i++;
+                                                    }
+                                                }
+                                            }
+                                        }
+                                        callback(e.status, e.Result);
+                                    }
+                                }));
+                        });
         }
 
-        /// <summary>
-        /// 指定されたフォルダ配下のファイル名の一覧を返します。
-        /// </summary>
-        /// <param name="path">対象のパス</param>
-        /// <param name="patterns">ファイルの拡張子(;区切りで複数の拡張子を入力可能)</param>
-        /// <param name="callback">取得終了時のコールバック</param>
-        public override void GetFiles(string path, string patterns, Action<ServiceResult, PropArray> callback)
+        void ServiceProxy_getFileListCompleted(object sender, getFileListV167CompletedEventArgs e)
         {
-            RetryableServiceProxy.start("FileService_getFileList", () =>
-            {
-                ServiceProxy.getFileListAsync(path, patterns, callback);
-            });
+            var callback = e.UserState as Action<getFileListV167CompletedEventArgs>;
+            callback(e);
         }
 
-        /// <summary>
-        /// On a transport error, this uses the same placeholder entry shape as the folder-list
-        /// handler: an empty Name, a Size of 0 and a default ModifiedDate, sent with Error.
-        /// </summary>
-        void ServiceProxy_getFileListCompleted(object sender, getFileListCompletedEventArgs e)
-        {
-            RetryableServiceProxy.stop("FileService_getFileList");
-            var callback = e.UserState as Action<ServiceResult, PropArray>;
-            if (e.Error != null)
-            {
-                Logger.Error(e.Error.ToString());
-                PropDict dictDummy = new PropDict();
-                dictDummy.Add("Name", string.Empty);
-                dictDummy.Add("Size", (long)0);
-                dictDummy.Add("ModifiedDate", new DateTime());
-                PropArray ary = new PropArray();
-                ary.Add(dictDummy);
-                callback(ServiceResult.Error, ary);
-            }
-            else
-            {
-                callback(e.status, e.Result);
-            }
-        }
-
-        /// <summary>
-        /// 指定された一時フォルダを削除します。
-        /// </summary>
-        /// <param name="path">フォルダパス</param>
-        /// <param name="callback">記録終了時のコールバック</param>
         public override void RemoveTempFolder(string path, Action<ServiceResult> callback)
         {
-            RetryableServiceProxy.start("FileService_removeTempFolder", () =>
-            {
-                ServiceProxy.removeTempFolderAsync(path, callback);
-            });
+            string key = string.Format("FileService_removeTempFolder_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(key, () =>
+                        {
+                                ServiceProxy.removeTempFolderAsync(path, new Action<removeTempFolderCompletedEventArgs>((e) =>
+                                {
+                                    bool suppressErr;
+                                    System.Action retryFunc;
+                                    RetryableServiceProxy.stop(key, out suppressErr, out retryFunc);
+
+                                    if (e.Error != null)
+                                    {
+                                        Logger.Error(e.Error.ToString());
+                                        if (suppressErr)
+                                        {
+                                            Logger.Info("{0} retry(only once)", key);
+                                            RetryableServiceProxy.start(key, retryFunc, false);
+                                        }
+                                        else
+                                        {
+                                            callback(ServiceResult.Error);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        callback(e.Result);
+                                    }
+                                }));
+                        });
         }
 
-        /// <summary>
-        /// RemoveTempFolderの結果取得
-        /// </summary>
-        /// <param name="sender">送信元</param>
-        /// <param name="e">結果</param>
         void ServiceProxy_removeTempFolderCompleted(object sender, removeTempFolderCompletedEventArgs e)
         {
-            // An error becomes ServiceResult.Error; otherwise the server's result is passed on. No
-            // data accompanies the result either way.
-            RetryableServiceProxy.stop("FileService_removeTempFolder");
-            var callback = e.UserState as Action<ServiceResult>;
-            if (e.Error != null)
-            {
-                Logger.Error(e.Error.ToString());
-                callback(ServiceResult.Error);
-            }
-            else
-            {
-                callback(e.Result);
-            }
+            var callback = e.UserState as Action<removeTempFolderCompletedEventArgs>;
+            callback(e);
         }
 
-        /// <summary>
-        /// ネットワークツリーのルートフォルダ一覧を取得します。
-        /// </summary>
-        /// <param name="callback">処理結果コールバック</param>
         public override void GetNetworkFolders(Action<ServiceResult, PropArray> callback)
         {
             Logger.Debug("calling getNetworkFolderList");
+            string key = string.Format("FileService_getNetworkFolderList_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(key, () =>
+                        {
+                                ServiceProxy.getNetworkFolderListAsync(new Action<getNetworkFolderListCompletedEventArgs>((e) =>
+                                {
+                                    bool suppressErr;
+                                    System.Action retryFunc;
+                                    RetryableServiceProxy.stop(key, out suppressErr, out retryFunc);
 
-            RetryableServiceProxy.start("FileService_getNetworkFolderList", () =>
-            {
-                ServiceBase.ServiceProxy.getNetworkFolderListAsync(callback);
-            });
+                                    if (e.Error != null)
+                                    {
+                                        Logger.Error(e.Error.ToString());
+                                        if (suppressErr)
+                                        {
+                                            Logger.Info("{0} retry(only once)", key);
+                                            RetryableServiceProxy.start(key, retryFunc, false);
+                                        }
+                                        else
+                                        {
+                                            var dict = new PropDict();
+                                            dict.Add("Path", "");
+                                            dict.Add("DestName", "");
+                                            var ary = new PropArray();
+                                            ary.Add(dict);
+                                            callback(ServiceResult.Error, ary);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        callback(e.status, e.Result);
+                                    }
+                                }));
+                                });
         }
 
-        /// <summary>
-        /// The placeholder for network folders carries an empty Path and an empty DestName.
-        /// </summary>
         void ServiceProxy_getNetworkFolderListCompleted(object sender, getNetworkFolderListCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("FileService_getNetworkFolderList");
-            var callback = e.UserState as Action<ServiceResult, PropArray>;
-            if (e.Error != null)
-            {
-                Logger.Error(e.Error.ToString());
-
-                PropDict dictDummy = new PropDict();
-                dictDummy.Add("Path", string.Empty);
-                dictDummy.Add("DestName", string.Empty);
-                PropArray ary = new PropArray();
-                ary.Add(dictDummy);
-                callback(ServiceResult.Error, ary);
-            }
-            else
-            {
-                callback(e.status, e.Result);
-            }
+            var callback = e.UserState as Action<getNetworkFolderListCompletedEventArgs>;
+            callback(e);
         }
 
-        /// <summary>
-        /// ネットワークフォルダに接続します。
-        /// </summary>
-        /// <param name="dest">対象のフォルダパス</param>
-        /// <param name="callback">処理結果コールバック</param>
-        public override void ConnectNetworkFolder(string dest, Action<ServiceResult> callback)
+        public override void ConnectNetworkFolder(int clientId, string dest, Action<ServiceResult> callback)
         {
             Logger.Debug("calling ConnectNetworkFolder");
 
-            RetryableServiceProxy.start("FileService_connectNetworkFolder", () =>
-            {
-                ServiceBase.ServiceProxy.connectNetworkFolderAsync(dest, callback);
-            });
+            string key = string.Format("FileService_connectNetworkFolder_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(key, () =>
+                        {
+                                ServiceProxy.connectNetworkFolderAsync(clientId, dest, new Action<connectNetworkFolderCompletedEventArgs>((e) =>
+                                {
+                                    bool suppressErr;
+                                    System.Action retryFunc;
+                                    RetryableServiceProxy.stop(key, out suppressErr, out retryFunc);
+
+                                    if (e.Error != null)
+                                    {
+                                        Logger.Error(e.Error.ToString());
+                                        if (suppressErr)
+                                        {
+                                            Logger.Info("{0} retry(only once)", key);
+                                            RetryableServiceProxy.start(key, retryFunc, false);
+                                        }
+                                        else
+                                        {
+                                            callback(ServiceResult.Error);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        callback(e.Result);
+                                    }
+                                }));
+                                });
         }
 
-        /// <summary>
-        /// Unlike the listing handlers, this handler does not log the error; the caller only sees
-        /// ServiceResult.Error.
-        /// </summary>
         void ServiceProxy_connectNetworkFolderCompleted(object sender, connectNetworkFolderCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("FileService_connectNetworkFolder");
-            var callback = e.UserState as Action<ServiceResult>;
-            if (e.Error != null)
-            {
-                callback(ServiceResult.Error);
-            }
-            else
-            {
-                callback(e.Result);
-            }
-
+            var callback = e.UserState as Action<connectNetworkFolderCompletedEventArgs>;
+            callback(e);
         }
 
-        /// <summary>
-        /// ネットワークフォルダから切断します。
-        /// </summary>
-        /// <param name="dest">対象のフォルダパス</param>
-        /// <param name="callback">処理結果コールバック</param>
-        public override void DisconnectNetworkFolder(string dest, Action<ServiceResult> callback)
+        public override void DisconnectNetworkFolder(int clientId, string dest, Action<ServiceResult> callback)
         {
             Logger.Debug("calling DisconnectNetworkFolder");
+            string key = string.Format("FileService_disconnectNetworkFolder_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(key, () =>
+                        {
+                                ServiceProxy.disconnectNetworkFolderAsync(clientId, dest, new Action<disconnectNetworkFolderCompletedEventArgs>((e) =>
+                                {
+                                    bool suppressErr;
+                                    System.Action retryFunc;
+                                    RetryableServiceProxy.stop(key, out suppressErr, out retryFunc);
 
-            RetryableServiceProxy.start("FileService_disconnectNetworkFolder", () =>
-            {
-                ServiceBase.ServiceProxy.disconnectNetworkFolderAsync(dest, callback);
-            });
+                                    if (e.Error != null)
+                                    {
+                                        Logger.Error(e.Error.ToString());
+                                        if (suppressErr)
+                                        {
+                                            Logger.Info("{0} retry(only once)", key);
+                                            RetryableServiceProxy.start(key, retryFunc, false);
+                                        }
+                                        else
+                                        {
+                                            callback(ServiceResult.Error);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        callback(e.Result);
+                                    }
+                                }));
+                                });
         }
 
         void ServiceProxy_disconnectNetworkFolderCompleted(object sender, disconnectNetworkFolderCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("FileService_disconnectNetworkFolder");
-            var callback = e.UserState as Action<ServiceResult>;
-            if (e.Error != null)
-            {
-                callback(ServiceResult.Error);
-            }
-            else
-            {
-                callback(e.Result);
-            }
+            var callback = e.UserState as Action<disconnectNetworkFolderCompletedEventArgs>;
+            callback(e);
         }
-        #endregion ファイル情報取得
 
-        #region 縮小画像取得
         /// <summary>
-        /// 指定されたページの縮小画像をダウンロードします。
+        /// 状態表示用／ジョブ集計結果表示用サムネイルの取得
         /// </summary>
-        /// <param name="jobId">ジョブID</param>
-        /// <param name="grpid">グループID</param>
-        /// <param name="fromPage">開始ページ</param>
-        /// <param name="toPage">終了ページ</param>
-        /// <param name="completeCallback">ダウンロード終了時のコールバック。引数は順に（1：結果、2：ページNo、3：BitmapSource）</param>
-        public override void GetReducedThumbnailImage(uint jobId, uint grpid, int fromPage, int toPage, Action<ServiceResult, int, BitmapImage> completeCallback)
+        /// <param name="jobId">ジョブID (14bit)</param>
+        /// <param name="grpid">グループID (17bit)</param>
+        /// <param name="fromPage">表示開始ページ番号</param>
+        /// <param name="toPage">表示終了ページ番号</param>
+        /// <param name="reduce">縮小率 15, 20, 25, 33, 50(%)</param>
+        /// <param name="mode">縮小アルゴリズム</param>
+        public override void GetReducedJobThumbnailImage(uint jobId, uint grpid, int fromPage, int toPage, int reduce, InterpolationMode mode, Action<ServiceResult, int, BitmapImage> completeCallback)
         {
-            // The decode-size request names the job, the group and the page range, with pages sent
-            // as uint.
-            PropDict props = new PropDict();
+            //1. shrinbmpがコールする：getImageDecodePixelsize
+            var props = new PropDict();
             props.Add("JobId", jobId);
             props.Add("GrpId", grpid);
             props.Add("PageFrom", (uint)fromPage);
             props.Add("PageTo", (uint)toPage);
+            props.Add("ReduceRatio", reduce);
 
-            GetImageDecodePixelSize(props, (res, dict) =>
-            {
-                if (res == ServiceResult.OK)
+            GetImageDecodePixelSize(ThumbnailImageType.Job, props,
+                (res, dict) =>
                 {
-                    // Entries are expected one per requested page, in page order, because each one
-                    // is picked below by the index curPage - fromPage.
-                    PropArray array = dict.Get<PropArray>("DecodePixelSizes");
-                    // 縮小画像を取得
-                    string path = string.Format("/JobThumbs/{0}/{1}", jobId, grpid);
-                    // Builds one thumbnail path per page, inclusive of both ends. For example,
-                    // fromPage 3 and toPage 5 give Range(3, 3), which yields .../3, .../4 and
-                    // .../5 under /JobThumbs/{jobId}/{grpid}. If toPage equals fromPage - 1 the
-                    // list is empty, and a lower toPage makes Range throw.
-                    var list = Enumerable.Range(fromPage, toPage - fromPage + 1).Select<int, string>(n => string.Format("{0}/{1}", path, n));
-                    // curPage is shared with the callback below and advanced once per call. Page
-                    // numbers are therefore correct only if DownloadFiles calls back once per
-                    // path, in list order.
-                    int curPage = fromPage;
-                    DownloadFiles(list, null, (result, file, stream) =>
+                    if (res == ServiceResult.OK)
                     {
-                        if (result == ServiceResult.OK)
+                        var ary = dict.Get<PropArray>("DecodePixelSizes");
+
+                        //2. shrinbmpがコールする：DownloadFiles
+                        var path = string.Format("/JobThumbs/{0}/{1}", jobId, grpid);
+                        // The page list is inclusive. For fromPage 3 and toPage 5 it yields the
+                        // paths .../3, .../4 and .../5. If toPage is below fromPage - 1, Range
+                        // throws because the count is negative.
+                        var list = Enumerable.Range(fromPage, toPage - fromPage + 1).Select(n => string.Format("{0}/{1}", path, n));
+                        // curPage is advanced once per DownloadFiles callback, on every branch.
+                        // Mapping results to pages therefore depends on DownloadFiles returning
+                        // exactly one callback per path, in list order.
+                        var curPage = fromPage;
+                        DownloadFiles(list, null, (result, file, stream) =>
                         {
-                            // When IsExist is false, that page has no image: its stream is closed,
-                            // and the page reports OK with a null bitmap.
-                            PropDict ret = array.Get<PropDict>(curPage - fromPage);
-                            if (ret.Get<bool>("IsExist"))
+                            if (result == ServiceResult.OK)
                             {
-                                BitmapImage bitmap = new BitmapImage();
-                                // Decoding uses the height given in the server's size entry for
-                                // this page.
-                                bitmap.SetSource(stream, ret.Get<int>("DecodePixelHeight"));
-                                completeCallback(ServiceResult.OK, curPage, bitmap);
+                                // This indexes the decode-size array by offset from fromPage, with
+                                // no bounds check unlike the resource version. The fallback array
+                                // from GetImageDecodePixelSize has one entry, but that only
+                                // arrives with a non-OK result, which takes the other branch.
+                                var item = ary.Get<PropDict>(curPage - fromPage);
+                                if (item.Get<bool>("IsExist"))
+                                {
+                                    var bmp = new BitmapImage();
+                                    bmp.SetSource(stream, item.Get<int>("DecodePixelHeight"), mode);
+                                    completeCallback(ServiceResult.OK, curPage, bmp);
+                                }
+                                else
+                                {
+                                    // 万が一、ファイルダウンロードできたにも関わらず、存在がfalseの場合はダウンロードしたファイルは使わない。
+                                    stream.Close();	// ファイルのクローズ（メモリリーク暫定対処）2014/01/08
+                                    // データがなくなったものとして扱う
+                                    completeCallback(ServiceResult.OK, curPage, null);
+                                }
                             }
                             else
                             {
-                                stream.Close();
-                                completeCallback(ServiceResult.OK, curPage, null);
+                                // ダウンロードでエラーが起きたら諦める
+                                completeCallback(ServiceResult.Error, curPage, null);
                             }
-                        }
-                        else
+
+                            //このタスク（1ページ分）が完了したのでポジションを更新。
+                            curPage++;
+                        });
+                    }
+                    else
+                    {
+                        var path = string.Format("/JobThumbs/{0}/{1}", jobId, grpid);
+                        var list = Enumerable.Range(fromPage, toPage - fromPage + 1).Select(n => string.Format("{0}/{1}", path, n));
+                        var curPage = fromPage;
+                        DownloadFiles(list, null, (result, file, stream) =>
                         {
-                            completeCallback(ServiceResult.Error, curPage, null);
-                        }
-                        curPage++;
-                    });
-                }
-                else
+                            if (result == ServiceResult.OK)
+                            {
+                                // ファイル取得が正常終了
+                                // バグ修正情報No.451 2014/01/31
+                                var bmp = new BitmapImage();
+                                // Without decode sizes, the image is decoded at its natural size
+                                // with nearest-neighbour, and the caller's mode is ignored.
+                                bmp.SetSource(stream, -1, InterpolationMode.NearestNeighbor);
+                                completeCallback(ServiceResult.OK, curPage, bmp);
+                            }
+                            else
+                            {
+                                // ダウンロードでエラーが起きたら諦める
+                                completeCallback(ServiceResult.Error, curPage, null);
+                            }
+                            //このタスク（1ページ分）が完了したのでポジションを更新。
+                            curPage++;
+                        });
+                    }
+                });
+        }
+
+        /// <summary>
+        /// フォーム/透かしリソース列挙に使われるリソース・サムネイルの取得
+        /// </summary>
+        /// <param name="type">サムネイルのタイプ(Form, WaterMark)</param>
+        /// <param name="rscSetName">リソースセット名</param>
+        /// <param name="rscName">リソース名</param>
+        /// <param name="fromPage">表示開始ページ</param>
+        /// <param name="toPage">表示終了ページ</param>
+        /// <param name="reduce">縮小率 16, 20, 25, 33, 50(%)</param>
+        /// <param name="mode">縮小アルゴリズム</param>
+        public override void GetReducedResourceThumbnailImage(ThumbnailImageType type, string rscSetName, string rscName, int fromPage, int toPage, int reduce, InterpolationMode mode, Action<ServiceResult, int, BitmapImage> completeCallback)
+        {
+            var props = new PropDict();
+            props.Add("RscSet", rscSetName);
+            props.Add("RscName", rscName);
+            props.Add("PageFrom", (uint)fromPage);
+            props.Add("PageTo", (uint)toPage);
+            props.Add("ReduceRatio", reduce);
+           
+
+            GetImageDecodePixelSize(type, props,
+                (res, dict) =>
                 {
-                    // Fallback when the sizes could not be fetched. The same page downloads are
-                    // made, and each is decoded with -1 in place of a server-supplied height.
-                    string path = string.Format("/JobThumbs/{0}/{1}", jobId, grpid);
-                    var list = Enumerable.Range(fromPage, toPage - fromPage + 1).Select<int, string>(n => string.Format("{0}/{1}", path, n));
-                    int curPage = fromPage;
+                    // The thumbnails are downloaded even when the decode-size call fails. Every
+                    // page then has isExist false and is reported as OK with a null image.
+                    bool decodeSizeSuccess = (res == ServiceResult.OK);
+
+                    // For any type other than Form or WaterMark, targetDir stays empty and the
+                    // path is built relative to the endpoint root.
+                    string targetDir = "";
+                    if (type == ThumbnailImageType.Form)
+                    {
+                        targetDir = "/JobResFormThumbs/";
+                    }
+                    else if (type == ThumbnailImageType.WaterMark)
+                    {
+                        targetDir = "/JobResWaterThumbs/";
+                    }
+
+                    // targetDir is joined into the format string, so a '{' or '}' in it would
+                    // break string.Format. The names themselves are passed as arguments and are
+                    // not affected.
+                    string path = string.Format(targetDir + "{0}/{1}", rscSetName, rscName);
+                    var list = Enumerable.Range(fromPage, toPage - fromPage + 1).Select(n =>
+                        string.Format("{0}/{1}.png", path, n));
+                    var curPage = fromPage;
                     DownloadFiles(list, null, (result, file, stream) =>
                     {
+                        int decodeSize = -1;
+                        bool isExist = false;
+
+                        if (decodeSizeSuccess)
+                        {
+                            PropArray ary = dict.Get<PropArray>("DecodePixelSizes");
+                            int idx = curPage - fromPage;
+                            // The guard accepts a decode-size array shorter than the page range.
+                            // Pages past its end are treated as missing.
+                            if (ary.Length > idx)
+                            {
+                                var item = ary.Get<PropDict>(idx);
+                                isExist = item.Get<bool>("IsExist");
+                                decodeSize = item.Get<int>("DecodePixelHeight");
+                            }
+                        }
+
                         if (result == ServiceResult.OK)
                         {
-                            BitmapImage bitmap = new BitmapImage();
-                            bitmap.SetSource(stream, -1);
-                            completeCallback(ServiceResult.OK, curPage, bitmap);
+                            if (isExist)
+                            {
+
+                                var bmp = new BitmapImage();
+                                bmp.SetSource(stream, decodeSize, mode);
+
+                                // ダウンロード中にURIのリソースの差し替えが発生した場合、描画に失敗する
+                                // WriteableBitmapを作りっぱなしだと、Freezerエクセプションがおきている
+                                var page = curPage;
+                                System.EventHandler resourceChanged = null;
+                                resourceChanged = (s, e) =>
+                                {
+                                    // The handler removes itself first so that it reports the page
+                                    // only once, even if the source changes again.
+                                    bmp.DecodeSource.Changed -= resourceChanged;
+                                    completeCallback(ServiceResult.OK, page, bmp);
+                                };
+                                if (bmp.DecodeSource.CanFreeze)
+                                {
+                                    completeCallback(ServiceResult.OK, curPage, bmp);
+
+                                    curPage++;
+                                }
+                                else
+                                {
+                                    bmp.DecodeSource.Changed += resourceChanged;
+                                    curPage++;
+                                }
+                                
+                                // Returning here skips the shared close and curPage++ below,
+                                // because the stream now belongs to the bitmap and the page
+                                // counter is advanced in one of the branches above.
+                                return;
+                            }
                         }
-                        else
-                        {
-                            completeCallback(ServiceResult.Error, curPage, null);
+
+                        // ダウンロードしたファイルは使わない、表示ページにデータがないことがある。
+                        if(stream != null){
+                            stream.Close();	// ファイルのクローズ（メモリリーク暫定対処）2014/01/08
                         }
+
+                        // ダウンロードでエラーが起きたら諦める。
+                        // リソースがないよ。
+                        completeCallback(ServiceResult.OK, curPage, null);
                         curPage++;
                     });
-                }
-            });
+                });
         }
 
         /// <summary>
-        /// サーバーに縮小画像の画像サイズを取得する。
+        /// This is public so the thumbnail methods can share it. On final failure the callback gets
+        /// Error with a one-entry DecodePixelSizes array of zero sizes, not null.
         /// </summary>
-        /// <param name="props">画像Path情報</param>
-        /// <param name="callback">処理結果毎のコールバック</param>
-        public void GetImageDecodePixelSize(PropDict props, Action<ServiceResult, PropDict> callback)
+        public void GetImageDecodePixelSize(ThumbnailImageType type, PropDict props, Action<ServiceResult, PropDict> callback)
         {
-            RetryableServiceProxy.start("FileService_getImageDecodePixelSize", () =>
-            {
-                ServiceProxy.getImageDecodePixelSizeAsync(props, callback);
-            });
+            string key = string.Format("FileService_getImageDecodePixelSize_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(key, () =>
+                        {
+                                ServiceProxy.getImageDecodePixelSizeAsync(type, props, new Action<getImageDecodePixelSizeCompletedEventArgs>((e) =>
+                                {
+                                    bool suppressErr;
+                                    System.Action retryFunc;
+                                    RetryableServiceProxy.stop(key, out suppressErr, out retryFunc);
+
+                                    if (e.Error != null)
+                                    {
+                                        Logger.Error(e.Error.ToString());
+                                        if (suppressErr)
+                                        {
+                                            Logger.Info("{0} retry(only once)", key);
+                                            RetryableServiceProxy.start(key, retryFunc, false);
+                                        }
+                                        else
+                                        {
+                                            PropDict dict = new PropDict();
+                                            PropArray pageQty = new PropArray();
+                                            dict.Add("DecodePixelSizes", pageQty);
+                                            PropDict rscDict = new PropDict();
+                                            rscDict.Add("PageNo", (uint)0);
+                                            rscDict.Add("DecodePixelHeight", 0);
+                                            rscDict.Add("DecodePixelWidth", 0);
+                                            pageQty.Add(rscDict);
+
+                                            callback(ServiceResult.Error, dict);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        // Here the service status is e.Result, and the payload
+                                        // arrives in e.props rather than in Result.
+                                        callback(e.Result, e.props);
+                                    }
+                                }));
+                        });
         }
 
-        /// <summary>
-        /// On error, this returns Error with one placeholder entry inside DecodePixelSizes: PageNo
-        /// 0 and a height and width of 0. GetReducedThumbnailImage takes its fallback branch on any
-        /// non-OK result, so it does not read this entry.
-        /// </summary>
         void ServiceProxy_getImageDecodePixelSizeCompleted(object sender, getImageDecodePixelSizeCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("FileService_getImageDecodePixelSize");
-            var callback = e.UserState as Action<ServiceResult, PropDict>;
-            if (e.Error != null)
-            {
-                Logger.Error("getFileListCompleted error.");
-                PropDict dictDummy = new PropDict();
-                PropArray dictArray = new PropArray();
-                dictDummy.Add("DecodePixelSizes", dictArray);
-
-                PropDict dictPageSize = new PropDict();
-                dictPageSize.Add("PageNo", (uint)0);
-                dictPageSize.Add("DecodePixelHeight", (int)0);
-                dictPageSize.Add("DecodePixelWidth", (int)0);
-                dictArray.Add(dictPageSize);
-
-                callback(ServiceResult.Error, dictDummy);
-                return;
-            }
-
-            // On success, e.Result carries the status and e.props carries the size data.
-            callback(e.Result, e.props);
+            var callback = e.UserState as Action<getImageDecodePixelSizeCompletedEventArgs>;
+            callback(e);
         }
-        #endregion 縮小画像取得
 
-        #region メッセージログ取得
         /// <summary>
-        /// メッセージログを取得します。
+        /// This runs in two steps: the service returns a URI in props, and that file is then
+        /// downloaded. The stream in an OK callback belongs to the caller, which must close it.
         /// </summary>
-        /// <param name="props">検索プロパティ</param>
-        /// <param name="callback">処理結果毎のコールバック</param>
         public override void GetMsgLog(PropDict props, Action<ServiceResult, PropDict, Stream> callback)
         {
-            // Unlike the other proxy calls, this one is not wrapped in RetryableServiceProxy. The
-            // callback receives the log as a stream only after the completed handler has
-            // downloaded it.
-            ServiceProxy.getMsgLogAsync(props, callback);
+            Logger.Debug("calling GetMsgLog");
+            string key = string.Format("FileService_GetMsgLog_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(key, () =>
+                        {
+                                ServiceProxy.getMsgLogAsync(props, new Action<getMsgLogCompletedEventArgs>((e) =>
+                                {
+                                    bool suppressErr;
+                                    System.Action retryFunc;
+                                    RetryableServiceProxy.stop(key, out suppressErr, out retryFunc);
+
+                                    if (e.Error != null)
+                                    {
+                                        Logger.Error(e.Error.ToString());
+                                        if (suppressErr)
+                                        {
+                                            Logger.Info("{0} retry(only once)", key);
+                                            RetryableServiceProxy.start(key, retryFunc, false);
+                                        }
+                                        else
+                                        {
+                                            Logger.Info("{0} error", key);
+                                            callback(ServiceResult.Error, new PropDict(), null);
+                                        }
+                                    }
+                                    else if (e.Result == ServiceResult.OK)
+                                    {
+                                        // This assumes an OK result always carries a URI. A
+                                        // missing key makes Get throw inside the completion
+                                        // handler.
+                                        var list = new List<string> { e.props.Get<string>("URI") };
+                                        DownloadFiles(list, null,
+                                            (result, file, stream) =>
+                                            {
+                                                if (result == ServiceResult.OK)
+                                                {
+                                                    callback(result, e.props, stream);
+                                                }
+                                                else
+                                                {
+                                                    // A download failure discards the props from the
+                                                    // first step, so the caller only sees an empty
+                                                    // dictionary.
+                                                    callback(ServiceResult.Error, new PropDict(), null);
+                                                }
+                                            });
+                                    }
+                                    else
+                                    {
+                                        // A non-OK service status is passed through unchanged with
+                                        // an empty dictionary and no stream.
+                                        callback(e.Result, new PropDict(), null);
+                                    }
+                                }));
+                        });
         }
 
         void ServiceProxy_getMsgLogCompleted(object sender, getMsgLogCompletedEventArgs e)
         {
-            var callback = e.UserState as Action<ServiceResult, PropDict, Stream>;
-            if (e.Error != null)
-            {
-                Logger.Error(e.Error.ToString());
-                callback(ServiceResult.Error, new PropDict(), null);
-                return;
-            }
-            // Only an OK result leads to a download. The URI value in the returned props is
-            // fetched with DownloadFiles, and the resulting stream is passed on together with
-            // those props.
-            if (e.Result == ServiceResult.OK)
-            {
-                List<string> urlList = new List<string>();
-                urlList.Add(e.props.Get<string>("URI"));
-                DownloadFiles(urlList, null, (result, file, stream) => {
-                    if (result == ServiceResult.OK)
-                    {
-                        callback(result, e.props, stream);
-                    }
-                    else
-                    {
-                        // A failed download and a non-OK server result both give the callback an
-                        // empty PropDict and a null stream.
-                        callback(ServiceResult.Error, new PropDict(), null);
-                    }
-                });
-            }
-            else
-            {
-                callback(e.Result, new PropDict(), null);
-            }
+            var callback = e.UserState as Action<getMsgLogCompletedEventArgs>;
+            callback(e);
         }
-        #endregion メッセージログ取得
 
-        #region メッセージログ削除
         /// <summary>
-        /// 指定された複数ファイルを削除します。
+        /// ファイルの削除
+        /// 複数のファイルを削除する
         /// </summary>
-        /// <param name="ary">フォルダパス・ファイル名配列</param>
-        /// <param name="callback">記録終了時のコールバック</param>
         public override void RemoveFiles(PropArray ary, Action<ServiceResult, PropDict> callback)
         {
-            RetryableServiceProxy.start("FileService_removeFiles", () =>
-            {
-                // The caller's callback travels as the user state, under the same key that the
-                // remove-files completed handler stops.
-                ServiceProxy.removeFilesAsync(ary, callback);
-            });
+            string key = string.Format("FileService_removeFiles_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(key, () =>
+                        {
+                                ServiceProxy.removeFilesAsync(ary, new Action<removeFilesCompletedEventArgs>((e) =>
+                                {
+                                    bool suppressErr;
+                                    System.Action retryFunc;
+                                    RetryableServiceProxy.stop(key, out suppressErr, out retryFunc);
+
+                                    if (e.Error != null)
+                                    {
+                                        Logger.Error(e.Error.ToString());
+                                        if (suppressErr)
+                                        {
+                                            Logger.Info("{0} retry(only once)", key);
+                                            // The retry resends the whole array. Files already
+                                            // removed by the failed first attempt may be reported
+                                            // differently the second time.
+                                            RetryableServiceProxy.start(key, retryFunc, false);
+                                        }
+                                        else
+                                        {
+                                            // On final failure the callback gets an empty
+                                            // dictionary instead of null, which gives the caller
+                                            // no per-file detail.
+                                            callback(ServiceResult.Error, new PropDict());
+                                        }
+                                    }
+                                    else
+                                    {
+                                        callback(e.Result, e.props);
+                                    }
+                                }));
+                        });
         }
 
-        /// <summary>
-        /// RemoveFilesの結果取得
-        /// </summary>
-        /// <param name="sender">送信元</param>
-        /// <param name="e">結果</param>
         void ServiceProxy_removeFilesCompleted(object sender, removeFilesCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("FileService_removeFiles");
-            var callback = e.UserState as Action<ServiceResult, PropDict>;
-            if (e.Error != null)
-            {
-                Logger.Error(e.Error.ToString());
-                callback(ServiceResult.Error, new PropDict());
-                return;
-            }
-            // The server's result and props are passed straight to the callback.
-            callback(e.Result, e.props);
+            var callback = e.UserState as Action<removeFilesCompletedEventArgs>;
+            callback(e);
         }
-        #endregion メッセージログ削除
 
-        #region メッセージログエクスポート
-        /// <summary>
-        /// 指定された複数ファイルを記録ログファイルにエクスポートします。
-        /// </summary>
-        /// <param name="props">フォルダパス・ファイル名配列</param>
-        /// <param name="callback">処理終了時のコールバック</param>
         public override void ExportFiles(PropDict props, Action<ServiceResult, PropDict> callback)
         {
-            RetryableServiceProxy.start("FileService_exportFiles", () =>
-            {
-                // The caller's callback travels as the user state, under the same key that the
-                // export completed handler stops.
-                ServiceProxy.exportFilesAsync(props, callback);
-            });
+            string key = string.Format("FileService_exportFiles_{0}", RetryableServiceProxy.cmdId);
+            RetryableServiceProxy.start(key, () =>
+                        {
+                                ServiceProxy.exportFilesAsync(props, new Action<exportFilesCompletedEventArgs>((e) =>
+                                {
+                                    bool suppressErr;
+                                    System.Action retryFunc;
+                                    RetryableServiceProxy.stop(key, out suppressErr, out retryFunc);
+
+                                    if (e.Error != null)
+                                    {
+                                        Logger.Error(e.Error.ToString());
+                                        if (suppressErr)
+                                        {
+                                            Logger.Info("{0} retry(only once)", key);
+                                            RetryableServiceProxy.start(key, retryFunc, false);
+                                        }
+                                        else
+                                        {
+                                            // Export failures are reported the same way as removal
+                                            // failures: Error with an empty dictionary.
+                                            callback(ServiceResult.Error, new PropDict());
+                                        }
+                                    }
+                                    else
+                                    {
+                                        callback(e.Result, e.props);
+                                    }
+                                }));
+                        });
         }
 
-        /// <summary>
-        /// ExportFilesの結果取得
-        /// </summary>
-        /// <param name="sender">送信元</param>
-        /// <param name="e">結果</param>
         void ServiceProxy_exportFilesCompleted(object sender, exportFilesCompletedEventArgs e)
         {
-            RetryableServiceProxy.stop("FileService_exportFiles");
-            var callback = e.UserState as Action<ServiceResult, PropDict>;
-            if (e.Error != null)
-            {
-                Logger.Error(e.Error.ToString());
-                callback(ServiceResult.Error, new PropDict());
-                return;
-            }
-            // The server's result and props are passed straight to the callback.
-            callback(e.Result, e.props);
+            var callback = e.UserState as Action<exportFilesCompletedEventArgs>;
+            callback(e);
         }
-        #endregion メッセージログエクスポート
     }
 }

@@ -1,455 +1,483 @@
-using System.Windows.Threading;
+/*
+ * Watches one print server host: it long-polls the server for status events and redispatches them,
+ * and it forwards one-shot queries for platform, device, printer status, feeder, stacker and ink
+ * data. Uri must be set first, because the lazily built RemoteServiceProxy takes its endpoint from
+ * it. Initialize must run once before any call so that the Completed handlers are attached. Every
+ * call goes through RetryableServiceProxy.start under a key that the matching Completed handler
+ * stops, and the caller's callback travels as user state. Event polling is a loop:
+ * StartEventDispatch issues the first request, and each completion issues the next while
+ * _pollEvent stays true, tracking _lastEventId and emitting ConnectError and ConnectResume events
+ * around failures.
+ */
+using System;
+using System.Linq;
 using System.ServiceModel;
-using TalviTec.PPSP.Foundation;
+using System.Windows.Threading;
+
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Foundation;
+
 using TalviTec.PPSP.Services.Mocks;
 
 namespace TalviTec.PPSP.Services.Impls
 {
-	//---------------------------------------------------------------------------------------
-	/// サービスウォッチャ実装.
-	//---------------------------------------------------------------------------------------
-	public class ServiceWatcherImpl : EventServiceBase, IServiceWatcher
-	{
-		//---------------------------------------------------------------------------------------
-		/// フィールド.
-		//---------------------------------------------------------------------------------------
-		private const int RETRY_INTERVAL_SEC = 60;
-		/// <summary>
-		/// The mock is created only on first use.
-		/// </summary>
-		private ServiceWatcherMock _mock = null;
-		private ServiceWatcherMock Mock {
-			get {
-				return _mock ?? (_mock = new ServiceWatcherMock());
-			}
-		}
-		private bool _pollEvent = false;
-		private bool _isError = false;
-		private int _lastEventId= -1;
-		private PrintServicePortTypeClient _remoteServiceProxy = null;
-		private string _retryTimerKeyName = string.Empty;
+    public class ServiceWatcherImpl : EventServiceBase, IServiceWatcher
+    {
+        /// <summary>
+        /// Seconds to wait before polling again after a failed event request; used for the one-shot
+        /// retry timer on the error path.
+        /// </summary>
+        private const int RETRY_INTERVAL_SEC = 60;
 
-		//---------------------------------------------------------------------------------------
-		/// Uriプロパティ.
-		//---------------------------------------------------------------------------------------
-		public System.Uri Uri { get; set; }
+        private ServiceWatcherMock Mock { get { return _mock ?? (_mock = new ServiceWatcherMock()); } }
+        private ServiceWatcherMock _mock = null;
 
+        public ServiceWatcherImpl()
+        {
+        }
 
-		//=======================================================================================
-		/// 初期化.
-		//=======================================================================================
-		public void Initialize() {
-			// setup service proxy events
-			RemoteServiceProxy.getNextRemoteStatusEventsCompleted += RemoteServiceProxy_getNextRemoteStatusEventsCompleted;
-			RemoteServiceProxy.getDeviceInfoCompleted += RemoteServiceProxy_getDeviceInfoCompleted;
-			RemoteServiceProxy.getRemotePlatformInfoCompleted += RemoteServiceProxy_getRemotePlatformInfoCompleted;
-			RemoteServiceProxy.getPrinterStatusCompleted += RemoteServiceProxy_getPrinterStatusCompleted;
-			RemoteServiceProxy.getFuserStatusCompleted += RemoteServiceProxy_getFuserStatusCompleted;
-			RemoteServiceProxy.getFeederInfoListCompleted += RemoteServiceProxy_getFeederInfoListCompleted;
-			RemoteServiceProxy.getStackerInfoListCompleted += RemoteServiceProxy_getStackerInfoListCompleted ;
-			RemoteServiceProxy.getInkUsageInfoListCompleted += RemoteServiceProxy_getInkUsageInfoListCompleted;
-		}
+        /// <summary>
+        /// Service Proxy URI
+        /// </summary>
+        public Uri Uri { get; set; }
 
-		//=======================================================================================
-		/// リモートプラットフォーム情報取得.
-		//=======================================================================================
-		public void GetRemotePlatformInfo(System.Action<ServiceResult, PropDict> callback) {
-			// cmdId is read when the key is built, so each call gets its own key and concurrent
-			// requests of the same kind do not share retry state.
-			string cmd_key = string.Format("RemoteService_getRemotePlatformInfo_{0}", RetryableServiceProxy.cmdId);
-			RetryableServiceProxy.start(cmd_key, () => {
-				RemoteServiceProxy.getRemotePlatformInfoAsync((System.Action<getRemotePlatformInfoCompletedEventArgs>)((e) => {
-					bool retry;
-					System.Action retry_action;
-					// stop reports whether a retry is allowed and returns the action to run again.
-					// The first start passes true and the retry passes false, so a failing call is
-					// retried at most once.
-					RetryableServiceProxy.stop(cmd_key, out retry, out retry_action);
-					if (e.Error != null) {
-						Logger.Error(e.Error.ToString());
-						if (retry) {
-							Logger.Info("{0} retry(only once)", cmd_key);
-							RetryableServiceProxy.start(cmd_key, retry_action, /*once*/false);
-						} else {
-							// Once the retry is used up, the caller gets ServiceResult.Error and a
-							// null result, and must handle the null.
-							callback(ServiceResult.Error, null);
-						}
-					} else {
-						callback(e.status, e.Result);
-					}
-				}));
-			}, /*once*/true);
-			Logger.Debug("calling getRemotePlatformInfo: host={0}", Uri.Host);
-		}
+        /// <summary>
+        /// Each handler is attached once per call, so this must run exactly once; running it twice
+        /// would invoke every caller callback twice per completion.
+        /// </summary>
+        public void Initialize()
+        {
+            RemoteServiceProxy.getNextRemoteStatusEventsCompleted += new EventHandler<getNextRemoteStatusEventsCompletedEventArgs>(RemoteServiceProxy_getNextRemoteStatusEventsCompleted);
+            RemoteServiceProxy.getDeviceInfoCompleted += new EventHandler<getDeviceInfoCompletedEventArgs>(RemoteServiceProxy_getDeviceInfoCompleted);
+            RemoteServiceProxy.getRemotePlatformInfoCompleted += new EventHandler<getRemotePlatformInfoCompletedEventArgs>(RemoteServiceProxy_getRemotePlatformInfoCompleted);
+            RemoteServiceProxy.getPrinterStatusCompleted += new EventHandler<getPrinterStatusCompletedEventArgs>(RemoteServiceProxy_getPrinterStatusCompleted);
+            RemoteServiceProxy.getFeederInfoListCompleted += new EventHandler<getFeederInfoListCompletedEventArgs>(RemoteServiceProxy_getFeederInfoListCompleted);
+            RemoteServiceProxy.getStackerInfoListCompleted += new EventHandler<getStackerInfoListCompletedEventArgs>(RemoteServiceProxy_getStackerInfoListCompleted);
+            RemoteServiceProxy.getInkUsageInfoListCompleted += new EventHandler<getInkUsageInfoListCompletedEventArgs>(RemoteServiceProxy_getInkUsageInfoListCompleted);
+        }
 
-		//-----------------------------------------------------------------------------------
-		/// [callback] リモートプラットフォーム情報取得完了時処理.
-		//-----------------------------------------------------------------------------------
-		private void RemoteServiceProxy_getRemotePlatformInfoCompleted(object sender, getRemotePlatformInfoCompletedEventArgs e) {
-			// The user state passed to the Async call is the per-call lambda, so each completion
-			// reaches the request that started it. A call made without that action would leave
-			// callback null.
-			var callback = e.UserState as System.Action<getRemotePlatformInfoCompletedEventArgs>;
-			callback(e);
-		}
+        /// <summary>
+        /// The callback is captured and sent as user state so that
+        /// RemoteServiceProxy_getRemotePlatformInfoCompleted can recover it.
+        /// </summary>
+        public void GetRemotePlatformInfo(Action<ServiceResult, PropDict> callback)
+        {
+            RetryableServiceProxy.start("RemoteService_getRemotePlatformInfo", () =>
+            {
+                RemoteServiceProxy.getRemotePlatformInfoAsync(callback);
+            });
+            Logger.Debug("calling getRemotePlatformInfo: host={0}", Uri.Host);
+        }
 
-		//=======================================================================================
-		/// イベント配送開始.
-		//=======================================================================================
-		public override void StartEventDispatch(int clientUniqueId) {
-			Logger.Info("start event polling: host={0}", Uri.Host);
-			_pollEvent = true;
-			// The key holds the host, so the start here, the stop in StopEventDispatch and the
-			// restarts in the completion handler all refer to the same poll for this server.
-			_retryTimerKeyName = string.Format("RemoteService_getNextRemoteStatusEvents_{0}", Uri.Host);
-			RetryableServiceProxy.start(_retryTimerKeyName, () => {
-				// The user state is an empty action. Results are not handled here; they arrive
-				// through RemoteServiceProxy_getNextRemoteStatusEventsCompleted, which Initialize
-				// subscribes.
-				System.Action<ServiceResult> fn = (result) => {};
-				// The request sends the highest event id seen so far, or -1 at first and after a
-				// reset.
-				RemoteServiceProxy.getNextRemoteStatusEventsAsync(_lastEventId, fn);
-			});
-		}
+        void RemoteServiceProxy_getRemotePlatformInfoCompleted(object sender, getRemotePlatformInfoCompletedEventArgs e)
+        {
+            RetryableServiceProxy.stop("RemoteService_getRemotePlatformInfo");
 
-		//=======================================================================================
-		/// イベント配送停止.
-		//=======================================================================================
-		public override void StopEventDispatch() {
-			Logger.Info("stop event polling: host={0}", Uri.Host);
-			// Clearing the flag stops both the normal next poll and the timed retry after an
-			// error, because both check it.
-			_pollEvent = false;
-			RetryableServiceProxy.stop(_retryTimerKeyName);
-		}
+            // On failure the caller gets ServiceResult.Error with a null dictionary, and e.Result
+            // is not read because it would throw.
+            if (e.Error != null)
+            {
+                var callback = e.UserState as Action<ServiceResult, PropDict>;
+                callback(ServiceResult.Error, null);
+            }
+            else
+            {
+                var callback = e.UserState as Action<ServiceResult, PropDict>;
+                callback(e.status, e.Result);
+            }
+        }
 
-		//---------------------------------------------------------------------------------------
-		/// [callback] イベント配送通知処理.
-		//---------------------------------------------------------------------------------------
-		private void RemoteServiceProxy_getNextRemoteStatusEventsCompleted(object sender, getNextRemoteStatusEventsCompletedEventArgs e) {
-			// stop retry
-			RetryableServiceProxy.stop(_retryTimerKeyName);
+        #region EXTENTION_EVENT
 
-			// The full Uri string, not just the host, goes into the ConnectError and ConnectResume
-			// events so listeners can tell which server changed state.
-			string prefix = Uri.ToString();
-			if (e.Error != null) {	// connection error recoveryable
-				Logger.Warn("connection error: host={0} : {1}", Uri.Host, e.Error.GetType().Name);
-				// _isError stays set until a poll completes without error. That later completion
-				// raises ConnectResume and resets _lastEventId.
-				_isError = true;
+        /// <summary>
+        /// Highest event id dispatched so far, sent with every poll. It is -1 at start and after a
+        /// resume or lost events, and 0 after a server problem.
+        /// </summary>
+        int _lastEventId = -1;
+        /// <summary>
+        /// True between StartEventDispatch and StopEventDispatch; each successful completion checks
+        /// it before issuing the next poll.
+        /// </summary>
+        bool _pollEvent = false;
+        /// <summary>
+        /// Set by a failed poll so that the next successful one emits ConnectResume once and resets
+        /// _lastEventId.
+        /// </summary>
+        bool _isError = false;
+        /// <summary>
+        /// Key for this host's polling entry, built in StartEventDispatch and shared by start, stop
+        /// and every re-poll.
+        /// </summary>
+        string _retryTimerKeyName = string.Empty;
 
-				// dispatch ConnectError event
-				PropDict args = new PropDict(); args.Add("Uri", prefix);
-				var ev = new ServerEvent() { type = "ConnectError", args = args };
-				DispatchEvent(ev);
+        public override void StartEventDispatch(int clientUniqueId)
+        {
+            Logger.Info("start event polling: host={0}", Uri.Host);
+            _pollEvent = true;
+            // Including the host keeps each watcher's key distinct; for example, host hostA gives
+            // RemoteService_getNextRemoteStatusEvents_hostA.
+            _retryTimerKeyName = string.Format("RemoteService_getNextRemoteStatusEvents_{0}", Uri.Host);
 
-				// retry
-				if (_pollEvent) {
-					var retryTimer = new DispatcherTimer();
-					retryTimer.Interval = new System.TimeSpan(0, 0, 0, RETRY_INTERVAL_SEC, 0);
-					retryTimer.Tick += (object sender2, System.EventArgs e2) => {
-						// The timer is stopped inside its own Tick so it fires only once; each
-						// connection error creates a new timer.
-						retryTimer.Stop();
-						if (!_pollEvent) return;
-						RetryableServiceProxy.start(_retryTimerKeyName, () => {
-							System.Action<ServiceResult> fn = (result) => {};
-							RemoteServiceProxy.getNextRemoteStatusEventsAsync(_lastEventId, fn);
-						});
-					};
-					retryTimer.Start();
-				}
-			} else {	// normal completion
-				// After a recovery the old event id may not match the server's data, so polling
-				// restarts from -1, the same value the field starts with.
-				if (_isError) {	// recoverd from error
-					Logger.Debug("connection resumed: host={0}", Uri.Host);
-					_isError = false;
-					// データ不整合による復旧直後のイベント配送起動失敗を防ぐためデータをリセットして初期化状態に戻す。
-					_lastEventId = -1;
+            RetryableServiceProxy.start(_retryTimerKeyName, () =>
+            {
+                // The completion handler never reads user state for event polls, so an empty
+                // callback is passed.
+                Action<ServiceResult> callback = (ServiceResult result) => { };
+                RemoteServiceProxy.getNextRemoteStatusEventsAsync(_lastEventId, callback);
+            });
+        }
 
-					// dispatch ConnectResume event
-					PropDict args = new PropDict(); args.Add("Uri", prefix);
-					var ev = new ServerEvent() { type = "ConnectResume", args = args };
-					DispatchEvent(ev);
-				}
+        public override void StopEventDispatch()
+        {
+            Logger.Info("stop event polling: host={0}", Uri.Host);
+            this._pollEvent = false;
+            // A completion that arrives after this sees _pollEvent false and does not issue
+            // another poll.
+            RetryableServiceProxy.stop(_retryTimerKeyName);
+        }
 
-				// An Empty status leaves _lastEventId unchanged and goes straight to the next
-				// poll.
-				if (e.status != ServerEventStatus.Empty) {
-					if (e.status == ServerEventStatus.ServerProblem) {
-						Logger.Error("server problem detected. incorrect event id: host={0}", Uri.Host);
-						// On ServerProblem the id is reset to 0, not -1, so the two reset values
-						// reach the server differently on the next request.
-						_lastEventId = 0;			// reset
-					}
-					else if (e.status == ServerEventStatus.LostEvent) {
-						Logger.Error("event problem detected. lost old events");
-						_lastEventId = -1;			// reset
-					}
-					else {
-						// Events are dispatched in the order the server returns them.
-						foreach (var ev in e.Result) {
-							Logger.Debug("dispatch event id={0} type={1} host={2}", ev.id, ev.type, Uri.Host);
-							// The source Uri is added to each event's args before dispatch. If
-							// args already holds a "Uri" key, Add throws before DispatchEvent is
-							// called.
-							ev.args.Add("Uri", Uri.ToString());
-							// A listener that throws is only logged, so one bad handler cannot
-							// stop the loop or the next poll.
-							try {
-								DispatchEvent(ev);
-							}
-							catch (System.Exception ex) {
-								Logger.Error(ex.ToString());
-							}
-							// Max keeps _lastEventId from going backwards if the server returns
-							// ids out of order. For example, ids 7, 5, 9 leave it at 9.
-							_lastEventId = System.Math.Max(ev.id, _lastEventId);
-						}
-					}
-				}
-				// continue polling
-				if (_pollEvent) {
-					RetryableServiceProxy.start(_retryTimerKeyName, () => {
-						System.Action<ServiceResult> fn = (result) => {};
-						RemoteServiceProxy.getNextRemoteStatusEventsAsync(_lastEventId, fn);
-					});
-				}
-			}
-		}
+        void RemoteServiceProxy_getNextRemoteStatusEventsCompleted(object sender, getNextRemoteStatusEventsCompletedEventArgs e)
+        {
+            // The entry is stopped on both paths; a new one is started under the same key only
+            // when another poll is issued.
+            RetryableServiceProxy.stop(_retryTimerKeyName);
 
-		//=======================================================================================
-		/// デバイス情報取得.
-		//=======================================================================================
-		public void GetDeviceInfo(System.Action<ServiceResult, PropArray> callback) {
-			Logger.Debug("calling getDeviceInfoAsync: host={0}", Uri.Host);
-			string cmd_key = string.Format("RemoteService_getDeviceInfo_{0}", RetryableServiceProxy.cmdId);
-			RetryableServiceProxy.start(cmd_key, () => {
-				RemoteServiceProxy.getDeviceInfoAsync((System.Action<getDeviceInfoCompletedEventArgs>)((e) => {
-					bool retry;
-					System.Action retry_action;
-					RetryableServiceProxy.stop(cmd_key, out retry, out retry_action);
-					if (e.Error != null) {
-						Logger.Error(e.Error.ToString());
-						if (retry) {
-							Logger.Info("{0} retry(only once)", cmd_key);
-							RetryableServiceProxy.start(cmd_key, retry_action, /*once*/false);
-						} else {
-							callback(ServiceResult.Error, null);
-						}
-					} else {
-						callback(e.status, e.Result);
-					}
-				}));
-			}, /*once*/true);
-		}
+            var uriString = Uri.ToString();
+            if (e.Error != null)
+            {
+                Logger.Warn("connection error: host={0} : {1}", Uri.Host, e.Error.GetType().Name);
+                _isError = true;
 
-		//-----------------------------------------------------------------------------------
-		/// [callback] デバイス情報取得完了時処理.
-		//-----------------------------------------------------------------------------------
-		private void RemoteServiceProxy_getDeviceInfoCompleted(object sender, getDeviceInfoCompletedEventArgs e) {
-			var callback = e.UserState as System.Action<getDeviceInfoCompletedEventArgs>;
-			callback(e);
-		}
+                // Listeners learn of the failure as an ordinary ServerEvent of type ConnectError
+                // carrying the server Uri, through the same DispatchEvent path as server events.
+                var errorArgs = new PropDict();
+                errorArgs.Add<string>("Uri", uriString);
+                var errorEvent = new ServerEvent()
+                {
+                    type = "ConnectError",
+                    args = errorArgs,
+                };
+                DispatchEvent(errorEvent);
 
-		//=======================================================================================
-		/// プリンタ状態取得.
-		//=======================================================================================
-		public void GetPrinterStatus(uint iotId, System.Action<PrinterStatus, SystemStatus, bool, bool, bool, bool> callback) {
-			Logger.Debug("calling getPrinterStatus: host={0}", Uri.Host);
-			string cmd_key = string.Format("RemoteService_getPrinterStatus_{0}", RetryableServiceProxy.cmdId);
-			RetryableServiceProxy.start(cmd_key, () => {
-				RemoteServiceProxy.getPrinterStatusAsync(iotId, (System.Action<getPrinterStatusCompletedEventArgs>)((e) => {
-					bool retry;
-					System.Action retry_action;
-					RetryableServiceProxy.stop(cmd_key, out retry, out retry_action);
-					if (e.Error != null) {
-						Logger.Error(e.Error.ToString());
-						if (retry) {
-							Logger.Info("{0} retry(only once)", cmd_key);
-							RetryableServiceProxy.start(cmd_key, retry_action, /*once*/false);
-						} else {
-							// On final failure every status is Unknown and every flag is false, so
-							// this cannot be told apart from a printer that reports those values.
-							callback(PrinterStatus.Unknown, SystemStatus.Unknown, false, false, false, false);
-						}
-					} else {
-						callback(e.Result, e.systemStatus, e.jobProcessStop, e.fontDownload, e.backupRestore, e.emergency);
-					}
-				}));
-			}, /*once*/true);
-		}
+                if (_pollEvent)
+                {
+                    // ネットワークに接続されていない状態でエラーになると
+                    // 直ちにエラーになるため。
+                    // 遅延実行させます。
+                    var retryTimer = new DispatcherTimer();
+                    retryTimer.Interval = new TimeSpan(0, 0, 0, RETRY_INTERVAL_SEC, 0);
+                    // The timer fires only once: its Tick stops it before restarting the poll, so
+                    // each failure schedules exactly one retry after RETRY_INTERVAL_SEC.
+                    retryTimer.Tick += ((object sender2, EventArgs e2) =>
+                    {
+                        retryTimer.Stop();
+                        if (!_pollEvent) return;
 
-		//---------------------------------------------------------------------------------------
-		/// [callback] プリンタ状態取得完了時処理.
-		//---------------------------------------------------------------------------------------
-		private void RemoteServiceProxy_getPrinterStatusCompleted(object sender, getPrinterStatusCompletedEventArgs e) {
-			var userAction = e.UserState as System.Action<getPrinterStatusCompletedEventArgs>;
-			userAction(e);
-		}
+                        RetryableServiceProxy.start(_retryTimerKeyName, new Action(() =>
+                        {
+                            Action<ServiceResult> callback = (ServiceResult result) => { };
+                            RemoteServiceProxy.getNextRemoteStatusEventsAsync(_lastEventId, callback);
+                        }));
+                    });
+                    retryTimer.Start();
+                }
+                // Returning here skips the immediate re-poll at the end, so after an error the
+                // only next request is the timed one.
+                return;
+            }
 
-		//=======================================================================================
-		/// 定着器状態取得.
-		//=======================================================================================
-		public void GetFuserStatus(uint iotId, System.Action<PropDict, ServiceResult> callback) {
-			Logger.Debug("calling getFuserStatus: host={0}", Uri.Host);
-			string cmd_key = string.Format("RemoteService_getFuserStatus_{0}", RetryableServiceProxy.cmdId);
-			RetryableServiceProxy.start(cmd_key, () => {
-				RemoteServiceProxy.getFuserStatusAsync(iotId, (System.Action<getFuserStatusCompletedEventArgs>)((e) => {
-					bool retry;
-					System.Action retry_action;
-					RetryableServiceProxy.stop(cmd_key, out retry, out retry_action);
-					if (e.Error != null) {
-						Logger.Error(e.Error.ToString());
-						if (retry) {
-							Logger.Info("{0} retry(only once)", cmd_key);
-							RetryableServiceProxy.start(cmd_key, retry_action, /*once*/false);
-						} else {
-							// On final failure the result is null and the status is Error; this
-							// callback takes its arguments in the reverse order of
-							// GetRemotePlatformInfo.
-							callback(null, ServiceResult.Error);
-						}
-					} else {
-						callback(e.Result, e.status);
-					}
-				}));
-			}, /*once*/true);
-		}
+            // On the first successful completion after failures, ConnectResume is announced and
+            // _lastEventId is reset to -1 before this result's status is handled.
+            if (_isError)
+            {
+                Logger.Debug("connection resumed: host={0}", Uri.Host);
+                _isError = false;
+                _lastEventId = -1;
 
-		//-----------------------------------------------------------------------------------
-		/// [callback] 定着器状態取得完了時処理.
-		//-----------------------------------------------------------------------------------
-		private void RemoteServiceProxy_getFuserStatusCompleted(object sender, getFuserStatusCompletedEventArgs e) {
-			var callback = e.UserState as System.Action<getFuserStatusCompletedEventArgs>;
-			callback(e);
-		}
+                var resumeArgs = new PropDict();
+                resumeArgs.Add<string>("Uri", uriString);
+                var resumeEvent = new ServerEvent()
+                {
+                    type = "ConnectResume",
+                    args = resumeArgs,
+                };
+                DispatchEvent(resumeEvent);
+            }
 
-		//=======================================================================================
-		/// フィーダ情報リスト取得.
-		//=======================================================================================
-		public void GetFeederInfoList(uint iotId, System.Action<PropArray> callback) {
-			Logger.Debug("calling getFeederInfoListAsync: host={0}", Uri.Host);
-			string cmd_key = string.Format("RemoteService_getFeederInfoList_{0}", RetryableServiceProxy.cmdId);
-			RetryableServiceProxy.start(cmd_key, () => {
-				RemoteServiceProxy.getFeederInfoListAsync(iotId, (System.Action<getFeederInfoListCompletedEventArgs>)((e) => {
-					bool retry;
-					System.Action retry_action;
-					RetryableServiceProxy.stop(cmd_key, out retry, out retry_action);
-					if (e.Error != null) {
-						Logger.Error(e.Error.ToString());
-						if (retry) {
-							Logger.Info("{0} retry(only once)", cmd_key);
-							RetryableServiceProxy.start(cmd_key, retry_action, /*once*/false);
-						} else {
-							// The list callbacks only get the result, so null is the only sign of
-							// failure.
-							callback(null);
-						}
-					} else {
-						callback(e.Result);
-					}
-				}));
-			}, /*once*/true);
-		}
+            // Empty means there are no new events: nothing is dispatched, but polling still
+            // continues below.
+            if (e.status != ServerEventStatus.Empty)
+            {
+                if (e.status == ServerEventStatus.ServerProblem)
+                {
+                    Logger.Error("server problem detected. incorrect event id: host={0}", Uri.Host);
+                    // ServerProblem sets the id to 0 and LostEvent sets it to -1, so the next poll
+                    // sends that value instead of the last id seen.
+                    _lastEventId = 0;
+                }
+                else if (e.status == ServerEventStatus.LostEvent)
+                {
+                    Logger.Error("event problem detected. lost old events");
+                    _lastEventId = -1; // clear
+                }
+                else
+                {
+                    foreach (ServerEvent se in e.Result)
+                    {
+                        Logger.Debug("dispatch event id={0} type={1} host={2}", se.id, se.type, Uri.Host);
+                        // Each event gets the source host's Uri added to its args, so listeners
+                        // can tell which watcher it came from.
+                        se.args.Add<string>("Uri", Uri.ToString());
+                        // A throwing listener is logged and skipped, so the remaining events still
+                        // dispatch and _lastEventId still advances.
+                        try
+                        {
+                            DispatchEvent(se);
+                        }
+                        catch (Exception ex)
+                        {
+                            Logger.Error(ex.ToString());
+                        }
 
-		//-----------------------------------------------------------------------------------
-		/// [callback] フィーダ情報リスト取得完了時処理.
-		//-----------------------------------------------------------------------------------
-		private void RemoteServiceProxy_getFeederInfoListCompleted(object sender, getFeederInfoListCompletedEventArgs e) {
-			var callback = e.UserState as System.Action<getFeederInfoListCompletedEventArgs>;
-			callback(e);
-		}
+                        // Math.Max keeps the id from moving backwards: starting from -1, events
+                        // with ids 5, 3 and 7 leave it at 5, 5, then 7.
+                        _lastEventId = Math.Max(se.id, _lastEventId);
+                    }
+                }
+            }
 
-		//=======================================================================================
-		/// スタッカ情報リスト取得.
-		//=======================================================================================
-		public void GetStackerInfoList(uint iotId, System.Action<PropArray> callback) {
-			Logger.Debug("calling getStackerInfoListAsync: host={0}", Uri.Host);
-			string cmd_key = string.Format("RemoteService_getStackerInfoList_{0}", RetryableServiceProxy.cmdId);
-			RetryableServiceProxy.start(cmd_key, () => {
-				RemoteServiceProxy.getStackerInfoListAsync(iotId, (System.Action<getStackerInfoListCompletedEventArgs>)((e) => {
-					bool retry;
-					System.Action retry_action;
-					RetryableServiceProxy.stop(cmd_key, out retry, out retry_action);
-					if (e.Error != null) {
-						Logger.Error(e.Error.ToString());
-						if (retry) {
-							Logger.Info("{0} retry(only once)", cmd_key);
-							RetryableServiceProxy.start(cmd_key, retry_action, /*once*/false);
-						} else {
-							callback(null);
-						}
-					} else {
-						callback(e.Result);
-					}
-				}));
-			}, /*once*/true);
-		}
+            // On success the next poll starts at once, which forms the long-poll loop; after
+            // StopEventDispatch this step is skipped and the loop ends.
+            if (_pollEvent)
+            {
+                RetryableServiceProxy.start(_retryTimerKeyName, new Action(() =>
+                {
+                    Action<ServiceResult> callback = (ServiceResult result) => { };
+                    RemoteServiceProxy.getNextRemoteStatusEventsAsync(_lastEventId, callback);
+                }));
+            }
+        }
+        #endregion
 
-		//-----------------------------------------------------------------------------------
-		/// [callback] スタッカ情報リスト取得完了時処理.
-		//-----------------------------------------------------------------------------------
-		private void RemoteServiceProxy_getStackerInfoListCompleted(object sender, getStackerInfoListCompletedEventArgs e) {
-			var callback = e.UserState as System.Action<getStackerInfoListCompletedEventArgs>;
-			callback(e);
-		}
+        #region SYNC
+        /// <summary>
+        /// GetDeviceInfo
+        /// </summary>
+        /// <param name="callback"></param>
+        public void GetDeviceInfo(Action<ServiceResult, PropArray> callback)
+        {
+            Logger.Debug("calling getDeviceInfoAsync: host={0}", Uri.Host);
+            // Keys for the one-shot queries do not include the host, unlike the event polling key.
+            RetryableServiceProxy.start("RemoteService_getDeviceInfo", new Action(() =>
+            {
+                RemoteServiceProxy.getDeviceInfoAsync(callback);
+            }));
+        }
 
-		//=======================================================================================
-		/// インク消費量情報リスト取得.
-		//=======================================================================================
-		public void GetInkUsageInfoList(uint iotId, System.Action<PropArray> callback) {
-			Logger.Debug("calling getInkUsageInfoListAsync: host={0}", Uri.Host);
-			string cmd_key = string.Format("RemoteService_getInkUsageInfoList_{0}", RetryableServiceProxy.cmdId);
-			RetryableServiceProxy.start(cmd_key, () => {
-				RemoteServiceProxy.getInkUsageInfoListAsync(iotId, (System.Action<getInkUsageInfoListCompletedEventArgs>)((e) => {
-					bool retry;
-					System.Action retry_action;
-					RetryableServiceProxy.stop(cmd_key, out retry, out retry_action);
-					if (e.Error != null) {
-						Logger.Error(e.Error.ToString());
-						if (retry) {
-							Logger.Info("{0} retry(only once)", cmd_key);
-							RetryableServiceProxy.start(cmd_key, retry_action, /*once*/false);
-						} else {
-							callback(null);
-						}
-					} else {
-						callback(e.Result);
-					}
-				}));
-			}, /*once*/true);
-		}
+        /// <summary>
+        /// getDeviceInfoCompleted event handler
+        /// </summary>
+        /// <param name="sender">Sender</param>
+        /// <param name="e">EventArgs</param>
+        void RemoteServiceProxy_getDeviceInfoCompleted(object sender, getDeviceInfoCompletedEventArgs e)
+        {
+            RetryableServiceProxy.stop("RemoteService_getDeviceInfo");
 
-		//-----------------------------------------------------------------------------------
-		/// [callback] インク消費量情報リスト取得完了時処理.
-		//-----------------------------------------------------------------------------------
-		private void RemoteServiceProxy_getInkUsageInfoListCompleted(object sender, getInkUsageInfoListCompletedEventArgs e) {
-			var callback = e.UserState as System.Action<getInkUsageInfoListCompletedEventArgs>;
-			callback(e);
-		}
+            Action<ServiceResult, PropArray> callback = e.UserState as Action<ServiceResult, PropArray>;
+            if (e.Error != null)
+            {
+                Logger.Error(e.Error.ToString());
+                callback(ServiceResult.Error, null);
+            }
+            else
+            {
+                callback(e.status, e.Result);
+            }
+        }
 
-		//=======================================================================================
-		/// PrintServiceプロキシ取得.
-		//=======================================================================================
-		private PrintServicePortTypeClient RemoteServiceProxy {
-			get {
-				// The proxy is created on first use with the Uri current at that time. Changing
-				// Uri later does not move an existing proxy.
-				if (_remoteServiceProxy == null) {
-					_remoteServiceProxy = new PrintServicePortTypeClient();
-					// The endpoint and binding are set in code, so settings in any config file for
-					// this client are replaced.
-					_remoteServiceProxy.Endpoint.Address = new EndpointAddress(Uri.ToString());
-					_remoteServiceProxy.Endpoint.Binding = ServiceBase.CreateBasicHttpBinding();
-				}
-				return _remoteServiceProxy;
-			}
-		}
-	}
+        #region GetPrinterStatus
+
+        /// <summary>
+        /// GetPrinterStatus
+        /// </summary>
+        /// <param name="iotId"></param>
+        /// <param name="callback">callback handler</param>
+        public void GetPrinterStatus(uint iotId, Action<PrinterStatus, SystemStatus, bool, bool, bool, bool> callback)
+        {
+            Logger.Debug("calling getPrinterStatus: host={0}", Uri.Host);
+            RetryableServiceProxy.start("RemoteService_getPrinterStatus", new Action(() =>
+            {
+                RemoteServiceProxy.getPrinterStatusAsync(iotId, callback);
+            }));
+        }
+
+        /// <summary>
+        /// getPrinterStatusCompleted event handler
+        /// </summary>
+        /// <param name="sender">Sender</param>
+        /// <param name="e">EventArgs</param>
+        void RemoteServiceProxy_getPrinterStatusCompleted(object sender, getPrinterStatusCompletedEventArgs e)
+        {
+            RetryableServiceProxy.stop("RemoteService_getPrinterStatus");
+
+            // The cast must match the six-parameter delegate passed to GetPrinterStatus as user
+            // state.
+            Action<PrinterStatus, SystemStatus, bool, bool, bool, bool> callback = e.UserState as Action<PrinterStatus, SystemStatus, bool, bool, bool, bool>;
+            if (e.Error != null)
+            {
+                Logger.Error(e.Error.ToString());
+                // A failed call is reported as PrinterStatus.Unknown and SystemStatus.Unknown with
+                // all four flags false.
+                callback(PrinterStatus.Unknown, SystemStatus.Unknown, false, false, false, false);
+            }
+            else
+            {
+                // Values are passed in the callback's parameter order: status, system status, then
+                // jobProcessStop, fontDownload, backupRestore and emergency.
+                callback(e.Result, e.systemStatus, e.jobProcessStop, e.fontDownload, e.backupRestore, e.emergency);
+            }
+        }
+        #endregion
+
+        #region GetFeederInfoList
+
+        /// <summary>
+        /// GetFeederInfoList
+        /// </summary>
+        /// <param name="iotId"></param>
+        /// <param name="callback">callback handler</param>
+        public void GetFeederInfoList(uint iotId, Action<PropArray> callback)
+        {
+            Logger.Debug("calling getFeederInfoListAsync: host={0}", Uri.Host);
+            RetryableServiceProxy.start("RemoteService_getFeederInfoList", new Action(() =>
+            {
+                RemoteServiceProxy.getFeederInfoListAsync(iotId, callback);
+            }));
+        }
+
+        /// <summary>
+        /// getFeederInfoListCompleted event handler
+        /// </summary>
+        /// <param name="sender">Sender</param>
+        /// <param name="e">EventArgs</param>
+        void RemoteServiceProxy_getFeederInfoListCompleted(object sender, getFeederInfoListCompletedEventArgs e)
+        {
+            RetryableServiceProxy.stop("RemoteService_getFeederInfoList");
+
+            Action<PropArray> callback = e.UserState as Action<PropArray>;
+            if (e.Error != null)
+            {
+                Logger.Error(e.Error.ToString());
+                // The feeder, stacker and ink handlers signal failure only by passing null, so
+                // callers must null-check the array.
+                callback(null);
+            }
+            else
+            {
+                callback(e.Result);
+            }
+        }
+        #endregion
+
+        #region GetStackerInfoList
+
+        /// <summary>
+        /// GetStackerInfoList
+        /// </summary>
+        /// <param name="iotId"></param>
+        /// <param name="callback">callback handler</param>
+        public void GetStackerInfoList(uint iotId, Action<PropArray> callback)
+        {
+            Logger.Debug("calling getStackerInfoListAsync: host={0}", Uri.Host);
+            RetryableServiceProxy.start("RemoteService_getStackerInfoList", new Action(() =>
+            {
+                RemoteServiceProxy.getStackerInfoListAsync(iotId, callback);
+            }));
+        }
+
+        /// <summary>
+        /// getStackerInfoListCompleted event handler
+        /// </summary>
+        /// <param name="sender">Sender</param>
+        /// <param name="e">EventArgs</param>
+        void RemoteServiceProxy_getStackerInfoListCompleted(object sender, getStackerInfoListCompletedEventArgs e)
+        {
+            RetryableServiceProxy.stop("RemoteService_getStackerInfoList");
+
+            Action<PropArray> callback = e.UserState as Action<PropArray>;
+            if (e.Error != null)
+            {
+                Logger.Error(e.Error.ToString());
+                callback(null);
+            }
+            else
+            {
+                callback(e.Result);
+            }
+        }
+        #endregion
+
+        #region GetInkUsageInfoList
+
+        /// <summary>
+        /// GetInkUsageInfoList
+        /// </summary>
+        /// <param name="iotId"></param>
+        /// <param name="callback">callback handler</param>
+        public void GetInkUsageInfoList(uint iotId, Action<PropArray> callback)
+        {
+            Logger.Debug("calling getInkUsageInfoListAsync: host={0}", Uri.Host);
+            RetryableServiceProxy.start("RemoteService_getInkUsageInfoList", new Action(() =>
+            {
+                RemoteServiceProxy.getInkUsageInfoListAsync(iotId, callback);
+            }));
+        }
+
+        /// <summary>
+        /// getInkUsageInfoListCompleted event handler
+        /// </summary>
+        /// <param name="sender">Sender</param>
+        /// <param name="e">EventArgs</param>
+        void RemoteServiceProxy_getInkUsageInfoListCompleted(object sender, getInkUsageInfoListCompletedEventArgs e)
+        {
+            RetryableServiceProxy.stop("RemoteService_getInkUsageInfoList");
+
+            Action<PropArray> callback = e.UserState as Action<PropArray>;
+            if (e.Error != null)
+            {
+                Logger.Error(e.Error.ToString());
+                callback(null);
+            }
+            else
+            {
+                callback(e.Result);
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// Created on first use and then reused for every query and for the event loop, so all the
+        /// handlers attached in Initialize sit on this one instance.
+        /// </summary>
+        PrintServicePortTypeClient _remoteServiceProxy = null;
+        PrintServicePortTypeClient RemoteServiceProxy
+        {
+            get
+            {
+                // Uri is read only here, when the proxy is built; later changes to Uri do not
+                // reach the cached proxy, and a null Uri at first use throws.
+                if (_remoteServiceProxy == null)
+                {
+                    _remoteServiceProxy = new PrintServicePortTypeClient();
+                    _remoteServiceProxy.Endpoint.Address = new EndpointAddress(Uri.ToString());
+                    // The binding comes from ServiceBase.CreateBasicHttpBinding and is cast to the
+                    // WCF Binding type the endpoint expects.
+                    _remoteServiceProxy.Endpoint.Binding = (System.ServiceModel.Channels.Binding)ServiceBase.CreateBasicHttpBinding();
+                }
+                return _remoteServiceProxy;
+            }
+        }
+
+        #endregion
+    }
 }

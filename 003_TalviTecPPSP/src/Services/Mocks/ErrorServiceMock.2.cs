@@ -1,46 +1,45 @@
+/*
+ * Stands in for the error service when no device is reachable: every method ignores its arguments
+ * and calls the callback with ServiceResult.OK at once, on the caller's thread, before returning.
+ */
 using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using TalviTec.PPSP.Foundation;
+
+using TalviTec.PPSP.Services.Impls;
+
 using TalviTec.PPSP.PrintService;
+
 
 namespace TalviTec.PPSP.Services.Mocks
 {
-	public class ErrorServiceMock : IErrorService
-	{
-		public ErrorServiceMock()
-		{
-		}
-		
-		/// <summary>
-		/// エラー情報取得（要求送信）
-		/// </summary>
-		public void RequestErrorList(uint iotId, System.Action<ServiceResult> callback)
-		{
-			// The callback runs synchronously before this method returns, unlike a real request; a
-			// null callback throws.
-			callback(ServiceResult.OK);
-		}
+        public class ErrorServiceMock : IErrorService
+        {
+            public ErrorServiceMock() { }
+            /// <summary>
+            /// Unlike the real service, this starts no retry timer, so nothing needs stopping.
+            /// </summary>
+            public void RequestErrorList(uint iotId, System.Action<ServiceResult> callback)
+            {
+                callback(ServiceResult.OK);
+            }
 
-		/// <summary>
-		/// プリンタエラー解除要求送信
-		/// </summary>
-		public void ResetDeviceError(uint iotId, PropArray errAry, System.Action<ServiceResult> callback)
-		{
-			callback(ServiceResult.OK);
-		}
+            public void ResetDeviceError(uint iotId, PropArray errAry, System.Action<ServiceResult> callback)
+            {
+                callback(ServiceResult.OK);
+            }
 
-		/// <summary>
-		/// ジョブエラー解除要求送信
-		/// </summary>
-		public void ResetTaskError(uint iotId, PropArray errAry, System.Action<ServiceResult> callback)
-		{
-			callback(ServiceResult.OK);
-		}
+            public void ResetTaskError(uint iotId, PropArray errAry, System.Action<ServiceResult> callback)
+            {
+                callback(ServiceResult.OK);
+            }
 
-		/// <summary>
-		/// 全種類のエラー解除要求送信
-		/// </summary>
-		public void ResetAllError(uint iotId, PropArray errAry, System.Action<ServiceResult> callback)
-		{
-			callback(ServiceResult.OK);
-		}
-	}
+            public void ResetAllError(uint iotId, PropArray errAry, System.Action<ServiceResult> callback)
+            {
+                callback(ServiceResult.OK);
+            }
+        }
 }

@@ -1,128 +1,98 @@
+/*
+ * Imitates a file service for a print-job client. Download waits 200 ms on a DispatcherTimer, then
+ * returns a bundled image stream chosen by the URI prefix. Two instance counters make some kinds
+ * of thumbnail alternate between two images. Folder and file listings read the local machine's
+ * drives and directories, skip hidden entries and report OK even when a folder cannot be read.
+ * Network folders come from a SystemSettingServiceMock destination list, and page thumbnails are
+ * built from DownloadFiles streams, while uploads, saves, connections, deletions and exports do no
+ * work and report OK at once.
+ */
 using System;
 using System.IO;
 using System.Linq;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Shapes;
-using System.Windows.Resources;
-using System.Windows.Threading;
-
-using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Portability;
-
-using PropDict = TalviTec.PPSP.PrintService.PropDict;
-using PropArray = TalviTec.PPSP.PrintService.PropArray;
-using ServiceResult = TalviTec.PPSP.PrintService.ServiceResult;
-using Application = System.Windows.Application;
+using TalviTec.PPSP.PrintService;
+using System.Windows;
+using System.Windows.Resources;
+using System.Windows.Threading;
 
 namespace TalviTec.PPSP.Services.Mocks
 {
     public class FileServiceMock : FileServiceBase
     {
-        private int param;
-        private int _printingThumbCounter;
+        /// <summary>
+        /// Toggle shared by the watermark, form and clear thumbnail branches: 0 picks the
+        /// brightness icon and sets it to 1, and 1 picks the A4 preview and resets it to 0, so
+        /// successive requests of any of the three kinds alternate.
+        /// </summary>
+        int param;
+        /// <summary>
+        /// Counts printing-thumbnail requests for the life of this instance; its parity picks the
+        /// image.
+        /// </summary>
+        int _printingThumbCounter;
 
+        /// <summary>
+        /// Returns immediately; the result arrives through completeCallback about 200 ms later, on
+        /// the dispatcher thread that created the timer, and it always reports OK.
+        /// </summary>
         public override void Download(string uriString, Action<int, long, long> progressCallback, Action<ServiceResult, Stream> completeCallback)
         {
             Logger.Debug("download file from {0}", uriString);
 
-            Stream st=null;
-            string imageDir = @"/TalviTec.PPSP.ClientAsset;component/Images/";
+            // Declared outside the lambda and captured by it, so each branch only has to assign st
+            // before the shared completeCallback call.
+            System.Windows.Resources.StreamResourceInfo res;
+            System.IO.Stream st;
 
-            #region 非同期風に見せかける
-            // DispatcherTimer fires on the thread that called Download, so the callback arrives
-            // later on that dispatcher and the caller must pump messages.
-            var timer = new DispatcherTimer();
+            var imageDir = "/TalviTec.PPSP.ClientAsset;component/Images/";
+            string imageStr;
+            DispatcherTimer timer = new DispatcherTimer();
+            // 200 milliseconds, to imitate network latency before the stream is delivered.
             timer.Interval = new TimeSpan(0, 0, 0, 0, 200);
-            timer.Tick += (object e, EventArgs args) =>
+            timer.Tick += (e, args) =>
             {
-                // Stopped first so the handler runs once per download.
+                // Stopping first makes the tick run once, so each Download call produces exactly
+                // one completeCallback.
                 timer.Stop();
 
-                //サムネイル
                 if (uriString.StartsWith("/JobThumbs/"))
                 {
-                    uriString = uriString.Replace(".png", "");
-                    int first = 1;
-                    int onetime = 1;
-                    string[] p = uriString.Split('/');
-                    int.TryParse(p.Last(), out first);
-                    int.TryParse(p.ElementAt(p.Count() - 2), out onetime);
-                    // Maps a page to one of 12 bundled preview images, three per step of the
-                    // second-to-last segment. For "/JobThumbs/7/2/5.png", page 5 and segment 2
-                    // give 5 + 3 = 8. A failed parse leaves 0, not the initial 1, so the segment
-                    // counts as 0 and pulls the page back by three.
-                    first += 3 * (onetime - 1);
-                    // Values above 12 wrap, but 24 wraps to 0 and 13 to 1, so a zero remainder is
-                    // caught by the next check.
-                    if(first > 12)
-                    {
-                        first %= 12;
-                    }
-                    // Catches zero from the wrap and negatives from pages before the first or a
-                    // zero segment; every such value shows image 1.
-                    if (first <= 0)
-                    {
-                        first = 1;
-                    }
-                    string imagepath = imageDir + string.Format("Job/Preview/{0:D8}.png", first);
-                    Uri u = new Uri(imagepath, UriKind.Relative);
-                    // GetResourceStream returns null for a missing resource, and reading
-                    // info.Stream then throws inside the tick.
-                    StreamResourceInfo info = Application.GetResourceStream(u);
-                    st = info.Stream;
-                }
-                else if (uriString.StartsWith("/JobRasterThumbs/"))
-                {
-                    Uri u = new Uri(imageDir + "JobProperty/FXBrightness2up.png", UriKind.Relative);
-                    StreamResourceInfo info = Application.GetResourceStream(u);
-                    st = info.Stream;
+                    var uri = new Uri(imageDir + "JobProperty/FXBrightness.png", UriKind.Relative);
+                    res = Application.GetResourceStream(uri);
+                    st = res.Stream;
                 }
                 else if (uriString.StartsWith("/JobPreviews/"))
                 {
-                    // Throws FormatException on the dispatcher thread if the last segment is not
-                    // an integer, and completeCallback is then never called.
-                    int p = Convert.ToInt32(uriString.Split('/').Last());
-
-                    string imagepath;
-                    // Order matters: 30 takes the %5 branch, 12 takes %6 before %4, and 8 takes %4
-                    // before %2. Page 1 and other values with none of these factors fall through
-                    // to the last image.
-                    if (p % 5 == 0)
-                    {
-                        imagepath = "ResourceManager/Job/ThumbnailEdit/A4BLANKSEF.png";
-                    }
-                    else if (p % 6 == 0)
-                    {
-                        imagepath = "ResourceManager/Job/ThumbnailEdit/Chrysanthemum.jpg";
-                    }
-                    else if (p % 4 == 0)
-                    {
-                        imagepath = "ResourceManager/Job/ThumbnailEdit/Hydrangeas.jpg";
-                    }
-                    else if (p % 3 == 0)
-                    {
-                        imagepath = "ResourceManager/Job/ThumbnailEdit/Koala.jpg";
-                    }
-                    else if (p % 2 == 0)
-                    {
-                        imagepath = "ResourceManager/Job/ThumbnailEdit/Lighthouse.jpg";
-                    }
+                    // The last path segment must be an integer, otherwise Convert.ToInt32 throws
+                    // inside the tick and completeCallback is never called.
+                    int num = Convert.ToInt32(uriString.Split('/').Last());
+                    // Divisors are tested in the order 5, 6, 4, 3, 2, so the first match wins: 30
+                    // gives A4BLANKSEF, 12 gives Chrysanthemum, 8 gives Hydrangeas, 9 gives Koala,
+                    // 14 gives Lighthouse, and 7 falls through to A4SEFPre; 0 counts as divisible
+                    // by 5.
+                    if (num % 5 == 0)
+                        imageStr = @"ResourceManager/Job/ThumbnailEdit/A4BLANKSEF.png";
+                    else if (num % 6 == 0)
+                        imageStr = @"ResourceManager/Job/ThumbnailEdit/Chrysanthemum.jpg";
+                    else if (num % 4 == 0)
+                        imageStr = @"ResourceManager/Job/ThumbnailEdit/Hydrangeas.jpg";
+                    else if (num % 3 == 0)
+                        imageStr = @"ResourceManager/Job/ThumbnailEdit/Koala.jpg";
+                    else if (num % 2 == 0)
+                        imageStr = @"ResourceManager/Job/ThumbnailEdit/Lighthouse.jpg";
                     else
-                    {
-                        imagepath = "ResourceManager/Job/ThumbnailEdit/A4SEFPre.png";
-                    }
-                    Uri u = new Uri(imageDir + imagepath, UriKind.Relative);
-                    StreamResourceInfo info = Application.GetResourceStream(u);
-                    st = info.Stream;
+                        imageStr = @"ResourceManager/Job/ThumbnailEdit/A4SEFPre.png";
+                    var uri = new Uri(imageDir + imageStr, UriKind.Relative);
+                    res = Application.GetResourceStream(uri);
+                    st = res.Stream;
                 }
-                else if (uriString.StartsWith("/JobResWaterThumbs/") || uriString.StartsWith("/JobResFormThumbs/") || uriString.StartsWith("/JobResClearThumbs/"))
+                else if (uriString.StartsWith("/JobResWaterThumbs/") ||
+                         uriString.StartsWith("/JobResFormThumbs/") ||
+                         uriString.StartsWith("/JobResClearThumbs/"))
                 {
-                    string imagepath = "";
-                    // Alternates between two images on each call across all three resource
-                    // prefixes, so repeated requests for the same resource show different
-                    // pictures.
+                    string imagepath = ""; ;
                     if (param == 0)
                     {
                         imagepath = imageDir + "JobProperty/FXBrightness.png";
@@ -133,310 +103,334 @@ namespace TalviTec.PPSP.Services.Mocks
                         imagepath = imageDir + "ResourceManager/Job/ThumbnailEdit/A4SEFPre.png";
                         param = 0;
                     }
-                    Uri u = new Uri(imagepath, UriKind.Relative);
-                    StreamResourceInfo info = Application.GetResourceStream(u);
-                    st = info.Stream;
+                    var uri = new Uri(imagepath, UriKind.Relative);
+                    res = Application.GetResourceStream(uri);
+                    st = res.Stream;
                 }
-                //プリント中サムネイル
                 else if (uriString.StartsWith("/PrintingJobThumb/"))
                 {
-                    string imagepath;
-                    // The post-increment makes the first call show the brightness image, then
-                    // alternates.
-                    if ((_printingThumbCounter++ % 2) == 0)
+                    // 最初の１回目の結果が使用されるが、一部レスポンス時間に依存した動作をさせているため、最終的に表示される画像は異なることがある
+                    string imagePath;
+                    // Post-increment tests the count before bumping it, so the first, third and
+                    // later odd-numbered requests get the brightness icon and the second, fourth
+                    // and later even-numbered requests get Hydrangeas.
+                    if (_printingThumbCounter++ % 2 == 0)
                     {
-                        imagepath = "JobProperty/FXBrightness.png";
+                        imagePath = "JobProperty/FXBrightness.png";
                     }
                     else
                     {
-                        imagepath = "ResourceManager/Job/ThumbnailEdit/Hydrangeas.jpg";
+                        imagePath = "ResourceManager/Job/ThumbnailEdit/Hydrangeas.jpg";
                     }
-                    Uri u = new Uri(imageDir + imagepath, UriKind.Relative);
-                    StreamResourceInfo info = Application.GetResourceStream(u);
-                    st = info.Stream;
+                    var uri = new Uri(imageDir + imagePath, UriKind.Relative);
+                    res = Application.GetResourceStream(uri);
+                    st = res.Stream;
                 }
-                //状態確認 VCNフル表示
                 else if (uriString.StartsWith("/JobRasterImageView/"))
                 {
-                    Uri u = new Uri(imageDir + "ResourceManager/RasterImageViewer/Print.png", UriKind.Relative);
-                    StreamResourceInfo info = Application.GetResourceStream(u);
-                    st = info.Stream;
+                    var uri = new Uri(imageDir + "ResourceManager/RasterImageViewer/Print.png", UriKind.Relative);
+                    res = Application.GetResourceStream(uri);
+                    st = res.Stream;
                 }
-                //起動処理 INK EL画像
-                else if (uriString.Contains("inkEstm"))
+                else if(uriString.Contains("inkEstm"))//support ink estimation mock image
                 {
-                    Uri u = new Uri(imageDir + "JobProperty/FXBrightness.png", UriKind.Relative);
-                    StreamResourceInfo info = Application.GetResourceStream(u);
-                    st = info.Stream;
+                    var uri = new Uri(imageDir + "JobProperty/FXBrightness.png", UriKind.Relative);
+                    res = Application.GetResourceStream(uri);
+                    st = res.Stream;
                 }
                 else
                 {
-                    // Unknown paths still complete with OK and an empty stream rather than an
-                    // error.
+                    // Any unrecognised URI still succeeds, but with an empty stream.
                     st = new MemoryStream();
                 }
 
+                // The stream is handed to the caller, which then owns it.
                 completeCallback(ServiceResult.OK, st);
-
             };
             timer.Start();
-            #endregion
         }
 
-        public override void DownloadAndSave(string uriString, Stream writer, Action<long> progressCallback, Action<ServiceResult> completeCallback, Func<bool> isCancel=null)
+        /// <summary>
+        /// Nothing is downloaded; the writer is only disposed and success is reported
+        /// synchronously, without calling progressCallback.
+        /// </summary>
+        public override void DownloadAndSave(string uriString, Stream writer, Action<long> progressCallback, Action<ServiceResult> completeCallback, Func<bool> isCancel = null)
         {
             Logger.Debug("download from stream to {0}", uriString);
-            // A file in the client's temp folder on the server (LocalPath) is copied into the caller's stream;
-            // for any other path nothing is written. The stream is disposed here.
-            string file = LocalPath(uriString);
-            if (file != null && File.Exists(file))
-            {
-                using (Stream source = File.OpenRead(file))
-                {
-                    source.CopyTo(writer);
-                }
-                progressCallback(new FileInfo(file).Length);
-            }
+            // Disposes the caller's stream, so the caller must not use writer after this call.
             writer.Dispose();
             completeCallback(ServiceResult.OK);
         }
 
-        public override void Upload(string uriString, Stream reader, Action<int, long, long> progressCallback, Action<ServiceResult> completeCallback, long length = 0, int sleep_time = 0, Func<bool> isCancel=null)
+        /// <summary>
+        /// Reads nothing from reader and leaves it undisposed.
+        /// </summary>
+        public override void Upload(string uriString, Stream reader, Action<int, long, long> progressCallback, Action<ServiceResult> completeCallback, long length = 0, int sleep_time = 0)
         {
             Logger.Debug("upload from stream to {0}", uriString);
-            // Completes at once and synchronously; a file for the client's temp folder on the server (LocalPath)
-            // is written there, other streams are not read. Progress is never reported.
-            string file = LocalPath(uriString);
-            if (file != null)
-            {
-                Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
-                using (Stream target = File.Create(file))
-                {
-                    reader.CopyTo(target);
-                }
-            }
             completeCallback(ServiceResult.OK);
         }
 
+        /// <summary>
+        /// One entry is built for every drive DriveInfo reports, whether or not the drive is ready,
+        /// because only Name and DriveType are read.
+        /// </summary>
         public override void GetRootFolders(Action<ServiceResult, PropArray> callback)
         {
-            PropArray folders = new PropArray();
-
-            DriveInfo[] objDriveInfo = DriveInfo.GetDrives();
-            foreach (DriveInfo di in objDriveInfo)
+            var array = new PropArray();
+            var drv = DriveInfo.GetDrives();
+            foreach (var info in drv)
             {
-                PropDict drive = new PropDict();
-                // Keeps only the first two characters of the drive name, such as "C:" from "C:\".
-                drive.Add("Path", di.Name.Substring(0, 2));
-                drive.Add("Type", (uint)di.DriveType);
-                // Every drive is reported as non-removable and fully accessible, whatever its
-                // actual type.
-                drive.Add("h_media_removable", false);
-                drive.Add("h_device_removable", false);
-                drive.Add("AllowServerFullAccess", true);
-                folders.Add(drive);
+                var dict = new PropDict();
+                // Keeps the drive letter and colon, so "C:\" becomes "C:".
+                dict.Add<string>("Path", info.Name.Substring(0, 2));
+                dict.Add<uint>("Type", (uint)info.DriveType);
+                // Both removable flags are fixed at false regardless of DriveType, and full server
+                // access is always granted.
+                dict.Add<bool>("h_media_removable", false);
+                dict.Add<bool>("h_device_removable", false);
+                dict.Add<bool>("AllowServerFullAccess", true);
+                array.Add<PropDict>(dict);
             }
-
-            callback(ServiceResult.OK, folders);
+            callback(ServiceResult.OK, array);
         }
 
-
-        public override void GetFolders(string path, Action<ServiceResult, PropArray> callback, bool isURL)
+        /// <summary>
+        /// Returns only subfolder entries, with Size fixed at 0, under the keys Name, Size and
+        /// ModifiedDate that GetFiles also uses.
+        /// </summary>
+        public override void GetFolders(string path, Action<ServiceResult, PropArray> callback)
         {
-            PropArray folders = new PropArray();
-
+            var array = new PropArray();
             try
             {
-                // Hidden folders are skipped. An access or IO failure stops the listing and
-                // returns what was collected so far, still with OK.
-                foreach (string file_path in System.IO.Directory.EnumerateDirectories(path, "*"))
+                //
+                // directory
+                //
+                foreach (var item in Directory.EnumerateDirectories(path, "*"))
                 {
-                    System.IO.FileInfo f = new System.IO.FileInfo(file_path);
-
-                    if ((f.Attributes & System.IO.FileAttributes.Hidden) != System.IO.FileAttributes.Hidden)
+                    // FileInfo on a directory path still reads its attributes and timestamps,
+                    // which is all this loop needs.
+                    var info = new FileInfo(item);
+                    if ((info.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden)
                     {
-                        PropDict first = new PropDict();
-                        first.Add("Name", f.Name);
-                        // Folders always report size zero.
-                        first.Add("Size", (long)0);
-                        first.Add("ModifiedDate", f.LastWriteTime);
-                        folders.Add(first);
+                        var dict = new PropDict();
+                        dict.Add<string>("Name", info.Name);
+                        dict.Add<long>("Size", 0);
+                        dict.Add<DateTime>("ModifiedDate", info.LastWriteTime);
+                        array.Add<PropDict>(dict);
                     }
                 }
             }
-            catch (UnauthorizedAccessException) // 権限がない場合
+            catch (UnauthorizedAccessException) // 移動すれば有効になるフォルダ
             {
-
             }
-            catch (IOException)
+            catch (IOException)                 // 光学ドライブ等に入っている媒体が壊れている場合
             {
-
             }
-
-            callback(ServiceResult.OK, folders);
+            // Reports OK even after a swallowed exception; because enumeration is lazy, any
+            // folders added before the failure are kept.
+            callback(ServiceResult.OK, array);
         }
 
-        public override void GetFiles(string path, string patterns, Action<ServiceResult, PropArray> callback, bool isURL)
+        /// <summary>
+        /// patterns is a semicolon-separated list, so "*.pdf;*.ps" runs two enumerations; a file
+        /// matching more than one pattern is added once per match.
+        /// </summary>
+        public override void GetFiles(string path, string patterns, Action<ServiceResult, PropArray> callback)
         {
-            PropArray files = new PropArray();
+            var array = new PropArray();
+            string[] patts = patterns.Split(';');
 
-            // Each pattern is enumerated separately, so a file matching two patterns appears
-            // twice.
-            string[] patterns_list = patterns.Split(';');
-
-            foreach (string pattern in patterns_list)
+            foreach (var patt in patts)
             {
+                // The try sits inside the loop, so an unreadable path fails each pattern
+                // separately without aborting the others.
                 try
                 {
-                    // A failure on one pattern drops only that pattern's remaining files; later
-                    // patterns are still tried.
-                    foreach (string file_path in System.IO.Directory.EnumerateFiles(path, pattern))
+                    //
+                    // for files
+                    //
+                    foreach (var item in Directory.EnumerateFiles(path, patt))
                     {
-                        System.IO.FileInfo f = new System.IO.FileInfo(file_path);
-                        if ((f.Attributes & System.IO.FileAttributes.Hidden) != System.IO.FileAttributes.Hidden)
+                        var info = new FileInfo(item);
+                        if ((info.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden)
                         {
-                            PropDict first = new PropDict();
-                            first.Add("Name", f.Name);
-                            first.Add("Size", f.Length);
-                            first.Add("ModifiedDate", f.LastWriteTime);
-                            files.Add(first);
+                            var dict = new PropDict();
+                            dict.Add<string>("Name", info.Name);
+                            dict.Add<long>("Size", info.Length);
+                            dict.Add<DateTime>("ModifiedDate", info.LastWriteTime);
+                            array.Add<PropDict>(dict);
                         }
                     }
                 }
-                catch (UnauthorizedAccessException) // 権限がない場合
+                catch (UnauthorizedAccessException) // 移動すれば有効になるフォルダ
                 {
-
                 }
-                catch (IOException)
+                catch (IOException)                 // 光学ドライブ等に入っている媒体が壊れている場合
                 {
-
                 }
             }
-
-            callback(ServiceResult.OK, files);
+            callback(ServiceResult.OK, array);
         }
 
+        /// <summary>
+        /// Deletes nothing.
+        /// </summary>
         public override void RemoveTempFolder(string path, Action<ServiceResult> callback)
         {
-            string folder = LocalPath(path);
-            if (folder != null && Directory.Exists(folder))
-            {
-                Directory.Delete(folder, true);
-            }
             callback(ServiceResult.OK);
         }
 
         /// <summary>
-        /// The local folder that stands for the server's per-client temp folder ("/UI/...", where the backup is
-        /// downloaded from and the restore files are uploaded to), under the user's temp folder; null for any
-        /// other path.
+        /// ネットワークアドレスの情報を取得する
+        /// GetDestinationListを呼び出し、FileSystemからの取得したものだけを取得する
         /// </summary>
-        internal static string LocalPath(string uri)
-        {
-            return uri.StartsWith("/UI/") ? System.IO.Path.GetTempPath() + "MockServer" + uri : null;
-        }
-
+        /// <param name="callback">callback</param>
         public override void GetNetworkFolders(Action<ServiceResult, PropArray> callback)
         {
             PropArray folders = new PropArray();
-            SystemSettingServiceMock service = new SystemSettingServiceMock();
-            // Filling folders here assumes GetDestinationList calls back before returning;
-            // otherwise the list below is sent empty.
-            service.GetDestinationList(delegate(ServiceResult result, PropArray array)
-            {
-                if (array.item != null)
+            // A fresh SystemSettingServiceMock is made per call, so destinations come from that
+            // mock, not from live settings.
+            SystemSettingServiceMock systemSettingService = new SystemSettingServiceMock();
+            systemSettingService.GetDestinationList(
+                (ServiceResult result, PropArray array) =>
                 {
-                    foreach (PropDict dest in array.item)
+                    if (array.item != null)
                     {
-                        // Only network-folder destinations that allow job loading are listed, and
-                        // their paths are left empty.
-                        if ((int)SystemSetting.DestinationType.NetworkFolder == dest.Get<int>("Type") && dest.Get<bool>("JobLoad"))
+                        foreach (PropDict destination in array.item)
                         {
-                            PropDict item = new PropDict();
-                            item.Add("DestName", dest.Get<string>("DestName"));
-                            item.Add("Path", string.Empty);
-                            folders.Add(item);
+                            // Keeps only destinations whose Type is 2 and whose JobLoad flag is
+                            // set; other destinations are dropped.
+                            if (2 == destination.Get<int>("Type") && destination.Get<bool>("JobLoad"))
+                            {
+                                PropDict folder = new PropDict();
+                                folder.Add<string>("DestName", destination.Get<string>("DestName"));
+                                // The path is always empty, so callers get only the destination
+                                // name.
+                                folder.Add<string>("Path", string.Empty);
+                                folders.Add<PropDict>(folder);
+                            }
                         }
                     }
-                }
-            });
-
+                });
+            // folders is returned as it stands once GetDestinationList has returned.
             callback(ServiceResult.OK, folders);
         }
 
-        public override void ConnectNetworkFolder(int clientId, string dest, Action<ServiceResult> callback)
+        /// <summary>
+        /// ネットワーク接続する
+        /// </summary>
+        /// <param name="dest">dest</param>
+        /// <param name="callback">callback</param>
+        public override void ConnectNetworkFolder(string dest, Action<ServiceResult> callback)
         {
             callback(ServiceResult.OK);
         }
 
-        public override void DisconnectNetworkFolder(int clientId, string dest, Action<ServiceResult> callback)
+        /// <summary>
+        /// ネットワーク接続を解除する
+        /// </summary>
+        /// <param name="dest">dest</param>
+        /// <param name="callback">callback</param>
+        public override void DisconnectNetworkFolder(string dest, Action<ServiceResult> callback)
         {
             callback(ServiceResult.OK);
         }
 
-        public override void GetReducedJobThumbnailImage(uint jobId, uint grpid, int fromPage, int toPage, int reduce, InterpolationMode mode,
-            Action<ServiceResult, int, BitmapImage> completeCallback)
+        /// <summary>
+        /// サムネイル画像を任意のページ数分取得する
+        /// </summary>
+        /// <param name="jobId">ジョブID</param>
+        /// <param name="fromPage">取得開始ページ</param>
+        /// <param name="toPage">取得終了ページ</param>
+        /// <param name="completeCallback">取得完了時のコールバック</param>
+        public override void GetReducedThumbnailImage(uint jobId, uint grpid, int fromPage, int toPage, Action<ServiceResult, int, BitmapImage> completeCallback)
         {
-            // Builds "/JobThumbs/{job}/{group}/{page}.png", so Download treats the group id as the
-            // step in the image offset.
-            string path = string.Format("/JobThumbs/{0}/{1}", jobId, grpid);
-            // Count is toPage - fromPage + 1; toPage below fromPage - 1 makes Range throw
-            // ArgumentOutOfRangeException.
-            var paths = Enumerable.Range(fromPage, toPage - fromPage + 1).Select(n => string.Format("{0}/{1}.png", path, n));
+            // Paths start with /JobThumbs/, a prefix that Download answers with the brightness
+            // icon whatever the page number.
+            string path = string.Format("/JobThumbs/{0}/{1}", jobId,grpid);
+            // Builds one path per page, inclusive of both ends; fromPage 3 and toPage 5 give a
+            // count of 3 and the paths ".../3.png", ".../4.png" and ".../5.png". Equal bounds give
+            // one page, and toPage one less than fromPage gives none.
+            var files = from n in Enumerable.Range(fromPage, toPage - fromPage + 1) select string.Format("{0}/{1}.png", path, n);
 
-            // Pages are numbered by callback order, which assumes DownloadFiles reports files in
-            // request order, once each.
+            // Pages are numbered by counting callbacks, not by reading the file name, so the
+            // numbering follows the order in which DownloadFiles reports results.
             int curPage = fromPage;
 
-            DownloadFiles(paths, null, (result, file, stream) =>
+            DownloadFiles(files, null, (result, file, stream) =>
+            {
+                if (result == ServiceResult.OK)
                 {
-                    if (result == ServiceResult.OK)
+                    // The returned size dictionary is not used; the call only wraps the image
+                    // creation in its callback, which runs synchronously here.
+                    GetImageDecodePixelSize(new PropDict(), (res, dict) =>
                     {
-                        PropDict prop = new PropDict();
+                        BitmapImage img = new BitmapImage();
+                        img.SetSource(stream, -1);
+                        completeCallback(ServiceResult.OK, curPage, img);
+                    });
+                }
+                else
+                {
+                    completeCallback(ServiceResult.Error, curPage, null);
+                }
 
-                        BitmapImage bmp = new BitmapImage();
-                        // The requested interpolation mode and reduction are ignored here.
-                        bmp.SetSource(stream, -1, InterpolationMode.HighQualityBicubic);
-
-                        completeCallback(ServiceResult.OK, curPage, bmp);
-                    }
-                    else
-                    {
-                        completeCallback(ServiceResult.Error, curPage, null);
-                    }
-                    curPage++;
-                });
+                // Incremented after both the success and the error branches, so a failed page
+                // still uses up its page number.
+                curPage++;
+            });
+        }
+	    /// <summary>
+        /// 画像取得の要求サイズを計算のためにアプリより呼び出される。<br/>
+        /// 取得対象の画像が存在するかどうか、モックで動作する場合、常に画像が存在すると仮定して処理する<br/>
+        /// </summary>
+        /// <param name="props">PropDict</param>
+        /// <param name="callback">callback</param>
+        public void GetImageDecodePixelSize(PropDict props, Action<ServiceResult, PropDict> callback)
+        {
+            // Every value is fixed and the input props are ignored: -1 for both decode dimensions
+            // and IsExist true.
+            PropDict retProp = new PropDict();
+            retProp.Add<int>("DecodePixelHeight", -1);
+            retProp.Add<int>("DecodePixelWidth", -1);
+            retProp.Add<bool>("IsExist", true);
+            callback(ServiceResult.OK, retProp);
         }
 
-        public override void GetReducedResourceThumbnailImage(ThumbnailImageType type, string rscSetName, string rscName, int fromPage, int toPage, int reduce, InterpolationMode mode,
-            Action<ServiceResult, int, BitmapImage> completeCallback)
+        /// <summary>
+        /// GetMsgLog for only DE and GL.
+        /// </summary>
+        /// <param name="props">PropDict</param>
+        /// <param name="callback">callback</param>
+        public override void GetMsgLog(PropDict props, System.Action<ServiceResult, PropDict, System.IO.Stream> callback)
         {
-            // 処理定義のIDに置き換え
-            int id = 0;
-            if (type == ThumbnailImageType.Form)
-            {
-                id = (int)FormAttribute.FormDocumentPaper;
-            }
-            if (type == ThumbnailImageType.WaterMark)
-            {
-                id = (int)FormAttribute.FormWatermarkImage;
-            }
-
-            GetJobResThumbnailImage(id, rscSetName, rscName, fromPage, toPage, null, completeCallback);
-        }
-
-        public override void GetMsgLog(PropDict props, Action<ServiceResult, PropDict, System.IO.Stream> callback)
-        {
+            // Reports success with an empty dictionary and a null stream, so callers must handle a
+            // missing stream.
             callback(ServiceResult.OK, new PropDict(), null);
         }
 
-        public override void RemoveFiles(PropArray ary, Action<ServiceResult, PropDict> callback)
+        /// <summary>
+        /// ファイルを削除する
+        /// </summary>
+        /// <param name="ary"></param>
+        /// <param name="callback"></param>
+        public override void RemoveFiles(PropArray ary,
+            Action<ServiceResult, PropDict> callback)
         {
+            // Nothing is removed; the result dictionary is empty regardless of ary.
             callback(ServiceResult.OK, new PropDict());
         }
 
-        public override void ExportFiles(PropDict props, Action<TalviTec.PPSP.PrintService.ServiceResult, PropDict> callback)
+        /// <summary>
+        /// ファイルをエクスポートする
+        /// </summary>
+        /// <param name="props"></param>
+        /// <param name="callback"></param>
+        public override void ExportFiles(PropDict props, Action<ServiceResult, PropDict> callback)
         {
+            // Nothing is exported and props are ignored.
             callback(ServiceResult.OK, new PropDict());
         }
 
