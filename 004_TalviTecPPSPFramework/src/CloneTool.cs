@@ -1,36 +1,31 @@
-/*
- * Copies every public property value from one object to another of the same runtime type by
- * reflection.
- */
 using System;
 using System.Reflection;
 
 namespace TalviTec.PPSP.Framework
 {
+    /// <summary>
+    /// Copies every public property value from oldObj onto newObj by reflection. Nothing is copied
+    /// when both are equal or of different runtime types; a read-only property makes SetValue
+    /// throw.
+    /// </summary>
     public class CloneTool
     {
-        /// <summary>
-        /// This method clone the item values
-        /// </summary>
-        /// <param name="oldObj">Clone Source.</param>
-        /// <param name="newObj">Clone To.</param>
         public static void CloneEntityObject(object oldObj, object newObj)
         {
-            // Does nothing when the objects are equal or of different runtime types.
             if (oldObj.Equals(newObj))
             {
                 return;
             }
+
             if (oldObj.GetType() != newObj.GetType())
             {
                 return;
             }
-            PropertyInfo[] pInfo = oldObj.GetType().GetProperties();
-            foreach (PropertyInfo p in pInfo)
+
+            PropertyInfo[] PropertyInfos = oldObj.GetType().GetProperties();
+            foreach (PropertyInfo PropertyInfo in PropertyInfos)
             {
-                // Each value is written through the property's setter, so a property without a
-                // setter throws.
-                newObj.GetType().GetProperty(p.Name).SetValue(newObj, oldObj.GetType().GetProperty(p.Name).GetValue(oldObj, null), null);
+                newObj.GetType().GetProperty(PropertyInfo.Name).SetValue(newObj, oldObj.GetType().GetProperty(PropertyInfo.Name).GetValue(oldObj, null), null);
             }
         }
     }

@@ -1,60 +1,50 @@
+/*
+ * Finds, by reflection over every module of an assembly, the types whose base chain includes a
+ * constructed DialogFactory<,,>. The search is lazy and yields each type as enumeration reaches
+ * it.
+ */
 using System;
 using System.Collections.Generic;
-using System.Windows.Controls;
+
+using System.Windows;
+using TalviTec.PPSP.Controls;
+
+using System.Windows.Threading;
+
 using System.Reflection;
-
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Portability;
-using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ViewModels;
-
 
 namespace TalviTec.PPSP.Framework
 {
-    /// <summary>
-    /// Finds the types derived from the open generic DialogFactory with three type parameters, for
-    /// the dialog factories.
-    /// </summary>
     public class DialogFactoryUtil
     {
-        public static IEnumerable<System.Type> AllDialogFactoryTypes(Assembly asm)
+        private static bool IsGenericSubclassOf(Type type, Type generic)
         {
-            foreach (var module in asm.GetModules())
+            // Walks from the type itself up through its base types, stopping before object; the
+            // null check ends the walk for interfaces, whose BaseType is null. The open
+            // DialogFactory<,,> definition matches itself.
+            for (Type baseType = type; baseType != typeof(object) && baseType != null; baseType = baseType.BaseType)
             {
-                // GetTypes throws ReflectionTypeLoadException if any type in the module cannot
-                // load.
-                foreach (var type in module.GetTypes())
-                {
-                    if (IsGenericSubclassOf(type, typeof(DialogFactory<,,>)))
-                    {
-                        yield return type;
-                    }
-                }
+                if (baseType.IsGenericType && baseType.GetGenericTypeDefinition() == generic) return true;
             }
+            return false;
         }
 
         /// <summary>
-        /// Walks the base-type chain and matches the generic definition, so a type derived from a
-        /// closed DialogFactory&lt;A,B,C&gt; is found at any depth. A non-generic subclass matches
-        /// through its base class.
+        /// DialogFactoryの派生クラスのリストを返す
         /// </summary>
-        private static bool IsGenericSubclassOf(Type type, Type generic)
+        public static IEnumerable<Type> AllDialogFactoryTypes(Assembly asm)
         {
-            Type t = type;
-            // Interfaces have a null base type, so the null check ends their walk.
-            while (t != typeof(object) && t != null)
+            foreach (Module module in asm.GetModules())
             {
-                if (t.IsGenericType == true)
+                foreach (Type t in module.GetTypes())
                 {
-                    if (t.GetGenericTypeDefinition() == generic)
-                    {
-                        return true;
-                    }
+                    if (!IsGenericSubclassOf(t, typeof(DialogFactory<,,>))) continue;
+                    yield return t;
                 }
-                t = t.BaseType;
             }
-            return false;
         }
     }
 }

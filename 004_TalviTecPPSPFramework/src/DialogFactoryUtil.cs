@@ -1,50 +1,60 @@
-/*
- * Finds, by reflection over every module of an assembly, the types whose base chain includes a
- * constructed DialogFactory<,,>. The search is lazy and yields each type as enumeration reaches
- * it.
- */
 using System;
 using System.Collections.Generic;
-
-using System.Windows;
-using TalviTec.PPSP.Controls;
-
-using System.Windows.Threading;
-
+using System.Windows.Controls;
 using System.Reflection;
+
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Portability;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework.ViewModels;
+
 
 namespace TalviTec.PPSP.Framework
 {
+    /// <summary>
+    /// Finds the types derived from the open generic DialogFactory with three type parameters, for
+    /// the dialog factories.
+    /// </summary>
     public class DialogFactoryUtil
     {
-        private static bool IsGenericSubclassOf(Type type, Type generic)
+        public static IEnumerable<System.Type> AllDialogFactoryTypes(Assembly asm)
         {
-            // Walks from the type itself up through its base types, stopping before object; the
-            // null check ends the walk for interfaces, whose BaseType is null. The open
-            // DialogFactory<,,> definition matches itself.
-            for (Type baseType = type; baseType != typeof(object) && baseType != null; baseType = baseType.BaseType)
+            foreach (var module in asm.GetModules())
             {
-                if (baseType.IsGenericType && baseType.GetGenericTypeDefinition() == generic) return true;
+                // GetTypes throws ReflectionTypeLoadException if any type in the module cannot
+                // load.
+                foreach (var type in module.GetTypes())
+                {
+                    if (IsGenericSubclassOf(type, typeof(DialogFactory<,,>)))
+                    {
+                        yield return type;
+                    }
+                }
             }
-            return false;
         }
 
         /// <summary>
-        /// DialogFactoryの派生クラスのリストを返す
+        /// Walks the base-type chain and matches the generic definition, so a type derived from a
+        /// closed DialogFactory&lt;A,B,C&gt; is found at any depth. A non-generic subclass matches
+        /// through its base class.
         /// </summary>
-        public static IEnumerable<Type> AllDialogFactoryTypes(Assembly asm)
+        private static bool IsGenericSubclassOf(Type type, Type generic)
         {
-            foreach (Module module in asm.GetModules())
+            Type t = type;
+            // Interfaces have a null base type, so the null check ends their walk.
+            while (t != typeof(object) && t != null)
             {
-                foreach (Type t in module.GetTypes())
+                if (t.IsGenericType == true)
                 {
-                    if (!IsGenericSubclassOf(t, typeof(DialogFactory<,,>))) continue;
-                    yield return t;
+                    if (t.GetGenericTypeDefinition() == generic)
+                    {
+                        return true;
+                    }
                 }
+                t = t.BaseType;
             }
+            return false;
         }
     }
 }

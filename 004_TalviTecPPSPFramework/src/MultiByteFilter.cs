@@ -1,153 +1,155 @@
-/*
- * Rejects text added to a text box when any added character needs more than one byte in the chosen
- * encoding, but leaves text alone while an IME composition is in progress. Composition start sets
- * the IME flag; plain text input or an emptied composition clears it. TextChanged then checks the
- * first change, removes the added text, beeps, and posts the corrected text back through the
- * dispatcher. The rewrite raises TextChanged again, which the second flag swallows once.
- */
 using System;
 using System.Linq;
-using System.Text;
-using System.Windows.Controls;
 using System.Windows.Input;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Foundation;
 
-namespace TalviTec.PPSP.Framework {
-    /// <summary>
-    /// Class for checking multi-byte character input and stopping it before input
-    /// </summary>
-    public class MultiByteFilter {
-        /// <summary>
-        /// Both flags belong to the filter, so all text boxes registered with one filter share
-        /// them.
-        /// </summary>
-        private bool _isImeInput;
-        private bool _isTextChanged;
-        /// <summary>
-        /// Defaults to UTF-8, also when the named charset is unknown and GetEncoding throws.
-        /// </summary>
-        private Encoding _encoding;
-        private readonly LastTextTracker _lastTexts = new LastTextTracker();
+namespace TalviTec.PPSP.Framework
+{
+  /// <summary>
+  /// Rejects typed or pasted characters that take more than one byte in the chosen encoding. Text
+  /// being composed by an IME is left alone.
+  /// </summary>
+  public class MultiByteFilter
+  {
+    private Boolean _isImeInput = false;
+    private Boolean _isTextChanged = false;
+    private System.Text.Encoding _encoding;
+    private readonly LastTextTracker _lastTexts = new LastTextTracker();
 
-        public MultiByteFilter()
-            : this("utf-8") {
-        }
-
-        public MultiByteFilter(string charSet) {
-            try {
-                _encoding = Encoding.GetEncoding(charSet);
-            }
-            catch (Exception) {
-                _encoding = Encoding.GetEncoding("utf-8");
-            }
-        }
-
-        /// <summary>
-        /// Set text changed event hander for TextBox.
-        /// Use ONLY when using multi-byte character check.
-        /// </summary>
-        public void AddTextChangedEventHander(TalviTec.PPSP.Controls.TextBox t) {
-            if (null == t) { return; }
-            _lastTexts.Swap(t);
-            // Composition events are tracked through TextCompositionManager, separately from
-            // TextChanged, to know when an IME is composing.
-            TextCompositionManager.AddPreviewTextInputHandler(t, OnPreviewTextInput);
-            TextCompositionManager.AddPreviewTextInputStartHandler(t, OnPreviewTextInputStart);
-            TextCompositionManager.AddPreviewTextInputUpdateHandler(t, OnPreviewTextInputUpdate);
-            t.TextChanged += new TextChangedEventHandler(OnTextChanged);
-        }
-        private void OnTextChanged(object sender, TextChangedEventArgs e) {
-            string previousTxt = _lastTexts.Swap(sender as TalviTec.PPSP.Controls.TextBox);
-
-            if (_isImeInput) {
-                // ignore if it is Input Method Editor
-                return;
-            }
-
-            if (_isTextChanged) {
-                _isTextChanged = false;
-                return;
-            }
-            var t = sender as TalviTec.PPSP.Controls.TextBox;
-            TextChange c; int cLength; string inputString, resultString;
-            try {
-                string currentTxt = t.Text;
-                // Only the first change is examined. Deletions have AddedLength 0, give an empty
-                // string and pass.
-                c = e.Changes.ElementAt<TextChange>(0);
-                cLength = c.AddedLength;
-                int cOffset = c.Offset;
-
-                // Example: typing one character into "ab" at offset 1; if it is rejected, the text
-                // returns to "ab" with the caret at 1.
-                inputString = currentTxt.Substring(cOffset, cLength);
-                // Undoing an insertion that replaced a selection brings the selection back.
-                resultString = LastTextTracker.RestoreSelection(currentTxt.Remove(cOffset, cLength), previousTxt, cOffset, c.RemovedLength);
-
-                if (HasProhibitedChar(inputString)) {
-                    currentTxt = resultString;
-                    Console.Beep();
-                }
-                else {
-                    return;
-                }
-                // Deferred with BeginInvoke so the text is not reassigned inside its own
-                // TextChanged handler. The flag is set just before an assignment that changes the
-                // text, so the resulting event is skipped.
-                t.Dispatcher.BeginInvoke(new Action(() => {
-                    _isTextChanged = t.Text != currentTxt;
-                    t.Text = currentTxt;
-                    t.CaretIndex = cOffset;
-                }));
-            }
-            catch (Exception) {
-            }
-        }
-
-        /// <summary>
-        /// check input string if it is included prohibited character(a multi-byte character)
-        /// </summary>
-        private bool HasProhibitedChar(string addedTxt) {
-
-            // Each character is measured on its own. In UTF-8 "a" counts 1 byte and "é" counts 2,
-            // so a paste of "aé" is rejected as a whole.
-            if (1 == addedTxt.Length) {
-                // when a single character is input
-                if (1 < _encoding.GetByteCount(addedTxt)) {
-                    // multi-byte character
-                    return true;
-                }
-                return false;
-            }
-            else if (1 < addedTxt.Length) {
-                // including pasting string
-                for (int index = 0; index < addedTxt.Length; index++) {
-                    if (1 < _encoding.GetByteCount(addedTxt.Substring(index, 1))) {
-                        // multi-byte character
-                        return true;
-                    }
-                }
-                return false;
-            }
-            return false;
-        }
-
-        private void OnPreviewTextInput(object sender, TextCompositionEventArgs e) {
-            // set a flag to indicate that the text is not input from IME
-            _isImeInput = false;
-        }
-        private void OnPreviewTextInputStart(object sender, TextCompositionEventArgs e) {
-            // set a flag to determine whether the text is input from IME or not
-            _isImeInput = true;
-        }
-        private void OnPreviewTextInputUpdate(object sender, TextCompositionEventArgs e) {
-            // When composing is complete for Codes Japanese symbols IME 
-            // or the input string is deleted, change Flag
-            if (0 == e.TextComposition.CompositionText.Length) {
-                // set to text input mode after string has been changed fixed
-                _isImeInput = false;
-            }
-        }
+    public MultiByteFilter():this("utf-8")
+    {
     }
+    /// <summary>
+    /// An unknown charset falls back to utf-8, where any non-ASCII character counts as multibyte.
+    /// </summary>
+    public MultiByteFilter(string charSet)
+    {
+      try
+      {
+        _encoding = System.Text.Encoding.GetEncoding(charSet);
+      }
+      catch (Exception)
+      {
+        _encoding = System.Text.Encoding.GetEncoding("utf-8");
+      }
+    }
+
+    public void AddTextChangedEventHander (TalviTec.PPSP.Controls.TextBox t)
+    {
+      // A null box is ignored. Registering the same box twice attaches every handler twice.
+      if (t == null )
+      {
+        return;
+      }
+      _lastTexts.Swap(t);
+
+      TextCompositionManager.AddPreviewTextInputHandler(t, new TextCompositionEventHandler(OnPreviewTextInput));
+      TextCompositionManager.AddPreviewTextInputStartHandler(t, new TextCompositionEventHandler(OnPreviewTextInputStart));
+      TextCompositionManager.AddPreviewTextInputUpdateHandler(t, new TextCompositionEventHandler(OnPreviewTextInputUpdate));
+      (t as TextBoxBase).TextChanged += new TextChangedEventHandler(OnTextChanged);
+
+    }
+
+    private void OnTextChanged(object sender, TextChangedEventArgs e)
+    {
+      String previousTxt = _lastTexts.Swap(sender as TalviTec.PPSP.Controls.TextBox);
+      if (_isImeInput)
+      {
+        return;
+      }
+      // This swallows the TextChanged raised by the filter's own reset of Text.
+      if (_isTextChanged)
+      {
+        _isTextChanged = false;
+        return;
+      }
+      TalviTec.PPSP.Controls.TextBox t = sender as TalviTec.PPSP.Controls.TextBox;
+
+      try
+      {
+        String currentTxt = t.Text;
+        // Only the first change is checked. For "aé" pasted at offset 3, text 3..4 is cut out and
+        // the caret returns to 3. Any exception here is swallowed.
+        TextChange tc = e.Changes.ElementAt(0);
+        int addedLength =  tc.AddedLength;
+        int offset = tc.Offset;
+        String addedTxt = currentTxt.Substring(offset, addedLength);
+        // Undoing an insertion that replaced a selection brings the selection back.
+        String txtUndoAdded = LastTextTracker.RestoreSelection(currentTxt.Remove(offset, addedLength), previousTxt, offset, tc.RemovedLength);
+ 
+        if (HasProhibitedChar(addedTxt))
+        {
+          currentTxt = txtUndoAdded;
+          System.Console.Beep();
+        }
+        else
+        {
+          return;
+        }
+        // Deferred so the box is rewritten after the current change event finishes. The flag is
+        // set just before, when the text differs, so the resulting TextChanged is skipped.
+        t.Dispatcher.BeginInvoke((Action)(() =>
+                                            {
+                                              this._isTextChanged = t.Text != currentTxt;
+                                              t.Text = currentTxt;
+                                              t.CaretIndex = offset;
+                                            } ));
+      }
+      catch(Exception)
+      {
+      }
+    }
+
+    /// <summary>
+    /// Each added character is measured alone. In utf-8 "a" is one byte and "é" is two, so "é" is
+    /// prohibited. A deletion adds nothing and returns false.
+    /// </summary>
+    private Boolean HasProhibitedChar(string addedTxt)
+    {
+      if (1 == addedTxt.Length)//ASCII code checking
+      {// this wll not work if input two bytes char from ime
+        if (1 < _encoding.GetByteCount(addedTxt))
+        {
+          return true;
+        }
+        return false;
+      }
+      else if (1 < addedTxt.Length) //CrtlV / CtrlC
+      {
+        for (int i = 0; i < addedTxt.Length; i++)
+        {
+          if (1 < _encoding.GetByteCount(addedTxt.Substring(i, 1)))
+          {
+            return true;
+          }
+        }
+        return false;
+      }
+      return false;
+    }
+
+    void OnPreviewTextInput(object sender, TextCompositionEventArgs e)
+    {
+      _isImeInput = false;
+    }
+
+    void OnPreviewTextInputStart(object sender, TextCompositionEventArgs e)
+    {
+      _isImeInput = true;
+    }
+
+    /// <summary>
+    /// An update with an empty composition means IME input ended and plain text input continues.
+    /// </summary>
+    void OnPreviewTextInputUpdate(object sender, TextCompositionEventArgs e)
+    {
+      if (e.TextComposition.CompositionText.Length == 0)
+      {
+        //when user input nothing, CompositionReplaceAction will be occured. so we can detect "IME-input mode" finished and "Text input-mode continuing"
+        _isImeInput = false;
+      }
+    }
+  }
 }

@@ -1,57 +1,43 @@
-/*
- * Collects validation failures for user-entered form values and reports them together. Each
- * Validate method checks one rule; on failure it appends a message to a shared StringBuilder,
- * raises the error count and returns false. Callers run any number of checks and then call
- * ShowResult, which shows one warning dialog with all messages when the count is non-zero.
- * Messages are resource keys looked up in ValidationStrings, except in ValidatePageRange. The
- * page-range methods share CompareStrSize, which compares digit strings numerically after
- * stripping leading zeros.
- */
-using System;
-using System.Linq;
-using System.Text;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Framework;
+using System;
+using System.Text;
 using System.Text.RegularExpressions;
 
 namespace TalviTec.PPSP.Framework
 {
     /// <summary>
-    /// The property validator class.
+    /// Errors pile up in one text block and in Count across every check on the instance; nothing
+    /// here clears them.
     /// </summary>
     public class PropertyValidator
     {
-        /// <summary>
-        /// The text and the count only grow, through the Add methods and ValidatePageRange. Nothing
-        /// here clears the text, and the Count setter changes the count without touching the text.
-        /// </summary>
-        private System.Text.StringBuilder _errStr = new System.Text.StringBuilder("");
-        private int _errCnt = 0;
+        private StringBuilder _errStr = new StringBuilder("");
+        private int _errCnt;
 
-        protected System.Text.StringBuilder ErrorString
+        #region プロパティ
+
+        protected StringBuilder ErrorString
         {
-            get { return this._errStr; }
-            set { this._errStr = value; }
+            get { return _errStr; }
+            set { _errStr = value; }
         }
-
         public int Count
         {
-            get
-            {
-                return this._errCnt;
-            }
-            set
-            {
-                this._errCnt = value;
-            }
+            get { return _errCnt; }
+            set { _errCnt = value; }
         }
+        #endregion
+
+        #region  エラー発生時の動作用メソッド
 
         /// <summary>
-        /// Returns Error and shows the dialog when at least one check has failed since the count
-        /// was last set; otherwise it returns OK and shows no dialog.
+        /// 処理結果、指示に従ってビューに表示用dialogを起動。
         /// </summary>
+        /// <returns></returns>
         public ValidationResult ShowResult()
         {
+            // The dialog opens only when at least one error was counted.
             if (Count != 0)
             {
                 ShowErrorMessages();
@@ -60,75 +46,105 @@ namespace TalviTec.PPSP.Framework
             return ValidationResult.OK;
         }
 
+        /// <summary>
+        /// ビューに表示用、AsyncMessage.ShowWarningMessag.Index=1のwarning表示用メッセージ
+        /// </summary>
         public void ShowErrorMessages()
         {
-            // All collected messages go in as one argument of the dialog_resolve_errors message,
-            // one message per line.
-            AsyncMessage.ShowWarningMessage(null, 1, "dialog_resolve_errors", new object[] { this._errStr.ToString() }); 
+            AsyncMessage.ShowWarningMessage(null, 1, "dialog_resolve_errors", _errStr.ToString());
         }
+
+        #endregion
+
+        #region エラー発生時のエラーリスト作成メソッド
 
         public virtual void AddErrorString(string err)
         {
-            // err is a resource key, not display text; the looked-up text is appended with a line
-            // break.
-            this._errStr.AppendLine(ValidationStrings.ResourceManager.GetString(err));
-            this._errCnt++;
+            // err is a ValidationStrings resource key. With a missing key GetString returns null
+            // and only a line break is appended, while the formatting overloads throw.
+            _errStr.AppendLine(ValidationStrings.ResourceManager.GetString(err));
+            _errCnt++;
         }
 
         public virtual void AddErrorString(string err, object arg0)
         {
-            // The looked-up text is used as a format string, with arg0 filling its first
-            // placeholder.
-            this._errStr.AppendLine(String.Format(ValidationStrings.ResourceManager.GetString(err), arg0));
-            this._errCnt++;
+            _errStr.AppendLine(String.Format(ValidationStrings.ResourceManager.GetString(err), arg0));
+            _errCnt++;
         }
 
+        public virtual void AddErrorString(string err, object arg0, object arg1)
+        {
+            _errStr.AppendLine(String.Format(ValidationStrings.ResourceManager.GetString(err), arg0,  arg1));
+            _errCnt++;
+        }
+
+        #endregion
+
+        #region 個別チェック用メソッド
+
         /// <summary>
-        /// Validate mandatory.
+        /// 未入力チェック
         /// </summary>
-        /// <param name="str">Check string.</param>
-        /// <param name="msg">The error message.</param>
-        /// <returns>Check the results.</returns>
+        /// <param name="str">チェック対象文字列</param>
+        /// <param name="msg">エラー時メッセージ</param>
+        /// <returns></returns>
         public bool ValidateMandatory(string str, string msg)
         {
+            // Null and empty fail; a string of spaces passes, which ValidateWhiteSpace catches.
             if (String.IsNullOrEmpty(str))
             {
-                this.AddErrorString(msg);
-                return false;
-            }
-            return true;
-        }
-        /// <summary>
-        /// Validate mandatory.
-        /// </summary>
-        /// <param name="str">Check string.</param>
-        /// <param name="msg">The error message.</param>
-        /// <returns>Check the results.</returns>
-        public bool ValidateMandatory(string str, string msg,object arg0)
-        {
-            if (String.IsNullOrEmpty(str))
-            {
-                this.AddErrorString(msg, arg0);
+                AddErrorString(msg);
                 return false;
             }
             return true;
         }
 
         /// <summary>
-        /// Validate range.
+        /// 未入力チェック
         /// </summary>
-        /// <param name="num">Check number.</param>
-        /// <param name="min">The minimum value.</param>
-        /// <param name="max">The maximum value.</param>
-        /// <param name="msg">The error message.</param>
-        /// <returns>Check the results.</returns>
+        /// <param name="str">チェック対象文字列</param>
+        /// <param name="msg">エラー時メッセージ</param>
+        /// <returns></returns>
+        public bool ValidateMandatory(string str, string msg, object arg0)
+        {
+            if (String.IsNullOrEmpty(str))
+            {
+                AddErrorString(msg, arg0);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 未入力(空白文字列)チェック
+        /// </summary>
+        /// <param name="str">チェック対象文字列</param>
+        /// <param name="msg">エラー時メッセージ</param>
+        /// <returns></returns>
+        public bool ValidateWhiteSpace(string str, string msg)
+        {
+            if (String.IsNullOrWhiteSpace(str))
+            {
+                AddErrorString(msg);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 数値判定チェック
+        /// </summary>
+        /// <param name="num">チェック対象数値</param>
+        /// <param name="min">最小値</param>
+        /// <param name="max">最大値</param>
+        /// <param name="msg">エラー時のメッセージ</param>
+        /// <returns></returns>
         public bool ValidateRange(int num, int min, int max, string msg)
         {
-            // Both bounds are inclusive: with min 1 and max 99, the values 1 and 99 pass while 0
-            // and 100 fail.
+            // Both bounds are inclusive.
             if (num > max || num < min)
             {
-                this.AddErrorString(msg);
+                AddErrorString(msg);
                 return false;
             }
             return true;
@@ -136,9 +152,10 @@ namespace TalviTec.PPSP.Framework
 
         public bool ValidateRange(double num, double min, double max, string msg)
         {
+            // A NaN num passes, since both comparisons are false.
             if (num > max || num < min)
             {
-                this.AddErrorString(msg);
+                AddErrorString(msg);
                 return false;
             }
             return true;
@@ -146,23 +163,30 @@ namespace TalviTec.PPSP.Framework
 
         public bool ValidateRange(DateTime time, string min, string max, string msg)
         {
-            // min and max are parsed by DateTime.Parse with the current culture on every call.
-            // time is converted to local time before comparing, so a UTC value is judged by local
-            // clock time. Both bounds are inclusive.
+            // The bounds are parsed with DateTime.Parse in the current culture and compared with
+            // local time. ToLocalTime treats an Unspecified time as UTC, and an unparseable bound
+            // throws.
             if (time.ToLocalTime() > DateTime.Parse(max) || time.ToLocalTime() < DateTime.Parse(min))
             {
-                this.AddErrorString(msg);
+                AddErrorString(msg);
                 return false;
             }
             return true;
         }
 
-
+        /// <summary>
+        /// 文字列長チェック
+        /// </summary>
+        /// <param name="str">チェック対象文字列</param>
+        /// <param name="max">最大文字数</param>
+        /// <param name="msg">エラー時メッセージ</param>
+        /// <returns></returns>
         public bool ValidateStringLength(string str, int max, string msg)
         {
+            // Length counts UTF-16 code units, so a surrogate pair counts as 2; a null str throws.
             if (str.Length > max)
             {
-                this.AddErrorString(msg);
+                AddErrorString(msg);
                 return false;
             }
             return true;
@@ -172,197 +196,28 @@ namespace TalviTec.PPSP.Framework
         {
             if (str.Length > max || str.Length < min)
             {
-                this.AddErrorString(msg);
+                AddErrorString(msg);
                 return false;
             }
             return true;
         }
 
         /// <summary>
-        /// Validate Byte Count.
+        /// バイト数チェック
         /// </summary>
-        /// <param name="str">The check string.</param>
-        /// <param name="max">The maximum value.</param>
-        /// <param name="msg">The error message.</param>
-        /// <returns>Check the results.</returns>
+        /// <param name="str">チェック対象文字列</param>
+        /// <param name="max">最大バイト数</param>
+        /// <param name="msg">エラー時メッセージ</param>
+        /// <returns></returns>
         public bool ValidateByteCount(string str, int max, string msg)
         {
-            // Counts bytes in Shift_JIS rather than characters. With max 10, ten ASCII letters
-            // pass, but six full-width Japanese characters at two bytes each fail.
-            System.Text.Encoding ec = System.Text.Encoding.GetEncoding("shift_jis");
-            int i = ec.GetByteCount(str);
-            Console.WriteLine(i);
-            if (i > max)
-            {
-                this.AddErrorString(msg);
-                return false;
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// Validate prohibit Characters.
-        /// </summary>
-        /// <param name="str">The check string.</param>
-        /// <param name="prohibits">The prohibited characters.</param>
-        /// <param name="msg">The error message.</param>
-        /// <returns>Check the results.</returns>
-        public bool ValidateProhibitCharacters(string str, string prohibits, string msg)
-        {
-            string[] words;
-            char[] ft = prohibits.ToCharArray();
-            // Splitting on the prohibited characters gives more than one piece exactly when at
-            // least one of them occurs; for example "a/b" with prohibits "/" gives two pieces and
-            // fails. With an empty prohibits the separator array is empty, and Split then splits
-            // on white space, so any white space fails.
-            words = str.Split(ft);
-            if (words.Length != 1)
-            {
-                this.AddErrorString(msg);
-                return false;
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// Validate usable Characters.
-        /// </summary>
-        /// <param name="str">The check string.</param>
-        /// <param name="usables">The usable characters.</param>
-        /// <param name="msg">The error message.</param>
-        /// <returns>Check the results.</returns>
-        public bool ValidateUsableCharacters(string str, string usables, string msg)
-        {
-            // An empty usables list or an empty string passes; otherwise the first character not
-            // found in usables fails the check.
-            if (usables.Length > 0 && str.Length > 0) // [Warning]value usable is allow to empty.
-            {
-                for (int i = 0; i < str.Length; i++)
-                {
-                    if (usables.IndexOf(str[i]) < 0)
-                    {
-                        this.AddErrorString(msg);
-                        return false;
-                    }
-                }
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// Validates the multi-byte character.
-        /// </summary>
-        /// <param name="str">The check string.</param>
-        /// <param name="msg">The error message.</param>
-        /// <returns>Check the results.</returns>
-        public bool ValidateMultiByteChar(string str, string msg)
-        {
-            if (str.Length < 1)
-            {
-                return true;
-            }
-            for (int i = 0; i < str.Length; i++)
-            {
-                // Each UTF-16 unit is encoded alone, so any character outside ASCII needs more
-                // than one UTF-8 byte and fails; for example "abé" fails at é, which takes two
-                // bytes.
-                System.Text.Encoding enc = System.Text.Encoding.GetEncoding("utf-8");
-                string str1 = str.Substring(i, 1);
-                if (enc.GetByteCount(str1) > 1)
-                {
-                    this.AddErrorString(msg);
-                    return false;
-                }
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// Validates the PageRangeFormat.
-        /// </summary>
-        /// <param name="str">The check string.</param>
-        /// <param name="msg">The error message.</param>
-        /// <returns>Check the results.</returns>
-        public bool ValidatePageRangeFormat(string str, string msg)
-        {
-            // Accepts only digits, hyphens and commas, with comma-separated items that are a page
-            // or a from-to range, and empty input passes. For "1-3,5" no error pattern matches,
-            // the range 1-3 is in order and no number has a leading zero, so it passes. "5-3"
-            // fails because CompareStrSize finds 5 above 3, "1," fails on the trailing comma, "0"
-            // fails as a lone zero, and "1,02" fails on the leading zero.
-            Regex regexCSVError = new Regex(",,|--|,-,|,0,|^0,|^0-|,0-|-0,|([0-9]+-[0-9]+-)|(-[0-9]+-[0-9]+)");
-            Regex regexMatch = new Regex(@"^[0-9-,]*$");
-            Regex regexStart = new Regex("^,");
-            Regex regexOpposite = new Regex("([0-9]+-[0-9]+)");
-            Regex regexNumber = new Regex("[0-9]+");
-            Regex regexOppositeNumber = new Regex(",-|-,|-0|,0");
-            Regex regexOpposite0 = new Regex("^-|^0");
-            Regex regexOpposite3 = new Regex("^0+[0-9]");
-
-            bool bCSVError = regexCSVError.IsMatch(str);
-            bool bMatch = regexMatch.IsMatch(str);
-            bool bStart = regexStart.IsMatch(str);
-            bool bOpposite = false;
-            MatchCollection matchs = regexOpposite.Matches(str);
-            if (0 < matchs.Count)
-            {
-                for (int i = 0; i < matchs.Count; i++)
-                {
-                    string strTemp = matchs[i].Value;
-                    MatchCollection matchsTemp = regexNumber.Matches(strTemp);
-
-                    bOpposite = CompareStrSize(matchsTemp[0].ToString(), matchsTemp[1].ToString());
-                    if (bOpposite)
-                        break;
-                }
-            }
-            //number-number
-            matchs = regexOppositeNumber.Matches(str);
-            if (0 < matchs.Count)
-            {
-                for (int i = 0; i < matchs.Count; i++)
-                {
-                    // A separator next to another separator or a zero is rejected here only at the
-                    // very start or as the last two characters. For example "3,0" fails because
-                    // ",0" sits at index 1, which is the length minus 2.
-                    if (matchs[i].Index.ToString() == "0" || str.Length - 2 == matchs[i].Index)
-                        bOpposite = true;
-                    if (bOpposite)
-                        break;
-                }
-            }
-            //"-"
-            matchs = regexOpposite0.Matches(str);
-            // A lone "-" or "0" fails here; longer strings starting with these are judged by the
-            // other checks, so an open range such as "-5" can pass.
-            if (0 < matchs.Count)
-            {
-                if (str.Length == 1)
-                    bOpposite = true;
-            }
-            if (str.Length > 0 && str.Substring(str.Length - 1, 1) == ",")
-            {
-                bOpposite = true;
-            }
-
-            uint iTemp = 0;
-            // A plain number is tested whole for leading zeros; otherwise each digit run is
-            // tested, so both "007" and "1-05" fail.
-            if (uint.TryParse(str, out iTemp))
-            {
-                if (regexOpposite3.IsMatch(str))
-                    bOpposite = true;
-            }
-            else
-            {
-                MatchCollection matchsValue = regexNumber.Matches(str);
-                for (int i = 0; i < matchsValue.Count; i++)
-                {
-                    if (regexOpposite3.IsMatch(matchsValue[i].Value))
-                        bOpposite = true;
-                }
-            }
-            if (bCSVError || !bMatch || bOpposite || bStart)
+            // Counts bytes in the server's ANSI code page, not characters; with code page 932 a
+            // kana counts as 2 bytes.
+            System.Text.Encoding enc = SystemConfiguration.Current.ServerEncoding;
+            int bytecnt = enc.GetByteCount(str);
+            //サーバーの文字コードエンコードでバイト数を取得
+            System.Console.WriteLine(bytecnt);
+            if (bytecnt > max)
             {
                 AddErrorString(msg);
                 return false;
@@ -370,71 +225,218 @@ namespace TalviTec.PPSP.Framework
             return true;
         }
 
+        /// <summary>
+        /// 禁止文字チェック
+        /// </summary>
+        /// <param name="str">チェック対象文字列</param>
+        /// <param name="prohibits">禁止文字</param>
+        /// <param name="msg">エラー時メッセージ</param>
+        /// <returns></returns>
+        public bool ValidateProhibitCharacters(string str, string prohibits, string msg)
+        {
+            string[] _Strings;
+            // Each prohibited character splits the string, so any occurrence gives more than one
+            // part: "a/b" with "/" gives two. An empty prohibits string makes Split cut at white
+            // space instead, so spaces then fail.
+            char[] chaDelims = prohibits.ToCharArray();
+            _Strings = str.Split(chaDelims);
+            if (_Strings.Length != 1 )
+            {
+                AddErrorString(msg);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 使用可能文字チェック
+        /// </summary>
+        /// <param name="str">チェック対象文字列</param>
+        /// <param name="usables">使用可能文字</param>
+        /// <param name="msg">エラー時メッセージ</param>
+        /// <returns></returns>
+        public bool ValidateUsableCharacters(string str, string usables, string msg)
+        {
+            // An empty usables list or empty input passes. The first character not in usables ends
+            // the scan.
+            if (usables.Length > 0 && str.Length > 0)
+            {
+                for (int ci = 0; ci < str.Length; ci++)
+                {
+                    if (usables.IndexOf(str[ci]) < 0)
+                    {
+                        AddErrorString(msg);
+                        return false;
+                    }
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// UTF8のマルチバイト１文字入力チェック
+        /// </summary>
+        /// <param name="str">チェック対象文字列</param>
+        /// <param name="msg">エラー時メッセージ</param>
+        /// <returns></returns>
+        public bool ValidateMultiByteChar(string str, string msg)
+        {
+            // Every character must encode to a single UTF-8 byte, so only U+0000 to U+007F pass.
+            // An empty string passes.
+            if (1 <= str.Length)
+            {
+                for (int index = 0; index < str.Length; index++)
+                {
+                    System.Text.Encoding sjisEnc = System.Text.Encoding.GetEncoding("utf-8");
+                    string temp = str.Substring(index, 1);
+                    if (1 < sjisEnc.GetByteCount(temp))
+                    {
+                        AddErrorString(msg);
+                        return false;
+                    }
+                }
+            }
+            return true;
+        }
+        #endregion
+
+        #region ページ範囲専用チェックメソッド
+
+        /// <summary>
+        /// Accepts comma-separated pages and ascending ranges such as "1-3,5" or "3-3". Rejects a
+        /// leading 0 or comma, doubled separators, a zero after a separator, chained ranges like
+        /// "1-3-5", a descending range like "5-3", a trailing comma, and any character other than
+        /// digits, '-' and ','. An empty string passes.
+        /// </summary>
+        public bool ValidatePageRangeFormat(string str, string msg)
+        {
+            var start = new Regex(@"^0|^,");
+            var blank = new Regex(@",,|--|,-,|,0|-0|-[0-9]*-");
+            var continum = new Regex(@",-|-,");
+            var range = new Regex(@"([0-9]+-[0-9]+)");
+            var page = new Regex(@"[0-9]+");
+            var useful = new Regex(@"^[0-9-,]*$");
+
+            var NGflag1 = start.IsMatch(str);
+            var NGflag2 = blank.IsMatch(str);
+            var NGflag4 = useful.IsMatch(str);
+            var NGflag3 = false;
+
+            var mc = range.Matches(str);
+            if (0 < mc.Count)
+            {
+                for (int i = 0; i < mc.Count; i++)
+                {
+                    String strB = mc[i].Value;
+                    MatchCollection mcB = page.Matches(strB);
+                    if (CompareStrSize(mcB[0].ToString(), mcB[1].ToString()))
+                    {
+                        NGflag3 = true;
+                        break;
+                    }
+                }
+            }
+
+            // Only a ",-" or "-," in the last two characters is rejected here. Each match is two
+            // characters long, so taking the last two characters stays in range.
+            mc = continum.Matches(str);
+            if (0 < mc.Count)
+            {
+                for (int i = 0; i < mc.Count; i++)
+                {
+                    if ((mc.Count == 1 && (str.Substring(str.Length - 2, 2) == ",-" || str.Substring(str.Length - 2, 2) == ",-")) || str.Length - 2 == mc[i].Index)
+                    {
+                        NGflag3 = true;
+                        break;
+                    }
+                }
+            }
+
+            if(0<str.Length)
+            {
+                if(str.Substring(str.Length - 1, 1) == "," ||  (1==str.Length && str.Substring(str.Length - 1, 1) == "-") )
+                {
+                    NGflag3 = true;
+                }
+            }
+
+            // NGflag4 holds the allowed-character match, so the check fails when it is false,
+            // while the other flags fail when true.
+            if (NGflag1 || NGflag2 || !NGflag4 || NGflag3)
+            {
+                AddErrorString(msg);
+                return false;
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// True only when strA is numerically greater than strB. Leading zeros are ignored, so
+        /// "012" against "9" compares 12 with 9 and returns true; equal values return false.
+        /// Callers pass only digit runs, which are compared digit by digit.
+        /// </summary>
         private bool CompareStrSize(string strA, string strB)
         {
-            // Strips leading zeros, then compares numerically and returns true only when strA is
-            // greater. A longer digit string is larger, and equal lengths are settled by the whole
-            // value at the first index, so "012" against "9" compares 12 with 9 and returns true.
-            // "0" strips to empty and is never greater than anything.
-            string strAValue = strA.TrimStart(new[] { '0' });
-            string strBValue = strB.TrimStart(new[] { '0' });
+            var a = strA.TrimStart('0');
+            var b = strB.TrimStart('0');
 
-            if (strAValue.Length > strBValue.Length)
+            if (a.Length > b.Length)
             {
                 return true;
             }
-            else if (strAValue.Length == strBValue.Length)
+
+            if (a.Length == b.Length)
             {
-                for (int i = 0; i < strAValue.Length; i++)
+                for(int i = 0; i<a.Length;i++)
                 {
-                    if (string.CompareOrdinal(strAValue.Substring(i), strBValue.Substring(i)) > 0)
+                    if (a[i] > b[i])
                     {
                         return true;
                     }
-                    else if (string.CompareOrdinal(strAValue.Substring(i), strBValue.Substring(i)) < 0)
+                    else if (a[i] < b[i])
                     {
                         return false;
                     }
                 }
                 return false;
             }
-            else
-            {
-                return false;
-            }
 
+            return false;
         }
 
         /// <summary>
-        /// Validates the PageRange.
+        /// Fails when any digit run in str is greater than max; a page equal to max passes.
         /// </summary>
-        /// <param name="str">The check string.</param>
-        /// <param name="msg">The error message.</param>
-        /// <returns>Check the results.</returns>
         public bool ValidatePageRange(string str, int max, string msg)
         {
-            // Every digit run in str is compared with max, so with max 10 the input "1-12" fails
-            // on 12 while "3,10" passes. Unlike the Add methods, msg is appended as given and is
-            // not looked up as a resource key.
-            Regex regexNumber = new Regex("[0-9]+");
-            bool bOpposite = false;
-            MatchCollection matchsValue = regexNumber.Matches(str);
-            if (0 < matchsValue.Count)
+            var page = new Regex(@"[0-9]+");
+
+            var NGFlg = false;
+
+            var mc = page.Matches(str);
+            if (0 < mc.Count)
             {
-                for (int i = 0; i < matchsValue.Count; i++)
+                for (int i = 0; i < mc.Count; i++)
                 {
-                    bOpposite = CompareStrSize(matchsValue[i].ToString(), max.ToString());
-                    if (bOpposite)
+                    if (CompareStrSize(mc[i].ToString(), max.ToString()))
+                    {
+                        NGFlg = true;
                         break;
+                    }
                 }
             }
-            if (bOpposite)
+            if (NGFlg)
             {
-                this._errStr.AppendLine(msg);
-                this._errCnt++;
+                // Unlike AddErrorString, msg is appended as literal text and not looked up as a
+                // resource key, and the virtual AddErrorString overloads are bypassed.
+                _errStr.AppendLine(msg);
+                _errCnt++;
                 return false;
             }
+
             return true;
         }
+        #endregion
     }
 }

@@ -1,86 +1,110 @@
-using System;
-using System.Collections.ObjectModel;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.PrintService;
+/*
+ * Keeps a process-wide observable list of resource-set names. Initialize fills it from the
+ * server's resource-set array, and Add, Update and Delete apply single changes so bound views
+ * follow. Initialize must run first, since Items is null until then and the other methods would
+ * throw. Each item holds only its name, which changes only through Update.
+ */
 using System.Collections.Generic;
+using TalviTec.PPSP.PrintService;
+using System.Collections.ObjectModel;
 
 namespace TalviTec.PPSP.Framework.Job
 {
     /// <summary>
-    /// Static list of job resource set names. The private constructor means instances come only
-    /// from these methods.
+    /// リソースセットエリア情報
     /// </summary>
     public class ResourceInfo
     {
-        private ResourceInfo() { }
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        private ResourceInfo() {}
 
+        /// <summary>
+        /// リソースセット名
+        /// </summary>
         public static ObservableCollection<ResourceInfo> Items { get; private set; }
 
         /// <summary>
-        /// Each call replaces Items with a new collection, so anything bound to the previous
-        /// collection sees no further changes. resourceSets must not be null.
+        /// 初期化
         /// </summary>
         public static void Initialize(PropArray resourceSets)
         {
-            int size = resourceSets.Length;
-            ResourceInfo.Items = new ObservableCollection<ResourceInfo>();
-
-            for (int i = 0; i < size; i++)
+            // Each array element must be a PropDict with a "JobRecSetName" entry. A new collection
+            // instance replaces the old one, so anything still holding the previous collection
+            // keeps the old list.
+            int count = resourceSets.Length;
+            Items = new ObservableCollection<ResourceInfo>();
+            
+            for (int i = 0; i < count; i++)
             {
-                PropDict resourceRecord = (PropDict)resourceSets.item[i];
+                PropDict propDict = (PropDict)((object[])resourceSets.item)[i];
+                
+                ResourceInfo instance = new ResourceInfo();
+                Items.Add(instance);                
 
-                ResourceInfo info = new ResourceInfo();
-                ResourceInfo.Items.Add(info);
-
-                info.Name = resourceRecord.Get<string>("JobRecSetName");
-            }
+                instance.Name = propDict.Get<string>("JobRecSetName");                
+            }            
         }
 
         /// <summary>
-        /// Initialize must have run first. Duplicate names are not checked.
+        /// 新規追加する
         /// </summary>
         public static void Add(string resourceSetName)
         {
-            ResourceInfo info = new ResourceInfo();
-            ResourceInfo.Items.Add(info);
+            ResourceInfo instance = new ResourceInfo();
+            Items.Add(instance);
 
-            info.Name = resourceSetName;
+            instance.Name = resourceSetName;
         }
 
         /// <summary>
-        /// Renames every entry whose name matches, not just the first.
+        /// リソースセット名を変更する
         /// </summary>
         public static void Update(string oldName, string newName)
         {
-            foreach (ResourceInfo info in ResourceInfo.Items)
+            // Every item carrying the old name is renamed, so duplicate names are all updated in
+            // one call.
+            foreach (ResourceInfo item in Items)
             {
-                if (info.Name == oldName)
+                if (item.Name == oldName)
                 {
-                    info.Name = newName;
+                    item.Name = newName;
                 }
             }
         }
 
+        /// <summary>
+        /// 削除する
+        /// </summary>
         public static void Delete(string resourceSetName)
         {
-            ResourceInfo newInfo = null;
-            // With duplicates, only the last match is removed. Removal waits until after the loop,
-            // since changing the collection inside foreach throws.
-            foreach (ResourceInfo info in ResourceInfo.Items)
+            ResourceInfo target = null;
+
+            // When several items share the name, the loop keeps the last match, so one call
+            // removes only that item; an unknown name removes nothing.
+            foreach (ResourceInfo item in Items)
             {
-                if (info.Name == resourceSetName)
+                if (item.Name == resourceSetName)
                 {
-                    newInfo = info;
+                    target = item;
                 }
             }
-            if (newInfo != null)
+
+            if (target != null)
             {
-                ResourceInfo.Items.Remove(newInfo);
+                Items.Remove(target);
             }
         }
 
-        public String Name { get; private set; }
+        /// <summary>
+        /// リソースセット名
+        /// </summary>
+        public string Name { get; private set; }
 
-        public override String ToString() { return Name; }
+        public override string ToString()
+        {
+            return Name;
+        }
     }
 }

@@ -1,110 +1,86 @@
-/*
- * Keeps a process-wide observable list of resource-set names. Initialize fills it from the
- * server's resource-set array, and Add, Update and Delete apply single changes so bound views
- * follow. Initialize must run first, since Items is null until then and the other methods would
- * throw. Each item holds only its name, which changes only through Update.
- */
-using System.Collections.Generic;
-using TalviTec.PPSP.PrintService;
+using System;
 using System.Collections.ObjectModel;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.PrintService;
+using System.Collections.Generic;
 
 namespace TalviTec.PPSP.Framework.Job
 {
     /// <summary>
-    /// リソースセットエリア情報
+    /// Static list of job resource set names. The private constructor means instances come only
+    /// from these methods.
     /// </summary>
     public class ResourceInfo
     {
-        /// <summary>
-        /// コンストラクタ
-        /// </summary>
-        private ResourceInfo() {}
+        private ResourceInfo() { }
 
-        /// <summary>
-        /// リソースセット名
-        /// </summary>
         public static ObservableCollection<ResourceInfo> Items { get; private set; }
 
         /// <summary>
-        /// 初期化
+        /// Each call replaces Items with a new collection, so anything bound to the previous
+        /// collection sees no further changes. resourceSets must not be null.
         /// </summary>
         public static void Initialize(PropArray resourceSets)
         {
-            // Each array element must be a PropDict with a "JobRecSetName" entry. A new collection
-            // instance replaces the old one, so anything still holding the previous collection
-            // keeps the old list.
-            int count = resourceSets.Length;
-            Items = new ObservableCollection<ResourceInfo>();
-            
-            for (int i = 0; i < count; i++)
-            {
-                PropDict propDict = (PropDict)((object[])resourceSets.item)[i];
-                
-                ResourceInfo instance = new ResourceInfo();
-                Items.Add(instance);                
+            int size = resourceSets.Length;
+            ResourceInfo.Items = new ObservableCollection<ResourceInfo>();
 
-                instance.Name = propDict.Get<string>("JobRecSetName");                
-            }            
+            for (int i = 0; i < size; i++)
+            {
+                PropDict resourceRecord = (PropDict)resourceSets.item[i];
+
+                ResourceInfo info = new ResourceInfo();
+                ResourceInfo.Items.Add(info);
+
+                info.Name = resourceRecord.Get<string>("JobRecSetName");
+            }
         }
 
         /// <summary>
-        /// 新規追加する
+        /// Initialize must have run first. Duplicate names are not checked.
         /// </summary>
         public static void Add(string resourceSetName)
         {
-            ResourceInfo instance = new ResourceInfo();
-            Items.Add(instance);
+            ResourceInfo info = new ResourceInfo();
+            ResourceInfo.Items.Add(info);
 
-            instance.Name = resourceSetName;
+            info.Name = resourceSetName;
         }
 
         /// <summary>
-        /// リソースセット名を変更する
+        /// Renames every entry whose name matches, not just the first.
         /// </summary>
         public static void Update(string oldName, string newName)
         {
-            // Every item carrying the old name is renamed, so duplicate names are all updated in
-            // one call.
-            foreach (ResourceInfo item in Items)
+            foreach (ResourceInfo info in ResourceInfo.Items)
             {
-                if (item.Name == oldName)
+                if (info.Name == oldName)
                 {
-                    item.Name = newName;
+                    info.Name = newName;
                 }
             }
         }
 
-        /// <summary>
-        /// 削除する
-        /// </summary>
         public static void Delete(string resourceSetName)
         {
-            ResourceInfo target = null;
-
-            // When several items share the name, the loop keeps the last match, so one call
-            // removes only that item; an unknown name removes nothing.
-            foreach (ResourceInfo item in Items)
+            ResourceInfo newInfo = null;
+            // With duplicates, only the last match is removed. Removal waits until after the loop,
+            // since changing the collection inside foreach throws.
+            foreach (ResourceInfo info in ResourceInfo.Items)
             {
-                if (item.Name == resourceSetName)
+                if (info.Name == resourceSetName)
                 {
-                    target = item;
+                    newInfo = info;
                 }
             }
-
-            if (target != null)
+            if (newInfo != null)
             {
-                Items.Remove(target);
+                ResourceInfo.Items.Remove(newInfo);
             }
         }
 
-        /// <summary>
-        /// リソースセット名
-        /// </summary>
-        public string Name { get; private set; }
+        public String Name { get; private set; }
 
-        public override string ToString()
-        {
-            return Name;
-        }
+        public override String ToString() { return Name; }
     }
 }

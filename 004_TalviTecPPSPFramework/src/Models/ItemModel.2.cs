@@ -1,17 +1,14 @@
 using TalviTec.PPSP.Foundation;
 
-namespace TalviTec.PPSP.Framework.Models
-{
+namespace TalviTec.PPSP.Framework.Models {
     /// <summary>
-    /// Task Model Item
+    /// 項目用モデルの基底クラスです。
     /// </summary>
-    public abstract class ItemModel : NotificationObject
-    {
+    public abstract class ItemModel : NotificationObject {
         /// <summary>
-        /// Protected, so only subclasses can be created.
+        /// constructor
         /// </summary>
-        protected ItemModel()
-        {
+        protected ItemModel() {
         }
     }
 }

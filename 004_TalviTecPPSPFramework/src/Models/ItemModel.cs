@@ -1,14 +1,17 @@
 using TalviTec.PPSP.Foundation;
 
-namespace TalviTec.PPSP.Framework.Models {
+namespace TalviTec.PPSP.Framework.Models
+{
     /// <summary>
-    /// 項目用モデルの基底クラスです。
+    /// Task Model Item
     /// </summary>
-    public abstract class ItemModel : NotificationObject {
+    public abstract class ItemModel : NotificationObject
+    {
         /// <summary>
-        /// constructor
+        /// Protected, so only subclasses can be created.
         /// </summary>
-        protected ItemModel() {
+        protected ItemModel()
+        {
         }
     }
 }

@@ -1,32 +1,34 @@
-using System;
-using System.Collections.ObjectModel;
-using System.Threading;
-
+/*
+ * Base for observable item lists that fill themselves: construction queues the subclass's
+ * LoadAsync on the current synchronization context, with no completion callback.
+ */
 namespace TalviTec.PPSP.Framework.Models
 {
+    using System;
+    using System.Collections.ObjectModel;
+    using System.Threading;
+
     /// <summary>
-    /// 読み込み処理を持つリストモデルの基底クラス
-    /// 作成時に現在の同期コンテキストで読み込みを開始する
+    /// Base List model with initial loading function for a collection of item models
     /// </summary>
-    /// <typeparam name="TItemModel"></typeparam>
+    /// <typeparam name="TItemModel">type of item model</typeparam>
     public abstract class ListModel<TItemModel> : ObservableCollection<TItemModel>
     {
         /// <summary>
-        /// アイテムを読み込む
+        /// Load collection of item models
         /// </summary>
-        /// <param name="completed"></param>
+        /// <param name="completed">indicates if loading is completed</param>
         public abstract void LoadAsync(Action<bool> completed);
 
         /// <summary>
-        /// Loading is posted to the synchronization context captured here, so it runs after the
-        /// derived constructor has finished and sees its fields set.
-        /// </summary>
+        /// Constructor, create and call LoadAsync
+        /// </summary>      
         public ListModel()
         {
-            // SynchronizationContext.Current is null on a thread without a context, so the Post
-            // call would throw if this is not built on the UI thread.
             SynchronizationContext context = SynchronizationContext.Current;
-            context.Post((state) => LoadAsync(null), null);
+            // Posting instead of calling directly defers LoadAsync until the derived constructor
+            // body has set the fields it reads, such as a device id.
+            context.Post(state => this.LoadAsync(null), null);
         }
     }
 }

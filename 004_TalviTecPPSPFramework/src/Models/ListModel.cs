@@ -1,34 +1,32 @@
-/*
- * Base for observable item lists that fill themselves: construction queues the subclass's
- * LoadAsync on the current synchronization context, with no completion callback.
- */
+using System;
+using System.Collections.ObjectModel;
+using System.Threading;
+
 namespace TalviTec.PPSP.Framework.Models
 {
-    using System;
-    using System.Collections.ObjectModel;
-    using System.Threading;
-
     /// <summary>
-    /// Base List model with initial loading function for a collection of item models
+    /// 読み込み処理を持つリストモデルの基底クラス
+    /// 作成時に現在の同期コンテキストで読み込みを開始する
     /// </summary>
-    /// <typeparam name="TItemModel">type of item model</typeparam>
+    /// <typeparam name="TItemModel"></typeparam>
     public abstract class ListModel<TItemModel> : ObservableCollection<TItemModel>
     {
         /// <summary>
-        /// Load collection of item models
+        /// アイテムを読み込む
         /// </summary>
-        /// <param name="completed">indicates if loading is completed</param>
+        /// <param name="completed"></param>
         public abstract void LoadAsync(Action<bool> completed);
 
         /// <summary>
-        /// Constructor, create and call LoadAsync
-        /// </summary>      
+        /// Loading is posted to the synchronization context captured here, so it runs after the
+        /// derived constructor has finished and sees its fields set.
+        /// </summary>
         public ListModel()
         {
+            // SynchronizationContext.Current is null on a thread without a context, so the Post
+            // call would throw if this is not built on the UI thread.
             SynchronizationContext context = SynchronizationContext.Current;
-            // Posting instead of calling directly defers LoadAsync until the derived constructor
-            // body has set the fields it reads, such as a device id.
-            context.Post(state => this.LoadAsync(null), null);
+            context.Post((state) => LoadAsync(null), null);
         }
     }
 }

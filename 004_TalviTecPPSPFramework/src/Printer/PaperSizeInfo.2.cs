@@ -1,135 +1,147 @@
-using TalviTec.PPSP.Framework.Printer.Models;
-
+/*
+ * Holds one shared instance that hands out six paper size lists. Each list is built on first read
+ * with its own set of constructor flags and then reused. Every getter follows the same pattern:
+ * return the cached field, or create the list, store it and return it. So all callers of a
+ * property see the same list object. The first constructor argument is 0x1 in every list; the
+ * lists differ only in the five boolean flags that follow.
+ */
 namespace TalviTec.PPSP.Framework.Printer
 {
     /// <summary>
-    /// Lazily created holder for shared PaperSizeListModel variants, each built on first access and
-    /// then reused.
+    /// 用途別の用紙サイズリストを保持するシングルトンです。
     /// </summary>
     public class PaperSizeInfo
     {
+        /// <summary>
+        /// シングルトンの入れ物
+        /// </summary>
         private static PaperSizeInfo _instance;
+        /// <summary>
+        /// シングルトンのインスタンスを取得する。
+        /// </summary>
         public static PaperSizeInfo Current
         {
             get
             {
-                // Not locked, so two threads calling this at the same moment could each create
-                // their own instance.
-                var value = _instance ?? new PaperSizeInfo();
-                return _instance = value;
+                // The first read creates the instance and stores it; later reads return that same
+                // object, so each list below is built once and shared by all callers.
+                var result = _instance ?? new PaperSizeInfo();
+                _instance = result;
+                return result;
             }
         }
 
-        #region Enabled Working PaperSizeListModel (All non-empty items)
-        private PaperSizeListModel _paperSizes;
-        public PaperSizeListModel EnabledPaperSizes
+        /// <summary>
+        /// 使用用紙サイズ
+        /// </summary>
+        private Models.PaperSizeListModel _paperSizes;
+        /// <summary>
+        /// 使用用紙サイズ
+        /// </summary>
+        public Models.PaperSizeListModel EnabledPaperSizes
         {
             get
             {
-                uint CONFIG_IOT_ID = 1;
-
-                // Every cached list is bound to IOT id 1; each stays live through the change
-                // event, so callers share and observe the same instance.
-                return _paperSizes = _paperSizes ?? new PaperSizeListModel(CONFIG_IOT_ID, bAddCustom:false, bListAll:false, bAddNotSpecified:false, bExtend:true);
+                // The flags here are false, true, false, false, false;
+                // EnabledPaperSizesAddExtendAddCustom differs from this list only in the fourth
+                // boolean.
+                var result = _paperSizes ??
+                    new Models.PaperSizeListModel(0x1, false, true, false, false, false);
+                _paperSizes = result;
+                return result;
             }
         }
-        #endregion
-
-        #region Enabled Working PaperSizeListModel (All non-empty items)
-        private PaperSizeListModel _paperSizesAddExtendAddCustom;
-        public PaperSizeListModel EnabledPaperSizesAddExtendAddCustom
+        /// <summary>
+        /// 使用用紙サイズ
+        /// </summary>
+        private Models.PaperSizeListModel _paperSizesAddExtendAddCustom;
+        /// <summary>
+        /// 使用用紙サイズ
+        /// </summary>
+        public Models.PaperSizeListModel EnabledPaperSizesAddExtendAddCustom
         {
             get
             {
-                uint CONFIG_IOT_ID = 1;
-
-                return _paperSizesAddExtendAddCustom = _paperSizesAddExtendAddCustom ?? new PaperSizeListModel(CONFIG_IOT_ID, bAddCustom:true, bListAll:false, bAddNotSpecified:false, bExtend:true, bRemoveParingSize:true);
+                var result = _paperSizesAddExtendAddCustom ??
+                    new Models.PaperSizeListModel( 0x1, false, true, false, true, false);
+                _paperSizesAddExtendAddCustom = result;
+                return result;
             }
         }
-        #endregion
-
-        #region Enabled Working PaperSizeListModel (All non-empty items)
-        private PaperSizeListModel _finishedPaperSizes;
-        public PaperSizeListModel EnabledFinishedPaperSizes
+        /// <summary>
+        /// 使用用紙サイズ
+        /// </summary>
+        private Models.PaperSizeListModel _finishedPaperSizes;
+        /// <summary>
+        /// 使用用紙サイズ
+        /// </summary>
+        public Models.PaperSizeListModel EnabledFinishedPaperSizes
         {
             get
             {
-                uint CONFIG_IOT_ID = 1;
-
-                // The finished sizes are added before the pairing-size removal runs, so they are
-                // filtered by it too.
-                return _finishedPaperSizes = _finishedPaperSizes ?? new PaperSizeListModel(CONFIG_IOT_ID, bFinished:true, bAddCustom:true, bListAll:false, bAddNotSpecified:false, bExtend:false, bRemoveParingSize:true);
+                // This is the only list with the last flag set to true; its first three booleans
+                // are false.
+                var result = _finishedPaperSizes ??
+                    new Models.PaperSizeListModel(0x1, false, false, false, true, true);
+                _finishedPaperSizes = result;
+                return result;
             }
         }
-        #endregion
-
-        #region Enabled Working PaperSizeListModel + Extended Paper List (All non-empty items)
-        private PaperSizeListModel _paperSizesEx;
-        public PaperSizeListModel EnabledPaperSizesEx
+        /// <summary>
+        /// 使用用紙サイズ(拡張付き)
+        /// </summary>
+        private Models.PaperSizeListModel _paperSizesEx;
+        /// <summary>
+        /// 使用用紙サイズ(拡張付き)
+        /// </summary>
+        public Models.PaperSizeListModel EnabledPaperSizesEx
         {
             get
             {
-                uint CONFIG_IOT_ID = 1;
-
-                return _paperSizesEx = _paperSizesEx ?? new PaperSizeListModel(CONFIG_IOT_ID, bListAll:false, bExtend:false, bAddNotSpecified:false);
+                // All five flags are false here, the only list built that way.
+                var result = _paperSizesEx ??
+                    new Models.PaperSizeListModel( 0x1, false, false, false, false, false);
+                _paperSizesEx = result;
+                return result;
             }
         }
-        #endregion
-
-        #region Enabled Working PaperSizeListModel + Undefined (Unspecified) Paper List (All non-empty items)
-        private PaperSizeListModel _paperSizesExWithNotSpecifiedCustom;
-        public PaperSizeListModel EnabledPaperSizesExWithNotSpecifiedCustom
+        /// <summary>
+        /// 使用用紙サイズ(拡張付き「未指定」でカスタム)
+        /// </summary>
+        private Models.PaperSizeListModel _paperSizesExWithNotSpecifiedCustom;
+        /// <summary>
+        /// 使用用紙サイズ(拡張付き「未指定」でカスタム)
+        /// </summary>
+        public Models.PaperSizeListModel EnabledPaperSizesExWithNotSpecifiedCustom
         {
             get
             {
-                uint CONFIG_IOT_ID = 1;
-
-                return _paperSizesExWithNotSpecifiedCustom = _paperSizesExWithNotSpecifiedCustom ?? new PaperSizeListModel(CONFIG_IOT_ID, bAddCustom:true, bAddNotSpecified:true, bListAll:false, bExtend:true);
+                // This is the only list with the third flag true; otherwise it matches
+                // EnabledPaperSizesAddExtendAddCustom.
+                var result = _paperSizesExWithNotSpecifiedCustom ??
+                    new Models.PaperSizeListModel(0x1, false, true, true, true, false);
+                _paperSizesExWithNotSpecifiedCustom = result;
+                return result;
             }
         }
-        #endregion
-
-        #region Enabled Working PaperSizeListModel + Stock Paper List (All non-empty items)
-        private PaperSizeListModel _paperSizesStock;
-        public PaperSizeListModel EnabledPaperSizesStock
+        /// <summary>
+        /// 全ての用紙サイズ
+        /// </summary>
+        private Models.PaperSizeListModel _paperSizesWithCustom;
+        /// <summary>
+        /// 全ての用紙サイズ
+        /// </summary>
+        public Models.PaperSizeListModel AllPaperSizesWithCustom
         {
             get
             {
-                uint CONFIG_IOT_ID = 1;
-
-                return _paperSizesStock = _paperSizesStock ?? new PaperSizeListModel(CONFIG_IOT_ID, bAddCustom:true, bAddNotSpecified:false, bListAll:false, bExtend:false);
+                // This is the only list with the first flag true; otherwise it matches
+                // EnabledPaperSizesAddExtendAddCustom.
+                var result = _paperSizesWithCustom ??
+                    new Models.PaperSizeListModel(0x1, true, true, false, true, false);
+                _paperSizesWithCustom = result;
+                return result;
             }
         }
-        #endregion
-
-        #region All Working PaperSizeListModel + Undefined (Unspecified) Paper List (All non-empty items)
-        private PaperSizeListModel _paperSizesWithCustom;
-        public PaperSizeListModel AllPaperSizesWithCustom
-        {
-            get
-            {
-                uint CONFIG_IOT_ID = 1;
-
-                return _paperSizesWithCustom = _paperSizesWithCustom ?? new PaperSizeListModel(CONFIG_IOT_ID, bAddCustom:true, bAddNotSpecified:false, bListAll:true, bExtend:true);
-            }
-        }
-        #endregion
-
-        #region All Working PaperSizeListModel ((All items)
-        private PaperSizeListModel _paperSizesAll;
-        public PaperSizeListModel AllPaperSizes
-        {
-            get
-            {
-                uint CONFIG_IOT_ID = 1;
-
-                // This is the only variant combining every extra entry: not specified, the
-                // finished sizes and custom, added on top of the unfiltered list.
-                return _paperSizesAll = _paperSizesAll ?? new PaperSizeListModel(CONFIG_IOT_ID, bAddCustom:true, bAddNotSpecified:true, bListAll:true, bExtend:true, bFinished:true);
-            }
-        }
-        #endregion
-
-
     }
 }

@@ -1,568 +1,491 @@
-/*
- * Holds everything a message dialog shows, and the WPF view binds to its read-only properties. A
- * caller creates the model, calls SetMessageParams once, and after that the getters derive the
- * title, icon, button visibility and text, default button, detail areas and option text from the
- * stored fields. The icon and title lists are static, so every instance shares them. The first
- * constructor call fills them from the WPF application resources and string resources. Both lists
- * are indexed by the integer value of AsyncMessageType, so their order must match that enum's
- * numbering.
- */
-#region Using Directives
-
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
-using System.Windows.Media.Imaging;
-
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Portability;
-
 using Application = TalviTec.PPSP.Portability.Application;
-
-#endregion
 
 namespace TalviTec.PPSP.Framework.ViewModels
 {
-    /// <summary>
-    /// 確認ダイアログ置き換えダイアログのViewModel
-    /// </summary>
-    public class AsyncMessageVM : ViewModelBase
-    {
+	/// <summary>
+	/// View model behind the asynchronous message dialog; every getter works off the fields that
+	/// SetMessageParams fills, and SetMessageParams tells the view that they changed.
+	/// </summary>
+	public class AsyncMessageVM : ViewModelBase
+	{
+		// 画面に表示するメッセージ用ストリング
+		private string mTitle;
+		private AsyncMessageType mType;
+		private string mMsg;
+		private int mBtns;
+		private int mDefaultBtn;
+		private bool mSameOptionVisibility;
+		private bool mSameOption;
+		private string mOptionMsgTag;
 
-        /// <summary>
-        /// ダイアログタイトルリソース一覧
-        /// </summary>
-        public static List<string> titles = new List<string>();
 
-        /// <summary>
-        /// ダイアログアイコンリソース一覧
-        /// </summary>
-        private static List<ImageSource> icons = new List<ImageSource>();
+		// 種別に応じて表示するアイコン
+		static List<ImageSource> icons = new List<ImageSource>();
+		// 種別に応じて表示するタイトル
+		public static List<string> titles = new List<string>();
 
-        /// <summary>
-        /// ダイアログタイトル
-        /// </summary>
-        private string mTitle;
 
-        /// <summary>
-        /// ダイアログアイコン種別
-        /// </summary>
-        private AsyncMessageType mType;
+		/// <summary>
+		/// The icon and title lists are static and filled only when empty, so the first instance
+		/// loads them and every later instance shares them.
+		/// </summary>
+		public AsyncMessageVM()
+		{
+			// アイコン画像を設定
+			if (icons.Count <= 0)
+			{
+				// The list order Error, Info, Warning, Question must match the AsyncMessageType
+				// values, because MessageIcon indexes this list by the enum's integer value.
+				icons.Add(System.Windows.Application.Current.Resources["Icon_Error_32"] as System.Windows.Media.Imaging.BitmapImage);
+				icons.Add(System.Windows.Application.Current.Resources["Icon_Info_32"] as System.Windows.Media.Imaging.BitmapImage);
+				icons.Add(System.Windows.Application.Current.Resources["Icon_Warning_32"] as System.Windows.Media.Imaging.BitmapImage);
+				// The fourth slot reuses the info icon so that a Question type still finds an
+				// entry at its index.
+				icons.Add(System.Windows.Application.Current.Resources["Icon_Info_32"] as System.Windows.Media.Imaging.BitmapImage);// 一応、Icon_Info流用にしておく.
+			}
+			// タイトル文言を設定
+			if (titles.Count <= 0)
+			{
+				// エラー
+				titles.Add(MessageUtil.FormattedApplicationString("asyncMsg_title_error"));
+				// 注意
+				titles.Add(MessageUtil.FormattedApplicationString("asyncMsg_title_info"));
+				// 警告
+				titles.Add(MessageUtil.FormattedApplicationString("asyncMsg_title_warning"));
+				// 確認
+				titles.Add(MessageUtil.FormattedApplicationString("asyncMsg_title_question"));
+				// なし
+				titles.Add(MessageUtil.FormattedApplicationString(""));
+			}
+		}
 
-        /// <summary>
-        /// メッセージ
-        /// </summary>
-        private string mMsg;
 
-        /// <summary>
-        /// 表示ボタン一覧
-        /// </summary>
-        private int mBtns;
+		// 画面に表示するメッセージ用プロパティ
+		// タイトル
+		public string MessageTitle
+		{
+			get { return mTitle; }
+		}
 
-        /// <summary>
-        /// 既定ボタン
-        /// </summary>
-        private int mDefaultBtn;
+		// 文章
+		public string MessageText
+		{
+			get { return mMsg; }
+		}
 
-        /// <summary>
-        /// 「以降、同様の処理を行う」の表示/非表示の可否
-        /// </summary>
-        private bool mSameOptionVisibility;
+		// アイコン本体
+		public ImageSource MessageIcon
+		{
+			get
+			{
+				ImageSource iconSource = null;
+				if (mType != AsyncMessageType.None)
+				{
+					// None is excluded here because the icon list holds only four entries, so
+					// indexing by None would fall outside the list.
+					iconSource = icons[((int)mType)];
+				}
+				return iconSource;
+			}
+		}
 
-        /// <summary>
-        /// 「以降、同様の処理を行う」の状態
-        /// </summary>
-        private bool mSameOption;
+		//内容は異なるが、これも同じプロパティ
+		// アイコンの表示非表示
+		public Visibility IconVisibility
+		{
+			get
+			{
+				Visibility visi = Visibility.Visible;
+				if (mType == AsyncMessageType.None)
+				{
+					visi = Visibility.Collapsed;
+				}
+				return visi;
+			}
+		}
 
-        /// <summary>
-        /// 以降、同様の処理を行うのチェックボックスに表示するテキストのリソースキー
-        /// </summary>
-        private string mOptionMsgTag;
+		// ボタンの表示非表示
+		public Visibility OkButtonVisibility
+		{
+			get
+			{
+				// mBtns is a bit set of AsyncMessageButton flags; each button shows only when its
+				// own bit is present, so several buttons can be visible at once.
+				if ((mBtns & AsyncMessageButton.OK_BTN) <= 0)
+				{
+					return Visibility.Collapsed;
+				}
+				return Visibility.Visible;
+			}
+		}
 
-        /// <summary>
-        /// 確認ダイアログ置き換えダイアログのViewModelコンストラクタ
-        /// </summary>
-        public AsyncMessageVM()
-        {
-            // アイコン一覧が空の場合は作成
-            // アイコンは「エラー」「情報」「警告」「情報」の４つ
-            if (icons.Count <= 0)
-            {
-                // Index order is Error, Info, Warning, then Info again for the fourth type.
-                // MessageIcon reads this list by (int)mType, so moving an entry changes which icon
-                // each type shows.
-                icons.Add(System.Windows.Application.Current.Resources["Icon_Error_32"] as BitmapImage);
-                icons.Add(System.Windows.Application.Current.Resources["Icon_Info_32"] as BitmapImage);
-                icons.Add(System.Windows.Application.Current.Resources["Icon_Warning_32"] as BitmapImage);
-                icons.Add(System.Windows.Application.Current.Resources["Icon_Info_32"] as BitmapImage);
-            }
+		public Visibility CancelButtonVisibility
+		{
+			get
+			{
+				if ((mBtns & AsyncMessageButton.CANCEL_BTN) <= 0)
+				{
+					return Visibility.Collapsed;
+				}
+				return Visibility.Visible;
+			}
+		}
 
-            // タイトル一覧が空の場合は作成
-            // タイトルは「エラー」「情報」「注意」「確認」と空文字の５つ
-            if (titles.Count <= 0)
-            {
-                // These follow the same index order as the icons. TitleString uses them only when
-                // the caller passes a null title.
-                titles.Add(TalviTec.PPSP.Foundation.MessageUtil.FormattedApplicationString(
-                    "asyncMsg_title_error"));
-                titles.Add(TalviTec.PPSP.Foundation.MessageUtil.FormattedApplicationString(
-                    "asyncMsg_title_info"));
-                titles.Add(TalviTec.PPSP.Foundation.MessageUtil.FormattedApplicationString(
-                    "asyncMsg_title_warning"));
-                titles.Add(TalviTec.PPSP.Foundation.MessageUtil.FormattedApplicationString(
-                    "asyncMsg_title_question"));
-                // This fifth entry gives titles one more slot than icons. TitleString indexes
-                // titles for every type, including None, while MessageIcon never indexes icons for
-                // None.
-                titles.Add(TalviTec.PPSP.Foundation.MessageUtil.FormattedApplicationString(
-                    ""));
-            }
-        }
+		public Visibility YesButtonVisibility
+		{
+			get
+			{
+				if ((mBtns & AsyncMessageButton.YES_BTN) <= 0)
+				{
+					return Visibility.Collapsed;
+				}
+				return Visibility.Visible;
+			}
+		}
 
-        /// <summary>
-        /// ダイアログのタイトル用テキスト
-        /// </summary>
-        public string MessageTitle
-        {
-            get
-            {
-                return mTitle;
-            }
-        }
+		public Visibility NoButtonVisibility
+		{
+			get
+			{
+				if ((mBtns & AsyncMessageButton.NO_BTN) <= 0)
+				{
+					return Visibility.Collapsed;
+				}
+				return Visibility.Visible;
+			}
+		}
 
-        /// <summary>
-        /// ダイアログのメッセージ用テキスト
-        /// </summary>
-        public string MessageText
-        {
-            get
-            {
-                return mMsg;
-            }
-        }
+		public Visibility RetryButtonVisibility
+		{
+			get
+			{
+				if ((mBtns & AsyncMessageButton.RETRY_BTN) <= 0)
+				{
+					return Visibility.Collapsed;
+				}
+				return Visibility.Visible;
+			}
+		}
 
-        /// <summary>
-        /// ダイアログのタイトル用アイコン
-        /// </summary>
-        public ImageSource MessageIcon
-        {
-            get
-            {
-                ImageSource ret = null;
-                // None gives a null icon here, and IconVisibility collapses the icon for the same
-                // case.
-                if (mType != AsyncMessageType.None)
-                {
-                    ret = icons[(int)mType];
-                }
-                return ret;
-            }
-        }
+		public Visibility StopButtonVisibility
+		{
+			get
+			{
+				if ((mBtns & AsyncMessageButton.STOP_BTN) <= 0)
+				{
+					return Visibility.Collapsed;
+				}
+				return Visibility.Visible;
+			}
+		}
 
-        /// <summary>
-        /// ダイアログのタイトル用アイコンの可視状態
-        /// </summary>
-        public Visibility IconVisibility
-        {
-            get
-            {
-                Visibility ret = Visibility.Visible;
-                if (mType == AsyncMessageType.None)
-                {
-                    ret = Visibility.Collapsed;
-                }
-                return ret;
-            }
-        }
+		public Visibility IgnoreButtonVisibility
+		{
+			get
+			{
+				if ((mBtns & AsyncMessageButton.IGNORE_BTN) <= 0)
+				{
+					return Visibility.Collapsed;
+				}
+				return Visibility.Visible;
+			}
+		}
 
-        /// <summary>
-        /// OKボタンの可視状態
-        /// </summary>
-        public Visibility OkButtonVisibility
-        {
-            get
-            {
-                // mBtns is a bit set, so each button checks only its own flag. For example, if
-                // buttons is Ok combined with Cancel, only OkButtonVisibility and
-                // CancelButtonVisibility return Visible.
-                return ((mBtns & (int)AsyncMessageButton.Ok) > 0) ? Visibility.Visible :
-                    Visibility.Collapsed;
-            }
-        }
+		public string OkButtonText
+		{
+			get
+			{
+				// The keyboard-style captions are used only when running under WPF with the mouse
+				// pointing device; every other setup gets the common captions.
+				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
+				{
+					return ApplicationStrings.commonKey_ok_btn;
+				}
+				else
+				{
+					return ApplicationStrings.common_ok_btn;
+				}
+			}
+		}
 
-        /// <summary>
-        /// キャンセルボタンの可視状態
-        /// </summary>
-        public Visibility CancelButtonVisibility
-        {
-            get
-            {
-                return ((mBtns & (int)AsyncMessageButton.Cancel) > 0) ? Visibility.Visible :
-                    Visibility.Collapsed;
-            }
-        }
+		public string CancelButtonText
+		{
+			get
+			{
+				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
+				{
+					return ApplicationStrings.commonKey_cancel_btn;
+				}
+				else
+				{
+					return ApplicationStrings.common_cancel_btn;
+				}
+			}
+		}
 
-        /// <summary>
-        /// Ｙｅｓボタンの可視状態
-        /// </summary>
-        public Visibility YesButtonVisibility
-        {
-            get
-            {
-                return ((mBtns & (int)AsyncMessageButton.Yes) > 0) ? Visibility.Visible :
-                    Visibility.Collapsed;
-            }
-        }
+		public string YesButtonText
+		{
+			get
+			{
+				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
+				{
+					return ApplicationStrings.commonKey_yes_btn;
+				}
+				else
+				{
+					return ApplicationStrings.common_yes_btn;
+				}
+			}
+		}
 
-        /// <summary>
-        /// Ｎｏボタンの可視状態
-        /// </summary>
-        public Visibility NoButtonVisibility
-        {
-            get
-            {
-                return ((mBtns & (int)AsyncMessageButton.No) > 0) ? Visibility.Visible :
-                    Visibility.Collapsed;
-            }
-        }
+		public string NoButtonText
+		{
+			get
+			{
+				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
+				{
+					return ApplicationStrings.commonKey_no_btn;
+				}
+				else
+				{
+					return ApplicationStrings.common_no_btn;
+				}
+			}
+		}
 
-        /// <summary>
-        /// Ｒｅｔｒｙボタンの可視状態
-        /// </summary>
-        public Visibility RetryButtonVisibility
-        {
-            get
-            {
-                return ((mBtns & (int)AsyncMessageButton.Retry) > 0) ? Visibility.Visible :
-                    Visibility.Collapsed;
-            }
-        }
+		public string StopButtonText
+		{
+			get
+			{
+				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
+				{
+					return ApplicationStrings.commonKey_stop_btn;
+				}
+				else
+				{
+					return ApplicationStrings.common_stop_btn;
+				}
+			}
+		}
 
-        /// <summary>
-        /// 中止ボタンの可視状態
-        /// </summary>
-        public Visibility StopButtonVisibility
-        {
-            get
-            {
-                return ((mBtns & (int)AsyncMessageButton.Stop) > 0) ? Visibility.Visible :
-                    Visibility.Collapsed;
-            }
-        }
+		public string RetryButtonText
+		{
+			get
+			{
+				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
+				{
+					return ApplicationStrings.commonKey_retry_btn;
+				}
+				else
+				{
+					return ApplicationStrings.common_retry_btn;
+				}
+			}
+		}
 
-        /// <summary>
-        /// 無視ボタンの可視状態
-        /// </summary>
-        public Visibility IgnoreButtonVisibility
-        {
-            get
-            {
-                return ((mBtns & (int)AsyncMessageButton.Ignore) > 0) ? Visibility.Visible :
-                    Visibility.Collapsed;
-            }
-        }
+		public string IgnoreButtonText
+		{
+			get
+			{
+				if (Application.IsWpf && SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
+				{
+					return ApplicationStrings.commonKey_ignore_btn;
+				}
+				else
+				{
+					return ApplicationStrings.common_ignore_btn;
+				}
+			}
+		}
 
-        /// <summary>
-        /// OKボタンの表示テキスト
-        /// </summary>
-        public string OkButtonText
-        {
-            get
-            {
-                // Every button text follows this rule: the commonKey_ string is used only when
-                // running as WPF with a mouse as the pointing device, and the common_ string
-                // otherwise.
-                return Application.IsWpf && SystemConfiguration.Current.PointingDevice ==
-                    PointingDevice.Mouse ?
-                    ApplicationStrings.commonKey_ok_btn : ApplicationStrings.common_ok_btn;
-            }
-        }
 
-        /// <summary>
-        /// キャンセルボタンの表示テキスト
-        /// </summary>
-        public string CancelButtonText
-        {
-            get
-            {
-                return Application.IsWpf && SystemConfiguration.Current.PointingDevice ==
-                    PointingDevice.Mouse ? ApplicationStrings.commonKey_cancel_btn :
-                    ApplicationStrings.common_cancel_btn;
-            }
-        }
+		// 色
+		public bool OkIsDefault
+		{
+			// Unlike mBtns, mDefaultBtn is compared for equality, so it must carry exactly one
+			// flag; a combined value makes no button the default.
+			get { return (mDefaultBtn == AsyncMessageButton.OK_BTN); }
+		}
 
-        /// <summary>
-        /// Ｙｅｓボタンの表示テキスト
-        /// </summary>
-        public string YesButtonText
-        {
-            get
-            {
-                return Application.IsWpf && SystemConfiguration.Current.PointingDevice ==
-                    PointingDevice.Mouse ? ApplicationStrings.commonKey_yes_btn :
-                    ApplicationStrings.common_yes_btn;
-            }
-        }
+		public bool CancelIsDefault
+		{
+			get { return (mDefaultBtn == AsyncMessageButton.CANCEL_BTN); }
+		}
 
-        /// <summary>
-        /// Ｎｏボタンの表示テキスト
-        /// </summary>
-        public string NoButtonText
-        {
-            get
-            {
-                return Application.IsWpf && SystemConfiguration.Current.PointingDevice ==
-                    PointingDevice.Mouse ? ApplicationStrings.commonKey_no_btn :
-                    ApplicationStrings.common_no_btn;
-            }
-        }
+		public bool YesIsDefault
+		{
+			get { return (mDefaultBtn == AsyncMessageButton.YES_BTN); }
+		}
 
-        /// <summary>
-        /// 中止ボタンの表示テキスト
-        /// </summary>
-        public string StopButtonText
-        {
-            get
-            {
-                return Application.IsWpf && SystemConfiguration.Current.PointingDevice ==
-                    PointingDevice.Mouse ? ApplicationStrings.commonKey_stop_btn :
-                    ApplicationStrings.common_stop_btn;
-            }
-        }
+		public bool NoIsDefault
+		{
+			get { return (mDefaultBtn == AsyncMessageButton.NO_BTN); }
+		}
 
-        /// <summary>
-        /// Ｒｅｔｒｙボタンの表示テキスト
-        /// </summary>
-        public string RetryButtonText
-        {
-            get
-            {
-                return Application.IsWpf && SystemConfiguration.Current.PointingDevice ==
-                    PointingDevice.Mouse ? ApplicationStrings.commonKey_retry_btn :
-                    ApplicationStrings.common_retry_btn;
-            }
-        }
+		public bool RetryIsDefault
+		{
+			get { return (mDefaultBtn == AsyncMessageButton.RETRY_BTN); }
+		}
 
-        /// <summary>
-        /// 無視ボタンの表示テキスト
-        /// </summary>
-        public string IgnoreButtonText
-        {
-            get
-            {
-                return Application.IsWpf && SystemConfiguration.Current.PointingDevice ==
-                    PointingDevice.Mouse ? ApplicationStrings.commonKey_ignore_btn :
-                    ApplicationStrings.common_ignore_btn;
-            }
-        }
+		public bool StopIsDefault
+		{
+			get { return (mDefaultBtn == AsyncMessageButton.STOP_BTN); }
+		}
 
-        /// <summary>
-        /// OKボタンがデフォルトボタンかを取得する
-        /// </summary>
-        public bool OkIsDefault
-        {
-            // This is an equality test, not a bit test. defaultButton must be a single button
-            // flag; a combined value makes every Is*Default property false.
-            get { return (mDefaultBtn == (int)AsyncMessageButton.Ok); }
-        }
+		public bool IgnoreIsDefault
+		{
+			get { return (mDefaultBtn == AsyncMessageButton.IGNORE_BTN); }
+		}
 
-        /// <summary>
-        /// Cancelボタンがデフォルトボタンかを取得する
-        /// </summary>
-        public bool CancelIsDefault
-        {
-            get { return (mDefaultBtn == (int)AsyncMessageButton.Cancel); }
-        }
 
-        /// <summary>
-        /// Yesボタンがデフォルトボタンかを取得する
-        /// </summary>
-        public bool YesIsDefault
-        {
-            get { return (mDefaultBtn == (int)AsyncMessageButton.Yes); }
-        }
+		/// <summary>
+		/// 文章のセット
+		/// </summary>
+		/// <param name="msg"></param>
+		public void SetMessageParams(AsyncMessageType type, int buttons, int defaultButton, string title, string msg, bool sameOption, string optionMsgTag = null)
+		{
+			mType = type;
+			mBtns = buttons;
+			mDefaultBtn = defaultButton;
+			// The title is resolved here, once, so a later change to the titles list does not
+			// affect a dialog that is already set up.
+			mTitle = TitleString(mType, title);
+			mMsg = msg;
+			// This only decides whether the checkbox is shown; the checked state lives separately
+			// in SameOption, which this call leaves unchanged.
+			mSameOptionVisibility = sameOption;
+			mOptionMsgTag = optionMsgTag;	// Windows版のみ
+			// The view is given this model as DataContext before this call, so it reads every property again.
+			OnPropertyChanged(null);
+		}
 
-        /// <summary>
-        /// Noボタンがデフォルトボタンかを取得する
-        /// </summary>
-        public bool NoIsDefault
-        {
-            get { return (mDefaultBtn == (int)AsyncMessageButton.No); }
-        }
+		static private string TitleString(AsyncMessageType type, string titleTag)
+		{
+			string titleString = "";
+			if(titleTag == null)
+			{
+				// With no title tag, the default title is picked by the type's integer value, so
+				// the titles list must stay in the same order as AsyncMessageType.
+				titleString = titles[((int)type)];
+			}
+			else
+			{
+				// A given tag is looked up as a message string, not an application string like the
+				// defaults.
+				titleString = MessageUtil.FormattedMessageString(titleTag);
+			}
+			return titleString;
+		}
 
-        /// <summary>
-        /// Retryボタンがデフォルトボタンかを取得する
-        /// </summary>
-        public bool RetryIsDefault
-        {
-            get { return (mDefaultBtn == (int)AsyncMessageButton.Retry); }
-        }
+		//チェックボックスの表示非表示
+		public Visibility SameOptionVisibility
+		{
+			get
+			{
+				if (!mSameOptionVisibility)
+				{
+					return Visibility.Collapsed;
+				}
+				return Visibility.Visible;
+			}
+		}
 
-        /// <summary>
-        /// Stopボタンがデフォルトボタンかを取得する
-        /// </summary>
-        public bool StopIsDefault
-        {
-            get { return (mDefaultBtn == (int)AsyncMessageButton.Stop); }
-        }
+		public bool SameOption
+		{
+			get
+			{
+				return mSameOption;
+			}
+			set
+			{
+				mSameOption = value;
+			}
+		}
 
-        /// <summary>
-        /// Ignoreボタンがデフォルトボタンかを取得する
-        /// </summary>
-        public bool IgnoreIsDefault
-        {
-            get { return (mDefaultBtn == (int)AsyncMessageButton.Ignore); }
-        }
 
-        /// <summary>
-        /// 確認ダイアログ置き換えダイアログの表示に必要な情報を格納する
-        /// </summary>
-        /// <param name="type">ダイアログアイコン種別</param>
-        /// <param name="buttons">表示ボタン一覧</param>
-        /// <param name="defaultButton">既定ボタン</param>
-        /// <param name="title">ダイアログタイトル</param>
-        /// <param name="msg">メッセージ</param>
-        /// <param name="sameOption">「以降、同様の処理を行う」の可視状態</param>
-        /// <param name="optionMsgTag">以降、同様の処理を行うのチェックボックスに
-        /// 表示するテキストのリソースキー</param>
-        public void SetMessageParams(AsyncMessageType type, int buttons, int defaultButton,
-            string title,
-            string msg, bool sameOption, string optionMsgTag = null)
-        {
-            // The method only assigns fields and raises no change notification itself. It should
-            // therefore run before the view reads these properties.
-            mType = type;
-            mBtns = buttons;
-            mDefaultBtn = defaultButton;
 
-            // ダイアログタイトルが未指定の場合はアイコン種別に応じた文字列を
-            // 指定されている場合はキーで指定されている文字列を設定する
-            mTitle = TitleString(mType, title);
 
-            mMsg = msg;
-            mSameOptionVisibility = sameOption;
-            mOptionMsgTag = optionMsgTag;
-        }
 
-        /// <summary>
-        /// ダイアログのタイトル用テキストを返す
-        /// </summary>
-        /// <param name="type">ダイアログアイコン種別</param>
-        /// <param name="titleTag">キーで指定されている文字列</param>
-        /// <returns></returns>
-        private static string TitleString(AsyncMessageType type, string titleTag)
-        {
-            string ret = "";
+		// ---------------------------------------
+		//ダイアログスタイル設定です。今のところ3種類。
+		//1、メッセージ１個だけのやつ。
+		//	注意、警告、エラー
+		//	ConfirmWindow.xaml
+		//
+		//2、エリアが３つ想定のやつ（さらに上下のエリアを使うか使わないか、分類の２種類でトータル３つ）
+		//	配線終了
+		//	ConfirmWindowInfo.xaml
+		//
+		//3、エラー２多言語ver
+		//	ConfirmWindowError.xaml
+		//
+		public Visibility ShowInfoArea
+		{
+			get
+			{
+				// WPF Only
+				if (mType == AsyncMessageType.Info || mType == AsyncMessageType.Question)
+				{
+					return Visibility.Visible;
+				}
+				return Visibility.Collapsed;
+			}
+		}
+		public Visibility ShowWarnArea
+		{
+			get
+			{
+				// WPF Only
+				if (mType == AsyncMessageType.Warn)
+				{
+					return Visibility.Visible;
+				}
+				return Visibility.Collapsed;
+			}
+		}
 
-            // Only null selects the built-in title for the type. Any other value, including an
-            // empty string, is treated as a message key.
-            if (titleTag == null)
-            {
-                ret = titles[(int)type];
-            }
-            else
-            {
-                // A custom title goes through FormattedMessageString, while the built-in titles
-                // are built with FormattedApplicationString.
-                ret = TalviTec.PPSP.Foundation.MessageUtil.FormattedMessageString(titleTag);
-            }
 
-            return ret;
-        }
+		public Visibility ShowErrorArea
+		{
+			get
+			{
+				// WPF Only
+				if (mType == AsyncMessageType.Error)
+				{
+					return Visibility.Visible;
+				}
+				return Visibility.Collapsed;
+			}
+		}
+		//隠れてる「以降表示しない」チェックボックスのテキストを表示。
+		//メッセージの種類によっては使わないので適宜は変えるようにしました。
+		public string SameProcessText
+		{
+			get
+			{
+				// WPF Only
+				if (mOptionMsgTag != null)
+				{
+					return ApplicationStrings.ResourceManager.GetString(mOptionMsgTag);
+				}
 
-        /// <summary>
-        /// 「以降、同様の処理を行う」の可視状態を取得する
-        /// </summary>
-        public Visibility SameOptionVisibility
-        {
-            get
-            {
-                return mSameOptionVisibility ? Visibility.Visible : Visibility.Collapsed;
-            }
-        }
-
-        /// <summary>
-        /// 「以降、同様の処理を行う」の状態を取得/設定する
-        /// </summary>
-        public bool SameOption
-        {
-            // SetMessageParams does not reset this value, so an instance that is reused keeps the
-            // check state of the previous message.
-            get
-            {
-                return mSameOption;
-            }
-            set
-            {
-                mSameOption = value;
-            }
-        }
-
-        /// <summary>
-        /// 詳細エリアの可視状態を取得する
-        /// </summary>
-        public Visibility ShowInfoArea
-        {
-            get
-            {
-                // Info and Question share the info area, Warn and Error each have their own area,
-                // and None collapses all three.
-                return
-                    (mType == AsyncMessageType.Info || mType == AsyncMessageType.Question) ?
-                    Visibility.Visible : Visibility.Collapsed;
-            }
-        }
-
-        /// <summary>
-        /// 詳細エリアの可視状態を取得する
-        /// </summary>
-        public Visibility ShowWarnArea
-        {
-            get
-            {
-                return (mType == AsyncMessageType.Warn) ? Visibility.Visible :
-                    Visibility.Collapsed;
-            }
-        }
-
-        /// <summary>
-        /// 詳細エリアの可視状態を取得する
-        /// </summary>
-        public Visibility ShowErrorArea
-        {
-            get
-            {
-                return (mType == AsyncMessageType.Error) ? Visibility.Visible :
-                    Visibility.Collapsed;
-            }
-        }
-
-        /// <summary>
-        /// 「以降、同様の処理を行う」のテキストを取得する
-        /// </summary>
-        public string SameProcessText
-        {
-            get
-            {
-                // A caller-supplied resource key takes priority over the text chosen by message
-                // type.
-                if (mOptionMsgTag != null)
-                {
-                    // ResourceManager.GetString returns null when the key is not found, so an
-                    // unknown key leaves the check box text empty.
-                    return ApplicationStrings.ResourceManager.GetString(mOptionMsgTag);
-                }
-                else if (mType == AsyncMessageType.Warn || mType == AsyncMessageType.Question)
-                {
-                    return ApplicationStrings.asyncMsg_sameProcess_cb;
-                }
-                else
-                {
-                    // Error, Info and None all end up here.
-                    return ApplicationStrings.asyncMsg_sameProcess_error;
-                }
-            }
-        }
-    }
+				// Warn and Question share one checkbox caption; every other type, Info included,
+				// gets the error caption.
+				if (mType == AsyncMessageType.Warn || mType == AsyncMessageType.Question)
+				{
+					return ApplicationStrings.asyncMsg_sameProcess_cb;
+				}
+				else
+				{
+					return ApplicationStrings.asyncMsg_sameProcess_error;
+				}
+			}
+		}
+	}
 }

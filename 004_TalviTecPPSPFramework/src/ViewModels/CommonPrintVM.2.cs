@@ -1,142 +1,224 @@
+/*
+ * View model for the common print dialog that passes the CommonPrintModel's printer list,
+ * selections, tray choice, visibility flags, custom control and auto-close flag through to
+ * bindings. Closing has two paths. Cancel sets IsAutoClose and tells the factory that printing has
+ * not started. WindowClose, when the window closes, sends the same notice only if IsAutoClose is
+ * still false, so a cancelled dialog sends the notice once.
+ */
 using System;
-using System.Collections.ObjectModel;
 using System.Windows;
+using System.Collections.ObjectModel;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Printer.Models;
+using TalviTec.PPSP.Framework.Printer;
+using PS = TalviTec.PPSP.Services;
+using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.Framework.ViewModels
 {
-    /// <summary>
-    /// View model for the common print dialog; every property reads and writes straight through to
-    /// the model.
-    /// </summary>
     public class CommonPrintVM : PropsDialogViewModel<CommonPrintModel>
     {
-        private CommonPrintModel _model;
+        #region メンバ変数
 
+        // モデル
+        private CommonPrintModel _model;
+        #endregion
+
+        #region コンストラクタ
         public CommonPrintVM(CommonPrintModel model)
             : base(model)
         {
-            this._model = model;
+            _model = model;
         }
+        #endregion
 
-        #region プロパティ
-        /// <summary>
-        /// EngineCommonなど
-        /// </summary>
         public CommonPrintDialog Factory
         {
-            get { return this._model.Factory; }
-            set { this._model.Factory = value; }
+            get
+            {
+                return _model.Factory;
+            }
+            set
+            {
+                _model.Factory = value;
+            }
         }
 
+        #region プリンター情報表示用変数
         public ObservableCollection<DeviceInfo> IotList
         {
-            get { return this._model.IotList; }
+            get
+            {
+                return _model.IotList;
+            }
         }
 
         public DeviceInfo SelectedPrinterItem
         {
-            get { return this._model.SelectedPrinterItem; }
+            get { return _model.SelectedPrinterItem; }
+            // Writes to the model only when the value differs, so re-selecting the current printer
+            // does not run the model's setter.
             set
             {
-                // Reference comparison means an equal but distinct DeviceInfo still replaces the
-                // stored item.
-                if (!object.ReferenceEquals(value, this._model.SelectedPrinterItem))
+                if (value != _model.SelectedPrinterItem)
                 {
-                    this._model.SelectedPrinterItem = value;
+                    _model.SelectedPrinterItem = value;
                 }
             }
-        }
-
-        public uint SelectedPrinter
-        {
-            get { return this._model.SelectedPrinter; }
-            set
-            {
-                if (value != this._model.SelectedPrinter)
-                {
-                    this._model.SelectedPrinter = value;
-                }
-            }
-        }
-
-        public Visibility IsPrinterShow
-        {
-            get { return this._model.IsPrinterShow; }
-            set { this._model.IsPrinterShow = value; }
-        }
-
-        public Visibility IsSaveShow
-        {
-            get { return this._model.IsSaveShow; }
-            set { this._model.IsSaveShow = value; }
-        }
-
-        public FeederTrayListModel FeederTray
-        {
-            get { return this._model.FeederTray; }
-            set { this._model.FeederTray = value; }
-        }
-
-        public uint SelectedTrayNum
-        {
-            get { return this._model.SelectedTrayNum; }
-            set { this._model.SelectedTrayNum = value; }
-        }
-
-        public FeederTrayItemModel SelectedTrayItem
-        {
-            get { return this._model.SelectedTrayItem; }
-            set { this._model.SelectedTrayItem = value; }
-        }
-
-        public bool PrintAndSave
-        {
-            get { return this._model.PrintAndSave; }
-            set { this._model.PrintAndSave = value; }
-        }
-
-        public TalviTec.PPSP.Controls.UserControl CustomControl
-        {
-            get { return this._model.CustomControl; }
-            set { this._model.CustomControl = value; }
-        }
-
-        public bool IsAutoClose
-        {
-            get { return this._model.IsAutoClose; }
-            set { this._model.IsAutoClose = value; }
-        }
-        #endregion
-
-        public override void Cancel(Action<bool> completed)
-        {
-            // IsAutoClose is set first so the WindowClose that follows does not send IsStartPrint
-            // a second time.
-            IsAutoClose = true;
-
-            PrintService.PropDict iotProp = new PrintService.PropDict();
-            // Tells the print engine not to start printing after the dialog closes.
-            iotProp.Add<bool>("IsStartPrint", false);
-            Factory.SetFactoryProps(null, iotProp);
-            //print dialog 閉じる
-            completed.Invoke(true);
         }
 
         /// <summary>
-        /// Handles a window closed without Cancel, such as by the close button, and still tells the
-        /// engine not to print.
+        /// 選択プリンター
+        /// </summary>
+        public uint SelectedPrinter
+        {
+            get { return _model.SelectedPrinter; }
+            set
+            {
+                // Same check as SelectedPrinterItem: an unchanged printer number is not written
+                // back to the model.
+                if (value != _model.SelectedPrinter)
+                {
+                    _model.SelectedPrinter = value;
+                }
+            }
+        }
+        #endregion
+
+        #region 画面表示切り替え用変数
+        /// <summary>
+        /// プリンター一覧の表示制御
+        /// </summary>
+        public Visibility IsPrinterShow
+        {
+            get { return _model.IsPrinterShow; }
+            set { _model.IsPrinterShow = value; }
+        }
+
+        /// <summary>
+        /// 印刷データ保存の表示制御
+        /// </summary>
+        public Visibility IsSaveShow
+        {
+            get { return _model.IsSaveShow; }
+            set { _model.IsSaveShow = value; }
+        }
+
+        /// <summary>
+        /// 給紙トレイ名
+        /// </summary>
+        public FeederTrayListModel FeederTray
+        {
+            get
+            {
+                return _model.FeederTray;
+            }
+            set
+            {
+                _model.FeederTray = value;
+            }
+        }
+
+        /// <summary>
+        /// 選択トレイ番号(内部で使用されるtray番号)
+        /// </summary>
+        public uint SelectedTrayNum
+        {
+            get
+            {
+                return _model.SelectedTrayNum;
+            }
+            set
+            {
+                _model.SelectedTrayNum = value;
+            }
+        }
+
+        /// <summary>
+        /// 選択トレイ名
+        /// </summary>
+        public FeederTrayItemModel SelectedTrayItem
+        {
+            get
+            {
+                return _model.SelectedTrayItem;
+            }
+            set
+            {
+                _model.SelectedTrayItem = value;
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// 印刷と保存ボタンの有効/無効
+        /// </summary>
+        public bool PrintAndSave
+        {
+            get
+            {
+                return _model.PrintAndSave;
+            }
+            set
+            {
+                _model.PrintAndSave = value;
+            }
+        }
+
+        /// <summary>
+        /// 呼び出され元からのカスタムコントロールの取得
+        /// </summary>
+        public UserControl CustomControl
+        {
+            get
+            {
+                return _model.CustomControl;
+            }
+            set
+            {
+                _model.CustomControl = value;
+            }
+        }
+
+        /// <summary>
+        /// 自動でクローズするかどうか
+        /// </summary>
+        public bool IsAutoClose
+        {
+            get { return _model.IsAutoClose; }
+            set { _model.IsAutoClose = value; }
+        }
+
+        public override void Cancel(Action<bool> completed)
+        {
+            // Set before the notice so that WindowClose, run when the window then closes, skips
+            // sending it a second time.
+            IsAutoClose = true;
+            // SetFactoryPropsにて印刷開始フラグをOFFにする
+            PropDict dict = new PropDict();
+            dict.Add("IsStartPrint", false);
+            this.Factory.SetFactoryProps(null, dict);
+
+            completed(true);
+        }
+
+        /// <summary>
+        /// Has the EventHandler signature so it can be attached to the window's close event.
         /// </summary>
         public void WindowClose(object sender, EventArgs e)
         {
-            //QUOVとかprint dialogがキャンセルした時
-            if (IsAutoClose == false)
+            // A close by any route other than Cancel lands here and marks printing as not started.
+            if (!IsAutoClose)
             {
-                PrintService.PropDict iotProp = new PrintService.PropDict();
-                iotProp.Add<bool>("IsStartPrint", false);
-                Factory.SetFactoryProps(null, iotProp);
+                // SetFactoryPropsにて印刷開始フラグをOFFにする
+                PropDict dict = new PropDict();
+                dict.Add("IsStartPrint", false);
+                this.Factory.SetFactoryProps(null, dict);
             }
         }
     }

@@ -1,276 +1,276 @@
-/*
- * Drives the open dialog's file list. The constructor turns a pipe-separated filter into
- * FilterItems. ReloadFiles refills FileItems for the selected folder through the shared model's
- * asynchronous GetFiles call and then its GetFolders call, so folders end up ahead of files. For a
- * network source it first connects the root folder that the selected path starts with, and
- * disconnects it again when the reload ends. Selection changes rebuild SelectedFileName, which
- * SelectedFilePath appends to the selected folder's FullName.
- */
+using System;
 using System.Linq;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Models.FileSelection;
+using System.Text;
+using System.ComponentModel.DataAnnotations;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Models.FileSelection;
+using TalviTec.PPSP.Foundation;
 
-namespace TalviTec.PPSP.Framework.ViewModels {
+namespace TalviTec.PPSP.Framework.ViewModels
+{
     /// <summary>
-    /// ネットワークの「開く」ダイアログのViewModelです。
+    /// View model for choosing one or more files to open.
     /// </summary>
-    public class OpenFileSelectionViewModel : FileSelectionViewModel {
-        /// <summary>
-        /// コンストラクタです。
+    public class OpenFileSelectionViewModel : FileSelectionViewModel
+    {
+		/// <summary>
+		/// true : URIエンコードした文字列を生成する、false : URIエンコードしない
+		/// </summary>
+		private bool _useURI = false;
+		
+		/// <summary>
+        /// Constructor
         /// </summary>
-        /// <param name="filter">Fileフィルター。</param>
-        /// <param name="multiSelect">複数ファイルの選択を可能とします。</param>
-        /// <param name="selectableType">選択可能なタイプ</param>
-        /// <param name="isTextBoxReadOnly">テキストボックスを読み取り専用とします。</param>
-        public OpenFileSelectionViewModel(
-            string filter,
-            bool multiSelect = false,
-            SelectableSourceType selectableType = SelectableSourceType.Both,
-            bool isTextBoxReadOnly = false)
-            : base(multiSelect, selectableType, isTextBoxReadOnly)
+		public OpenFileSelectionViewModel(string filter, bool multiSelect = false, SelectableSourceType selectableType = SelectableSourceType.Both, bool isTextBoxReadOnly = false, bool useURIEncode = false)
+            : base(multiSelect, selectableType, isTextBoxReadOnly, false, useURIEncode)
         {
-            // The filter alternates description and pattern: "Text|*.txt|All|*.*" splits into four
-            // parts and gives two FilterItems. A filter with an odd number of parts, including an
-            // empty filter, makes the i + 1 index run past the end of the array.
-            var filterItems = filter.Split('|');
-            for( var i = 0; i < filterItems.Length; i += 2 ) {
-                FilterItems.Add( new FilterItem( filterItems[i], filterItems[i + 1] ) );
+            // The filter string alternates display text and pattern separated by '|', e.g.
+            // "Text|*.txt|All|*.*" gives two items; an odd count of parts makes filters[i + 1] go
+            // out of range.
+            var filters = filter.Split('|');
+            for (var i = 0; i < filters.Length; i += 2)
+            {
+                FilterItems.Add(new FilterItem(filters[i], filters[i + 1]));
             }
-            // The first pair's pattern becomes the initial selection, so the filter must hold at
-            // least one description and pattern pair.
+
+            // The first filter is the default, so the filter string must hold at least one pair.
             SelectedFilterPattern = FilterItems[0].Pattern;
+			_useURI = useURIEncode;
         }
-        /// <summary>
-        /// ファイルリストを再読みこみします。
-        /// </summary>
-        /// <param name="completed">完了デリゲート。</param>
-        protected override void ReloadFiles(System.Action<bool> completed) {
-            // The list is cleared before the null check. With no selected folder the method
-            // returns with an empty list, and completed is never called.
+
+        protected override void ReloadFiles(Action<bool> completed)
+        {
+            // Items are cleared at once, before the asynchronous calls return, so the list stays
+            // empty while loading.
             FileItems.Clear();
-            if (SelectedFolderItem == null) {
-                return;
-            }
-            if (FileSelectionSourceType.Network == SourceType) {
-                var model = _model as NetworkFileSelectionModel;
-                // Takes the longest-named root in FolderItems whose Name is a prefix of the selected path,
-                // compared case-insensitively under the current culture. The root's DisplayName,
-                // not its Name, is what gets connected and disconnected below.
-                var rootFolder = FolderItems.Where(x => SelectedFolderItem.FullName.StartsWith(x.Name, System.StringComparison.CurrentCultureIgnoreCase)).OrderByDescending(x => x.Name.Length).FirstOrDefault();
-                if (rootFolder == null) {
-                    Logger.Error("root folder not found: {0}", SelectedFolderItem.FullName);
-                    if (completed != null) {
-                        completed(false);
-                    }
-                    return;
-                }
-                // A failed connect does not stop the reload. It only leaves isConnect false, so no
-                // disconnect is attempted later and the listing still runs.
-                model.ConnectNetworkFolder(rootFolder.DisplayName, resC => {
-                    bool isConnect = false;
-                    if (resC == ServiceResult.SUCCESS) {
-                        isConnect = true;
-                    }
-                    // Cancel is checked after every asynchronous step. On cancel the folder is
-                    // disconnected only if this call connected it, and completed receives false.
-                    if (model.IsCanceled) {
-                        Logger.Warn("reload file canceled");
-                        if (isConnect) {
-                            model.DisconnectNetworkFolder(rootFolder.DisplayName, resDC => {
-                                if (resDC != ServiceResult.SUCCESS) {
-                                    Logger.Warn("failed Disconnect : {0}", rootFolder.DisplayName);
-                                }
-                            });
-                        }
-                        if (completed != null) {
+
+            if (SelectedFolderItem != null)
+            {
+                if (FileSelectionSourceType.Network == this.SourceType)
+                {
+                    //if network folder
+                    var model = _model as NetworkFileSelectionModel;
+                    // The root folder is the longest-named folder item whose name is a prefix of the
+                    // selected path, compared without regard to case.
+                    var wf = FolderItems.Where(x => SelectedFolderItem.FullName.StartsWith(x.Name, StringComparison.CurrentCultureIgnoreCase)).OrderByDescending(x => x.Name.Length).FirstOrDefault();
+                    if (wf == null)
+                    {
+                        Logger.Error("root folder not found: {0}", SelectedFolderItem.FullName);
+                        if (completed != null)
+                        {
                             completed(false);
                         }
                         return;
                     }
-                    // model is the same object as _model, cast to NetworkFileSelectionModel for
-                    // connecting and disconnecting; listing goes through the base model.
-                    _model.GetFiles(SelectedFolderItem.FullName, SelectedFilterPattern, (result, ary) => {
-                        if (model.IsCanceled) {
+
+                    // The network share is connected before listing; the connect result resC is
+                    // not checked, and only cancellation stops the chain here.
+                    model.ConnectNetworkFolder(wf.DisplayName, (resC) =>
+                    {
+                        // Cancellation is checked again in each callback because it can happen
+                        // between any two service calls; each stop reports completed(false).
+                        if (model.IsCanceled)
+                        {
                             Logger.Warn("reload file canceled");
-                            if (isConnect) {
-                                model.DisconnectNetworkFolder(rootFolder.DisplayName, resDC => {
-                                    if (resDC != ServiceResult.SUCCESS) {
-                                        Logger.Warn("failed Disconnect : {0}", rootFolder.DisplayName);
-                                    }
-                                });
-                            }
-                            if (completed != null) {
+                            if (completed != null)
+                            {
                                 completed(false);
                             }
                             return;
                         }
-                        if (result == ServiceResult.SUCCESS) {
-                            if (ary.item != null) {
-                                // Files are sorted ascending by their Name entry and appended in
-                                // that order.
-                                foreach (PropDict item in ((object[])ary.item).OrderBy(d => ((PropDict)d).Get<string>("Name"))) {
-                                    FileItems.Add(new FileItem(SelectedFolderItem, item));
-                                }
-                            }
-                            // Folders are fetched only after the file listing succeeds, so a
-                            // failed file listing skips folders entirely.
-                            _model.GetFolders(SelectedFolderItem.FullName, (result2, ary2) => {
-                                if (model.IsCanceled) {
-                                    Logger.Warn("reload folder canceled");
-                                    if (isConnect) {
-                                        model.DisconnectNetworkFolder(rootFolder.DisplayName, resDC => {
-                                            if (resDC != ServiceResult.SUCCESS) {
-                                                Logger.Warn("failed Disconnect : {0}", rootFolder.DisplayName);
-                                            }
-                                        });
-                                    }
-                                    if (completed != null) {
-                                        completed(false);
-                                    }
-                                    return;
-                                }
-                                if (result2 == ServiceResult.SUCCESS) {
-                                    if (ary2.item != null) {
-                                        // Folders are sorted descending and each one is inserted
-                                        // at index 0, which turns them back into ascending order
-                                        // ahead of the files. For example, B then A inserted gives
-                                        // A, B, followed by the files.
-                                        foreach (PropDict item2 in ((object[])ary2.item).OrderByDescending(d => ((PropDict)d).Get<string>("Name"))) {
-                                            FileItems.Insert(0, new FileItem(SelectedFolderItem, item2, true));
-                                        }
-                                    }
-                                    // The disconnect is started but not awaited. completed(true)
-                                    // fires right away, and a failed disconnect is only logged.
-                                    if (isConnect) {
-                                        model.DisconnectNetworkFolder(rootFolder.DisplayName, resDC => {
-                                            if (resDC != ServiceResult.SUCCESS) {
-                                                Logger.Warn("failed Disconnect : {0}", rootFolder.DisplayName);
-                                            }
-                                        });
-                                    }
-                                    if (completed != null) {
-                                        completed(true);
-                                    }
-                                } else {
-                                    // A folder-list failure shows an error message by resource
-                                    // key, while a file-list failure is only logged.
-                                    AsyncMessage.ShowErrorMessage(null, "fileSelection_folderList_failed");
-                                    if (isConnect) {
-                                        model.DisconnectNetworkFolder(rootFolder.DisplayName, resDC => {
-                                            if (resDC != ServiceResult.SUCCESS) {
-                                                Logger.Warn("failed Disconnect : {0}", rootFolder.DisplayName);
-                                            }
-                                        });
-                                    }
-                                    if (completed != null) {
-                                        completed(false);
-                                    }
-                                }
-                            });
-                            return;
-                        }
-                        // Reached only when GetFiles did not return SUCCESS.
-                        Logger.Error("failed to get flies: {0}", SelectedFolderItem.FullName);
-                        if (isConnect) {
-                            model.DisconnectNetworkFolder(rootFolder.DisplayName, resDC => {
-                                if (resDC != ServiceResult.SUCCESS) {
-                                    Logger.Warn("failed Disconnect : {0}", rootFolder.DisplayName);
-                                }
-                            });
-                        }
-                        if (completed != null) {
-                            completed(false);
-                        }
-                    });
-                });
-            } else {
-                // Same files-then-folders sequence and cancel checks as the network branch, with
-                // no connect or disconnect step.
-                var model = _model;
-                _model.GetFiles(SelectedFolderItem.FullName, SelectedFilterPattern, (result, ary) => {
-                    if (model.IsCanceled) {
-                        Logger.Warn("reload file canceled");
-                        if (completed != null) {
-                            completed(false);
-                        }
-                        return;
-                    }
-                    if (result == ServiceResult.SUCCESS) {
-                        if (ary.item != null) {
-                            foreach (PropDict item in ((object[])ary.item).OrderBy(d => ((PropDict)d).Get<string>("Name"))) {
-                                FileItems.Add(new FileItem(SelectedFolderItem, item));
-                            }
-                        }
-                        _model.GetFolders(SelectedFolderItem.FullName, (result2, ary2) => {
-                            if (model.IsCanceled) {
-                                Logger.Warn("reload folder canceled");
-                                if (completed != null) {
+
+                        _model.GetFiles(SelectedFolderItem.FullName, SelectedFilterPattern, (result, ary) =>
+                        {
+                            if (model.IsCanceled)
+                            {
+                                Logger.Warn("reload file canceled");
+                                if (completed != null)
+                                {
                                     completed(false);
                                 }
                                 return;
                             }
-                            if (result2 == ServiceResult.SUCCESS) {
-                                if (ary2.item != null) {
-                                    foreach (PropDict item2 in ((object[])ary2.item).OrderByDescending(d => ((PropDict)d).Get<string>("Name"))) {
-                                        FileItems.Insert(0, new FileItem(SelectedFolderItem, item2, true));
+
+                            if (result == ServiceResult.OK)
+                            {
+                                if (ary.item != null)
+                                {
+                                    // Files are added in ascending name order.
+                                    foreach (PropDict pd in ary.item.OrderBy(d => ((PropDict)d).Get<string>("Name")))
+                                    {
+                                        FileItems.Add(new FileItem(SelectedFolderItem, pd));
                                     }
                                 }
-                                if (completed != null) {
-                                    completed(true);
-                                }
-                            } else {
-                                AsyncMessage.ShowErrorMessage(null, "fileSelection_folderList_failed");
-                                if (completed != null) {
+
+                                _model.GetFolders(SelectedFolderItem.FullName, (result2, ary2) =>
+                                {
+                                    if (model.IsCanceled)
+                                    {
+                                        Logger.Warn("reload folder canceled");
+                                        if (completed != null)
+                                        {
+                                            completed(false);
+                                        }
+                                        return;
+                                    }
+
+                                    if (result2 == ServiceResult.OK)
+                                    {
+                                        if (ary2.item != null)
+                                        {
+                                            // Folders are taken in descending order and each is
+                                            // inserted at index 0, so they end up ascending and
+                                            // above all files.
+                                            foreach (PropDict pd in ary2.item.OrderByDescending(d => ((PropDict)d).Get<string>("Name")))
+                                            {
+                                                FileItems.Insert(0, new FileItem(SelectedFolderItem, pd, true));
+                                            }
+                                        }
+
+                                        // completed(true) is reported only after both files and
+                                        // folders have loaded.
+                                        if (completed != null)
+                                        {
+                                            completed(true);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        Logger.Error("failed to get subfolder: {0}", SelectedFolderItem.FullName);
+                                        if (completed != null)
+                                        {
+                                            completed(false);
+                                        }
+                                    }
+                                },_useURI);
+                            }
+                            else
+                            {
+                                Logger.Error("failed to get flies: {0}", SelectedFolderItem.FullName);
+                                if (completed != null)
+                                {
                                     completed(false);
                                 }
                             }
-                        });
-                    } else {
-                        Logger.Error("failed to get files: {0}", SelectedFolderItem.FullName);
-                        if (completed != null) {
-                            completed(false);
+                        },_useURI);
+                    });
+                }
+                else
+                {
+                    //otherwise
+                    var model = _model;
+                    _model.GetFiles(SelectedFolderItem.FullName, SelectedFilterPattern, (result, ary) =>
+                    {
+                        if (model.IsCanceled)
+                        {
+                            Logger.Warn("reload file canceled");
+                            if (completed != null)
+                            {
+                                completed(false);
+                            }
+                            return;
                         }
-                    }
-                });
+
+                        if (result == ServiceResult.OK)
+                        {
+                            if (ary.item != null)
+                            {
+                                foreach (PropDict pd in ary.item.OrderBy(d => ((PropDict)d).Get<string>("Name")))
+                                {
+                                    FileItems.Add(new FileItem(SelectedFolderItem, pd));
+                                }
+                            }
+
+                            _model.GetFolders(SelectedFolderItem.FullName, (result2, ary2) =>
+                            {
+                                if (model.IsCanceled)
+                                {
+                                    Logger.Warn("reload folder canceled");
+                                    if (completed != null)
+                                    {
+                                        completed(false);
+                                    }
+                                    return;
+                                }
+
+                                if (result2 == ServiceResult.OK)
+                                {
+                                    if (ary2.item != null)
+                                    {
+                                        foreach (PropDict pd in ary2.item.OrderByDescending(d => ((PropDict)d).Get<string>("Name")))
+                                        {
+                                            FileItems.Insert(0, new FileItem(SelectedFolderItem, pd, true));
+                                        }
+                                    }
+
+                                    if (completed != null)
+                                    {
+                                        completed(true);
+                                    }
+                                }
+                                else
+                                {
+                                    Logger.Error("failed to get subfolder: {0}", SelectedFolderItem.FullName);
+                                    if (completed != null)
+                                    {
+                                        completed(false);
+                                    }
+                                }
+                            },_useURI);
+                        }
+                        else
+                        {
+                            Logger.Error("failed to get files: {0}", SelectedFolderItem.FullName);
+                            if (completed != null)
+                            {
+                                completed(false);
+                            }
+                        }
+                    },_useURI);
+                }
             }
         }
-        /// <summary>
-        /// 選択ファイル変更時の処理です。
-        /// </summary>
-        protected override void OnFileSelectionChanged() {
-            // With two or more selected items in multi-select mode, the names are quoted and
-            // joined by spaces: a.txt and b.txt become "a.txt" "b.txt". One item gives its bare
-            // name. No selection leaves SelectedFileName unchanged.
-            if (MultiSelect && SelectedFileItems != null && SelectedFileItems.Count >= 2) {
-                var sb = new System.Text.StringBuilder();
-                foreach(FileItem item in SelectedFileItems) {
-                    if(sb.Length > 0) {
-                        sb.Append(" ");
-                    }
+
+        protected override void OnFileSelectionChanged()
+        {
+            // With two or more items selected, the name becomes each name quoted and separated by
+            // spaces, e.g. "a.txt" "b.txt".
+            if (MultiSelect && SelectedFileItems != null && SelectedFileItems.Count >= 2)
+            {
+                var sb = new StringBuilder();
+                foreach (FileItem item in SelectedFileItems)
+                {
+                    if (sb.Length > 0) sb.Append(" ");
                     sb.AppendFormat("\"{0}\"", item.Name);
                 }
                 SelectedFileName = sb.ToString();
-            } else {
-                if (SelectedFileItems != null && SelectedFileItems.Count == 1) {
-                    SelectedFileName = ((FileItem)SelectedFileItems[0]).Name;
-                }
+            }
+            else if (SelectedFileItems != null && SelectedFileItems.Count == 1)
+            {
+                // With no selection SelectedFileName is left unchanged, which keeps any name the
+                // user typed.
+                SelectedFileName = ((FileItem)SelectedFileItems[0]).Name;
             }
         }
-        /// <summary>
-        /// 選択されたファイルパスを取得します。
-        /// </summary>
-        public override string SelectedFilePath { 
-            get {
-                // Needs both a folder and a file selected. The result joins the folder's FullName
-                // directly to SelectedFileName with no separator added here, so a quoted
-                // multi-name string would be appended as it is.
-                if (SelectedFolderItem == null) {
+
+        public override string SelectedFilePath
+        {
+            get
+            {
+                if (SelectedFolderItem == null)
+                {
                     return null;
                 }
-                if (SelectedFileItem == null) {
+
+                if (SelectedFileItem == null)
+                {
                     return null;
                 }
+
+                // FullName is joined to the file name with no separator added, so FullName is
+                // expected to end with one.
                 return SelectedFolderItem.FullName + SelectedFileName;
             }
         }

@@ -1,139 +1,82 @@
+/*
+ * Standard dialog frame: caller content fills the upper row and a button row sits below it. The
+ * OK, Cancel and extra buttons forward to the DialogViewModel commands in DataContext, passing the
+ * view as the parameter.
+ */
 using System.Windows;
-using
-    TalviTec.PPSP.Controls;
-using
-    TalviTec.PPSP.Framework.ViewModels;
-using
-    TalviTec.PPSP.Services;
-using
-    TalviTec.PPSP.Foundation;
-
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Framework.ViewModels;
 
 namespace TalviTec.PPSP.Framework.Views
 {
-    public
-        partial
-            class
-                DialogView
-                : DialogViewBase
+    /// <summary>
+    /// Interaction logic for DialogView.xaml
+    /// </summary>
+    public partial class DialogView : DialogViewBase
     {
-        public
-            DialogView
-            (
-            )
+        public DialogView()
         {
             InitializeComponent();
-            // Escape is routed to the same path as the Cancel button and marked handled, so it
-            // does not bubble further.
-            this.KeyDown += new System.Windows.Input.KeyEventHandler(DialogView_KeyDown);
         }
 
-        private
-            void
-                DialogView_KeyDown(
-            object
-                sender,
-            System.Windows.Input.KeyEventArgs
-                e
-)
+        public DialogView(int buttons)
+            : this()
         {
-            if (e.Key == System.Windows.Input.Key.Escape)
-            {
-                // The event args are built here only because the handler needs them; the handler
-                // does not read sender or e.
-                CancelButton_Click(this, new RoutedEventArgs());
-                e.Handled = true;
-            }
+            // The enum constructor casts its value to int and comes here, so both overloads set up
+            // the buttons the same way.
+            this.ButtonVisibility(buttons);
         }
 
-        public
-            DialogView
-            (
-            int
-                buttons
-        )
-            :
-            this()
-        {
-            ButtonVisibility( buttons );
-        }
-
-        public
-            DialogView
-            (
-            DialogViewButtons
-                buttons
-        )
-            :
-            this( (int)buttons )
+        public DialogView(DialogViewButtons buttons)
+            : this((int)buttons)
         {
         }
 
-        protected
-            void
-                OKButton_Click(
-            object
-                sender,
-            RoutedEventArgs
-                e
-)
-        {
-            OKButton.Focus();
-
-            // A DataContext of another type throws InvalidCastException here; only null is
-            // tolerated.
-            DialogViewModel viewModel = ( DialogViewModel )DataContext;
-            if ( viewModel != null )
-            {
-                viewModel.OkCommand.Execute( this );
-            }
-        }
-
-        protected
-            void
-                CancelButton_Click(
-            object
-                sender,
-            RoutedEventArgs
-                e
-)
-        {
-            DialogViewModel viewModel = ( DialogViewModel )DataContext;
-            if ( viewModel != null )
-            {
-                viewModel.CancelCommand.Execute( this );
-            }
-        }
-
+        #region event
         /// <summary>
-        /// Wired to the unnamed first button in the XAML, which ButtonVisibility and
-        /// GetButtonFromIndex cannot reach.
+        /// Focus moves to OK first, so a text box bound with the default lost-focus trigger commits
+        /// its value before the command runs. A null DataContext skips the command.
         /// </summary>
-        protected
-            void
-                ThirdExtraButton_Click(
-            object
-                sender,
-            RoutedEventArgs
-                e
-)
+        protected void OKButton_Click(object sender, RoutedEventArgs e)
         {
-            // Same cast rule as OK and Cancel: the view model must be a DialogViewModel or null.
-            DialogViewModel viewModel = ( DialogViewModel )DataContext;
-            if ( viewModel != null )
+            // #325刷新页面
+            this.OKButton.Focus();
+
+            DialogViewModel viewModel = (DialogViewModel)this.DataContext;
+            if (viewModel != null)
             {
-                viewModel.ThirdExtraCommand.Execute( this );
+                viewModel.OkCommand.Execute(this);
             }
         }
 
-        public
-            override
-                System.Windows.UIElement
-                    DialogContent
+        protected void CancelButton_Click(object sender, RoutedEventArgs e)
+        {
+            DialogViewModel viewModel = (DialogViewModel)this.DataContext;
+            if (viewModel != null)
+            {
+                viewModel.CancelCommand.Execute(this);
+            }
+
+        }
+
+        protected void ThirdExtraButton_Click(object sender, RoutedEventArgs e)
+        {
+            DialogViewModel viewModel = (DialogViewModel)this.DataContext;
+            if (viewModel != null)
+            {
+                viewModel.ThirdExtraCommand.Execute(this);
+            }
+        }
+        #endregion
+
+        public override UIElement DialogContent
         {
             get
             {
-                return ContentBorders.Child;
+                // Returns whatever was placed in ContentBorders, or null when nothing was set.
+                return ContentBorders.Child as UIElement;
             }
             set
             {

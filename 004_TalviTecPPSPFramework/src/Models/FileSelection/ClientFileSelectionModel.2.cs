@@ -1,130 +1,116 @@
+/*
+ * Browses the local machine for the file picker: root drives, non-hidden subfolders and non-hidden
+ * files matching a list of patterns, each returned through the callback as a PropArray of PropDict
+ * entries. Every call runs synchronously and swallows access and IO errors. It still reports
+ * Success with whatever was collected, so an unreadable folder looks empty.
+ */
 using System;
-using TalviTec.PPSP.PrintService;
 using System.IO;
-
+using TalviTec.PPSP.PrintService;
 namespace TalviTec.PPSP.Framework.Models.FileSelection
 {
-    /// <summary>
-    /// Local-disk implementation: each call runs synchronously and always reports SUCCESSFUL, even
-    /// when access or IO errors leave the result partial or empty.
-    /// </summary>
-    public class ClientFileSelectionModel : IFileSelectionModel
-    {
-        public void GetRootFolders(Action<ServiceResult, PropArray> callback)
-        {
-            var folders = new PropArray();
-            try
-            {
-                DriveInfo[] allDrives = DriveInfo.GetDrives();
-                foreach (DriveInfo di in allDrives)
-                {
-                    var folder = new PropDict();
-                    // Keeps only the drive letter and colon, e.g. "C:\" becomes "C:".
-                    folder.Add("Path", di.Name.Substring(0, 2));
-                    folder.Add("Type", (uint)di.DriveType);
-                    folder.Add("h_media_removable", false);
-                    folder.Add("h_device_removable", false);
-                    folder.Add("AllowServerFullAccess", true);
-                    folders.Add(folder);
-                }
-            }
-            catch (UnauthorizedAccessException)
-            {
-                // 現在のディレクトリへのアクセス権がない場合
-            }
-            catch (IOException)
-            {
-                // 現在のディレクトリが存在しない場合
-            }
-            callback(ServiceResult.OK, folders);
-        }
-
-        public void GetFolders(string path, Action<ServiceResult, PropArray> callback, bool isURL)
-        {
-            var folders = new PropArray();
-            try
-            {
-                foreach (string dirpath in Directory.EnumerateDirectories(path, "*"))
-                {
-                    // FileInfo is used on a directory path only to read attributes, name and write
-                    // time; folders report Size 0.
-                    var dirInfo = new FileInfo(dirpath);
-                    // Hidden folders are left out of the list.
-                    if ((dirInfo.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden)
-                    {
-                        var folder = new PropDict();
-                        folder.Add("Name", dirInfo.Name);
-                        folder.Add("Size", 0L);
-                        folder.Add("ModifiedDate", dirInfo.LastWriteTime);
-                        folders.Add(folder);
-                    }
-                }
-            }
-            catch (UnauthorizedAccessException)
-            {
-                // 現在のディレクトリへのアクセス権がない場合
-            }
-            catch (IOException)
-            {
-                // 現在のディレクトリが存在しない場合
-            }
-            callback(ServiceResult.OK, folders);
-        }
-
-        public void GetFiles(string path, string patterns, Action<ServiceResult, PropArray> callback, bool isURL)
-        {
-            var files = new PropArray();
-            // Patterns are separated by ';', e.g. "*.pdf;*.ps"; a file matching two patterns is
-            // listed twice.
-            string[] patternArray = patterns.Split(';');
-            foreach (var p in patternArray)
-            {
-                try
-                {
-                    foreach (string filepath in Directory.EnumerateFiles(path, p))
-                    {
-                        var fileInfo = new FileInfo(filepath);
-                        if ((fileInfo.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden)
-                        {
-                            // Rechecks the name against the pattern: "*" and "*.*" match all,
-                            // "*.pdf" needs the name to end in ".pdf", and "name.*" needs the name
-                            // to start with "name". A pattern shorter than two characters that is
-                            // not "*" throws here.
-                            if (p == "*" || p == "*.*" ||
-                                fileInfo.Name.EndsWith(p.Substring(p.LastIndexOfAny(new char[] { '*', '?' }) + 1), StringComparison.CurrentCultureIgnoreCase) ||
-                                (p.Substring(p.Length - 2, 2) == ".*" && fileInfo.Name.StartsWith(p.Substring(0, p.Length - 2), StringComparison.CurrentCultureIgnoreCase))
-                               )
-                            {
-                                var file = new PropDict();
-                                file.Add("Name", fileInfo.Name);
-                                file.Add("Size", fileInfo.Length);
-                                file.Add("ModifiedDate", fileInfo.LastWriteTime);
-                                files.Add(file);
-                            }
-                        }
-                    }
-                }
-                catch (UnauthorizedAccessException)
-                {
-                    // 現在のディレクトリへのアクセス権がない場合
-                }
-                catch (IOException)
-                {
-                    // 現在のディレクトリが存在しない場合
-                }
-            }
-            callback(ServiceResult.OK, files);
-        }
-
-        #region IFileSelectionModel の実装
-
-        /// <summary>
-        /// キャンセル
-        /// </summary>
-        public bool IsCanceled { get; set; }
-
-        #endregion
-
-
-    }
+	public class ClientFileSelectionModel : IFileSelectionModel
+	{
+		public bool IsCanceled
+		{
+			get;
+			set;
+		}
+		public void GetRootFolders(Action<ServiceResult, PropArray> callback)
+		{
+			PropArray propArray = new PropArray();
+			try
+			{
+				DriveInfo[] drives = DriveInfo.GetDrives();
+				DriveInfo[] array = drives;
+				for (int i = 0; i < array.Length; i++)
+				{
+					DriveInfo driveInfo = array[i];
+					PropDict propDict = new PropDict();
+					// Drive names such as "C:\" are cut to "C:".
+					propDict.Add<string>("Path", driveInfo.Name.Substring(0, 2));
+					propDict.Add<uint>("Type", (uint)driveInfo.DriveType);
+					propDict.Add<bool>("h_media_removable", false);
+					propDict.Add<bool>("h_device_removable", false);
+					propDict.Add<bool>("AllowServerFullAccess", true);
+					propArray.Add<PropDict>(propDict);
+				}
+			}
+			catch (UnauthorizedAccessException)
+			{
+			}
+			catch (IOException)
+			{
+			}
+			callback(ServiceResult.Success, propArray);
+		}
+		public void GetFolders(string path, Action<ServiceResult, PropArray> callback)
+		{
+			PropArray propArray = new PropArray();
+			try
+			{
+				foreach (string path2 in Directory.EnumerateDirectories(path, "*"))
+				{
+					FileInfo fileInfo = new FileInfo(path2);
+					if ((fileInfo.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden)
+					{
+						PropDict propDict = new PropDict();
+						propDict.Add<string>("Name", fileInfo.Name);
+						// Folders always report a size of zero.
+						propDict.Add<long>("Size", 0L);
+						propDict.Add<DateTime>("ModifiedDate", fileInfo.LastWriteTime);
+						propArray.Add<PropDict>(propDict);
+					}
+				}
+			}
+			catch (UnauthorizedAccessException)
+			{
+			}
+			catch (IOException)
+			{
+			}
+			callback(ServiceResult.Success, propArray);
+		}
+		public void GetFiles(string path, string patterns, Action<ServiceResult, PropArray> callback)
+		{
+			PropArray propArray = new PropArray();
+			// Patterns are separated by semicolons, so "*.pdf;*.ps" runs two enumerations; a file
+			// matching both patterns is added twice.
+			string[] array = patterns.Split(new char[]
+			{
+				';'
+			});
+			for (int i = 0; i < array.Length; i++)
+			{
+				string text = array[i];
+				// Each pattern has its own try, so an error on one pattern does not stop the rest.
+				try
+				{
+					foreach (string path2 in Directory.EnumerateFiles(path, text))
+					{
+						FileInfo fileInfo = new FileInfo(path2);
+						// Re-checks the match after enumeration. "*.pdf" keeps names ending in
+						// ".pdf" case-insensitively, dropping longer extensions that the Windows
+						// three-letter wildcard rule lets through, and "report.*" keeps names
+						// starting with "report".
+						if ((fileInfo.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden && (text == "*" || text == "*.*" || fileInfo.Name.EndsWith(text.Substring(text.LastIndexOfAny(new char[] { '*', '?' }) + 1), StringComparison.CurrentCultureIgnoreCase) || (text.Substring(text.Length - 2, 2) == ".*" && fileInfo.Name.StartsWith(text.Substring(0, text.Length - 2), StringComparison.CurrentCultureIgnoreCase))))
+						{
+							PropDict propDict = new PropDict();
+							propDict.Add<string>("Name", fileInfo.Name);
+							propDict.Add<long>("Size", fileInfo.Length);
+							propDict.Add<DateTime>("ModifiedDate", fileInfo.LastWriteTime);
+							propArray.Add<PropDict>(propDict);
+						}
+					}
+				}
+				catch (UnauthorizedAccessException)
+				{
+				}
+				catch (IOException)
+				{
+				}
+			}
+			callback(ServiceResult.Success, propArray);
+		}
+	}
 }

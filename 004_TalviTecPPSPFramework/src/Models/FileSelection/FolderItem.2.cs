@@ -1,211 +1,181 @@
+/*
+ * Lazily builds a folder tree from listings that the file-selection model fetches asynchronously,
+ * and can walk a slash-separated path down that tree. Each node asks the model for the children of
+ * its own full path, which is made by joining the names up the Parent chain. Children are created
+ * with the same model and with this node as Parent, so each level can fetch its own children in
+ * turn. The SubFolders getter and PreloadFolder fill the same child list, and a shared loaded flag
+ * keeps them from adding the listing twice.
+ */
 using System.Collections.ObjectModel;
-using System.Linq;
-using System.Text;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
+using System.Linq;
 
 namespace TalviTec.PPSP.Framework.Models.FileSelection
 {
     /// <summary>
-    /// Tree node for one folder; children are fetched through the model by FullName, and results
-    /// are cached so a node loads its children at most once per success.
+    /// Folder item, includes folder's properties
     /// </summary>
     public class FolderItem
     {
+        /// <summary>
+        /// Model that answers listing requests for this node; it is passed on to every child
+        /// created here.
+        /// </summary>
         private IFileSelectionModel _model;
-        private ObservableCollection<FolderItem> _subFolders;
-        private bool _subFoldersLoaded;
-        private bool _useURIEncode;
-        private bool _autoLoadSubFolders = true;
+        ObservableCollection<FolderItem> _subFolders;
+        /// <summary>
+        /// Set once a successful listing has been copied into _subFolders, by either SubFolders or
+        /// PreloadFolder, so the other path won't add the same children again.
+        /// </summary>
+        bool _subFoldersLoaded = false;
+        string _fullName;
 
-        public FolderItem(IFileSelectionModel model, bool autoLoadSubFolders = true, bool useURIEncode = false)
+        public FolderItem(IFileSelectionModel model)
         {
             _model = model;
-            _autoLoadSubFolders = autoLoadSubFolders;
-            _useURIEncode = useURIEncode;
         }
 
+        /// <summary>
+        /// Get and Set name(Base file name) of the file
+        /// </summary>
         public string Name { get; set; }
 
+        /// <summary>
+        /// Get and Set display name of the file, in Windows 7 show base file name
+        /// </summary>
         public string DisplayName { get; set; }
 
+        /// <summary>
+        /// Gets and Sets the parent of this folder item
+        /// </summary>
         public FolderItem Parent { get; set; }
 
         public ObservableCollection<FolderItem> SubFolders
         {
             get
             {
-                // First access creates the collection and, if auto-loading is on, starts a fetch;
-                // the empty collection is returned right away and filled when the callback runs.
+                // Only the first read starts a fetch; it returns the empty collection at once, and
+                // the callback fills it later, so bindings see the children arrive through the
+                // collection's change notifications.
                 if (_subFolders == null)
                 {
                     _subFolders = new ObservableCollection<FolderItem>();
-                    if (_autoLoadSubFolders)
-                    {
-                        GetSubFolders();
-                    }
+                    _model.GetFolders(FullName,
+                        (result, folders) =>
+                        {
+                            if (result == ServiceResult.Success)
+                            {
+                                // PreloadFolder may already have filled the list, in which case
+                                // this listing is dropped.
+                                if(_subFoldersLoaded)
+                                {
+                                    return;
+                                }
+                                _subFoldersLoaded = true;
+                                if (folders.item != null)
+                                {
+                                    _subFolders.Clear();
+
+                                    // Each returned item is a PropDict; children are sorted by
+                                    // their Name value, and Name doubles as DisplayName.
+                                    foreach(PropDict d in ((object[])folders.item).OrderBy(d => ((PropDict)d).Get<string>("Name")))
+                                    {
+                                        _subFolders.Add(
+                                            new FolderItem(_model)
+                                            {
+                                                Name = d.Get<string>("Name"),
+                                                DisplayName = d.Get<string>("Name"),
+                                                Parent = this
+                                            });
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                // The list stays empty and the flag unset; the getter won't fetch
+                                // again because _subFolders already exists, but a later
+                                // PreloadFolder call can still fill it.
+                                Logger.Error("failed to get subfolder: {0}", FullName);
+                            }
+                        });
                 }
                 return _subFolders;
             }
         }
 
-        private bool _isExpanded;
-        public bool IsExpanded
+        /// <summary>
+        /// Walks initFolderName one level per fetch and calls completed with the matching node; an
+        /// empty name resolves to this node, and if no child matches a non-empty name, completed is
+        /// not called.
+        /// </summary>
+        public void PreloadFolder(string initFolderName, System.Action<FolderItem> completed)
         {
-            get
+            string curdir = initFolderName;
+            string subdir = null;
+            // Splits at the first separator, for example "a/b\c" becomes curdir "a" and subdir
+            // "b\c"; a separator at index 0 is not split, so "/a" is looked up whole.
+            var i = initFolderName.IndexOfAny(new char[] { '/', '\\' });
+            if (i > 0)
             {
-                return _isExpanded;
+                curdir = initFolderName.Substring(0, i);
+                subdir = initFolderName.Substring(i + 1);
             }
-            set
+            // Creates the list without going through SubFolders, so no second fetch is started
+            // from here.
+            if (_subFolders == null)
             {
-                if (_isExpanded != value)
-                {
-                    _isExpanded = value;
-                    if (_isExpanded)
-                    {
-                        // Expanding can trigger a fetch even after children are loaded; the
-                        // _subFoldersLoaded check in the callback makes repeat fetches no-ops.
-                        GetSubFolders();
-                    }
-                }
+                _subFolders = new ObservableCollection<FolderItem>();
             }
-        }
-
-        private void GetSubFolders()
-        {
-            _model.GetFolders(
-                FullName,
-                (result, folders) =>
-                {
-                    if (result == ServiceResult.OK)
-                    {
-                        // A second successful callback is ignored so children are never duplicated
-                        // or rebuilt once loaded.
-                        if (_subFoldersLoaded)
-                        {
-                            return;
-                        }
-                        _subFoldersLoaded = true;
-                        if (folders.item != null)
-                        {
-                            if (_subFolders == null)
-                            {
-                                _subFolders = new ObservableCollection<FolderItem>();
-                            }
-                            _subFolders.Clear();
-                            // Children are sorted by name in the default string order before they
-                            // are added.
-                            foreach (PropDict folder in folders.item.OrderBy(d => ((PropDict)d).Get<string>("Name")))
-                            {
-                                _subFolders.Add(new FolderItem(_model, _autoLoadSubFolders, _useURIEncode) { Name = folder.Get<string>("Name"), DisplayName = folder.Get<string>("Name"), Parent = this });
-                            }
-                        }
-                    }
-                    else
-                    {
-                        // On failure _subFoldersLoaded stays false, so a later expand retries.
-                        Logger.Error("failed to get subfolder: {0}", FullName);
-                    }
-                },
-                _useURIEncode
-                );
-            }
-
-            private string _fullName;
-            /// <summary>
-            /// Built once from the Name chain up to the root and cached; each level adds a trailing
-            /// "/", e.g. root "C:" with child "jobs" gives "C:/jobs/". Renaming or reparenting
-            /// afterwards does not refresh it.
-            /// </summary>
-            public string FullName
-            {
-                get
-                {
-                    if (_fullName == null)
-                    {
-                        var builder = new StringBuilder();
-                        FolderItem folder = this;
-                        do
-                        {
-                            builder.Insert(0, "/");
-                            builder.Insert(0, folder.Name);
-                            folder = folder.Parent;
-                        } while (folder != null);
-
-                        _fullName = builder.ToString();
-                    }
-                    return _fullName;
-                }
-            }
-
-            /// <summary>
-            /// JobHistoryでのサブフォルダ再帰追加
-            /// </summary>
-            /// <param name="initFolderName"></param>
-            public void PreloadFolder(string initFolderName, System.Action<FolderItem> completed)
-            {
-                // Splits off the first path segment: "a/b\c" gives curdir "a" and subdir "b\c". A
-                // separator at index 0 is not split, so the whole string is matched as one name.
-                string curdir = initFolderName;
-                string subdir = null;
-                int pos = initFolderName.IndexOfAny(new char[] { '/', '\\' });
-                if (pos > 0)
-                {
-                    curdir = initFolderName.Substring(0, pos);
-                    subdir = initFolderName.Substring(pos + 1);
-                }
-
-                if (_subFolders == null)
-                {
-                    _subFolders = new ObservableCollection<FolderItem>();
-                }
-
-                _model.GetFolders(
-                    FullName,
+            _model.GetFolders(FullName,
                     (result, folders) =>
                     {
-                        if (result == ServiceResult.OK)
+                        if (result == ServiceResult.Success)
                         {
                             if (folders.item != null)
                             {
-                                bool completedFlag = false;
-                                // Reuses children already loaded by GetSubFolders instead of
-                                // adding them twice.
+                                bool xf = false;
+                                // A list already loaded is reused as is, though a fresh listing
+                                // was still requested.
                                 if (!_subFoldersLoaded)
                                 {
-                                    foreach (PropDict folder in folders.item.OrderBy(d => ((PropDict)d).Get<string>("Name")))
+                                    foreach (PropDict d in ((object[])folders.item).OrderBy(d => ((PropDict)d).Get<string>("Name")))
                                     {
-                                        var folderItem = new FolderItem(_model, _autoLoadSubFolders, _useURIEncode) { Name = folder.Get<string>("Name"), DisplayName = folder.Get<string>("Name"), Parent = this };
-                                        _subFolders.Add(folderItem);
+                                        var v = new FolderItem(_model)
+                                        {
+                                            Name = d.Get<string>("Name"),
+                                            DisplayName = d.Get<string>("Name"),
+                                            Parent = this
+                                        };
+                                        _subFolders.Add(v);
                                     }
                                     _subFoldersLoaded = true;
                                 }
-                                foreach (FolderItem dir in _subFolders)
+                                foreach (var f in _subFolders)
                                 {
-                                    // Names match case-insensitively; every matching child is
-                                    // followed, and completed runs once per match at the last
-                                    // segment.
-                                    if (dir.Name.Equals(curdir, System.StringComparison.CurrentCultureIgnoreCase))
+                                    // Matching ignores case under the current culture, so "Docs"
+                                    // finds a child named "docs"; the rest of the path is resolved
+                                    // by the matched child's own fetch.
+                                    if (f.Name.Equals(curdir, System.StringComparison.CurrentCultureIgnoreCase))
                                     {
                                         if (subdir != null)
                                         {
-                                            dir.PreloadFolder(subdir, completed);
+                                            f.PreloadFolder(subdir, completed);
                                         }
                                         else
                                         {
-                                            completed(dir);
-                                            completedFlag = true;
+                                            completed(f);
+                                            xf = true;
                                         }
                                     }
                                 }
-                                // An empty name means this node itself is the target; if no child
-                                // matches a non-empty name, completed is never called.
-                                if (!completedFlag && "" == initFolderName)
+                                // Only the empty path falls back to this node when no child
+                                // matched.
+                                if(!xf && "" == initFolderName)
                                 {
                                     completed(this);
                                 }
-                            }
-                            else
+                            }else
                             {
                                 if ("" == initFolderName)
                                 {
@@ -215,14 +185,35 @@ namespace TalviTec.PPSP.Framework.Models.FileSelection
                         }
                         else
                         {
-                            // On failure completed is not called.
                             Logger.Error("failed to get subfolder: {0}", FullName);
                         }
-                    },
-                    _useURIEncode
-                    );
-            }
+                    });
+        }
 
+        /// <summary>
+        /// Built once and cached, so a later change to Name or Parent is not reflected.
+        /// </summary>
+        public string FullName
+        {
+            get
+            {
+                if(_fullName == null)
+                {
+                    var sb = new System.Text.StringBuilder();
+                    var folder = this;
+                    while (folder != null)
+                    {
+                        // Each name is inserted before a "/" while climbing to the root, so the
+                        // chain a, b, c gives "a/b/c/" with a trailing slash.
+                        sb.Insert(0, "/");
+                        sb.Insert(0, folder.Name);
+                        folder = folder.Parent;
+                    }
+                    _fullName = sb.ToString();
+                }
+                return _fullName;
+            }
+        }
 
         public override string ToString()
         {

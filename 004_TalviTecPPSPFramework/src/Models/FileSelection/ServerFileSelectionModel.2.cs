@@ -1,37 +1,36 @@
+/*
+ * Gives file selection access to the print server's file system by passing each request, with its
+ * callback, straight to ServiceLocator.File.
+ */
 using System;
-using System.Windows.Controls;
+
+using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.Framework.Models.FileSelection
 {
-    /// <summary>
-    /// Serverファイル選択画面のモデル
-    /// </summary>
     public class ServerFileSelectionModel : IFileSelectionModel
     {
-        /// <summary>
-        /// Each call is passed straight on to the file service, which delivers its result through
-        /// the callback.
-        /// </summary>
         public void GetRootFolders(Action<ServiceResult, PropArray> callback)
         {
             ServiceLocator.File.GetRootFolders(callback);
         }
 
-        public void GetFolders(string path, Action<ServiceResult, PropArray> callback, bool isURL)
+        public void GetFolders(String path, Action<ServiceResult, PropArray> callback)
         {
-            ServiceLocator.File.GetFolders(path, callback, isURL);
+            ServiceLocator.File.GetFolders(path, callback);
         }
 
-        public void GetFiles(string path, string patterns, Action<ServiceResult, PropArray> callback, bool isURL)
+        public void GetFiles(String path, String patterns,
+                             Action<ServiceResult, PropArray> callback)
         {
-            ServiceLocator.File.GetFiles(path, patterns, callback, isURL);
+            ServiceLocator.File.GetFiles(path, patterns, callback);
         }
 
         /// <summary>
-        /// This model never reads the flag; it is only kept for the caller.
+        /// A plain stored flag; nothing in this class reads it.
         /// </summary>
-        public bool IsCanceled { get; set; }
+        public Boolean IsCanceled { get; set; }
     }
 }

@@ -1,7 +1,3 @@
-/*
- * A tray list that adds an Auto entry at the top and both multipurpose tray entries at the end,
- * and hides insert-only and front insert trays.
- */
 using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
@@ -15,18 +11,31 @@ namespace TalviTec.PPSP.Framework.Printer.Models
 
         public override void EditItemModelList()
         {
-            // Inserting at index 0 keeps Auto first, whatever items the list already holds.
-            this.Insert(0, new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.Auto));
+            // Insert at 0 puts the plain tray entry ahead of the base list, while the manual and
+            // auto entries go at the end.
+            Insert(0, new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.TRAY));
+            Add(new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.MANUAL_TRAY));
+            Add(new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.AUTO_TRAY));
+            // The stock library and custom stock choices, which PaperTrayCommand opens.
+            Add(new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.CUSTOM_PARAMETER));
+            Add(new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.OTHER_TRAY_1));
 
-            this.Add(new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.MultipurposeTray));
-            this.Add(new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.MultipurposeTrayFromBypass));
+            // オートでは ラージ.フィーダーとフィニッシャー.トレイは除外
         }
 
         public override bool IsVisibleItem(FeederTrayItemModel trayItem)
         {
-            if (trayItem.SourceType == CommonInfoEnum.COMM_TRAY.InsertOnly) return false;
-            if (trayItem.SourceType == CommonInfoEnum.COMM_TRAY.FrontInsert) return false;
-            return true;
+            // Large feeder and finisher trays never appear in the auto list; every other source
+            // type is shown.
+            if (trayItem.SourceType == CommonInfoEnum.COMM_TRAY.LIF || trayItem.SourceType == CommonInfoEnum.COMM_TRAY.FINISHER_TRAY)
+            {
+                return false;
+            }
+            else
+            {
+                return true;
+            }
         }
+
     }
 }

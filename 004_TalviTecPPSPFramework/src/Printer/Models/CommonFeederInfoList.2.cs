@@ -1,149 +1,173 @@
-using System;
-using System.Collections.ObjectModel;
-using System.Linq;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services;
-
+/*
+ * Holds one observable feeder list per printer device, each shared through GetInstance. Each list
+ * fetches its feeders from the printer service when it is created. It then listens to PrinterInfo
+ * server events: an event for its device either carries a fresh feeder array, which is applied
+ * directly, or triggers a refetch. Every fill replaces the contents, masks the media weight on
+ * devices without weight range support, and raises FeederChanged.
+ */
 namespace TalviTec.PPSP.Framework.Printer.Models
 {
+    using System;
+    using System.Collections.ObjectModel;
+    using TalviTec.PPSP.Foundation;
+    using TalviTec.PPSP.Portability.Helper;
+    using TalviTec.PPSP.PrintService;
+    using TalviTec.PPSP.Services;
+
     /// <summary>
-    /// One list per device, reached through GetInstance. Each list subscribes to PrinterInfo server
-    /// events and keeps its own feeder entries current.
+    /// Feeder List (1 object per IoT device )
     /// </summary>
     public class CommonFeederInfoList : ObservableCollection<PropDict>
     {
-        public event EventHandler FeederChanged;
+        /// <summary>IOT device ID</summary>
         public uint IotId { get; private set; }
 
-        private void RaiseFeederChangedEvent()
+        /// <summary>Feeder change event</summary>
+        public event EventHandler FeederChanged;
+
+        #region ---------- Feeder change event ----------
+
+        /// <summary>
+        /// Feeder change event
+        /// </summary>
+        private void RaiseFeederChangedEvent(
+               )
         {
+            // Raising is skipped when nobody has subscribed, since invoking a null delegate would
+            // throw.
             if (this.FeederChanged != null)
             {
-                EventArgs e = new EventArgs();
-                this.FeederChanged(this, e);
+                EventArgs args = new EventArgs();
+                this.FeederChanged(this, args);
             }
         }
+        #endregion ---------- Feeder change event ----------
 
-        private CommonFeederInfoList(uint iotId, bool noLoad = false)
+
+        #region Singleton
+        //Singleton
+        /// <summary>Feeder list instances for each device</summary>
+        private static ObservableCollection<CommonFeederInfoList> _instances;
+
+        /// <summary>
+        /// constructor
+        /// </summary>
+        /// <param name="iotId">IOT device ID</param>
+        private CommonFeederInfoList(uint iotId)
         {
             Logger.Debug("creating CommonFeederInfoList: iotId={0}", iotId);
-            IotId = iotId;
+            this.IotId = iotId;
 
-            if (!Portability.Helper.DesignerProperties.IsInDesignTool)
+            if (!DesignerProperties.IsInDesignTool)
             {
+                // Every instance subscribes to the same event name, so each one sees every
+                // device's events and filters them by IotId in printerInfoEventReceived.
                 ServiceLocator.Event.AddEventHandler("PrinterInfo", printerInfoEventReceived);
-
-                if (!noLoad)
-                {
-                    Load(null);
-                }
+                this.Load(null);
             }
         }
 
         /// <summary>
-        /// IOT IDのインデックスをもとに、CommonFeederInfoList のインスタンスを取得する。
+        /// Get instance for the specified IOT device
         /// </summary>
-        /// <param name="iotId">IOT ID</param>
-        /// <returns>IOT IDに対応する、CommonFeederInfoList インスタンス</returns>
-        public static CommonFeederInfoList GetInstance(uint iotId, bool noLoad = false)
+        /// <param name="iotId">IOT device ID</param>
+        /// <returns>feeder list</returns>
+        public static CommonFeederInfoList GetInstance(uint iotId)
         {
-            // The first call builds an instance for every device in DeviceInfo.Items and fixes
-            // noLoad for all of them; noLoad on later calls has no effect.
+            // The instances are built once, on the first call, with one instance per entry in
+            // DeviceInfo.Items; devices added to that list later get no instance.
             if (_instances == null)
             {
                 _instances = new ObservableCollection<CommonFeederInfoList>();
-
-                for (int i = 0, count = DeviceInfo.Items.Count; i < count; i++)
+                for (int i = 0, items = DeviceInfo.Items.Count; i < items; i++)
                 {
-                    uint iotid = DeviceInfo.Items[i].Id;
-                    _instances.Add(new CommonFeederInfoList(iotid, noLoad));
+                    uint deviceId = DeviceInfo.Items[i].Id;
+                    _instances.Add(new CommonFeederInfoList(deviceId));
                 }
             }
-
-            // This assumes IOT IDs start at 1 and follow the order of DeviceInfo.Items; for
-            // example, iotId 2 returns the second instance.
+            // The lookup treats ids as 1-based positions. Index i holds the list built from
+            // Items[i].Id, so iotId 2 reads index 1 and only matches if Items[1].Id is 2.
             return _instances[(int)iotId - 1];
         }
-        static ObservableCollection<CommonFeederInfoList> _instances;
+        #endregion
 
         /// <summary>
-        /// 給紙トレイリストを取得する
+        /// Call common service and load feeder information
         /// </summary>
-        /// <param name="completed">処理完了後のコールバック</param>
-        public void Load(Action<bool> completed)
+        /// <param name="completed">Callback on completed</param>
+        public void Load(
+            System.Action<bool> completed)
         {
-            ServiceLocator.Printer.GetFeederInfoList(IotId, (array, result) =>
+            ServiceLocator.Printer.GetFeederInfoList(
+                this.IotId, (array, result) =>
             {
-                // On failure the list keeps its old contents, and neither the callback nor
-                // FeederChanged fires.
-                if (result == ServiceResult.OK)
+                // On any result other than Success the current contents stay as they are and
+                // completed is not called.
+                if (result == ServiceResult.Success)
                 {
-                    UpdateList(completed, array);
+                    this.UpdateList(completed, array);
                 }
             });
         }
 
         /// <summary>
-        /// This does the same refresh as the private overload, but with no log entry, no callback
-        /// and no FeederChanged event.
+        /// Update the list
         /// </summary>
-        public void UpdateList(PropArray array)
+        /// <param name="completed">Callback on completed</param>
+        /// <param name="array">feeder information array</param>
+        private void UpdateList(
+            Action<bool> completed,
+            PropArray array)
         {
-            if ((array != null) && (array.item != null))
+            // A null array or a null item leaves the contents untouched, but completed(true) and
+            // FeederChanged still fire below.
+            if (array != null && array.item != null)
             {
-                DeviceInfo info = DeviceInfo.FindDeviceById(IotId);
-                this.Clear();
-                foreach (PropDict dict in array.item)
-                {
-                    // Devices without weight range support get Weight overwritten with
-                    // WITHOUT_WEIGHT, whatever the server sent.
-                    if (!info.IsMediaWeightRangeSupported)
-                        dict.Set<CommonInfoEnum.COMM_MEDIA_WEIGHT>("Weight", CommonInfoEnum.COMM_MEDIA_WEIGHT.WITHOUT_WEIGHT);
-                    Add(dict);
-                }
-            }
-        }
+                DeviceInfo deviceInfo = DeviceInfo.FindDeviceById(this.IotId);
 
-        private void UpdateList(Action<bool> completed, PropArray array)
-        {
-            if ((array != null) && (array.item != null))
-            {
-                DeviceInfo info = DeviceInfo.FindDeviceById(IotId);
                 this.Clear();
-                foreach (PropDict dict in array.item)
+
+                foreach (PropDict feeder in array.item)
                 {
-                    if (!info.IsMediaWeightRangeSupported)
-                        dict.Set<CommonInfoEnum.COMM_MEDIA_WEIGHT>("Weight", CommonInfoEnum.COMM_MEDIA_WEIGHT.WITHOUT_WEIGHT);
-                    Add(dict);
+                    // On devices without media weight range support, each feeder's Weight entry is
+                    // overwritten with NOT_INITIAL before the feeder is added.
+                    if (deviceInfo.IsMediaWeightRangeSupported == false)
+                    {
+                        feeder.Set<CommonInfoEnum.COMM_MEDIA_WEIGHT>("Weight", CommonInfoEnum.COMM_MEDIA_WEIGHT.NOT_INITIAL);
+                    }
+
+                    base.Add(feeder);
                 }
             }
 
             Logger.Debug("feeder list loaded");
 
-            // The callback and the event also run when the array is null; in that case the
-            // previous contents are kept.
             if (completed != null)
             {
+                // The caller's callback runs before FeederChanged subscribers are notified.
                 completed(true);
             }
-
-            RaiseFeederChangedEvent();
+            // 依存項目でフィーダリスト取得が重複しているため、ここでイベントを投げます。
+            this.RaiseFeederChangedEvent();
         }
 
+        /// <summary>
+        /// Event handler for printer info changed
+        /// </summary>
+        /// <param name="e">event argurments</param>
         private void printerInfoEventReceived(ServerEventArgs e)
         {
-            // Events for other devices are ignored. A payload that carries Feeders is applied
-            // directly; otherwise the list is fetched again.
-            if (e.args.Get<uint>("IotId") == IotId)
+            if (e.args.Get<uint>("IotId") == this.IotId)
             {
+                // An event that carries Feeders is applied without another service call; otherwise
+                // the list is fetched again.
                 if (e.args.Contains("Feeders"))
                 {
-                    UpdateList(null, e.args.Get<PropArray>("Feeders"));
+                    this.UpdateList(null, e.args.Get<PropArray>("Feeders"));
                 }
                 else
                 {
-                    Load(null);
+                    this.Load(null);
                 }
             }
         }

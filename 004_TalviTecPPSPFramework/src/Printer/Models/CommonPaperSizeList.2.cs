@@ -1,29 +1,49 @@
+/*
+ * Keeps one paper size list per device, loaded from the printer service and reloaded whenever the
+ * server raises a PaperSize_Refresh event. GetInstance builds every list at once on its first
+ * call, one per entry in DeviceInfo.Items, and then looks lists up by position. Load replaces the
+ * contents asynchronously, then reports completion and raises PaperSizeChanged.
+ */
 using System;
 using System.Collections.ObjectModel;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {
     /// <summary>
-    /// 給紙トレイの紙サイズ一覧PropDict
+    /// IOT モードによる用紙一覧
     /// </summary>
     public class CommonPaperSizeList : ObservableCollection<PropDict>
     {
         /// <summary>
-        /// PaperSizeChanged event
-        ///  PaperSizeの変更を通知するイベント
+        /// モード取得時のIOTID
         /// </summary>
-        public event EventHandler PaperSizeChanged;
+        public uint IotId { get; private set; }
 
         /// <summary>
-        /// PaperSizeChanged event handlerを発火する
+        /// 指定したIOTの用紙一覧を生成する。
         /// </summary>
+        /// <param name="iotId">IotId 番号</param>
+        private CommonPaperSizeList(uint iotId)
+        {
+            Logger.Debug("creating CommonPaperSizeList: iotId={0}", iotId);
+            this.IotId = iotId;
+
+            // Outside the design tool each list subscribes to the same refresh event, so every
+            // list reloads on every refresh.
+            if (!PPSP.Portability.Helper.DesignerProperties.IsInDesignTool)
+            {
+                ServiceLocator.Event.AddEventHandler("PaperSize_Refresh", paperSizeRefreshEventReceived);
+            }
+        }
+
+        public event EventHandler PaperSizeChanged;
+
         private void RaisePaperSizeChangedEvent()
         {
-            EventHandler handler = PaperSizeChanged;
+            EventHandler handler = this.PaperSizeChanged;
             if (handler != null)
             {
                 EventArgs e = new EventArgs();
@@ -31,115 +51,72 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             }
         }
 
-        #region Constructor and properties
-
-        public uint IotId { get; private set; }
 
         /// <summary>
-        /// 新しいインスタンスを作成する
+        /// シングルトンを取得
         /// </summary>
         /// <param name="iotId"></param>
-        private CommonPaperSizeList(uint iotId)
-        {
-            Logger.Debug("creating CommonPaperSizeList: iotId={0}", iotId);
-
-            //サーバ内で保持しているマスターを更新した際に送信される
-            this.IotId = iotId;
-
-            // The server notice handler is only registered outside the design tool.
-            if (!TalviTec.PPSP.Portability.Helper.DesignerProperties.IsInDesignTool)
-            {
-                ServiceLocator.Event.AddEventHandler("PaperSize_Refresh",
-                    paperSizeRefreshEventReceived);
-            }
-        }
-
-        private static ObservableCollection<CommonPaperSizeList> _instances;
-
-        /// <summary>
-        /// One instance per device is built on the first call, in DeviceInfo.Items order, and later
-        /// calls reuse them.
-        /// </summary>
+        /// <returns></returns>
         public static CommonPaperSizeList GetInstance(uint iotId)
         {
+            // The device set is read only once; devices added to DeviceInfo.Items later get no
+            // list.
             if (_instances == null)
             {
                 _instances = new ObservableCollection<CommonPaperSizeList>();
-                int numOfDevices = DeviceInfo.Items.Count;
-                for (int i = 0; i < numOfDevices; i++)
+                for (int i = 0, end = DeviceInfo.Items.Count; i < end; i++)
                 {
-                    uint iotIdx = DeviceInfo.Items[i].Id;
-                    _instances.Add(new CommonPaperSizeList(iotIdx));
+                    uint id = DeviceInfo.Items[i].Id;
+                    _instances.Add(new CommonPaperSizeList(id));
                 }
             }
-            // The index is iotId minus one, so device ids must be numbered from 1 in the order of
-            // DeviceInfo.Items; an id of 0 or one past the count throws.
+            // Ids are treated as 1-based positions: id 1 returns the first list and id 3 the
+            // third, while id 0 gives index -1 and throws.
             return _instances[(int)iotId - 1];
         }
-        #endregion
+
 
         /// <summary>
-        /// 初期化を行う
+        /// シングルトンの入れ物
         /// </summary>
+        private static ObservableCollection<CommonPaperSizeList> _instances;
+
+
+        /// <summary>リストのロード
+        /// </summary>
+        /// <param name="completed">用紙情報リストのロード完了時のハンドラ</param>
         public void Load(Action<bool> completed)
         {
-            ServiceLocator.Printer.GetPaperSizeInfoList(
-                IotId,
-                (array) =>
-                {
-                    if (array != null)
-                    {
-                        // A null result leaves the current list untouched; a result whose item is
-                        // null empties it.
-                        this.Clear();
-                        if (array.item != null)
-                        {
-                            foreach (PropDict item in array.item)
-                            {
-                                Add(item);
-                            }
-                        };
-                    }
-                    Logger.Debug("paper size list loaded");
-
-                    if (completed != null)
-                    {
-                        completed(true);
-                    }
-                    // PaperSizeChanged is raised even when the server returned null, after the
-                    // completed callback.
-                    RaisePaperSizeChangedEvent();
-                });
-        }
-
-        /// <summary>
-        /// Fills the list the same way Load does, but raises no PaperSizeChanged event.
-        /// </summary>
-        public void Initialize(PropArray array)
-        {
-            if (array != null)
+            ServiceLocator.Printer.GetPaperSizeInfoList(this.IotId, array =>
             {
-                this.Clear();
-                if (array.item != null)
+                // A null result leaves the current items untouched; a result whose item array is
+                // null empties the list.
+                if (array != null)
                 {
-                    foreach (PropDict item in array.item)
+                    this.Clear();
+                    if (array.item != null)
                     {
-                        Add(item);
+                        foreach (PropDict dict in array.item)
+                            this.Add(dict);
                     }
-                };
-            }
+                }
+                Logger.Debug("paper size list loaded");
+
+                // Completion is always reported as true and the change event always fires, even
+                // when the result was null.
+                if (completed != null)
+                    completed(true);
+
+                RaisePaperSizeChangedEvent();
+            });
         }
 
-        /// <summary>
-        /// 紙サイズ一覧変更通知受信ハンドラ
-        /// </summary>
-        /// <param name="e"></param>
         private void paperSizeRefreshEventReceived(ServerEventArgs e)
         {
             Logger.Info("paper size list changed");
-
-            // Each refresh notice reloads the whole list from the server.
-            Load(null);
+            this.Load(null);
         }
+
+
     }
 }

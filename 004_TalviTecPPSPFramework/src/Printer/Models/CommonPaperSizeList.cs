@@ -1,49 +1,29 @@
-/*
- * Keeps one paper size list per device, loaded from the printer service and reloaded whenever the
- * server raises a PaperSize_Refresh event. GetInstance builds every list at once on its first
- * call, one per entry in DeviceInfo.Items, and then looks lists up by position. Load replaces the
- * contents asynchronously, then reports completion and raises PaperSizeChanged.
- */
 using System;
 using System.Collections.ObjectModel;
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {
     /// <summary>
-    /// IOT モードによる用紙一覧
+    /// 給紙トレイの紙サイズ一覧PropDict
     /// </summary>
     public class CommonPaperSizeList : ObservableCollection<PropDict>
     {
         /// <summary>
-        /// モード取得時のIOTID
+        /// PaperSizeChanged event
+        ///  PaperSizeの変更を通知するイベント
         /// </summary>
-        public uint IotId { get; private set; }
-
-        /// <summary>
-        /// 指定したIOTの用紙一覧を生成する。
-        /// </summary>
-        /// <param name="iotId">IotId 番号</param>
-        private CommonPaperSizeList(uint iotId)
-        {
-            Logger.Debug("creating CommonPaperSizeList: iotId={0}", iotId);
-            this.IotId = iotId;
-
-            // Outside the design tool each list subscribes to the same refresh event, so every
-            // list reloads on every refresh.
-            if (!PPSP.Portability.Helper.DesignerProperties.IsInDesignTool)
-            {
-                ServiceLocator.Event.AddEventHandler("PaperSize_Refresh", paperSizeRefreshEventReceived);
-            }
-        }
-
         public event EventHandler PaperSizeChanged;
 
+        /// <summary>
+        /// PaperSizeChanged event handlerを発火する
+        /// </summary>
         private void RaisePaperSizeChangedEvent()
         {
-            EventHandler handler = this.PaperSizeChanged;
+            EventHandler handler = PaperSizeChanged;
             if (handler != null)
             {
                 EventArgs e = new EventArgs();
@@ -51,72 +31,115 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             }
         }
 
+        #region Constructor and properties
+
+        public uint IotId { get; private set; }
 
         /// <summary>
-        /// シングルトンを取得
+        /// 新しいインスタンスを作成する
         /// </summary>
         /// <param name="iotId"></param>
-        /// <returns></returns>
+        private CommonPaperSizeList(uint iotId)
+        {
+            Logger.Debug("creating CommonPaperSizeList: iotId={0}", iotId);
+
+            //サーバ内で保持しているマスターを更新した際に送信される
+            this.IotId = iotId;
+
+            // The server notice handler is only registered outside the design tool.
+            if (!TalviTec.PPSP.Portability.Helper.DesignerProperties.IsInDesignTool)
+            {
+                ServiceLocator.Event.AddEventHandler("PaperSize_Refresh",
+                    paperSizeRefreshEventReceived);
+            }
+        }
+
+        private static ObservableCollection<CommonPaperSizeList> _instances;
+
+        /// <summary>
+        /// One instance per device is built on the first call, in DeviceInfo.Items order, and later
+        /// calls reuse them.
+        /// </summary>
         public static CommonPaperSizeList GetInstance(uint iotId)
         {
-            // The device set is read only once; devices added to DeviceInfo.Items later get no
-            // list.
             if (_instances == null)
             {
                 _instances = new ObservableCollection<CommonPaperSizeList>();
-                for (int i = 0, end = DeviceInfo.Items.Count; i < end; i++)
+                int numOfDevices = DeviceInfo.Items.Count;
+                for (int i = 0; i < numOfDevices; i++)
                 {
-                    uint id = DeviceInfo.Items[i].Id;
-                    _instances.Add(new CommonPaperSizeList(id));
+                    uint iotIdx = DeviceInfo.Items[i].Id;
+                    _instances.Add(new CommonPaperSizeList(iotIdx));
                 }
             }
-            // Ids are treated as 1-based positions: id 1 returns the first list and id 3 the
-            // third, while id 0 gives index -1 and throws.
+            // The index is iotId minus one, so device ids must be numbered from 1 in the order of
+            // DeviceInfo.Items; an id of 0 or one past the count throws.
             return _instances[(int)iotId - 1];
         }
-
+        #endregion
 
         /// <summary>
-        /// シングルトンの入れ物
+        /// 初期化を行う
         /// </summary>
-        private static ObservableCollection<CommonPaperSizeList> _instances;
-
-
-        /// <summary>リストのロード
-        /// </summary>
-        /// <param name="completed">用紙情報リストのロード完了時のハンドラ</param>
         public void Load(Action<bool> completed)
         {
-            ServiceLocator.Printer.GetPaperSizeInfoList(this.IotId, array =>
-            {
-                // A null result leaves the current items untouched; a result whose item array is
-                // null empties the list.
-                if (array != null)
+            ServiceLocator.Printer.GetPaperSizeInfoList(
+                IotId,
+                (array) =>
                 {
-                    this.Clear();
-                    if (array.item != null)
+                    if (array != null)
                     {
-                        foreach (PropDict dict in array.item)
-                            this.Add(dict);
+                        // A null result leaves the current list untouched; a result whose item is
+                        // null empties it.
+                        this.Clear();
+                        if (array.item != null)
+                        {
+                            foreach (PropDict item in array.item)
+                            {
+                                Add(item);
+                            }
+                        };
                     }
-                }
-                Logger.Debug("paper size list loaded");
+                    Logger.Debug("paper size list loaded");
 
-                // Completion is always reported as true and the change event always fires, even
-                // when the result was null.
-                if (completed != null)
-                    completed(true);
-
-                RaisePaperSizeChangedEvent();
-            });
+                    if (completed != null)
+                    {
+                        completed(true);
+                    }
+                    // PaperSizeChanged is raised even when the server returned null, after the
+                    // completed callback.
+                    RaisePaperSizeChangedEvent();
+                });
         }
 
+        /// <summary>
+        /// Fills the list the same way Load does, but raises no PaperSizeChanged event.
+        /// </summary>
+        public void Initialize(PropArray array)
+        {
+            if (array != null)
+            {
+                this.Clear();
+                if (array.item != null)
+                {
+                    foreach (PropDict item in array.item)
+                    {
+                        Add(item);
+                    }
+                };
+            }
+        }
+
+        /// <summary>
+        /// 紙サイズ一覧変更通知受信ハンドラ
+        /// </summary>
+        /// <param name="e"></param>
         private void paperSizeRefreshEventReceived(ServerEventArgs e)
         {
             Logger.Info("paper size list changed");
-            this.Load(null);
+
+            // Each refresh notice reloads the whole list from the server.
+            Load(null);
         }
-
-
     }
 }

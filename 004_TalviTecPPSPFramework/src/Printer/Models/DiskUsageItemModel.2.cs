@@ -1,148 +1,138 @@
+/*
+ * Describes one disk usage row for a status view: a category prefix chosen by the caller, a usage
+ * value, and a level derived from a status code. The prefix drives what the view reads: the label,
+ * the type text and whether the row is shown at all. The level picks one of three icons from
+ * application resources. Prefix, usage and level are fixed at construction; only DiskNo can change
+ * later.
+ */
 using System.Windows;
 using System.Windows.Media.Imaging;
-using CommonInfoEnum = TalviTec.PPSP.Services.CommonInfoEnum;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {
     /// <summary>
-    /// One disk usage row. The prefix drives the label, the type text and the visibility.
+    /// カテゴリ毎の使用量
+    /// rip 内部処理済PDLイメージ保持ディスク(RIP Spool )
+    /// outSpool 出力ジョブ保存ディスク(RIP Spool)
+    /// resource 外部リソース（フォント、カラー変換プロファイルなど）保存ディスク（BEP Spool）
+    /// bep 内部処理済ビットマップデータ保持ディスク(BEP Spool)
     /// </summary>
-    public class DiskUsageItemModel : PropsItemModel
+    public class DiskUsageItemModel : TalviTec.PPSP.Framework.Models.PropsItemModel
     {
-        #region フィールド
-
+        /// <summary>
+        /// An empty prefix hides the row and gives an empty label and an empty type text.
+        /// </summary>
         private string Prefix = "";
 
-        private ServerEventLevel _Level = ServerEventLevel.Info;
+        private TalviTec.PPSP.PrintService.ServerEventLevel _Level = TalviTec.PPSP.PrintService.ServerEventLevel.Ready;
 
-        #endregion
-
-        #region コンストラクタ
 
         public DiskUsageItemModel(string prefix, int usage, int status)
         {
-            this.Prefix = prefix;
-            this.Usage = usage;
-            // Any nonzero status becomes Warning, which shows the warning icon. Only zero counts as Info.
-            if (status != 0)
+            Prefix = prefix;
+
+            Usage = usage;
+
+            // Only a status of exactly zero gives Ready; any other code, such as 1 or -1, gives
+            // Warn.
+            if (status == 0)
             {
-                this._Level = ServerEventLevel.Warning;
+                _Level = TalviTec.PPSP.PrintService.ServerEventLevel.Ready;
             }
             else
             {
-                this._Level = ServerEventLevel.Info;
+                _Level = TalviTec.PPSP.PrintService.ServerEventLevel.Warn;
             }
         }
 
-        #endregion
-
-        #region プロパティ
-
         /// <summary>
-        /// ディスク番号。
+        /// Gets or sets the disk no.
         /// </summary>
         public uint DiskNo { get; set; }
 
         /// <summary>
-        /// ディスク使用状況の名称
+        /// Gets the type text.
         /// </summary>
         public string TypeText
         {
             get
             {
-                // "rip" and "outSpool" share the out-spool text. Every prefix other than these and
-                // "resource" gets empty text.
-                if (Prefix == "resource")
-                {
-                    return ApplicationStrings.iotStatus_inSpoolUsage;
-                }
-                else if (Prefix == "rip" || Prefix == "outSpool")
-                {
-                    return ApplicationStrings.iotStatus_outSpoolUsage; ;
-                }
-                else
-                {
-                    return "";
-                }
+                // Only resource, rip and outSpool produce text; inSpool, bep and an empty prefix
+                // all return an empty string.
+                if (this.Prefix == "resource") return TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.iotStatus_inSpoolUsage;
+                if (this.Prefix == "rip" || this.Prefix == "outSpool") return TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.iotStatus_outSpoolUsage;
+                return "";
             }
         }
 
-        public ServerEventLevel Level
+        public PrintService.ServerEventLevel Level
         {
-            get{return _Level;}
+            get { return _Level; }
         }
 
-        public System.Windows.Media.Imaging.BitmapImage LevelIcon
+        public BitmapImage LevelIcon
         {
             get
             {
-                if (Level == ServerEventLevel.Info)
+                if (this.Level == PrintService.ServerEventLevel.Ready)
                 {
+                    // Icons are looked up by key in the application-wide resources; a missing key
+                    // yields null, and a resource of another type makes the cast throw.
                     return (BitmapImage)Application.Current.Resources["Icon_Ready_16"];
                 }
-                else if (Level == ServerEventLevel.Warning)
+                else if (this.Level == PrintService.ServerEventLevel.Warn)
                 {
                     return (BitmapImage)Application.Current.Resources["Icon_Warning_16"];
                 }
-                return (BitmapImage)Application.Current.Resources["Icon_Error_16"];
+                else
+                {
+                    return (BitmapImage)Application.Current.Resources["Icon_Error_16"];
+                }
             }
         }
+
+
         public int Usage { get; private set; }
 
-        /// <summary>
-        /// Capacity is 100 for every disk. Usage is stored unclamped, so a value above 100 passes
-        /// through.
-        /// </summary>
-        public int Capacity { get { return 100; } }
+        public int Capacity
+        {
+            // Always 100, whatever usage value was passed to the constructor.
+            get { return 100; }
+        }
 
-        #endregion
+        public string Label
+        {
+            get { return PrefixToLabel(this.Prefix); }
+        }
 
-        /// <summary>
-        /// ディスク使用状況の表記名を取得します。
-        /// </summary>
-        public string Label { get { return PrefixToLabel(Prefix); } }
-        /// <summary>
-        /// ディスク使用状況の表示状態を取得します。
-        /// </summary>
         public Visibility Visibility
         {
             get
             {
-                // Only an empty prefix hides the row. An unknown non-empty prefix stays visible
-                // with an empty label.
-                if (Prefix == "")
-                    return Visibility.Collapsed;
-                else
-                    return Visibility.Visible;
+                if (Prefix == "") return Visibility.Collapsed;
+                return Visibility.Visible;
             }
         }
 
-        /// <summary>
-        /// prefix からディスク使用状況に表示するテキストへの変換
-        /// </summary>
         public string PrefixToLabel(string prefix)
         {
-            // Matching is exact and case-sensitive. Any other prefix yields an empty label.
+            // Matching is exact and case-sensitive; any other prefix, including an empty one,
+            // falls through to an empty label.
             switch (prefix)
             {
                 case "resource":
-                    return ApplicationStrings.iotStatus_diskUsage_Resource;
+                    return TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.iotStatus_diskUsage_Resource;
                 case "inSpool":
-                    return ApplicationStrings.iotStatus_diskUsage_Input;
+                    return TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.iotStatus_diskUsage_InSpool;
                 case "outSpool":
-                    return ApplicationStrings.iotStatus_diskUsage_RipRas;
+                    return TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.iotStatus_diskUsage_OutSpool;
                 case "rip":
-                    return ApplicationStrings.iotStatus_diskUsage_RipBuff;
+                    return TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.iotStatus_diskUsage_RipBuff;
                 case "bep":
-                    return ApplicationStrings.iotStatus_diskUsage_BepBuff;
-                default:
-                    break;
+                    return TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.iotStatus_diskUsage_BepBuff;
             }
             return "";
         }
-    }
 
+    }
 }

@@ -1,33 +1,32 @@
-/*
- * Builds the disk usage rows from four usage values and four status codes that arrive in DiskInfo
- * server events. The constructor fills the rows at once with zeros. Each event then overwrites all
- * eight values and rebuilds every row. The row layout depends on whether the first device uses
- * continuous sheet.
- */
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Portability;
+using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
+using System;
+using System.Linq;
+using System.Windows.Media.Imaging;
+using BitmapImage = System.Windows.Media.Imaging.BitmapImage;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {
-    /// <summary>
-    /// カテゴリ毎の使用量のリスト
-    /// </summary>
-    public class DiskUsageListModel : ListModel<DiskUsageItemModel>
+  public  class DiskUsageListModel : ListModel<DiskUsageItemModel>
     {
-        #region 容量、ステータス
-        /// <summary>
-        /// RS, SP, RP and BE feed the first to fourth rows in order, each paired with its matching
-        /// status.
-        /// </summary>
-        private int RS, SP, RP, BE, RS_status, SP_status, RP_status, BE_status;
-        #endregion
+        private int RS;
+        private int SP;
+        private int RP;
+        private int BE;
+        private int RS_status;
+        private int SP_status;
+        private int RP_status;
+        private int BE_status;
 
-        public DiskUsageListModel()
+         public DiskUsageListModel()
         {
             Logger.Debug("creating ink usage list model");
-
             RS = 0;
             SP = 0;
             RP = 0;
@@ -37,73 +36,134 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             RP_status = 0;
             BE_status = 0;
 
-            // This runs before the event subscription, so the list is never empty, even if no
-            // event has arrived yet.
-            this.LoadAsync(null);
+            // Rows hold zeros until the first "DiskInfo" event, and DeviceInfo.Items must already
+            // have an entry here.
+            LoadAsync(null);
 
-            if (!PPSP.Portability.Helper.DesignerProperties.IsInDesignTool)
+            if (!Portability.Helper.DesignerProperties.IsInDesignTool)
             {
-                ServiceLocator.Event.AddEventHandler("DiskInfo", PrinterInfoEventReceived);
+                ServiceLocator.Event.AddEventHandler("DiskInfo", printerInfoEventReceived);
             }
         }
 
-        public override void LoadAsync(System.Action<bool> completed)
+        /// <summary>
+        /// 残量レベル変更時に、発火
+        /// </summary>
+        public event EventHandler StatusChanged;
+
+        public BitmapImage StatusIcon
         {
-            this.Clear();
-            // Only the first device is checked, so its mode decides the layout for the whole list.
-            if (DeviceInfo.Items[0].IsContinuousSheet == false)
+            get
             {
-                var x1 = new DiskUsageItemModel("resource", RS, RS_status);
-                x1.DiskNo = 0;
-                this.Add(x1);
-                x1 = new DiskUsageItemModel("inSpool", SP, SP_status);
-                x1.DiskNo = 0;
-                this.Add(x1);
-                x1 = new DiskUsageItemModel("outSpool", RP, RP_status);
-                x1.DiskNo = 0;
-                this.Add(x1);
-                // The fourth row has an empty prefix, so it stays in the list but is collapsed and
-                // unlabeled; RP appears as outSpool here and as rip in the other layout.
-                x1 = new DiskUsageItemModel("", BE, BE_status);
-                x1.DiskNo = 0;
-                this.Add(x1);
+                // Any Error row wins over Warning; returns null when no row has either.
+                if (Items.Any(x => x.Level == ServerEventLevel.Error))
+                {
+                    return (BitmapImage)Application.Current.Resources["Icon_Supply_ErrorOverlay"];
+                }
+                if (Items.Any(x => x.Level == ServerEventLevel.Warning))
+                {
+                    return (BitmapImage)Application.Current.Resources["Icon_Supply_WarningOverlay"];
+                }
+                return null;
+            }
+        }
+
+        public override void LoadAsync(Action<bool> completed)
+        {
+            // Cleared first so that repeated loads do not duplicate rows.
+            this.Clear();
+
+            // Always four rows in the fixed order RS, SP, RP, BE. Only the labels of the last two
+            // differ, and when not continuous sheet the fourth row has an empty label.
+            bool isRollType = DeviceInfo.Items[0].IsContinuousSheet;
+
+            if (!isRollType)
+            {
+                var model = new DiskUsageItemModel("resource", RS, RS_status);
+                model.DiskNo = 0;
+                this.Add(model);
+
+                model = new DiskUsageItemModel("inSpool", SP, SP_status);
+                model.DiskNo = 0;
+                this.Add(model);
+
+                model = new DiskUsageItemModel("outSpool", RP, RP_status);
+                model.DiskNo = 0;
+                this.Add(model);
+
+                model = new DiskUsageItemModel("", BE, BE_status);
+                model.DiskNo = 0;
+                this.Add(model);
             }
             else
             {
-                var x1 = new DiskUsageItemModel("resource", RS, RS_status);
-                x1.DiskNo = 0;
-                this.Add(x1);
-                x1 = new DiskUsageItemModel("inSpool", SP, SP_status);
-                x1.DiskNo = 0;
-                this.Add(x1);
-                x1 = new DiskUsageItemModel("rip", RP, RP_status);
-                x1.DiskNo = 0;
-                this.Add(x1);
-                x1 = new DiskUsageItemModel("bep", BE, BE_status);
-                x1.DiskNo = 0;
-                this.Add(x1);
-            }
-            Logger.Debug("disk usage list loaded");
+                var model = new DiskUsageItemModel("resource", RS, RS_status);
+                model.DiskNo = 0;
+                this.Add(model);
 
-            // The rows are rebuilt synchronously, so completion is always reported as true right
-            // away.
+                model = new DiskUsageItemModel("inSpool", SP, SP_status);
+                model.DiskNo = 0;
+                this.Add(model);
+
+                model = new DiskUsageItemModel("rip", RP, RP_status);
+                model.DiskNo = 0;
+                this.Add(model);
+
+                model = new DiskUsageItemModel("bep", BE, BE_status);
+                model.DiskNo = 0;
+                this.Add(model);
+            }
+
+            Logger.Debug("disk usage list loaded");
             if (completed != null)
+            {
+                // Runs synchronously and always reports true.
                 completed(true);
-            
+            }
         }
 
-        private void PrinterInfoEventReceived(ServerEventArgs e)
+        private void printerInfoEventReceived(ServerEventArgs e)
         {
             RS = e.args.Get<int>("RS");
             SP = e.args.Get<int>("SP");
-            RP = e.args.Get<int>("RP");
-            BE = e.args.Get<int>("BE");
             RS_status = e.args.Get<int>("RS_status");
             SP_status = e.args.Get<int>("SP_status");
-            RP_status = e.args.Get<int>("RP_status");
-            BE_status = e.args.Get<int>("BE_status");
 
+            //出力トレイ残量。シートフィード系対応
+            var isRollType = DeviceInfo.Items[0].IsCutSheet;
+            if (isRollType)
+            {
+                if (e.args.Get<int>("RP") < e.args.Get<int>("BE"))
+                {
+                    RP = e.args.Get<int>("BE");
+                    BE = e.args.Get<int>("BE");
+                    RP_status = e.args.Get<int>("BE_status");
+                    BE_status = e.args.Get<int>("BE_status");
+                }
+                else
+                {
+                    RP = e.args.Get<int>("RP");
+                    BE = e.args.Get<int>("BE");
+                    RP_status = e.args.Get<int>("RP_status");
+                    BE_status = e.args.Get<int>("BE_status");
+                }
+            }
+            else
+            {
+                RP = e.args.Get<int>("RP");
+                BE = e.args.Get<int>("BE");
+                RP_status = e.args.Get<int>("RP_status");
+                BE_status = e.args.Get<int>("BE_status");
+            }
+
+            // Rows are rebuilt before StatusChanged so that handlers reading StatusIcon see the
+            // new statuses.
             LoadAsync(null);
+            //残量レベル変更時に、イベント発火
+            if (StatusChanged != null)
+            {
+                StatusChanged(this, EventArgs.Empty);
+            }
         }
     }
 }

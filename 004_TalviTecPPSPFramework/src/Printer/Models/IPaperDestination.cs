@@ -1,30 +1,13 @@
-/*
- * Declares the contract for an output destination: a name to show and its COMM_OUTPUTTYPE.
- */
-using System.ComponentModel;
-
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Framework.Controls;
-
-using TalviTec.PPSP.ResxResources;
-using TalviTec.PPSP.Diagnostics;
-using System.Windows;
-using TalviTec.PPSP.Services.CommonInfoEnum;
-using TalviTec.PPSP.Services.UPRTStructuresEnum;
-using TalviTec.PPSP.Resx;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {
     /// <summary>
-    /// 印字先を提供する
+    /// A paper output destination, identified by its display name and output type.
     /// </summary>
     public interface IPaperDestination
     {
         string DisplayName { get; }
-        /// <summary>
-        /// Both members are read-only, so a destination's type cannot be changed through this
-        /// interface.
-        /// </summary>
-        COMM_OUTPUTTYPE DestinationType { get; }
+        CommonInfoEnum.COMM_OUTPUTTYPE DestinationType { get; }
     }
 }

@@ -1,57 +1,35 @@
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services;
+/*
+ * Defines what the UI can read and change about a printer and a paper tray: status, engine type
+ * and pause state, with property change notifications.
+ */
 using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Diagnostics;
+using TalviTec.PPSP.Services.CommonInfoEnum;
+using TalviTec.PPSP.Services.UPRTStructuresEnum;
+using System.Windows;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {
-    /// <summary>
-    /// Printer and system status for binding. Implementers must raise PropertyChanged when Status,
-    /// SysStatus or Paused change, or bound views go stale. PausePrinter and ResumePrinter are
-    /// expected to be reflected through Paused.
-    /// </summary>
     public interface IPrinterStatusModel : INotifyPropertyChanged
     {
-        #region プロパティ
-
-        /// <summary>
-        /// (entity)プリンタの状態を保持するフィールド。初生成では最後に保持した状態を設定する。
-        /// </summary>
         PrinterStatus Status { get; set; }
-
-        /// <summary>
-        /// (entity)システムの状態を保持するフィールド。初生成では最後に保持した状態を設定する。
-        /// </summary>
         SystemStatus SysStatus { get; set; }
-
-        /// <summary>
-        /// プリンタ名取得用
-        /// </summary>
         string DeviceName { get; }
-
+        UPD_ENGINE EngineType { get; }
         /// <summary>
-        /// プリンタエンジンタイプ取得用
-        /// </summary>
-        UPRTStructuresEnum.UPD_ENGINE EngineType { get; }
-
-        /// <summary>
-        /// プリンタが一時停止中であるかを取得
+        /// Paused has no setter here; callers change it through PausePrinter and ResumePrinter.
         /// </summary>
         bool Paused { get; }
-
-        #endregion プロパティ
-
-        #region メソッド 
-
-        /// <summary>
-        /// プリンタを一時停止します。
-        /// </summary>
         void PausePrinter();
-
-        /// <summary>
-        /// プリンタの一時停止状態を解除します。
-        /// </summary>
         void ResumePrinter();
+    }
 
-        #endregion メソッド
+    public interface IPaperSource
+    {
+        string DisplayName { get; }
+        string ShortDisplayName { get; }
+        COMM_TRAY SourceType { get; }
     }
 }

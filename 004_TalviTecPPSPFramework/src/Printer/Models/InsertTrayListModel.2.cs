@@ -1,24 +1,21 @@
-using TalviTec.PPSP.Services;
+/*
+ * Insert tray list whose edit step appends the insert tray and then the bypass tray after any
+ * entries already in the list.
+ */
+using TalviTec.PPSP.Services.CommonInfoEnum;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {
-    /// <summary>
-    /// 送り込みトレイ選択候補のためのリストを作成。
-    /// </summary>
     public class InsertTrayListModel : PaperSourceListModel
     {
-        public InsertTrayListModel(uint id) : base(id) { }
+        public InsertTrayListModel(uint id) : base(id)
+        {
+        }
 
-        /// <summary>
-        /// These entries follow the device's trays, in this order.
-        /// </summary>
         public override void EditItemModelList()
         {
-            Add(new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.OPT_1));
-            Add(new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.BANNER));
-            // The stock library and custom stock choices, which PaperTrayCommand opens.
-            Add(new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.CUSTOM_PARAMETER));
-            Add(new PaperSourceItemModel(CommonInfoEnum.COMM_TRAY.OTHER_TRAY_1));
+            this.Add(new PaperSourceItemModel(COMM_TRAY.COMM_TRAY_INSERT));
+            this.Add(new PaperSourceItemModel(COMM_TRAY.COMM_TRAY_BYPASS));
         }
     }
 }

@@ -1,103 +1,111 @@
+/*
+ * Wraps one output tray's property dictionary and turns its numeric Type and Status entries into
+ * what a tray list and destination picker show: localized text, icons, a two-valued level, a
+ * background brush and which status text is visible. Every derived property is recomputed on each
+ * read from Status or Type. They look up named images and brushes in
+ * Application.Current.Resources, so they need a running WPF application that defines those keys.
+ * As an IPaperDestination it also maps the tray type to a common output type.
+ */
 using System;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Localizability;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework.Models;
+
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services;
-using static TalviTec.PPSP.Services.CommonInfoEnum;
-using static TalviTec.PPSP.Services.UPRTStructuresEnum;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework.Models;
+
+using PS = TalviTec.PPSP.Services;
+using LF = TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Localizability;
+
+using UPRT = TalviTec.PPSP.Services.UPRTStructuresEnum;
+using STS = TalviTec.PPSP.Services.StructuresEnum;
+using CMN = TalviTec.PPSP.Services.CommonInfoEnum;
+
+using Res = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {
-    /// <summary>
-    /// Model for normal tray and full stacker
-    /// </summary>
     public class OutputTrayItemModel : PropsItemModel, IPaperDestination
     {
-        public OutputTrayItemModel(PropDict dict) : base(dict) {
-        }
-
-        #region Properties
-
-        /// <summary>
-        /// Output tray unit type
-        /// </summary>
-        public UPD_DSTTYPE Type {
-            // Stored as uint in the property dictionary and cast here, so a raw value outside the
-            // enum still reads back without error.
-            get { return (UPD_DSTTYPE)Get<uint>("Type"); }
-            set { Set<uint>("Type", (uint)value); }
+        public OutputTrayItemModel(PropDict dict) : base(dict)
+        {
         }
 
         /// <summary>
-        /// Output tray unit type text
+        /// Stored in the dictionary as a uint under "Type"; the getter and setter cast between that
+        /// raw value and the enum, and Status below does the same.
         /// </summary>
-        public string TypeText {
-            get { return TalviTec.PPSP.Foundation.Localizability.EnumUtility.GetString(Type);}
+        public UPRT.UPD_DSTTYPE Type
+        {
+            get { return (UPRT.UPD_DSTTYPE)this.Get<uint>("Type"); }
+            set { this.Set("Type", (uint)value); }
+        }
+
+        public string TypeText
+        {
+            get { return EnumUtility.GetString(Type); }
         }
 
         /// <summary>
-        /// Output tray unit status
+        /// uprt_dictDestinationAttributesInfo
         /// </summary>
-        public UPD_DSTSTS Status {
-            get { return (UPD_DSTSTS)Get<uint>("Status"); }
-            set { Set<uint>("Status", (uint)value); }
+        public UPRT.UPD_DSTSTS Status
+        {
+            get { return (UPRT.UPD_DSTSTS)this.Get<uint>("Status"); }
+            set { this.Set("Status", (uint)value); }
         }
 
         /// <summary>
-        /// Output tray unit status text
+        /// uprt_dictDestinationAttributesInfo
+        /// UI thread only
         /// </summary>
-        public string StatusText {
-            // The normal state shows no label, so only abnormal states produce visible text.
-            get { 
-                if (Status == UPD_DSTSTS.READY) {
-                    return "" ; // Empty string instead of "Normal" label
+        public string StatusText
+        {
+            get
+            {
+                // A ready tray yields an empty string so no status text appears; every other
+                // status is localized through EnumUtility.
+                if(Status == UPRT.UPD_DSTSTS.OK)
+                {
+                    return "";
                 }
-                return TalviTec.PPSP.Foundation.Localizability.EnumUtility.GetString(Status);
+                return EnumUtility.GetString(Status);
             }
         }
 
         /// <summary>
-        /// Level indicator.
-        /// 0: Empty
-        /// 100: Normal or Full
+        /// Level is not a fill amount: it is 0 when Status is OK and 100 for Full, Near_Full,
+        /// Status_Unknown or any other value, measured against MaxLevel of 100.
         /// </summary>
-        public uint CurrentLevel {
-            // Despite the summary, the normal state gives 0 and every other status, including
-            // unknown ones, gives 100, so the indicator is full whenever the tray is not normal.
-            get {
-                if (Status == UPD_DSTSTS.READY) {
-                    return 0;
+        public uint CurrentLevel
+        {
+            get
+            {
+                if (Status == UPRT.UPD_DSTSTS.OK)
+                {
+                    return 0U;
                 }
-                return 100;
+                return 100U;
             }
         }
 
-        /// <summary>
-        /// Level indicator max value
-        /// </summary>
-        public uint MaxLevel {
-            get { return 100; }
-        }
+        public uint MaxLevel { get { return 100U; } }
 
-        /// <summary>
-        /// Level indicator icon
-        /// </summary>
-        public BitmapImage LevelIcon{
-            // Both info levels share the ready icon with normal; only a full tray gets its own
-            // icon. Unknown statuses are logged and give no icon.
-            get {
-                switch (Status) {
-                    case UPD_DSTSTS.READY:
-                    case UPD_DSTSTS.UPD_DSTSTS_INFO_MIN:
-                    case UPD_DSTSTS.UPD_DSTSTS_INFO_MAX:
-                        return (BitmapImage)Application.Current.Resources["Icon_OutputTray_Ready"];
-                    case UPD_DSTSTS.FULL:
-                        return (BitmapImage)Application.Current.Resources["Icon_OutputTray_Full"];
+        public BitmapImage LevelIcon
+        {
+            get
+            {
+                // Only Full has its own icon; Near_Full and Status_Unknown reuse the ready icon
+                // and are marked instead by StatusIcon's warning overlay. An unlisted status logs
+                // an error and returns null.
+                switch (Status)
+                {
+                    case UPRT.UPD_DSTSTS.OK: return (BitmapImage)Application.Current.Resources["Icon_OutputTray_Ready"];
+                    case UPRT.UPD_DSTSTS.Full: return (BitmapImage)Application.Current.Resources["Icon_OutputTray_Full"];
+                    case UPRT.UPD_DSTSTS.Near_Full: return (BitmapImage)Application.Current.Resources["Icon_OutputTray_Ready"];
+                    case UPRT.UPD_DSTSTS.Status_Unknown: return (BitmapImage)Application.Current.Resources["Icon_OutputTray_Ready"];
                     default:
                         Logger.Error("unknown status: {0}", Status);
                         return null;
@@ -106,27 +114,33 @@ namespace TalviTec.PPSP.Framework.Printer.Models
         }
 
         /// <summary>
-        /// Level forground Brush 
+        /// Always the normal level brush, whatever the status.
         /// </summary>
-        public Brush LevelForegroundBrush{
-            get { return (Brush)Application.Current.Resources["StackerLevelNormalForegroundBrush"]; }
+        public Brush LevelForegroundBrush
+        {
+            get
+            {
+                return (Brush)Application.Current.Resources["StackerLevelNormalForegroundBrush"];
+            }
         }
 
-        /// <summary>
-        /// Status icon 
-        /// </summary>
-        public BitmapImage StatusIcon{
-            // Normal and full show no overlay; only the two info levels add the warning overlay.
-            // Unknown statuses are logged and give null.
-            get {
-                switch (Status) {
-                    case UPD_DSTSTS.READY:
-                    case UPD_DSTSTS.FULL:
+        public BitmapImage StatusIcon
+        {
+            get
+            {
+                // The warning overlay is returned for Near_Full and Status_Unknown. OK and Full
+                // return null, Full being marked by its own LevelIcon. An unlisted status logs an
+                // error and returns null.
+                switch (Status)
+                {
+                    case UPRT.UPD_DSTSTS.OK:
+                    case UPRT.UPD_DSTSTS.Full:
                         return null;
-                    case UPD_DSTSTS.UPD_DSTSTS_INFO_MIN:
-                    case UPD_DSTSTS.UPD_DSTSTS_INFO_MAX:
-                        // Common exclamation icon to handle the intensity display semantics.
+
+                    case UPRT.UPD_DSTSTS.Near_Full:
+                    case UPRT.UPD_DSTSTS.Status_Unknown:
                         return (BitmapImage)Application.Current.Resources["Icon_Supply_WarningOverlay"];
+
                     default:
                         Logger.Error("unknown status: {0}", Status);
                         return null;
@@ -134,59 +148,51 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             }
         }
 
-        /// <summary>
-        /// Status text for tooltip
-        /// </summary>
-        public string StatusToolTipText {
-            // Unlike StatusText, this always uses the enum text, so the tooltip names the normal
-            // state too.
-            get { return string.Format(ApplicationStrings.outputTrayList_tray_tooltip, TypeText, TalviTec.PPSP.Foundation.Localizability.EnumUtility.GetString(Status)); }
+        public string StatusToolTipText
+        {
+            get
+            {
+                // Unlike StatusText, this always includes the localized status, even for OK,
+                // filling the tooltip format with the type text first and the status second.
+                return string.Format(Res.outputTrayList_tray_tooltip, TypeText, EnumUtility.GetString(Status));
+            }
         }
 
-        #endregion
-
-        #region IPaperDestination implementation
-
-        public string DisplayName {
-            get { return this.TypeText; }
-        }
+        // IPaperDestination
+        public string DisplayName { get { return TypeText; } }
 
         /// <summary>
-        /// Only the six listed tray types map to a print destination; any other type throws, so
-        /// callers must not read this for unsupported trays.
+        /// Status_unknown maps to Unknown. A type value outside the six listed throws
+        /// NotImplementedException, so anything reading DestinationType must only meet known types.
         /// </summary>
-        public COMM_OUTPUTTYPE DestinationType {
-            get {
-                switch (this.Type) {
-                    case UPD_DSTTYPE.UPD_TYPE_UPPER:
-                        return COMM_OUTPUTTYPE.CT_PRT_UPPER;
-                    case UPD_DSTTYPE.UPD_TYPE_ST_SHIFTSORT:
-                        return COMM_OUTPUTTYPE.CT_PRT_SHIFT;
-                    case UPD_DSTTYPE.UPD_TYPE_FINISHER:
-                        return COMM_OUTPUTTYPE.CT_PRT_FINISHER_MIDDLE;
-                    case UPD_DSTTYPE.UPD_TYPE_ST_STITCH:
-                        return COMM_OUTPUTTYPE.CT_PRT_STITCH;
-                    case UPD_DSTTYPE.UPD_TYPE_PANDSFINISHER:
-                        return COMM_OUTPUTTYPE.CT_PRT_FINISHER_PS;
-                    case UPD_DSTTYPE.UPD_TYPE_MIDDLETRAY_R:
-                        return COMM_OUTPUTTYPE.CT_PRT_LOWER;
+        public CMN.COMM_OUTPUTTYPE DestinationType
+        {
+            get
+            {
+                switch (Type)
+                {
+                    case (UPRT.UPD_DSTTYPE.Top_Tray): return CMN.COMM_OUTPUTTYPE.TopTray;
+                    case (UPRT.UPD_DSTTYPE.Side_Accept): return CMN.COMM_OUTPUTTYPE.ConStacker;
+                    case (UPRT.UPD_DSTTYPE.MailBox): return CMN.COMM_OUTPUTTYPE.Mailbox;
+                    case (UPRT.UPD_DSTTYPE.Offset_Catch): return CMN.COMM_OUTPUTTYPE.StackingGuide;
+                    case (UPRT.UPD_DSTTYPE.Internal): return CMN.COMM_OUTPUTTYPE.InternalTray1;
+                    case (UPRT.UPD_DSTTYPE.Status_unknown): return CMN.COMM_OUTPUTTYPE.Unknown;
+
                     default:
                         throw new NotImplementedException("unknown destination type");
                 }
             }
         }
 
-        #endregion
-
         public override string ToString()
         {
-            return this.DisplayName;
+            return DisplayName;
         }
 
-
         /// <summary>
-        /// Full and both info levels get the highlight brush; every other status, including normal
-        /// and unknown values, leaves the background unset.
+        /// Full, Near_Full and Status_Unknown get the highlighted background. The same three
+        /// statuses drive both visibility properties below, which are exact opposites, so exactly
+        /// one of the normal and warning status texts is visible.
         /// </summary>
         public Brush Background
         {
@@ -194,38 +200,31 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             {
                 switch (Status)
                 {
-                    case UPD_DSTSTS.FULL:
-                    case UPD_DSTSTS.UPD_DSTSTS_INFO_MAX:
-                    case UPD_DSTSTS.UPD_DSTSTS_INFO_MIN:
+                    case UPRT.UPD_DSTSTS.Full:
+                    case UPRT.UPD_DSTSTS.Near_Full:
+                    case UPRT.UPD_DSTSTS.Status_Unknown:
                         return Application.Current.Resources["ConsumerableBackgroundUserBrush"] as Brush;
                     default:
                         return null;
-                        
                 }
             }
         }
 
-        /// <summary>
-        /// This and WarningStatusTextVisibility test the same three statuses with opposite results,
-        /// so exactly one of the two texts is visible for any status.
-        /// </summary>
         public Visibility NormalStatusTextVisibility
         {
             get
             {
                 switch (Status)
                 {
-                    case UPD_DSTSTS.FULL:
-                    case UPD_DSTSTS.UPD_DSTSTS_INFO_MAX:
-                    case UPD_DSTSTS.UPD_DSTSTS_INFO_MIN:
+                    case UPRT.UPD_DSTSTS.Full:
+                    case UPRT.UPD_DSTSTS.Near_Full:
+                    case UPRT.UPD_DSTSTS.Status_Unknown:
                         return Visibility.Collapsed;
                     default:
                         return Visibility.Visible;
-
                 }
             }
         }
-
 
         public Visibility WarningStatusTextVisibility
         {
@@ -233,13 +232,12 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             {
                 switch (Status)
                 {
-                    case UPD_DSTSTS.FULL:
-                    case UPD_DSTSTS.UPD_DSTSTS_INFO_MAX:
-                    case UPD_DSTSTS.UPD_DSTSTS_INFO_MIN:
+                    case UPRT.UPD_DSTSTS.Full:
+                    case UPRT.UPD_DSTSTS.Near_Full:
+                    case UPRT.UPD_DSTSTS.Status_Unknown:
                         return Visibility.Visible;
                     default:
                         return Visibility.Collapsed;
-
                 }
             }
         }

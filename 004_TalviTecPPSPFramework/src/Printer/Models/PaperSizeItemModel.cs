@@ -1,223 +1,259 @@
-/*
- * Represents one paper size entry built from a property dictionary sent by the print service. The
- * constructor copies known keys into raw fields, and the string properties turn those raw values
- * into display text. The raw date is read as UNIX seconds, and the raw width and height are
- * converted by InternationalPreference. PaperSizeName is matched against the localized names of
- * COMM_MEDIA_SIZE to choose PaperSizeValue, and a name with no match is treated as a custom size.
- */
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Foundation.Localizability;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services.CommonInfoEnum;
+using TalviTec.PPSP.Services;
 using System;
+using TalviTec.PPSP.Framework.Queue.Models;
+using TalviTec.PPSP.PrintService;
+using System.ComponentModel;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {
-    public class PaperSizeItemModel : ItemModel
-    {
-        /// <summary>
-        /// Paper Size(COMM_MEDIA_SIZE)
-        /// </summary>
-        public COMM_MEDIA_SIZE PaperSizeValue { get; set; }
+	/// <summary>
+	/// Paper size entry built from a property dictionary; sizes are stored as raw units and
+	/// converted for the UI.
+	/// </summary>
+	public class PaperSizeItemModel : Framework.Models.ItemModel
+	{	
+		public CommonInfoEnum.COMM_MEDIA_SIZE PaperSizeValue { get; set; }
+		public string PrtRecVersion { get; set; }		
+		public string PaperSizeName { get; set; }
+		public string PaperSizeComment { get; set; }
+		public DateTime LastUpdate { get; set; }
+		
+		public uint nPaperSizeDateTime {get; set; }
+		public string PaperSizeDateTime
+		{
+			get
+			{
+				// The stored value is seconds since the Unix epoch in UTC, e.g. 86400 becomes
+				// 1970-01-02 00:00 UTC, then shown in local time.
+				DateTime dt1970 = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+				DateTime current;
+				current = new DateTime();
+				current = dt1970.AddSeconds((double)nPaperSizeDateTime);
+				current = TimeZoneInfo.ConvertTime(current, TimeZoneInfo.Local);
+				// Reading this property overwrites LastUpdate as a side effect.
+				LastUpdate = current;
+				// 変換
+				return current.ToString();
+			}
+		}
+		
+		public uint nPaperSizeWidth { get; set; }
+		public string PaperSizeWidth 
+		{
+			get
+			{
+				// The raw width is converted to the user's unit with 2 decimals; the setter
+				// reverses this, so round trips may lose precision.
+				return InternationalPreference.Current.ConvertCepToUi((int)nPaperSizeWidth, 2);
+			}
+			set
+			{
+				nPaperSizeWidth = (uint)(InternationalPreference.Current.ConvertUiToCep(value));
+			}
+		}
+		
+		public uint nPaperSizeHeight { get; set; }
+		public string PaperSizeHeight 
+		{
+			get
+			{
+				return InternationalPreference.Current.ConvertCepToUi((int)nPaperSizeHeight, 2);
+			}
+			set
+			{
+				nPaperSizeHeight = (uint)(InternationalPreference.Current.ConvertUiToCep(value));
+			}
+		}
+		
+		public bool bPaperSizeVisible { get; set; }
+		public string PaperSizeVisible { get; set; }
+		
+		public uint nPaperSizeConstNo { get; set; }
+		public uint nPaperSizeType { get; set; }
+		public string PaperSizeType
+		{
+			get
+			{
+				string strPaperType = "";
+				// Type 0 is predefined; any other value is shown as custom.
+				if (nPaperSizeType == 0)
+				{
+					strPaperType = Foundation.Resources.Messages.DataGridStrings.papersize_type_predefined;
+				}
+				else
+				{
+					strPaperType = Foundation.Resources.Messages.DataGridStrings.papersize_type_custom;
+				}
+				return strPaperType;
+			}
+		}
 
-        public string PrtRecVersion { get; set; }
+		private string _displayName = string.Empty;
+		public string DisplayName //ディスプレイネーム
+		{
+			get
+			{
+				return _displayName;
+			}
+			set
+			{
+				_displayName = value;
+				OnPropertyChanged("DisplayName");
 
-        public string PaperSizeName { get; set; }
+			}
+		}
+		private string _displayComment = string.Empty;
+		public string DisplayComment
+		{
+			get
+			{
+				return _displayComment;
+			}
+			set
+			{
+				_displayComment = value;
+				OnPropertyChanged("DisplayComment");
+			}
+		}
 
-        /// <summary>
-        /// Paper Size Comment
-        /// </summary>
-        public string PaperSizeComment { get; set; }
+		public XYZ_RSC_PAPERSIZE_DIRECTION Direction { get; set; }
 
-        /// <summary>
-        /// 登録日
-        /// </summary>
-        public DateTime LastUpdate { get; set; }
+		/// <summary>
+		/// tandem printList
+		/// </summary>
+		public bool IsSplitPaper { get; set; }
 
-        /// <summary>
-        /// Raw registration time in seconds since 1970-01-01 UTC; PaperSizeDateTime is the
-        /// formatted form.
-        /// </summary>
-        public uint nPaperSizeDateTime { get; set; }
+		/// <summary>
+		/// コンストラクタ
+		/// </summary>
+		public PaperSizeItemModel(PropDict props)
+		{
+			// With no items every field keeps its default and the display name and comment stay
+			// empty.
+			if (props.item == null)
+			{
+				return;
+			}
+			foreach (var item in props.item)
+			{
+				switch (item.key)
+				{
+					case "PaperSizeName":
+						this.PaperSizeName = (string)item.val;
+						break;
+					case "PaperSizeComment":
+						this.PaperSizeComment = (string)item.val;
+						break;
+					case "PrtRecVersion":
+						this.PrtRecVersion = (string)item.val;
+						break;
+					case "nPaperSizeDateTime":
+						this.nPaperSizeDateTime = (uint)item.val;
+						break;
+					case "LastUpdate":
+						this.LastUpdate = (DateTime)item.val;
+						break;
+					case "nPaperSizeWidth":
+						this.nPaperSizeWidth = (uint)item.val;
+						break;
+					case "nPaperSizeHeight":
+						this.nPaperSizeHeight = (uint)item.val;
+						break;
+					case "bPaperSizeVisible":
+						this.bPaperSizeVisible = (bool)item.val;
+						break;
+					case "nPaperSizeType":
+						this.nPaperSizeType = (uint)item.val;
+						break;
+					case "PaperSizeValue":
+						// The same value is kept both as a raw number and as the media size enum.
+						this.nPaperSizeConstNo = (uint)item.val;
 
-        /// <summary>
-        /// 登録日
-        /// </summary>
-        public string PaperSizeDateTime
-        {
-            get
-            {
-                // UNIX time
-                DateTime dtBase = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-                DateTime dtDate = new DateTime();
-                // For example, 86400 gives 1970-01-02 00:00 UTC, which is then shown in the
-                // machine's local time zone.
-                dtDate = dtBase.AddSeconds(nPaperSizeDateTime);
-                dtDate = TimeZoneInfo.ConvertTime(dtDate, TimeZoneInfo.Local);
-                // Reading this property overwrites LastUpdate, which replaces any value the
-                // constructor took from the "LastUpdate" key.
-                LastUpdate = dtDate;
-                return dtDate.ToString();
-            }
-        }
+						PaperSizeValue = (CommonInfoEnum.COMM_MEDIA_SIZE)item.val;
 
-        public uint nPaperSizeWidth { get; set; }
+						// These four sizes are flagged as split paper for the tandem print list.
+						if (PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.TABLOID ||
+								PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.B4 ||
+								PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.A3 ||
+								PaperSizeValue == CommonInfoEnum.COMM_MEDIA_SIZE.Folio)
+						{
+							IsSplitPaper = true;
+						}
 
-        /// <summary>
-        /// 横寸法
-        /// </summary>
-        public string PaperSizeWidth
-        {
-            get
-            {
-                // The stored integer is converted to UI text by InternationalPreference with
-                // argument 2, and the setter sends text back through ConvertUiToCep.
-                return InternationalPreference.Current.ConvertCepToUi((int)nPaperSizeWidth, 2);
-            }
+						break;
+					case "Direction":
+						Direction = (XYZ_RSC_PAPERSIZE_DIRECTION)item.val;
+						break;
+					default:
+						break;
+				}
 
-            set
-            {
-                nPaperSizeWidth = (uint)InternationalPreference.Current.ConvertUiToCep(value);
-            }
-        }
+			}
 
-        public uint nPaperSizeHeight { get; set; }
+			//題名は用紙サイズ名称を使用する
+			if (this.nPaperSizeType == 1)//カスタム用紙は固定でA4
+			{
+				PaperSizeValue = CommonInfoEnum.COMM_MEDIA_SIZE.A4;
+			}
 
-        /// <summary>
-        /// 縦寸法
-        /// </summary>
-        public string PaperSizeHeight
-        {
-            get
-            {
-                return InternationalPreference.Current.ConvertCepToUi((int)nPaperSizeHeight, 2);
-            }
+			var tempTemplate = new TemplateItemModel();
+			DisplayName = tempTemplate.GetCurrentLocaleName(props, PaperSizeName);
+			DisplayComment = tempTemplate.GetCurrentLocaleComment(props, PaperSizeComment);
+		}
 
-            set
-            {
-                nPaperSizeHeight = (uint)InternationalPreference.Current.ConvertUiToCep(value);
-            }
-        }
+		public override string ToString()
+		{
+			return DisplayNameWithDirection;
+		}
 
-        /// <summary>
-        /// Filled by the constructor. The PaperSizeVisible string is a separate property and is
-        /// never derived from it.
-        /// </summary>
-        public bool bPaperSizeVisible { get; set; }
+		public string DisplayNameWithDirection
+		{
+			get
+			{
+				// Custom sizes show no feed direction; other directions than SEF and LEF give an
+				// empty direction text.
+				if (nPaperSizeType == 1)
+				{
+					return DisplayName;
+				}
 
-        /// <summary>
-        /// 用紙サイズ可視属性
-        /// </summary>
-        public string PaperSizeVisible { get; set; }
+				string strDirection = "";
+				switch(Direction)
+				{
+					case XYZ_RSC_PAPERSIZE_DIRECTION.SEF:
+						strDirection = Foundation.Resources.Messages.EnumStrings.XYZ_RSC_PAPERSIZE_DIRECTION_SEF;
+						break;
+					case XYZ_RSC_PAPERSIZE_DIRECTION.LEF:
+						strDirection = Foundation.Resources.Messages.EnumStrings.XYZ_RSC_PAPERSIZE_DIRECTION_LEF;
+						break;
+				}
+				return string.Format(Foundation.Resources.Messages.ApplicationStrings.PaperSize_DisplayFormat_lbl, DisplayName, strDirection);
+			}
+		}
 
-        public uint nPaperSizeType { get; set; }
 
-        /// <summary>
-        /// 定型用紙かどうか
-        /// nPaperSizeTypeとしての値は扱わない
-        /// </summary>
-        public string PaperSizeType
-        {
-            get
-            {
-                string isType = "";
-                // Only the predefined type value shows the predefined text; every other value
-                // shows the custom text.
-                if (nPaperSizeType == (uint)PrintService.CommonEnums.DEF_DEVCAP_PaperType.PaperType_Predefined)
-                {
-                    isType = DataGridStrings.papersize_type_predefined;
-                }
-                else
-                {
-                    isType = DataGridStrings.papersize_type_custom;
-                }
-                return isType;
-            }
-        }
 
-        /// <summary>
-        /// 初期化
-        /// </summary>
-        /// <param name="props">PropDict</param>
-        public PaperSizeItemModel(PropDict props)
-        {
-            // デフォルト値の場合属性がnullの場合にあえてこれを建てている
-            if (props.item != null)
-            {
-                // key テーブルから取得し下位互換状態
-                // 渡されたItemsを回す
-                foreach (PropKeyValue item in props.item)
-                {
-                    // Each value is cast directly, so a value of the wrong boxed type throws. Keys
-                    // not listed here are ignored, and if props.item is null every property keeps
-                    // its default.
-                    switch (item.key)
-                    {
-                        case "PaperSizeName":
-                            PaperSizeName = (String)item.val;
-                            Boolean pr = true;
-                            // 数値で渡されている場合があるが、再変換の保証はされていないようである
-                            // esrは文字列で渡されるので、マトリョーシカ
-                            foreach (uint enumKind in Enum.GetValues(typeof(COMM_MEDIA_SIZE)))
-                            {
-                                // The name is compared with the localized string of each enum
-                                // member, and the first match wins. Only an exact string match
-                                // counts.
-                                if (PaperSizeName == TalviTec.PPSP.Foundation.Localizability.EnumUtility.GetString<COMM_MEDIA_SIZE>((COMM_MEDIA_SIZE)enumKind, null))
-                                {
-                                    this.PaperSizeValue = (COMM_MEDIA_SIZE)enumKind;
-                                    pr = false;
-                                    break;
-                                }
+		public string DisplayCommentWithDirection
+		{
+			get
+			{
+				if (nPaperSizeType == 1)
+				{
+					return DisplayComment;
+				}
 
-                            }
-                            if (pr)
-                            {
-                                // If no enum name matches, the entry is treated as a custom size.
-                                // If the "PaperSizeName" key is missing, PaperSizeValue keeps its
-                                // default value.
-                                this.PaperSizeValue = COMM_MEDIA_SIZE.PaperSize_CUSTOM_SIZE;
-                            }
-                            break;
-                        case "PaperSizeComment":
-                            PaperSizeComment = (String)item.val;
-                            break;
-                        case "PrtRecVersion":
-                            PrtRecVersion = (String)item.val;
-                            break;
-                        case "nPaperSizeDateTime":
-                            nPaperSizeDateTime = (UInt32)item.val;
-                            break;
-                        case "LastUpdate":
-                            LastUpdate = (DateTime)item.val;
-                            break;
-                        case "nPaperSizeWidth":
-                            nPaperSizeWidth = (UInt32)item.val;
-                            break;
-                        case "nPaperSizeHeight":
-                            nPaperSizeHeight = (UInt32)item.val;
-                            break;
-                        case "bPaperSizeVisible":
-                            bPaperSizeVisible = (Boolean)item.val;
-                            break;
-                        case "nPaperSizeType":
-                            nPaperSizeType = (UInt32)item.val;
-                            break;
-                    }
-                }
-            }
-        }
-
-        /// <summary>
-        /// 用紙名を返す
-        /// </summary>
-        /// <returns>PaperSizeName</returns>
-        public override string ToString()
-        {
-            // Returns null when no "PaperSizeName" key was supplied.
-            return PaperSizeName;
-        }
-    }
+				string strDirection = "";
+				switch (Direction)
+				{
+					case XYZ_RSC_PAPERSIZE_DIRECTION.SEF:
+						strDirection = Foundation.Resources.Messages.EnumStrings.XYZ_RSC_PAPERSIZE_DIRECTION_SEF;
+						break;
+					case XYZ_RSC_PAPERSIZE_DIRECTION.LEF:
+						strDirection = Foundation.Resources.Messages.EnumStrings.XYZ_RSC_PAPERSIZE_DIRECTION_LEF;
+						break;
+				}
+				return string.Format(Foundation.Resources.Messages.ApplicationStrings.PaperSize_DisplayFormat_lbl, DisplayComment, strDirection);
+			}
+		}
+	}
 }

@@ -1,16 +1,23 @@
+/*
+ * A plain data item for one paper type, holding its GUI index, name, media type and weight, all
+ * settable without checks.
+ */
 using System;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Models;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {
-    /// <summary>
-    /// Plain data; its setters raise no change notices.
-    /// </summary>
-    public class PaperTypeItem : TalviTec.PPSP.Framework.Models.ItemModel
+    public class PaperTypeItem : ItemModel
     {
-        public int Index {get; set;}
-        public string Name {get; set;}
+        /// <summary>
+        /// interface(GUI)でのindex（IOTのindexからオフセットされる）
+        /// </summary>
+        public int Index { get; set; }
+
+        public string Name { get; set; }
         public CommonInfoEnum.COMM_MEDIA_TYPE Type { get; set; }
+
         public CommonInfoEnum.COMM_MEDIA_WEIGHT Weight { get; set; }
     }
 }

@@ -1,53 +1,68 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
+/*
+ * A bindable print queue item filled from a server property dictionary, raising change
+ * notifications for most properties so that queue views refresh. The constructor walks the
+ * dictionary entries once and routes each known key through its property setter. Because of this,
+ * the setters' notifications and side effects already apply during construction.
+ */
+using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.Framework.Queue.Models
 {
     /// <summary>
-    /// A queue entry built from a PropDict. Its setters raise change notices even while the
-    /// constructor runs.
+    /// 様々な情報を提供します。
     /// </summary>
     public class QueueItemModel : ItemModel
     {
+        #region Prop
+        /// <summary>
+        /// VpId raises no change notification, unlike the other properties.
+        /// </summary>
         public string VpId { get; set; }
+
         private string _vpName;
-        public string VpName 
+
+        public string VpName
         {
-            get { return _vpName; }
+            get
+            {
+                return _vpName;
+            }
+            // Setting the name also overwrites VpId, so after construction VpId depends on key
+            // order. With VpId "Q1" followed by VpName "Mono", VpId ends as "Mono"; with VpName
+            // first, a later VpId entry wins.
             set
             {
+                //VPを作成時のみ_vpnameとvpidが同じ名前となる
                 _vpName = value;
-                // VpId is overwritten with the name on every set. For example, VpId "q1" followed
-                // by VpName "Main" leaves VpId as "Main". If "VpId" comes after "VpName" in props,
-                // VpId keeps "q1".
                 VpId = _vpName;
                 OnPropertyChanged("VpName");
             }
         }
+
+        /// <summary>
+        /// Looks up the display text for the current type in the QueuePropType combo box table.
+        /// </summary>
         public string TypeLabel
         {
-            // The label is looked up in the "QueuePropType" list by the raw VpType value.
-            get { return TalviTec.PPSP.Controls.ComboBox.GetStringFromValue("QueuePropType", _vpType); }
+            get { return ComboBox.GetStringFromValue("QueuePropType", _vpType); }
         }
-        public string NameTypeLabel
-        {
-            get {
-                return String.Format("{0} : {1}", VpName, TypeLabel);
-            }
-        }
+
         private string _vpType;
-        public string VpType 
+        public string VpType
         {
             get { return _vpType; }
+            // Notifies TypeLabel, the derived display text, so bindings to the label refresh
+            // whenever the type changes.
             set
             {
                 _vpType = value;
-                // Announces TypeLabel, the displayed form of the type.
                 OnPropertyChanged("TypeLabel");
             }
         }
+
         private bool _acceptJob;
         public bool JobAccept
         {
@@ -58,6 +73,7 @@ namespace TalviTec.PPSP.Framework.Queue.Models
                 OnPropertyChanged("JobAccept");
             }
         }
+
         private bool _processJob;
         public bool JobProcess
         {
@@ -68,10 +84,11 @@ namespace TalviTec.PPSP.Framework.Queue.Models
                 OnPropertyChanged("JobProcess");
             }
         }
+
         private string _template;
-        public string Template 
+        public string Template
         {
-            get { return _template;}
+            get { return _template; }
             set
             {
                 _template = value;
@@ -79,22 +96,18 @@ namespace TalviTec.PPSP.Framework.Queue.Models
             }
         }
         private string _comment;
-        public string VpComment 
+        public string VpComment
         {
-            get
-            {
-                return _comment;
-            }
+            get { return _comment; }
             set
             {
                 _comment = value;
                 OnPropertyChanged("VpComment");
             }
         }
+        //削除用のタイプ
         private int _removedType;
-        public int RemovedType 
-        {
-            get { return _removedType; }
+        public int RemovedType { get { return _removedType; }
             set
             {
                 _removedType = value;
@@ -102,42 +115,49 @@ namespace TalviTec.PPSP.Framework.Queue.Models
             }
         }
 
-        public QueueItemModel(PrintService.PropDict props)
+        #endregion
+
+        #region Ctor
+
+        public QueueItemModel(PropDict props)
         {
-            // Unknown keys are skipped, and a repeated key keeps its last value. A cast throws if
-            // val holds another type, and the bool and int casts also throw on a null val.
-            foreach (var p in props.item)
+            // Each value is cast through object to the property's type, and a value of another
+            // runtime type throws from the constructor. Unknown keys are skipped, and properties
+            // whose key is absent keep their defaults.
+            foreach (var item in props.item)
             {
-                switch (p.key)
+                switch (item.key)
                 {
                     case "VpId":
-                        VpId = (string)p.val;
-                        break;
+                        VpId = (string) (object) item.val;
+                        continue;
                     case "VpName":
-                        VpName = (string)p.val;
-                        break;
+                        VpName = (string) (object) item.val;
+                        continue;
                     case "VpType":
-                        VpType = (string)p.val;
-                        break;
+                        VpType = (string) (object) item.val;
+                        continue;
                     case "JobAccept":
-                        JobAccept = (bool)p.val;
-                        break;
+                        JobAccept = (bool) (object) item.val;
+                        continue;
                     case "JobProcess":
-                        JobProcess = (bool)p.val;
-                        break;
+                        JobProcess = (bool) (object)item.val;
+                        continue;
                     case "Template":
-                        Template = (string)p.val;
-                        break;
+                        Template = (string) (object) item.val;
+                        continue;
                     case "VpComment":
-                        VpComment = (string)p.val;
-                        break;
+                        VpComment = (string)(object) item.val;
+                        continue;
                     case "RemovedType":
-                        RemovedType = (int)p.val;
-                        break;
+                        RemovedType = (int) (object) item.val;
+                        continue;           
                     default:
-                        break;
+                        continue;
                 }
             }
         }
+
+        #endregion
     }
 }
