@@ -2,24 +2,28 @@ using System;
 
 namespace TalviTec.PPSP.Foundation.Loggings
 {
+    /// <summary>
+    /// DebuggerにLogを書き込むLogWriter。
+    /// </summary>
     public class DebuggerLogWriter : ILogWriter
     {
+        /// <summary>
+        /// Logの書き込み処理を初期化します。
+        /// </summary>
         public void Initialize()
         {
         }
 
-        public void WriteLine(DateTime time, LoggingLevel level, String className, String methodName, string message)
+        /// <summary>
+        /// Logの書き込みを行います。
+        /// </summary>
+        /// <param name="time">日時。</param>
+        /// <param name="level">レベル。</param>
+        /// <param name="className">クラス名。</param>
+        /// <param name="methodName">メソッド名。</param>
+        /// <param name="message">メッセージ。</param>
+        public void WriteLine(DateTime time, LoggingLevel level, string className, string methodName, string message)
         {
-            // Only reaches the output when the calling build defines DEBUG, because
-            // Debug.WriteLine is conditional on it.
-            System.Diagnostics.Debug.WriteLine(
-                string.Format(@"[{0}] [{1}]{2}.{3}   {4}",
-                    time.ToString("MM/dd HH:mm:ss"),
-                    level,
-                    className,
-                    methodName,
-                    message
-                ));
         }
     }
 }

@@ -1,173 +1,131 @@
+/*
+ * Holds the authentication mode with the user name, an optional display name and the password,
+ * each starting empty with mode None, and notifies bindings when a value changes.
+ * UserNameForDisplay chooses which name to show. Listeners learn of a completed authentication
+ * change only through AuthentificationChanged, which callers must raise themselves.
+ */
 using System;
 
 namespace TalviTec.PPSP.Foundation.States
 {
-    /// <summary>
-    /// 認証状態を保持するクラス。
-    /// </summary>
     public class AuthentificationState : NotificationObject
     {
-        /// <summary>
-        /// 認証モードを表す列挙型です。
-        /// </summary>
         public enum AuthentificationMode
         {
-            /// <summary>
-            /// 未設定状態
-            /// </summary>
             None,
-            /// <summary>
-            /// プリンタ側に対する認証状態
-            /// </summary>
             Printer,
-            /// <summary>
-            /// サーバ側に対する認証状態
-            /// </summary>
             Server
         }
 
+        //認証SDKで使用するユーザー名
         private string _userName;
+
+        //サーバ認証時の上書き用の表示名
         private string _displayName;
+
         private string _password;
         private AuthentificationMode _mode;
 
-        /// <summary>
-        /// Internal, so instances are created only within this assembly; all strings start as ""
-        /// rather than null.
-        /// </summary>
         internal AuthentificationState()
         {
-            this._userName = "";
-            this._displayName = "";
-            this._password = "";
-            this._mode = AuthentificationMode.None;
+            _userName = "";
+            _displayName = "";
+            _password = "";
+            _mode = AuthentificationMode.None;
         }
 
         /// <summary>
-        /// 状態をリセットする
+        /// Uses the setters, so only fields not already at their initial values raise
+        /// notifications; AuthentificationChanged is not raised here.
         /// </summary>
         public void Reset()
         {
-            // Goes through the setters so each changed value raises PropertyChanged;
-            // AuthentificationChanged is not raised here.
             this.UserName = "";
             this.DisplayName = "";
             this.Password = "";
-            this.Mode = AuthentificationMode.None;
+            this.Mode = AuthentificationState.AuthentificationMode.None;
         }
 
-        /// <summary>
-        /// 認証状態が変更したときに発生するイベント。
-        /// </summary>
-        public event EventHandler AuthentificationChanged;
-
-        /// <summary>
-        /// ユーザー名を取得、設定する。
-        /// </summary>
+        
         public string UserName
         {
-            get
-            {
-                return this._userName;
-            }
+            get { return _userName; }
             set
             {
-                if (value != this._userName)
+                if (value != _userName)
                 {
-                    this._userName = value;
+                    _userName = value;
                     OnPropertyChanged("UserName");
                 }
             }
         }
-
-        /// <summary>
-        /// 表示用ユーザー名を取得、設定する。
-        /// </summary>
         public string DisplayName
         {
-            get
-            {
-                return this._displayName;
-            }
+            get { return _displayName; }
             set
             {
-                if (value != this._displayName)
+                if (value != _displayName)
                 {
-                    this._displayName = value;
+                    _displayName = value;
                     OnPropertyChanged("DisplayName");
                 }
             }
         }
 
-        /// <summary>
-        /// The display name is used only in Server mode and only when it is not empty; otherwise
-        /// the user name is shown. This value raises no change notification of its own.
-        /// </summary>
-        public string UserNameForDisplay
+        public string UserNameForDisplay 
         {
-            get
+            get 
             {
-                if (Mode == AuthentificationMode.Server && 
-                    !string.IsNullOrEmpty(this._displayName))
+                // The display name replaces the user name only in Server mode and only when it is
+                // non-empty: other modes with a display name set still return the user name. No
+                // setter notifies this property's name.
+                if (this.Mode == AuthentificationMode.Server && !string.IsNullOrEmpty(_displayName))
                 {
-                    return this._displayName;
+                    return _displayName;
                 }
                 else
                 {
-                    return this._userName;
+                    return _userName;
                 }
             }
         }
 
-        /// <summary>
-        /// パスワードを取得、設定する。
-        /// </summary>
         public string Password
         {
-            get
-            {
-                return this._password;
-            }
+            get { return _password; }
             set
             {
-                if (value != this._password)
+                if (value != _password)
                 {
-                    this._password = value;
+                    _password = value;
                     OnPropertyChanged("Password");
                 }
             }
         }
 
-        /// <summary>
-        /// 認証モードを取得、設定する。
-        /// </summary>
         public AuthentificationMode Mode
         {
-            get
-            {
-                return this._mode;
-            }
+            get { return _mode; }
             set
             {
-                if (value != this._mode)
+                if (value != _mode)
                 {
-                    this._mode = value;
+                    _mode = value;
                     OnPropertyChanged("Mode");
                 }
             }
         }
 
-
-        /// <summary>
-        /// 認証状態が変更したときに発生します。
-        /// </summary>
+        public event EventHandler AuthentificationChanged;
+        
         public void OnAuthenficationChanged()
         {
-            // Callers must invoke this explicitly; the property setters never raise
-            // AuthentificationChanged.
-            if (AuthentificationChanged != null)
+            // Copying the delegate first means that a subscriber removed between the null check
+            // and the call cannot cause a NullReferenceException.
+            var handler = AuthentificationChanged;
+            if (handler != null)
             {
-                AuthentificationChanged(this, EventArgs.Empty);
+                handler(this, EventArgs.Empty);
             }
         }
     }

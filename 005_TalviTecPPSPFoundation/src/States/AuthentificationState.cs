@@ -1,131 +1,173 @@
-/*
- * Holds the authentication mode with the user name, an optional display name and the password,
- * each starting empty with mode None, and notifies bindings when a value changes.
- * UserNameForDisplay chooses which name to show. Listeners learn of a completed authentication
- * change only through AuthentificationChanged, which callers must raise themselves.
- */
 using System;
 
 namespace TalviTec.PPSP.Foundation.States
 {
+    /// <summary>
+    /// 認証状態を保持するクラス。
+    /// </summary>
     public class AuthentificationState : NotificationObject
     {
+        /// <summary>
+        /// 認証モードを表す列挙型です。
+        /// </summary>
         public enum AuthentificationMode
         {
+            /// <summary>
+            /// 未設定状態
+            /// </summary>
             None,
+            /// <summary>
+            /// プリンタ側に対する認証状態
+            /// </summary>
             Printer,
+            /// <summary>
+            /// サーバ側に対する認証状態
+            /// </summary>
             Server
         }
 
-        //認証SDKで使用するユーザー名
         private string _userName;
-
-        //サーバ認証時の上書き用の表示名
         private string _displayName;
-
         private string _password;
         private AuthentificationMode _mode;
 
+        /// <summary>
+        /// Internal, so instances are created only within this assembly; all strings start as ""
+        /// rather than null.
+        /// </summary>
         internal AuthentificationState()
         {
-            _userName = "";
-            _displayName = "";
-            _password = "";
-            _mode = AuthentificationMode.None;
+            this._userName = "";
+            this._displayName = "";
+            this._password = "";
+            this._mode = AuthentificationMode.None;
         }
 
         /// <summary>
-        /// Uses the setters, so only fields not already at their initial values raise
-        /// notifications; AuthentificationChanged is not raised here.
+        /// 状態をリセットする
         /// </summary>
         public void Reset()
         {
+            // Goes through the setters so each changed value raises PropertyChanged;
+            // AuthentificationChanged is not raised here.
             this.UserName = "";
             this.DisplayName = "";
             this.Password = "";
-            this.Mode = AuthentificationState.AuthentificationMode.None;
+            this.Mode = AuthentificationMode.None;
         }
 
-        
+        /// <summary>
+        /// 認証状態が変更したときに発生するイベント。
+        /// </summary>
+        public event EventHandler AuthentificationChanged;
+
+        /// <summary>
+        /// ユーザー名を取得、設定する。
+        /// </summary>
         public string UserName
         {
-            get { return _userName; }
+            get
+            {
+                return this._userName;
+            }
             set
             {
-                if (value != _userName)
+                if (value != this._userName)
                 {
-                    _userName = value;
+                    this._userName = value;
                     OnPropertyChanged("UserName");
                 }
             }
         }
+
+        /// <summary>
+        /// 表示用ユーザー名を取得、設定する。
+        /// </summary>
         public string DisplayName
         {
-            get { return _displayName; }
+            get
+            {
+                return this._displayName;
+            }
             set
             {
-                if (value != _displayName)
+                if (value != this._displayName)
                 {
-                    _displayName = value;
+                    this._displayName = value;
                     OnPropertyChanged("DisplayName");
                 }
             }
         }
 
-        public string UserNameForDisplay 
+        /// <summary>
+        /// The display name is used only in Server mode and only when it is not empty; otherwise
+        /// the user name is shown. This value raises no change notification of its own.
+        /// </summary>
+        public string UserNameForDisplay
         {
-            get 
+            get
             {
-                // The display name replaces the user name only in Server mode and only when it is
-                // non-empty: other modes with a display name set still return the user name. No
-                // setter notifies this property's name.
-                if (this.Mode == AuthentificationMode.Server && !string.IsNullOrEmpty(_displayName))
+                if (Mode == AuthentificationMode.Server && 
+                    !string.IsNullOrEmpty(this._displayName))
                 {
-                    return _displayName;
+                    return this._displayName;
                 }
                 else
                 {
-                    return _userName;
+                    return this._userName;
                 }
             }
         }
 
+        /// <summary>
+        /// パスワードを取得、設定する。
+        /// </summary>
         public string Password
         {
-            get { return _password; }
+            get
+            {
+                return this._password;
+            }
             set
             {
-                if (value != _password)
+                if (value != this._password)
                 {
-                    _password = value;
+                    this._password = value;
                     OnPropertyChanged("Password");
                 }
             }
         }
 
+        /// <summary>
+        /// 認証モードを取得、設定する。
+        /// </summary>
         public AuthentificationMode Mode
         {
-            get { return _mode; }
+            get
+            {
+                return this._mode;
+            }
             set
             {
-                if (value != _mode)
+                if (value != this._mode)
                 {
-                    _mode = value;
+                    this._mode = value;
                     OnPropertyChanged("Mode");
                 }
             }
         }
 
-        public event EventHandler AuthentificationChanged;
-        
+
+        /// <summary>
+        /// 認証状態が変更したときに発生します。
+        /// </summary>
         public void OnAuthenficationChanged()
         {
-            // Copying the delegate first means that a subscriber removed between the null check
-            // and the call cannot cause a NullReferenceException.
-            var handler = AuthentificationChanged;
-            if (handler != null)
+            // Callers must invoke this explicitly; the property setters never raise
+            // AuthentificationChanged.
+            if (AuthentificationChanged != null)
             {
-                handler(this, EventArgs.Empty);
+                AuthentificationChanged(this, EventArgs.Empty);
             }
         }
     }

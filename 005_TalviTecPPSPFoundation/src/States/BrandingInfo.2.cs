@@ -1,17 +1,24 @@
+/*
+ * Holds customer branding details. The constructor fixes the brand type to TalviTec and nothing
+ * else in the class changes it. The name, logo, backdrop image and wallpaper path getters always
+ * return null, so callers must handle null for each of them.
+ */
 using System.Windows.Media.Imaging;
 
 namespace TalviTec.PPSP.Foundation.States
 {
     /// <summary>
-    /// ブランディング設定情報を格納するクラス。
+    /// 客先独自の色やロゴなどを含めた組み込み情報
     /// </summary>
     public class BrandingInfo
     {
+        /// <summary>
+        /// Assigned only in the constructor. There is no setter, so every instance reports TalviTec.
+        /// </summary>
         private BrandingType _brandingType;
 
         /// <summary>
-        /// The branding type is fixed at construction and has no setter, so every instance reports
-        /// the same value.
+        /// コンストラクタ
         /// </summary>
         public BrandingInfo()
         {
@@ -19,22 +26,15 @@ namespace TalviTec.PPSP.Foundation.States
         }
 
         /// <summary>
-        /// 「BrandingType」種別を返す。
+        /// 客先ブランドの種別
         /// </summary>
-        public BrandingType BrandingType
-        {
-            get
-            {
-                return _brandingType;
-            }
-        }
+        public BrandingType BrandingType { get { return _brandingType; } }
 
         /// <summary>
-        /// 「Corporate Name」を返す。
+        /// 社名・部署名・コンソール名等
         /// </summary>
         public string CorporateName
         {
-            // Callers must handle null here; no corporate name is ever supplied.
             get
             {
                 return null;
@@ -42,11 +42,10 @@ namespace TalviTec.PPSP.Foundation.States
         }
 
         /// <summary>
-        /// 「Corporate Logo」を返す。
+        /// 社ロゴ画像
         /// </summary>
         public BitmapImage CorporateLogo
         {
-            // Always null, so bound image controls show nothing.
             get
             {
                 return null;
@@ -54,7 +53,7 @@ namespace TalviTec.PPSP.Foundation.States
         }
 
         /// <summary>
-        /// 「Backscreen Image」を返す。
+        /// バックスクリーン画像
         /// </summary>
         public BitmapImage BackscreenImage
         {
@@ -65,13 +64,13 @@ namespace TalviTec.PPSP.Foundation.States
         }
 
         /// <summary>
-        /// 「Desktop Wallpaper」を返す。
+        /// 壁紙(.bmp)の絶対パス。
         /// </summary>
         public string DesktopWallpaperPath
         {
-            // Always null; a caller that sets the wallpaper must skip it when no path is given.
             get
             {
+                // Callers must treat null as no wallpaper path, since there is no .bmp to apply.
                 return null;
             }
         }

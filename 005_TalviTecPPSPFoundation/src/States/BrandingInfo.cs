@@ -1,24 +1,17 @@
-/*
- * Holds customer branding details. The constructor fixes the brand type to TalviTec and nothing
- * else in the class changes it. The name, logo, backdrop image and wallpaper path getters always
- * return null, so callers must handle null for each of them.
- */
 using System.Windows.Media.Imaging;
 
 namespace TalviTec.PPSP.Foundation.States
 {
     /// <summary>
-    /// 客先独自の色やロゴなどを含めた組み込み情報
+    /// ブランディング設定情報を格納するクラス。
     /// </summary>
     public class BrandingInfo
     {
-        /// <summary>
-        /// Assigned only in the constructor. There is no setter, so every instance reports TalviTec.
-        /// </summary>
         private BrandingType _brandingType;
 
         /// <summary>
-        /// コンストラクタ
+        /// The branding type is fixed at construction and has no setter, so every instance reports
+        /// the same value.
         /// </summary>
         public BrandingInfo()
         {
@@ -26,15 +19,22 @@ namespace TalviTec.PPSP.Foundation.States
         }
 
         /// <summary>
-        /// 客先ブランドの種別
+        /// 「BrandingType」種別を返す。
         /// </summary>
-        public BrandingType BrandingType { get { return _brandingType; } }
+        public BrandingType BrandingType
+        {
+            get
+            {
+                return _brandingType;
+            }
+        }
 
         /// <summary>
-        /// 社名・部署名・コンソール名等
+        /// 「Corporate Name」を返す。
         /// </summary>
         public string CorporateName
         {
+            // Callers must handle null here; no corporate name is ever supplied.
             get
             {
                 return null;
@@ -42,10 +42,11 @@ namespace TalviTec.PPSP.Foundation.States
         }
 
         /// <summary>
-        /// 社ロゴ画像
+        /// 「Corporate Logo」を返す。
         /// </summary>
         public BitmapImage CorporateLogo
         {
+            // Always null, so bound image controls show nothing.
             get
             {
                 return null;
@@ -53,7 +54,7 @@ namespace TalviTec.PPSP.Foundation.States
         }
 
         /// <summary>
-        /// バックスクリーン画像
+        /// 「Backscreen Image」を返す。
         /// </summary>
         public BitmapImage BackscreenImage
         {
@@ -64,13 +65,13 @@ namespace TalviTec.PPSP.Foundation.States
         }
 
         /// <summary>
-        /// 壁紙(.bmp)の絶対パス。
+        /// 「Desktop Wallpaper」を返す。
         /// </summary>
         public string DesktopWallpaperPath
         {
+            // Always null; a caller that sets the wallpaper must skip it when no path is given.
             get
             {
-                // Callers must treat null as no wallpaper path, since there is no .bmp to apply.
                 return null;
             }
         }
