@@ -11,7 +11,7 @@ using TalviTec.PPSP.JobProperty.ViewModels;
 namespace TalviTec.PPSP.JobProperty.Views
 {
     /// <summary>
-    /// Interaction logic for Tags.xaml
+    /// Interaction logic for Tags.2.xaml
     /// </summary>
     public partial class Tags : IJobProperty
     {
